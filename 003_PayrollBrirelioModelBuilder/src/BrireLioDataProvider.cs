@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using Commons;
+using Commons.API;
+using Commons.API.Common;
+using Commons.API.Security;
+using Commons.Model;
+using Commons.Validation;
+using DevExpress.Xpo;
+using Payroll.DataAccess.API.Service;
+using Payroll.DataAccess.API.Storage;
+using Payroll.DataAccess.BIZ.Common;
+using Payroll.DataAccess.Context;
+using Payroll.Model.API;
+using Payroll.Model.API.Enum;
+using Payroll.Model.Common;
+using Payroll.Model.Impl;
+using Payroll.Brirelio.ModelBuilder.Model;
+using Civilstatus = Payroll.Brirelio.ModelBuilder.Model.Civilstatus;
+using ContractType = Payroll.Brirelio.ModelBuilder.Model.ContractType;
+using Ema = Payroll.Model.Impl.Ema;
+using EmployeeAddress = Payroll.Brirelio.ModelBuilder.Model.EmployeeAddress;
+using EmployeeHistory = Payroll.Brirelio.ModelBuilder.Model.EmployeeHistory;
+using  EmployeeSalaryCode = Payroll.Brirelio.ModelBuilder.Model.EmployeeSalaryCode;
+using  EmployeeStatistic= Payroll.Brirelio.ModelBuilder.Model.EmployeeStatistic;
+using Gender = Payroll.Brirelio.ModelBuilder.Model.Gender;
+using PermissionType = Payroll.Brirelio.ModelBuilder.Model.PermissionType;
+using Religion = Payroll.Brirelio.ModelBuilder.Model.Religion;
+using SalaryStatement = Payroll.Model.API.SalaryStatement;
+using SalaryStatus = Payroll.Brirelio.ModelBuilder.Model.SalaryStatus;
+using Zahlweise = _torronix.Common.Zahlweise;
+using StructureMap;
+using Payroll.Brirelio.ModelBuilder.API;
+
+namespace Payroll.Brirelio.ModelBuilder
+{
+    [AlwaysUnique]
+    public partial class BrireLioDataProvider : IBrirelioDataProvider
+    {
+        private readonly InstitutionIDProvider _institutionIdProvider;
+        private readonly LazyDictionaryCache<int, List<IEmployeeAddress>> _adressenCache;
+        private readonly LazyDictionaryCache<int, List<IEmployment>> _stellenCache;
+        private readonly LazyDictionaryCache<int, IEmployee> _mitarbeiterCache;
+        private readonly HashSet<StelleKantonMapping> _stelleKantonMappings;
+        private readonly HashSet<VersKantonMapping> _versKantonMappings;
+        private readonly LazyDictionaryCache<int, List<BurstelleMapping>> _fakBurstelleStelleMappings;
+        private readonly LazyDictionaryCache<int, ISalaryStatement> _stelleNlaMappings;
+        private readonly LazyDictionaryCache<int, List<IEmployeeTaxAtSourceHistory>> _qstCodeHist;
+        private readonly LazyDictionaryCache<int, List<ITaxAtSourceMutation>> _qstMutationen;
+        private readonly LazyDictionaryCache<int, QstData> _qstData;
+        private readonly LazyDictionaryCache<int, DateTime> _lohnlaufMappings;
+        private readonly LazyDictionaryCache<int, List<IEmployeeHistory>> _mitarbeiterHist;
+        private readonly LazyDictionaryCache<int, List<IEmploymentHistory>> _mitarbeiterStelleHist;
+        private readonly LazyDictionaryCache<int, IBurEmployment> _burEmploymentsByEmployment;
+        private readonly LazyDictionaryCache<int, int> _fakInsurances;
+        private readonly LazyDictionaryCache<int, IAhvSplit> _ahvSplits;
+        private readonly LazyDictionaryCache<int, List<MitarbeiterVersHistory>> _ahvHistPerSMappings;
+        private readonly LazyDictionaryCache<int, List<MitarbeiterVersHistory>> _bvgHistPerSMappings;
+        private readonly LazyDictionaryCache<int, List<MitarbeiterVersHistory>> _fakHistPerSMappings;
+        private readonly LazyDictionaryCache<int, IEmployeeStatistic> _statisticStelleMappings;
+        private readonly LazyDictionaryCache<int, double> _employmentNrHolidays;
+        private readonly List<Ema> _einAustritte;
+        private readonly LazyDictionaryCache<int, IEmployeeSalaryCode> _13thsalaryMappings;
+        private readonly bool _useFakVerband;
+        private List<IInsurance> _versicherungen;
+        private readonly Dictionary<int, List<Ema>> _bvgChanges;
+        private readonly Dictionary<int, List<Ema>> _ahvChanges;
+        private readonly Dictionary<int, List<Ema>> _fakChanges;
+        private readonly CountryProvider _countryProvider;
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using Commons;
+using Payroll.Model.API;
+using Payroll.Model.Impl;
+
+namespace Payroll.Brirelio.ModelBuilder
+{
+    public class BrirelioXmlInputParams
+    {
+        public Language Language { get; set; } = CultureInfoProvider.GetCurrent().Language;
+        public List<int> EmployeeToBeExcluded { get; set; } = new List<int>();
+
+        public BrirelioXmlInputParams(DateTime dateVon, DateTime dateBis)
+        {
+            Date = new Range<DateTime>
+            {
+                Start = dateVon,
+                End = dateBis
+            };
+            VorJahrDate = new Range<DateTime>
+            {
+                Start = dateVon.FirstDayOfPrevYear(),
+                End = dateBis.LastDayOfPrevYear()
+            };
+        }
+
+        public Rectificate Rectificate { get; set; }
+
+        public bool AdressLeft { get; set; }
+
+        public bool Is4Test { get; set; }
+
+        public bool ProPerson { get; set; }
+
+        public string ErsatzMeldung { get; set; }
+
+        public uint Uart
+        {
+            get;
+            set;
+        }
+
+        public ReportDataType ReportDataType { get; set; }
+
+        public IRange<DateTime> VorJahrDate { get; }
+
+        public IRange<DateTime> Date { get; }
+
+        public List<IEmployee> MitarbeiterSelection { get; set; }
+        public List<IEmployee> EAMitarbeiterSelection { get; set; }
+        public bool KeineQuellensteuerQuittung { get; set; }
+        public bool StellenpensumUnterdrücken { get; set; }
+
+        public string Kanton { get; set; }
+
+        public bool IsAHVSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.AHV) || IsEintrittAustrittSelected;
+
+        public bool IsEintrittAustrittSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.EA);
+
+        public bool IsBVGSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.BVG) || IsEintrittAustrittSelected;
+
+        public bool IsUVGSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.UVG);
+
+        public bool IsUVGZSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.UVGZ);
+
+        public bool IsKTGSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.KTG);
+
+        public bool IsFAKSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.FAK) || IsEintrittAustrittSelected;
+
+        public bool IsQSTSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.QST);
+
+        public bool IsStatisticSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.StatistikExport);
+
+        public bool IsSteuerSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.Steuer);
+
+        public bool IsCrossBorderSelected =>
+            Utils.IsOfType(Uart, BrirelioAuswahl.QSTGR);
+
+        public int? LohnstatusNr { get; set; }
+        public int? PlzOrtKey { get; set; }
+        public int? AbteilungKey { get; set; }
+        public DateTime? BvgDataDate { get; set; }
+        public List<Ema> EinAustritte { get; set; }
+        public int? QstCanton { get; set; }
+    }
+}

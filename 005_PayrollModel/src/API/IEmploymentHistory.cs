@@ -1,0 +1,7 @@
+namespace Payroll.Model.API
+{
+    public interface IEmploymentHistory : IHistory
+    {
+        IEmployment Employment { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Payroll.Model.API
+{
+    public interface IHistory
+    {
+        ISalaryCycle SalaryCycle { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using Commons;
+using System;
+
+namespace Payroll.Model.API
+{
+    public interface ITaxAtSourceBranch : IModel<int>
+    {
+        string SslNr { get; set; }
+        string CompanyCode { get; set; }
+        IAddress Address { get; set; }
+        int FkInsuranceId { get; set; }
+
+        DateTime CreatedOn { get; set; }
+        DateTime? UpdatedOn { get; set; }
+        int? CreatedBy { get; set; }
+        int? UpdatedBy { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Payroll.Model
+{
+    public interface IModel<T>
+    {
+        T Id { get; set; }
+    }
+}

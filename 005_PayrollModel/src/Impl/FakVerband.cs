@@ -1,0 +1,53 @@
+using Payroll.Model.API;
+using Payroll.Model.API.Enums;
+using System;
+
+namespace Payroll.Model.Impl
+{
+    public class FakVerband : ModelBase<int>, IFakVerband
+    {
+        public override int Id { get; set; }
+
+        public int SalaryCycleId { get; set; }
+
+        public bool IsActive { get; set; }
+
+        #region IMDCMetaData-Properties
+
+        /// <summary>
+        /// Gets or sets the created on.
+        /// </summary>
+        /// <value>The created on.</value>
+        public DateTime CreatedOn { get; set; }
+
+        /// <summary>
+        /// Gets or sets the updated on.
+        /// </summary>
+        /// <value>The updated on.</value>
+        public DateTime? UpdatedOn { get; set; }
+
+        /// <summary>
+        /// Gets or sets the created by.
+        /// </summary>
+        /// <value>The created by.</value>
+        public int? CreatedBy { get; set; }
+
+        /// <summary>
+        /// Gets or sets the updated by.
+        /// </summary>
+        /// <value>The updated by.</value>
+        public int? UpdatedBy { get; set; }
+
+        #endregion IMDCMetaData-Properties
+
+        #region object overrides
+
+        public override string ToString()
+        {
+            return string.Format("FakVerband[Id:{0},FkSalaryCycle:{1},IsActive:{2}]",
+                this.Id, this.SalaryCycleId, this.IsActive);
+        }
+
+        #endregion object overrides
+    }
+}

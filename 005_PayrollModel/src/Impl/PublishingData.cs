@@ -1,0 +1,48 @@
+using Payroll.Model.API;
+using System;
+
+namespace Payroll.Model.Impl
+{
+    public class PublishingData : ModelBase<int>, IPublishingData
+    {
+        public int FkMitarbeiter { get; set; }
+
+        public override int Id { get; set; }
+
+        public int FkPublishedReportId { get; set; }
+
+        public bool HasReportData { get; set; }
+
+        public IPublishing Publishing { get; set; }
+
+        public string Errors { get; set; }
+
+        #region IMDCMetaData-Properties
+
+        /// <summary>
+        /// Gets or sets the created on.
+        /// </summary>
+        /// <value>The created on.</value>
+        public DateTime CreatedOn { get; set; }
+
+        /// <summary>
+        /// Gets or sets the updated on.
+        /// </summary>
+        /// <value>The updated on.</value>
+        public DateTime? UpdatedOn { get; set; }
+
+        /// <summary>
+        /// Gets or sets the created by.
+        /// </summary>
+        /// <value>The created by.</value>
+        public int? CreatedBy { get; set; }
+
+        /// <summary>
+        /// Gets or sets the updated by.
+        /// </summary>
+        /// <value>The updated by.</value>
+        public int? UpdatedBy { get; set; }
+
+        #endregion IMDCMetaData-Properties
+    }
+}

@@ -1,0 +1,22 @@
+using Commons;
+using Payroll.Model.API;
+
+namespace Payroll.Model.Impl
+{
+    public class SalaryCodeInsuranceMapping : ISalaryCodeInsuranceMapping
+    {
+        public string Code { get; set; }
+
+        public LohncodePerson Ctrl { get; set; }
+
+        public int? Typ { get; set; }
+
+        public string Description { get; set; }
+
+        public int? Row { get; set; }
+
+        public bool IsSurplus { get; set; }
+
+        public bool IsBaseSalary { get; set; }
+    }
+}

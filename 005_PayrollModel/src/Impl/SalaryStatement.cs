@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using Commons;
+using Commons.API.i18n;
+using Payroll.Model.API;
+
+namespace Payroll.Model.Impl
+{
+    public class SalaryStatement : ISalaryStatement, I18nBemerkung, I18nGehaltNebenleistungen
+    {
+        public int Id { get; set; }
+
+        public string Bemerkung0 { get; set; }
+        public string Bemerkung1 { get; set; }
+        public string Bemerkung2 { get; set; }
+        public string Bemerkung3 { get; set; }
+        public string GehaltNebenleistungen0 { get; set; }
+        public string GehaltNebenleistungen1 { get; set; }
+        public string GehaltNebenleistungen2 { get; set; }
+        public string GehaltNebenleistungen3 { get; set; }
+
+        public int EmploymentId { get; set; }
+
+        public bool IsCompanyStandard { get; }
+
+        public LohnausweisTyp? Type { get; set; }
+
+        public bool G_Kantinenverpflegung { get; set; }
+
+        public bool F_UnentBefoerderung { get; set; }
+
+        public bool Rz52eingehalten { get; set; }
+
+        public ICantonApproval ExpensesRegulationsApproval { get; set; }
+        public ICantonApproval ExpatriateApproval { get; set; }
+        public ICantonApproval EmployeeParticipationApproval { get; set; }
+
+        public List<MitBeteiligungOhneStEinkommen> EmployeePartecipationWithoutIncome { get; set; }
+
+        public double? RelocationCostsByEmployer { get; set; }
+
+        public double? ChildAllowanceCostsThroughCompensationFund { get; set; }
+
+        public bool PrivateShareBusinessCarPaid { get; set; }
+
+        public bool PrivateShareBusinessCarToBeChecked { get; set; }
+
+        public IFieldServiceShare FieldServiceShare { get; set; }
+
+        public bool ContinuedProvisionOfSalary { get; set; }
+        public string CpsLastname { get; set; }
+        public string CpsFirstname { get; set; }
+        public string CpsStreet { get; set; }
+        public string CpsPostalcode { get; set; }
+        public string CpsCity { get; set; }
+        public string CpsCountry { get; set; }
+
+        public override string ToString()
+        {
+            return $"SalaryStatement[Type:{Type}, IsCompanyStandard:{IsCompanyStandard}, EmploymentId:{EmploymentId} ]";
+        }
+    }
+}

@@ -1,0 +1,25 @@
+/*
+ * Declares the 8.67 client migration suite, which has one resource SQL update script and no schema
+ * script.
+ */
+using Payroll.Database.Migration.Properties;
+using Payroll.MigrationService.API;
+using Payroll.MigrationService.Impl;
+
+namespace Payroll.Database.Migration.Suites.Client.Suites
+{
+    internal class TaskSuite867 : TaskSuiteBaseDouble
+    {
+        /// <summary>
+        /// 8.67 is passed with the System.Version values 4.0.0.1149 and 3.4.0 to
+        /// TaskSuiteBaseDouble.
+        /// </summary>
+        public TaskSuite867() : base(8.67, new System.Version(4, 0, 0, 1149), new System.Version(3, 4, 0))
+        {
+            Tasks = new System.Collections.Generic.List<IMigrationTask>()
+            {
+                new SqlMigrationTask(Resources.Client_Update_867,string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert,VersionRenderer(Version))),
+            };
+        }
+    }
+}

@@ -1,0 +1,17 @@
+/*
+ * Pairs a client and its database server with a template; Name throws unless Client is set.
+ */
+using Commons.API.Model;
+using PayrollAdminBIZ.API.Model;
+using PayrollAdminUI.Common;
+
+namespace PayrollAdminUI.Model
+{
+	public class DatabaseTemplate
+	{
+		public IClient Client { get; set; }
+		public IDbServer Server { get; set; }
+		public string Name => Client.Name;
+		public Template Template { get; set; }
+	}
+}

@@ -1,0 +1,17 @@
+using Commons;
+using PayrollAdminUI.Properties;
+
+namespace PayrollAdminUI.Common
+{
+    public enum Language
+    {
+        [LocalizedDescription("Deutsch", typeof(Resources))]
+        DE = 1,
+        [LocalizedDescription("Französisch", typeof(Resources))]
+        FR = 2,
+        [LocalizedDescription("Italienisch", typeof(Resources))]
+        IT = 3,
+        [LocalizedDescription("Englisch", typeof(Resources))]
+        EN = 4
+    }
+}

@@ -1,0 +1,12 @@
+namespace PayrollAdminUI.Controllers
+{
+    internal enum NotificationsTags
+    {
+        UpdateCheckError,
+        UpdateIsReadyToDownload,
+        UpdateIsReadyToInstall,
+        Downloading,
+        Installing,
+        Checking
+    }
+}

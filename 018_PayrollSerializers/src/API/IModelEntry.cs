@@ -1,0 +1,19 @@
+/*
+ * Contract for a node in an element tree: each node has a name, value and namespace, can process
+ * itself, and keeps ordered children, attributes and a parent.
+ */
+using System.Collections.Generic;
+
+namespace Payroll.Serializers.API
+{
+    public interface IModelEntry : IProcessor, IAttribute
+    {
+        List<IAttribute> GetAttributes();
+        void SetParent(IModelEntry parent);
+        List<IModelEntry> GetChildren();
+        IModelEntry AddChild(IModelEntry entry);
+        IModelEntry AddChildren(List<IModelEntry> entries);
+        IModelEntry InsertChild(int pos, IModelEntry entry);
+        int Count();
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+
+namespace Payroll.DataAccess.Reports.DataProviders.LSE
+{
+    public class LSEModel
+    {
+        public int SalaryCycleId { get; set; }
+        public DateTime SalaryCycleDate { get; set; }
+        public int EmplId { get; set; }
+        public string EmplNo { get; set; }
+        public string EmplName { get; set; }
+        public string EmplFirstName { get; set; }
+        public string SocialNr { get; set; }
+        public DateTime EmplEntranceDate { get; set; }
+        public DateTime? EmplLeaveDate { get; set; }
+        public bool Salary13th { get; set; }
+        public int Education { get; set; }
+        public int Position { get; set; }
+        public string StatDesc { get; set; }
+        public bool HolidayCompensation { get; set; }
+        public bool VacationRemuneration { get; set; }
+        public int SalaryPosition { get; set; }
+        public int SalaryAgreement { get; set; }
+        public int SalaryType { get; set; }
+        public bool IsMonthlySalary { get; set; }
+        public string Profiling { get; set; }
+        public bool IsPermanentStaff { get; set; }
+        public bool IsHourlySalary { get; set; }
+        public bool IsLentStaff { get; set; }
+        public int ContractType { get; set; }
+        public bool AdditionalSalaryParts { get; set; }
+        public string Job { get; set; }
+        public double JobWorkload { get; set; }
+        public string Statistic { get; set; }
+        public string SalaryPositionDesc { get; set; }
+        public double Amount { get; set; }
+        public string BUR_Nr { get; set; }
+        public double WeeklyHours { get; set; }
+        public double NrLessons { get; set; }
+        public int EmploymentId { get; set; }
+        public double Holidays { get; set; }
+    }
+}

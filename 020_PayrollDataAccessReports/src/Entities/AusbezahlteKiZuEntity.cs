@@ -1,0 +1,42 @@
+using System;
+using Dapper.Contrib.Extensions;
+
+namespace Payroll.DataAccess.Reports.Entities;
+
+[Table("sal_vReportAusbezahlteKiZu")]
+public class AusbezahlteKiZuEntity
+{
+    public int FK_Firma { get; set; }
+
+    public int EmplKey { get; set; }
+
+    public string EmplNo { get; set; }
+
+    public string EmplName { get; set; }
+
+    public string EmplFirstName { get; set; }
+
+    public string AHVNr { get; set; }
+
+    public string SozVersNr { get; set; }
+
+    public DateTime EmplEntranceDate { get; set; }
+
+    public DateTime EmplLeaveDate { get; set; }
+
+    public double Amount { get; set; }
+
+    public string EmplChildBonusState { get; set; }
+
+    public int ParRunKey { get; set; }
+
+    public DateTime ParRunDate { get; set; }
+
+    public string ClientCaption { get; set; }
+
+    public string ClientStreet { get; set; }
+
+    public string ClientZip { get; set; }
+
+    public string ClientCity { get; set; }
+}

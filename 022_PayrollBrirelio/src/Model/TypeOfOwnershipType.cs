@@ -1,0 +1,19 @@
+namespace Payroll.Brirelio.Model {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.8.4084.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclaration")]
+    public enum TypeOfOwnershipType {
+        
+        staffShares,
+        
+        publiclyTradedOptions,
+        
+        otherOptions,
+        
+        deferredBenefitsStaffShares,
+        
+        fictitiousStaffShare,
+    }
+}

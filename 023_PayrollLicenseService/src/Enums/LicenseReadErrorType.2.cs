@@ -1,0 +1,8 @@
+namespace Payroll.LicenseService.Enums
+{
+    public enum LicenseReadErrorType
+    {
+        ERROR,
+        NOT_FOUND,
+    }
+}

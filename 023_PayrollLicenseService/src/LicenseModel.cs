@@ -1,0 +1,20 @@
+using System;
+
+namespace Payroll.LicenseService
+{
+    public class LicenseModel
+    {
+        public bool Demo { get; set; }
+        public string SerienNr { get; set; }
+        public string LizenzNehmer { get; set; }
+        public DateTime GueltigBis { get; set; }
+        public int AnzahlPersonen { get; set; }
+        public bool ProgrammierbareLoa { get; set; }
+
+        public bool Gehaltssystemtabellen { get; set; }
+        public bool Kostenstelle { get; set; }
+
+        public bool Sichten { get; set; }
+        public bool Statistik { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace PayrollAdminBIZ.API.Model
+{
+	public interface IPermission : Commons.API.Model.IModel
+	{
+    int? ParentId { get; set; }
+    string Name { get; set; }
+    int? OldId { get; set; }
+    string DescriptionDE { get; set; }
+    string DescriptionEN { get; set; }
+    string DescriptionFR { get; set; }
+    string DescriptionIT { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PayrollAdminBIZ.API.Service
+{
+    public interface IAuthenticationService
+    {
+        PayrollAdminBIZ.API.Model.IUserAuthContext Authenticate(string user, string pwd);
+    }
+}

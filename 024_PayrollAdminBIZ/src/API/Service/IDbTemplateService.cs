@@ -1,0 +1,7 @@
+namespace PayrollAdminBIZ.API.Service
+{
+    public interface IDbTemplateService : Commons.API.Service.IModelService<PayrollAdminBIZ.API.Model.IDbTemplate>
+    {
+        void ResetTemplates();
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using PayrollAdminBIZ.API.Model;
+
+namespace PayrollAdminBIZ.BIZ.Model
+{
+    public class MasterVersion : IVersion
+    {
+        public Version Version { get; set; }
+        public string Description { get; set; }
+        public int? Id { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+    }
+}

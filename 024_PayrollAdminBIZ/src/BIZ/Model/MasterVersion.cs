@@ -1,0 +1,21 @@
+/*
+ * Records a master database version as a System.Version plus a description and audit fields. It
+ * overrides nothing, so ToString and equality keep the object defaults.
+ */
+using System;
+using Commons.API.Model;
+using PayrollAdminBIZ.API.Model;
+
+namespace PayrollAdminBIZ.BIZ.Model
+{
+    public class MasterVersion : IVersion
+    {
+        public int? Id { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+        public Version Version { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,26 @@
+/*
+ * Holds a role record with its Name, audit fields and one description per language code DE, IT, EN
+ * and FR. Its only behaviour is a ToString that shows Id and Name.
+ */
+using System;
+using Commons.API.Model;
+using PayrollAdminBIZ.API.Model;
+
+namespace PayrollAdminBIZ.BIZ.Model
+{
+    public class Role : IRole
+    {
+        public int? Id { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+        public string Name { get; set; }
+        public string DescriptionDE { get; set; }
+        public string DescriptionIT { get; set; }
+        public string DescriptionEN { get; set; }
+        public string DescriptionFR { get; set; }
+
+        public override string ToString() => $"Role[Id:{Id}, Name:{Name}]";
+    }
+}

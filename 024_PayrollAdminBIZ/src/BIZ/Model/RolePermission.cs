@@ -1,0 +1,23 @@
+/*
+ * Links a role to a permission through their integer ids, one row per pair, with the usual audit
+ * fields. Both links are plain ints rather than object references.
+ */
+using System;
+using Commons.API.Model;
+using PayrollAdminBIZ.API.Model;
+
+namespace PayrollAdminBIZ.BIZ.Model
+{
+    public class RolePermission : IRolePermission
+    {
+        public int? Id { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public DateTime? UpdatedOn { get; set; }
+        public int? CreatedBy { get; set; }
+        public int? UpdatedBy { get; set; }
+        public int Role { get; set; }
+        public int Permission { get; set; }
+
+        public override string ToString() => $"Client[Id:{Id}, Role:{Role}, Permission:{Permission}]";
+    }
+}

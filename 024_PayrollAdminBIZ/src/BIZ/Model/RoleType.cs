@@ -1,0 +1,20 @@
+namespace PayrollAdminBIZ.BIZ.Model
+{
+    public enum RoleType
+    {
+        [Commons.StringValueAttribute("Admin")]
+        Admin,
+
+        [Commons.StringValueAttribute("User")]
+        User,
+
+        [Commons.StringValueAttribute("PowerUser")]
+        PowerUser,
+
+        [Commons.StringValueAttribute("SysAdmin")]
+        SysAdmin,
+
+        [Commons.StringValueAttribute("Controlling")] 
+        Controlling,
+    }
+}

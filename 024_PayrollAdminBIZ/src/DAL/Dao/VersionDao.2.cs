@@ -1,0 +1,13 @@
+/*
+ * Data access for AdmVersion records, using only what BaseDao provides.
+ */
+using ADM.DAL.Mdo;
+using Commons.DAL;
+using PayrollAdminBIZ.DAL.API;
+
+namespace PayrollAdminBIZ.DAL.Dao
+{
+	internal class VersionDao : BaseDao<AdmVersion>, IVersionDao
+	{
+    }
+}

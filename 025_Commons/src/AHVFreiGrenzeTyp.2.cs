@@ -1,0 +1,13 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum AHVFreiGrenzeTyp
+    {
+        [LocalizedDescription("AHVFreiGrenzeTyp_Monatlich",typeof(Resources))]
+        Monatlich = 0,
+
+        [LocalizedDescription("AHVFreiGrenzeTyp_Jährlich",typeof(Resources))]
+        Jährlich = 2
+    }
+}

@@ -1,0 +1,18 @@
+namespace Commons.API.Common
+{
+    public enum CheckStatus
+    {
+        NOT_PROCESSED = -1,
+        OK = 0,
+        NOK = 1
+    }
+
+    public interface ICheckItem
+    {
+        CheckStatus Check();
+
+        string Text { get; set; }
+
+        bool Optional { get; }
+    }
+}

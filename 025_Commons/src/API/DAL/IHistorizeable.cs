@@ -1,0 +1,7 @@
+namespace Commons.API.DAL
+{
+    public interface IHistorizeable
+    {
+        int FkLohnlauf { get; }
+    }
+}

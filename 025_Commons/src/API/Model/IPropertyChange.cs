@@ -1,0 +1,11 @@
+namespace Commons.API.Model
+{
+    public interface IPropertyChange
+    {
+        string Property { get; }
+
+        object OldValue { get; }
+
+        object NewValue { get; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Commons.API.Model
+{
+    public interface IReportPeriod
+    {
+        ReportLinkedServiceType Type { get; }
+
+        int? SalaryCycle { get; }
+
+        int? Year { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Commons.API.Model
+{
+    public interface ISoftDeleteable
+    {
+        bool Deleted { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum AdressTyp
+    {
+        [LocalizedDescription("AdressTyp_Heimadresse",typeof(Resources))]
+        Heimadresse = 1,
+
+        [LocalizedDescription("AdressTyp_Arbeitswohnsitz",typeof(Resources))]
+        Arbeitswohnsitz = 2
+    }
+}

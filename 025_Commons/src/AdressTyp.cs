@@ -1,0 +1,14 @@
+/*
+ * Distinguishes Heimadresse from Arbeitswohnsitz, numbered from 1, each with a localized resource
+ * key.
+ */
+using Commons.Properties;
+
+namespace Commons {
+    public enum AdressTyp {
+        [LocalizedDescription("AdressTyp_Heimadresse", typeof(Resources))]
+        Heimadresse = 1,
+        [LocalizedDescription("AdressTyp_Arbeitswohnsitz", typeof(Resources))]
+        Arbeitswohnsitz = 2
+    }
+}

@@ -1,0 +1,13 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum AhvChangeType
+    {
+        [LocalizedDescription("AhvChangeType_Entry", typeof(Resources))]
+        Entry = 1,
+
+        [LocalizedDescription("AhvChangeType_Leave", typeof(Resources))]
+        Leave = 2
+    }
+}

@@ -1,0 +1,16 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum AnteilAussenDienstTyp
+    {
+        [LocalizedDescription("AnteilAussenDienstTyp_Effektiv",typeof(Resources))]
+        Effektiv = 1,
+
+        [LocalizedDescription("AnteilAussenDienstTyp_PauschalNachFkBerufsGruppe",typeof(Resources))]
+        PauschalNachFkBerufsGruppe = 2,
+
+        [LocalizedDescription("AnteilAussenDienstTyp_Pauschal_VorabbescheidKt",typeof(Resources))]
+        Pauschal_VorabbescheidKt = 3
+    }
+}

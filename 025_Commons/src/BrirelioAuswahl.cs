@@ -1,0 +1,40 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum BrirelioAuswahl : uint
+    {
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_AHV), typeof(Resources))]
+        AHV = 0x1,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_UVG), typeof(Resources))]
+        UVG = 0x2,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_QST), typeof(Resources))]
+        QST = 0x4,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_STEUER), typeof(Resources))]
+        STEUER = 0x8,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_KTG), typeof(Resources))]
+        KTG = 0x10,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_FAK), typeof(Resources))]
+        FAK = 0x20,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_UVGZ), typeof(Resources))]
+        UVGZ = 0x40,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_STATISTIK), typeof(Resources))]
+        STATISTIK = 0x80,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_BVG), typeof(Resources))]
+        BVG = 0x100,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_GRENZGÄNGER), typeof(Resources))]
+        GRENZGÄNGER = 0x800,
+
+        [LocalizedDescription(nameof(Resources.BrirelioAuswahl_EA), typeof(Resources))]
+        EA = 0x2000
+    }
+}

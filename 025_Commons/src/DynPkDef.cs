@@ -1,0 +1,8 @@
+namespace Commons
+{
+    public enum DynPKDef
+    {
+        AG = 0,
+        AN = 1
+    }
+}

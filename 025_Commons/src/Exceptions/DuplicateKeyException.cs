@@ -1,0 +1,31 @@
+/*
+ * Signals a key clash whose Message is computed on read: an explicit message wins, otherwise the
+ * text is built from the key, the id being stored and the id already in the database. The base
+ * constructor receives no message, so only this override supplies the text.
+ */
+using System;
+
+namespace Commons.Exceptions
+{
+    public class DuplicateKeyException : Exception
+    {
+        private readonly int _storedId;
+        private readonly int _currentId;
+        private readonly string _key;
+        private readonly string _message;
+
+        public DuplicateKeyException(int storedId, int currentId, string key)
+        {
+            _storedId = storedId;
+            _currentId = currentId;
+            _key = key;
+        }
+
+        public DuplicateKeyException(string message)
+        {
+            _message = message;
+        }
+
+        public override string Message => _message ?? $"Cannot store Config with key:{_key} and id:{_currentId} because there's already a config with same key in database with id:{_storedId}";
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using NLog;
+
+namespace Commons.Exceptions
+{
+    public class ShouldNotHappenException : Exception
+    {
+        public ShouldNotHappenException(string message) : base(message) { }
+    }
+}

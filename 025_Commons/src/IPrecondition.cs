@@ -1,0 +1,8 @@
+namespace Commons
+{
+    public interface IPrecondition
+    {
+        bool Check();
+        void HandleError();                
+    }
+}

@@ -1,0 +1,8 @@
+namespace Commons
+{
+    public interface IRange<T>
+    {
+        T Start { get; set; }  
+        T End { get; set; }  
+    }
+}

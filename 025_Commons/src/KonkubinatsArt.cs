@@ -1,0 +1,10 @@
+namespace Commons
+{
+    public enum KonkubinatsArt
+    {
+        [LocalizedDescription("Konkubinatsart_yes", typeof(Commons.Properties.Resources))]
+        Yes=0,
+        [LocalizedDescription("Konkubinatsart_no", typeof(Commons.Properties.Resources))]
+        No=1
+    }
+}

@@ -1,0 +1,16 @@
+namespace Commons
+{
+    public enum KontoArt
+    {
+        [LocalizedDescription("KontoArt_Bar", typeof(Commons.Properties.Resources))]
+        Bar = 1,
+        [LocalizedDescription("KontoArt_Bank", typeof(Commons.Properties.Resources))]
+        Bank = 2,
+        [LocalizedDescription("KontoArt_Post", typeof(Commons.Properties.Resources))]
+        Post = 3,
+        [LocalizedDescription("KontoArt_Check", typeof(Commons.Properties.Resources))]
+        Check = 4,
+        [LocalizedDescription("KontoArt_Iso20022", typeof(Commons.Properties.Resources))]
+        Iso20022 = 5
+    }
+}

@@ -1,0 +1,7 @@
+namespace Commons
+{
+    public enum LohnartenDef
+    {
+        BruttolohnNettoLohn = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace Commons
+{
+    using DevExpress.Xpo;
+
+    public enum LohnausweisTyp
+    {
+        [LocalizedDescription("LohnausweisTyp_A_Lohnausweis", typeof(Commons.Properties.Resources))]
+        A_Lohnausweis = 0,
+        [LocalizedDescription("LohnausweisTyp_B_Rentenbescheinigung", typeof(Commons.Properties.Resources))]
+        B_Rentenbescheinigung = 1
+    }
+}

@@ -1,0 +1,61 @@
+namespace Commons
+{
+    public enum LohncodePerson
+    {
+        [LocalizedDescription("LohncodePerson_LCP_Keine", typeof(Commons.Properties.Resources))]
+        Keine = -1,
+        [LocalizedDescription("LohncodePerson_AHV", typeof(Commons.Properties.Resources))]
+        AHV = 5001,
+        [LocalizedDescription("LohncodePerson_NBU", typeof(Commons.Properties.Resources))]
+        NBU = 5002,
+        [LocalizedDescription("LohncodePerson_BVG", typeof(Commons.Properties.Resources))]
+        BVG = 5003,
+        [LocalizedDescription("LohncodePerson_PK", typeof(Commons.Properties.Resources))]
+        PK = 5004,
+        [LocalizedDescription("LohncodePerson_KTG", typeof(Commons.Properties.Resources))]
+        KTG1 = 5005,
+        [LocalizedDescription("LohncodePerson_KK", typeof(Commons.Properties.Resources))]
+        KK = 5006,
+        [LocalizedDescription("LohncodePerson_VORGABE", typeof(Commons.Properties.Resources))]
+        VORGABE = 5009,
+        [LocalizedDescription("LohncodePerson_QST", typeof(Commons.Properties.Resources))]
+        QST = 5010,
+        [LocalizedDescription("LohncodePerson_FAK", typeof(Commons.Properties.Resources))]
+        FAK = 5011,
+        [LocalizedDescription("LohncodePerson_SPRACHE", typeof(Commons.Properties.Resources))]
+        SPRACHE = 5013,
+        [LocalizedDescription("LohncodePerson_RESLC", typeof(Commons.Properties.Resources))]
+        RESLC = 5500,
+        [LocalizedDescription("LohncodePerson_UVGZ", typeof(Commons.Properties.Resources))]
+        UVGZ1 = 5014,
+        
+        [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
+        BVG2 = 5015,
+        [LocalizedDescription("LohncodePerson_UVGZ2", typeof(Commons.Properties.Resources))]
+        UVGZ2 = 5016,
+        
+        [LocalizedDescription("LohncodePerson_KTG2", typeof(Commons.Properties.Resources))]
+        KTG2 = 5017,
+        
+        [LocalizedDescription("LohncodePerson_SUVA", typeof(Commons.Properties.Resources))]
+        SUVA = 5018,
+
+        [LocalizedDescription("LohncodePerson_FAKVERB", typeof(Commons.Properties.Resources))]
+        FAKVERB = 5020,
+
+        [LocalizedDescription("LohncodePerson_QSTSONDERFALL", typeof(Commons.Properties.Resources))]
+        QSTSONDERFALL = 5100,
+
+        [LocalizedDescription("LohncodePerson_LOHNSTATUS", typeof(Commons.Properties.Resources))]
+        LOHNSTATUS = 7001, 
+
+        [LocalizedDescription("LohncodePerson_ANZAHLLOHNZAHLUNGEN", typeof(Commons.Properties.Resources))]
+        ANZAHLLOHNZAHLUNGEN = 7002,  
+
+        [LocalizedDescription("LohncodePerson_ANSTELLUNGSSTATUS", typeof(Commons.Properties.Resources))]
+        ANSTELLUNGSSTATUS = 7003, 
+
+        [LocalizedDescription("LohncodePerson_NETTOAUFRECHNUNG", typeof(Commons.Properties.Resources))]
+        NETTOAUFRECHNUNG = 7004
+    }
+}

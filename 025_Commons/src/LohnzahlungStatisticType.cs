@@ -1,0 +1,14 @@
+namespace Commons
+{
+    public enum LohnzahlungStatisticType
+    {
+        [LocalizedDescription("LohnzahlungStatisticType_Monthly", typeof(Properties.Resources))]
+        Monthly = 0,
+
+        [LocalizedDescription("LohnzahlungStatisticType_Hourly", typeof(Properties.Resources))]
+        Hourly = 1,
+
+        [LocalizedDescription("LohnzahlungStatisticType_NoTimeConstraint", typeof(Properties.Resources))]
+        NoTimeConstraint = 2
+    }
+}

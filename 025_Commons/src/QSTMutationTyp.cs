@@ -1,0 +1,23 @@
+namespace Commons
+{
+    public enum QSTMutationTyp
+    {
+        /// <summary>
+        /// Grund startet einen neuen Kalender, zB neues Eintrittsmonat
+        /// </summary>
+        [LocalizedDescription("QSTMutationTyp_Eintritt", typeof(Properties.Resources))]
+        eintritt = 0,   
+
+        /// <summary>
+        /// Grund bewirkt ein Spezialverhalten
+        /// </summary>
+        [LocalizedDescription("QSTMutationTyp_Austritt", typeof(Properties.Resources))]
+        austritt = 1,  
+
+        /// <summary>
+        /// Mutation mit der der laufende Kalender fortgesetzt wird
+        /// </summary>
+        [LocalizedDescription("QSTMutationTyp_Mutation", typeof(Properties.Resources))]
+        mutation = 2,   
+    }
+}

@@ -1,0 +1,14 @@
+namespace Commons
+{
+    public enum QSTTyp
+    {
+        [LocalizedDescription("QSTTyp_None", typeof(Properties.Resources))]
+        None = 1,
+
+        [LocalizedDescription("QSTTyp_Periodisch", typeof(Properties.Resources))]
+        Periodisch,
+
+        [LocalizedDescription("QSTTyp_Aperiodisch", typeof(Properties.Resources))]
+        Aperiodisch
+    }
+}

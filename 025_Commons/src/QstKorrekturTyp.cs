@@ -1,0 +1,41 @@
+namespace Commons
+{
+    public enum QSTKorrekturTyp
+    {
+        /// <summary>
+        /// Korrektur durch neuen Code
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Code", typeof(Properties.Resources))]
+        Code = 0,
+
+        /// <summary>
+        /// Korrektur durch neuer Code und neuen Lohn
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Lohn", typeof(Properties.Resources))]
+        CodeUndLohn = 1,
+
+        /// <summary>
+        /// Korrektur von Prozentansatz
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Prozent", typeof(Properties.Resources))]
+        Prozent = 2,
+
+        /// <summary>
+        /// Korrektur durch einen Betrag
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Abzug", typeof(Properties.Resources))]
+        Abzug = 3,
+
+        /// <summary>
+        /// Stornierung einer QSt Mutation
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Stornierung", typeof(Properties.Resources))]
+        Stornierung = 4,
+
+        /// <summary>
+        /// Eigene (nur für die Korrektur des Eintrittsmonats). Siehe Basis für die Berechnung.
+        /// </summary>
+        [LocalizedDescription("QSTKorrekturTyp_Eintrittskorrektur", typeof(Properties.Resources))]
+        Eintrittskorrektur = 5
+    }
+}

@@ -1,0 +1,13 @@
+namespace Commons
+{
+    public enum SeverityLevel
+    {
+        Fatal,
+
+        Critical,
+
+        Information,
+
+        NoShow
+    }
+}

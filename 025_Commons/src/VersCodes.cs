@@ -1,0 +1,7 @@
+namespace Commons
+{
+    public enum VersCodes
+    {
+        AHV_MIN_AGE = 101
+    }
+}

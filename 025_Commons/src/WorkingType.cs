@@ -1,0 +1,13 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum WorkingType
+    {
+        [LocalizedDescription(nameof(Resources.WorkingType_Steady), typeof(Resources))]
+        Steady = 0,
+
+        [LocalizedDescription(nameof(Resources.WorkingType_Unsteady), typeof(Resources))]
+        Unsteady = 1
+    }
+}

@@ -1,0 +1,37 @@
+using Commons.Properties;
+
+namespace Commons
+{
+    public enum Zivilstand
+    {
+        [LocalizedDescription(nameof(Resources.Zivilstand_Ledig), typeof(Resources))]
+        Ledg = 1,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Verhairatet), typeof(Resources))]
+        Verh = 2,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_GerGetrennt), typeof(Resources))]
+        Gerg = 3,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Geschieden), typeof(Resources))]
+        Gesh = 4,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Verwitwet), typeof(Resources))]
+        Verw = 5,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_DurchTodAufgeloest), typeof(Resources))]
+        Duto = 6,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Verschollen), typeof(Resources))]
+        Versch = 7,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Unbekannt), typeof(Resources))]
+        Unb = 8,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_Partnerschaft), typeof(Resources))]
+        Ep = 10,
+
+        [LocalizedDescription(nameof(Resources.Zivilstand_GerAufgPartnerschaft), typeof(Resources))]
+        Gerge = 11
+    }
+}

@@ -1,0 +1,40 @@
+using Payroll.Model;
+using Payroll.Model.Dao;
+using Payroll.Model.Settings;
+using Payroll.Settings;
+using Payroll.Brirelio.Model;
+using Payroll.Brirelio.Transmitter;
+using MIVORIO.BIZ.Model;
+
+namespace MIVORIO.Forms.ELM.ResponseHandlers
+{
+    public class BvgResponseHandler : ResponseHandlerBase
+    {
+        private readonly BVGLPPCustomerIdentificationMultiType _bvg;
+
+        internal BvgResponseHandler(BrirelioTransmitter20200220 transmitter, DeclareSalaryRequest declareSalaryRequest, BVGLPPCustomerIdentificationMultiType bvg, SuccessResponseType srt, ElmResultModel result) : base(transmitter, declareSalaryRequest, srt, null, result)
+        {
+            _bvg = bvg;
+        }
+
+        protected override DomainIdentificationType GetDomainIdentificationType(SuccessResponseType srt, TaxStateSuccessType tsst)
+        {
+            return new DomainIdentificationType()
+            {
+                Item = new BVGLPPIdentificationType
+                {
+                    Institution = new BVGLPPCustomerIdentificationMultiConsumerType
+                    {
+                        InsuranceCompanyName = _bvg.InsuranceCompanyName,
+                        CustomerIdentity = _bvg.CustomerIdentity,
+                        ContractIdentity = _bvg.ContractIdentity,
+                        InsuranceID = _bvg.InsuranceID,
+                        GeneralValidAsOf = _bvg.GeneralValidAsOf,
+                        PayrollUnit = _bvg.PayrollUnit
+                    }
+                },
+                ItemElementName = ItemChoiceType11.BVG
+            };
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace MIVORIO.UIModel
+{
+    public class GlobalActionModel
+    {
+        public GlobalActionModel()
+        {
+        }
+    }
+}

@@ -1,0 +1,177 @@
+namespace SM2.Dialogs.Hilfstabellen
+{
+    partial class StellebezeichnungEditDialog
+    {
+        /// <summary>
+        /// Variable die zum Designer benötigt wird
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Verwendete Ressourcen bereinigen.
+        /// </summary>
+        /// <param name="disposing">True, wenn verwaltete Ressourcen gelöscht werden sollen; andernfalls False.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Vom Windows Form-Designer generierter Code
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung. Der Inhalt
+        /// darf mit dem Code-Editor nicht geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StellebezeichnungEditDialog));
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlBez0 = new DevExpress.XtraEditors.LabelControl();
+            this.textEditKürzel = new DevExpress.XtraEditors.TextEdit();
+            this.simpleButtonCancel = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonApply = new DevExpress.XtraEditors.SimpleButton();
+            this.labelControlFrom = new DevExpress.XtraEditors.LabelControl();
+            this.labelControlBis = new DevExpress.XtraEditors.LabelControl();
+            this.dateEditVon = new DevExpress.XtraEditors.DateEdit();
+            this.dateEditBis = new DevExpress.XtraEditors.DateEdit();
+            this.multiLanguageInputControlBezeichnung = new CommonsUI.UserControls.MultiLanguageInputControl();
+            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.textEditKürzel.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditVon.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditVon.Properties.CalendarTimeProperties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditBis.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditBis.Properties.CalendarTimeProperties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // labelControl1
+            // 
+            resources.ApplyResources(this.labelControl1, "labelControl1");
+            this.labelControl1.Name = "labelControl1";
+            // 
+            // labelControlBez0
+            // 
+            resources.ApplyResources(this.labelControlBez0, "labelControlBez0");
+            this.labelControlBez0.Name = "labelControlBez0";
+            // 
+            // textEditKürzel
+            // 
+            resources.ApplyResources(this.textEditKürzel, "textEditKürzel");
+            this.textEditKürzel.Name = "textEditKürzel";
+            this.textEditKürzel.Properties.MaxLength = 10;
+            // 
+            // simpleButtonCancel
+            // 
+            resources.ApplyResources(this.simpleButtonCancel, "simpleButtonCancel");
+            this.simpleButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.simpleButtonCancel.Name = "simpleButtonCancel";
+            this.simpleButtonCancel.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+            // 
+            // simpleButtonApply
+            // 
+            resources.ApplyResources(this.simpleButtonApply, "simpleButtonApply");
+            this.simpleButtonApply.Name = "simpleButtonApply";
+            this.simpleButtonApply.Click += new System.EventHandler(this.simpleButtonApply_Click);
+            // 
+            // labelControlFrom
+            // 
+            resources.ApplyResources(this.labelControlFrom, "labelControlFrom");
+            this.labelControlFrom.Name = "labelControlFrom";
+            // 
+            // labelControlBis
+            // 
+            resources.ApplyResources(this.labelControlBis, "labelControlBis");
+            this.labelControlBis.Name = "labelControlBis";
+            // 
+            // dateEditVon
+            // 
+            resources.ApplyResources(this.dateEditVon, "dateEditVon");
+            this.dateEditVon.Name = "dateEditVon";
+            this.dateEditVon.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("dateEditVon.Properties.Buttons"))))});
+            this.dateEditVon.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("dateEditVon.Properties.CalendarTimeProperties.Buttons"))))});
+            // 
+            // dateEditBis
+            // 
+            resources.ApplyResources(this.dateEditBis, "dateEditBis");
+            this.dateEditBis.Name = "dateEditBis";
+            this.dateEditBis.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("dateEditBis.Properties.Buttons"))))});
+            this.dateEditBis.Properties.CalendarTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("dateEditBis.Properties.CalendarTimeProperties.Buttons"))))});
+            // 
+            // multiLanguageInputControlBezeichnung
+            // 
+            this.multiLanguageInputControlBezeichnung.ErrorText = "";
+            resources.ApplyResources(this.multiLanguageInputControlBezeichnung, "multiLanguageInputControlBezeichnung");
+            this.multiLanguageInputControlBezeichnung.MultiLanguageItem = null;
+            this.multiLanguageInputControlBezeichnung.Name = "multiLanguageInputControlBezeichnung";
+            this.multiLanguageInputControlBezeichnung.NotifyEnabled = true;
+            this.multiLanguageInputControlBezeichnung.Readonly = false;
+            // 
+            // simpleButton1
+            // 
+            resources.ApplyResources(this.simpleButton1, "simpleButton1");
+            this.simpleButton1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.simpleButton1.Name = "simpleButton1";
+            this.simpleButton1.Click += new System.EventHandler(this.simpleButtonCancel_Click);
+            // 
+            // simpleButton2
+            // 
+            resources.ApplyResources(this.simpleButton2, "simpleButton2");
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButtonApply_Click);
+            // 
+            // StellebezeichnungEditDialog
+            // 
+            this.AcceptButton = this.simpleButtonApply;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.CancelButton = this.simpleButtonCancel;
+            this.Controls.Add(this.multiLanguageInputControlBezeichnung);
+            this.Controls.Add(this.dateEditBis);
+            this.Controls.Add(this.dateEditVon);
+            this.Controls.Add(this.labelControlBis);
+            this.Controls.Add(this.labelControlFrom);
+            this.Controls.Add(this.simpleButton2);
+            this.Controls.Add(this.simpleButtonApply);
+            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.simpleButtonCancel);
+            this.Controls.Add(this.labelControl1);
+            this.Controls.Add(this.labelControlBez0);
+            this.Controls.Add(this.textEditKürzel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.IconOptions.ShowIcon = false;
+            this.Name = "StellebezeichnungEditDialog";
+            this.Load += new System.EventHandler(this.BurEditDialog_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.textEditKürzel.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditVon.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditVon.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditBis.Properties.CalendarTimeProperties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dateEditBis.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.LabelControl labelControlBez0;
+        private DevExpress.XtraEditors.TextEdit textEditKürzel;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonCancel;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonApply;
+        private DevExpress.XtraEditors.LabelControl labelControlFrom;
+        private DevExpress.XtraEditors.LabelControl labelControlBis;
+        private DevExpress.XtraEditors.DateEdit dateEditVon;
+        private DevExpress.XtraEditors.DateEdit dateEditBis;
+        private CommonsUI.UserControls.MultiLanguageInputControl multiLanguageInputControlBezeichnung;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+    }
+}

@@ -1,0 +1,173 @@
+/*
+ * Builds the dialog's controls and disposes its components. InitializeComponent creates the
+ * panels, selectors, buttons and favourite checkbox, applies their localized layout and text from
+ * the form's resources, and wires Load to ReportInputBaseForm_Load. The filter storage control
+ * starts with null handlers and a null ReportType, and the constructor then sets the address list
+ * type.
+ */
+namespace SM2.Dialogs.Report
+{
+    partial class AdressenListeDialog
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // The components container may be null, so it is checked before disposal, and
+            // base.Dispose still runs in every case.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+        private DevExpress.XtraEditors.PanelControl panelControlContent;
+        private DevExpress.XtraEditors.PanelControl panelControlButtons;
+
+        private DevExpress.XtraEditors.CheckEdit checkEditFavorit;
+
+        private CommonsUI.UserControls.LanguageSelector languageSelector1;
+
+        private DevExpress.XtraEditors.SimpleButton simpleButtonEdit;
+
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDrucken;
+
+        private DevExpress.XtraEditors.LabelControl labelControlSprache;
+
+        private UserControls.MitarbeiterSelectorMulti mitarbeiterSelectorMulti1;
+        private DevExpress.XtraEditors.LabelControl labelControlVonMA;
+
+
+        private CommonsUI.UserControls.ReporFilterStorageControl reportFilterStorageControl1;
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AdressenListeDialog));
+            this.panelControlContent = new DevExpress.XtraEditors.PanelControl();
+            this.mitarbeiterSelectorMulti1 = new SM2.UserControls.MitarbeiterSelectorMulti();
+            this.labelControlVonMA = new DevExpress.XtraEditors.LabelControl();
+            this.panelControlButtons = new DevExpress.XtraEditors.PanelControl();
+            this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonDrucken = new DevExpress.XtraEditors.SimpleButton();
+            this.checkEditFavorit = new DevExpress.XtraEditors.CheckEdit();
+            this.labelControlSprache = new DevExpress.XtraEditors.LabelControl();
+            this.languageSelector1 = new CommonsUI.UserControls.LanguageSelector();
+            this.reportFilterStorageControl1 = new CommonsUI.UserControls.ReporFilterStorageControl();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlContent)).BeginInit();
+            this.panelControlContent.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlButtons)).BeginInit();
+            this.panelControlButtons.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditFavorit.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControlContent
+            // 
+            resources.ApplyResources(this.panelControlContent, "panelControlContent");
+            this.panelControlContent.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControlContent.Controls.Add(this.mitarbeiterSelectorMulti1);
+            this.panelControlContent.Controls.Add(this.labelControlVonMA);
+          
+            this.panelControlContent.Name = "panelControlContent";
+            // 
+            // mitarbeiterSelectorMulti1
+            // 
+            this.mitarbeiterSelectorMulti1.ErrorText = "";
+            resources.ApplyResources(this.mitarbeiterSelectorMulti1, "mitarbeiterSelectorMulti1");
+            this.mitarbeiterSelectorMulti1.Name = "mitarbeiterSelectorMulti1";
+            this.mitarbeiterSelectorMulti1.NotifyEnabled = true;
+         
+            // 
+            // labelControlVonMA
+            // 
+            resources.ApplyResources(this.labelControlVonMA, "labelControlVonMA");
+            this.labelControlVonMA.Name = "labelControlVonMA";
+            // 
+            // panelControlButtons
+            // 
+            this.panelControlButtons.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControlButtons.Controls.Add(this.simpleButtonEdit);
+            this.panelControlButtons.Controls.Add(this.simpleButtonDrucken);
+            resources.ApplyResources(this.panelControlButtons, "panelControlButtons");
+            this.panelControlButtons.Name = "panelControlButtons";
+            // 
+            // simpleButtonEdit
+            // 
+            resources.ApplyResources(this.simpleButtonEdit, "simpleButtonEdit");
+            this.simpleButtonEdit.Name = "simpleButtonEdit";
+            // 
+            // simpleButtonDrucken
+            // 
+            resources.ApplyResources(this.simpleButtonDrucken, "simpleButtonDrucken");
+            this.simpleButtonDrucken.Name = "simpleButtonDrucken";
+            // 
+            // checkEditFavorit
+            // 
+            resources.ApplyResources(this.checkEditFavorit, "checkEditFavorit");
+            this.checkEditFavorit.Name = "checkEditFavorit";
+            this.checkEditFavorit.Properties.Caption = resources.GetString("checkEditFavorit.Properties.Caption");
+            // 
+            // labelControlSprache
+            // 
+            resources.ApplyResources(this.labelControlSprache, "labelControlSprache");
+            this.labelControlSprache.Name = "labelControlSprache";
+            // 
+            // languageSelector1
+            // 
+            this.languageSelector1.ErrorText = "";
+            resources.ApplyResources(this.languageSelector1, "languageSelector1");
+            this.languageSelector1.Name = "languageSelector1";
+            this.languageSelector1.NotifyEnabled = true;
+            // 
+            // reportFilterStorageControl1
+            // 
+            this.reportFilterStorageControl1.DeleteEventHandler = null;
+            resources.ApplyResources(this.reportFilterStorageControl1, "reportFilterStorageControl1");
+            this.reportFilterStorageControl1.InitEventHandler = null;
+            this.reportFilterStorageControl1.LoadEventHandler = null;
+            this.reportFilterStorageControl1.Name = "reportFilterStorageControl1";
+            this.reportFilterStorageControl1.ReportParams = null;
+            this.reportFilterStorageControl1.ReportType = null;
+            this.reportFilterStorageControl1.SaveEventHandler = null;
+            this.reportFilterStorageControl1.StoredReportInput = null;
+            // 
+            // AdressenListeDialog
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.reportFilterStorageControl1);
+            this.Controls.Add(this.labelControlSprache);
+            this.Controls.Add(this.panelControlButtons);
+            this.Controls.Add(this.checkEditFavorit);
+            this.Controls.Add(this.panelControlContent);
+            this.Controls.Add(this.languageSelector1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "AdressenListeDialog";
+            this.ShowIcon = false;
+            this.Load += new System.EventHandler(this.ReportInputBaseForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlContent)).EndInit();
+            this.panelControlContent.ResumeLayout(false);
+            this.panelControlContent.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlButtons)).EndInit();
+            this.panelControlButtons.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditFavorit.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,319 @@
+/*
+ * Collects the filters for a birthday list report and hands them to a shared report dialog
+ * delegate. The constructor gives the delegate two lambdas: one reads the controls into
+ * OldReportInputParams, the other checks that at least one employee is selected. UpdateParameters
+ * does the reverse and writes stored parameters back into the controls. On load the delegate
+ * initialises the UI together with the filter storage control, and the IReportDialog properties
+ * expose the buttons, checkbox and language selector to it.
+ */
+using Commons;
+using CommonsUI.UserControls;
+using SM2.BIZ;
+using SM2.BIZ.Model;
+using SM2.GUI;
+using SM2.Properties;
+using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
+using SM2.UserControls;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+namespace SM2.Dialogs.Report
+{
+    public class GeburtstageDialog : DevExpress.XtraEditors.XtraForm, IReportDialog
+    {
+        private readonly ReportDialogDelegate<OldReportInputParams> _delegate;
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraEditors.PanelControl panelControlContent;
+        private DevExpress.XtraEditors.PanelControl panelControlButtons;
+        private DevExpress.XtraEditors.CheckEdit checkEditFavorit;
+        private LanguageSelector languageSelector1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonEdit;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonDrucken;
+        private DevExpress.XtraEditors.LabelControl labelControlSprache;
+        private XtraUserControlJahrSelektion2 xtraUserControlJahrSelektion1;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.SpinEdit spinEditBisMonat;
+        private DevExpress.XtraEditors.SpinEdit spinEditVonMonat;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private MitarbeiterSelectorMulti mitarbeiterSelectorMulti1;
+        private DevExpress.XtraEditors.LabelControl labelControlBisMA;
+        private ReporFilterStorageControl reportFilterStorageControl1;
+
+        internal GeburtstageDialog(ReportModel model)
+        {
+            InitializeComponent();
+
+            _delegate = new ReportDialogDelegate<OldReportInputParams>(
+                new LohnkontoReportHandler(), model,
+                mainForm =>
+                {
+                    // The month spin edits are bounded to 1–12, so VonMonat 3 and BisMonat 5 pass
+                    // through unchanged. With no year chosen, Convert.ToInt32 of null yields 0. A
+                    // null Selected gives a null MitarbeiterList rather than an empty one.
+                    var p = new OldReportInputParams
+                    {
+                        MitarbeiterList = mitarbeiterSelectorMulti1.Selected?.Select(x => x.key_mitarbeiter).ToList(),
+                        VonMonat = Convert.ToInt32(spinEditVonMonat.Value),
+                        BisMonat = Convert.ToInt32(spinEditBisMonat.Value),
+                        Jahr = Convert.ToInt32(xtraUserControlJahrSelektion1.Value?.jahr),
+                        Language = languageSelector1.GetSelected().Language
+                    };
+                    return p;
+                }, () =>
+                {
+                    // Clearing first removes an earlier error once the selection is valid. An
+                    // empty selection shows the message and returns false.
+                    mitarbeiterSelectorMulti1.ErrorText = null;
+                    if (mitarbeiterSelectorMulti1.Selected.Count == 0)
+                    {
+                        mitarbeiterSelectorMulti1.ErrorText = Resources.Allgemein_BitteAuswählen;
+                        return false;
+                    }
+
+                    return true;
+                });
+
+            // Sets the report type on the filter storage control that saves and loads this
+            // dialog's favourites.
+            reportFilterStorageControl1.ReportType = ReportDataType.SAL_Geburtstagsliste;
+        }
+        public DevExpress.XtraEditors.SplitGroupPanel SplitGroupPanel { get; set; }
+
+        public DevExpress.XtraEditors.XtraForm Form =>this;
+
+        public LanguageSelector LanguageSelector => languageSelector1;
+
+        public DevExpress.XtraEditors.CheckEdit CheckEditFavorit => checkEditFavorit;
+
+        public DevExpress.XtraEditors.SimpleButton SimpleButtonDrucken => simpleButtonDrucken;
+
+        public DevExpress.XtraEditors.SimpleButton SimpleButtonEdit => simpleButtonEdit;
+
+        public void UpdateParameters(IStoreableParams parameters)
+        {
+            // A parameter object of any other type throws InvalidCastException here.
+            var p = (OldReportInputParams)parameters;
+            mitarbeiterSelectorMulti1.SetSelected(p.MitarbeiterList);
+
+            languageSelector1.SetSelected(
+                CultureInfoProvider.ByLanguage(p.Language));
+            spinEditVonMonat.Value = p.VonMonat;
+            spinEditBisMonat.Value = p.BisMonat;
+            xtraUserControlJahrSelektion1.SetJahr(p.Jahr);
+        }
+
+        private void ReportInputBaseForm_Load(object sender, EventArgs e)
+        {
+            // Skips delegate setup while the form is hosted in the Windows Forms designer.
+            if (DesignMode)
+                return;
+
+            _delegate.InitUI(this,reportFilterStorageControl1);
+
+            // Called only after InitUI has run, and never in design mode because of the early
+            // return above.
+            mitarbeiterSelectorMulti1.CheckAllAsDefault(true);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Builds the layout from resources. Both month spin edits are bounded to 1–12, and the
+        /// form's Load event is wired to ReportInputBaseForm_Load.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GeburtstageDialog));
+            this.panelControlContent = new DevExpress.XtraEditors.PanelControl();
+            this.xtraUserControlJahrSelektion1 = new CommonsUI.UserControls.XtraUserControlJahrSelektion2();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.spinEditBisMonat = new DevExpress.XtraEditors.SpinEdit();
+            this.spinEditVonMonat = new DevExpress.XtraEditors.SpinEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.mitarbeiterSelectorMulti1 = new SM2.UserControls.MitarbeiterSelectorMulti();
+            this.labelControlBisMA = new DevExpress.XtraEditors.LabelControl();
+            this.panelControlButtons = new DevExpress.XtraEditors.PanelControl();
+            this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonDrucken = new DevExpress.XtraEditors.SimpleButton();
+            this.checkEditFavorit = new DevExpress.XtraEditors.CheckEdit();
+            this.languageSelector1 = new CommonsUI.UserControls.LanguageSelector();
+            this.labelControlSprache = new DevExpress.XtraEditors.LabelControl();
+            this.reportFilterStorageControl1 = new CommonsUI.UserControls.ReporFilterStorageControl();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlContent)).BeginInit();
+            this.panelControlContent.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditBisMonat.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditVonMonat.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlButtons)).BeginInit();
+            this.panelControlButtons.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditFavorit.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panelControlContent
+            // 
+            resources.ApplyResources(this.panelControlContent, "panelControlContent");
+            this.panelControlContent.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControlContent.Controls.Add(this.xtraUserControlJahrSelektion1);
+            this.panelControlContent.Controls.Add(this.labelControl8);
+            this.panelControlContent.Controls.Add(this.spinEditBisMonat);
+            this.panelControlContent.Controls.Add(this.spinEditVonMonat);
+            this.panelControlContent.Controls.Add(this.labelControl3);
+            this.panelControlContent.Controls.Add(this.labelControl2);
+            this.panelControlContent.Controls.Add(this.mitarbeiterSelectorMulti1);
+            this.panelControlContent.Controls.Add(this.labelControlBisMA);
+            this.panelControlContent.Name = "panelControlContent";
+            // 
+            // xtraUserControlJahrSelektion1
+            // 
+            resources.ApplyResources(this.xtraUserControlJahrSelektion1, "xtraUserControlJahrSelektion1");
+            this.xtraUserControlJahrSelektion1.Name = "xtraUserControlJahrSelektion1";
+            this.xtraUserControlJahrSelektion1.NotifyEnabled = true;
+            this.xtraUserControlJahrSelektion1.Value = null;
+            // 
+            // labelControl8
+            // 
+            resources.ApplyResources(this.labelControl8, "labelControl8");
+            this.labelControl8.Name = "labelControl8";
+            // 
+            // spinEditBisMonat
+            // 
+            resources.ApplyResources(this.spinEditBisMonat, "spinEditBisMonat");
+            this.spinEditBisMonat.Name = "spinEditBisMonat";
+            this.spinEditBisMonat.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("spinEditBisMonat.Properties.Buttons"))))});
+            this.spinEditBisMonat.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.spinEditBisMonat.Properties.MaxValue = new decimal(new int[] {
+            12,
+            0,
+            0,
+            0});
+            this.spinEditBisMonat.Properties.MinValue = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // spinEditVonMonat
+            // 
+            resources.ApplyResources(this.spinEditVonMonat, "spinEditVonMonat");
+            this.spinEditVonMonat.Name = "spinEditVonMonat";
+            this.spinEditVonMonat.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("spinEditVonMonat.Properties.Buttons"))))});
+            this.spinEditVonMonat.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.spinEditVonMonat.Properties.MaxValue = new decimal(new int[] {
+            12,
+            0,
+            0,
+            0});
+            this.spinEditVonMonat.Properties.MinValue = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // labelControl3
+            // 
+            resources.ApplyResources(this.labelControl3, "labelControl3");
+            this.labelControl3.Name = "labelControl3";
+            // 
+            // labelControl2
+            // 
+            resources.ApplyResources(this.labelControl2, "labelControl2");
+            this.labelControl2.Name = "labelControl2";
+            // 
+            // mitarbeiterSelectorMulti1
+            // 
+            this.mitarbeiterSelectorMulti1.ErrorText = "";
+            resources.ApplyResources(this.mitarbeiterSelectorMulti1, "mitarbeiterSelectorMulti1");
+            this.mitarbeiterSelectorMulti1.Name = "mitarbeiterSelectorMulti1";
+            this.mitarbeiterSelectorMulti1.NotifyEnabled = true;
+            // 
+            // labelControlBisMA
+            // 
+            resources.ApplyResources(this.labelControlBisMA, "labelControlBisMA");
+            this.labelControlBisMA.Name = "labelControlBisMA";
+            // 
+            // panelControlButtons
+            // 
+            this.panelControlButtons.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControlButtons.Controls.Add(this.simpleButtonEdit);
+            this.panelControlButtons.Controls.Add(this.simpleButtonDrucken);
+            resources.ApplyResources(this.panelControlButtons, "panelControlButtons");
+            this.panelControlButtons.Name = "panelControlButtons";
+            // 
+            // simpleButtonEdit
+            // 
+            resources.ApplyResources(this.simpleButtonEdit, "simpleButtonEdit");
+            this.simpleButtonEdit.Name = "simpleButtonEdit";
+            // 
+            // simpleButtonDrucken
+            // 
+            resources.ApplyResources(this.simpleButtonDrucken, "simpleButtonDrucken");
+            this.simpleButtonDrucken.Name = "simpleButtonDrucken";
+            // 
+            // checkEditFavorit
+            // 
+            resources.ApplyResources(this.checkEditFavorit, "checkEditFavorit");
+            this.checkEditFavorit.Name = "checkEditFavorit";
+            this.checkEditFavorit.Properties.Caption = resources.GetString("checkEditFavorit.Properties.Caption");
+            // 
+            // languageSelector1
+            // 
+            this.languageSelector1.ErrorText = "";
+            resources.ApplyResources(this.languageSelector1, "languageSelector1");
+            this.languageSelector1.Name = "languageSelector1";
+            this.languageSelector1.NotifyEnabled = true;
+            // 
+            // labelControlSprache
+            // 
+            resources.ApplyResources(this.labelControlSprache, "labelControlSprache");
+            this.labelControlSprache.Name = "labelControlSprache";
+            // 
+            // reportFilterStorageControl1
+            // 
+            this.reportFilterStorageControl1.DeleteEventHandler = null;
+            resources.ApplyResources(this.reportFilterStorageControl1, "reportFilterStorageControl1");
+            this.reportFilterStorageControl1.InitEventHandler = null;
+            this.reportFilterStorageControl1.LoadEventHandler = null;
+            this.reportFilterStorageControl1.Name = "reportFilterStorageControl1";
+            this.reportFilterStorageControl1.ReportParams = null;
+            this.reportFilterStorageControl1.ReportType = null;
+            this.reportFilterStorageControl1.SaveEventHandler = null;
+            this.reportFilterStorageControl1.StoredReportInput = null;
+            // 
+            // GeburtstageDialog
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.reportFilterStorageControl1);
+            this.Controls.Add(this.labelControlSprache);
+            this.Controls.Add(this.panelControlButtons);
+            this.Controls.Add(this.checkEditFavorit);
+            this.Controls.Add(this.panelControlContent);
+            this.Controls.Add(this.languageSelector1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "GeburtstageDialog";
+            this.ShowIcon = false;
+            this.Load += new System.EventHandler(this.ReportInputBaseForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlContent)).EndInit();
+            this.panelControlContent.ResumeLayout(false);
+            this.panelControlContent.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditBisMonat.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEditVonMonat.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControlButtons)).EndInit();
+            this.panelControlButtons.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.checkEditFavorit.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

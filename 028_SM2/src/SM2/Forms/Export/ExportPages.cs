@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+
+using CommonsUI;
+using CommonsUI.Module.RewrittenModule;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+
+using Payroll.DataAccess;
+using Payroll.EmailService;
+using Payroll.Model;
+using SM2.BIZ;
+using SM2.Properties;
+using SM2.Utils;
+
+namespace SM2.Forms.Export
+{
+    public enum ExportPages
+    {
+        Personal,
+        Rewe,
+        Cytarel50,
+    }
+}

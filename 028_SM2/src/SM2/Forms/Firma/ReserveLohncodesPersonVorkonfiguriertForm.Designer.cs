@@ -1,0 +1,429 @@
+namespace SM2.Forms.Firma
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using CommonsUI;
+    using CommonsUI.Controllers.Grid;
+    using CommonsUI.Decorators;
+    using DevExpress.Utils.Svg;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Repository;
+    using DevExpress.XtraGrid.Columns;
+    using DevExpress.XtraGrid.Views.Grid;
+    using DevExpress.XtraTreeList.Columns;
+    using DevExpress.XtraTreeList.Data;
+    using Payroll.Model;
+    using SM2.BIZ;
+    using SM2.BIZ.Dao;
+    using SM2.BIZ.ioc;
+    using SM2.UIModel;
+    partial class ReserveLohncodesPersonVorkonfiguriertForm : ModelControlBase<FirmaStruct>
+    {
+        private System.ComponentModel.IContainer components = null;
+        private TreeListColumn colbezeichnung;
+        readonly Firmareslohncodepers _firmareslohncodepersDao = Bootstrapper.GetInstance<Firmareslohncodepers>();
+        private DevExpress.XtraGrid.GridControl myGridControlLCPerson;
+        private DevExpress.XtraGrid.Views.Grid.GridView myGridViewLCPerson;
+        private DevExpress.XtraEditors.SearchControl searchControl1;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode1;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode2;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode3;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode4;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode5;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode6;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode7;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode8;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode9;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode10;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode11;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode12;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode13;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode14;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode15;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode16;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode17;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode18;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode19;
+        private DevExpress.XtraGrid.Columns.GridColumn colCode20;
+        private DevExpress.XtraGrid.Columns.GridColumn colId;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung0;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung1;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung2;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung3;
+        private readonly ResLohncodeDynBezDao _lohncodeDynBezDao = Bootstrapper.GetInstance<ResLohncodeDynBezDao>();
+        private CommonsUI.Controllers.Grid.GridRowCountControl gridRowCountControl1;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonCustomizeColums;
+        private DevExpress.XtraEditors.SimpleButton simpleButtonRefresh;
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReserveLohncodesPersonVorkonfiguriertForm));
+            this.colbezeichnung = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.myGridControlLCPerson = new DevExpress.XtraGrid.GridControl();
+            this.myGridViewLCPerson = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colCode1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode4 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode5 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode6 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode7 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode8 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode9 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode10 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode11 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode12 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode13 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode14 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode15 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode16 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode17 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode18 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode19 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colCode20 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colId = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung0 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.searchControl1 = new DevExpress.XtraEditors.SearchControl();
+            this.gridRowCountControl1 = new CommonsUI.Controllers.Grid.GridRowCountControl();
+            this.simpleButtonCustomizeColums = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonRefresh = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.myGridControlLCPerson)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.myGridViewLCPerson)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchControl1.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // colbezeichnung
+            // 
+            resources.ApplyResources(this.colbezeichnung, "colbezeichnung");
+            this.colbezeichnung.FieldName = "Bezeichnung";
+            this.colbezeichnung.Name = "colbezeichnung";
+            this.colbezeichnung.OptionsColumn.AllowSort = false;
+            this.colbezeichnung.SortMode = DevExpress.XtraGrid.ColumnSortMode.Custom;
+            this.colbezeichnung.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.String;
+            // 
+            // myGridControlLCPerson
+            // 
+            resources.ApplyResources(this.myGridControlLCPerson, "myGridControlLCPerson");
+            this.myGridControlLCPerson.DataSource = typeof(SM2.UIModel.FirmaReserveLcPerson);
+            //
+            // myGridControlLCPerson.EmbeddedNavigator
+            //
+            this.myGridControlLCPerson.EmbeddedNavigator.Buttons.Append.Visible = false;
+            this.myGridControlLCPerson.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
+            this.myGridControlLCPerson.EmbeddedNavigator.Buttons.Edit.Visible = false;
+            this.myGridControlLCPerson.EmbeddedNavigator.Buttons.EndEdit.Visible = false;
+            this.myGridControlLCPerson.EmbeddedNavigator.Buttons.Remove.Visible = false;
+            this.myGridControlLCPerson.MainView = this.myGridViewLCPerson;
+            this.myGridControlLCPerson.Name = "myGridControlLCPerson";
+            this.myGridControlLCPerson.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.myGridViewLCPerson});
+            // 
+            // myGridViewLCPerson
+            // 
+            this.myGridViewLCPerson.ColumnPanelRowHeight = 35;
+            this.myGridViewLCPerson.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colCode1,
+            this.colCode2,
+            this.colCode3,
+            this.colCode4,
+            this.colCode5,
+            this.colCode6,
+            this.colCode7,
+            this.colCode8,
+            this.colCode9,
+            this.colCode10,
+            this.colCode11,
+            this.colCode12,
+            this.colCode13,
+            this.colCode14,
+            this.colCode15,
+            this.colCode16,
+            this.colCode17,
+            this.colCode18,
+            this.colCode19,
+            this.colCode20,
+            this.colId,
+            this.colBezeichnung0,
+            this.colBezeichnung1,
+            this.colBezeichnung2,
+            this.colBezeichnung3});
+            this.myGridViewLCPerson.GridControl = this.myGridControlLCPerson;
+            this.myGridViewLCPerson.Name = "myGridViewLCPerson";
+            this.myGridViewLCPerson.OptionsBehavior.Editable = false;
+            this.myGridViewLCPerson.OptionsBehavior.ReadOnly = true;
+            this.myGridViewLCPerson.OptionsCustomization.AllowGroup = false;
+            this.myGridViewLCPerson.OptionsCustomization.AllowSort = false;
+            this.myGridViewLCPerson.OptionsDetail.EnableMasterViewMode = false;
+            this.myGridViewLCPerson.OptionsView.ColumnAutoWidth = false;
+            this.myGridViewLCPerson.OptionsView.ShowGroupPanel = false;
+            this.myGridViewLCPerson.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
+            this.myGridViewLCPerson.OptionsView.ShowIndicator = false;
+            this.myGridViewLCPerson.RowHeight = 25;
+            this.myGridViewLCPerson.ScrollStyle = DevExpress.XtraGrid.Views.Grid.ScrollStyleFlags.LiveVertScroll;
+            // 
+            // colCode1
+            // 
+            resources.ApplyResources(this.colCode1, "colCode1");
+            this.colCode1.FieldName = "Code1";
+            this.colCode1.Name = "colCode1";
+            this.colCode1.OptionsColumn.AllowEdit = false;
+            this.colCode1.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode2
+            // 
+            resources.ApplyResources(this.colCode2, "colCode2");
+            this.colCode2.FieldName = "Code2";
+            this.colCode2.Name = "colCode2";
+            this.colCode2.OptionsColumn.AllowEdit = false;
+            this.colCode2.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode3
+            // 
+            resources.ApplyResources(this.colCode3, "colCode3");
+            this.colCode3.FieldName = "Code3";
+            this.colCode3.Name = "colCode3";
+            this.colCode3.OptionsColumn.AllowEdit = false;
+            this.colCode3.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode4
+            // 
+            resources.ApplyResources(this.colCode4, "colCode4");
+            this.colCode4.FieldName = "Code4";
+            this.colCode4.Name = "colCode4";
+            this.colCode4.OptionsColumn.AllowEdit = false;
+            this.colCode4.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode5
+            // 
+            resources.ApplyResources(this.colCode5, "colCode5");
+            this.colCode5.FieldName = "Code5";
+            this.colCode5.Name = "colCode5";
+            this.colCode5.OptionsColumn.AllowEdit = false;
+            this.colCode5.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode6
+            // 
+            resources.ApplyResources(this.colCode6, "colCode6");
+            this.colCode6.FieldName = "Code6";
+            this.colCode6.Name = "colCode6";
+            this.colCode6.OptionsColumn.AllowEdit = false;
+            this.colCode6.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode7
+            // 
+            resources.ApplyResources(this.colCode7, "colCode7");
+            this.colCode7.FieldName = "Code7";
+            this.colCode7.Name = "colCode7";
+            this.colCode7.OptionsColumn.AllowEdit = false;
+            this.colCode7.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode8
+            // 
+            resources.ApplyResources(this.colCode8, "colCode8");
+            this.colCode8.FieldName = "Code8";
+            this.colCode8.Name = "colCode8";
+            this.colCode8.OptionsColumn.AllowEdit = false;
+            this.colCode8.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode9
+            // 
+            resources.ApplyResources(this.colCode9, "colCode9");
+            this.colCode9.FieldName = "Code9";
+            this.colCode9.Name = "colCode9";
+            this.colCode9.OptionsColumn.AllowEdit = false;
+            this.colCode9.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode10
+            // 
+            resources.ApplyResources(this.colCode10, "colCode10");
+            this.colCode10.FieldName = "Code10";
+            this.colCode10.Name = "colCode10";
+            this.colCode10.OptionsColumn.AllowEdit = false;
+            this.colCode10.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode11
+            // 
+            resources.ApplyResources(this.colCode11, "colCode11");
+            this.colCode11.FieldName = "Code11";
+            this.colCode11.Name = "colCode11";
+            this.colCode11.OptionsColumn.AllowEdit = false;
+            this.colCode11.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode12
+            // 
+            resources.ApplyResources(this.colCode12, "colCode12");
+            this.colCode12.FieldName = "Code12";
+            this.colCode12.Name = "colCode12";
+            this.colCode12.OptionsColumn.AllowEdit = false;
+            this.colCode12.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode13
+            // 
+            resources.ApplyResources(this.colCode13, "colCode13");
+            this.colCode13.FieldName = "Code13";
+            this.colCode13.Name = "colCode13";
+            this.colCode13.OptionsColumn.AllowEdit = false;
+            this.colCode13.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode14
+            // 
+            resources.ApplyResources(this.colCode14, "colCode14");
+            this.colCode14.FieldName = "Code14";
+            this.colCode14.Name = "colCode14";
+            this.colCode14.OptionsColumn.AllowEdit = false;
+            this.colCode14.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode15
+            // 
+            resources.ApplyResources(this.colCode15, "colCode15");
+            this.colCode15.FieldName = "Code15";
+            this.colCode15.Name = "colCode15";
+            this.colCode15.OptionsColumn.AllowEdit = false;
+            this.colCode15.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode16
+            // 
+            resources.ApplyResources(this.colCode16, "colCode16");
+            this.colCode16.FieldName = "Code16";
+            this.colCode16.Name = "colCode16";
+            this.colCode16.OptionsColumn.AllowEdit = false;
+            this.colCode16.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode17
+            // 
+            resources.ApplyResources(this.colCode17, "colCode17");
+            this.colCode17.FieldName = "Code17";
+            this.colCode17.Name = "colCode17";
+            this.colCode17.OptionsColumn.AllowEdit = false;
+            this.colCode17.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode18
+            // 
+            resources.ApplyResources(this.colCode18, "colCode18");
+            this.colCode18.FieldName = "Code18";
+            this.colCode18.Name = "colCode18";
+            this.colCode18.OptionsColumn.AllowEdit = false;
+            this.colCode18.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode19
+            // 
+            resources.ApplyResources(this.colCode19, "colCode19");
+            this.colCode19.FieldName = "Code19";
+            this.colCode19.Name = "colCode19";
+            this.colCode19.OptionsColumn.AllowEdit = false;
+            this.colCode19.OptionsColumn.ReadOnly = true;
+            // 
+            // colCode20
+            // 
+            resources.ApplyResources(this.colCode20, "colCode20");
+            this.colCode20.FieldName = "Code20";
+            this.colCode20.Name = "colCode20";
+            this.colCode20.OptionsColumn.AllowEdit = false;
+            this.colCode20.OptionsColumn.ReadOnly = true;
+            // 
+            // colId
+            // 
+            resources.ApplyResources(this.colId, "colId");
+            this.colId.FieldName = "Id";
+            this.colId.Name = "colId";
+            // 
+            // colBezeichnung0
+            // 
+            this.colBezeichnung0.FieldName = "Bezeichnung0";
+            this.colBezeichnung0.Name = "colBezeichnung0";
+            this.colBezeichnung0.OptionsColumn.AllowEdit = false;
+            this.colBezeichnung0.OptionsColumn.ReadOnly = true;
+            resources.ApplyResources(this.colBezeichnung0, "colBezeichnung0");
+            // 
+            // colBezeichnung1
+            // 
+            this.colBezeichnung1.FieldName = "Bezeichnung1";
+            this.colBezeichnung1.Name = "colBezeichnung1";
+            this.colBezeichnung1.OptionsColumn.AllowEdit = false;
+            this.colBezeichnung1.OptionsColumn.ReadOnly = true;
+            resources.ApplyResources(this.colBezeichnung1, "colBezeichnung1");
+            // 
+            // colBezeichnung2
+            // 
+            this.colBezeichnung2.FieldName = "Bezeichnung2";
+            this.colBezeichnung2.Name = "colBezeichnung2";
+            this.colBezeichnung2.OptionsColumn.AllowEdit = false;
+            this.colBezeichnung2.OptionsColumn.ReadOnly = true;
+            resources.ApplyResources(this.colBezeichnung2, "colBezeichnung2");
+            // 
+            // colBezeichnung3
+            // 
+            this.colBezeichnung3.FieldName = "Bezeichnung3";
+            this.colBezeichnung3.Name = "colBezeichnung3";
+            this.colBezeichnung3.OptionsColumn.AllowEdit = false;
+            this.colBezeichnung3.OptionsColumn.ReadOnly = true;
+            resources.ApplyResources(this.colBezeichnung3, "colBezeichnung3");
+            // 
+            // searchControl1
+            // 
+            this.searchControl1.Client = this.myGridControlLCPerson;
+            resources.ApplyResources(this.searchControl1, "searchControl1");
+            this.searchControl1.Name = "searchControl1";
+            this.searchControl1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Repository.ClearButton(),
+            new DevExpress.XtraEditors.Repository.SearchButton()});
+            this.searchControl1.Properties.Client = this.myGridControlLCPerson;
+            // 
+            // gridRowCountControl1
+            // 
+            resources.ApplyResources(this.gridRowCountControl1, "gridRowCountControl1");
+            this.gridRowCountControl1.Name = "gridRowCountControl1";
+            // 
+            // simpleButtonCustomizeColums
+            // 
+            resources.ApplyResources(this.simpleButtonCustomizeColums, "simpleButtonCustomizeColums");
+            this.simpleButtonCustomizeColums.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            this.simpleButtonCustomizeColums.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonCustomizeColums.ImageOptions.SvgImage")));
+            this.simpleButtonCustomizeColums.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonCustomizeColums.Name = "simpleButtonCustomizeColums";
+            // 
+            // simpleButtonRefresh
+            // 
+            resources.ApplyResources(this.simpleButtonRefresh, "simpleButtonRefresh");
+            this.simpleButtonRefresh.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            this.simpleButtonRefresh.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonRefresh.ImageOptions.SvgImage")));
+            this.simpleButtonRefresh.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonRefresh.Name = "simpleButtonRefresh";
+            // 
+            // ReserveLohncodesPersonVorkonfiguriertForm
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.simpleButtonCustomizeColums);
+            this.Controls.Add(this.simpleButtonRefresh);
+            this.Controls.Add(this.gridRowCountControl1);
+            this.Controls.Add(this.searchControl1);
+            this.Controls.Add(this.myGridControlLCPerson);
+            this.Name = "ReserveLohncodesPersonVorkonfiguriertForm";
+            ((System.ComponentModel.ISupportInitialize)(this.myGridControlLCPerson)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.myGridViewLCPerson)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchControl1.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+        #endregion
+    }
+}

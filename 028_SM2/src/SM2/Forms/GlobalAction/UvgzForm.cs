@@ -1,0 +1,22 @@
+/*
+ * Configures the shared base dialog for Uvgz1 by assigning its Lohncode and tag once, at
+ * construction.
+ */
+using DevExpress.XtraEditors;
+using Payroll.Model;
+using SM2.Controller;
+using SM2.Forms.GlobalAction.BaseForm;
+using SM2.Forms.GlobalAction.BaseForm.Product;
+
+namespace SM2.Forms.GlobalAction
+{
+    internal class UvgzForm : UvgzKtgFormBase
+    {
+        public UvgzForm()
+        {
+            Lohncode = Commons.LohncodePerson.Uvgz1;
+            // The "UVGZ1" tag pairs with Uvgz1; changing one without the other mismatches them.
+            SetTag("UVGZ1");
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace SM2.Forms.Lohnlaufplanung
+{
+    public enum LLPlanungPages
+    {
+        Lohnläufe,
+        SpezielleLL,
+    }
+}

@@ -1,0 +1,22 @@
+using SM2.Forms.Common;
+using SM2.Forms.LohnlaufBuchen;
+using SM2.UIModel;
+
+
+namespace SM2.Forms.Lohnlaufplanung
+{
+    internal class LohnlaufPageProvider : ModControlPageProvider<LohnlaufPlanungModel, LLPlanungPages>
+    {
+        internal LohnlaufPageProvider(LohnlaufPlanungMainForm parent) : base(parent)
+        {
+            base.Register(LLPlanungPages.Lohnläufe, typeof(LohnlaufplanungForm), (x) =>
+            {
+                x.DisableControlReadonlyState();
+            });
+            base.Register(LLPlanungPages.SpezielleLL, typeof(SpezLohnläufeForm), (x) =>
+            {
+                x.DisableControlReadonlyState();
+            });
+        }
+    }
+}

@@ -1,0 +1,648 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils.MVVM;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using Commons;
+using Commons.API.Model;
+using Commons.API.Service;
+using Commons.DAL;
+using Commons.Exceptions;
+using Commons.Model;
+using CommonsUI;
+using CommonsUI.FibuSchnittstelleChecker;
+using CommonsUI.License;
+using CommonsUI.Preconditions;
+using CommonsUI.Tooltip;
+using Payroll.Database.Migration;
+using Payroll.LicenseService;
+using Payroll.LicenseService.Enums;
+using PayrollAdminBIZ.API.Config;
+using PayrollAdminBIZ.API.Model;
+using PayrollAdminBIZ.BIZ.Model;
+using PayrollAdminBIZ.BIZ.Service;
+using SM2.BIZ;
+using SM2.BIZ.Connection;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Mail;
+using SM2.BIZ.Mitarbeiter;
+using SM2.BIZ.Model.Xml;
+using SM2.BIZ.Service;
+using SM2.BIZ.Types;
+using SM2.Forms.Firma;
+using SM2.Forms.Main.Helper;
+using SM2.Forms.Main.MainFormPageController;
+using SM2.Forms.Mitarbeiterstamm;
+using SM2.Forms.Optionen;
+using SM2.Forms.Optionen.Hilfstabellen;
+using SM2.Forms.Reports;
+using SM2.Forms.SalaryCycleFix;
+using SM2.Forms.SalaryCycleFix.Model;
+using SM2.Forms.SalaryRuleStamm;
+using SM2.Forms.Wizard;
+using SM2.Properties;
+
+namespace SM2.Forms.Main;
+
+internal partial class MainForm : XtraForm
+{
+    #region Restart
+
+    private void Restart(IClient client)
+    {
+        _restartWithoutAsking = true;
+
+        Logger.Info("Mandant changed, restarting..");
+        ProcessStartInfo startInfo = Process.GetCurrentProcess().StartInfo;
+
+        List<string> args = Environment.GetCommandLineArgs().Skip(1).ToList();
+        args.Add($"--Login {SessionManager.Current.Credentials.PayrollLogin}");
+        args.Add($"--Pwd {SessionManager.Current.Credentials.PwdClear}");
+        args.Add($"--MasterDB {SessionManager.Current.Credentials.MasterDatabase}");
+        args.Add($"--Client {client.Catalog}");
+        args.Add($"--Language {(int)SessionManager.Current.LoggedInUser.Language}");
+        args.Add($"--SavePwd {SessionManager.Current.Credentials.SavePassword}");
+        args.Add($"--Skin {SessionManager.Current.Credentials.SkinColor}");
+
+        string arguments = string.Join(" ", args);
+
+        startInfo.Arguments = arguments;
+        startInfo.UseShellExecute = false;
+        startInfo.FileName = Application.ExecutablePath;
+
+        typeof(Application).GetMethod("ExitInternal", BindingFlags.Static | BindingFlags.NonPublic)
+            ?.Invoke(null, null);
+        Process.Start(startInfo);
+    }
+
+    #endregion
+
+    #region Client
+
+    private bool LoadClient(IClient client)
+    {
+        IDbServer? server = _serverService.Get(client.DbServer);
+
+        if (!_connService.DataBaseExists(server.ConnectionString, client.Catalog, out string errorMsg))
+        {
+            NotificationHandler.ShowError(this, string.Format(Resources.MainForm_LoadClient_Es_konnte_keine_Verbindung_zur_Datenbank___0___hergestellt_werden___1_Bitte_kontaktieren_Sie_Ihren_Administrator, client.Catalog, Environment.NewLine));
+            return false;
+        }
+
+        Client clientModel = new()
+        {
+            Catalog = client.Catalog,
+            Name = client.Name,
+            DBServer = new()
+            {
+                Name = server.Name,
+                IntegratedSecurity = server.IntegratedSecurity,
+                DBPassword = server.DBPassword,
+                DBUser = server.DBUser
+            }
+        };
+
+        try
+        {
+            Logger.Debug($"Loading client: {clientModel}");
+            InitClient(clientModel);
+            return true;
+        }
+        catch (ManagedException ex)
+        {
+            NotificationHandler.ShowError(this, ex.Message);
+            return false;
+        }
+        catch (Exception ex)
+        {
+            NotificationHandler.ShowError(this, string.Format(Resources.MainForm_LoadClient_Ein_unerwartetes_Problem_ist_aufgetreten__0_Bitte_kontaktieren_Sie_Ihren_Administrator_1_Fehler__2_,
+                Environment.NewLine,
+                Environment.NewLine,
+                ex.Message + Environment.NewLine + ex.InnerException?.Message));
+            return false;
+        }
+    }
+
+    private void InitClient(Client client)
+    {
+        Logger.Debug("Initializing client: " + client.Catalog + "@" + client.DBServer.Name);
+
+        LoerCache.DeleteAllCache();
+        ConnectionFactory.Dispose();
+        ConnectionFactory.Build(client);
+
+        Logger.Debug("Adding connection");
+        _connectionProvider.AddConnection(new()
+        {
+            Database = Database.SqlServer,
+            Assemblies = AssemblyProvider.Assemblies,
+            ConnectionString = ConnectionFactory.GetConnectionString()
+        });
+
+        Logger.Debug($"SessionManager.Current.Credentials:{SessionManager.Current.Credentials}");
+        SessionManager.Current.Credentials.Client = client;
+
+        try
+        {
+            _credentialsService.Save(SessionManager.Current.Credentials, client);
+        }
+        catch (Exception e)
+        {
+            Logger.Error("Error saving credentials: " + e.Message + e.InnerException?.Message);
+        }
+
+        Logger.Debug(SessionManager.Current.LoggedInUser.Clients.IsNotNullOrEmpty()
+            ? "SessionManager.Current.LoggedInUser.clients:" + string.Join(Environment.NewLine, SessionManager.Current.LoggedInUser.Clients.Select(x => x.Catalog))
+            : "SessionManager.Current.LoggedInUser.clients: empty");
+
+        IDbServer? server = _serverService.Get(client.DBServer.Name);
+        IClient actualClient = SessionManager.Current.LoggedInUser.Clients!.FirstOrDefault(x => x.Name == client?.Name && x.DbServer == server?.Id);
+
+        if (actualClient is null)
+        {
+            throw new ManagedException(Resources.MainForm_InitClient_Der_ausgewählte_Mandant_konnte_nicht_geladen_werden__Bitte_starten_Sie_die_Anwendung_erneut_);
+        }
+        else
+        {
+            _currentClient = actualClient;
+        }
+
+        if (_currentClient.Deactivated)
+        {
+            IRole? role = _roleService.Get(RoleType.Readonly);
+            SessionManager.Current.LoggedInUser.Override(role, _permissionService.Get(role));
+        }
+
+        Logger.Debug("ToSelect:" + actualClient.Catalog);
+
+        InitAfterLogin();
+
+        panelControlWelcome.Hide();
+
+        MainAccordionControl.Show();
+    }
+
+    #endregion
+
+    #region InitAfterLogin
+
+    private SqlConnectionStringBuilder GetMasterDBConnectionString(string serverName)
+    {
+        return new()
+        {
+            DataSource = serverName,
+            InitialCatalog = MasterDB.Database,
+            Password = MasterDB.PWD,
+            UserID = MasterDB.Login
+        };
+    }
+
+    private void InitAfterLogin()
+    {
+        Logger.Debug("InitAfterLogin");
+        SkinSvgPalette? skinType = FormUtils.GetSkinType(SessionManager.Current.Credentials.SkinColor);
+        if (skinType is not null)
+        {
+            UserLookAndFeel.Default.SetSkinStyle(skinType);
+        }
+
+        Logger.Debug("SMTPConfig");
+        _smtpConfig = new(_configDao);
+
+        AppContext.Parameters.TryGetValue("DebugModeOn", out object debugModeOnObj);
+        bool debugModeOn = Convert.ToBoolean(debugModeOnObj);
+        barButtonItemExtrasStdReports.Visibility = debugModeOn ? BarItemVisibility.Always : BarItemVisibility.Never;
+        barButtonItemDeEncrypt.Visibility = debugModeOn ? BarItemVisibility.Always : BarItemVisibility.Never;
+        barButtonItemExtrasSeqLL.Visibility = debugModeOn ? BarItemVisibility.Always : BarItemVisibility.Never;
+
+        try
+        {
+            Logger.Debug("DoWorkAfterLogin");
+            using Task t = Task.Factory.StartNew(DoWorkAfterLogin);
+            t.Wait();
+        }
+        catch (Exception e)
+        {
+            NotificationHandler.ShowError(this, string.Format(Resources.MainForm_InitAfterLogin_Fehler_beim_Initialisieren__0_, e.Message));
+        }
+    }
+
+    private delegate void DoWorkAfterLoginDelegate();
+    private void DoWorkAfterLogin()
+    {
+        // must recall this function because of the thread invoking
+        if (InvokeRequired)
+        {
+            BeginInvoke(new DoWorkAfterLoginDelegate(DoWorkAfterLogin));
+            return;
+        }
+
+        #region Upgrade obbenix params step by step
+
+        Logger.Info("Starting version upgrade..");
+        MigrationService migrationService = new();
+        migrationService.Initialize(SessionManager.Current.Credentials.MasterDatabase, SessionManager.Current.Credentials.Client.AsList());
+
+        if (!migrationService.DoesNotMeetMinDBVersionRequiremets(SessionManager.Current.Credentials.Client, out string minDbVersionRequirementErrMessage))
+        {
+            XtraMessageBox.Show(minDbVersionRequirementErrMessage, Resources.Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            _restartWithoutAsking = true;
+            Close();
+            return;
+        }
+
+        if (!CheckMigration(migrationService))
+        {
+            return;
+        }
+
+        if (!AppCompatibilityCheck())
+        {
+            Close();
+            return;
+        }
+
+        if (!LicenseCheck())
+        {
+            Close();
+            return;
+        }
+
+        try
+        {
+            var afterLoginInitializer = new AfterLoginIitializer(this, migrationService);
+            afterLoginInitializer.Process();
+        }
+        catch (Exception e)
+        {
+            Logger.Fatal(e, e.Message);
+            XtraMessageBox.Show(e.Message, null, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Environment.Exit(0);
+        }
+
+        Lohnlauf.ResetAbrechnungsDatum();
+        System.DateTime abrDate = Lohnlauf.Abrechnungsdatum;
+        Logger.Info($"Lohnlauf-Abrechnungsdatum set to {abrDate:yyyy-MM-dd}");
+
+        #endregion
+
+        // set title (client name)
+        RefreshTitle();
+
+        // refresh the toolbar text
+        RefreshStatusBar();
+
+        // refresh buttons
+        EnableDisableMenuToolBarAccordion(true);
+
+        #region Access Rights
+
+        ApplyAccessRights();
+
+        #endregion
+
+        CheckFibuConnection();
+
+        Logger.Info("Opening Home page");
+        IMdiFormItem homeForm = MainFormPageController.Show(MainFormPageController.MDIPages.HomeForm);
+        MainFormPageController.Current = homeForm;
+
+        _checkLicenseController.CheckLicenseAsync();
+        ShowStructuredAddressesMigrationDialog();
+    }
+
+    private bool LicenseCheck()
+    {
+        (ICompany? savedLicense, CheckLicenseResult checkLicenseResult) =
+            _licenseService.GetLicense(SessionManager.Current.Credentials.Client.Catalog);
+
+        Logger.Info($"License status: {checkLicenseResult.Status}");
+        var checkPassed = false;
+        _licenseCache.License = null;
+
+        switch (checkLicenseResult.Status)
+        {
+            case LicenseStatus.Valid:
+                checkPassed = true;
+                _licenseCache.License = savedLicense;
+                break;
+            case LicenseStatus.ValidAlmostExpired:
+                XtraMessageBox.Show(
+                    string.Format(checkLicenseResult.Error, checkLicenseResult.ValidUntil),
+                    CommonsUI.Properties.Resources.Preconditions_Lizenz, MessageBoxButtons.OK,
+                    MessageBoxIcon.Warning);
+                _licenseCache.License = savedLicense;
+                checkPassed = true;
+                break;
+            case LicenseStatus.Invalid:
+            case LicenseStatus.Error:
+            case LicenseStatus.NotRegistered:
+                XtraMessageBox.Show(
+                    string.Format(checkLicenseResult.Error, checkLicenseResult.ValidUntil),
+                    CommonsUI.Properties.Resources.Preconditions_Lizenz, MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+                break;
+        }
+
+        return checkPassed;
+    }
+
+    #endregion
+
+    #region CheckFibuConnection
+
+    private void CheckFibuConnection()
+    {
+        BackgroundWorker bw = GetFAInterfaceCheckerWorker();
+        bw.RunWorkerAsync();
+    }
+
+    public void UpdateFibuStatus(FibuStatus status, string message) =>
+        ShowOnStatusBar(status, message);
+
+    BackgroundWorker GetFAInterfaceCheckerWorker()
+    {
+        BackgroundWorker worker = new();
+        worker.DoWork += (o, e) =>
+        {
+            Logger.Info("Checking if Fibu Schnittstelle is available...");
+            e.Result = _fibuSchnittstelleChecker.CheckFibuSchnittstelleAndDoGuidMigration();
+        };
+
+        worker.RunWorkerCompleted += (o, e) =>
+        {
+            (FibuStatus status, string message) = ((FibuStatus, string))e.Result!;
+            ShowOnStatusBar(status, message);
+        };
+        return worker;
+    }
+
+    private void ShowOnStatusBar(FibuStatus status, string message)
+    {
+        sal_optionen optionen = SM2.BIZ.Optionen.Data();
+        switch (status)
+        {
+            case FibuStatus.Hide:
+                statusbarFibu.Visibility = BarItemVisibility.Never;
+                break;
+            case FibuStatus.ActiveCOM:
+                statusbarFibu.Visibility = BarItemVisibility.Always;
+                statusbarFibu.ImageOptions.SvgImage = Resources.Completed;
+                statusbarFibu.SuperTip = TooltipBuilder.GetSuperToolTip(Resources.MainForm_CheckFibuConnection_COM_Schnittstelle_aktiv + Environment.NewLine +
+                                                                        $"{optionen.PelvaTorID}@{optionen.ObbenixIP}", 200);
+                break;
+            case FibuStatus.ActiveREST:
+                statusbarFibu.Visibility = BarItemVisibility.Always;
+                statusbarFibu.ImageOptions.SvgImage = Resources.Completed;
+                statusbarFibu.SuperTip = TooltipBuilder.GetSuperToolTip(Resources.MainForm_CheckFibuConnection_REST_Schnittstelle_aktiv + Environment.NewLine +
+                                                                        $"{optionen.PelvaTorID}@{optionen.ObbenixIP}", 200);
+                break;
+            case FibuStatus.ColumnNotFound:
+                statusbarFibu.Visibility = BarItemVisibility.Always;
+                statusbarFibu.ImageOptions.SvgImage = Resources.Warning;
+                statusbarFibu.SuperTip = TooltipBuilder.GetSuperToolTip(message + Environment.NewLine +
+                                                                        $"{optionen.PelvaTorID}@{optionen.ObbenixIP}", 400);
+                break;
+            case FibuStatus.ProcessError:
+                statusbarFibu.Visibility = BarItemVisibility.Always;
+                statusbarFibu.ImageOptions.SvgImage = Resources.Warning;
+                statusbarFibu.SuperTip = TooltipBuilder.GetSuperToolTip(message + Environment.NewLine +
+                                                                        $"{optionen.PelvaTorID}@{optionen.ObbenixIP}", 400);
+                break;
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+    }
+
+    #endregion
+
+    #region RefreshTitle
+
+    private void RefreshTitle()
+    {
+        if (_currentClient is not null)
+        {
+            Text += " - " + _currentClient.Name;
+        }
+    }
+
+    #endregion
+
+    private bool AppCompatibilityCheck()
+    {
+        ApplicationVersionCheck appCompatibilityCheck = new(_versionDao.ApplicationVersion, _assemblyVersion);
+
+        if (!appCompatibilityCheck.Check())
+        {
+            appCompatibilityCheck.HandleError();
+            Logger.Info("Application version incompatible with database version, exiting");
+            return false;
+        }
+
+        Logger.Info("Application version compatible with database version");
+        return true;
+    }
+
+    private bool CheckMigration(MigrationService migrationService)
+    {
+        if (!migrationService.Check())
+        {
+            string errors = string.Join(Environment.NewLine, migrationService.Errors);
+            Logger.Error("Migration failed: " + errors);
+            XtraMessageBox.Show(errors, null, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+        }
+
+        return true;
+    }
+
+    #region Access Rights
+
+    internal List<IErrorLog> ApplyAccessRights()
+    {
+        ISessionUser user = SessionManager.Current.LoggedInUser;
+
+        NavBarAccessRights(user);
+        MenuBarAccessRights(user);
+
+        return null;
+    }
+
+    private void NavBarAccessRights(ISessionUser user)
+    {
+        accordionControlElementEmployee.Visible = user.Viewable(StandardPermissions.Personalien);
+        accordionControlElementCompany.Visible = user.Viewable(StandardPermissions.Firmenstamm);
+        accordionControlElementSalaryRules.Visible = user.Viewable(StandardPermissions.Lohnarten);
+        accordionControlElementSalaryCycle.Visible = user.Viewable(StandardPermissions.Lohnlaufplanung);
+        accordionControlElementInsurances.Visible = user.Viewable(StandardPermissions.Mandanten_Basistabellen);
+        accordionControlElementGlobalMutations.Visible = SessionManager.Current.LoggedInUser.Viewable(StandardPermissions.Personalien);
+
+        accordionControlElementFA.Visible = user.Viewable(StandardPermissions.Lohnarten_Kontierungstabelle);
+        accordionControlElementSalaryCycleEndProcess.Visible = user.Viewable(StandardPermissions.Lohnberechnung);
+        accordionControlElementPrerecordedData.Visible = user.Viewable(StandardPermissions.Vorerfassungs_Tabelle);
+
+        accordionControlElementSalarySheetPublish.Visible = user.Viewable(StandardPermissions.E_Mail_Versand);
+        accordionControlElementSalaryCertificatePublish.Visible = user.Viewable(StandardPermissions.E_Mail_Versand);
+
+        accordionControlElementCalculation.Visible = user.Viewable(StandardPermissions.Lohnberechnung);
+        accordionControlElementPayments.Visible = user.Viewable(StandardPermissions.Auszahlungs_Manager);
+        accordionControlElementAccounting.Visible = user.Viewable(StandardPermissions.Lohnarten_Kontierungstabelle);
+        accordionControlElementPayments.Visible = user.Viewable(StandardPermissions.Auszahlungs_Manager);
+        accordionControlElementESD.Visible = user.Viewable(StandardPermissions.ELM);
+
+        accordionControlElementFA.Visible = user.Viewable(StandardPermissions.Lohnarten_Kontierungstabelle);
+        user.Viewable(StandardPermissions.Lohnlauf_fixieren___Daten__global__löschen);
+        accordionControlElementDataDelete.Visible = user.Viewable(StandardPermissions.Lohnlauf_fixieren___Daten__global__löschen);
+
+        accordionControlElementEndOfYearProcessing.Visible =
+            SessionManager.Current.LoggedInUser.Viewable(StandardPermissions.SpeziallohnlaufJahresabschluss) &&
+            IsJahresabschlussVisible();
+        accordionControlElementReports.Visible = user.Viewable(StandardPermissions.Reports__Ansicht_);
+
+        _accordionLayoutStoreController.Restore();
+
+        MainAccordionControl.Update();
+    }
+
+    private void MenuBarAccessRights(ISessionUser user)
+    {
+        ApplyAccessRightsToMenu(user, barButtonItemImportPrerecordedData, StandardPermissions.Import_Vorerfassungen);
+        ApplyAccessRightsToMenu(user, barButtonItemImportEmployeeData, StandardPermissions.Import_Personalstamm);
+        ApplyAccessRightsToMenu(user, barButtonItemImportBankData, StandardPermissions.Import_Bankenstamm);
+        ApplyAccessRightsToMenu(user, barButtonItemImportMunicipalities, StandardPermissions.Import_Ortschaften);
+        ApplyAccessRightsToMenu(user, barButtonItemImportSalaryRules, StandardPermissions.Import_Lohnarten);
+        ApplyAccessRightsToMenu(user, barButtonItemExportSalaryRules, StandardPermissions.Export_Lohnarten);
+        ApplyAccessRightsToMenu(user, barButtonItemExportEmployeeData, StandardPermissions.Export_Personalstamm);
+        ApplyAccessRightsToMenu(user, barButtonItemExtrasOptions, StandardPermissions.Extras_Optionen);
+
+        barButtonItemExtrasAdministration.Visibility = SessionManager.Current.LoggedInUser.ShowAdminUI
+            ? BarItemVisibility.Always
+            : BarItemVisibility.Never;
+
+        barButtonItemEditLabels.Visibility =
+            SessionManager.Current.LoggedInUser.IsSysAdmin || SessionManager.Current.LoggedInUser.IsAdmin
+                ? BarItemVisibility.Always
+                : BarItemVisibility.Never;
+    }
+
+    private bool IsJahresabschlussVisible()
+    {
+        string? jahresabschlussVisibleValue = _configDao.GetModel(ConfigKeys.KeyJahresabschlussVisibleKey)?.Value;
+        return jahresabschlussVisibleValue.IsNotNullOrEmpty() &&
+               Convert.ToBoolean(jahresabschlussVisibleValue);
+    }
+
+    private static void ApplyAccessRightsToMenu(ISessionUser user, BarItem item, PermissionDefinition permission,
+        bool condition = true)
+    {
+        item.Visibility =
+            user.Viewable(permission) && condition ? BarItemVisibility.Always : BarItemVisibility.Never;
+    }
+
+    #endregion
+
+    #region Page Controller Handlers
+
+    private void accordionControlElementPrerecordedData_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.VorerfassungTabelle);
+    }
+
+    private void accordionControlElementCalculation_Click(object sender, EventArgs e)
+    {
+        IMdiFormItem? jahresabschluss =
+            MainFormPageController.GetAllOpenDocuments().FirstOrDefault(x =>
+                x.MDIType == MainFormPageController.MDIPages.Jahresabschluss);
+        if (jahresabschluss is not null)
+        {
+            if (XtraMessageBox.Show(Resources.MainForm_ShowBerechnung_Jahresabschluss_Lohnlauf_wird_geschlossen__weiterfahren_, string.Empty, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) ==
+                DialogResult.Cancel)
+            {
+                return;
+            }
+
+            jahresabschluss.Form.Close();
+        }
+
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainLohnerstellungForm);
+    }
+
+    private void accordionControlElementAccounting_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReWeKontieren);
+    }
+
+    private void accordionControlElementPayments_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.PaymentForm);
+    }
+
+    private void accordionControlElementFA_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.XtraFormRWKontierung);
+    }
+
+    private void accordionControlElementSalaryCycleEndProcess_Click(object sender, EventArgs e)
+    {
+        // if everything was closed, we don't need to show the other MDI pages again
+        if (MainFormPageController.CloseAll())
+        {
+            new SalaryCycleFixForm().ShowDialog();
+
+            MainFormPageController.Current?.OnActivated(AppContext);
+        }
+    }
+
+    private void accordionControlElementESD_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.XtraFormELM);
+    }
+
+    private void accordionControlElementEndOfYearProcessing_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.Jahresabschluss);
+    }
+
+    private void accordionControlElementEmployee_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.PersonalSearchForm);
+    }
+
+    private void accordionControlElementCompany_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainFirmaForm);
+    }
+
+    private void accordionControlElementSalaryRules_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.LohnartenSearchForm);
+    }
+
+    private void accordionControlElementSalaryCycle_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainLohnlaufPlanungForm);
+    }
+
+    private void accordionControlElementInsurances_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.Versicherungen);
+    }
+
+    private void accordionControlElementHelpTables_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainHilfstabellenForm);
+    }
+
+    #endregion
+}

@@ -1,0 +1,35 @@
+using CommonsUI;
+using CommonsUI.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+using Payroll.DataAccess;
+using Payroll.Model;
+using Payroll.Model.API;
+using SM2.BIZ;
+using SM2.Forms.Optionen.MailConfig;
+using SM2.UserControls.Mail;
+
+namespace SM2.Forms.Optionen
+{
+    enum OptionPages
+    {
+        Allgemein,
+        Berechnung,
+        PfadAngaben,
+        Lohnausweis,
+        EmailServer,
+        EPost,
+        MailTemplates,
+        FinanzBuchaltung,
+        ELM,
+        Lohnblatt,
+        Lohnlauf,
+        Logging,
+        FormulaCheck,
+        DataReorganization,
+        Translations,
+        View,
+        SyncIndexes,
+        AccountingplanRestore,
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+using CommonsUI;
+using CommonsUI.BIZ.Model;
+using DevExpress.XtraEditors;
+
+using Payroll.DataAccess;
+
+namespace SM2.Forms.ReWe
+{
+    enum ReWePages
+    {
+        Lohnart,
+        IndBuchungskreise,
+        Stelle,
+        Fibu,
+        Kostenträger,
+        Kostenstelle,
+    }
+}

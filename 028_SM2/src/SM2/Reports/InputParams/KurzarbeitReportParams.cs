@@ -1,0 +1,20 @@
+/*
+ * Holds report inputs as plain settable properties: one required LohnlaufKey, three optional
+ * nullable keys, a language and an employee key list. MitarbeiterSelection stays null unless
+ * assigned, because nothing initialises it.
+ */
+using System.Collections.Generic;
+using Commons;
+
+namespace SM2.Reports.InputParams
+{
+    public class KurzarbeitReportParams : IStoreableParams
+    {
+        public int LohnlaufKey { get; set; }
+        public int? LohnstatusNr { get; set; }
+        public int? PlzOrtKey { get; set; }
+        public int? AbteilungKey { get; set; }
+        public Language Language { get; set; }
+        public List<int> MitarbeiterSelection { get; set; }
+    }
+}

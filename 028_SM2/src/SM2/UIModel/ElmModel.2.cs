@@ -1,0 +1,11 @@
+namespace SM2.UIModel
+{
+    public class ElmModel
+    {
+        public ElmModel()
+        {
+
+        }
+    }
+
+}

@@ -1,0 +1,6 @@
+namespace SM2.UIModel
+{
+   internal class ExportModel
+   {
+   }
+}

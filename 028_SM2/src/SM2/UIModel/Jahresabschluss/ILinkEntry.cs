@@ -1,0 +1,10 @@
+namespace SM2.UIModel.Jahresabschluss
+{
+    public interface ILinkEntry
+    {
+        string                            Name                  { get; }
+        string                            LinkLabel             { get; }
+        string                            LinkContent           { get; }
+        string                            Directory             { get; }
+    }
+}

@@ -1,0 +1,13 @@
+namespace SM2.UIModel
+{
+    public class ReWeModel
+    {
+        #region Constructor
+
+        public ReWeModel()
+        {
+        }
+
+        #endregion
+    }
+}

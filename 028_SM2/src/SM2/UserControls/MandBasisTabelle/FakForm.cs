@@ -1,0 +1,1059 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Commons;
+using Commons.Exceptions;
+using CommonsUI.Controllers.Grid;
+using CommonsUI.Decorators;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Svg;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Model;
+using SM2.Dialogs;
+using SM2.Dialogs.MandBasisTabelle;
+using SM2.Properties;
+
+namespace SM2.UserControls.MandBasisTabelle
+{
+    class FakForm : VersicherungControlBase
+    {
+        private readonly FirmaVersicherungDao _firmaVersicherungDao = Bootstrapper.GetInstance<FirmaVersicherungDao>();
+        private readonly VersicherungsHistory _versicherungsHistory = Bootstrapper.GetInstance<VersicherungsHistory>();
+        private readonly DynFAK _dynFakDao = Bootstrapper.GetInstance<DynFAK>();
+        private readonly VersicherungInfoHelper _versicherungInfoHelper = Bootstrapper.GetInstance<VersicherungInfoHelper>();
+        private readonly List<int> _writeProtectedRows = new List<int>() {0, 1, 2, 3};
+        private VersicherungModel _model;
+        private GridWithActionsController<FirmaVersicherungData> _gridControllerVersData;
+        private GridWithActionsController<DynFak> _gridControllerDynData;
+        private PanelControl panelControl1;
+        private LabelControl labelControlFrom;
+        private SimpleButton simpleButtonEdit;
+        private LookUpEdit lookUpEditHistory;
+        private DevExpress.XtraGrid.GridControl gridControlVersData;
+        private GridView gridViewVersData;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung01;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung11;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung21;
+        private DevExpress.XtraGrid.Columns.GridColumn colBezeichnung31;
+        private DevExpress.XtraGrid.Columns.GridColumn colKommentar0;
+        private DevExpress.XtraGrid.Columns.GridColumn colKommentar1;
+        private DevExpress.XtraGrid.Columns.GridColumn colKommentar2;
+        private DevExpress.XtraGrid.Columns.GridColumn colKommentar3;
+        private DevExpress.XtraGrid.Columns.GridColumn colWert;
+        private DevExpress.XtraGrid.Columns.GridColumn colId;
+        private DevExpress.XtraGrid.Columns.GridColumn colZulagenArt;
+        private DevExpress.XtraGrid.Columns.GridColumn colVonAlter;
+        private DevExpress.XtraGrid.Columns.GridColumn colBisAlter;
+        private DevExpress.XtraGrid.Columns.GridColumn colVonKinder;
+        private DevExpress.XtraGrid.Columns.GridColumn colBisKinder;
+        private DevExpress.XtraGrid.Columns.GridColumn colMonatsAnsatz;
+        private SimpleButton simpleButtonAddColVersData;
+        private SimpleButton simpleButtonRefreshVersData;
+        private SeparatorControl separatorControl1;
+        private SimpleButton simpleButtonCustomizeColumsDynAhv;
+        private SimpleButton simpleButtonRefreshDynAhv;
+        private SeparatorControl separatorControl2;
+        private System.ComponentModel.IContainer components;
+        private DevExpress.XtraBars.BarManager barManager1;
+		private DevExpress.XtraBars.Bar bar1;
+		private DevExpress.XtraBars.BarButtonItem barButtonItemAddVersData;
+		private DevExpress.XtraBars.BarButtonItem barButtonItemEditVersData;
+		private DevExpress.XtraBars.BarButtonItem barButtonItemDeleteVersData;
+        private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControlVersData;
+        private DevExpress.XtraGrid.GridControl gridControlDynFak;
+		private DevExpress.XtraGrid.Views.Grid.GridView gridViewDynFak;
+        private SplitContainerControl splitContainerControl1;
+        private DevExpress.XtraBars.Bar bar4;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemAddDynData;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemEditDynData;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemDeleteDynData;
+        private DevExpress.XtraBars.StandaloneBarDockControl standaloneBarDockControlDynData;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+        private SimpleButton simpleButton1;
+
+        public FakForm()
+        {
+            InitializeComponent();
+        }
+
+        public override void ToUI(VersicherungModel model)
+        {
+            _model = model;
+
+            LoadAndSelectHistory(_model);
+
+            _gridControllerVersData.Refresh();
+            _gridControllerDynData.Refresh();
+        }
+
+        private void lookUpEditHistory_EditValueChanged(object sender, EventArgs e)
+        {
+            if (!(lookUpEditHistory.EditValue is VersHistory))
+            {
+                return;
+            }
+
+            _gridControllerVersData.Refresh();
+            _gridControllerDynData.Refresh();
+
+            barButtonItemDeleteVersData.Enabled = false;
+            barButtonItemEditVersData.Enabled = false;
+            barButtonItemDeleteDynData.Enabled = false;
+            barButtonItemEditDynData.Enabled = false;
+        }
+
+        private VersHistory GetSelectedVersHistory()
+        {
+            return lookUpEditHistory.EditValue as VersHistory;
+        }
+
+        private void lookUpEditHistory_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
+        {
+            if (e.Value is VersHistory item)
+            {
+                var dateText = $"{item.Von:dd.MM.yyyy}";
+                e.DisplayText = dateText;
+
+                var toolTip = dateText;
+                if (!string.IsNullOrEmpty(item.Bemerkung))
+                {
+                    toolTip += " - " + item.Bemerkung.SecureTrim();
+                }
+
+                lookUpEditHistory.ToolTip = toolTip;
+            }
+        }
+
+        private void simpleButtonEdit_Click(object sender, EventArgs e)
+        {
+            var dlg = new VersHistoryListEditDialog
+            {
+                SelectedHistory = GetSelectedVersHistory()
+            };
+            if (dlg.ShowDialog(this) == DialogResult.OK)
+            {
+                LoadAndSelectHistory(_model);
+            }
+        }
+
+        private List<FirmaVersicherungData> LoadVersData()
+        {
+            var history = GetSelectedVersHistory();
+            return history != null
+                ? _firmaVersicherungDao.GetData(history.Id)
+                : new List<FirmaVersicherungData>();
+        }
+
+        private void DoEditVersData(FirmaVersicherungData data)
+        {
+            if (!barButtonItemEditVersData.Enabled)
+            {
+                return;
+            }
+
+            var selectedHistory = GetSelectedVersHistory();
+            var isLatestTimeline = selectedHistory.IsLatestTimeLine();
+
+            var dlg = new VersDataEditDialog
+            {
+                Data = new VersDataOptions
+                {
+                    Data = data,
+                    IsDescriptionEditable = IsDescriptionEditable(isLatestTimeline, selectedHistory, data),
+                    IsCommentEditable = IsCommentEditable(data),
+                    IsValueEditable = IsValueEditable(isLatestTimeline, selectedHistory, data),
+                }
+            };
+            if (dlg.ShowDialog(ParentForm) == DialogResult.OK)
+            {
+                try
+                {
+                    _firmaVersicherungDao.Save(dlg.Data.Data);
+                }
+                catch (Exception ex)
+                {
+                    throw new ManagedException(string.Format(Resources.AhvForm_DoEditVersData_Fehler_beim_speichern__0_, ex.Message));
+                }
+            }
+        }
+
+        private FirmaVersicherungData DoInsertVersData()
+        {
+            if (!barButtonItemAddVersData.Enabled)
+            {
+                return null;
+            }
+
+            var selectedHistory = GetSelectedVersHistory();
+            var key = _firmaVersicherungDao.GetNextKey(selectedHistory);
+            var data = new FirmaVersicherungData
+            {
+                Id = key,
+                FkVersicherungenHist = selectedHistory.Id
+            };
+
+            var dlg = new VersDataEditDialog
+            {
+                Data = new VersDataOptions
+                {
+                    Data = data,
+                    IsDescriptionEditable = true,
+                    IsCommentEditable = true,
+                    IsValueEditable = true,
+                }
+            };
+            if (dlg.ShowDialog(ParentForm) == DialogResult.OK)
+            {
+                try
+                {
+                    _firmaVersicherungDao.Save(dlg.Data.Data);
+                }
+                catch (Exception ex)
+                {
+                    throw new ManagedException(string.Format(Resources.AhvForm_DoEditVersData_Fehler_beim_speichern__0_, ex.Message));
+                }
+            }
+
+            return data;
+        }
+
+        private bool IsWriteProtected() {
+            var dataSourceRowIndex = gridViewVersData.GetDataSourceRowIndex(gridViewVersData.FocusedRowHandle);
+
+            return _writeProtectedRows.Contains(dataSourceRowIndex);
+        }
+
+        private bool IsDescriptionEditable(bool isLatestTimeline, VersHistory hist, FirmaVersicherungData data)
+        {
+            if (!isLatestTimeline)
+            {
+                return false;
+            }
+
+            if (data.Archived)
+            {
+                return false;
+            }
+
+            if (IsWriteProtected())
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        private bool IsCommentEditable(FirmaVersicherungData data)
+        {
+            return !data.Archived;
+        }
+
+        private bool IsValueEditable(bool isLatestTimeline, VersHistory hist, FirmaVersicherungData data)
+        {
+            if (!isLatestTimeline)
+            {
+                return false;
+            }
+
+            if (data.Archived)
+            {
+                return false;
+            }
+
+            if (!IsWriteProtected())
+            {
+                return true;
+            }
+
+            return _versicherungInfoHelper.IsPGInCalculation(_model, _gridControllerVersData.GetSelected(), GetSelectedVersHistory())
+                ? data.Wert.Equals(0d) // PG gesperrt, aber keine Werte → editieren möglich
+                : true;
+        }
+
+        private void DoDeleteVersData(FirmaVersicherungData toDelete)
+        {
+            try
+            {
+                _firmaVersicherungDao.Delete(toDelete);
+            }
+            catch (Exception ex)
+            {
+                throw new ManagedException(string.Format(Resources.Fehler_beim_löschen__0_, ex.Message));
+            }
+        }
+
+        private List<DynFak> LoadDynFakData()
+        {
+            var history = GetSelectedVersHistory();
+            return history != null
+                ? _dynFakDao.GetByHistory(history)
+                : new List<DynFak>();
+        }
+
+        private DynFak DoInsertDynData()
+        {
+            var currentList = gridControlDynFak.DataSource as List<DynFak>;
+            if (currentList == null)
+            {
+                return null;
+            }
+
+            var dynFakData = new DynFak
+            {
+                Zeile = currentList.IsNullOrEmpty()
+                    ? 1
+                    : currentList.Max(x => x.Zeile) + 1,
+                FkVersHist = GetSelectedVersHistory().Id,
+                FkFamilieAk = GetFamAKFromCurrentList() ?? 0,
+            };
+
+            var selectedVersHistory = GetSelectedVersHistory();
+            var isLatestTimeline = selectedVersHistory.IsLatestTimeLine();
+
+            var dlg = new DynFakEditDialog
+            {
+                Data = new DynFakOptions
+                {
+                    Data = dynFakData,
+                    CurrentList = _dynFakDao.GetByHistory(selectedVersHistory),
+                    IsZulageEditable = isLatestTimeline,
+                    IsAlterAbEditable = isLatestTimeline,
+                    IsAlterBisEditable = isLatestTimeline,
+                    IsKinderAbEditable = isLatestTimeline,
+                    IsKinderBisEditable = isLatestTimeline,
+                    IsMonatansatzEditable = isLatestTimeline,
+                }
+            };
+            if (dlg.ShowDialog(ParentForm) == DialogResult.OK)
+            {
+                try
+                {
+                    _dynFakDao.Save(dlg.Data.Data);
+                }
+                catch (Exception ex)
+                {
+                    throw new ManagedException(string.Format(Resources.Fehler_beim_speichern___0_, ex.Message));
+                }
+            }
+
+            return dynFakData;
+        }
+
+        private int? GetFamAKFromCurrentList()
+        {
+            if (!(gridControlDynFak.DataSource is List<DynFak> currentList))
+            {
+                return null;
+            }
+
+            var firstOrDefault = currentList.FirstOrDefault();
+
+            return firstOrDefault?.Id;
+        }
+
+        private void DoDeleteDynData(DynFak toDelete)
+        {
+            try
+            {
+                _dynFakDao.Delete(toDelete);
+            }
+            catch (Exception ex)
+            {
+                throw new ManagedException(string.Format(Resources.Fehler_beim_löschen__0_, ex.Message));
+            }
+        }
+
+        private void DoEditDynData(DynFak data)
+        {
+            if (data == null || !barButtonItemEditDynData.Enabled)
+            {
+                return;
+            }
+
+            var selectedVersHistory = GetSelectedVersHistory();
+            var isLatestTimeline = selectedVersHistory.IsLatestTimeLine();
+
+            var dlg = new DynFakEditDialog
+            {
+                Data = new DynFakOptions
+                {
+                    Data = data,
+                    CurrentList = _dynFakDao.GetByHistory(selectedVersHistory),
+                    IsZulageEditable = isLatestTimeline,
+                    IsAlterAbEditable = isLatestTimeline,
+                    IsAlterBisEditable = isLatestTimeline,
+                    IsKinderAbEditable = isLatestTimeline,
+                    IsKinderBisEditable = isLatestTimeline,
+                    IsMonatansatzEditable = isLatestTimeline,
+                }
+            };
+            if (dlg.ShowDialog(ParentForm) == DialogResult.OK)
+            {
+                try
+                {
+                    _dynFakDao.Save(dlg.Data.Data);
+                }
+                catch (Exception ex)
+                {
+                    throw new ManagedException(string.Format(Resources.Fehler_beim_speichern___0_, ex.Message));
+                }
+            }
+        }
+
+        private void AhvForm_Load(object sender, EventArgs arg)
+        {
+            if (DesignMode)
+            {
+                return;
+            }
+
+            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+                .InsertAction(barButtonItemAddVersData, DoInsertVersData)
+                .EditAction(barButtonItemEditVersData, DoEditVersData)
+                .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
+                .RefreshButton(simpleButtonRefreshVersData)
+                .CustomizeColumnsButton(simpleButtonAddColVersData)
+                .DataSourceAction(LoadVersData)
+                .FocusedRowChangedAction((i, data) =>
+                {
+                    var rowIsValid = gridViewVersData.IsValidRowHandle(i);
+                    var selectedVersHistory = GetSelectedVersHistory();
+                    var isLatestTimeline = selectedVersHistory.IsLatestTimeLine();
+                    barButtonItemDeleteVersData.Enabled = rowIsValid && !IsWriteProtected() && isLatestTimeline && !data.Archived;
+                    barButtonItemEditVersData.Enabled = rowIsValid && isLatestTimeline;
+                    barButtonItemAddVersData.Enabled = isLatestTimeline;
+                })
+                .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
+                .Initialize(true);
+
+            _gridControllerDynData = new GridWithActionsController<DynFak>(gridControlDynFak, SessionManager.Current.LoggedInUser.Loginname)
+                .InsertAction(barButtonItemAddDynData, DoInsertDynData)
+                .EditAction(barButtonItemEditDynData, DoEditDynData)
+                .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)
+                .RefreshButton(simpleButtonRefreshDynAhv)
+                .CustomizeColumnsButton(simpleButtonCustomizeColumsDynAhv)
+                .FocusedRowChangedAction((i, data) =>
+                {
+                    var rowIsValid = gridViewDynFak.IsValidRowHandle(i);
+                    var selectedVersHistory = GetSelectedVersHistory();
+                    var isLatestTimeline = selectedVersHistory.IsLatestTimeLine();
+                    barButtonItemDeleteDynData.Enabled = rowIsValid && isLatestTimeline;
+                    barButtonItemEditDynData.Enabled = rowIsValid && isLatestTimeline;
+                    barButtonItemAddDynData.Enabled = isLatestTimeline;
+                })
+                .CustomColumnDisplayText((item, e) =>
+                {
+                    if (e.Column == colZulagenArt)
+                    {
+                        switch (Convert.ToInt32(e.Value))
+                        {
+                            case 1:
+                                e.DisplayText = Resources.XtraUserControlDynFAK_Kinderzulage;
+                                break;
+                            case 2:
+                                e.DisplayText = Resources.XtraUserControlDynFAK_Ausbildungszulage;
+                                break;
+                            default:
+                                e.DisplayText = "?";
+                                break;
+                        }
+                    }
+                })
+                .DataSourceAction(LoadDynFakData)
+                .UseI18nViewDecorator(x => x.UseI18nBemerkung())
+                .Initialize(true);
+        }
+
+        private void LoadAndSelectHistory(VersicherungModel model)
+        {
+            var all = _versicherungsHistory.GetData(model.Id);
+            lookUpEditHistory.Properties.BeginUpdate();
+            lookUpEditHistory.Properties.DataSource = all;
+            lookUpEditHistory.Properties.EndUpdate();
+            var selected = all.FirstOrDefault();
+            var timestampUntilToday = all.Where(i => DateTime.Now >= i.Von).OrderByDescending(x => x.Von).ToList();
+
+            if (timestampUntilToday.IsNotNullOrEmpty())
+            {
+                selected =  timestampUntilToday.FirstOrDefault();
+            }
+
+            lookUpEditHistory.EditValue = selected;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FakForm));
+            this.splitContainerControl1 = new DevExpress.XtraEditors.SplitContainerControl();
+            this.standaloneBarDockControlVersData = new DevExpress.XtraBars.StandaloneBarDockControl();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar1 = new DevExpress.XtraBars.Bar();
+            this.barButtonItemAddVersData = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemEditVersData = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDeleteVersData = new DevExpress.XtraBars.BarButtonItem();
+            this.bar4 = new DevExpress.XtraBars.Bar();
+            this.barButtonItemAddDynData = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemEditDynData = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDeleteDynData = new DevExpress.XtraBars.BarButtonItem();
+            this.standaloneBarDockControlDynData = new DevExpress.XtraBars.StandaloneBarDockControl();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.simpleButtonAddColVersData = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonRefreshVersData = new DevExpress.XtraEditors.SimpleButton();
+            this.separatorControl1 = new DevExpress.XtraEditors.SeparatorControl();
+            this.gridControlVersData = new DevExpress.XtraGrid.GridControl();
+            this.gridViewVersData = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colBezeichnung01 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung11 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung21 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBezeichnung31 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colKommentar0 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colKommentar1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colKommentar2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colKommentar3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colWert = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colId = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonCustomizeColumsDynAhv = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButtonRefreshDynAhv = new DevExpress.XtraEditors.SimpleButton();
+            this.separatorControl2 = new DevExpress.XtraEditors.SeparatorControl();
+            this.gridControlDynFak = new DevExpress.XtraGrid.GridControl();
+            this.gridViewDynFak = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colZulagenArt = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colVonAlter = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBisAlter = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colVonKinder = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colBisKinder = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colMonatsAnsatz = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
+            this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
+            this.lookUpEditHistory = new DevExpress.XtraEditors.LookUpEdit();
+            this.labelControlFrom = new DevExpress.XtraEditors.LabelControl();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel1)).BeginInit();
+            this.splitContainerControl1.Panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel2)).BeginInit();
+            this.splitContainerControl1.Panel2.SuspendLayout();
+            this.splitContainerControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.separatorControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlVersData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewVersData)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.separatorControl2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlDynFak)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewDynFak)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            this.panelControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEditHistory.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // splitContainerControl1
+            // 
+            resources.ApplyResources(this.splitContainerControl1, "splitContainerControl1");
+            this.splitContainerControl1.Horizontal = false;
+            this.splitContainerControl1.Name = "splitContainerControl1";
+            // 
+            // splitContainerControl1.Panel1
+            // 
+            this.splitContainerControl1.Panel1.Controls.Add(this.standaloneBarDockControlVersData);
+            this.splitContainerControl1.Panel1.Controls.Add(this.simpleButtonAddColVersData);
+            this.splitContainerControl1.Panel1.Controls.Add(this.simpleButtonRefreshVersData);
+            this.splitContainerControl1.Panel1.Controls.Add(this.separatorControl1);
+            this.splitContainerControl1.Panel1.Controls.Add(this.gridControlVersData);
+            resources.ApplyResources(this.splitContainerControl1.Panel1, "splitContainerControl1.Panel1");
+            // 
+            // splitContainerControl1.Panel2
+            // 
+            this.splitContainerControl1.Panel2.Controls.Add(this.standaloneBarDockControlDynData);
+            this.splitContainerControl1.Panel2.Controls.Add(this.simpleButton1);
+            this.splitContainerControl1.Panel2.Controls.Add(this.simpleButtonCustomizeColumsDynAhv);
+            this.splitContainerControl1.Panel2.Controls.Add(this.simpleButtonRefreshDynAhv);
+            this.splitContainerControl1.Panel2.Controls.Add(this.separatorControl2);
+            this.splitContainerControl1.Panel2.Controls.Add(this.gridControlDynFak);
+            resources.ApplyResources(this.splitContainerControl1.Panel2, "splitContainerControl1.Panel2");
+            this.splitContainerControl1.SplitterPosition = 263;
+            // 
+            // standaloneBarDockControlVersData
+            // 
+            resources.ApplyResources(this.standaloneBarDockControlVersData, "standaloneBarDockControlVersData");
+            this.standaloneBarDockControlVersData.Appearance.BackColor = System.Drawing.Color.FromArgb(244, 244, 244);
+            this.standaloneBarDockControlVersData.Appearance.Options.UseBackColor = true;
+            this.standaloneBarDockControlVersData.CausesValidation = false;
+            this.standaloneBarDockControlVersData.Manager = this.barManager1;
+            this.standaloneBarDockControlVersData.Name = "standaloneBarDockControlVersData";
+            // 
+            // barManager1
+            // 
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar1,
+            this.bar4});
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.DockControls.Add(this.barDockControlBottom);
+            this.barManager1.DockControls.Add(this.barDockControlLeft);
+            this.barManager1.DockControls.Add(this.barDockControlRight);
+            this.barManager1.DockControls.Add(this.standaloneBarDockControlVersData);
+            this.barManager1.DockControls.Add(this.standaloneBarDockControlDynData);
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonItemAddVersData,
+            this.barButtonItemEditVersData,
+            this.barButtonItemDeleteVersData,
+            this.barButtonItemAddDynData,
+            this.barButtonItemEditDynData,
+            this.barButtonItemDeleteDynData});
+            this.barManager1.MaxItemId = 6;
+            // 
+            // bar1
+            // 
+            this.bar1.BarName = "Custom 2";
+            this.bar1.DockCol = 0;
+            this.bar1.DockRow = 0;
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Standalone;
+            this.bar1.FloatLocation = new System.Drawing.Point(407, 187);
+            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemAddVersData, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemEditVersData, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemDeleteVersData, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            this.bar1.OptionsBar.AllowQuickCustomization = false;
+            this.bar1.OptionsBar.DisableClose = true;
+            this.bar1.OptionsBar.DisableCustomization = true;
+            this.bar1.OptionsBar.DrawDragBorder = false;
+            this.bar1.OptionsBar.UseWholeRow = true;
+            this.bar1.StandaloneBarDockControl = this.standaloneBarDockControlVersData;
+            resources.ApplyResources(this.bar1, "bar1");
+            // 
+            // barButtonItemAddVersData
+            // 
+            resources.ApplyResources(this.barButtonItemAddVersData, "barButtonItemAddVersData");
+            this.barButtonItemAddVersData.Id = 0;
+            this.barButtonItemAddVersData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemAddVersData.ImageOptions.SvgImage")));
+            this.barButtonItemAddVersData.Name = "barButtonItemAddVersData";
+            // 
+            // barButtonItemEditVersData
+            // 
+            resources.ApplyResources(this.barButtonItemEditVersData, "barButtonItemEditVersData");
+            this.barButtonItemEditVersData.Id = 1;
+            this.barButtonItemEditVersData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemEditVersData.ImageOptions.SvgImage")));
+            this.barButtonItemEditVersData.Name = "barButtonItemEditVersData";
+            // 
+            // barButtonItemDeleteVersData
+            // 
+            resources.ApplyResources(this.barButtonItemDeleteVersData, "barButtonItemDeleteVersData");
+            this.barButtonItemDeleteVersData.Id = 2;
+            this.barButtonItemDeleteVersData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemDeleteVersData.ImageOptions.SvgImage")));
+            this.barButtonItemDeleteVersData.Name = "barButtonItemDeleteVersData";
+            // 
+            // bar4
+            // 
+            this.bar4.BarName = "Custom 3";
+            this.bar4.DockCol = 0;
+            this.bar4.DockRow = 0;
+            this.bar4.DockStyle = DevExpress.XtraBars.BarDockStyle.Standalone;
+            this.bar4.FloatLocation = new System.Drawing.Point(1902, 528);
+            this.bar4.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemAddDynData, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemEditDynData, "", true, true, true, 0, null, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph),
+            new DevExpress.XtraBars.LinkPersistInfo(DevExpress.XtraBars.BarLinkUserDefines.PaintStyle, this.barButtonItemDeleteDynData, DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph)});
+            this.bar4.OptionsBar.AllowQuickCustomization = false;
+            this.bar4.OptionsBar.DisableClose = true;
+            this.bar4.OptionsBar.DisableCustomization = true;
+            this.bar4.OptionsBar.DrawBorder = false;
+            this.bar4.OptionsBar.DrawDragBorder = false;
+            this.bar4.OptionsBar.UseWholeRow = true;
+            this.bar4.StandaloneBarDockControl = this.standaloneBarDockControlDynData;
+            resources.ApplyResources(this.bar4, "bar4");
+            // 
+            // barButtonItemAddDynData
+            // 
+            resources.ApplyResources(this.barButtonItemAddDynData, "barButtonItemAddDynData");
+            this.barButtonItemAddDynData.Id = 3;
+            this.barButtonItemAddDynData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemAddDynData.ImageOptions.SvgImage")));
+            this.barButtonItemAddDynData.Name = "barButtonItemAddDynData";
+            // 
+            // barButtonItemEditDynData
+            // 
+            resources.ApplyResources(this.barButtonItemEditDynData, "barButtonItemEditDynData");
+            this.barButtonItemEditDynData.Id = 4;
+            this.barButtonItemEditDynData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemEditDynData.ImageOptions.SvgImage")));
+            this.barButtonItemEditDynData.Name = "barButtonItemEditDynData";
+            // 
+            // barButtonItemDeleteDynData
+            // 
+            resources.ApplyResources(this.barButtonItemDeleteDynData, "barButtonItemDeleteDynData");
+            this.barButtonItemDeleteDynData.Id = 5;
+            this.barButtonItemDeleteDynData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemDeleteDynData.ImageOptions.SvgImage")));
+            this.barButtonItemDeleteDynData.Name = "barButtonItemDeleteDynData";
+            // 
+            // standaloneBarDockControlDynData
+            // 
+            resources.ApplyResources(this.standaloneBarDockControlDynData, "standaloneBarDockControlDynData");
+            this.standaloneBarDockControlDynData.Appearance.BackColor = System.Drawing.Color.FromArgb(244, 244, 244);
+            this.standaloneBarDockControlDynData.Appearance.Options.UseBackColor = true;
+            this.standaloneBarDockControlDynData.CausesValidation = false;
+            this.standaloneBarDockControlDynData.Manager = this.barManager1;
+            this.standaloneBarDockControlDynData.Name = "standaloneBarDockControlDynData";
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            resources.ApplyResources(this.barDockControlTop, "barDockControlTop");
+            this.barDockControlTop.Manager = this.barManager1;
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.CausesValidation = false;
+            resources.ApplyResources(this.barDockControlBottom, "barDockControlBottom");
+            this.barDockControlBottom.Manager = this.barManager1;
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            resources.ApplyResources(this.barDockControlLeft, "barDockControlLeft");
+            this.barDockControlLeft.Manager = this.barManager1;
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.CausesValidation = false;
+            resources.ApplyResources(this.barDockControlRight, "barDockControlRight");
+            this.barDockControlRight.Manager = this.barManager1;
+            // 
+            // simpleButtonAddColVersData
+            // 
+            resources.ApplyResources(this.simpleButtonAddColVersData, "simpleButtonAddColVersData");
+            this.simpleButtonAddColVersData.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButtonAddColVersData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonAddColVersData.ImageOptions.SvgImage")));
+            this.simpleButtonAddColVersData.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonAddColVersData.Name = "simpleButtonAddColVersData";
+            // 
+            // simpleButtonRefreshVersData
+            // 
+            resources.ApplyResources(this.simpleButtonRefreshVersData, "simpleButtonRefreshVersData");
+            this.simpleButtonRefreshVersData.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButtonRefreshVersData.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonRefreshVersData.ImageOptions.SvgImage")));
+            this.simpleButtonRefreshVersData.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonRefreshVersData.Name = "simpleButtonRefreshVersData";
+            // 
+            // separatorControl1
+            // 
+            resources.ApplyResources(this.separatorControl1, "separatorControl1");
+            this.separatorControl1.LineAlignment = DevExpress.XtraEditors.Alignment.Near;
+            this.separatorControl1.Name = "separatorControl1";
+            // 
+            // gridControlVersData
+            // 
+            resources.ApplyResources(this.gridControlVersData, "gridControlVersData");
+            this.gridControlVersData.DataSource = typeof(SM2.BIZ.Model.FirmaVersicherungData);
+            this.gridControlVersData.MainView = this.gridViewVersData;
+            this.gridControlVersData.Name = "gridControlVersData";
+            this.gridControlVersData.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewVersData});
+            // 
+            // gridViewVersData
+            // 
+            this.gridViewVersData.Appearance.ViewCaption.Options.UseTextOptions = true;
+            this.gridViewVersData.Appearance.ViewCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewVersData.ColumnPanelRowHeight = 35;
+            this.gridViewVersData.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colBezeichnung01,
+            this.colBezeichnung11,
+            this.colBezeichnung21,
+            this.colBezeichnung31,
+            this.colKommentar0,
+            this.colKommentar1,
+            this.colKommentar2,
+            this.colKommentar3,
+            this.colWert,
+            this.colId});
+            this.gridViewVersData.GridControl = this.gridControlVersData;
+            this.gridViewVersData.Name = "gridViewVersData";
+            this.gridViewVersData.OptionsBehavior.Editable = false;
+            this.gridViewVersData.OptionsBehavior.ReadOnly = true;
+            this.gridViewVersData.OptionsCustomization.AllowGroup = false;
+            this.gridViewVersData.OptionsCustomization.AllowSort = false;
+            this.gridViewVersData.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewVersData.OptionsSelection.UseIndicatorForSelection = false;
+            this.gridViewVersData.OptionsView.ShowGroupPanel = false;
+            this.gridViewVersData.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
+            this.gridViewVersData.OptionsView.ShowIndicator = false;
+            this.gridViewVersData.RowHeight = 25;
+            resources.ApplyResources(this.gridViewVersData, "gridViewVersData");
+            // 
+            // colBezeichnung01
+            // 
+            this.colBezeichnung01.FieldName = "Bezeichnung0";
+            this.colBezeichnung01.Name = "colBezeichnung01";
+            resources.ApplyResources(this.colBezeichnung01, "colBezeichnung01");
+            // 
+            // colBezeichnung11
+            // 
+            this.colBezeichnung11.FieldName = "Bezeichnung1";
+            this.colBezeichnung11.Name = "colBezeichnung11";
+            resources.ApplyResources(this.colBezeichnung11, "colBezeichnung11");
+            // 
+            // colBezeichnung21
+            // 
+            this.colBezeichnung21.FieldName = "Bezeichnung2";
+            this.colBezeichnung21.Name = "colBezeichnung21";
+            resources.ApplyResources(this.colBezeichnung21, "colBezeichnung21");
+            // 
+            // colBezeichnung31
+            // 
+            this.colBezeichnung31.FieldName = "Bezeichnung3";
+            this.colBezeichnung31.Name = "colBezeichnung31";
+            resources.ApplyResources(this.colBezeichnung31, "colBezeichnung31");
+            // 
+            // colKommentar0
+            // 
+            this.colKommentar0.FieldName = "Kommentar0";
+            this.colKommentar0.Name = "colKommentar0";
+            resources.ApplyResources(this.colKommentar0, "colKommentar0");
+            // 
+            // colKommentar1
+            // 
+            this.colKommentar1.FieldName = "Kommentar1";
+            this.colKommentar1.Name = "colKommentar1";
+            resources.ApplyResources(this.colKommentar1, "colKommentar1");
+            // 
+            // colKommentar2
+            // 
+            this.colKommentar2.FieldName = "Kommentar2";
+            this.colKommentar2.Name = "colKommentar2";
+            resources.ApplyResources(this.colKommentar2, "colKommentar2");
+            // 
+            // colKommentar3
+            // 
+            this.colKommentar3.FieldName = "Kommentar3";
+            this.colKommentar3.Name = "colKommentar3";
+            resources.ApplyResources(this.colKommentar3, "colKommentar3");
+            // 
+            // colWert
+            // 
+            resources.ApplyResources(this.colWert, "colWert");
+            this.colWert.FieldName = "Wert";
+            this.colWert.Name = "colWert";
+            // 
+            // colId
+            // 
+            resources.ApplyResources(this.colId, "colId");
+            this.colId.FieldName = "CodeNr";
+            this.colId.Name = "colId";
+            // 
+            // simpleButton1
+            // 
+            resources.ApplyResources(this.simpleButton1, "simpleButton1");
+            this.simpleButton1.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButton1.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton1.ImageOptions.SvgImage")));
+            this.simpleButton1.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButton1.Name = "simpleButton1";
+            // 
+            // simpleButtonCustomizeColumsDynAhv
+            // 
+            resources.ApplyResources(this.simpleButtonCustomizeColumsDynAhv, "simpleButtonCustomizeColumsDynAhv");
+            this.simpleButtonCustomizeColumsDynAhv.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButtonCustomizeColumsDynAhv.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonCustomizeColumsDynAhv.ImageOptions.SvgImage")));
+            this.simpleButtonCustomizeColumsDynAhv.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonCustomizeColumsDynAhv.Name = "simpleButtonCustomizeColumsDynAhv";
+            // 
+            // simpleButtonRefreshDynAhv
+            // 
+            resources.ApplyResources(this.simpleButtonRefreshDynAhv, "simpleButtonRefreshDynAhv");
+            this.simpleButtonRefreshDynAhv.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButtonRefreshDynAhv.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonRefreshDynAhv.ImageOptions.SvgImage")));
+            this.simpleButtonRefreshDynAhv.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButtonRefreshDynAhv.Name = "simpleButtonRefreshDynAhv";
+            // 
+            // separatorControl2
+            // 
+            resources.ApplyResources(this.separatorControl2, "separatorControl2");
+            this.separatorControl2.LineAlignment = DevExpress.XtraEditors.Alignment.Near;
+            this.separatorControl2.Name = "separatorControl2";
+            // 
+            // gridControlDynFak
+            // 
+            resources.ApplyResources(this.gridControlDynFak, "gridControlDynFak");
+            this.gridControlDynFak.DataSource = typeof(SM2.BIZ.Model.DynFak);
+            this.gridControlDynFak.MainView = this.gridViewDynFak;
+            this.gridControlDynFak.Name = "gridControlDynFak";
+            this.gridControlDynFak.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewDynFak});
+            // 
+            // gridViewDynFak
+            // 
+            this.gridViewDynFak.Appearance.ViewCaption.Options.UseTextOptions = true;
+            this.gridViewDynFak.Appearance.ViewCaption.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridViewDynFak.ColumnPanelRowHeight = 35;
+            this.gridViewDynFak.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.colZulagenArt,
+            this.colVonAlter,
+            this.colBisAlter,
+            this.colVonKinder,
+            this.colBisKinder,
+            this.colMonatsAnsatz});
+            this.gridViewDynFak.GridControl = this.gridControlDynFak;
+            this.gridViewDynFak.GroupCount = 1;
+            this.gridViewDynFak.Name = "gridViewDynFak";
+            this.gridViewDynFak.OptionsBehavior.Editable = false;
+            this.gridViewDynFak.OptionsBehavior.ReadOnly = true;
+            this.gridViewDynFak.OptionsCustomization.AllowGroup = false;
+            this.gridViewDynFak.OptionsCustomization.AllowSort = false;
+            this.gridViewDynFak.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewDynFak.OptionsSelection.UseIndicatorForSelection = false;
+            this.gridViewDynFak.OptionsView.ShowGroupPanel = false;
+            this.gridViewDynFak.OptionsView.ShowHorizontalLines = DevExpress.Utils.DefaultBoolean.False;
+            this.gridViewDynFak.OptionsView.ShowIndicator = false;
+            this.gridViewDynFak.RowHeight = 25;
+            this.gridViewDynFak.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
+            new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colZulagenArt, DevExpress.Data.ColumnSortOrder.Ascending)});
+            resources.ApplyResources(this.gridViewDynFak, "gridViewDynFak");
+            // 
+            // colZulagenArt
+            // 
+            resources.ApplyResources(this.colZulagenArt, "colZulagenArt");
+            this.colZulagenArt.FieldName = "ZulagenArt";
+            this.colZulagenArt.Name = "colZulagenArt";
+            // 
+            // colVonAlter
+            // 
+            resources.ApplyResources(this.colVonAlter, "colVonAlter");
+            this.colVonAlter.FieldName = "VonAlter";
+            this.colVonAlter.Name = "colVonAlter";
+            // 
+            // colBisAlter
+            // 
+            resources.ApplyResources(this.colBisAlter, "colBisAlter");
+            this.colBisAlter.FieldName = "BisAlter";
+            this.colBisAlter.Name = "colBisAlter";
+            // 
+            // colVonKinder
+            // 
+            resources.ApplyResources(this.colVonKinder, "colVonKinder");
+            this.colVonKinder.FieldName = "VonKinder";
+            this.colVonKinder.Name = "colVonKinder";
+            // 
+            // colBisKinder
+            // 
+            resources.ApplyResources(this.colBisKinder, "colBisKinder");
+            this.colBisKinder.FieldName = "BisKinder";
+            this.colBisKinder.Name = "colBisKinder";
+            // 
+            // colMonatsAnsatz
+            // 
+            resources.ApplyResources(this.colMonatsAnsatz, "colMonatsAnsatz");
+            this.colMonatsAnsatz.FieldName = "MonatsAnsatz";
+            this.colMonatsAnsatz.Name = "colMonatsAnsatz";
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.panelControl1.Controls.Add(this.splitContainerControl1);
+            this.panelControl1.Controls.Add(this.simpleButtonEdit);
+            this.panelControl1.Controls.Add(this.lookUpEditHistory);
+            this.panelControl1.Controls.Add(this.labelControlFrom);
+            resources.ApplyResources(this.panelControl1, "panelControl1");
+            this.panelControl1.Name = "panelControl1";
+            // 
+            // SimpleButtonEdit
+            // 
+            this.simpleButtonEdit.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.simpleButtonEdit.Appearance.BorderColor = System.Drawing.Color.Transparent;
+            this.simpleButtonEdit.Appearance.Options.UseBackColor = true;
+            this.simpleButtonEdit.Appearance.Options.UseBorderColor = true;
+            this.simpleButtonEdit.AppearancePressed.BackColor = System.Drawing.Color.Transparent;
+            this.simpleButtonEdit.AppearancePressed.BorderColor = System.Drawing.Color.Transparent;
+            this.simpleButtonEdit.AppearancePressed.Options.UseBackColor = true;
+            this.simpleButtonEdit.AppearancePressed.Options.UseBorderColor = true;
+            this.simpleButtonEdit.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.simpleButtonEdit.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.simpleButtonEdit.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButtonEdit.ImageOptions.SvgImage")));
+            this.simpleButtonEdit.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            resources.ApplyResources(this.simpleButtonEdit, "simpleButtonEdit");
+            this.simpleButtonEdit.Name = "simpleButtonEdit";
+            this.simpleButtonEdit.Click += new System.EventHandler(this.simpleButtonEdit_Click);
+            // 
+            // LookUpEditHistory
+            // 
+            resources.ApplyResources(this.lookUpEditHistory, "lookUpEditHistory");
+            this.lookUpEditHistory.Name = "lookUpEditHistory";
+            this.lookUpEditHistory.Properties.Appearance.BackColor = System.Drawing.Color.White;
+            this.lookUpEditHistory.Properties.Appearance.Options.UseBackColor = true;
+            this.lookUpEditHistory.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("lookUpEditHistory.Properties.Buttons"))))});
+            this.lookUpEditHistory.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo(resources.GetString("lookUpEditHistory.Properties.Columns"), resources.GetString("lookUpEditHistory.Properties.Columns1"), ((int)(resources.GetObject("lookUpEditHistory.Properties.Columns2"))), ((DevExpress.Utils.FormatType)(resources.GetObject("lookUpEditHistory.Properties.Columns3"))), resources.GetString("lookUpEditHistory.Properties.Columns4"), ((bool)(resources.GetObject("lookUpEditHistory.Properties.Columns5"))), ((DevExpress.Utils.HorzAlignment)(resources.GetObject("lookUpEditHistory.Properties.Columns6"))), ((DevExpress.Data.ColumnSortOrder)(resources.GetObject("lookUpEditHistory.Properties.Columns7"))), ((DevExpress.Utils.DefaultBoolean)(resources.GetObject("lookUpEditHistory.Properties.Columns8")))),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo(resources.GetString("lookUpEditHistory.Properties.Columns9"), resources.GetString("lookUpEditHistory.Properties.Columns10"))});
+            this.lookUpEditHistory.Properties.DropDownRows = 5;
+            this.lookUpEditHistory.Properties.NullText = resources.GetString("lookUpEditHistory.Properties.NullText");
+            this.lookUpEditHistory.Properties.PopupWidthMode = DevExpress.XtraEditors.PopupWidthMode.UseEditorWidth;
+            this.lookUpEditHistory.Properties.ShowFooter = false;
+            this.lookUpEditHistory.Properties.ShowHeader = false;
+            this.lookUpEditHistory.Properties.ShowLines = false;
+            this.lookUpEditHistory.EditValueChanged += new System.EventHandler(this.lookUpEditHistory_EditValueChanged);
+            this.lookUpEditHistory.CustomDisplayText += new DevExpress.XtraEditors.Controls.CustomDisplayTextEventHandler(this.lookUpEditHistory_CustomDisplayText);
+            // 
+            // labelControlFrom
+            // 
+            resources.ApplyResources(this.labelControlFrom, "labelControlFrom");
+            this.labelControlFrom.Name = "labelControlFrom";
+            // 
+            // FakForm
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.panelControl1);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.Name = "FakForm";
+            this.Load += new System.EventHandler(this.AhvForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel1)).EndInit();
+            this.splitContainerControl1.Panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1.Panel2)).EndInit();
+            this.splitContainerControl1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).EndInit();
+            this.splitContainerControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.separatorControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlVersData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewVersData)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.separatorControl2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlDynFak)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewDynFak)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            this.panelControl1.ResumeLayout(false);
+            this.panelControl1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.lookUpEditHistory.Properties)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+    }
+}

@@ -1,0 +1,51 @@
+namespace SM2.UserControls
+{
+    partial class XtraUserControlSalaerNoLabel
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(XtraUserControlSalaerNoLabel));
+            DevExpress.XtraEditors.Controls.EditorButtonImageOptions editorButtonImageOptions1 = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject1 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject2 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject3 = new DevExpress.Utils.SerializableAppearanceObject();
+            DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject4 = new DevExpress.Utils.SerializableAppearanceObject();
+            this.spinEdit1 = new DevExpress.XtraEditors.SpinEdit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit1.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // spinEdit1
+            // 
+            resources.ApplyResources(this.spinEdit1, "spinEdit1");
+            this.spinEdit1.Name = "spinEdit1";
+            this.spinEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("spinEdit1.Properties.Buttons"))), resources.GetString("spinEdit1.Properties.Buttons1"), ((int)(resources.GetObject("spinEdit1.Properties.Buttons2"))), ((bool)(resources.GetObject("spinEdit1.Properties.Buttons3"))), ((bool)(resources.GetObject("spinEdit1.Properties.Buttons4"))), ((bool)(resources.GetObject("spinEdit1.Properties.Buttons5"))), editorButtonImageOptions1, new DevExpress.Utils.KeyShortcut(System.Windows.Forms.Keys.None), serializableAppearanceObject1, serializableAppearanceObject2, serializableAppearanceObject3, serializableAppearanceObject4, resources.GetString("spinEdit1.Properties.Buttons6"), resources.GetObject("spinEdit1.Properties.Buttons7"), ((DevExpress.Utils.SuperToolTip)(resources.GetObject("spinEdit1.Properties.Buttons8"))), ((DevExpress.Utils.ToolTipAnchor)(resources.GetObject("spinEdit1.Properties.Buttons9"))))});
+            this.spinEdit1.Properties.DisplayFormat.FormatString = "n2";
+            this.spinEdit1.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.spinEdit1.Properties.MaskSettings.Set("mask", "n2");
+            // 
+            // XtraUserControlSalaerNoLabel
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.spinEdit1);
+            this.Name = "XtraUserControlSalaerNoLabel";
+            this.Load += new System.EventHandler(this.XtraUserControlSalaer_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.spinEdit1.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        private DevExpress.XtraEditors.SpinEdit spinEdit1;
+    }
+}

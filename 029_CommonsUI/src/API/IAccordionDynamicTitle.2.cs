@@ -1,0 +1,9 @@
+using DevExpress.XtraBars.Navigation;
+
+namespace CommonsUI.API
+{
+    public interface IAccordionDynamicTitle
+    {
+        void Update(AccordionControlElement item);
+    }
+}

@@ -1,0 +1,7 @@
+namespace CommonsUI.API
+{
+    public interface ILayoutRestoreable
+    {
+        void RestoreDefault();
+    }
+}

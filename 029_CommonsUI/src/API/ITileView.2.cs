@@ -1,0 +1,10 @@
+namespace CommonsUI.API 
+{
+    public interface ITileView
+    {
+        string Title { get; }
+        string SubTitle { get; }
+        string Description { get; }
+        string IconName { get; }
+    }
+}

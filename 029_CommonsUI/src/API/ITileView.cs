@@ -1,0 +1,12 @@
+/*
+ * Supplies the texts and icon name for a tile.
+ */
+namespace CommonsUI.API;
+
+public interface ITileView
+{
+    string Title { get; }
+    string SubTitle { get; }
+    string Description { get; }
+    string IconName { get; }
+}

@@ -1,0 +1,11 @@
+using DevExpress.Data;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace CommonsUI.Controllers.Grid
+{
+    public enum FocusOn
+    {
+        Table,
+        Search
+    }
+}

@@ -1,0 +1,11 @@
+using CommonsUI.Controllers.API;
+
+namespace CommonsUI.Controllers.TabControllerLight
+{
+    public class NavItem : INavItem
+    {
+        public int Id { get; set; }
+
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using CommonsUI.Controllers.Grid;
+using DevExpress.XtraTreeList;
+
+namespace CommonsUI.Controllers.TreeList
+{
+    public enum FocusOn
+    {
+        Tree,
+        Search
+    }
+}

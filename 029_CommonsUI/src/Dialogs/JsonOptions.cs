@@ -1,0 +1,14 @@
+/*
+ * Stored JSON export settings: the target file and whether to open it afterwards.
+ */
+namespace CommonsUI.Dialogs;
+
+public class JsonOptions : IStoreableExportOptions
+{
+    #region Properties
+
+    public string File { get; set; }
+    public bool OpenFile     { get; set; }
+
+    #endregion Properties
+}

@@ -1,0 +1,7 @@
+namespace CommonsUI
+{
+    public interface IDataContainer<T>
+    {
+        T Data { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Exposes a single readable and writable value of type T.
+ */
+namespace CommonsUI;
+
+public interface IDataContainer<T>
+{
+    T Data { get; set; }
+}

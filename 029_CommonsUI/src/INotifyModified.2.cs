@@ -1,0 +1,10 @@
+using System;
+
+namespace CommonsUI
+{
+    public interface INotifyModified
+    {
+        event EventHandler OnModify;
+        bool NotifyEnabled { get; }
+    }
+}

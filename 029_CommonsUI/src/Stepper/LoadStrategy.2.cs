@@ -1,0 +1,8 @@
+namespace CommonsUI.Stepper
+{
+    public enum LoadStrategy
+    {
+        FIRSTPAGE,
+        LAST_STORED_PAGE
+    }
+}

@@ -1,0 +1,45 @@
+/*
+ * DevExpress text editor that refreshes its visual layout on every edit value change, so its look
+ * follows what the user types.
+ */
+using System.ComponentModel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.ViewInfo;
+namespace CommonsUI.TextEditPwdStrength
+{
+    public class TextEditPwdStrength : TextEdit
+    {
+        static TextEditPwdStrength()
+        {
+            // Runs the repository item registration once for the type, before the first instance
+            // is created.
+            RepositoryItemTextEditPwdStrength.RegisterTextEditPwdStrength();
+        }
+        public TextEditPwdStrength()
+        {
+        }
+
+        public override string EditorTypeName
+        {
+            get
+            {
+                return "TextEditPwdStrength";
+            }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public new RepositoryItemTextEditPwdStrength Properties
+        {
+            // The as cast yields null if the base properties are of another repository type.
+            get { return base.Properties as RepositoryItemTextEditPwdStrength; }
+        }
+
+        protected override void OnEditValueChanged()
+        {
+            // The layout is refreshed before base handling runs, so the change is drawn with the
+            // new value.
+            this.RefreshVisualLayout();
+            base.OnEditValueChanged();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+/*
+ * Pairs a value with a render function for display: a null value shows as an empty string, and
+ * with no renderer DisplayText is null.
+ */
+using System;
+namespace CommonsUI.UIModel
+{
+    public class NullableWrapper<T>
+    {
+        private readonly Func<T, string> _renderer;
+
+        public NullableWrapper() : this(default, null)
+        { }
+
+        public NullableWrapper(T source, Func<T, string> renderer)
+        {
+            Internal = source;
+            _renderer = renderer;
+        }
+
+        public string DisplayText => Internal != null ? _renderer?.Invoke(Internal) : string.Empty;
+
+        public T Internal { get; }
+    }
+}

@@ -1,0 +1,13 @@
+#region Usings
+
+using Payroll.Brirelio.Dialog.ViewModels;
+using Payroll.Brirelio.Model;
+
+#endregion
+
+namespace Payroll.Brirelio.Dialog.API;
+
+public interface IParagraphValueMapper
+{
+    BaseParagraphViewModel Map(ParagraphValueType dto);
+}

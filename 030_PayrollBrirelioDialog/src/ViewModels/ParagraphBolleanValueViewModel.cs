@@ -1,0 +1,8 @@
+namespace Payroll.Brirelio.Dialog.ViewModels;
+
+/// <summary>
+/// Disabled checkBox
+/// </summary>
+public class ParagraphBolleanValueViewModel : BaseParagraphValueViewModel<bool>
+{
+}

@@ -1,0 +1,23 @@
+namespace Brirelio.Elm.Viewgen.Plugin.Barcode.sd20130514
+{
+    using Brirelio.Elm.Viewgen.Plugin.Barcode.basis;
+    using Brirelio.Elm.Viewgen.Shared;
+
+    public class BarcodeGeneratorFacade : basis.BarcodeGeneratorFacade
+    {
+        protected override basis.BarcodeGenerator GetGenerator()
+        {
+            return new BarcodeGenerator();
+        }
+
+        public override Version GetSupportedVersion()
+        {
+            return Version.sd20130514;
+        }
+
+        protected override AbstractReport GetReport()
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Brirelio.Elm.Viewgen.Plugin.Barcode.sd20200220
+{
+    using Brirelio.Elm.Viewgen.Plugin.Barcode.basis;
+    using Brirelio.Elm.Viewgen.Shared;
+
+    public class BarcodeGeneratorFacade : basis.BarcodeGeneratorFacade
+    {
+        protected override basis.BarcodeGenerator GetGenerator()
+        {
+            return new BarcodeGenerator();
+        }
+
+        public override Version GetSupportedVersion()
+        {
+            return Version.sd20200220;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace MunicipalityService.API
+{
+    public interface IMunicipalityService
+    {
+        List<IMunicipality> Get();
+        void Reset();
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using MigrationService.API;
+using MigrationService.Impl;
+
+namespace Payroll.Databse.Migration.Suites.Client.Suites
+{
+    public class TaskSuite703 : TaskSuiteBaseDouble
+    {
+        public TaskSuite703()
+            : base(7.03, new Version(3, 2, 0, 1008), new Version(1, 5, 0))
+        {
+            Tasks = new List<IMigrationTask>
+                    {
+                        new SqlMigrationTask(
+                            Properties.Resources.Client_Update_703,
+                            string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer(Version)))
+                    };
+        }
+    }
+}

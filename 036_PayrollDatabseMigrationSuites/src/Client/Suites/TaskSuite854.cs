@@ -1,0 +1,16 @@
+using System;
+using MigrationService.API;
+using MigrationService.Impl;
+using Payroll.Databse.Migration.Properties;
+
+namespace Payroll.Databse.Migration.Suites.Client.Suites {
+    internal class TaskSuite854 : TaskSuiteBaseDouble {
+        public TaskSuite854() : base(8.54, new Version(4, 0, 0, 1080), new Version(3, 2, 0)) {
+            // _SchemaTasks
+            SchemaTasks = new() {
+                new SqlMigrationTask(Resources.Client_Schema_854, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert,
+                    VersionRenderer(Version)))
+            };
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using MigrationService.API;
+using MigrationService.Impl;
+using Payroll.Databse.Migration.Properties;
+
+namespace Payroll.Databse.Migration.Suites.Client.Suites {
+    internal class TaskSuite862 : TaskSuiteBaseDouble {
+        public TaskSuite862() : base(8.62, new Version(4, 0, 0, 1126), new Version(3, 2, 0)) {
+            // _Tasks
+            Tasks = new() {
+                new SqlMigrationTask(Resources.Client_Update_862, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert,
+                    VersionRenderer(Version)))
+            };
+        }
+    }
+}

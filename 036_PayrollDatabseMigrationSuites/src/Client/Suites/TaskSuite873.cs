@@ -1,0 +1,16 @@
+using System;
+using MigrationService.API;
+using MigrationService.Impl;
+using Payroll.Databse.Migration.Properties;
+
+namespace Payroll.Databse.Migration.Suites.Client.Suites {
+    internal class TaskSuite873 : TaskSuiteBaseDouble {
+        public TaskSuite873() : base(8.73, new Version(4, 2, 0, 1000), new Version(3, 9, 0)) {
+            // _SchemaTasks
+            SchemaTasks = new() {
+                new SqlMigrationTask(Resources.Client_Schema_873, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert,
+                    VersionRenderer(Version)))
+            };
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using MigrationService.API;
+using MigrationService.Impl;
+
+namespace Payroll.Databse.Migration.Suites.MasterDB.Suites
+{
+    public class TaskSuite2800 : TaskSuiteBaseVersion
+    {
+        public TaskSuite2800()
+            : base(new Version(2, 8, 0, 0), new Version(4, 0, 0, 1006))
+        {
+            Tasks = new List<IMigrationTask>
+                    {
+                        new SqlMigrationTask(
+                            Properties.Resources.MasterDb_Update_2800,
+                            string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer(Version)))
+                    };
+        }
+    }
+}

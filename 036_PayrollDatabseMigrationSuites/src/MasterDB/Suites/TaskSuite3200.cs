@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using MigrationService.API;
+using MigrationService.Impl;
+
+namespace Payroll.Databse.Migration.Suites.MasterDB.Suites
+{
+    public class TaskSuite3200 : TaskSuiteBaseVersion
+    {
+        public TaskSuite3200()
+            : base(new Version(3, 2, 0, 0), new Version(4, 0, 0, 1055))
+        {
+            Tasks = new List<IMigrationTask>
+                    {
+                        new SqlMigrationTask(
+                            Properties.Resources.MasterDb_Update_3200,
+                            string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer(Version)))
+                    };
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using MigrationService.API;
+using MigrationService.Impl;
+
+namespace Payroll.Databse.Migration.Suites.MasterDB.Suites
+{
+    public class TaskSuite3400 : TaskSuiteBaseVersion
+    {
+        public TaskSuite3400()
+            : base(new Version(3, 4, 0, 0), new Version(4, 0, 0, 1144))
+        {
+            Tasks = new List<IMigrationTask>
+                    {
+                        new SqlMigrationTask(
+                            Properties.Resources.MasterDb_Update_3400,
+                            string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer(Version)))
+                    };
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using Commons;
+using Payroll.EmailService.Properties;
+using System;
+
+namespace Payroll.EmailService.Models
+{
+    [Serializable]
+    public enum SendStatus
+    {
+        [LocalizedDescription("Mail_SendStatus_NOT_PROCESSED", typeof(Resources))]
+        NOT_PROCESSED,
+        [LocalizedDescription("Mail_SendStatus_SUCCESSFUL", typeof(Resources))]
+        SUCCESSFUL,
+        [LocalizedDescription("Mail_SendStatus_ERROR", typeof(Resources))]
+        ERROR,
+
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace IxtaVik
+{
+    public class TzAnonymizedFieldAttribute : Attribute
+    {
+        public TzAnonymizedFieldAttribute()
+        {
+
+        }
+    }
+}

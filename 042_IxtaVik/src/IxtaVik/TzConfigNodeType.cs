@@ -1,0 +1,7 @@
+namespace IxtaVik
+{
+    /// <summary>
+    /// Option tree node type.
+    /// </summary>
+    public enum TzConfigNodeType { None, Folder, Item, Filter };
+}

@@ -1,0 +1,9 @@
+namespace IxtaVik
+{
+    public enum TzImporterState
+    {
+        START,
+        PROCESS,
+        STOP
+    }
+}

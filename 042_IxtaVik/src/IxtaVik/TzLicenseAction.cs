@@ -1,0 +1,9 @@
+namespace IxtaVik
+{
+	public enum TzLicenseAction : int
+	{
+		None,
+		AskUpdate,
+		AutoUpdate
+	}
+}

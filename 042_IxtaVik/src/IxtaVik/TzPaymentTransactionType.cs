@@ -1,0 +1,11 @@
+namespace IxtaVik
+{
+	public enum TzPaymentTransactionType
+	{
+		None = -1,
+		All,
+		Manual,
+		PELNERIX,
+		PaymentRun,
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace IxtaVik
+{
+    public class TzSecurityFieldAttribute : Attribute
+	{
+		public TzSecurityFieldAttribute()
+		{
+		}
+	}
+}

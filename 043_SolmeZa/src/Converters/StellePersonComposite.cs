@@ -1,0 +1,10 @@
+using ImportExportService.API.Model;
+
+namespace SolmeZa.Converters
+{
+    class StellePersonComposite
+    {
+        public Person Person { get; set; }
+        public Stelle Stelle { get; set; }
+    }
+}
