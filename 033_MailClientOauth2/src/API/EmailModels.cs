@@ -29,11 +29,18 @@ public class StreamEmailAttachment : IEmailAttachment
     }
 }
 
-public class ByteArrayEmailAttachment
+public class ByteArrayEmailAttachment : IEmailAttachment
 {
     public string FileName { get; }
     public byte[] FileBytes { get; }
     public string MediaType { get; }
+
+    public ByteArrayEmailAttachment(string fileName, byte[] fileBytes, string? mediaType = null)
+    {
+        FileName = fileName;
+        FileBytes = fileBytes;
+        MediaType = mediaType;
+    }
 }
 
 public class EmailData
