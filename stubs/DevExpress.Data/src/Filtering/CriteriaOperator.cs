@@ -27,6 +27,9 @@ namespace DevExpress.Data.Filtering
 		public static CriteriaOperator And(IEnumerable<CriteriaOperator> operands) => GroupOperator.And(operands);
 		public static CriteriaOperator Or(IEnumerable<CriteriaOperator> operands) => GroupOperator.Or(operands);
 
+		/// <summary>A value written as a criteria literal ('text' with quotes doubled, numbers, #dates#, True/False, null).</summary>
+		public static string FormatConstantValue(object value) => Helpers.CriteriaPrinter.Print(new OperandValue(value));
+
 		public static bool CriteriaEquals(CriteriaOperator a, CriteriaOperator b) => ToString(a) == ToString(b);
 
 		public static string ToString(CriteriaOperator criteria) => ReferenceEquals(criteria, null) ? string.Empty : criteria.ToString();

@@ -36,7 +36,7 @@ namespace DevExpress.Xpo
 	}
 
 	/// <summary>Common part of the collections: class, criteria, sorting, lazy loading, in-memory filter.</summary>
-	public abstract class XPBaseCollection : IList, IBindingList, ITypedList, IDisposable
+	public abstract class XPBaseCollection : Component, IList, IBindingList, ITypedList, ISupportInitialize
 	{
 		private List<object> _items;
 		private CriteriaOperator _criteria;
@@ -45,16 +45,37 @@ namespace DevExpress.Xpo
 		private int _top;
 		private XPMemberInfo _associationMember;
 		private object _associationOwner;
+		private Session _session;
+		private XPClassInfo _classInfo;
+		private Type _objectType;
+
+		protected XPBaseCollection() { }
 
 		protected XPBaseCollection(Session session, XPClassInfo objectClassInfo)
 		{
-			Session = session ?? XpoDefault.Session;
-			ObjectClassInfo = objectClassInfo;
+			_session = session;
+			_classInfo = objectClassInfo;
 		}
 
-		public Session Session { get; }
-		public XPClassInfo ObjectClassInfo { get; }
-		public Type ObjectType => ObjectClassInfo.ClassType;
+		[DefaultValue(null)]
+		public Session Session
+		{
+			get => _session ?? (_session = XpoDefault.Session);
+			set { _session = value; _items = null; }
+		}
+
+		public XPClassInfo ObjectClassInfo
+		{
+			get => _classInfo ?? (_objectType == null ? null : _classInfo = Session.GetClassInfo(_objectType));
+			set { _classInfo = value; _items = null; }
+		}
+
+		public Type ObjectType
+		{
+			get => _classInfo?.ClassType ?? _objectType;
+			set { _objectType = value; _classInfo = null; _items = null; }
+		}
+
 		public bool LoadingEnabled { get; set; } = true;
 		public bool DeleteObjectOnRemove { get; set; }
 		public bool IsLoaded => _items != null;
@@ -114,6 +135,7 @@ namespace DevExpress.Xpo
 				if (Session.IsNewObject(_associationOwner)) return;
 				criteria = GroupOperator.And(new BinaryOperator(new OperandProperty(_associationMember.Name), new OperandValue(_associationOwner), BinaryOperatorType.Equal), criteria);
 			}
+			if (ObjectClassInfo == null) return;
 			_items.AddRange(Session.GetObjects(ObjectClassInfo, criteria, _sorting, SkipReturnedObjects, _top, SelectDeleted, false).Cast<object>());
 		}
 
@@ -199,14 +221,20 @@ namespace DevExpress.Xpo
 		bool IBindingList.SupportsSorting => true;
 
 		// ITypedList
-		public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) => TypeDescriptor.GetProperties(ObjectType);
-		public string GetListName(PropertyDescriptor[] listAccessors) => ObjectType.Name;
+		public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors) =>
+			ObjectType == null ? new PropertyDescriptorCollection(new PropertyDescriptor[0]) : TypeDescriptor.GetProperties(ObjectType);
+		public string GetListName(PropertyDescriptor[] listAccessors) => ObjectType?.Name ?? string.Empty;
 
-		public void Dispose() { }
+		// ISupportInitialize (designer)
+		public void BeginInit() { }
+		public void EndInit() { }
 	}
 
 	public class XPCollection : XPBaseCollection
 	{
+		public XPCollection() { }
+		public XPCollection(IContainer container) { container?.Add(this); }
+		public XPCollection(Session session) : base(session, null) { }
 		public XPCollection(Session session, Type objType) : base(session, (session ?? XpoDefault.Session).GetClassInfo(objType)) { }
 		public XPCollection(Session session, Type objType, CriteriaOperator theCriteria, params SortProperty[] sortProperties) : this(session, objType)
 		{
