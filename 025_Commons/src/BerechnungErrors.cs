@@ -2,6 +2,11 @@ namespace Commons
 {
     public enum BerechnungErrors
     {
+        /// <summary>
+        /// Fehler ohne nähere Angabe
+        /// </summary>
+        [LocalizedDescription("BerechnungErrors_Unspecified", typeof(Commons.Properties.Resources))]  //  0
+        Unspecified                              =  0,
         [LocalizedDescription("BerechnungErrors_Keine_Stelle_Noch_Nicht_Eingetreten", typeof(Commons.Properties.Resources))]  //  1
         Keine_Stelle_Noch_Nicht_Eingetreten      =  1,
         [LocalizedDescription("BerechnungErrors_Geburtsdatum_Fehlt", typeof(Commons.Properties.Resources))]               //  2

@@ -510,7 +510,7 @@ namespace Commons
             return value.GetType().GetMember(value.ToString())[0].GetCustomAttributes(typeof(T), false).OfType<T>().FirstOrDefault();
         }
 
-        public static string DescriptionInLanguage(Enum value, Language language)
+        public static string DescriptionInLanguage(this Enum value, Language language)
         {
             if (value == null) return string.Empty;
 
@@ -519,7 +519,7 @@ namespace Commons
             return rda != null ? rda.DescriptionInLanguage(language) : value.ToString();
         }
 
-        public static string Description(Enum value)
+        public static string Description(this Enum value)
         {
             if (value == null) return string.Empty;
 
@@ -530,7 +530,7 @@ namespace Commons
             return rda != null ? rda.Description : value.ToString();
         }
 
-        public static string GetDescription(Enum value)
+        public static string GetDescription(this Enum value)
         {
             if (value == null) return string.Empty;
 

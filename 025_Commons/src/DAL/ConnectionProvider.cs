@@ -7,8 +7,10 @@
  */
 using System;
 using System.Collections.Concurrent;
+using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
 using Commons.API.DAL;
 using Commons.API.Model;
 using Commons.API.Service;
@@ -31,6 +33,21 @@ namespace Commons.DAL
 		/// ThreadSafeDataLayer.
 		/// </summary>
 		private readonly ConcurrentDictionary<Database, IDataLayer> _concurrentLayerDictionary = new ConcurrentDictionary<Database, IDataLayer>();
+
+		/// <summary>
+		/// Assemblies whose persistent classes every data layer of this provider maps, in addition to
+		/// those of each connection config.
+		/// </summary>
+		private readonly Assembly[] _assemblies = new Assembly[0];
+
+		public ConnectionProvider()
+		{
+		}
+
+		public ConnectionProvider(Assembly assembly)
+		{
+			_assemblies = new[] { assembly };
+		}
 
 		public IUser CurrentUser { get; set; }
 
@@ -59,7 +76,7 @@ namespace Commons.DAL
 				layer?.Dispose();
 			}
 
-			IDataLayer newDataLayer = CreateDataLayer(config);
+			IDataLayer newDataLayer = CreateDataLayer(config, _assemblies);
 			_concurrentLayerDictionary.TryAdd(config.Database, newDataLayer);
 		}
 
@@ -77,6 +94,11 @@ namespace Commons.DAL
 			// Layers built by CreateDataLayer take the string from their MSSqlConnectionProvider;
 			// any other layer falls back to its Connection.
 			return dataLayer is ThreadSafeDataLayer tsdl && tsdl.ConnectionProvider is MSSqlConnectionProvider msql ? msql.ConnectionString : dataLayer.Connection.ConnectionString;
+		}
+
+		public IDbConnection GetDbConnection(Database database)
+		{
+			return new SqlConnection(GetConnectionString(database));
 		}
 
 		public virtual UnitOfWork GetUnitOfWork(Database database)
@@ -122,15 +144,15 @@ namespace Commons.DAL
 		/// into a ReflectionDictionary before building the data layer, and never opens the
 		/// connection itself.
 		/// </summary>
-		private static readonly Func<ConnectionConfig, IDataLayer> CreateDataLayer =
-			config =>
+		private static readonly Func<ConnectionConfig, Assembly[], IDataLayer> CreateDataLayer =
+			(config, assemblies) =>
 			{
 				Logger.Debug("Creating connection");
 				var connection = new SqlConnection(config.ConnectionString);
 				Logger.Debug("Creating connection provider..");
 				var provider =  new MSSqlConnectionProvider(connection, config.AutoCreateOption);
 				var dict = new ReflectionDictionary();
-				dict.GetDataStoreSchema(config.Assemblies.ToArray());
+				dict.GetDataStoreSchema((config.Assemblies ?? Enumerable.Empty<Assembly>()).Union(assemblies).ToArray());
 				Logger.Debug("returning datalayer..");
 
 				return new  ThreadSafeDataLayer(dict, provider);

@@ -14,6 +14,13 @@ namespace Commons.API.Service
     public enum Database
     {
         MASTER_DB,
-        CLIENT
+        CLIENT,
+
+        // Other names callers use for the same two databases.
+        Master = MASTER_DB, MasterDB = MASTER_DB, Master_DB = MASTER_DB, PayrollAdmin = MASTER_DB, Adm = MASTER_DB,
+        QstTarifService = MASTER_DB,
+        Company = CLIENT, Main = CLIENT, Query = CLIENT, DOCUMENTS = CLIENT, Server = CLIENT, SqlServer = CLIENT,
+        MSSql = CLIENT, ClientDB = CLIENT, Mandant = CLIENT, Payroll = CLIENT, POFF = CLIENT, LP = CLIENT,
+        sqlClient = CLIENT, ManagementDb = CLIENT, PayrollDbMaster = CLIENT, ESKORTAL = CLIENT
     }
 }
