@@ -204,11 +204,15 @@ namespace DevExpress.Xpo.DB
 		{
 			Connection = connection;
 			AutoCreateOption = autoCreateOption;
+			// kept as handed in: after Open a SqlConnection drops the password from its ConnectionString
+			_connectionString = connection?.ConnectionString;
 		}
+
+		private readonly string _connectionString;
 
 		public IDbConnection Connection { get; }
 		public AutoCreateOption AutoCreateOption { get; }
-		public virtual string ConnectionString => Connection?.ConnectionString;
+		public virtual string ConnectionString => _connectionString ?? Connection?.ConnectionString;
 		public int CommandTimeout { get; set; } = 300;
 
 		public virtual IDbCommand CreateCommand()
@@ -435,8 +439,8 @@ namespace DevExpress.Xpo.DB
 
 		protected override bool TryCreateDatabase()
 		{
-			if (!(Connection is SqlConnection sql)) return false;
-			var b = new SqlConnectionStringBuilder(sql.ConnectionString);
+			if (!(Connection is SqlConnection)) return false;
+			var b = new SqlConnectionStringBuilder(ConnectionString);
 			var database = b.InitialCatalog;
 			if (string.IsNullOrEmpty(database) || string.Equals(database, "master", StringComparison.OrdinalIgnoreCase)) return false;
 			b.InitialCatalog = "master";

@@ -145,11 +145,11 @@ namespace DevExpress.Xpo
 
 		public void Reload() { _items = null; Load(); }
 
-		public int Count => Visible.Count();
+		public int Count => ReferenceEquals(_filter, null) ? Items.Count : Visible.Count();
 
 		public object this[int index]
 		{
-			get => Visible.ElementAt(index);
+			get => ReferenceEquals(_filter, null) ? Items[index] : Visible.ElementAt(index);
 			set => throw new NotSupportedException();
 		}
 
