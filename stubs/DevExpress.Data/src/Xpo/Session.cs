@@ -37,6 +37,9 @@ namespace DevExpress.Xpo
 
 		public Session() : this(XpoDefault.DataLayer) { }
 
+		/// <summary>The process-wide session (XpoDefault.Session).</summary>
+		public static Session DefaultSession => XpoDefault.Session;
+
 		public Session(IDataLayer layer, params IDisposable[] disposeOnDisconnect)
 		{
 			_dataLayer = layer;
