@@ -413,7 +413,13 @@ namespace DevExpress.Xpo.DB
 	{
 		public const string XpoProviderTypeString = "MSSqlServer";
 
-		public MSSqlConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption) : base(connection, autoCreateOption) { }
+		/// <summary>Opens the connection at once (creating the database for DatabaseAndSchema), so callers can use it
+		/// directly; when that fails the error comes with the first command instead.</summary>
+		public MSSqlConnectionProvider(IDbConnection connection, AutoCreateOption autoCreateOption) : base(connection, autoCreateOption)
+		{
+			try { lock (SyncRoot) OpenConnection(); }
+			catch (UnableToOpenDatabaseException) { }
+		}
 
 		public static string GetConnectionString(string server, string userId, string password, string database)
 		{
