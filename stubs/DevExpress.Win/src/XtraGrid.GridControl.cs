@@ -1,0 +1,419 @@
+// Stand-in for the vendor's DevExpress.XtraGrid.GridControl, written from the project's calls: shows its main view's rows in a DataGridView (virtual mode) and routes the grid's events to the view.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Registrator;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid
+{
+    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
+    public class NavigatorButtons
+    {
+        public NavigatorButton Append { get; } = new NavigatorButton();
+        public NavigatorButton Remove { get; } = new NavigatorButton();
+        public NavigatorButton Edit { get; } = new NavigatorButton();
+        public NavigatorButton EndEdit { get; } = new NavigatorButton();
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
+        public NavigatorButton First { get; } = new NavigatorButton();
+        public NavigatorButton Last { get; } = new NavigatorButton();
+        public NavigatorButton Next { get; } = new NavigatorButton();
+        public NavigatorButton Prev { get; } = new NavigatorButton();
+        public NavigatorButton NextPage { get; } = new NavigatorButton();
+        public NavigatorButton PrevPage { get; } = new NavigatorButton();
+        public List<NavigatorButton> CustomButtons { get; } = new List<NavigatorButton>();
+    }
+    public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
+    public class NavigatorButtonClickEventArgs : EventArgs { public NavigatorButtonClickEventArgs(NavigatorButton b, NavigatorButtonType t) { Button = b; ButtonType = t; } public NavigatorButton Button { get; } public NavigatorButtonType ButtonType { get; } public bool Handled { get; set; } }
+    public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
+    /// <summary>Settings of the grid's record navigator.</summary>
+    public class ControlNavigator
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public string AccessibleDescription { get; set; }
+        public string AccessibleName { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public AnchorStyles Anchor { get; set; }
+        public bool AutoSize { get; set; }
+        public Image BackgroundImage { get; set; }
+        public ImageLayout BackgroundImageLayout { get; set; }
+        public ImeMode ImeMode { get; set; }
+        public Padding Margin { get; set; }
+        public Size MaximumSize { get; set; }
+        public NavigatorButtonsTextLocation TextLocation { get; set; }
+        public string ToolTip { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public string ToolTipTitle { get; set; }
+        public string TextStringFormat { get; set; }
+        public bool ShowToolTips { get; set; }
+        public event NavigatorButtonClickEventHandler ButtonClick;
+        internal bool RaiseButtonClick(NavigatorButton b, NavigatorButtonType t) { var e = new NavigatorButtonClickEventArgs(b, t); ButtonClick?.Invoke(this, e); return e.Handled; }
+    }
+    public class GridLevelNode { public string RelationName { get; set; } public BaseView LevelTemplate { get; set; } public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>(); }
+    public class ViewRepositoryCollection : List<BaseView> { }
+
+    /// <summary>Grid: binds DataSource to its MainView and shows it in a DataGridView.</summary>
+    public class GridControl : UserControl, ISearchControlClient
+    {
+        public const int InvalidRowHandle = int.MinValue;
+        public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
+        private BaseView _mainView;
+        private object _dataSource;
+        private bool _filling;
+        private readonly InfoCollection _views = new InfoCollection();
+        internal readonly DataGridView Dgv;
+        public GridControl()
+        {
+            Dgv = new DataGridView
+            {
+                Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
+                AutoGenerateColumns = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, RowHeadersWidth = 24,
+                BackgroundColor = SystemColors.Window, BorderStyle = System.Windows.Forms.BorderStyle.None, ReadOnly = true, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2,
+                ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing,
+            };
+            Controls.Add(Dgv);
+            RegisterAvailableViewsCore(_views);
+            WireGrid();
+        }
+        protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
+        public InfoCollection AvailableViews => _views;
+        protected virtual BaseView CreateDefaultView() => CreateView("GridView");
+        /// <summary>Creates a view by its registered name.</summary>
+        public BaseView CreateView(string name) => _views[name]?.CreateView(this) ?? new GridView(this);
+        public BaseView DefaultView => MainView;
+        public BaseView FocusedView { get => MainView; set { } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public PersistentRepository ExternalRepository { get; set; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool UseEmbeddedNavigator { get; set; }
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
+        public ToolTipController ToolTipController { get; set; }
+        public bool UseDisabledStatePainter { get; set; } = true;
+        public bool IsPrintingAvailable => false;
+        public string DataMember { get; set; }
+        public BaseView MainView
+        {
+            get { if (_mainView == null && !DesignMode) { var v = CreateDefaultView(); _mainView = v; v.GridControl = this; if (!ViewCollection.Contains(v)) ViewCollection.Add(v); } return _mainView; }
+            set
+            {
+                if (_mainView == value) return;
+                _mainView = value;
+                if (value != null) { if (value.GridControl != this) value.GridControl = this; if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.SetDataSource(_dataSource); }
+            }
+        }
+        [AttributeProvider(typeof(IListSource))]
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                if (_dataSource is IBindingList oldBl) oldBl.ListChanged -= OnListChanged;
+                if (_dataSource is BindingSource oldBs) oldBs.ListChanged -= OnListChanged;
+                _dataSource = value;
+                if (value is IBindingList bl) bl.ListChanged += OnListChanged;
+                if (value is BindingSource bs) bs.ListChanged += OnListChanged;
+                (MainView as ColumnView)?.SetDataSource(value);
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        public event EventHandler DataSourceChanged;
+        private void OnListChanged(object sender, ListChangedEventArgs e) { if (e.ListChangedType != ListChangedType.ItemChanged) (MainView as ColumnView)?.SetDataSource(_dataSource); else Dgv.Invalidate(); }
+        /// <summary>Reads the data source again (after its list changed).</summary>
+        public void RefreshDataSource() => (MainView as ColumnView)?.SetDataSource(_dataSource);
+        public void ForceInitialize() { var v = MainView; }
+        public void BeginUpdate() => MainView?.BeginUpdate();
+        public void EndUpdate() => MainView?.EndUpdate();
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void ApplyFindFilter(string filter) => (MainView as ColumnView)?.ApplyFindFilter(filter);
+        public void ExportToXlsx(string path) => (MainView as ColumnView)?.ExportToXlsx(path);
+        public void ExportToXls(string path) => (MainView as ColumnView)?.ExportToXls(path);
+        public void ExportToPdf(string path) => (MainView as ColumnView)?.ExportToPdf(path);
+        public void ExportToHtml(string path) => (MainView as ColumnView)?.ExportToHtml(path);
+        public void ExportToRtf(string path) => (MainView as ColumnView)?.ExportToRtf(path);
+        public void ExportToCsv(string path) => (MainView as ColumnView)?.ExportToCsv(path);
+        public void ExportToText(string path) => (MainView as ColumnView)?.ExportToText(path);
+        public void ShowPrintPreview() { }
+        public void ShowRibbonPrintPreview() { }
+        public void Print() { }
+
+        // ---- showing a view ----
+        internal DataGridViewColumn DgvColumnOf(GridColumn c) => Dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == c);
+        /// <summary>Rebuilds the DataGridView columns and row count from the view.</summary>
+        internal void ShowView(ColumnView view)
+        {
+            if (view != _mainView || _filling) return;
+            _filling = true;
+            try
+            {
+                var cols = view.VisibleColumns.ToList();
+                bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c).All(b => b);
+                if (!same)
+                {
+                    Dgv.RowCount = 0;
+                    Dgv.Columns.Clear();
+                    foreach (var c in cols)
+                    {
+                        bool check = c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?)));
+                        DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
+                        dc.Tag = c; dc.Name = c.Name; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : ""; dc.Width = Math.Max(c.MinWidth, c.Width);
+                        dc.SortMode = DataGridViewColumnSortMode.Programmatic;
+                        dc.ReadOnly = !view.CanEdit(c);
+                        Dgv.Columns.Add(dc);
+                    }
+                }
+                var gv = view as GridView;
+                bool editable = view.OptionsBehavior.Editable && !view.OptionsBehavior.ReadOnly;
+                Dgv.ReadOnly = !editable;
+                foreach (DataGridViewColumn dc in Dgv.Columns)
+                {
+                    var c = (GridColumn)dc.Tag;
+                    dc.ReadOnly = !view.CanEdit(c);
+                    dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
+                }
+                if (gv != null)
+                {
+                    Dgv.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
+                    Dgv.RowHeadersVisible = gv.OptionsView.ShowIndicator;
+                    Dgv.AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                    Dgv.MultiSelect = gv.OptionsSelection.MultiSelect;
+                    Dgv.SelectionMode = gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+                    Dgv.RowTemplate.Height = gv.RowHeight > 0 ? gv.RowHeight : 22;
+                    if (gv.ColumnPanelRowHeight > 0) Dgv.ColumnHeadersHeight = gv.ColumnPanelRowHeight;
+                    Dgv.CellBorderStyle = gv.OptionsView.ShowHorizontalLines == DefaultBoolean.False && gv.OptionsView.ShowVerticalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.None
+                        : gv.OptionsView.ShowVerticalLines == DefaultBoolean.False ? DataGridViewCellBorderStyle.SingleHorizontal : DataGridViewCellBorderStyle.Single;
+                    if (gv.Appearance.HeaderPanel.IsFontSet) Dgv.ColumnHeadersDefaultCellStyle.Font = gv.Appearance.HeaderPanel.Font;
+                    if (gv.Appearance.Row.IsFontSet) Dgv.DefaultCellStyle.Font = gv.Appearance.Row.Font;
+                    if (!gv.OptionsSelection.EnableAppearanceFocusedRow) { Dgv.DefaultCellStyle.SelectionBackColor = Dgv.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : Dgv.DefaultCellStyle.BackColor; Dgv.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText; }
+                }
+                if (Dgv.RowCount != view.RowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.RowCount; }
+                Dgv.Invalidate();
+            }
+            finally { _filling = false; }
+        }
+        internal void FocusDgvRow(ColumnView view, int handle)
+        {
+            if (view != _mainView || _filling || handle < 0 || handle >= Dgv.RowCount || Dgv.ColumnCount == 0) return;
+            if (Dgv.CurrentCell != null && Dgv.CurrentCell.RowIndex == handle) return;
+            _filling = true;
+            try
+            {
+                var col = Dgv.CurrentCell?.ColumnIndex ?? Dgv.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible)?.Index ?? 0;
+                Dgv.CurrentCell = Dgv.Rows[handle].Cells[col];
+                if (!Dgv.MultiSelect || Control.ModifierKeys == Keys.None) { Dgv.ClearSelection(); Dgv.Rows[handle].Selected = true; }
+            }
+            catch (InvalidOperationException) { }
+            finally { _filling = false; }
+        }
+        internal void FocusDgvColumn(ColumnView view, GridColumn c)
+        {
+            var dc = DgvColumnOf(c);
+            if (view != _mainView || dc == null || Dgv.CurrentCell == null) return;
+            try { Dgv.CurrentCell = Dgv.Rows[Dgv.CurrentCell.RowIndex].Cells[dc.Index]; } catch (InvalidOperationException) { }
+        }
+        internal void SelectDgvRow(ColumnView view, int handle, bool selected) { if (view == _mainView && handle >= 0 && handle < Dgv.RowCount) { _filling = true; try { Dgv.Rows[handle].Selected = selected; } finally { _filling = false; } } }
+        internal GridHitInfo HitTest(GridView view, Point p)
+        {
+            var dgvPoint = Dgv.PointToClient(PointToScreen(p));
+            var h = Dgv.HitTest(dgvPoint.X, dgvPoint.Y);
+            var info = new GridHitInfo { HitPoint = p, View = view };
+            if (h.Type == DataGridViewHitTestType.Cell) { info.HitTest = GridHitTest.RowCell; info.RowHandle = h.RowIndex; info.Column = Dgv.Columns[h.ColumnIndex].Tag as GridColumn; }
+            else if (h.Type == DataGridViewHitTestType.RowHeader) { info.HitTest = GridHitTest.RowIndicator; info.RowHandle = h.RowIndex; }
+            else if (h.Type == DataGridViewHitTestType.ColumnHeader) { info.HitTest = GridHitTest.Column; info.Column = h.ColumnIndex >= 0 ? Dgv.Columns[h.ColumnIndex].Tag as GridColumn : null; }
+            else if (h.Type == DataGridViewHitTestType.TopLeftHeader) info.HitTest = GridHitTest.ColumnPanel;
+            else if (h.Type == DataGridViewHitTestType.None) info.HitTest = GridHitTest.EmptyRow;
+            return info;
+        }
+
+        // ---- DataGridView events to the view ----
+        private ColumnView View => _mainView as ColumnView;
+        private GridColumn ColumnAt(int index) => index >= 0 && index < Dgv.Columns.Count ? Dgv.Columns[index].Tag as GridColumn : null;
+        private void WireGrid()
+        {
+            Dgv.CellValueNeeded += (s, e) =>
+            {
+                var v = View; var c = ColumnAt(e.ColumnIndex);
+                if (v == null || c == null || !v.IsValidRowHandle(e.RowIndex)) return;
+                if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(e.RowIndex, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
+                else e.Value = v.GetRowCellDisplayText(e.RowIndex, c);
+            };
+            Dgv.CellValuePushed += (s, e) =>
+            {
+                var v = View; var c = ColumnAt(e.ColumnIndex);
+                if (v == null || c == null) return;
+                object value = e.Value;
+                if (c.ColumnEdit is RepositoryItemCheckEdit ce && value is bool b) value = b ? ce.ValueChecked : ce.ValueUnchecked;
+                else if (c.ColumnEdit is RepositoryItemLookUpEditBase lu) { foreach (var r in lu.GetRows()) if (Convert.ToString(lu.GetDisplay(r)) == Convert.ToString(value)) { value = lu.GetKey(r); break; } }
+                else { var t = c.ColumnType; if (t != null && t != typeof(object)) try { value = DevExpress.XtraEditors.ListBinding.ChangeType(value, t); } catch (Exception) { } }
+                if (!v.RaiseValidatingEditor(ref value, out _)) return;
+                v.SetRowCellValue(e.RowIndex, c, value);
+            };
+            Dgv.CellBeginEdit += (s, e) => { var v = View; if (v != null && !v.RaiseShowingEditor()) e.Cancel = true; };
+            Dgv.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
+            Dgv.CurrentCellDirtyStateChanged += (s, e) => { if (Dgv.CurrentCell is DataGridViewCheckBoxCell && Dgv.IsCurrentCellDirty) Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
+            Dgv.RowValidating += (s, e) => { var v = View; if (v != null && !_filling && !v.ValidateRowCore(e.RowIndex)) e.Cancel = true; };
+            Dgv.CurrentCellChanged += (s, e) =>
+            {
+                if (_filling || Dgv.CurrentCell == null) return;
+                View?.OnDgvRowFocused(Dgv.CurrentCell.RowIndex);
+                View?.OnDgvColumnFocused(ColumnAt(Dgv.CurrentCell.ColumnIndex));
+            };
+            Dgv.SelectionChanged += (s, e) => { if (!_filling) View?.RaiseSelection(CollectionChangeAction.Refresh, InvalidRowHandle); };
+            Dgv.CellFormatting += OnCellFormatting;
+            Dgv.CellPainting += OnCellPainting;
+            Dgv.ColumnHeaderMouseClick += (s, e) =>
+            {
+                var gv = View as GridView; var c = ColumnAt(e.ColumnIndex);
+                if (gv == null || c == null || e.Button != MouseButtons.Left || !gv.OptionsCustomization.AllowSort || c.OptionsColumn.AllowSort == DefaultBoolean.False) return;
+                var order = c.SortOrder == ColumnSortOrder.Ascending ? ColumnSortOrder.Descending : ColumnSortOrder.Ascending;
+                gv.BeginUpdate();
+                foreach (var other in gv.Columns) if (other != c && other.GroupIndex < 0) { other.SortIndex = -1; other.SortOrder = ColumnSortOrder.None; }
+                c.SortOrder = order;
+                gv.EndUpdate();
+            };
+            Dgv.CellMouseClick += (s, e) =>
+            {
+                var gv = View as GridView;
+                if (gv == null || e.RowIndex < 0) return;
+                var p = PointToClient(Dgv.PointToScreen(Dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Location + new Size(e.X, e.Y)));
+                var me = new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+                var c = ColumnAt(e.ColumnIndex);
+                if (c != null) gv.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c)));
+                gv.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex) { HitInfo = gv.CalcHitInfo(p) });
+            };
+            Dgv.ColumnDisplayIndexChanged += (s, e) => { if (!_filling && e.Column.Tag is GridColumn c && View != null) { c.VisibleIndex = e.Column.DisplayIndex; View.RaiseColumnPositionChanged(c); } };
+            Dgv.ColumnWidthChanged += (s, e) => { if (!_filling && e.Column.Tag is GridColumn c && View != null) { c.Width = e.Column.Width; View.RaiseColumnWidthChanged(c); } };
+            Dgv.Scroll += (s, e) => { if (e.ScrollOrientation == ScrollOrientation.VerticalScroll) View?.RaiseTopRowChanged(); };
+            Dgv.DataError += (s, e) => { e.ThrowException = false; };
+            Dgv.KeyDown += (s, e) =>
+            {
+                var v = View; if (v == null) return;
+                v.RaiseKeyDown(e);
+                if (!e.Handled) MainViewHandler?.KeyDown(e);
+                if (!e.Handled) OnKeyDown(e);
+            };
+            Dgv.KeyUp += (s, e) => { View?.RaiseKeyUp(e); OnKeyUp(e); };
+            Dgv.KeyPress += (s, e) => { View?.RaiseKeyPress(e); OnKeyPress(e); };
+            Dgv.MouseDown += (s, e) =>
+            {
+                var p = PointToClient(Dgv.PointToScreen(e.Location));
+                var me = new DXMouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
+                var gv = View as GridView;
+                if (gv != null && e.Button == MouseButtons.Right)
+                {
+                    var hit = gv.CalcHitInfo(p);
+                    if (hit.InRow && !gv.IsRowSelected(hit.RowHandle)) gv.FocusedRowHandle = hit.RowHandle;
+                }
+                View?.RaiseMouseDown(me);
+                OnMouseDown(me);
+                if (gv != null && e.Button == MouseButtons.Right) ShowViewMenu(gv, p);
+            };
+            Dgv.MouseUp += (s, e) => { var p = PointToClient(Dgv.PointToScreen(e.Location)); var me = new DXMouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta); View?.RaiseMouseUp(me); OnMouseUp(me); };
+            Dgv.MouseMove += (s, e) => { var p = PointToClient(Dgv.PointToScreen(e.Location)); View?.RaiseMouseMove(new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta)); };
+            Dgv.Click += (s, e) => { View?.RaiseClick(DXMouseEventArgs.GetMouseArgs(this, e)); OnClick(e); };
+            Dgv.DoubleClick += (s, e) => { View?.RaiseDoubleClick(DXMouseEventArgs.GetMouseArgs(this, e)); OnDoubleClick(e); };
+            Dgv.GotFocus += (s, e) => View?.RaiseGotFocus();
+            Dgv.LostFocus += (s, e) => View?.RaiseLostFocus();
+            Dgv.DragDrop += (s, e) => OnDragDrop(e);
+            Dgv.DragOver += (s, e) => OnDragOver(e);
+            Dgv.DragEnter += (s, e) => OnDragEnter(e);
+            Dgv.AllowDrop = AllowDrop;
+        }
+        public override bool AllowDrop { get => base.AllowDrop; set { base.AllowDrop = value; if (Dgv != null) Dgv.AllowDrop = value; } }
+        private DevExpress.XtraGrid.Views.Base.Handler.BaseViewHandler _handler; private BaseView _handlerView;
+        private DevExpress.XtraGrid.Views.Base.Handler.BaseViewHandler MainViewHandler
+        {
+            get
+            {
+                if (_handlerView != _mainView) { _handlerView = _mainView; var reg = _views.FirstOrDefault(r => _mainView != null && r.CreateView(this)?.GetType() == _mainView.GetType()); _handler = reg?.CreateHandler(_mainView); }
+                return _handler;
+            }
+        }
+        private void ShowViewMenu(GridView gv, Point p)
+        {
+            var hit = gv.CalcHitInfo(p);
+            var type = hit.InColumnPanel ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
+            var menu = new GridViewMenu(gv);
+            menu.Init(hit);
+            var e = new PopupMenuShowingEventArgs(type, menu, hit);
+            if (!gv.RaisePopupMenuShowing(e) || !e.Allow || e.Menu == null || e.Menu.Items.Count == 0) return;
+            e.Menu.ToContextMenuStrip().Show(this, p);
+        }
+        private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            var gv = View as GridView; var c = ColumnAt(e.ColumnIndex);
+            if (gv == null || c == null || !gv.IsValidRowHandle(e.RowIndex)) return;
+            var a = new AppearanceObject();
+            a.Assign(c.AppearanceCell);
+            if (gv.HasRowStyles)
+            {
+                gv.RaiseRowStyle(new RowStyleEventArgs(e.RowIndex, a));
+                gv.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c), a));
+            }
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
+            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
+            if (a.Options.UseFont && a.IsFontSet) e.CellStyle.Font = a.Font;
+            var h = c.AppearanceCell.TextOptions.HAlignment;
+            if (h != HorzAlignment.Default) e.CellStyle.Alignment = h == HorzAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : h == HorzAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            if (c.AppearanceCell.TextOptions.WordWrap == WordWrap.Wrap) e.CellStyle.WrapMode = DataGridViewTriState.True;
+        }
+        private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            var gv = View as GridView;
+            if (gv == null) return;
+            if (e.ColumnIndex < 0 && e.RowIndex >= 0 && gv.HasRowIndicator)
+            {
+                var info = new IndicatorObjectInfoArgs { Bounds = e.CellBounds, IsRowIndicator = true };
+                var args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.RowIndex, info);
+                gv.RaiseCustomDrawRowIndicator(args);
+                if (args.Handled) { e.Handled = true; return; }
+                if (!string.IsNullOrEmpty(info.DisplayText))
+                {
+                    e.PaintBackground(e.ClipBounds, false);
+                    TextRenderer.DrawText(e.Graphics, info.DisplayText, Dgv.RowHeadersDefaultCellStyle.Font ?? Font, e.CellBounds, Dgv.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+                    e.Handled = true;
+                }
+                return;
+            }
+            if (e.RowIndex < 0 && e.ColumnIndex >= 0 && gv.HasCustomDrawHeader)
+            {
+                var c = ColumnAt(e.ColumnIndex);
+                var info = new HeaderObjectInfoArgs { Bounds = e.CellBounds, Caption = c?.Caption, Graphics = e.Graphics };
+                var args = new ColumnHeaderCustomDrawEventArgs(new GraphicsCache(e.Graphics), c, info);
+                gv.RaiseCustomDrawColumnHeader(args);
+                if (args.Handled) e.Handled = true;
+                return;
+            }
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && gv.HasCustomDrawCell)
+            {
+                var c = ColumnAt(e.ColumnIndex);
+                var a = new AppearanceObject();
+                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, a, e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c), Convert.ToString(e.FormattedValue));
+                gv.RaiseCustomDrawCell(args);
+                if (args.Handled) e.Handled = true;
+                else if (args.DisplayText != Convert.ToString(e.FormattedValue) && !(Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                {
+                    e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+                    TextRenderer.DrawText(e.Graphics, args.DisplayText, e.CellStyle.Font, e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                    e.Handled = true;
+                }
+            }
+        }
+    }
+}
