@@ -243,6 +243,11 @@ namespace Commons
         }
 
         /// <summary>
+        /// The same as the extension <see cref="Extensions.SecureTrim"/>, for callers that write Helper.SecureTrim(text).
+        /// </summary>
+        public static string SecureTrim(string text) => text.SecureTrim();
+
+        /// <summary>
         /// Left start from position 1
         /// </summary>
         /// <param name="text"></param>
