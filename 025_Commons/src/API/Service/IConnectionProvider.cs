@@ -45,6 +45,6 @@ namespace Commons.API.Service
     /// </summary>
     public interface IConnectionProviderSqlClient
     {
-        IDbConnection GetDbConnection(Database database);
+        IDbConnection GetDbConnection(Database database = Database.CLIENT);
     }
 }
