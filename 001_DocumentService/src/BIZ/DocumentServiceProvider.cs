@@ -3,7 +3,7 @@
  * the combined service creates, in turn, the single connection provider and the metadata and
  * content services that all share it, so no setup call is needed beforehand.
  */
-using Commons.API.DAL;
+using Commons.API.Service;
 using DocumentService.API.Service;
 using DocumentService.BIZ.Service;
 using DocumentService.DAL.Dao;

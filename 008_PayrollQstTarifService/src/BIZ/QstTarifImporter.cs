@@ -163,7 +163,7 @@ namespace Payroll.QstTarifService.BIZ
         {
             // Opens a new connection for each entry. TableLock takes a bulk update lock on
             // adm_qsttarif for the copy, and each entry gets 600 seconds to finish.
-            string connStr = _connectionProvider.GetConnectionString(Database.Payroll);
+            string connStr = _connectionProvider.GetConnectionString(Database.QstTarifService);
 
             using (SqlConnection conn = new SqlConnection(connStr))
             {

@@ -2,14 +2,14 @@
  * Static accessors hand out one lazily built connection provider and one rate-table service, and
  * building the service pulls in that same shared provider.
  */
-using Commons.API.DAL;
+using Commons.API.Service;
 using Commons.DAL;
-using QstTarifService.API.Service;
-using QstTarifService.BIZ.Service;
-using QstTarifService.DAL.Dao;
+using Payroll.QstTarifService.API.Service;
+using Payroll.QstTarifService.BIZ.Service;
+using Payroll.QstTarifService.DAL.Dao;
 using System;
 
-namespace QstTarifService.BIZ
+namespace Payroll.QstTarifService.BIZ
 {
     public class QstTarifServiceProvider
     {
@@ -17,7 +17,7 @@ namespace QstTarifService.BIZ
         /// Lazy's default thread-safe mode runs each factory once, even when the first calls happen
         /// concurrently.
         /// </summary>
-        private static readonly Lazy<IConnectionProvider> ConnectionProvider = new Lazy<IConnectionProvider>(() => new ConnectionProvider(typeof(ADM.DAL.Mdo.AdmQstTarif).Assembly));
+        private static readonly Lazy<IConnectionProvider> ConnectionProvider = new Lazy<IConnectionProvider>(() => new ConnectionProvider(typeof(Payroll.QstTarifService.DAL.Mdo.QstTarifDataModelCode.AdmQstTarif).Assembly));
         private static readonly Lazy<IQstTarifService> QstTarifService = new Lazy<IQstTarifService>(() => new BIZ.Service.QstTarifService(GetConnectionProvider(), new QstTarifDao(), new QstTarifImportDao()));
         public static IConnectionProvider GetConnectionProvider()
         {
