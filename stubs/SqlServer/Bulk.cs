@@ -27,6 +27,7 @@ public sealed partial class Session
         try
         {
             if (bulkTable == null) throw new SqlError(4804, "While reading current row from host, a premature end-of-message was encountered.");
+            if (Program.Trace) Console.Error.WriteLine($"[{Spid}] bulk load {msg.Length} bytes: {Convert.ToHexString(msg, 0, Math.Min(msg.Length, 160))}");
             var r = new TdsReader(msg, 0);
             if (r.Byte() != Tds.ColMetadata) throw new SqlError(4804, "Bulk load data is not in the expected form.");
             int n = r.UShort();
@@ -94,6 +95,95 @@ public sealed partial class Session
         StatementDone(0xC1, rs.Rows.Count, true);
     }
 
-    int OleAutomation(string name, List<ProcArg> args, Scope scope) =>
-        throw new SqlError(15281, $"SQL Server blocked access to procedure '{name}': OLE Automation objects are not available in the stand-in.");
+    /// <summary>OLE automation: only ADODB.Stream (binary/text content written to or read from a file on the server).</summary>
+    sealed class OleStream { public int Type = 1; public MemoryStream Data; public string Charset = "utf-8"; }
+    readonly Dictionary<long, OleStream> oleObjects = new();
+    long nextOle = 16711422;
+
+    int OleAutomation(string name, List<ProcArg> args, Scope scope)
+    {
+        void SetOut(int i, object v)
+        {
+            if (i < args.Count && args[i].Expr.Count == 1 && args[i].Expr[0].Kind == TokKind.Variable && scope.Vars.TryGetValue(args[i].Expr[0].Text, out var var))
+                var.Value = ToVarType(v, var.Type);
+        }
+        OleStream Obj()
+        {
+            var id = Convert.ToInt64(Arg(args, 0, scope));
+            return oleObjects.TryGetValue(id, out var o) ? o : throw new SqlError(50000, $"sp_OA: object {id} does not exist.");
+        }
+        switch (name)
+        {
+            case "sp_oacreate":
+            {
+                var prog = SArg(args, 0, scope) ?? "";
+                if (!prog.Equals("ADODB.Stream", StringComparison.OrdinalIgnoreCase))
+                    throw new SqlError(15281, $"OLE Automation object '{prog}' is not available in the stand-in (only ADODB.Stream is).");
+                var id = nextOle++;
+                oleObjects[id] = new OleStream();
+                SetOut(1, id);
+                return 0;
+            }
+            case "sp_oasetproperty":
+            {
+                var o = Obj();
+                var prop = SArg(args, 1, scope) ?? "";
+                if (prop.Equals("Type", StringComparison.OrdinalIgnoreCase)) o.Type = Convert.ToInt32(Arg(args, 2, scope));
+                else if (prop.Equals("Charset", StringComparison.OrdinalIgnoreCase)) o.Charset = SArg(args, 2, scope);
+                else if (!prop.Equals("Position", StringComparison.OrdinalIgnoreCase) && !prop.Equals("Mode", StringComparison.OrdinalIgnoreCase))
+                    throw new SqlError(50000, $"ADODB.Stream property '{prop}' is not supported by the stand-in.");
+                return 0;
+            }
+            case "sp_oagetproperty":
+            {
+                var o = Obj();
+                var prop = SArg(args, 1, scope) ?? "";
+                if (prop.Equals("Size", StringComparison.OrdinalIgnoreCase)) { SetOut(2, o.Data?.Length ?? 0); return 0; }
+                throw new SqlError(50000, $"ADODB.Stream property '{prop}' is not supported by the stand-in.");
+            }
+            case "sp_oamethod":
+            {
+                var o = Obj();
+                var method = (SArg(args, 1, scope) ?? "").ToLowerInvariant();
+                switch (method)
+                {
+                    case "open": o.Data = new MemoryStream(); return 0;
+                    case "close": o.Data = null; return 0;
+                    case "write": case "writetext":
+                    {
+                        var v = Arg(args, 3, scope);
+                        var bytes = v is byte[] b ? b : v == null ? Array.Empty<byte>() : System.Text.Encoding.GetEncoding(o.Charset == "unicode" ? "utf-16" : o.Charset).GetBytes(Convert.ToString(v, Inv));
+                        (o.Data ?? throw new SqlError(50000, "ADODB.Stream is not open.")).Write(bytes, 0, bytes.Length);
+                        return 0;
+                    }
+                    case "savetofile":
+                    {
+                        var path = DiskPath(SArg(args, 3, scope));
+                        int mode = args.Count > 4 ? Convert.ToInt32(Arg(args, 4, scope)) : 1;
+                        if (mode == 1 && File.Exists(path)) throw new SqlError(50000, $"ADODB.Stream: file '{path}' already exists.");
+                        File.WriteAllBytes(path, (o.Data ?? throw new SqlError(50000, "ADODB.Stream is not open.")).ToArray());
+                        return 0;
+                    }
+                    case "loadfromfile":
+                    {
+                        var path = DiskPath(SArg(args, 3, scope));
+                        o.Data = new MemoryStream();
+                        var bytes = File.ReadAllBytes(path);
+                        o.Data.Write(bytes, 0, bytes.Length);
+                        return 0;
+                    }
+                    case "read":
+                        SetOut(2, o.Data?.ToArray());
+                        return 0;
+                    default: throw new SqlError(50000, $"ADODB.Stream method '{method}' is not supported by the stand-in.");
+                }
+            }
+            case "sp_oadestroy":
+                oleObjects.Remove(Convert.ToInt64(Arg(args, 0, scope)));
+                return 0;
+            case "sp_oageterrorinfo":
+                return 0;
+        }
+        return 0;
+    }
 }

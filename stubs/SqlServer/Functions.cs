@@ -43,6 +43,7 @@ public static class Functions
         F(c, "newid", a => Guid.NewGuid().ToString("D").ToUpperInvariant());
         F(c, "__convert", a => Convert_(s, a, false));
         F(c, "__try_convert", a => Convert_(s, a, true));
+        F(c, "like", a => IsNull(a[0]) || IsNull(a[1]) ? null : (object)(Like(S(a[0]), a.Length > 2 ? S(a[2]) : null).IsMatch(S(a[1])) ? 1L : 0L));
         F(c, "__dt", a => IsNull(a[0]) ? null : Values.FormatDate(Dt(s, a[0]).Value));
         F(c, "year", a => Dt(s, a[0])?.Year);
         F(c, "month", a => Dt(s, a[0])?.Month);
@@ -144,6 +145,35 @@ public static class Functions
         F(c, "error_severity", a => s.LastCaught == null ? null : (object)(long)s.LastCaught.Class);
         F(c, "error_state", a => s.LastCaught == null ? null : (object)(long)s.LastCaught.State);
     }
+
+    static readonly System.Collections.Concurrent.ConcurrentDictionary<string, System.Text.RegularExpressions.Regex> likeCache = new();
+
+    /// <summary>T-SQL LIKE: % _ [abc] [a-z] [^a], case-insensitive, optional ESCAPE character.</summary>
+    static System.Text.RegularExpressions.Regex Like(string pattern, string escape) => likeCache.GetOrAdd(pattern + "\0" + escape, _ =>
+    {
+        var sb = new StringBuilder("^");
+        char esc = string.IsNullOrEmpty(escape) ? '\0' : escape[0];
+        for (int i = 0; i < pattern.Length; i++)
+        {
+            char ch = pattern[i];
+            if (ch == esc && i + 1 < pattern.Length) { sb.Append(System.Text.RegularExpressions.Regex.Escape(pattern[++i].ToString())); continue; }
+            if (ch == '%') sb.Append(".*");
+            else if (ch == '_') sb.Append('.');
+            else if (ch == '[')
+            {
+                int close = pattern.IndexOf(']', i + 2);
+                if (close < 0) { sb.Append("\\["); continue; }
+                var inner = pattern.Substring(i + 1, close - i - 1);
+                bool neg = inner.StartsWith("^");
+                if (neg) inner = inner.Substring(1);
+                sb.Append('[').Append(neg ? "^" : "").Append(inner.Replace("\\", "\\\\").Replace("[", "\\[")).Append(']');
+                i = close;
+            }
+            else sb.Append(System.Text.RegularExpressions.Regex.Escape(ch.ToString()));
+        }
+        sb.Append('$');
+        return new System.Text.RegularExpressions.Regex(sb.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+    });
 
     public static byte[] Bytes(string x) => x.All(ch => ch < 256) ? Encoding.Latin1.GetBytes(x) : Encoding.Unicode.GetBytes(x);
 

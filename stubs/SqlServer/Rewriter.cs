@@ -152,61 +152,6 @@ public sealed class Rewriter
                 continue;
             }
             if (tk.Kind == TokKind.Word && tk.Text.StartsWith("#")) { o.Add(new Token(TokKind.Quoted, tk.Text)); continue; }
-            if (tk.Kind == TokKind.Word && next != null && next.IsOp("(") && !(o.Count > 0 && o[^1].IsOp(".")))
-            {
-                int close = Close(src, i + 1);
-                var args = SplitArgs(src, i + 2, close);
-                string u = tk.Upper;
-                switch (u)
-                {
-                    case "CAST": case "TRY_CAST":
-                    {
-                        var inner = src.GetRange(i + 2, close - i - 2);
-                        int asAt = LastTopLevel(inner, "AS");
-                        if (asAt < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.", 15);
-                        string type = TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1));
-                        o.Add(Session.W_(u == "CAST" ? "__convert" : "__try_convert")); o.Add(Op("(")); o.Add(Str(type)); o.Add(Op(","));
-                        o.AddRange(Transform(inner.GetRange(0, asAt), false));
-                        o.Add(Op(")"));
-                        i = close;
-                        lastStringCall = IsCharType(type);
-                        continue;
-                    }
-                    case "CONVERT": case "TRY_CONVERT":
-                    {
-                        if (args.Count < 2) throw new SqlError(102, "Incorrect syntax near 'CONVERT'.", 15);
-                        string type = TypeText(args[0]);
-                        o.Add(Session.W_(u == "CONVERT" ? "__convert" : "__try_convert")); o.Add(Op("(")); o.Add(Str(type));
-                        for (int a = 1; a < args.Count; a++) { o.Add(Op(",")); o.AddRange(Transform(args[a], false)); }
-                        o.Add(Op(")"));
-                        i = close;
-                        lastStringCall = IsCharType(type);
-                        continue;
-                    }
-                    case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME": case "DATEDIFF_BIG":
-                    {
-                        if (args.Count < 2 || args[0].Count != 1) throw new SqlError(102, $"Incorrect syntax near '{tk.Text}'.", 15);
-                        o.Add(Session.W_(u == "DATEDIFF_BIG" ? "DATEDIFF" : u)); o.Add(Op("(")); o.Add(Str(args[0][0].Text.ToLowerInvariant()));
-                        for (int a = 1; a < args.Count; a++) { o.Add(Op(",")); o.AddRange(Transform(args[a], false)); }
-                        o.Add(Op(")"));
-                        i = close;
-                        continue;
-                    }
-                    case "ISNULL": o.Add(Session.W_("ifnull")); continue;
-                    case "LEFT": o.Add(Session.W_("__left")); continue;
-                    case "RIGHT": o.Add(Session.W_("__right")); continue;
-                    case "SUBSTRING": o.Add(Session.W_("substr")); continue;
-                    case "COUNT_BIG": o.Add(Session.W_("count")); continue;
-                    case "CEILING": o.Add(Session.W_("__ceiling")); continue;
-                    case "FLOOR": o.Add(Session.W_("__floor")); continue;
-                    case "POWER": o.Add(Session.W_("__power")); continue;
-                    case "ROUND": o.Add(Session.W_("__round")); continue;
-                    case "LEN": o.Add(Session.W_("__len")); continue;
-                    case "REPLACE": o.Add(Session.W_("__replace")); continue;
-                }
-                o.Add(tk);
-                continue;
-            }
             if (tk.Is("CURRENT_TIMESTAMP")) { o.Add(Session.W_("getdate")); o.Add(Op("(")); o.Add(Op(")")); continue; }
             if (tk.Is("COLLATE") && next != null)
             {
@@ -280,11 +225,75 @@ public sealed class Rewriter
                 continue;
             }
             if (tk.Is("AS") && next != null && next.Kind == TokKind.String) { o.Add(tk); o.Add(new Token(TokKind.Quoted, next.Text)); i++; continue; }
+            if (tk.Kind == TokKind.String && IsDateLiteral(tk.Text) && (o.Count > 0 && IsComparison(o[^1]) || next != null && IsComparison(next)))
+            {
+                // a date compared with a datetime column: the stored form is yyyy-MM-dd HH:mm:ss.fff
+                var d = Values.ParseDate(tk.Text, "ymd");
+                o.Add(d != null ? Str(Values.FormatDate(d.Value)) : tk);
+                continue;
+            }
+            if (tk.Kind == TokKind.Word && next != null && next.IsOp("(") && !(o.Count > 0 && o[^1].IsOp(".")))
+            {
+                int close = Close(src, i + 1);
+                var args = SplitArgs(src, i + 2, close);
+                string u = tk.Upper;
+                switch (u)
+                {
+                    case "CAST": case "TRY_CAST":
+                    {
+                        var inner = src.GetRange(i + 2, close - i - 2);
+                        int asAt = LastTopLevel(inner, "AS");
+                        if (asAt < 0) throw new SqlError(102, "Incorrect syntax near 'CAST'.", 15);
+                        string type = TypeText(inner.GetRange(asAt + 1, inner.Count - asAt - 1));
+                        o.Add(Session.W_(u == "CAST" ? "__convert" : "__try_convert")); o.Add(Op("(")); o.Add(Str(type)); o.Add(Op(","));
+                        o.AddRange(Transform(inner.GetRange(0, asAt), false));
+                        o.Add(Op(")"));
+                        i = close;
+                        lastStringCall = IsCharType(type);
+                        continue;
+                    }
+                    case "CONVERT": case "TRY_CONVERT":
+                    {
+                        if (args.Count < 2) throw new SqlError(102, "Incorrect syntax near 'CONVERT'.", 15);
+                        string type = TypeText(args[0]);
+                        o.Add(Session.W_(u == "CONVERT" ? "__convert" : "__try_convert")); o.Add(Op("(")); o.Add(Str(type));
+                        for (int a = 1; a < args.Count; a++) { o.Add(Op(",")); o.AddRange(Transform(args[a], false)); }
+                        o.Add(Op(")"));
+                        i = close;
+                        lastStringCall = IsCharType(type);
+                        continue;
+                    }
+                    case "DATEADD": case "DATEDIFF": case "DATEPART": case "DATENAME": case "DATEDIFF_BIG":
+                    {
+                        if (args.Count < 2 || args[0].Count != 1) throw new SqlError(102, $"Incorrect syntax near '{tk.Text}'.", 15);
+                        o.Add(Session.W_(u == "DATEDIFF_BIG" ? "DATEDIFF" : u)); o.Add(Op("(")); o.Add(Str(args[0][0].Text.ToLowerInvariant()));
+                        for (int a = 1; a < args.Count; a++) { o.Add(Op(",")); o.AddRange(Transform(args[a], false)); }
+                        o.Add(Op(")"));
+                        i = close;
+                        continue;
+                    }
+                    case "ISNULL": o.Add(Session.W_("ifnull")); continue;
+                    case "LEFT": o.Add(Session.W_("__left")); continue;
+                    case "RIGHT": o.Add(Session.W_("__right")); continue;
+                    case "SUBSTRING": o.Add(Session.W_("substr")); continue;
+                    case "COUNT_BIG": o.Add(Session.W_("count")); continue;
+                    case "CEILING": o.Add(Session.W_("__ceiling")); continue;
+                    case "FLOOR": o.Add(Session.W_("__floor")); continue;
+                    case "POWER": o.Add(Session.W_("__power")); continue;
+                    case "ROUND": o.Add(Session.W_("__round")); continue;
+                    case "LEN": o.Add(Session.W_("__len")); continue;
+                    case "REPLACE": o.Add(Session.W_("__replace")); continue;
+                }
+            }
             o.Add(tk);
         }
         EmitLimits(o, limits, 0);
         return o;
     }
+
+    static readonly System.Text.RegularExpressions.Regex DateLiteral = new(@"^\d{4}-\d{2}-\d{2}([ T]\d{2}:\d{2}(:\d{2}(\.\d{1,7})?)?)?$|^\d{8}( \d{2}:\d{2}(:\d{2}(\.\d{1,3})?)?)?$");
+    static bool IsDateLiteral(string s) => s.Length >= 8 && DateLiteral.IsMatch(s);
+    static bool IsComparison(Token t) => t.Kind == TokKind.Op && (t.Text is "=" or "<" or ">" or "<=" or ">=" or "<>" or "!=") || t.Is("BETWEEN");
 
     static bool IsFunctionName(Token t) => t.Kind == TokKind.Word && (t.Is("EXISTS") || t.Is("IN") || t.Is("VALUES") || t.Is("AS") || t.Is("OVER") || t.Is("ON") || t.Is("FROM") || t.Is("JOIN") || t.Is("WHERE") || t.Is("AND") || t.Is("OR") || t.Is("NOT") || t.Is("SELECT"));
 

@@ -93,7 +93,7 @@ public sealed class TdsWriter
             case ColType.SmallInt: Byte(0x26); Byte(2); break;
             case ColType.TinyInt: Byte(0x26); Byte(1); break;
             case ColType.Bit: Byte(0x68); Byte(1); break;
-            case ColType.Decimal: Byte(0x6A); Byte(DecimalSize(c.Precision)); Byte(c.Precision); Byte(c.Scale); break;
+            case ColType.Decimal: Byte(0x6A); Byte(17); Byte(c.Precision); Byte(c.Scale); break;
             case ColType.Float: Byte(0x6D); Byte(8); break;
             case ColType.Real: Byte(0x6D); Byte(4); break;
             case ColType.DateTime: Byte(0x6F); Byte(8); break;
