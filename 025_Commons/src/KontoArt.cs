@@ -11,6 +11,9 @@ namespace Commons
         [LocalizedDescription("KontoArt_Check", typeof(Commons.Properties.Resources))]
         Check = 4,
         [LocalizedDescription("KontoArt_Iso20022", typeof(Commons.Properties.Resources))]
-        Iso20022 = 5
+        Iso20022 = 5,
+
+        // Other names callers use for the same values.
+        BAR = Bar, Bankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022
     }
 }

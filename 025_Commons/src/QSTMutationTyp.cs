@@ -19,5 +19,10 @@ namespace Commons
         /// </summary>
         [LocalizedDescription("QSTMutationTyp_Mutation", typeof(Properties.Resources))]
         mutation = 2,   
+
+        // Other names callers use for the same values.
+        Eintritt = eintritt, EINTRITT = eintritt,
+        Austritt = austritt, AUSTRITT = austritt,
+        Mutation = mutation, MUTATION = mutation
     }
 }

@@ -36,6 +36,9 @@ namespace Commons
         /// Eigene (nur für die Korrektur des Eintrittsmonats). Siehe Basis für die Berechnung.
         /// </summary>
         [LocalizedDescription("QSTKorrekturTyp_Eintrittskorrektur", typeof(Properties.Resources))]
-        Eintrittskorrektur = 5
+        Eintrittskorrektur = 5,
+
+        // Other names callers use for the same values.
+        EINTRITTSKORREKTUR = Eintrittskorrektur
     }
 }

@@ -496,19 +496,28 @@ namespace Commons
 
         public static Dictionary<Enum, string> GetDisplayValues(this Type enumType)
         {
-            // Maps each value to its DescriptionAttribute text, or to null when it has none. Two
-            // names with the same value make ToDictionary throw.
+            // Maps each value to its DescriptionAttribute text, or to null when it has none. Names
+            // that share a value (aliases) give one entry.
             return Enum.GetValues(enumType)
                 .Cast<Enum>()
+                .Distinct()
                 .ToDictionary(value => value, GetDescription);
         }
 
         public static T GetAttribute<T>(this Enum value) where T : Attribute
         {
-            // The value must be a named member, because a combined flag value has no member of
-            // that name and the [0] index throws.
-            return value.GetType().GetMember(value.ToString())[0].GetCustomAttributes(typeof(T), false).OfType<T>().FirstOrDefault();
+            // The value must be a named member: a combined flag value has no member, and this
+            // throws.
+            return MainField(value).GetCustomAttributes(typeof(T), false).OfType<T>().FirstOrDefault();
         }
+
+        /// <summary>
+        /// The first declared member that holds the value. ToString may give any of several names
+        /// that share a value (an alias declared after the member), and only the first carries the
+        /// attributes.
+        /// </summary>
+        private static FieldInfo MainField(Enum value) =>
+            value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => Equals(f.GetValue(null), value));
 
         public static string DescriptionInLanguage(this Enum value, Language language)
         {
@@ -534,7 +543,7 @@ namespace Commons
         {
             if (value == null) return string.Empty;
 
-            var memberInfo = value.GetType().GetMember(value.ToString()).FirstOrDefault();
+            var memberInfo = MainField(value);
 
             // Unlike Description, a missing attribute gives null rather than the name.
             return memberInfo?.GetCustomAttribute<System.ComponentModel.DescriptionAttribute>()?.Description;

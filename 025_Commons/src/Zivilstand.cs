@@ -32,6 +32,16 @@ namespace Commons
         Ep = 10,
 
         [LocalizedDescription(nameof(Resources.Zivilstand_GerAufgPartnerschaft), typeof(Resources))]
-        Gerge = 11
+        Gerge = 11,
+
+        // Other names callers use for the same values.
+        Ledig = Ledg, LEDIG = Ledg,
+        Verheiratet = Verh, VERHEIRATET = Verh,
+        Getrennt = Gerg, GetrenntLebend = Gerg,
+        Geschieden = Gesh, GESCHIEDEN = Gesh,
+        Verwitwet = Verw, VERWITWET = Verw,
+        Unbekannt = Unb,
+        Eingetragene_Partnerschaft = Ep, EINGETRAGENE_PARTNERSCHAFT = Ep, EingetragenPartnerschaft = Ep, IngetragenePartnerschaft = Ep,
+        Eingetragene_Partnerschaft_aufgelöst = Gerge, GELÖSTE_PARTNERSCHAFT = Gerge
     }
 }

@@ -35,6 +35,13 @@ namespace Commons.Tests
         }
 
         [Fact]
+        public void EnumListsShowEachValueOnceUnderItsOwnText()
+        {
+            Assert.Equal("Ledig", Zivilstand.Ledig.GetDescription());
+            Assert.Equal(10, Utils.GetDisplayValues(typeof(Zivilstand)).Count);
+        }
+
+        [Fact]
         public void GzipRoundTrip()
         {
             Assert.Equal("Lohnblatt äöü", ZipUtils.Unzip(ZipUtils.Zip("Lohnblatt äöü")));

@@ -3289,7 +3289,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Eigene (nur für die Korrektur des Eintrittsmonats). Siehe Basis für die Berechnung..
+        ///   Looks up a localized string similar to Eintrittskorrektur.
         /// </summary>
         public static string QSTKorrekturTyp_Eintrittskorrektur {
             get {
@@ -3469,7 +3469,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Grund bewirkt ein Spezialverhalten.
+        ///   Looks up a localized string similar to Austritt.
         /// </summary>
         public static string QSTMutationTyp_Austritt {
             get {
@@ -3478,7 +3478,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Grund startet einen neuen Kalender, zB neues Eintrittsmonat.
+        ///   Looks up a localized string similar to Eintritt.
         /// </summary>
         public static string QSTMutationTyp_Eintritt {
             get {
@@ -3487,7 +3487,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Mutation mit der der laufende Kalender fortgesetzt wird.
+        ///   Looks up a localized string similar to Mutation.
         /// </summary>
         public static string QSTMutationTyp_Mutation {
             get {
