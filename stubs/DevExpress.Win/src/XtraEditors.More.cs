@@ -338,7 +338,7 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
-namespace DevExpress.Data.Mask { internal class MaskNamespaceMarker { } }
+
 
 namespace DevExpress.XtraEditors.DXErrorProvider
 {

@@ -1,0 +1,146 @@
+// Stand-in for the vendor's remaining namespaces the project names (WinExplorer/Layout/Card views, layout serializer, editor view info, peek-form buttons, namespace anchors), written from the project's calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.WinExplorer
+{
+    public enum IconItemSelectionMode { Default, Click, MultisSelect, MultiSelect }
+    public enum WinExplorerViewStyle { Default, ExtraLarge, Large, Medium, Small, Tiles, List, Content }
+    public class WinExplorerViewColumns { public GridColumn TextColumn { get; set; } public GridColumn DescriptionColumn { get; set; } public GridColumn GroupColumn { get; set; } public GridColumn CheckBoxColumn { get; set; } public GridColumn SmallImageColumn { get; set; } public GridColumn MediumImageColumn { get; set; } public GridColumn LargeImageColumn { get; set; } public GridColumn ExtraLargeImageColumn { get; set; } public GridColumn EnabledColumn { get; set; } }
+    public class WinExplorerViewStyleOptions { public int ItemWidth { get; set; } public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; } = new DevExpress.Utils.Html.HtmlTemplate(); public Size ImageSize { get; set; } public int ItemHeight { get; set; } }
+    public class WinExplorerViewOptionsViewStyles { public WinExplorerViewStyleOptions Content { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Medium { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Large { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Small { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Tiles { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions List { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions ExtraLarge { get; } = new WinExplorerViewStyleOptions(); }
+    public class WinExplorerViewOptionsSelection : ColumnViewOptionsSelection { public IconItemSelectionMode ItemSelectionMode { get; set; } public bool AllowMarqueeSelection { get; set; } }
+    public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool DrawCheckedItemsAsSelected { get; set; } }
+    public class WinExplorerViewHitInfo { public int RowHandle { get; set; } = ColumnView.InvalidRowHandle; public bool InItem => RowHandle >= 0; public bool InGroup => false; public Point HitPoint { get; set; } }
+    public class WinExplorerViewHtmlElementEventArgs : DevExpress.Utils.Html.DxHtmlElementMouseEventArgs { public WinExplorerViewHtmlElementEventArgs(int rowHandle, DevExpress.Utils.Html.DxHtmlElement element, MouseEventArgs mouse) : base(element, mouse) { RowHandle = rowHandle; } public int RowHandle { get; } public object Row { get; set; } }
+    public delegate void WinExplorerViewHtmlElementEventHandler(object sender, WinExplorerViewHtmlElementEventArgs e);
+    public class QueryWinExplorerViewItemTemplateEventArgs : EventArgs { public QueryWinExplorerViewItemTemplateEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } public DevExpress.Utils.Html.HtmlTemplate Template { get; } = new DevExpress.Utils.Html.HtmlTemplate(); }
+    public delegate void QueryWinExplorerViewItemTemplateEventHandler(object sender, QueryWinExplorerViewItemTemplateEventArgs e);
+    public class WinExplorerViewCustomDrawItemEventArgs : EventArgs { public WinExplorerViewCustomDrawItemEventArgs(DevExpress.Utils.Drawing.GraphicsCache cache, int rowHandle) { Cache = cache; RowHandle = rowHandle; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public bool Handled { get; set; } public Rectangle Bounds { get; set; } public object ItemInfo { get; set; } public void DrawHtml() { } public void DefaultDraw() { } }
+    public delegate void WinExplorerViewCustomDrawItemEventHandler(object sender, WinExplorerViewCustomDrawItemEventArgs e);
+    /// <summary>Item view (cards/tiles); shown as rows of its text/description columns.</summary>
+    public class WinExplorerView : ColumnView
+    {
+        public WinExplorerView() { }
+        public WinExplorerView(GridControl grid) : base(grid) { }
+        public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
+        public WinExplorerViewOptionsViewStyles OptionsViewStyles { get; } = new WinExplorerViewOptionsViewStyles();
+        public new WinExplorerViewOptionsSelection OptionsSelection { get; } = new WinExplorerViewOptionsSelection();
+        public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
+        public DevExpress.Utils.Html.HtmlTemplateCollection HtmlTemplates { get; } = new DevExpress.Utils.Html.HtmlTemplateCollection();
+        public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseClick;
+        public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseOver;
+        public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseOut;
+        public event QueryWinExplorerViewItemTemplateEventHandler QueryItemTemplate;
+        public event WinExplorerViewCustomDrawItemEventHandler CustomDrawItem;
+        public WinExplorerViewHitInfo CalcHitInfo(Point p) { var h = GridControl?.Dgv.HitTest(p.X, p.Y); return new WinExplorerViewHitInfo { HitPoint = p, RowHandle = h != null && h.RowIndex >= 0 ? h.RowIndex : InvalidRowHandle }; }
+        protected override string ViewName => "WinExplorerView";
+    }
+}
+namespace DevExpress.XtraGrid.Views.WinExplorer.ViewInfo { internal class Marker { } }
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    public class LayoutView : ColumnView { public LayoutView() { } public LayoutView(GridControl grid) : base(grid) { } protected override string ViewName => "LayoutView"; }
+    public class LayoutViewColumn : GridColumn { }
+}
+namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class Marker { } }
+namespace DevExpress.XtraGrid.Views.Card { public class CardView : ColumnView { public CardView() { } public CardView(GridControl grid) : base(grid) { } protected override string ViewName => "CardView"; } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView { public BandedGridView() { } public BandedGridView(GridControl g) : base(g) { } public List<GridBand> Bands { get; } = new List<GridBand>(); } public class AdvBandedGridView : BandedGridView { } public class GridBand : Component { public string Caption { get; set; } public List<GridBand> Children { get; } = new List<GridBand>(); public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>(); } public class BandedGridColumn : GridColumn { } }
+namespace DevExpress.XtraGrid.Base { internal class Marker { } }
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo2 { internal class Marker { } }
+namespace DevExpress.XtraGrid.Views.Printing { internal class Marker { } }
+namespace DevExpress.XtraGrid.Repository { internal class Marker { } }
+namespace DevExpress.XtraGrid.Export { internal class Marker { } }
+namespace DevExpress.XtraGrid.Editors { internal class Marker { } }
+namespace DevExpress.XtraGrid.EditForm { internal class Marker { } }
+
+namespace DevExpress.Utils.Serializing
+{
+    public class XtraObjectInfo { public XtraObjectInfo(string name, object value) { Name = name; Value = value; } public string Name { get; } public object Value { get; } }
+    /// <summary>Saves and restores the public simple properties (sizes, positions, texts) of named objects as XML.</summary>
+    public class XmlXtraSerializer
+    {
+        private static IEnumerable<System.Reflection.PropertyInfo> Props(object o) => o.GetType().GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && (p.Name == "Width" || p.Name == "Height" || p.Name == "SplitterPosition" || p.Name == "SplitterDistance"));
+        public bool SerializeObjects(XtraObjectInfo[] objects, string path, string appName)
+        {
+            var doc = new System.Xml.Linq.XElement("XtraSerializer", new System.Xml.Linq.XAttribute("application", appName ?? ""),
+                objects.Where(o => o.Value != null).Select(o => new System.Xml.Linq.XElement("object", new System.Xml.Linq.XAttribute("name", o.Name ?? ""),
+                    Props(o.Value).Select(p => { try { return new System.Xml.Linq.XElement("property", new System.Xml.Linq.XAttribute("name", p.Name), Convert.ToString(p.GetValue(o.Value), System.Globalization.CultureInfo.InvariantCulture)); } catch (Exception) { return null; } }))));
+            doc.Save(path);
+            return true;
+        }
+        public bool DeserializeObjects(XtraObjectInfo[] objects, string path, string appName)
+        {
+            if (!File.Exists(path)) return false;
+            System.Xml.Linq.XElement doc; try { doc = System.Xml.Linq.XElement.Load(path); } catch (System.Xml.XmlException) { return false; }
+            foreach (var o in objects.Where(x => x.Value != null))
+            {
+                var e = doc.Elements("object").FirstOrDefault(x => (string)x.Attribute("name") == o.Name);
+                if (e == null) continue;
+                foreach (var pe in e.Elements("property"))
+                {
+                    var p = o.Value.GetType().GetProperty((string)pe.Attribute("name"));
+                    try { if (p != null && p.CanWrite) p.SetValue(o.Value, Convert.ChangeType(pe.Value, p.PropertyType, System.Globalization.CultureInfo.InvariantCulture)); } catch (Exception) { }
+                }
+            }
+            return true;
+        }
+    }
+    public enum SerializerType { Xml, Binary }
+}
+namespace DevExpress.Utils.Controls { internal class Marker { } }
+namespace DevExpress.Utils.Defaults { internal class Marker { } }
+namespace DevExpress.Utils.Extensions { internal class Marker { } }
+namespace DevExpress.Utils.Localization { internal class Marker { } }
+namespace DevExpress.Utils.ViewInfo { internal class Marker { } }
+namespace DevExpress.Utils.MVVM { internal class Marker { } }
+namespace DevExpress.Utils.DragDrop { internal class Marker { } }
+namespace DevExpress.Utils.About { internal class Marker { } }
+namespace DevExpress.Utils.MessageData { internal class Marker { } }
+namespace DevExpress.Utils.Html.Internal { internal class Marker { } }
+namespace DevExpress.Utils.Html.ViewInfo { internal class Marker { } }
+namespace DevExpress.Common { internal class Marker { } }
+namespace DevExpress.Drawing { internal class Marker { } }
+namespace DevExpress.StackTrace { internal class Marker { } }
+namespace DevExpress.CodeParser { internal class Marker { } }
+namespace DevExpress.UI { internal class Marker { } }
+namespace DevExpress.XtraEditors.Drawing { internal class Marker { } }
+namespace DevExpress.XtraEditors.Popup { internal class Marker { } }
+namespace DevExpress.XtraEditors.Filtering { internal class Marker { } }
+namespace DevExpress.XtraEditors.ButtonPanel { internal class Marker { } }
+namespace DevExpress.XtraEditors.ViewInfo
+{
+    /// <summary>Layout numbers of a text editor.</summary>
+    public class BaseEditViewInfo { public BaseEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) { Item = item; } public DevExpress.XtraEditors.Repository.RepositoryItem Item { get; } public Rectangle Bounds { get; set; } }
+    public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) : base(item) { } protected virtual Rectangle CalcMaskBoxRect(Rectangle content, ref Rectangle contextImageBounds) => content; }
+    public interface IHeightAdaptable { int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width); }
+}
+namespace DevExpress.XtraEditors.ButtonsPanelControl
+{
+    public interface IBaseButton { object Tag { get; set; } string Caption { get; set; } bool Enabled { get; set; } bool Visible { get; set; } }
+    public class BaseButtonCollection : List<IBaseButton> { public new void AddRange(IEnumerable<IBaseButton> b) => base.AddRange(b); }
+}
+namespace DevExpress.Utils
+{
+    /// <summary>A button of a flyout panel's button panel.</summary>
+    public class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton
+    {
+        public PeekFormButton() { }
+        public PeekFormButton(string caption, bool isChecked, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptionsStub imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object appearance, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex, bool useImage, bool isSeparator) { Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; }
+        public object Tag { get; set; }
+        public string Caption { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public string ToolTip { get; set; }
+    }
+}
+namespace DevExpress.XtraEditors.ButtonsPanelControl { public class ButtonImageOptionsStub { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } } }
+namespace DevExpress.UserSkins { }
