@@ -70,6 +70,7 @@ public sealed partial class Session
             var c = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = info.Path, DefaultTimeout = 60, Pooling = false }.ToString());
             c.Open();
             Functions.Register(c, this);
+            Raw(c, "PRAGMA journal_mode = WAL");
             Raw(c, "PRAGMA foreign_keys = ON");
             Raw(c, "PRAGMA case_sensitive_like = OFF");
             conn = c;
@@ -312,7 +313,7 @@ public sealed partial class Session
         PrepareFor(rw);
         using var cmd = Conn.CreateCommand();
         cmd.CommandText = sql;
-        cmd.CommandTimeout = 0;
+        cmd.CommandTimeout = 30;
         BindVariables(cmd, rw, scope);
         if (Program.Trace) Console.Error.WriteLine($"[{Spid}] {sql}");
         using var r = cmd.ExecuteReader();

@@ -125,6 +125,21 @@ public static class Lexer
             }
             list.Add(new Token(TokKind.Op, c.ToString(), line)); i++;
         }
+        return MergeOps(list);
+    }
+
+    /// <summary>T-SQL reads "> =", "< =", "< >", "! =" as one operator.</summary>
+    static List<Token> MergeOps(List<Token> list)
+    {
+        for (int k = list.Count - 2; k >= 0; k--)
+        {
+            var a = list[k]; var b = list[k + 1];
+            if (a.Kind == TokKind.Op && b.Kind == TokKind.Op && ((a.Text is "<" or ">" or "!") && b.Text == "=" || a.Text == "<" && b.Text == ">"))
+            {
+                list[k] = new Token(TokKind.Op, a.Text == "!" ? "<>" : a.Text + b.Text, a.Line);
+                list.RemoveAt(k + 1);
+            }
+        }
         return list;
     }
 
