@@ -37,7 +37,7 @@ namespace Commons
         // Other names callers use for the same values.
         Ledig = Ledg, LEDIG = Ledg,
         Verheiratet = Verh, VERHEIRATET = Verh,
-        Getrennt = Gerg, GetrenntLebend = Gerg,
+        GetrenntLebend = Gerg,
         Geschieden = Gesh, GESCHIEDEN = Gesh,
         Verwitwet = Verw, VERWITWET = Verw,
         Unbekannt = Unb,
