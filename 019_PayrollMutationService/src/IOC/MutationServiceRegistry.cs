@@ -6,6 +6,8 @@ using Payroll.MutationService.API.Service;
 using Payroll.MutationService.BIZ.Service;
 using Payroll.MutationService.DAL.API;
 using Payroll.MutationService.DAL.Dao;
+using Payroll.MutationService.DAL.Mdo;
+using Commons.API.DAL;
 using NLog;
 using StructureMap;
 
@@ -22,7 +24,7 @@ namespace Payroll.MutationService.IOC
             // MutationService would resolve to the Payroll.MutationService namespace rather than
             // the class.
             For<IMutationService>().Use<BIZ.Service.MutationService>();
-            For<IMutationDao>().Use<MutationDao>();
+            For<IDao<sal_mutation>>().Use<MutationDao>();
             Logger.Debug("MutationServiceRegistry successfully scanned");
         }
     }
