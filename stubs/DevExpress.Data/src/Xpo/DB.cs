@@ -234,7 +234,16 @@ namespace DevExpress.Xpo.DB
 			}
 			catch (Exception e) when (AutoCreateOption == AutoCreateOption.DatabaseAndSchema && TryCreateDatabase())
 			{
-				Connection.Open();
+				try
+				{
+					// the pool keeps the failed login for a while: start afresh
+					if (Connection is SqlConnection sql) SqlConnection.ClearPool(sql);
+					Connection.Open();
+				}
+				catch (Exception again)
+				{
+					throw new UnableToOpenDatabaseException(ConnectionString, again);
+				}
 			}
 			catch (Exception e) when (!(e is UnableToOpenDatabaseException))
 			{

@@ -114,7 +114,8 @@ namespace DevExpress.Xpo
 			var key = NormalizeKey(classInfo, id);
 			if (!alwaysGetFromStore && TryGetFromMap(classInfo, key, out var cached)) return cached;
 			var keyColumns = classInfo.KeyColumns.ToList();
-			var values = keyColumns.Count == 1 ? new[] { key } : keyColumns.Select(k => k.GetValueFromKey(key)).ToArray();
+			var values = keyColumns.Count == 1 && !classInfo.KeyProperty.IsStruct ? new[] { key }
+				: keyColumns.Select(k => { var v = k.GetValueFromKey(key); return v != null && k.ReferenceType != null ? k.ReferenceType.GetId(v) : v; }).ToArray();
 			var where = string.Join(" AND ", keyColumns.Select((k, i) => SqlFormatter.Name(k.MappingField) + " = @p" + i.ToString(CultureInfo.InvariantCulture)));
 			return LoadObjects(classInfo, where, values, null, 0, alwaysGetFromStore).FirstOrDefault();
 		}
@@ -281,13 +282,17 @@ namespace DevExpress.Xpo
 			}
 		}
 
-		private static object KeyFromRow(XPClassInfo classInfo, List<XPMemberInfo> columns, object[] row)
+		private object KeyFromRow(XPClassInfo classInfo, List<XPMemberInfo> columns, object[] row)
 		{
 			var keyCols = classInfo.KeyColumns.ToList();
 			if (!classInfo.KeyProperty.IsStruct)
 				return NormalizeKey(classInfo, row[columns.IndexOf(keyCols[0])]);
 			var box = Activator.CreateInstance(classInfo.KeyProperty.MemberType);
-			foreach (var k in keyCols) k.SetValueInKey(ref box, ValueConverter.ToMemberType(row[columns.IndexOf(k)], k.MemberType));
+			foreach (var k in keyCols)
+			{
+				var raw = row[columns.IndexOf(k)];
+				k.SetValueInKey(ref box, k.ReferenceType != null ? (raw == null ? null : GetObjectByKey(k.ReferenceType, raw)) : ValueConverter.ToMemberType(raw, k.MemberType));
+			}
 			return box;
 		}
 
