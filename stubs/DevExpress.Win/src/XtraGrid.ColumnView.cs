@@ -169,7 +169,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler TopRowChanged;
 
         // ---- data ----
-        protected override void OnGridControlChanged() { if (GridControl != null && GridControl.MainView == null) GridControl.MainView = this; }
+        protected override void OnGridControlChanged() { if (GridControl != null && GridControl.MainViewOrNull == null) GridControl.MainView = this; }
         internal void SetDataSource(object ds)
         {
             _rows = ListBinding.ToList(ds);

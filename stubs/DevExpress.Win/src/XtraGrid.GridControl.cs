@@ -107,9 +107,11 @@ namespace DevExpress.XtraGrid
         public bool UseDisabledStatePainter { get; set; } = true;
         public bool IsPrintingAvailable => false;
         public string DataMember { get; set; }
+        internal BaseView MainViewOrNull => _mainView;
+        private bool _creatingView;
         public BaseView MainView
         {
-            get { if (_mainView == null && !DesignMode) { var v = CreateDefaultView(); _mainView = v; v.GridControl = this; if (!ViewCollection.Contains(v)) ViewCollection.Add(v); } return _mainView; }
+            get { if (_mainView == null && !DesignMode && !_creatingView) { _creatingView = true; BaseView v; try { v = CreateDefaultView(); } finally { _creatingView = false; } _mainView = v; v.GridControl = this; if (!ViewCollection.Contains(v)) ViewCollection.Add(v); } return _mainView; }
             set
             {
                 if (_mainView == value) return;
@@ -163,14 +165,15 @@ namespace DevExpress.XtraGrid
             try
             {
                 var cols = view.VisibleColumns.ToList();
-                bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c).All(b => b);
+                bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?)));
+                bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c && (Dgv.Columns[i] is DataGridViewCheckBoxColumn) == IsCheck(c)).All(b => b);
                 if (!same)
                 {
                     Dgv.RowCount = 0;
                     Dgv.Columns.Clear();
                     foreach (var c in cols)
                     {
-                        bool check = c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?)));
+                        bool check = IsCheck(c);
                         DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
                         dc.Tag = c; dc.Name = c.Name; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : ""; dc.Width = Math.Max(c.MinWidth, c.Width);
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
