@@ -1,3 +1,5 @@
+using Brirelio.Elm.Transmitter;
+using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 using System.Xml.Serialization;
 using System;
 

@@ -1,3 +1,5 @@
+using Brirelio.Elm.Transmitter;
+using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 [System.Diagnostics.DebuggerStepThrough()]
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 [System.ServiceModel.MessageContractAttribute(WrapperName="GetResultFromDeclareSalaryResponse", WrapperNamespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", IsWrapped=true)]

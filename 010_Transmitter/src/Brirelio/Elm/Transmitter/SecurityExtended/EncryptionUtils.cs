@@ -16,6 +16,7 @@ using System.Security.Cryptography.Xml;
 using System.ServiceModel;
 using System.ServiceModel.Security;
 using System.Xml;
+using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 
 namespace Brirelio.Elm.Transmitter.SecurityExtended
 {

@@ -81,9 +81,9 @@ namespace Brirelio.Elm.Transmitter.SecurityExtended
                                     string attribute = certificate.GetAttribute("Id", NS_WSU);
                                     if (uriSubstring.Equals(attribute))
                                     {
-                                        // The token's Base64 text is passed as UTF-8 bytes
-                                        // straight to the certificate constructor.
-                                        clientCert = new X509Certificate2(Encoding.GetEncoding("utf-8").GetBytes(certificate.InnerText));
+                                        // The token's Base64 text is decoded to the DER
+                                        // certificate (Mono reads no Base64 bytes directly).
+                                        clientCert = new X509Certificate2(Convert.FromBase64String(certificate.InnerText));
                                         KeyInfoX509Data keyInfoData = new KeyInfoX509Data(clientCert);
                                         KeyInfo keyInfo = new KeyInfo();
                                         keyInfo.AddClause(keyInfoData);
