@@ -230,6 +230,14 @@ public sealed partial class Session
             SendError(err);
             return false;
         }
+        catch (Exception e) when (report && e is not BreakSignal && e is not IOException)
+        {
+            // a fault of the stand-in or the file system: told to the client as an error, the session goes on
+            Console.Error.WriteLine($"session {Spid}: {e}");
+            LastError = 50000;
+            SendError(new SqlError(50000, e.Message));
+            return false;
+        }
     }
 
     public void Exec(Stmt s, Scope scope)

@@ -113,6 +113,22 @@ public sealed partial class Session
             case "sp_tablecollations_100": case "sp_tablecollations_90": case "sp_tablecollations":
                 TableCollations(SArg(args, 0, scope));
                 return 0;
+            case "sp_updatestats":
+                RawSql("ANALYZE");
+                return 0;
+            case "sp_msforeachtable":
+            {
+                var command = SArg(args, 0, scope);
+                var tables = new List<string>();
+                using (var cmd = Conn.CreateCommand())
+                {
+                    cmd.CommandText = "SELECT name FROM sqlite_master WHERE type = 'table' AND name NOT LIKE 'sqlite%' AND name NOT LIKE '\\_\\_%' ESCAPE '\\' ORDER BY name";
+                    using var r = cmd.ExecuteReader();
+                    while (r.Read()) tables.Add(r.GetString(0));
+                }
+                foreach (var tb in tables) RunText(command.Replace("?", "[dbo].[" + tb.Replace("]", "]]") + "]"), new Scope(), false);
+                return 0;
+            }
             case "sp_oacreate": case "sp_oamethod": case "sp_oasetproperty": case "sp_oagetproperty": case "sp_oadestroy": case "sp_oageterrorinfo":
                 return OleAutomation(name, args, scope);
             default:

@@ -17,6 +17,7 @@ public sealed partial class Session
             case "SELECT": case "WITH": ExecSelect(t, scope); return;
             case "INSERT": case "UPDATE": case "DELETE":
                 if (InsertBulk(t, scope)) return;
+                if (t.Count > 1 && t[0].Is("UPDATE") && t[1].Is("STATISTICS")) { RawSql("ANALYZE"); StatementDone(0, 0, false); return; }
                 ExecDml(t, scope); return;
             case "DECLARE": Declare(t, scope); return;
             case "SET": Set(t, scope); return;
@@ -108,9 +109,11 @@ public sealed partial class Session
     void ExecSelect(List<Token> t, Scope scope)
     {
         // SELECT @v = expr, ... : assignment
-        if (t[0].Is("SELECT") && t.Count > 2 && t[1].Kind == TokKind.Variable && (t[2].IsOp("=") || t[2].IsOp("+=")))
+        int first = 1;
+        if (t.Count > 3 && t[1].Is("TOP")) first = t[2].IsOp("(") ? Rewriter.Close(t, 2) + 1 : 3;
+        if (t[0].Is("SELECT") && t.Count > first + 1 && t[first].Kind == TokKind.Variable && (t[first + 1].IsOp("=") || t[first + 1].IsOp("+=")))
         {
-            SelectAssign(t, scope);
+            SelectAssign(t, first, scope);
             return;
         }
         // SELECT ... INTO table FROM ...
@@ -166,17 +169,17 @@ public sealed partial class Session
                 row[i] = Values.Coerce(row[i], rs.Columns[i]);
     }
 
-    void SelectAssign(List<Token> t, Scope scope)
+    void SelectAssign(List<Token> t, int first, Scope scope)
     {
-        int end = 1, d = 0;
+        int end = first, d = 0;
         for (; end < t.Count; end++)
         {
             if (t[end].IsOp("(")) d++; else if (t[end].IsOp(")")) d--;
             else if (d == 0 && (t[end].Is("FROM") || t[end].Is("WHERE") || t[end].Is("ORDER") || t[end].Is("GROUP"))) break;
         }
-        var items = Rewriter.SplitArgs(t, 1, end);
+        var items = Rewriter.SplitArgs(t, first, end);
         var targets = new List<(string var, bool accumulate, string op)>();
-        var q = new List<Token> { W_("SELECT") };
+        var q = t.Take(first).ToList();
         foreach (var item in items)
         {
             if (item.Count < 3 || item[0].Kind != TokKind.Variable) throw new SqlError(141, "A SELECT statement that assigns a value to a variable must not be combined with data-retrieval operations.", 15);
@@ -186,7 +189,7 @@ public sealed partial class Session
             bool acc = item[1].IsOp("+=");
             if (!acc && expr.Count > 2 && expr[0].Kind == TokKind.Variable && expr[0].Text.Equals(name, StringComparison.OrdinalIgnoreCase) && expr[1].IsOp("+"))
             { acc = true; expr = expr.Skip(2).ToList(); }
-            if (q.Count > 1) q.Add(Rewriter.Op(","));
+            if (q.Count > first) q.Add(Rewriter.Op(","));
             q.Add(Rewriter.Op("(")); q.AddRange(expr); q.Add(Rewriter.Op(")"));
             targets.Add((name, acc, "+"));
         }
@@ -223,15 +226,17 @@ public sealed partial class Session
         {
             var into = t.FindIndex(x => x.Is("INTO"));
             var names = rw.Names(t.Skip(into >= 0 ? into + 1 : 1).Take(5).ToList());
-            var table = names.FirstOrDefault(x => x.IsName);
-            if (table != null && HasIdentity(table.Text)) LastIdentity = Convert.ToInt64(Scalar("SELECT last_insert_rowid()"));
+            int ti = names.FindIndex(x => x.IsName);
+            string schema = ti >= 0 && ti + 2 < names.Count && names[ti + 1].IsOp(".") && names[ti + 2].IsName ? names[ti].Text : null;
+            var table = schema != null ? names[ti + 2] : ti >= 0 ? names[ti] : null;
+            if (table != null && HasIdentity(schema, table.Text)) LastIdentity = Convert.ToInt64(Scalar("SELECT last_insert_rowid()"));
         }
         StatementDone(cmd, RowCount, true);
     }
 
-    bool HasIdentity(string table)
+    bool HasIdentity(string schema, string table)
     {
-        var sql = Scalar("SELECT sql FROM sqlite_master WHERE type = 'table' AND name = '" + table.Replace("'", "''") + "' COLLATE NOCASE") as string;
+        var sql = Scalar("SELECT sql FROM " + (schema == null ? "" : "\"" + schema.Replace("\"", "\"\"") + "\".") + "sqlite_master WHERE type = 'table' AND name = '" + table.Replace("'", "''") + "' COLLATE NOCASE") as string;
         return sql != null && sql.Contains("AUTOINCREMENT", StringComparison.OrdinalIgnoreCase);
     }
 
@@ -360,6 +365,40 @@ public sealed partial class Session
                 StatementDone(0, 0, false); return;
             }
         }
-        throw new SqlError(2526, $"Incorrect DBCC statement: DBCC {t.ElementAtOrDefault(1)?.Text} is not supported by the stand-in.");
+        string what = t.ElementAtOrDefault(1)?.Upper ?? "";
+        var dargs = t.Count > 2 && t[2].IsOp("(") ? Rewriter.SplitArgs(t, 3, Rewriter.Close(t, 2)) : new List<List<Token>>();
+        switch (what)
+        {
+            case "SHRINKDATABASE": case "SHRINKFILE":
+            {
+                // SQLite's VACUUM gives the free pages back to the file system
+                string db = what == "SHRINKDATABASE" && dargs.Count > 0 ? Convert.ToString(dargs[0][0].Kind == TokKind.Number ? server.SyncDatabases().FirstOrDefault(x => x.Id == long.Parse(dargs[0][0].Text))?.Name : EvalName(dargs[0], scope), Inv) : CurrentDb;
+                if (TranCount > 0) throw new SqlError(50000, "DBCC " + what + " cannot run inside a transaction.");
+                var info = server.Find(db) ?? throw new SqlError(911, $"Database '{db}' does not exist. Make sure that the name is entered correctly.");
+                if (info.Name.Equals(CurrentDb, StringComparison.OrdinalIgnoreCase)) RawSql("VACUUM");
+                else
+                {
+                    using var c = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={info.Path};Pooling=False");
+                    c.Open(); using var cmd = c.CreateCommand(); cmd.CommandText = "VACUUM"; cmd.ExecuteNonQuery();
+                }
+                break;
+            }
+            case "DBREINDEX":
+                RawSql(dargs.Count > 0 ? "REINDEX \"" + EvalName(dargs[0], scope).Split('.').Last().Trim('[', ']') + "\"" : "REINDEX");
+                break;
+            case "CHECKDB":
+            {
+                var r = Convert.ToString(Scalar("PRAGMA integrity_check"), Inv);
+                if (r != "ok") throw new SqlError(8939, "DBCC CHECKDB found an error: " + r);
+                break;
+            }
+            default:
+                throw new SqlError(2526, $"Incorrect DBCC statement: DBCC {t.ElementAtOrDefault(1)?.Text} is not supported by the stand-in.");
+        }
+        SendInfo("DBCC execution completed. If DBCC printed error messages, contact your system administrator.", 2528);
+        StatementDone(0, 0, false);
     }
+
+    string EvalName(List<Token> expr, Scope scope) =>
+        expr.Count == 1 && expr[0].IsName ? expr[0].Text : Convert.ToString(EvalScalar(expr, scope), Inv);
 }
