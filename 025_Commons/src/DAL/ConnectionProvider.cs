@@ -140,9 +140,9 @@ namespace Commons.DAL
 
 		/// <summary>
 		/// Builds a SqlConnection from the config string and wraps it in an MSSqlConnectionProvider
-		/// with the config's auto-create option. It loads XPO metadata for the config's assemblies
-		/// into a ReflectionDictionary before building the data layer, and never opens the
-		/// connection itself.
+		/// with the config's auto-create option. It loads XPO metadata for the config's and the
+		/// provider's assemblies into a ReflectionDictionary before building the data layer, and
+		/// never opens the connection itself.
 		/// </summary>
 		private static readonly Func<ConnectionConfig, Assembly[], IDataLayer> CreateDataLayer =
 			(config, assemblies) =>
