@@ -44,6 +44,22 @@ public static class Functions
         F(c, "__convert", a => Convert_(s, a, false));
         F(c, "__try_convert", a => Convert_(s, a, true));
         F(c, "like", a => IsNull(a[0]) || IsNull(a[1]) ? null : (object)(Like(S(a[0]), a.Length > 2 ? S(a[2]) : null).IsMatch(S(a[1])) ? 1L : 0L));
+        F(c, "__plus", a =>
+        {
+            if (IsNull(a[0]) || IsNull(a[1])) return null;
+            if (a[0] is string x && a[1] is string y) return x + y;
+            if (a[0] is byte[] bx && a[1] is byte[] by) return bx.Concat(by).ToArray();
+            var (p, q) = (a[0], a[1]);
+            // datetime + number adds days
+            if (p is string ps && ps.Length >= 10 && Values.ParseDate(ps, "ymd") is DateTime pd && q is not string) return Values.FormatDate(pd.AddDays(D(q)));
+            if (q is string qs && qs.Length >= 10 && Values.ParseDate(qs, "ymd") is DateTime qd && p is not string) return Values.FormatDate(qd.AddDays(D(p)));
+            if (p is string sp && !double.TryParse(sp, NumberStyles.Float, Inv, out _) || q is string sq && !double.TryParse(sq, NumberStyles.Float, Inv, out _))
+                throw new SqlError(245, $"Conversion failed when converting the varchar value '{(p is string ? p : q)}' to a number.");
+            if (p is long lp && q is long lq) return lp + lq;
+            if (p is string s1 && !s1.Contains('.') && q is long l2 && long.TryParse(s1, out var l1)) return l1 + l2;
+            if (q is string s2 && !s2.Contains('.') && p is long l3 && long.TryParse(s2, out var l4)) return l3 + l4;
+            return D(p) + D(q);
+        });
         F(c, "__dt", a => IsNull(a[0]) ? null : Values.FormatDate(Dt(s, a[0]).Value));
         F(c, "year", a => Dt(s, a[0])?.Year);
         F(c, "month", a => Dt(s, a[0])?.Month);

@@ -18,7 +18,7 @@ public sealed class Rewriter
 
     public string Rewrite(List<Token> toks)
     {
-        var t = Transform(Joins.Nest(Names(toks)), true);
+        var t = Plus.Rewrite(Transform(Joins.Nest(Names(toks)), true));
         if (Returning != null && Returning.Count > 0)
         {
             t.Add(Session.W_("RETURNING"));
