@@ -214,6 +214,9 @@ public sealed partial class Session
         FinishRequest(Tds.DoneProc);
     }
 
+    readonly Dictionary<int, (string decl, string sql)> prepared = new();
+    int nextPrepared = 1;
+
     void RunRpc(string proc, List<(string name, bool output, TdsReader.TypeInfo ti, object value)> ps)
     {
         var scope = new Scope { InRpc = true };
@@ -222,24 +225,48 @@ public sealed partial class Session
         try
         {
             string name = proc.Split('.').Last().Trim('[', ']').ToLowerInvariant();
-            if (name == "sp_executesql")
+            if (name is "sp_executesql" or "sp_prepexec" or "sp_prepare" or "sp_execute" or "sp_unprepare")
             {
-                var sql = Convert.ToString(ps.Count > 0 ? ps[0].value : "") ?? "";
-                var decl = ps.Count > 1 ? Convert.ToString(ps[1].value) : null;
-                var declared = DeclareParams(decl, scope);
-                for (int i = 2; i < ps.Count; i++)
+                string sql, decl;
+                int first;
+                if (name == "sp_execute" || name == "sp_unprepare")
                 {
-                    var p = ps[i];
-                    string pname = string.IsNullOrEmpty(p.name) ? (i - 2 < declared.Count ? declared[i - 2] : null) : p.name;
-                    if (pname == null) throw new SqlError(8144, "Procedure or function has too many arguments specified.");
-                    if (!scope.Vars.TryGetValue(pname, out var v)) throw new SqlError(8145, $"{pname} is not a parameter for procedure sp_executesql.");
-                    v.Value = ToVarType(Values.ToStorage(p.value), v.Type);
-                    if (p.output) outputs.Add((i, pname, v));
+                    int h = Convert.ToInt32(ps.Count > 0 ? ps[0].value : 0);
+                    if (!prepared.TryGetValue(h, out var pr)) throw new SqlError(8179, $"Could not find prepared statement with handle {h}.");
+                    if (name == "sp_unprepare") { prepared.Remove(h); sql = null; decl = null; first = 0; }
+                    else { (decl, sql) = pr; first = 1; }
                 }
-                if (!RunText(sql, scope, true)) status = 0;
+                else if (name == "sp_executesql")
+                {
+                    sql = Convert.ToString(ps.Count > 0 ? ps[0].value : "") ?? "";
+                    decl = ps.Count > 1 ? Convert.ToString(ps[1].value) : null;
+                    first = 2;
+                }
+                else
+                {
+                    // sp_prepexec / sp_prepare: @handle OUTPUT, @params, @stmt, values...
+                    decl = ps.Count > 1 ? Convert.ToString(ps[1].value) : null;
+                    sql = Convert.ToString(ps.Count > 2 ? ps[2].value : "") ?? "";
+                    int h = nextPrepared++;
+                    prepared[h] = (decl, sql);
+                    outputs.Add((0, ps[0].name, new Variable { Value = (long)h, Type = new ColumnInfo { Type = ColType.Int } }));
+                    first = name == "sp_prepare" ? ps.Count : 3;
+                }
+                if (sql != null && (name != "sp_prepare"))
+                {
+                    var declared = DeclareParams(decl, scope);
+                    for (int i = first; i < ps.Count; i++)
+                    {
+                        var p = ps[i];
+                        string pname = string.IsNullOrEmpty(p.name) ? (i - first < declared.Count ? declared[i - first] : null) : p.name;
+                        if (pname == null) throw new SqlError(8144, "Procedure or function has too many arguments specified.");
+                        if (!scope.Vars.TryGetValue(pname, out var v)) throw new SqlError(8145, $"{pname} is not a parameter for procedure {name}.");
+                        v.Value = ToVarType(Values.ToStorage(p.value), v.Type);
+                        if (p.output) outputs.Add((i, pname, v));
+                    }
+                    RunText(sql, scope, true);
+                }
             }
-            else if (name is "sp_prepexec" or "sp_prepare" or "sp_execute" or "sp_unprepare")
-                throw new SqlError(50000, "Prepared statements (SqlCommand.Prepare) are not supported by the stand-in.");
             else
             {
                 // a procedure called by name: its arguments are the RPC parameters
