@@ -132,7 +132,8 @@ namespace DevExpress.Data.Filtering.Helpers
 					return ToDouble(a).CompareTo(ToDouble(b));
 				return ToDecimal(a).CompareTo(ToDecimal(b));
 			}
-			if (a is string sa && b is string sb) return string.Compare(sa, sb, StringComparison.OrdinalIgnoreCase);
+			// as SQL Server's default collation: case-insensitive, trailing spaces ignored
+			if (a is string sa && b is string sb) return string.Compare(sa.TrimEnd(' '), sb.TrimEnd(' '), StringComparison.OrdinalIgnoreCase);
 			if (a is DateTime da && b is DateTime db) return da.CompareTo(db);
 			if (a is Guid ga && b is Guid gb) return ga.CompareTo(gb);
 			if (a.GetType() != b.GetType())

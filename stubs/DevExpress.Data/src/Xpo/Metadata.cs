@@ -103,22 +103,23 @@ namespace DevExpress.Xpo.Metadata
 			var seen = new HashSet<string>();
 			for (var t = ClassType; t != null && t != typeof(object); t = t.BaseType)
 			{
+				var declared = new List<XPMemberInfo>();
 				const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 				foreach (var p in t.GetProperties(flags))
 				{
 					if (p.GetIndexParameters().Length > 0 || !seen.Add(p.Name)) continue;
 					var m = XPMemberInfo.TryCreate(this, p, null);
-					if (m != null) _members.Add(m);
+					if (m != null) declared.Add(m);
 				}
 				foreach (var f in t.GetFields(flags))
 				{
 					if (seen.Contains(f.Name) || f.Name.Contains("<")) continue;
 					var m = XPMemberInfo.TryCreate(this, f, null);
-					if (m != null) { seen.Add(f.Name); _members.Add(m); }
+					if (m != null) { seen.Add(f.Name); declared.Add(m); }
 				}
+				// base class members first, each class's in declaration order
+				_members.InsertRange(0, declared);
 			}
-			// base class members first, like the table's column order
-			_members.Reverse();
 			KeyProperty = _members.FirstOrDefault(m => m.IsKey);
 		}
 
