@@ -21,17 +21,22 @@ namespace DevExpress.Xpo
 		{
 			public string Where;
 			public List<object> Parameters = new List<object>();
+			/// <summary>The WHERE selects a superset (string equality by prefix): the rows are checked again in memory.</summary>
+			public bool NeedsRecheck;
 		}
 
 		private sealed class Untranslatable : Exception { }
 
 		private readonly XPClassInfo _classInfo;
 		private readonly List<object> _parameters;
+		private readonly Result _result;
+		private int _negations;
 
-		private CriteriaToSql(XPClassInfo classInfo, List<object> parameters)
+		private CriteriaToSql(XPClassInfo classInfo, Result result)
 		{
 			_classInfo = classInfo;
-			_parameters = parameters;
+			_result = result;
+			_parameters = result.Parameters;
 		}
 
 		public static Result TryTranslate(XPClassInfo classInfo, CriteriaOperator criteria)
@@ -40,7 +45,7 @@ namespace DevExpress.Xpo
 			if (ReferenceEquals(criteria, null)) return result;
 			try
 			{
-				result.Where = new CriteriaToSql(classInfo, result.Parameters).Predicate(criteria);
+				result.Where = new CriteriaToSql(classInfo, result).Predicate(criteria);
 				return result;
 			}
 			catch (Untranslatable)
@@ -93,9 +98,16 @@ namespace DevExpress.Xpo
 				case BinaryOperator b when IsComparison(b.OperatorType):
 					return Comparison(b);
 				case UnaryOperator u when u.OperatorType == UnaryOperatorType.Not:
-					return "NOT (" + Predicate(u.Operand) + ")";
+					_negations++;
+					try { return "NOT (" + Predicate(u.Operand) + ")"; }
+					finally { _negations--; }
 				case UnaryOperator u when u.OperatorType == UnaryOperatorType.IsNull:
 					return Value(u.Operand) + " IS NULL";
+				case InOperator i when _negations == 0 && i.Operands.Count > 0 && i.Operands.All(o => o is OperandValue v && v.Value is string):
+					// as string equality above: by prefix, checked again in memory
+					_result.NeedsRecheck = true;
+					var tested = Value(i.LeftOperand);
+					return "(" + string.Join(" OR ", i.Operands.Select(o => tested + " LIKE " + LikeArgument(new OperandValue(((string)((OperandValue)o).Value).TrimEnd(' ')), "", "%") + " ESCAPE '\\'")) + ")";
 				case InOperator i:
 					if (i.Operands.Count == 0) return "1=0";
 					return Value(i.LeftOperand) + " IN (" + string.Join(", ", i.Operands.Select(Value)) + ")";
@@ -129,6 +141,16 @@ namespace DevExpress.Xpo
 				if (b.OperatorType == BinaryOperatorType.Equal) return Value(other) + " IS NULL";
 				if (b.OperatorType == BinaryOperatorType.NotEqual) return Value(other) + " IS NOT NULL";
 				return "1=0";
+			}
+			// SQL Server ignores trailing spaces (and, by its default collation, case) when it compares strings; not every
+			// engine does, so string equality selects by prefix and the rows are checked again in memory
+			var stringValue = (b.RightOperand as OperandValue)?.Value as string ?? (b.LeftOperand as OperandValue)?.Value as string;
+			if (stringValue != null && _negations == 0 && (b.OperatorType == BinaryOperatorType.Equal || b.OperatorType == BinaryOperatorType.NotEqual))
+			{
+				var column = b.RightOperand is OperandValue ? b.LeftOperand : b.RightOperand;
+				_result.NeedsRecheck = true;
+				if (b.OperatorType == BinaryOperatorType.NotEqual) return "1=1";
+				return Value(column) + " LIKE " + LikeArgument(new OperandValue(stringValue.TrimEnd(' ')), "", "%") + " ESCAPE '\\'";
 			}
 			var left = Value(b.LeftOperand);
 			var right = Value(b.RightOperand);
@@ -213,7 +235,7 @@ namespace DevExpress.Xpo
 		{
 			if (c is OperandValue v && v.Value is string s)
 			{
-				var escaped = s.Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]");
+				var escaped = s.Replace("\\", "\\\\").Replace("%", "\\%").Replace("_", "\\_");
 				_parameters.Add(prefix + escaped + suffix);
 				return "@p" + (_parameters.Count - 1).ToString(CultureInfo.InvariantCulture);
 			}
@@ -229,9 +251,9 @@ namespace DevExpress.Xpo
 					if (IsPredicateFunction(f)) return Value(ops[1]) + " LIKE " + Value(ops[2]);
 					throw new Untranslatable();
 				case FunctionOperatorType.IsNullOrEmpty: return "(" + Value(ops[0]) + " IS NULL OR " + Value(ops[0]) + " = N'')";
-				case FunctionOperatorType.StartsWith: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "", "%");
-				case FunctionOperatorType.EndsWith: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "%", "");
-				case FunctionOperatorType.Contains: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "%", "%");
+				case FunctionOperatorType.StartsWith: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "", "%") + " ESCAPE '\\'";
+				case FunctionOperatorType.EndsWith: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "%", "") + " ESCAPE '\\'";
+				case FunctionOperatorType.Contains: return Value(ops[0]) + " LIKE " + LikeArgument(ops[1], "%", "%") + " ESCAPE '\\'";
 				case FunctionOperatorType.IsNull:
 					return ops.Count == 1 ? Value(ops[0]) + " IS NULL" : "ISNULL(" + Value(ops[0]) + ", " + Value(ops[1]) + ")";
 				case FunctionOperatorType.Upper: return "UPPER(" + Value(ops[0]) + ")";

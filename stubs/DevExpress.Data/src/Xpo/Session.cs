@@ -151,9 +151,10 @@ namespace DevExpress.Xpo
 			var sql = CriteriaToSql.TryTranslate(classInfo, criteria);
 			var sqlOrder = CriteriaToSql.TryOrderBy(classInfo, sorting);
 			bool allInSql = sql != null && (sorting == null || sorting.Count == 0 || sqlOrder != null);
-			int top = allInSql && skipSelectedRecords == 0 ? topSelectedRecords : 0;
+			bool recheck = sql == null || sql.NeedsRecheck;
+			int top = allInSql && !recheck && skipSelectedRecords == 0 ? topSelectedRecords : 0;
 			IEnumerable<object> loaded = LoadObjects(classInfo, sql?.Where, sql?.Parameters.ToArray(), allInSql ? sqlOrder : null, top, force);
-			if (sql == null) loaded = loaded.Where(o => CriteriaEvaluator.Fit(criteria, o));
+			if (recheck) loaded = loaded.Where(o => CriteriaEvaluator.Fit(criteria, o));
 			// objects of this session not yet written, deleted ones out
 			loaded = loaded.Where(o => !_deletedObjects.Contains(o));
 			if (!allInSql && sorting != null && sorting.Count > 0) loaded = SortInMemory(loaded, sorting);
