@@ -33,7 +33,7 @@ public sealed partial class Session
         string type = Rewriter.TypeText(typeToks).Replace("(max)", "(-1)");
         c.Type = type;
         var info = Values.FromDecl(type);
-        bool isChar = info != null && info.Type == ColType.NVarChar;
+        bool isChar = info != null && (info.Type == ColType.NVarChar || info.Type == ColType.Guid);
         c.IsDate = info != null && (info.Type == ColType.DateTime || info.Type == ColType.DateTime2 || info.Type == ColType.Date);
         var rest = new List<string>();
         bool collate = false, pk = false;
