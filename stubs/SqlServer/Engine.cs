@@ -80,6 +80,20 @@ public sealed partial class Session
 
     public Server Server => server;
 
+    /// <summary>#temp tables live as long as the session (or until the pooled connection is reset).</summary>
+    void DropTempTables()
+    {
+        if (conn == null) return;
+        var names = new List<string>();
+        using (var cmd = conn.CreateCommand())
+        {
+            cmd.CommandText = "SELECT name FROM temp.sqlite_master WHERE type = 'table' AND name LIKE '#%'";
+            using var r = cmd.ExecuteReader();
+            while (r.Read()) names.Add(r.GetString(0));
+        }
+        foreach (var n in names) Raw(conn, "DROP TABLE temp.\"" + n.Replace("\"", "\"\"") + "\"");
+    }
+
     static void Raw(SqliteConnection c, string sql)
     {
         using var cmd = c.CreateCommand(); cmd.CommandText = sql; cmd.ExecuteNonQuery();

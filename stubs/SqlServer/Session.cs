@@ -34,7 +34,8 @@ public sealed partial class Session
                 lock (ExecLock)
                 {
                     W.Clear();
-                    if ((status & 0x08) != 0 || (status & 0x10) != 0) ResetState();
+                    if ((status & 0x08) != 0) ResetState(true);
+                    else if ((status & 0x10) != 0) ResetState(false);
                     if (!Handle(type, msg)) break;
                 }
             }
@@ -219,9 +220,12 @@ public sealed partial class Session
         return true;
     }
 
-    void ResetState()
+    /// <summary>A pooled connection is handed to a new user: back to the login's database and default options.</summary>
+    void ResetState(bool rollback)
     {
-        RollbackAll(false);
+        if (rollback) RollbackAll(false);
+        if (TranCount > 0) { DateFormat = "mdy"; NoCount = false; return; }
+        DropTempTables();
         if (!CurrentDb.Equals(LoginDb, StringComparison.OrdinalIgnoreCase)) { CloseDb(); CurrentDb = LoginDb; }
         DateFormat = "mdy";
         NoCount = false;
