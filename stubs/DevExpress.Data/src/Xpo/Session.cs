@@ -219,7 +219,11 @@ namespace DevExpress.Xpo
 			return list;
 		}
 
-		internal void EnsureSchema(XPClassInfo classInfo) => Layer.EnsureSchema(classInfo);
+		internal void EnsureSchema(XPClassInfo classInfo)
+		{
+			if (classInfo.KeyProperty == null) throw new InvalidOperationException($"The persistent class {classInfo.ClassType.FullName} has no key member ([Key])");
+			Layer.EnsureSchema(classInfo);
+		}
 
 		/// <summary>SELECT the class's columns with an optional WHERE/ORDER BY/TOP and turn the rows into objects.</summary>
 		internal List<object> LoadObjects(XPClassInfo classInfo, string where, object[] parameters, string orderBy, int top, bool reloadExisting)
