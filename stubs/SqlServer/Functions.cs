@@ -96,6 +96,8 @@ public static class Functions
         F(c, "space", a => IsNull(a[0]) ? null : new string(' ', (int)Math.Max(0, L(a[0]))));
         F(c, "reverse", a => IsNull(a[0]) ? null : new string(S(a[0]).Reverse().ToArray()));
         F(c, "quotename", a => IsNull(a[0]) ? null : (a.Length > 1 && S(a[1]) == "'" ? "'" + S(a[0]).Replace("'", "''") + "'" : "[" + S(a[0]).Replace("]", "]]") + "]"));
+        F(c, "upper", a => IsNull(a[0]) ? null : a[0] is string us ? us.ToUpperInvariant() : a[0]);
+        F(c, "lower", a => IsNull(a[0]) ? null : a[0] is string ls ? ls.ToLowerInvariant() : a[0]);
         F(c, "concat", a => string.Concat(a.Select(x => S(x) ?? "")));
         F(c, "char", a => IsNull(a[0]) ? null : ((char)L(a[0])).ToString());
         F(c, "nchar", a => IsNull(a[0]) ? null : ((char)L(a[0])).ToString());

@@ -301,6 +301,7 @@ public sealed class Parser
                 if (first.Is("GRANT")) return false;
                 return true;
             case "OPEN": case "CLOSE": case "FETCH":
+                if (prev.Is("ROWS") || prev.Is("ROW")) return false; // OFFSET n ROWS FETCH NEXT m ROWS ONLY
                 return first.Is("DECLARE") ? false : !(prev.Is("OPEN") || prev.Is("CLOSE"));
             case "SAVE":
                 return true;

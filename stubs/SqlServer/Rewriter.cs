@@ -396,7 +396,7 @@ public sealed class Rewriter
             if (item.Count >= 3 && item[^2].Is("AS") && item[^1].IsName) { alias = item[^1].Text; expr = item.GetRange(0, item.Count - 2); }
             else if (item.Count >= 2 && item[^1].IsName && (item[^2].IsOp(")") || item[^2].IsName || item[^2].Kind == TokKind.Number || item[^2].Kind == TokKind.String) && !item[^1].Is("END") && !(item.Count == 3 && item[1].IsOp(".")))
             { alias = item[^1].Text; expr = item.GetRange(0, item.Count - 1); }
-            bool plainColumn = expr.Count == 1 && expr[0].IsName || expr.Count == 3 && expr[1].IsOp(".") && expr[2].IsName;
+            bool plainColumn = expr.Count == 1 && expr[0].IsName && !expr[0].Is("NULL") || expr.Count == 3 && expr[1].IsOp(".") && expr[2].IsName;
             if (expr.Count == 1 && expr[0].IsOp("*") || expr.Count == 3 && expr[2].IsOp("*")) continue;
             string key = alias ?? (plainColumn ? expr[^1].Text : Lexer.Join(expr));
             ColumnInfo hint = null;
