@@ -12,10 +12,6 @@ namespace DevExpress.Data
 
 	public enum CustomSummaryProcess { Start, Calculate, Finalize }
 
-	public enum ColumnSortMode { Default, Value, DisplayText, Custom }
-
-	public enum ColumnFilterMode { Value, DisplayText }
-
 	/// <summary>Row selection change of a grid: what changed and the row handle (negative for all rows).</summary>
 	public class SelectionChangedEventArgs : EventArgs
 	{
