@@ -63,3 +63,11 @@ namespace DevExpress.Data.Mask
 	public class NumericMaskManager : MaskManager { }
 	public class DateTimeMaskManager : MaskManager { }
 }
+
+namespace DevExpress.XtraGrid
+{
+	// grid column modes: in the DevExpress.Data assembly under the XtraGrid namespace
+	public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+	public enum ColumnFilterMode { Value, DisplayText }
+}
