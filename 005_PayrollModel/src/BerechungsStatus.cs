@@ -6,5 +6,11 @@ namespace Payroll.Model
         OK = 0,
         WARN = 1,
         ERROR = 2,
+
+        // the spellings the main program (028) uses
+        Unknown = UNKNOWN,
+        Ok = OK,
+        Warn = WARN,
+        Error = ERROR,
     }
 }

@@ -1,7 +1,7 @@
 using Commons;
 using Payroll.Model.API;
 using System;
-using Payroll.Model.API.Enums;
+using static Payroll.Model.API.Enums;
 using Commons.API.i18n;
 
 namespace Payroll.Model.Impl

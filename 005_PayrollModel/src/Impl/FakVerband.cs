@@ -1,5 +1,5 @@
 using Payroll.Model.API;
-using Payroll.Model.API.Enums;
+using static Payroll.Model.API.Enums;
 using System;
 
 namespace Payroll.Model.Impl

@@ -1,6 +1,6 @@
 using Commons;
 using Payroll.Model.API;
-using Payroll.Model.API.Enums;
+using static Payroll.Model.API.Enums;
 using System;
 
 namespace Payroll.Model.Impl

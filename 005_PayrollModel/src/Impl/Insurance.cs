@@ -102,7 +102,7 @@ namespace Payroll.Model.Impl
         public override string ToString()
         {
             return string.Format("Insurance[Id:{0}, Name:{1},VersType:{2}, Canton:{3}]",
-                Id, this.GetBezeichnung(), VersType, Canton);
+                Id, I18nUtils.GetBezeichnung(this), VersType, Canton);
         }
 
         #endregion object overrides

@@ -41,7 +41,7 @@ namespace Payroll.Model.Impl
         #region object overrides
         public override string ToString()
         {
-            return "Nationality[Typ:" + this.GetBezeichnung() + ",Kürzel:" + this.ShortName
+            return "Nationality[Typ:" + I18nUtils.GetBezeichnung(this) + ",Kürzel:" + this.ShortName
                                                 + ",IsoCode:" + this.IsoCode + "]";
         }
         #endregion
