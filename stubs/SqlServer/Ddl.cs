@@ -209,17 +209,30 @@ public sealed partial class Session
                 RawSql($"DELETE FROM sqlite_sequence WHERE name = '{table.Replace("'", "''")}'");
                 RawSql($"INSERT INTO sqlite_sequence(name, seq) VALUES ('{table.Replace("'", "''")}', {c.Seed - 1})");
             }
-            if (c.IsDate) DateTriggers(table, c.Name);
+            ColumnTriggers(table, c);
         }
     }
 
     /// <summary>Date columns keep one text form (yyyy-MM-dd HH:mm:ss.fff) so that they compare and sort right.</summary>
-    void DateTriggers(string table, string col)
+    void DateTriggers(string table, string col) => NormalizeTriggers(table, col, "__dt(NEW.{0})");
+
+    /// <summary>Decimal columns hold their value rounded to the column's scale, as SQL Server stores it.</summary>
+    void DecimalTriggers(string table, string col, int scale) => NormalizeTriggers(table, col, "__round(NEW.{0}, " + scale + ")");
+
+    void NormalizeTriggers(string table, string col, string expr)
     {
         if (table.StartsWith("#")) return;
         string tn = Q($"__dt_{table}_{col}_i"), tu = Q($"__dt_{table}_{col}_u"), T = Q(table), C = Q(col);
-        RawSql($"CREATE TRIGGER IF NOT EXISTS {tn} AFTER INSERT ON {T} WHEN NEW.{C} IS NOT NULL AND NEW.{C} IS NOT __dt(NEW.{C}) BEGIN UPDATE {T} SET {C} = __dt(NEW.{C}) WHERE rowid = NEW.rowid; END");
-        RawSql($"CREATE TRIGGER IF NOT EXISTS {tu} AFTER UPDATE OF {C} ON {T} WHEN NEW.{C} IS NOT NULL AND NEW.{C} IS NOT __dt(NEW.{C}) BEGIN UPDATE {T} SET {C} = __dt(NEW.{C}) WHERE rowid = NEW.rowid; END");
+        string e = string.Format(expr, C);
+        RawSql($"CREATE TRIGGER IF NOT EXISTS {tn} AFTER INSERT ON {T} WHEN NEW.{C} IS NOT NULL AND NEW.{C} IS NOT {e} BEGIN UPDATE {T} SET {C} = {e} WHERE rowid = NEW.rowid; END");
+        RawSql($"CREATE TRIGGER IF NOT EXISTS {tu} AFTER UPDATE OF {C} ON {T} WHEN NEW.{C} IS NOT NULL AND NEW.{C} IS NOT {e} BEGIN UPDATE {T} SET {C} = {e} WHERE rowid = NEW.rowid; END");
+    }
+
+    void ColumnTriggers(string table, ColOut c)
+    {
+        if (c.IsDate) DateTriggers(table, c.Name);
+        var info = c.Type == null ? null : Values.FromDecl(c.Type);
+        if (info != null && info.Type == ColType.Decimal) DecimalTriggers(table, c.Name, info.Scale);
     }
 
     void CreateIndex(List<Token> t0, Scope scope)
@@ -302,7 +315,7 @@ public sealed partial class Session
             {
                 var c = ConvertColumn(d, rw);
                 RunSqlite($"ALTER TABLE {Q(table)} ADD COLUMN {c.Sql}", rw, scope, out _);
-                if (c.IsDate) DateTriggers(table, c.Name);
+                ColumnTriggers(table, c);
             }
             if (rebuild.Count > 0)
                 Rebuild(table, rw, defsNow =>
@@ -412,7 +425,7 @@ public sealed partial class Session
         var others = new List<string>();
         using (var cmd = Conn.CreateCommand())
         {
-            cmd.CommandText = "SELECT sql FROM sqlite_master WHERE tbl_name = @t COLLATE NOCASE AND type IN ('index','trigger') AND sql IS NOT NULL";
+            cmd.CommandText = "SELECT sql FROM sqlite_master WHERE tbl_name = @t COLLATE NOCASE AND type IN ('index','trigger') AND sql IS NOT NULL AND name NOT LIKE '\\_\\_dt\\_%' ESCAPE '\\'";
             cmd.Parameters.AddWithValue("@t", table);
             using var r = cmd.ExecuteReader();
             while (r.Read()) others.Add(r.GetString(0));
@@ -447,6 +460,6 @@ public sealed partial class Session
             RawSql("PRAGMA legacy_alter_table = OFF");
             RawSql("PRAGMA foreign_keys = ON");
         }
-        foreach (var c in cols) if (c.IsDate) DateTriggers(table, c.Name);
+        foreach (var c in cols) ColumnTriggers(table, c);
     }
 }
