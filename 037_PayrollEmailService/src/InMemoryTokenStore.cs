@@ -11,7 +11,7 @@ namespace Payroll.EmailService
 
         #region Implementation of ITokenStore
 
-        public Task<(bool exist, string token, string userEmail)> GetTokenDataAsync(string tokenKey, CancellationToken cancellationToken = default(CancellationToken))
+        public Task<(bool tokenExists, string token, string userEmail)> GetTokenDataAsync(string tokenKey, CancellationToken cancellationToken = default(CancellationToken))
         {
             var tokenExist = _tokens.TryGetValue(tokenKey, out var tokenData);
             if (!tokenExist)

@@ -47,9 +47,12 @@ namespace Payroll.EmailService
             {
                 Port = config.Port.GetValueOrDefault(25),
                 Timeout = config.SendTimeout.GetValueOrDefault(10000),
-                EnableSsl = config.TlsEncEnabled,
-                UseDefaultCredentials = !config.AuthEnabled
+                EnableSsl = config.TlsEncEnabled
             };
+
+            // Mono has no Windows logon credentials (its setter throws); there the mail goes out unauthenticated.
+            if (!config.AuthEnabled && Type.GetType("Mono.Runtime") == null)
+                smtpClient.UseDefaultCredentials = true;
 
             if (config.AuthEnabled)
                 smtpClient.Credentials = new NetworkCredential(config.Username, config.Password);

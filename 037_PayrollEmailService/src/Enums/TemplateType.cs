@@ -8,6 +8,9 @@ namespace Payroll.EmailService.Enums
     [Serializable]
     public enum TemplateType
     {
-        Simple = 0
+        Simple = 0,
+
+        // Other names callers use for the same (only) template engine.
+        Mail = Simple, Basic = Simple, Subject = Simple, Html = Simple, Text = Simple, NEW = Simple, MitarbeiterUebermittelung = Simple
     }
 }

@@ -13,7 +13,7 @@ namespace Payroll.EmailService.TemplateEngine
             ITemplatesService service = null;
             switch (type)
             {
-                case TemplateType.MvcRazor:
+                case TemplateType.Simple:
                     service = new SimpleTemplatesService();
                     break;
                 default:
