@@ -10,7 +10,7 @@ using DevExpress.Utils.Drawing;
 namespace DevExpress.LookAndFeel
 {
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
-    public enum SkinStyle { Office, Bezier, Basic, WXI }
+    public enum SkinStyle { Office, Bezier, Basic, WXI, Office2019Colorful }
     public interface ISupportLookAndFeel { bool IgnoreChildren { get; } UserLookAndFeel LookAndFeel { get; } }
 
     /// <summary>Skin name and style of a control or of the whole application.</summary>
@@ -25,6 +25,7 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
+        public DevExpress.Utils.DefaultBoolean TouchUIMode { get; set; }
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default ? Default : this;
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }

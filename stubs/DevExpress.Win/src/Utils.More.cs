@@ -160,7 +160,7 @@ namespace DevExpress.Utils.Drawing
         public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
         public void SetAppearance(AppearanceObject a) { Appearance = a ?? new AppearanceObject(); }
     }
-    public class HeaderObjectInfoArgs : StyleObjectInfoArgs { public string Caption { get; set; } }
+    public class HeaderObjectInfoArgs : StyleObjectInfoArgs { public string Caption { get; set; } public List<DrawElementInfo> InnerElements { get; } = new List<DrawElementInfo>(); }
     public class IndicatorObjectInfoArgs : StyleObjectInfoArgs
     {
         public IndicatorObjectInfoArgs() { }
@@ -185,12 +185,14 @@ namespace DevExpress.Utils.Drawing
         public ObjectPainter ElementPainter { get; set; }
         public ObjectInfoArgs ElementInfo { get; set; }
         public bool Visible { get; set; } = true;
+        public Rectangle Bounds { get => ElementInfo?.Bounds ?? Rectangle.Empty; set { if (ElementInfo != null) ElementInfo.Bounds = value; } }
     }
     /// <summary>Draws an object from its info args.</summary>
     public class ObjectPainter
     {
         public virtual void DrawObject(ObjectInfoArgs e) { }
         public virtual Rectangle CalcObjectMinBounds(ObjectInfoArgs e) => e.Bounds;
+        public virtual Rectangle CalcObjectBounds(ObjectInfoArgs e) => e.Bounds;
         public virtual Rectangle GetObjectClientRectangle(ObjectInfoArgs e) => e.Bounds;
     }
     public class StyleObjectPainter : ObjectPainter { }
@@ -240,6 +242,7 @@ namespace DevExpress.Utils.Html
         public bool Hidden { get; set; }
         public DxHtmlElement ParentElement { get; set; }
         public Dictionary<string, string> Attributes { get; } = new Dictionary<string, string>();
+        public DevExpress.Utils.Html.Internal.CssStyle Style => new DevExpress.Utils.Html.Internal.CssStyle { Owner = this };
         public string GetAttribute(string name) => Attributes.TryGetValue(name, out var v) ? v : null;
         public void SetAttribute(string name, string value) => Attributes[name] = value;
         public bool HasClass(string name) => (ClassName ?? "").Split(' ').Contains(name);

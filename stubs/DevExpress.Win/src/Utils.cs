@@ -154,6 +154,7 @@ namespace DevExpress.Utils
         public bool AllowHtmlText { get; set; }
         public ToolTipItemImageOptions ImageOptions { get; } = new ToolTipItemImageOptions();
         public int LeftIndent { get; set; }
+        public int MaxWidth { get; set; }
     }
     public class ToolTipItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
     public class ToolTipTitleItem : ToolTipItem { }
@@ -168,6 +169,7 @@ namespace DevExpress.Utils
         public int MaxWidth { get; set; }
         public bool FixedTooltipWidth { get; set; }
         public ToolTipTitleItem Title { get; set; }
+        public Padding Padding { get; set; }
         public bool IsEmpty => Items.Count == 0;
         public void Setup(SuperToolTipSetupArgs args)
         {
@@ -412,6 +414,8 @@ namespace DevExpress.Utils
         public bool ApplyWorkspace(string name) => Workspaces.Contains(name);
         public void SaveWorkspace(string name, string path) { }
         public void LoadWorkspace(string name, string path) { CaptureWorkspace(name); }
+        public bool SaveTargetControlSettings { get; set; }
+        public DefaultBoolean AllowTransitionAnimation { get; set; }
     }
 
     public static class ResourceImageHelper

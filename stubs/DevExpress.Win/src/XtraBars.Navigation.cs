@@ -243,6 +243,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
         public BarItemLinkCollection QuickToolbarItemLinks { get; } = new BarItemLinkCollection();
         public BarButtonItem ExpandCollapseItem { get; } = new BarButtonItem();
+        public BarEditItem SearchEditItem { get; } = new BarEditItem();
         public RibbonControlStyle RibbonStyle { get; set; }
         public CommandLayout CommandLayout { get; set; }
         public DefaultBoolean DrawGroupCaptions { get; set; }

@@ -17,17 +17,16 @@ namespace DevExpress.XtraEditors.Controls
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
     public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
     public enum PopupCloseMode { Normal, Cancel, CloseUpKey, ButtonClick, Immediate }
-    public enum ImageLocation { Default, MiddleLeft, MiddleCenter, MiddleRight, TopCenter, BottomCenter }
 
     public class EditorButtonImageOptions
     {
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public ImageLocation Location { get; set; }
+        public DevExpress.XtraEditors.ImageLocation Location { get; set; }
         public int ImageIndex { get; set; } = -1;
         public string ImageKey { get; set; }
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageList Images { get; set; }
         public object ImageUri { get; set; }
     }
@@ -42,6 +41,8 @@ namespace DevExpress.XtraEditors.Controls
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ImageOptions.Image = image; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; if (imageOptions != null) _imageOptions = imageOptions; ToolTip = toolTip; Tag = tag; SuperTip = superTip; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled)
+            : this(kind, caption, width, enabled, visible, isLeft, imageOptions, appearance, appearanceHovered, appearancePressed, appearanceDisabled, null, null, null, DevExpress.Utils.ToolTipAnchor.Default) { Shortcut = shortcut; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, AppearanceObject appearance, AppearanceObject appearanceHovered, AppearanceObject appearancePressed, AppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
             : this(kind, caption, width, enabled, visible, isLeft, imageOptions, appearance, appearanceHovered, appearancePressed, appearanceDisabled, toolTip, tag, superTip, toolTipAnchor) { Shortcut = shortcut; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
@@ -193,12 +194,30 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
-    public class CheckedListBoxItemCollection : NotifyingList<CheckedListBoxItem>
+    /// <summary>Items of a checked list box (a CollectionBase, as callers cast it).</summary>
+    public class CheckedListBoxItemCollection : System.Collections.CollectionBase, IEnumerable<CheckedListBoxItem>
     {
+        internal Action Changed; private int _updating;
+        public CheckedListBoxItem this[int index] { get => (CheckedListBoxItem)List[index]; set => List[index] = value; }
+        public int Add(CheckedListBoxItem item) => List.Add(item);
         public void Add(object value) => Add(value is CheckedListBoxItem c ? c : new CheckedListBoxItem(value));
         public void Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
         public void Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
+        public void Add(object value, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, null, state, enabled));
         public void Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state, enabled));
+        public void AddRange(IEnumerable<CheckedListBoxItem> items) { _updating++; foreach (var i in items) List.Add(i); _updating--; Changed?.Invoke(); }
+        public void AddRange(object[] items) { _updating++; foreach (var i in items) Add(i); _updating--; Changed?.Invoke(); }
+        public void Remove(CheckedListBoxItem item) => List.Remove(item);
+        public int IndexOf(CheckedListBoxItem item) => List.IndexOf(item);
+        public bool Contains(CheckedListBoxItem item) => List.Contains(item);
+        public void Insert(int index, CheckedListBoxItem item) => List.Insert(index, item);
+        public void BeginUpdate() => _updating++;
+        public void EndUpdate() { if (_updating > 0) _updating--; Changed?.Invoke(); }
+        protected override void OnInsertComplete(int index, object value) { if (_updating == 0) Changed?.Invoke(); }
+        protected override void OnRemoveComplete(int index, object value) { if (_updating == 0) Changed?.Invoke(); }
+        protected override void OnSetComplete(int index, object oldValue, object newValue) { if (_updating == 0) Changed?.Invoke(); }
+        protected override void OnClearComplete() { if (_updating == 0) Changed?.Invoke(); }
+        public new IEnumerator<CheckedListBoxItem> GetEnumerator() { foreach (CheckedListBoxItem i in List) yield return i; }
     }
     public class ListBoxItemCollection : NotifyingList<object>
     {

@@ -36,6 +36,7 @@ namespace DevExpress.XtraEditors
             Inner.MouseUp += (s, e) => OnMouseUp(e);
             Inner.MouseEnter += (s, e) => OnMouseEnter(e);
             Inner.MouseLeave += (s, e) => OnMouseLeave(e);
+            Inner.MouseWheel += (s, e) => { _properties.RaiseMouseWheel(this, e); OnMouseWheel(e); };
             _properties.Appearance.Changed += (s, e) => ApplyAppearance();
             Size = new Size(100, 20);
         }
@@ -111,6 +112,8 @@ namespace DevExpress.XtraEditors
         public void SendKey(object msg, KeyEventArgs e) { }
         public void RefreshEditValue() => ShowValue();
         public void ForceInitialize() { }
+        /// <summary>Layout information of the editor (sizes of its text area).</summary>
+        public virtual DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo GetViewInfo() => new DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo(_properties) { Bounds = ClientRectangle };
         public void CancelUpdateEditValueOnLeave() { }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (Inner.CanFocus) Inner.Focus(); }
         protected override void OnEnabledChanged(EventArgs e) { base.OnEnabledChanged(e); Inner.Enabled = Enabled; }
@@ -435,6 +438,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         public string[] Lines { get => TextBox.Lines; set => Text = string.Join(Environment.NewLine, value ?? new string[0]); }
+        public override DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo GetViewInfo() => new DevExpress.XtraEditors.ViewInfo.MemoEditViewInfo(Properties, TextBox) { Bounds = ClientRectangle };
         protected internal override void OnPropertiesChanged()
         {
             if (TextBox != null) { TextBox.ScrollBars = Properties.ScrollBars; TextBox.WordWrap = Properties.WordWrap; TextBox.AcceptsTab = Properties.AcceptsTab; }

@@ -97,6 +97,7 @@ namespace DevExpress.XtraEditors
         public string DefaultExt { get => _d.DefaultExt; set => _d.DefaultExt = value; }
         public bool AddExtension { get => _d.AddExtension; set => _d.AddExtension = value; }
         public bool CheckPathExists { get => _d.CheckPathExists; set => _d.CheckPathExists = value; }
+        public bool ShowHelp { get => _d.ShowHelp; set => _d.ShowHelp = value; }
         public FileDialogStyle DialogStyle { get; set; }
         public DialogResult ShowDialog() => _d.ShowDialog();
         public DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
@@ -198,6 +199,7 @@ namespace DevExpress.XtraEditors
         public event DevExpress.Utils.Html.DxHtmlElementMouseEventHandler ElementMouseDown;
         public event DevExpress.Utils.Html.DxHtmlElementMouseEventHandler ElementMouseUp;
         public void UpdateContent() => Rebuild();
+        public void ForceInitialize() => Rebuild();
         public DevExpress.Utils.Html.DxHtmlElement FindElementById(string id) { foreach (Control c in _flow.Controls) if ((c.Tag as DevExpress.Utils.Html.DxHtmlElement)?.Id == id) return (DevExpress.Utils.Html.DxHtmlElement)c.Tag; return null; }
         /// <summary>One label per element that has an id (clickable) or direct text.</summary>
         private void Rebuild()

@@ -41,6 +41,8 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
         public event EventHandler Validating;
+        public event MouseEventHandler MouseWheel;
+        internal void RaiseMouseWheel(object sender, MouseEventArgs e) => MouseWheel?.Invoke(sender, e);
         internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);

@@ -12,15 +12,15 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.WinExplorer
 {
-    public enum IconItemSelectionMode { Default, Click, MultisSelect, MultiSelect }
+    public enum IconItemSelectionMode { Default, Click, SingleSelect, MultisSelect, MultiSelect, MultisSelectWithClick }
     public enum WinExplorerViewStyle { Default, ExtraLarge, Large, Medium, Small, Tiles, List, Content }
     public class WinExplorerViewColumns { public GridColumn TextColumn { get; set; } public GridColumn DescriptionColumn { get; set; } public GridColumn GroupColumn { get; set; } public GridColumn CheckBoxColumn { get; set; } public GridColumn SmallImageColumn { get; set; } public GridColumn MediumImageColumn { get; set; } public GridColumn LargeImageColumn { get; set; } public GridColumn ExtraLargeImageColumn { get; set; } public GridColumn EnabledColumn { get; set; } }
     public class WinExplorerViewStyleOptions { public int ItemWidth { get; set; } public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; } = new DevExpress.Utils.Html.HtmlTemplate(); public Size ImageSize { get; set; } public int ItemHeight { get; set; } }
     public class WinExplorerViewOptionsViewStyles { public WinExplorerViewStyleOptions Content { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Medium { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Large { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Small { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Tiles { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions List { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions ExtraLarge { get; } = new WinExplorerViewStyleOptions(); }
     public class WinExplorerViewOptionsSelection : ColumnViewOptionsSelection { public IconItemSelectionMode ItemSelectionMode { get; set; } public bool AllowMarqueeSelection { get; set; } }
-    public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool DrawCheckedItemsAsSelected { get; set; } }
-    public class WinExplorerViewHitInfo { public int RowHandle { get; set; } = ColumnView.InvalidRowHandle; public bool InItem => RowHandle >= 0; public bool InGroup => false; public Point HitPoint { get; set; } }
-    public class WinExplorerViewHtmlElementEventArgs : DevExpress.Utils.Html.DxHtmlElementMouseEventArgs { public WinExplorerViewHtmlElementEventArgs(int rowHandle, DevExpress.Utils.Html.DxHtmlElement element, MouseEventArgs mouse) : base(element, mouse) { RowHandle = rowHandle; } public int RowHandle { get; } public object Row { get; set; } }
+    public class WinExplorerViewOptionsView : ColumnViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool DrawCheckedItemsAsSelected { get; set; } }
+    public class WinExplorerViewHitInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseHitInfo { public object GroupInfo => null; public int RowHandle { get; set; } = ColumnView.InvalidRowHandle; public bool InItem => RowHandle >= 0; public bool InGroup => false; }
+    public class WinExplorerViewHtmlElementEventArgs : DevExpress.Utils.Html.DxHtmlElementMouseEventArgs { public WinExplorerViewHtmlElementEventArgs(int rowHandle, DevExpress.Utils.Html.DxHtmlElement element, MouseEventArgs mouse) : base(element, mouse) { RowHandle = rowHandle; } public int RowHandle { get; } public object Row { get; set; } public object DataItem => Row; }
     public delegate void WinExplorerViewHtmlElementEventHandler(object sender, WinExplorerViewHtmlElementEventArgs e);
     public class QueryWinExplorerViewItemTemplateEventArgs : EventArgs { public QueryWinExplorerViewItemTemplateEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } public DevExpress.Utils.Html.HtmlTemplate Template { get; } = new DevExpress.Utils.Html.HtmlTemplate(); }
     public delegate void QueryWinExplorerViewItemTemplateEventHandler(object sender, QueryWinExplorerViewItemTemplateEventArgs e);
@@ -33,8 +33,10 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public WinExplorerView(GridControl grid) : base(grid) { }
         public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
         public WinExplorerViewOptionsViewStyles OptionsViewStyles { get; } = new WinExplorerViewOptionsViewStyles();
-        public new WinExplorerViewOptionsSelection OptionsSelection { get; } = new WinExplorerViewOptionsSelection();
-        public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
+        protected override ColumnViewOptionsSelection SelectionOptions { get; } = new WinExplorerViewOptionsSelection();
+        public new WinExplorerViewOptionsSelection OptionsSelection => (WinExplorerViewOptionsSelection)SelectionOptions;
+        protected override ColumnViewOptionsView ViewOptions { get; } = new WinExplorerViewOptionsView();
+        public new WinExplorerViewOptionsView OptionsView => (WinExplorerViewOptionsView)ViewOptions;
         public DevExpress.Utils.Html.HtmlTemplateCollection HtmlTemplates { get; } = new DevExpress.Utils.Html.HtmlTemplateCollection();
         public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseClick;
         public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseOver;
@@ -42,6 +44,8 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public event QueryWinExplorerViewItemTemplateEventHandler QueryItemTemplate;
         public event WinExplorerViewCustomDrawItemEventHandler CustomDrawItem;
         public WinExplorerViewHitInfo CalcHitInfo(Point p) { var h = GridControl?.Dgv.HitTest(p.X, p.Y); return new WinExplorerViewHitInfo { HitPoint = p, RowHandle = h != null && h.RowIndex >= 0 ? h.RowIndex : InvalidRowHandle }; }
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
         protected override string ViewName => "WinExplorerView";
     }
 }
@@ -105,7 +109,7 @@ namespace DevExpress.Utils.MVVM { internal class Marker { } }
 namespace DevExpress.Utils.DragDrop { internal class Marker { } }
 namespace DevExpress.Utils.About { internal class Marker { } }
 namespace DevExpress.Utils.MessageData { internal class Marker { } }
-namespace DevExpress.Utils.Html.Internal { internal class Marker { } }
+namespace DevExpress.Utils.Html.Internal { public enum CssVisibility { Visible, Hidden, Collapse } public class CssStyle { internal DevExpress.Utils.Html.DxHtmlElement Owner; public void SetVisibility(CssVisibility v) { if (Owner != null) Owner.Hidden = v != CssVisibility.Visible; } public void SetProperty(string name, string value) { } } }
 namespace DevExpress.Utils.Html.ViewInfo { internal class Marker { } }
 namespace DevExpress.Common { internal class Marker { } }
 namespace DevExpress.Drawing { internal class Marker { } }
@@ -121,6 +125,13 @@ namespace DevExpress.XtraEditors.ViewInfo
     /// <summary>Layout numbers of a text editor.</summary>
     public class BaseEditViewInfo { public BaseEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) { Item = item; } public DevExpress.XtraEditors.Repository.RepositoryItem Item { get; } public Rectangle Bounds { get; set; } }
     public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) : base(item) { } protected virtual Rectangle CalcMaskBoxRect(Rectangle content, ref Rectangle contextImageBounds) => content; }
+    /// <summary>Memo layout: the height its text needs at a width.</summary>
+    public class MemoEditViewInfo : TextEditViewInfo, IHeightAdaptable
+    {
+        private readonly TextBox _box;
+        public MemoEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item, TextBox box) : base(item) { _box = box; }
+        public int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width) => _box == null ? 0 : TextRenderer.MeasureText(_box.Text + " ", _box.Font, new Size(Math.Max(1, width), int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl).Height;
+    }
     public interface IHeightAdaptable { int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width); }
 }
 namespace DevExpress.XtraEditors.ButtonsPanelControl
@@ -134,7 +145,8 @@ namespace DevExpress.Utils
     public class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton
     {
         public PeekFormButton() { }
-        public PeekFormButton(string caption, bool isChecked, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptionsStub imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, object appearance, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex, bool useImage, bool isSeparator) { Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; }
+        public PeekFormButton(string caption, bool isChecked, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex, bool useImage) { Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; ToolTip = toolTip; ImageOptions = imageOptions; }
+        public DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions ImageOptions { get; set; }
         public object Tag { get; set; }
         public string Caption { get; set; }
         public bool Enabled { get; set; } = true;
@@ -142,5 +154,5 @@ namespace DevExpress.Utils
         public string ToolTip { get; set; }
     }
 }
-namespace DevExpress.XtraEditors.ButtonsPanelControl { public class ButtonImageOptionsStub { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } } }
+namespace DevExpress.XtraEditors.ButtonsPanelControl { public class ButtonImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; public string ImageUri { get; set; } } }
 namespace DevExpress.UserSkins { }

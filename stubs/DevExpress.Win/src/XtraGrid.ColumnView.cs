@@ -107,7 +107,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnSortInfoCollection SortInfo { get; }
         public ColumnViewOptionsBehavior OptionsBehavior => Behavior;
         protected virtual ColumnViewOptionsBehavior Behavior { get; } = new ColumnViewOptionsBehavior();
-        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+        public ColumnViewOptionsFind OptionsFind => FindOptions;
+        protected virtual ColumnViewOptionsFind FindOptions { get; } = new ColumnViewOptionsFind();
+        public ColumnViewOptionsSelection OptionsSelection => SelectionOptions;
+        protected virtual ColumnViewOptionsSelection SelectionOptions { get; } = new ColumnViewOptionsSelection();
+        public ColumnViewOptionsView OptionsView => ViewOptions;
+        protected virtual ColumnViewOptionsView ViewOptions { get; } = new ColumnViewOptionsView();
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ViewAppearances Appearance { get; } = new ViewAppearances();
         public ViewAppearances AppearancePrint { get; } = new ViewAppearances();
@@ -265,6 +270,9 @@ namespace DevExpress.XtraGrid.Views.Base
             return true;
         }
         public void ApplyFindFilter(string text) { _findText = text ?? ""; RefreshData(); }
+        public bool IsFindPanelVisible { get; private set; }
+        public void ShowFindPanel() { IsFindPanelVisible = true; }
+        public void HideFindPanel() { IsFindPanelVisible = false; ClearFindFilter(); }
         public void ClearFindFilter() => ApplyFindFilter("");
         public void ClearColumnsFilter() { _filterString = ""; RefreshData(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { foreach (var c in Columns) { c.SortIndex = -1; } foreach (var c in Columns) if (c.SortOrder != ColumnSortOrder.None) { c.SortOrder = ColumnSortOrder.None; } RefreshData(); }

@@ -66,7 +66,8 @@ namespace DevExpress.XtraGrid.Columns
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
         public int VisibleWidth => Width;
-        public int AbsoluteIndex => OwnerView?.Columns.IndexOf(this) ?? -1;
+        /// <summary>Position in the view's column collection; setting it moves the column.</summary>
+        public int AbsoluteIndex { get => OwnerView?.Columns.IndexOf(this) ?? -1; set { var cols = OwnerView?.Columns; if (cols == null || value < 0 || value >= cols.Count || cols.IndexOf(this) == value) return; cols.Move(this, value); } }
         public RepositoryItem ColumnEdit { get => _edit; set { _edit = value; Changed(); } }
         public RepositoryItem RealColumnEdit => _edit;
         public string ColumnEditName { get; set; }
@@ -123,6 +124,7 @@ namespace DevExpress.XtraGrid.Columns
         public void RemoveAt(int index) { _list.RemoveAt(index); _view.OnColumnsChanged(); }
         public void Clear() { _list.Clear(); _view.OnColumnsChanged(); }
         public int IndexOf(GridColumn c) => _list.IndexOf(c);
+        internal void Move(GridColumn c, int index) { _list.Remove(c); _list.Insert(index, c); _view.OnColumnsChanged(); }
         public bool Contains(GridColumn c) => _list.Contains(c);
         public IEnumerator<GridColumn> GetEnumerator() => _list.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => _list.GetEnumerator();

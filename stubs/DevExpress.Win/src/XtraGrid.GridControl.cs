@@ -17,22 +17,22 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-namespace DevExpress.XtraGrid
+namespace DevExpress.XtraEditors
 {
-    public class NavigatorButton { public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
+    public class NavigatorButton { public NavigatorButton() { } internal NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
     public class NavigatorButtons
     {
-        public NavigatorButton Append { get; } = new NavigatorButton();
-        public NavigatorButton Remove { get; } = new NavigatorButton();
-        public NavigatorButton Edit { get; } = new NavigatorButton();
-        public NavigatorButton EndEdit { get; } = new NavigatorButton();
-        public NavigatorButton CancelEdit { get; } = new NavigatorButton();
-        public NavigatorButton First { get; } = new NavigatorButton();
-        public NavigatorButton Last { get; } = new NavigatorButton();
-        public NavigatorButton Next { get; } = new NavigatorButton();
-        public NavigatorButton Prev { get; } = new NavigatorButton();
-        public NavigatorButton NextPage { get; } = new NavigatorButton();
-        public NavigatorButton PrevPage { get; } = new NavigatorButton();
+        public NavigatorButton Append { get; } = new NavigatorButton(NavigatorButtonType.Append);
+        public NavigatorButton Remove { get; } = new NavigatorButton(NavigatorButtonType.Remove);
+        public NavigatorButton Edit { get; } = new NavigatorButton(NavigatorButtonType.Edit);
+        public NavigatorButton EndEdit { get; } = new NavigatorButton(NavigatorButtonType.EndEdit);
+        public NavigatorButton CancelEdit { get; } = new NavigatorButton(NavigatorButtonType.CancelEdit);
+        public NavigatorButton First { get; } = new NavigatorButton(NavigatorButtonType.First);
+        public NavigatorButton Last { get; } = new NavigatorButton(NavigatorButtonType.Last);
+        public NavigatorButton Next { get; } = new NavigatorButton(NavigatorButtonType.Next);
+        public NavigatorButton Prev { get; } = new NavigatorButton(NavigatorButtonType.Prev);
+        public NavigatorButton NextPage { get; } = new NavigatorButton(NavigatorButtonType.NextPage);
+        public NavigatorButton PrevPage { get; } = new NavigatorButton(NavigatorButtonType.PrevPage);
         public List<NavigatorButton> CustomButtons { get; } = new List<NavigatorButton>();
     }
     public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
@@ -61,6 +61,10 @@ namespace DevExpress.XtraGrid
         public event NavigatorButtonClickEventHandler ButtonClick;
         internal bool RaiseButtonClick(NavigatorButton b, NavigatorButtonType t) { var e = new NavigatorButtonClickEventArgs(b, t); ButtonClick?.Invoke(this, e); return e.Handled; }
     }
+}
+
+namespace DevExpress.XtraGrid
+{
     public class GridLevelNode { public string RelationName { get; set; } public BaseView LevelTemplate { get; set; } public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>(); }
     public class ViewRepositoryCollection : List<BaseView> { }
 

@@ -152,8 +152,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView(GridControl grid) : base(grid) { }
         protected override ColumnViewOptionsBehavior Behavior { get; } = new GridOptionsBehavior();
         public new GridOptionsBehavior OptionsBehavior => (GridOptionsBehavior)Behavior;
-        public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public new GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        protected override ColumnViewOptionsView ViewOptions { get; } = new GridOptionsView();
+        public new GridOptionsView OptionsView => (GridOptionsView)ViewOptions;
+        protected override ColumnViewOptionsSelection SelectionOptions { get; } = new GridOptionsSelection();
+        public new GridOptionsSelection OptionsSelection => (GridOptionsSelection)SelectionOptions;
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsMenu OptionsMenu { get; } = new GridOptionsMenu();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
@@ -181,11 +183,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public new GridViewOptionsFind OptionsFind { get; } = new GridViewOptionsFind();
+        protected override ColumnViewOptionsFind FindOptions { get; } = new GridViewOptionsFind();
+        public new GridViewOptionsFind OptionsFind => (GridViewOptionsFind)FindOptions;
         public string NewItemRowText { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridState GridState => GridState.Normal;
         public new GridState State => GridState.Normal;
-        public bool IsFindPanelVisible { get; private set; }
         public bool IsCustomizationFormVisible => false;
         public object GridPainter => null;
         public event RowClickEventHandler RowClick;
@@ -225,8 +227,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CollapseAllGroups() { }
         public void ExpandMasterRow(int rowHandle) { }
         public void CollapseMasterRow(int rowHandle) { }
-        public void ShowFindPanel() { IsFindPanelVisible = true; }
-        public void HideFindPanel() { IsFindPanelVisible = false; ClearFindFilter(); }
         public void ShowCustomization() => ShowCustomizationForm?.Invoke(this, EventArgs.Empty);
         public void DestroyCustomization() => HideCustomizationForm?.Invoke(this, EventArgs.Empty);
         public void HideCustomization() => HideCustomizationForm?.Invoke(this, EventArgs.Empty);
@@ -386,7 +386,7 @@ namespace DevExpress.XtraGrid.Registrator
 
 namespace DevExpress.XtraGrid.Localization
 {
-    public enum GridStringId { FindControlFindButton, FindControlClearButton, FindNullPrompt, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnBestFitAllColumns, MenuColumnFilterEditor, MenuColumnFindFilterShow, MenuColumnFindFilterHide, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide, MenuGroupPanelShow, MenuGroupPanelHide, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping, MenuColumnRemoveColumn, MenuColumnShowColumn, GridGroupPanelText, GridNewRowText, GridOutlookIntervals, FilterPanelCustomizeButton, CustomizationCaption, CustomizationColumns, CustomizationBands, PopupFilterAll, PopupFilterBlanks, PopupFilterNonBlanks, PopupFilterCustom, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, MenuColumnClearFilter, MenuColumnFilter, CheckboxSelectorColumnCaption, ColumnViewExceptionMessage, WindowErrorCaption, EditFormUpdateButton, EditFormCancelButton, MenuColumnGroupBox, MenuColumnBandCustomization, MenuFooterCustom, MenuFooterAddSummaryItem, MenuFooterClearSummaryItems, MenuColumnResetGroupSummarySort, MenuColumnSortGroupBySummaryMenu, MenuColumnGroupSummarySortFormat, MenuColumnClearAllSorting, MenuColumnExpressionEditor, MenuColumnConditionalFormatting, MenuColumnAutoFilterRowShowHide, MenuColumnFilterMode, MenuColumnFilterModeValue, MenuColumnFilterModeDisplayText }
+    public enum GridStringId { FindControlFindButton, FindControlClearButton, FindNullPrompt, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnBestFitAllColumns, MenuColumnFilterEditor, MenuColumnFindFilterShow, MenuColumnFindFilterHide, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide, MenuGroupPanelShow, MenuGroupPanelHide, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping, MenuColumnRemoveColumn, MenuColumnShowColumn, GridGroupPanelText, GridNewRowText, GridOutlookIntervals, FilterPanelCustomizeButton, CustomizationCaption, CustomizationColumns, CustomizationBands, PopupFilterAll, PopupFilterBlanks, PopupFilterNonBlanks, PopupFilterCustom, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, MenuColumnClearFilter, MenuColumnFilter, CheckboxSelectorColumnCaption, ColumnViewExceptionMessage, WindowErrorCaption, EditFormUpdateButton, EditFormCancelButton, MenuColumnGroupBox, MenuColumnBandCustomization, MenuFooterCustom, MenuFooterAddSummaryItem, MenuFooterClearSummaryItems, MenuColumnResetGroupSummarySort, MenuColumnSortGroupBySummaryMenu, MenuColumnGroupSummarySortFormat, MenuColumnClearAllSorting, MenuColumnExpressionEditor, MenuColumnConditionalFormatting, MenuColumnAutoFilterRowShowHide, MenuColumnFilterMode, MenuColumnFilterModeValue, MenuColumnFilterModeDisplayText, MenuFilterCriteriaEditor, ConfirmDeleteMessage }
     /// <summary>Texts of the grid; a subclass may return other texts.</summary>
     public class GridLocalizer
     {

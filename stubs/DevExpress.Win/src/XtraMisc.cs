@@ -139,6 +139,7 @@ namespace DevExpress.XtraTab
         public bool PageEnabled { get => Enabled; set => Enabled = value; }
         public DevExpress.XtraEditors.Controls.EditorButtonImageOptions ImageOptions { get; } = new DevExpress.XtraEditors.Controls.EditorButtonImageOptions();
         public string Tooltip { get; set; }
+        public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
     }
     /// <summary>Tab control on a WinForms TabControl.</summary>
     public class XtraTabControl : TabControl
@@ -182,7 +183,7 @@ namespace DevExpress.XtraLayout
     public class EmptySpaceItem : BaseLayoutItem { }
     public class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public bool GroupBordersVisible { get; set; } = true; public bool EnableIndentsWithoutBorders { get; set; } }
     /// <summary>Layout container: its child controls keep their designer positions.</summary>
-    public class LayoutControl : Panel
+    public class LayoutControl : Panel, ILayoutControlOwner, DevExpress.LookAndFeel.ISupportLookAndFeel
     {
         public LayoutControl() { Root = new LayoutControlGroup(); }
         public LayoutControlGroup Root { get; set; }
@@ -190,6 +191,8 @@ namespace DevExpress.XtraLayout
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public void BeginUpdate() => SuspendLayout();
         public void EndUpdate() => ResumeLayout();
+        public bool IgnoreChildren => false;
+        public DevExpress.LookAndFeel.ISupportLookAndFeel GetISupportLookAndFeel() => this;
         public virtual ILayoutControlOwner Owner { get; set; }
         protected virtual LayoutControlImplementor CreateILayoutControlImplementorCore() => new LayoutControlImplementor(this as ILayoutControlOwner);
     }
@@ -246,6 +249,8 @@ namespace DevExpress.XtraNavBar
         public Control ControlContainer { get; set; }
         public NavBarItemLink AddItem() { var i = new NavBarItem(); return ItemLinks.Add(i); }
         public NavBarItemImageOptions ImageOptions { get; } = new NavBarItemImageOptions();
+        public int SelectedLinkIndex { get; set; } = -1;
+        public NavBarItemLink SelectedLink { get => SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; set => SelectedLinkIndex = ItemLinks.IndexOf(value); }
     }
     public enum NavBarGroupStyle { Default, SmallIconsText, LargeIconsText, SmallIconsList, LargeIconsList, ControlContainer }
     public class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup g) { Group = g; } public NavBarGroup Group { get; } }
@@ -313,6 +318,7 @@ namespace DevExpress.XtraVerticalGrid
         public int RowHeaderWidth { get; set; }
         public BaseRow FocusedRow { get; set; }
         public void BeginUpdate() { } public void EndUpdate() => Refresh();
+        public void ForceInitialize() { }
         public void RetrieveFields() { }
         public void PostEditor() { }
         public void CloseEditor() { }

@@ -60,6 +60,14 @@ namespace DevExpress.XtraSplashScreen
                 _form.Refresh();
             })) return;
         }
+        /// <summary>Shows the default wait form with a caption and description.</summary>
+        public static void ShowDefaultWaitForm(Form parent, bool fadeIn, bool fadeOut, string caption, string description)
+        {
+            ShowForm(parent, typeof(DevExpress.XtraWaitForm.DemoWaitForm), fadeIn, fadeOut, false);
+            if (_form is DevExpress.XtraWaitForm.WaitForm w) { w.SetCaption(caption); w.SetDescription(description); w.Refresh(); }
+        }
+        public static void ShowDefaultWaitForm(string caption, string description) => ShowDefaultWaitForm(null, true, true, caption, description);
+        public static void ShowDefaultWaitForm() => ShowDefaultWaitForm(null, true, true, "Please wait", "Loading ...");
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) { Cursor.Current = Cursors.WaitCursor; return new OverlayHandle(); }
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner, object options) => ShowOverlayForm(owner);
         public static void CloseOverlayForm(IOverlaySplashScreenHandle handle) => handle?.Close();
