@@ -33,6 +33,7 @@ public sealed partial class Session
                 if (type < 0) break;
                 lock (ExecLock)
                 {
+                    if (releasePending) { releasePending = false; RollbackAll(false); CloseDb(); }
                     W.Clear();
                     if ((status & 0x08) != 0) ResetState(true);
                     else if ((status & 0x10) != 0) ResetState(false);
@@ -277,7 +278,9 @@ public sealed partial class Session
     /// <summary>Closes this session's handle on the database (another session drops, restores or kills it).</summary>
     public void Release(string dbName)
     {
-        lock (ExecLock)
+        // a session busy with a request of its own lets go when that request ends (no waiting on each other)
+        if (!Monitor.TryEnter(ExecLock, 2000)) { releasePending = true; return; }
+        try
         {
             if (Closed) return;
             if (dbName == null || CurrentDb.Equals(dbName, StringComparison.OrdinalIgnoreCase) || AttachedTo(dbName))
@@ -286,5 +289,8 @@ public sealed partial class Session
                 CloseDb();
             }
         }
+        finally { Monitor.Exit(ExecLock); }
     }
+
+    volatile bool releasePending;
 }
