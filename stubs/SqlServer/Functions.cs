@@ -193,7 +193,7 @@ public static class Functions
         return new System.Text.RegularExpressions.Regex(sb.ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
     });
 
-    public static byte[] Bytes(string x) => x.All(ch => ch < 256) ? Encoding.Latin1.GetBytes(x) : Encoding.Unicode.GetBytes(x);
+    public static byte[] Bytes(string x) => Values.InCp1252(x) ? Values.Cp1252.GetBytes(x) : Encoding.Unicode.GetBytes(x);
 
     static object ServerProperty(Session s, string p) => (p ?? "").ToLowerInvariant() switch
     {
@@ -367,7 +367,7 @@ public static class Functions
                 {
                     string r;
                     if (v is byte[] b)
-                        r = style == 1 ? "0x" + Convert.ToHexString(b) : style == 2 ? Convert.ToHexString(b) : type.StartsWith("n") ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);
+                        r = style == 1 ? "0x" + Convert.ToHexString(b) : style == 2 ? Convert.ToHexString(b) : type.StartsWith("n") ? Encoding.Unicode.GetString(b) : Values.Cp1252.GetString(b);
                     else if (v is string str && style != 0 && str.Length >= 10 && Values.ParseDate(str, s.DateFormat) is DateTime dt) r = DateStyle(dt, style);
                     else if (v is double dd) r = dd.ToString(style == 0 ? "0.############" : "R", Inv);
                     else r = S(v);
@@ -395,7 +395,7 @@ public static class Functions
                 case ColType.Time: return S(v);
                 case ColType.VarBinary:
                     if (v is string hs && style is 1 or 2) return Convert.FromHexString(hs.StartsWith("0x", StringComparison.OrdinalIgnoreCase) ? hs.Substring(2) : hs);
-                    if (v is string bs) return type.StartsWith("n") || !bs.All(ch => ch < 256) ? Encoding.Unicode.GetBytes(bs) : Encoding.Latin1.GetBytes(bs);
+                    if (v is string bs) return type.StartsWith("n") || !Values.InCp1252(bs) ? Encoding.Unicode.GetBytes(bs) : Values.Cp1252.GetBytes(bs);
                     return v is byte[] ? v : BitConverter.GetBytes(L(v));
                 case ColType.Guid: return Guid.Parse(S(v)).ToString("D").ToUpperInvariant();
                 case ColType.Bit: return (bool)Values.Coerce(v, col) ? 1L : 0L;

@@ -70,7 +70,7 @@ public sealed class TdsReader
             int len = Int();
             if (len == -1) return null;
             var data = Bytes(len);
-            return ti.Type == 0x22 ? data : ti.Unicode ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+            return ti.Type == 0x22 ? data : ti.Unicode ? Encoding.Unicode.GetString(data) : Values.Cp1252.GetString(data);
         }
         switch (ti.Type)
         {
@@ -80,7 +80,7 @@ public sealed class TdsReader
                 if (len == 0xFFFF) return null;
                 var data = Bytes(len);
                 if (ti.Type == 0xA5 || ti.Type == 0xAD) return data;
-                return ti.Unicode ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+                return ti.Unicode ? Encoding.Unicode.GetString(data) : Values.Cp1252.GetString(data);
             }
         }
         int n = Byte();
@@ -147,7 +147,7 @@ public sealed class TdsReader
         }
         var data = ms.ToArray();
         if (ti.Type == 0xA5) return data;
-        return ti.Unicode ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+        return ti.Unicode ? Encoding.Unicode.GetString(data) : Values.Cp1252.GetString(data);
     }
 
     public static ColumnInfo ColumnOf(TypeInfo ti)

@@ -10,6 +10,20 @@ public static class Values
     static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
     static readonly Regex StoredDate = new(@"^\d{4}-\d{2}-\d{2}( \d{2}:\d{2}:\d{2}(\.\d{1,7})?)?$", RegexOptions.Compiled);
 
+    /// <summary>The code page of the server collation (SQL_Latin1_General_CP1): varchar text as bytes.</summary>
+    public static readonly System.Text.Encoding Cp1252 = GetCp1252();
+
+    static System.Text.Encoding GetCp1252()
+    {
+        System.Text.Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
+        return System.Text.Encoding.GetEncoding(1252, System.Text.EncoderFallback.ExceptionFallback, System.Text.DecoderFallback.ReplacementFallback);
+    }
+
+    public static bool InCp1252(string s)
+    {
+        try { Cp1252.GetBytes(s); return true; } catch (System.Text.EncoderFallbackException) { return false; }
+    }
+
     public static string FormatDate(DateTime d) => d.ToString(DateFormat, Inv);
 
     /// <summary>A client value as SQLite stores it: long, double, string, byte[] or null.</summary>
