@@ -337,7 +337,32 @@ namespace DevExpress.Xpo.Metadata
 				var box = Parent.GetValue(theObject);
 				return box == null ? null : (_property != null ? _property.GetValue(box, null) : _field.GetValue(box));
 			}
-			return _property != null ? _property.GetValue(theObject, null) : _field.GetValue(theObject);
+			return (_getter ?? (_getter = BuildGetter()))(theObject);
+		}
+
+		private Func<object, object> _getter;
+		private Action<object, object> _setter;
+
+		/// <summary>Compiled member read (loading and saving many rows goes through here).</summary>
+		private Func<object, object> BuildGetter()
+		{
+			var declaring = ((MemberInfo)_property ?? _field).DeclaringType;
+			var obj = System.Linq.Expressions.Expression.Parameter(typeof(object), "o");
+			var member = System.Linq.Expressions.Expression.MakeMemberAccess(System.Linq.Expressions.Expression.Convert(obj, declaring), (MemberInfo)_property ?? _field);
+			return System.Linq.Expressions.Expression.Lambda<Func<object, object>>(System.Linq.Expressions.Expression.Convert(member, typeof(object)), obj).Compile();
+		}
+
+		/// <summary>Compiled member write, or null when the property has no setter.</summary>
+		private Action<object, object> BuildSetter()
+		{
+			if (_property != null && _property.SetMethod == null) return null;
+			if (_field != null && _field.IsInitOnly) return null;
+			var declaring = ((MemberInfo)_property ?? _field).DeclaringType;
+			var obj = System.Linq.Expressions.Expression.Parameter(typeof(object), "o");
+			var value = System.Linq.Expressions.Expression.Parameter(typeof(object), "v");
+			var member = System.Linq.Expressions.Expression.MakeMemberAccess(System.Linq.Expressions.Expression.Convert(obj, declaring), (MemberInfo)_property ?? _field);
+			var assign = System.Linq.Expressions.Expression.Assign(member, System.Linq.Expressions.Expression.Convert(value, MemberType));
+			return System.Linq.Expressions.Expression.Lambda<Action<object, object>>(assign, obj, value).Compile();
 		}
 
 		public void SetValue(object theObject, object value)
@@ -349,12 +374,8 @@ namespace DevExpress.Xpo.Metadata
 				Parent.SetValue(theObject, box);
 				return;
 			}
-			if (_property != null)
-			{
-				if (_property.SetMethod != null) _property.SetValue(theObject, value, null);
-				else BackingField()?.SetValue(theObject, value);
-			}
-			else _field.SetValue(theObject, value);
+			if (_setter == null) _setter = BuildSetter() ?? ((o, v) => BackingField()?.SetValue(o, v));
+			_setter(theObject, value);
 		}
 
 		/// <summary>Reads this struct sub-member from a boxed key struct.</summary>
