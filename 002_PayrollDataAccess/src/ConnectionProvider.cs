@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using Commons.API.Model;
 using Commons.API.Service;
 using Commons.DAL;
@@ -26,7 +27,7 @@ namespace Payroll.DataAccess
 			IDataStore provider = new MSSqlConnectionProvider(connection, config.AutoCreateOption);
 
 			var dictionary = new ReflectionDictionary();
-			dictionary.GetDataStoreSchema(config.Assemblies);
+			dictionary.GetDataStoreSchema(config.Assemblies.ToArray());
 
 			Logger.Debug("returning datalayer..");
 			return new ThreadSafeDataLayer(dictionary, provider);

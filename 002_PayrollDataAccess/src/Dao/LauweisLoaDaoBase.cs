@@ -1,4 +1,3 @@
-using Payroll.Model.SAL;
 
 namespace Payroll.DataAccess.Dao
 {

@@ -51,17 +51,17 @@ public class LohncodesDaoV2
 
 		switch (lc)
 		{
-			case LohncodePerson.KuChild:
-				var child = DataByLohncode(connection, LohncodePerson.Kind);
+			case LohncodePerson.FAK:
+				var child = DataByLohncode(connection, LohncodePerson.FAK);
 				allResults = child.Select(i => Map(i)).ToList();
 
 				break;
-			case LohncodePerson.Kinder:
+			case LohncodePerson.FAKVERB:
 				var resFak = _fakDao.GetAll(connection);
 				allResults.AddRange(resFak.Select(Map));
 
 				break;
-			case LohncodePerson.OrtSpr:
+			case LohncodePerson.SPRACHE:
 
 				var resSprache = _spracheDao.GetAll(connection);
 				allResults.AddRange(resSprache.Select(Map));

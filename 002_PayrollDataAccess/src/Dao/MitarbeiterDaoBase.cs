@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using Dapper;
 using Dapper.Contrib.Extensions;
+using Payroll.Model;
 
 namespace Payroll.DataAccess.Dao;
 
@@ -259,4 +263,43 @@ WHERE sal_mitarbeiter.FK_Firma = {firma}
                AND (
                        sal_xxmitarbeiterstelle.stelle_aktiv = 1
                    )";
+
+    // columns of DataBrowser2Query whose names differ from the PersBrowserStruct properties
+    private static readonly Dictionary<string, string> BrowserColumns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+    {
+        { "Stelle_Aktiv", nameof(PersBrowserStruct.Aktiv) },
+        { "fk_lohncode", nameof(PersBrowserStruct.FkLohncode) },
+        { "lohncodenr", nameof(PersBrowserStruct.Lohnstatus) },
+        { "AusweisVon", nameof(PersBrowserStruct.AufenthaltsbewilligungFrom) },
+        { "AusweisBis", nameof(PersBrowserStruct.AufenthaltsbewilligungTo) },
+        { "Country0", nameof(PersBrowserStruct.CountryDE) },
+        { "Country1", nameof(PersBrowserStruct.CountryFR) },
+        { "Country2", nameof(PersBrowserStruct.CountryIT) },
+        { "Country3", nameof(PersBrowserStruct.CountryEN) },
+    };
+
+    static MitarbeiterDaoBase()
+    {
+        SqlMapper.SetTypeMap(typeof(PersBrowserStruct), new CustomPropertyTypeMap(typeof(PersBrowserStruct), (type, column) =>
+            type.GetProperty(BrowserColumns.TryGetValue(column, out var name) ? name : column,
+                System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase)));
+    }
+
+    /// <summary>
+    /// The employees (no templates) of a company for the browsers, with their latest position, the cost centre
+    /// of the given salary run and an optional extra filter on the query's tables.
+    /// </summary>
+    protected List<PersBrowserStruct> DataBrowser2(IDbConnection connection, int lohnlaufAktuellerKey, int firma, string filterstring)
+    {
+        var query = DataBrowser2Query(filterstring, lohnlaufAktuellerKey, firma, false);
+        try
+        {
+            return connection.Query<PersBrowserStruct>(query).ToList();
+        }
+        catch (Exception e)
+        {
+            e.Data.Add("query", query);
+            throw;
+        }
+    }
 }

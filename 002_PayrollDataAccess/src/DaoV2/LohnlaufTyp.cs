@@ -4,6 +4,9 @@ namespace Payroll.DataAccess.DaoV2
     {
         DEFAULT = 0,
         JAHRESABSCHLUSS = 1,
+
+        // the year-end run under the name the payslip report (020) uses
+        Aktiv = JAHRESABSCHLUSS,
     }
 
 }

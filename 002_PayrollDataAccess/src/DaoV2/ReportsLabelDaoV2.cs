@@ -2,7 +2,6 @@ using Dapper;
 using Payroll.DataAccess.Entities;
 using Payroll.DataAccess.Extensions;
 using Payroll.Model;
-using Payroll.Model.Reports;
 
 using System;
 using System.Collections.Generic;

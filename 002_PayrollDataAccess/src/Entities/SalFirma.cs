@@ -6,6 +6,8 @@ namespace Payroll.DataAccess.Entities
     [TableAttribute("sal_firma")]
     public class SalFirma
     {
+        public const string KeyFIRMAPROP = nameof(key_firma);
+
         [Key]
         public int key_firma { get; set; }
         public string bezeichnung { get; set; }
