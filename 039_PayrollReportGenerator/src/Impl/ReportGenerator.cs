@@ -106,6 +106,7 @@ namespace Payroll.ReportGenerator.Impl
             Logger.Debug("Encrypting pdf");
             var pdfEnc = PdfUtils.EncryptPDFwithPassword(stream, reportPwd, ownerPwd);
             pdfEnc.Seek(0, SeekOrigin.Begin);
+            stream.SetLength(0);
             pdfEnc.CopyTo(stream);
         }
     }
