@@ -11,7 +11,7 @@ public sealed partial class Session
     static bool IsConstraintDef(List<Token> d) =>
         d.Count > 0 && (d[0].Is("CONSTRAINT") || d[0].Is("PRIMARY") || d[0].Is("UNIQUE") || d[0].Is("FOREIGN") || d[0].Is("CHECK") || d[0].Is("INDEX"));
 
-    sealed class ColOut { public string Name, Sql, Type; public bool Identity, IsDate; public long Seed = 1; }
+    sealed class ColOut { public string Name, Sql, Type, PkName; public bool Identity, IsDate; public long Seed = 1; }
 
     ColOut ConvertColumn(List<Token> d, Rewriter rw)
     {
@@ -55,6 +55,7 @@ public sealed partial class Session
             if (x.Is("NOT") && i + 1 < d.Count && d[i + 1].Is("NULL")) { rest.Add("NOT NULL"); i += 2; continue; }
             if (x.Is("NOT") && i + 2 < d.Count && d[i + 1].Is("FOR") && d[i + 2].Is("REPLICATION")) { i += 3; continue; }
             if (x.Is("NULL") || x.Is("ROWGUIDCOL") || x.Is("SPARSE") || x.Is("PERSISTED") || x.Is("CLUSTERED") || x.Is("NONCLUSTERED") || x.Is("ASC") || x.Is("DESC")) { i++; continue; }
+            if (x.Is("CONSTRAINT") && i + 2 < d.Count && d[i + 2].Is("PRIMARY")) { c.PkName = d[i + 1].Text; i += 2; continue; }
             if (x.Is("CONSTRAINT") && i + 1 < d.Count) { rest.Add("CONSTRAINT " + Q(d[i + 1].Text)); i += 2; continue; }
             if (x.Is("DEFAULT"))
             {
@@ -101,15 +102,16 @@ public sealed partial class Session
             if (x.Is("ON") && i + 1 < d.Count && d[i + 1].IsName) { i += 2; continue; }
             throw new SqlError(102, $"Incorrect syntax near '{x.Text}' in the definition of column '{c.Name}'.", 15);
         }
+        string pkName = c.PkName != null ? "CONSTRAINT " + Q(c.PkName) + " " : "";
         if (c.Identity)
         {
-            o.Add("integer PRIMARY KEY AUTOINCREMENT");
+            o.Add("integer " + pkName + "PRIMARY KEY AUTOINCREMENT");
             rest.RemoveAll(r => r == "NOT NULL");
         }
         else
         {
             o.Add(type);
-            if (pk) o.Add("PRIMARY KEY");
+            if (pk) o.Add(pkName + "PRIMARY KEY");
         }
         o.AddRange(rest);
         if (isChar && !collate && !c.Identity) o.Add("COLLATE NOCASE");
@@ -143,7 +145,12 @@ public sealed partial class Session
             int close = Rewriter.Close(d, i);
             var colToks = Rewriter.SplitArgs(d, i + 1, close);
             var names = colToks.Select(ct => ct[0].Text).ToList();
-            if (isPk && names.Count == 1 && cols.Any(c => c.Identity && c.Name.Equals(names[0], StringComparison.OrdinalIgnoreCase))) return null;
+            if (isPk && names.Count == 1 && cols.FirstOrDefault(c => c.Identity && c.Name.Equals(names[0], StringComparison.OrdinalIgnoreCase)) is ColOut idc)
+            {
+                // the identity column is the key: the constraint's name goes onto the column
+                if (d[0].Is("CONSTRAINT") && idc.PkName == null) { idc.PkName = d[1].Text; idc.Sql = idc.Sql.Replace(" integer PRIMARY KEY", " integer CONSTRAINT " + Q(d[1].Text) + " PRIMARY KEY"); }
+                return null;
+            }
             o.Add("(" + string.Join(", ", colToks.Select(ct => Q(ct[0].Text) + (ct.Count > 1 && ct[1].Is("DESC") ? " DESC" : ""))) + ")");
             return o;
         }
@@ -174,13 +181,14 @@ public sealed partial class Session
     {
         var cols = new List<ColOut>();
         foreach (var d in defs.Where(x => x.Count > 0 && !IsConstraintDef(x))) cols.Add(ConvertColumn(d, rw));
-        var parts = cols.Select(c => c.Sql).ToList();
+        var tableConstraints = new List<string>();
         foreach (var d in defs.Where(x => x.Count > 0 && IsConstraintDef(x)))
         {
             if (d[0].Is("INDEX")) continue;
             var cs = ConvertTableConstraint(d, rw, cols);
-            if (cs != null) parts.Add(string.Join(" ", cs));
+            if (cs != null) tableConstraints.Add(string.Join(" ", cs));
         }
+        var parts = cols.Select(c => c.Sql).Concat(tableConstraints).ToList();
         return ($"CREATE {(temp ? "TEMP " : "")}TABLE {Q(name)} (\n  {string.Join(",\n  ", parts)}\n)", cols);
     }
 

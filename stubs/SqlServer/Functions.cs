@@ -239,10 +239,17 @@ public static class Functions
         {
             "U" => "'table'",
             "V" => "'view'",
-            "" => "'table','view','index','trigger'",
+            "" => "'table','view'",
             _ => "'none'"
         };
         var id = Scalar(s, $"SELECT rowid FROM {master} WHERE name = @n COLLATE NOCASE AND type IN ({types}) AND name NOT LIKE 'sqlite%' AND name NOT LIKE '\\_\\_%' ESCAPE '\\'", ("@n", name));
+        if (id == null && !master.StartsWith("temp"))
+        {
+            // a named constraint (PK_, FK_, DF_, ...)
+            var t = (type ?? "").Trim().ToUpperInvariant();
+            var c = SysViews.Constraints(s).FirstOrDefault(x => x.Name.Equals(name, StringComparison.OrdinalIgnoreCase) && (t == "" || t == x.Type));
+            return c?.Id;
+        }
         return id == null ? null : (object)(Convert.ToInt64(id) + (master.StartsWith("temp") ? -1000000 : 1000));
     }
 

@@ -35,7 +35,8 @@ public sealed class Rewriter
     {
         "databases", "sysdatabases", "master_files", "tables", "objects", "sysobjects", "columns", "syscolumns", "indexes", "schemas",
         "server_principals", "sql_logins", "syslogins", "database_principals", "dm_exec_sessions", "sysprocesses", "views",
-        "information_schema.tables", "information_schema.columns", "information_schema.views"
+        "information_schema.tables", "information_schema.columns", "information_schema.views",
+        "foreign_keys", "default_constraints", "check_constraints", "key_constraints"
     };
 
     /// <summary>Resolves dotted names: dbo. prefixes, three-part names (other databases), system views.</summary>

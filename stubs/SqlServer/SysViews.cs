@@ -13,6 +13,10 @@ public static class SysViews
         ["tables"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60), create_date datetime, modify_date datetime, is_ms_shipped bit",
         ["views"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60), create_date datetime, modify_date datetime, is_ms_shipped bit",
         ["objects"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60), create_date datetime, modify_date datetime, is_ms_shipped bit",
+        ["foreign_keys"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60), is_disabled bit",
+        ["default_constraints"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60)",
+        ["check_constraints"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60), is_disabled bit",
+        ["key_constraints"] = "name nvarchar(128), object_id int, principal_id int, schema_id int, parent_object_id int, type char(2), type_desc nvarchar(60)",
         ["sysobjects"] = "name nvarchar(128), id int, xtype char(2), uid smallint, parent_obj int, crdate datetime, type char(2)",
         ["columns"] = "object_id int, name nvarchar(128), column_id int, system_type_id tinyint, user_type_id int, max_length smallint, precision tinyint, scale tinyint, is_nullable bit, is_identity bit, is_computed bit",
         ["syscolumns"] = "name nvarchar(128), id int, colid smallint, length smallint, isnullable int",
@@ -29,9 +33,9 @@ public static class SysViews
         ["information_schema.columns"] = "TABLE_CATALOG nvarchar(128), TABLE_SCHEMA nvarchar(128), TABLE_NAME nvarchar(128), COLUMN_NAME nvarchar(128), ORDINAL_POSITION int, COLUMN_DEFAULT nvarchar(4000), IS_NULLABLE varchar(3), DATA_TYPE nvarchar(128), CHARACTER_MAXIMUM_LENGTH int, CHARACTER_OCTET_LENGTH int, NUMERIC_PRECISION tinyint, NUMERIC_SCALE int, DATETIME_PRECISION smallint, COLLATION_NAME nvarchar(128)",
     };
 
-    sealed class Obj { public long Id; public string Name, Type, Sql; }
+    internal sealed class Obj { public long Id; public string Name, Type, Sql; }
 
-    static List<Obj> Objects(Session s)
+    internal static List<Obj> Objects(Session s)
     {
         var l = new List<Obj>();
         using var cmd = s.Conn.CreateCommand();
@@ -39,6 +43,31 @@ public static class SysViews
         using var r = cmd.ExecuteReader();
         while (r.Read()) l.Add(new Obj { Id = r.GetInt64(0) + 1000, Name = r.GetString(1), Type = r.GetString(2), Sql = r.IsDBNull(3) ? "" : r.GetString(3) });
         return l;
+    }
+
+    public sealed class Constraint { public long Id, ParentId; public string Name, Type, TypeDesc, Table; }
+
+    /// <summary>The named constraints (CONSTRAINT x PRIMARY KEY/UNIQUE/FOREIGN KEY/CHECK/DEFAULT) of the current database's tables.</summary>
+    public static List<Constraint> Constraints(Session s)
+    {
+        var res = new List<Constraint>();
+        foreach (var o in Objects(s).Where(x => x.Type == "table"))
+        {
+            List<Token> toks;
+            try { toks = Lexer.Tokenize(o.Sql); } catch (SqlError) { continue; }
+            int k = 0;
+            for (int i = 0; i + 2 < toks.Count; i++)
+            {
+                if (!toks[i].Is("CONSTRAINT") || !toks[i + 1].IsName) continue;
+                var kind = toks[i + 2];
+                var (type, desc) = kind.Is("PRIMARY") ? ("PK", "PRIMARY_KEY_CONSTRAINT") : kind.Is("UNIQUE") ? ("UQ", "UNIQUE_CONSTRAINT")
+                    : kind.Is("FOREIGN") || kind.Is("REFERENCES") ? ("F", "FOREIGN_KEY_CONSTRAINT") : kind.Is("CHECK") ? ("C", "CHECK_CONSTRAINT")
+                    : kind.Is("DEFAULT") ? ("D", "DEFAULT_CONSTRAINT") : (null, null);
+                if (type == null) continue;
+                res.Add(new Constraint { Id = o.Id * 1000 + (++k), ParentId = o.Id, Name = toks[i + 1].Text, Type = type, TypeDesc = desc, Table = o.Name });
+            }
+        }
+        return res;
     }
 
     sealed class Col { public int Cid; public string Name, Type, Default; public bool NotNull, Pk; }
@@ -83,10 +112,22 @@ public static class SysViews
                     if (key == "tables" && !isTable || key == "views" && isTable) continue;
                     rows.Add(new object[] { o.Name, o.Id, null, 1, 0, isTable ? "U" : "V", isTable ? "USER_TABLE" : "VIEW", now, now, 0 });
                 }
+                if (key == "objects")
+                    foreach (var c in Constraints(s)) rows.Add(new object[] { c.Name, c.Id, null, 1, c.ParentId, c.Type, c.TypeDesc, now, now, 0 });
                 break;
+            case "foreign_keys": case "default_constraints": case "check_constraints": case "key_constraints":
+            {
+                string[] types = key switch { "foreign_keys" => new[] { "F" }, "default_constraints" => new[] { "D" }, "check_constraints" => new[] { "C" }, _ => new[] { "PK", "UQ" } };
+                foreach (var c in Constraints(s).Where(x => types.Contains(x.Type)))
+                    rows.Add(key is "foreign_keys" or "check_constraints"
+                        ? new object[] { c.Name, c.Id, null, 1, c.ParentId, c.Type, c.TypeDesc, 0 }
+                        : new object[] { c.Name, c.Id, null, 1, c.ParentId, c.Type, c.TypeDesc });
+                break;
+            }
             case "sysobjects":
                 foreach (var o in Objects(s))
                     rows.Add(new object[] { o.Name, o.Id, o.Type == "table" ? "U" : "V", 1, 0, now, o.Type == "table" ? "U" : "V" });
+                foreach (var c in Constraints(s)) rows.Add(new object[] { c.Name, c.Id, c.Type, 1, c.ParentId, now, c.Type });
                 break;
             case "columns": case "syscolumns": case "information_schema.columns":
                 foreach (var o in Objects(s))
