@@ -341,7 +341,8 @@ public sealed partial class Session
             src.Open(); dst.Open();
             src.BackupDatabase(dst);
             using var cmd = dst.CreateCommand();
-            cmd.CommandText = "CREATE TABLE IF NOT EXISTS __backup_info(database_name TEXT, backup_date TEXT, server_name TEXT); DELETE FROM __backup_info; INSERT INTO __backup_info VALUES (@n, @d, @s)";
+            // a backup file is a plain SQLite file (no write-ahead log beside it)
+            cmd.CommandText = "PRAGMA journal_mode = DELETE; CREATE TABLE IF NOT EXISTS __backup_info(database_name TEXT, backup_date TEXT, server_name TEXT); DELETE FROM __backup_info; INSERT INTO __backup_info VALUES (@n, @d, @s)";
             cmd.Parameters.AddWithValue("@n", db.Name);
             cmd.Parameters.AddWithValue("@d", Values.FormatDate(DateTime.Now));
             cmd.Parameters.AddWithValue("@s", Environment.MachineName);
