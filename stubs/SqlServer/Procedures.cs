@@ -80,7 +80,8 @@ public sealed partial class Session
             case "sp_configure":
                 if (args.Count >= 2)
                 {
-                    SendInfo($"Configuration option '{SArg(args, 0, scope)}' changed from 0 to {SArg(args, 1, scope)}. Run the RECONFIGURE statement to install.", 15457);
+                    // the stand-in has no server options to set (OLE automation, for one, is always there)
+                    SendInfo($"Configuration option '{SArg(args, 0, scope)}' needs no change on the stand-in.", 15457);
                     return 0;
                 }
                 throw new SqlError(50000, "sp_configure without a value is not supported by the stand-in.");
