@@ -356,6 +356,7 @@ public sealed partial class Session
                 string decl = decls[i];
                 var name = r.GetName(i);
                 ColumnInfo c = null;
+                if (decl == "REAL") decl = "float"; // SELECT ... INTO names a computed double column REAL
                 if (decl != null) c = Values.FromDecl(decl);
                 if (rw.TypeHints.TryGetValue(name, out var hint)) c = hint.Clone();
                 c ??= Values.Infer(result.Rows, i);
