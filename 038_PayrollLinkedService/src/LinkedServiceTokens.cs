@@ -169,7 +169,7 @@ namespace Payroll.LinkedService
             Func<ILocalizedPlaceHolderItem, bool> filter;
             switch (type)
             {
-                case ReportLinkedServiceType.Payslip: filter = item => _payslipRelevantItems.Contains(item.Token); break;
+                case ReportLinkedServiceType.SalarySheet: filter = item => _payslipRelevantItems.Contains(item.Token); break;
                 case ReportLinkedServiceType.SalaryCertificate: filter = item => _salaryCertificateRelevantItems.Contains(item.Token); break;
                 default: throw new ArgumentOutOfRangeException(nameof(type), type, null);
             }
@@ -209,7 +209,7 @@ namespace Payroll.LinkedService
 
             switch (period.Type)
             {
-                case ReportLinkedServiceType.Payslip:
+                case ReportLinkedServiceType.SalarySheet:
                     if (!period.SalaryCycle.HasValue)
                         return string.Empty;
                     return LLDateResolver(period.SalaryCycle.Value).ToString("dd.MM.yyyy");
@@ -229,7 +229,7 @@ namespace Payroll.LinkedService
 
             switch (period.Type)
             {
-                case ReportLinkedServiceType.Payslip:
+                case ReportLinkedServiceType.SalarySheet:
                     if (!period.SalaryCycle.HasValue)
                         return string.Empty;
                     return LLDateResolver(period.SalaryCycle.Value).ToString("MM");
@@ -247,7 +247,7 @@ namespace Payroll.LinkedService
 
             switch (period.Type)
             {
-                case ReportLinkedServiceType.Payslip:
+                case ReportLinkedServiceType.SalarySheet:
                     if (!period.SalaryCycle.HasValue)
                         return string.Empty;
                     return LLDateResolver(period.SalaryCycle.Value).ToString("dd");
@@ -265,7 +265,7 @@ namespace Payroll.LinkedService
 
             switch (period.Type)
             {
-                case ReportLinkedServiceType.Payslip:
+                case ReportLinkedServiceType.SalarySheet:
                     if (!period.SalaryCycle.HasValue)
                         return string.Empty;
                     return LLDateResolver(period.SalaryCycle.Value).ToString("yyyy");

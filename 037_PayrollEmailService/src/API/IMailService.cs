@@ -11,6 +11,6 @@ namespace Payroll.EmailService.API
         /// </summary>
         /// <param name="mailMessage"></param>
         /// <returns></returns>
-        Task<SendMailResult> SendAsync(MailMessage mailMessage, CancellationToken cancellationToken);
+        Task<SendMailResult> SendAsync(MailMessage mailMessage, CancellationToken cancellationToken = default(CancellationToken));
     }
 }

@@ -70,7 +70,7 @@ namespace Payroll.LinkedService.Impl.EPost
                         {
                             FkMitarbeiter = publishConfiguration.Employee.Id,
                         },
-                        PublishingType = (int) PublicationMethods.E_POST,
+                        PublishingType = (int) LinkServiceType.EPost,
                         Errors = error.Error
                     };
                 }
@@ -83,7 +83,7 @@ namespace Payroll.LinkedService.Impl.EPost
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.E_POST,
+                    PublishingType = (int) LinkServiceType.EPost,
                     EPostId = response.Id
                 };
             }
@@ -97,7 +97,7 @@ namespace Payroll.LinkedService.Impl.EPost
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.E_POST,
+                    PublishingType = (int) LinkServiceType.EPost,
                     Errors = e.Message
                 };
             }

@@ -72,7 +72,7 @@ namespace Payroll.LinkedService.Impl.File
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.FILE,
+                    PublishingType = (int) LinkServiceType.File,
                 } );
             }
             catch (Exception e)
@@ -85,7 +85,7 @@ namespace Payroll.LinkedService.Impl.File
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.FILE,
+                    PublishingType = (int) LinkServiceType.File,
                     Errors = string.Format(Resources.FileReportService_Publish_Cannot_write_file___0_____1_, fullPath, e.Message)
                 } );
             }

@@ -87,7 +87,7 @@ namespace Payroll.LinkedService.Impl.Mail
                         {
                             FkMitarbeiter = publishConfiguration.Employee.Id,
                         },
-                        PublishingType = (int) PublicationMethods.MAIL,
+                        PublishingType = (int) LinkServiceType.Mail,
                         Published = false,
                         Errors = error?.Error
                     };
@@ -100,7 +100,7 @@ namespace Payroll.LinkedService.Impl.Mail
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.MAIL,
+                    PublishingType = (int) LinkServiceType.Mail,
                     Published = sendresult.Successful,
                     Errors = sendresult.ErrorMessages
                 };
@@ -115,7 +115,7 @@ namespace Payroll.LinkedService.Impl.Mail
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.MAIL,
+                    PublishingType = (int) LinkServiceType.Mail,
                     Published = false,
                     Errors = e.Message
                 };

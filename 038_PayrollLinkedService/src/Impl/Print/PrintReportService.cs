@@ -71,7 +71,7 @@ namespace Payroll.LinkedService.Impl.Print
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.PRINT,
+                    PublishingType = (int) LinkServiceType.Print,
                     Published = true
                 } );
             }
@@ -84,7 +84,7 @@ namespace Payroll.LinkedService.Impl.Print
                     {
                         FkMitarbeiter = publishConfiguration.Employee.Id,
                     },
-                    PublishingType = (int) PublicationMethods.PRINT,
+                    PublishingType = (int) LinkServiceType.Print,
                     Published = false,
                     Errors = string.Format(Resources.PrintReportService_Publish_Fehler_beim_Drucken__0_, e.Message)
                 } );
