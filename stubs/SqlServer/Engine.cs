@@ -351,6 +351,7 @@ public sealed partial class Session
                 result.Rows.Add(row);
             }
             var decls = DeclTypes(sql, n);
+            var aggTypes = AggregateTypes(rw);
             for (int i = 0; i < n; i++)
             {
                 string decl = decls[i];
@@ -359,6 +360,7 @@ public sealed partial class Session
                 if (decl == "REAL") decl = "float"; // SELECT ... INTO names a computed double column REAL
                 if (decl != null) c = Values.FromDecl(decl);
                 if (rw.TypeHints.TryGetValue(name, out var hint)) c = hint.Clone();
+                else if (c == null && aggTypes != null && aggTypes.TryGetValue(name, out var agg)) c = agg;
                 c ??= Values.Infer(result.Rows, i);
                 if (c.Type == ColType.Int && result.Rows.Any(x => x[i] is long l && (l > int.MaxValue || l < int.MinValue))) c.Type = ColType.BigInt;
                 if (c.Type == ColType.NVarChar && c.Length >= 0 && result.Rows.Any(x => x[i] is string s && s.Length > Math.Min(4000, Math.Max(c.Length, 1)))) c.Length = -1;
@@ -371,6 +373,28 @@ public sealed partial class Session
         while (r.NextResult()) { }
         changes = r.RecordsAffected;
         return result;
+    }
+
+    /// <summary>Types of SUM/MIN/MAX/AVG columns from the declared types of their arguments (SQL Server: SUM(decimal(p,s)) is decimal(38,s)).</summary>
+    Dictionary<string, ColumnInfo> AggregateTypes(Rewriter rw)
+    {
+        if (rw.Aggregates.Count == 0 || rw.AggregateFrom == null) return null;
+        var probe = "SELECT " + string.Join(", ", rw.Aggregates.Select(a => Lexer.Join(a.arg))) + " " + rw.AggregateFrom;
+        var decls = DeclTypes(probe, rw.Aggregates.Count);
+        var res = new Dictionary<string, ColumnInfo>();
+        for (int i = 0; i < rw.Aggregates.Count; i++)
+        {
+            var c = decls[i] == null ? null : Values.FromDecl(decls[i]);
+            if (c == null) continue;
+            var (key, fn, _) = rw.Aggregates[i];
+            if (fn == "sum" && c.Type == ColType.Decimal) c.Precision = 38;
+            else if (fn == "sum" && (c.Type == ColType.SmallInt || c.Type == ColType.TinyInt)) c.Type = ColType.Int;
+            else if (fn == "sum" && c.Type == ColType.Real) c.Type = ColType.Float;
+            else if (fn == "avg" && c.Type == ColType.Decimal) { c.Precision = 38; c.Scale = Math.Max(c.Scale, (byte)6); }
+            else if (fn == "avg" && c.Type == ColType.Bit || fn == "sum" && c.Type is ColType.Bit or ColType.NVarChar or ColType.DateTime or ColType.Guid) continue;
+            res[key] = c;
+        }
+        return res;
     }
 
     /// <summary>The declared (T-SQL) types of the result columns, read from SQLite's prepared statement.</summary>

@@ -13,6 +13,9 @@ public sealed class Rewriter
     public readonly Dictionary<string, ColumnInfo> TypeHints = new();
     public readonly Dictionary<string, string> ColumnNames = new();
     public List<Token> Returning;
+    /// <summary>SUM/MIN/MAX/AVG items of the select list: their type follows the declared type of the argument.</summary>
+    public readonly List<(string key, string fn, List<Token> arg)> Aggregates = new();
+    public string AggregateFrom;
 
     public Rewriter(Session s, Scope scope) { this.s = s; this.scope = scope; }
 
@@ -389,6 +392,7 @@ public sealed class Rewriter
             if (t[end].IsOp("(")) d++; else if (t[end].IsOp(")")) d--;
             else if (d == 0 && (t[end].Is("FROM") || t[end].Is("INTO") || t[end].Is("WHERE") || t[end].Is("UNION") || t[end].Is("ORDER") || t[end].Is("GROUP") || t[end].Is("LIMIT") || t[end].Is("HAVING") || t[end].Is("EXCEPT") || t[end].Is("INTERSECT"))) break;
         }
+        AggregateFrom = Lexer.Join(t.Skip(end));
         foreach (var item in SplitArgs(t, k, end))
         {
             if (item.Count == 0) continue;
@@ -407,6 +411,8 @@ public sealed class Rewriter
                 hint = new ColumnInfo { Type = ColType.Decimal, Precision = 38, Scale = 0 };
             else if (expr.Count >= 3 && (expr[0].Is("count")) && Close(expr, 1) == expr.Count - 1)
                 hint = new ColumnInfo { Type = ColType.Int };
+            else if (expr.Count >= 4 && (expr[0].Is("sum") || expr[0].Is("min") || expr[0].Is("max") || expr[0].Is("avg")) && expr[1].IsOp("(") && Close(expr, 1) == expr.Count - 1 && !expr[2].Is("DISTINCT"))
+                Aggregates.Add((key, expr[0].Text.ToLowerInvariant(), expr.GetRange(2, expr.Count - 3)));
             if (hint != null && hint.Type == ColType.NVarChar && hint.Length == 1 && !expr[2].Text.Contains('(')) hint.Length = 30;
             if (hint != null) TypeHints[key] = hint;
             if (alias == null && !plainColumn) ColumnNames[key] = "";
