@@ -1,4 +1,5 @@
 using ADM.DAL.Mdo;
+using Payroll.QstTarifService.DAL.Mdo.QstTarifDataModelCode;
 using System.Collections.Generic;
 
 namespace PayrollAdminBIZ {

@@ -1,20 +1,15 @@
 /*
- * Static helpers: the embedded default template bytes, a null-tolerant trim and a hex encoder.
+ * Static helpers: a null-tolerant trim and a hex encoder (the second half of Utils, see Utils.cs;
+ * the extension forms of both are in Extensions).
  */
-using PayrollAdminBIZ.Properties;
 using System;
 using System.Text;
 
 namespace PayrollAdminBIZ.BIZ
 {
-	public static class Utils
+	public static partial class Utils
 	{
-		public static byte[] GetDefaultTemplate()
-		{
-			return global::PayrollAdminBIZ.Properties.Resources.Payroll_Vorlage_4_1_20250227;
-		}
-
-		public static string SecureTrim(this string s)
+		public static string SecureTrim(string s)
 		{
 			// Null and empty strings come back unchanged, and "  a " becomes "a".
 			if(!String.IsNullOrEmpty(s))
@@ -22,7 +17,7 @@ namespace PayrollAdminBIZ.BIZ
 			return s;
 		}
 
-        public static string ToHex(this byte[] bytes, bool upperCase)
+        public static string ToHex(byte[] bytes, bool upperCase)
         {
             if (bytes == null)
                 return null;

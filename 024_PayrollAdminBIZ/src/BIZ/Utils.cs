@@ -13,7 +13,7 @@ using System.Security.Cryptography;
 
 namespace PayrollAdminBIZ.BIZ
 {
-    public abstract class Utils
+    public static partial class Utils
     {
         /// <summary>
         /// The file name is looked up inside the Templates subfolder.

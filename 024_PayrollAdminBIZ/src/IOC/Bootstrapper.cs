@@ -4,14 +4,13 @@ using PayrollAdminBIZ.BIZ.Service;
 using PayrollAdminBIZ.DAL.Dao;
 using StructureMap;
 using System;
-using Payroll.DataAccess;
 using Commons.API.Service;
 using Commons.Service.Notifications;
 using PayrollAdminBIZ.API.Service;
 using Commons.Service;
 using Commons.API.DAL;
 using Commons.Service.ReleaseNotes;
-using QstTarifService.IOC;
+using Payroll.QstTarifService.IOC;
 using Payroll.LicenseService.IOC;
 
 namespace PayrollAdminBIZ.IOC
@@ -81,6 +80,7 @@ namespace PayrollAdminBIZ.IOC
                 For<IVersDataDao>().Singleton().Use<VersDataDao>();
                 For<IVersHistDao>().Singleton().Use<VersHistDao>();
                 For<IVersionDao>().Singleton().Use<VersionDao>();
+                For<IMigrationDao>().Singleton().Use<MigrationDao>();
             }
             catch (Exception e)
             {
@@ -100,7 +100,7 @@ namespace PayrollAdminBIZ.IOC
             Logger.Debug("Scanning Services");
             try
             {
-                For<IConnectionProvider>().Singleton().Use<ConnectionProvider>();
+                For<IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());
                 For<INotificationsService>().Singleton().Use<NotificationsService>();
 
                 For<IUserContextService>().Singleton().Use<UserContextService>();
@@ -126,6 +126,8 @@ namespace PayrollAdminBIZ.IOC
                 For<IFakService>().Singleton().Use<FakService>();
                 For<IConfigService>().Singleton().Use<ConfigService>();
                 For<ITemplateUpdateService>().Singleton().Use<TemplateUpdateService>();
+                For<IMigrationService>().Singleton().Use<MigrationService>();
+                For<IDbMaintenanceService>().Singleton().Use<DbMaintenanceService>();
 
                 For<ICompanyService>().Transient().Use<CompanyService>();
                 For<IAppInfoService>().Use<AppInfoService>();

@@ -1,5 +1,5 @@
 using System;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 
 namespace PayrollAdminBIZ.API.Model
 {

@@ -32,6 +32,8 @@ namespace PayrollAdminBIZ.API.Service
 
         void SetAbrechnungsdatum(PayrollAdminBIZ.API.Model.IClient client, int year);
 
-        (int year, DateTime startDate) GetActiveSalaryCycleInfo(PayrollAdminBIZ.API.Model.IClient client);
+        (int salaryCycleId, DateTime abrechnungsdatum) GetActiveSalaryCycleInfo(PayrollAdminBIZ.API.Model.IClient client);
+
+        bool IsHashIdActive(PayrollAdminBIZ.API.Model.IClient client);
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 
 namespace PayrollAdminBIZ.API.Service
 {

@@ -28,7 +28,6 @@ using DevExpress.Xpo;
 using DevExpress.Xpo.DB;
 using NLog;
 using PayrollAdminBIZ.API.Model;
-using PayrollAdminBIZ.API.SerivceModel;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.BIZ.Model;
 using PayrollAdminBIZ.DAL.API;

@@ -12,7 +12,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using NLog;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminBIZ.Properties;

@@ -18,7 +18,6 @@ using Commons.Service;
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.DAL.BO;
 
 namespace PayrollAdminBIZ.BIZ.Service
 {

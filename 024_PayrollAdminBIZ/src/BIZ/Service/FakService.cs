@@ -10,7 +10,7 @@ using Commons.Exceptions;
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminBIZ.Properties;
 
 namespace PayrollAdminBIZ.BIZ.Service

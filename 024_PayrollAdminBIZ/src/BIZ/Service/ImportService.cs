@@ -12,7 +12,7 @@ using Commons.API.Model;
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminBIZ.BIZ.Model;
 using PayrollAdminBIZ.Properties;
 

@@ -9,7 +9,7 @@ using Commons.API.Model;
 using Commons.API.Service;
 using Commons.DAL;
 using NLog;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.BIZ.Model;

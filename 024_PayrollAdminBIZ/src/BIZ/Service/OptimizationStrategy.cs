@@ -3,7 +3,7 @@
  * free-space limit in percent, and which files and databases take part. By default it does a quick
  * shrink of everything.
  */
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 
 namespace PayrollAdminBIZ.BIZ.Service
 {

@@ -6,7 +6,7 @@
  * the file does not matter, because no factory runs until some getter reads .Value.
  */
 using System;
-using Commons.API.DAL;
+using Commons.API.Service;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.DAL.Dao;
 
@@ -23,7 +23,7 @@ namespace PayrollAdminBIZ.BIZ.Service
         /// InvalidOperationException, so the dependency graph must stay acyclic.
         /// </summary>
         private static readonly Lazy<IImportService> ImportService = new Lazy<IImportService>(
-            () => new ImportService(GetServerInfoService(), GetConnectionService(), GetUserService(), GetRoleService(), GetPasswordService(), GetUserOptionsService(), GetUserRoleClientService(), GetClientService()));
+            () => new ImportService(GetServerInfoService(), GetConnectionService(), GetClientService(), IOC.Bootstrapper.GetInstance<ICompanyService>()));
         /// <summary>
         /// This service is built with no arguments, so it does not share the connection provider
         /// that the DAO-backed services receive.
@@ -63,7 +63,7 @@ namespace PayrollAdminBIZ.BIZ.Service
         /// </summary>
         private static readonly Lazy<IMasterDBService> MasterDBService = new Lazy<IMasterDBService>(() => new BIZ.Service.MasterDBService(
             GetConnectionProvider(), GetRoleService(), GetUserService(), GetPermissionService(),
-            GetPasswordService(), GetRolePermissionService(), GetDbTemplateService(), GetConnectionService()));
+            GetPasswordService(), GetRolePermissionService(), GetDbTemplateService(), GetConnectionService(), GetUserOptionsService()));
         /// <summary>
         /// One connection provider is shared by every service that is handed a DAO. It is built
         /// from the assembly that declares ADM.DAL.Mdo.AdmUser.
@@ -84,7 +84,7 @@ namespace PayrollAdminBIZ.BIZ.Service
         /// the ones given to DynFakService and VersDataService, so any state held inside a DAO is
         /// not shared between these services.
         /// </summary>
-        private static readonly Lazy<IVersHistService> VersHistService = new Lazy<IVersHistService>(() => new BIZ.Service.VersHistService(GetConnectionProvider(), new VersHistDao(), new DynFakDao(), new VersDataDao()));
+        private static readonly Lazy<IVersHistService> VersHistService = new Lazy<IVersHistService>(() => new BIZ.Service.VersHistService(GetConnectionProvider(), new VersHistDao(), new DynFakDao(), new DynAhvDao(), new VersDataDao()));
         private static readonly Lazy<IDynFakService> DynFakService = new Lazy<IDynFakService>(() => new BIZ.Service.DynFakService(GetConnectionProvider(), new DynFakDao()));
         private static readonly Lazy<IVersDataService> VersDataService = new Lazy<IVersDataService>(() => new BIZ.Service.VersDataService(GetConnectionProvider(), new VersDataDao()));
         /// <summary>

@@ -6,7 +6,6 @@ using Commons.API.Model;
 using DevExpress.Xpo;
 using NLog;
 using PayrollAdminBIZ.API.Model;
-using Payroll.DataAccess;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.BIZ.Model;
 using PayrollAdminBIZ.Properties;

@@ -20,7 +20,6 @@ using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.DAL.API;
-using PayrollAdminBIZ.DAL.BO;
 
 namespace PayrollAdminBIZ.BIZ.Service
 {

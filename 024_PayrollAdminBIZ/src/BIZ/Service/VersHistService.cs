@@ -19,9 +19,8 @@ using Commons.Service;
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminBIZ.DAL.API;
-using PayrollAdminBIZ.DAL.BO;
 using PayrollAdminBIZ.Properties;
 
 namespace PayrollAdminBIZ.BIZ.Service

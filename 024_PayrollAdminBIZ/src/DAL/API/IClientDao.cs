@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace PayrollAdminBIZ.DAL.API
 {
-    interface IClientDao : Commons.API.DAL.IDao<ADM.DAL.Mdo.AdmClient>
+    public interface IClientDao : Commons.API.DAL.IDao<ADM.DAL.Mdo.AdmClient>
     {
         Task<List<ADM.DAL.Mdo.AdmClient>> GetAllForCompanyAsync(Session session, int companyId, CancellationToken cancellationToken);
 

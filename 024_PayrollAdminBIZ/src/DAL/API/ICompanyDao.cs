@@ -1,0 +1,6 @@
+namespace PayrollAdminBIZ.DAL.API
+{
+    interface ICompanyDao : Commons.API.DAL.IDao<ADM.DAL.Mdo.AdmCompany>
+    {
+    }
+}

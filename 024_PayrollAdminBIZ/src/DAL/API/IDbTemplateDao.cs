@@ -1,0 +1,6 @@
+namespace PayrollAdminBIZ.DAL.API
+{
+    interface IDbTemplateDao : Commons.API.DAL.IDao<ADM.DAL.Mdo.AdmDbTemplate2>
+    {
+    }
+}
