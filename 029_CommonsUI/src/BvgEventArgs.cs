@@ -4,7 +4,7 @@
  */
 using System;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 using SM2.BIZ;
 
 namespace CommonsUI

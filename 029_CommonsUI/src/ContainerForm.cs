@@ -2,7 +2,7 @@
  * Carries a settable data object of type T and passes the session user's login to SetLoginname on
  * construction.
  */
-using MIVORIO.BIZ;
+using SM2.BIZ;
 
 namespace CommonsUI
 {

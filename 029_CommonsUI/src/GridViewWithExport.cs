@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons.Exceptions;
-using Commons.Util;
 using CommonsUI.Properties;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

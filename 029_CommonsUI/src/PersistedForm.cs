@@ -24,7 +24,7 @@ namespace CommonsUI
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
 
-        private readonly LayoutStorageService _layoutStorageService;
+        private LayoutStorageService _layoutStorageService;
         private readonly List<GridControl> _gridControls = new List<GridControl>();
         private List<BaseEdit> _additionalControls = new List<BaseEdit>();
         private readonly Dictionary<GridControl, MemoryStream> _defaultLayoutStream = new Dictionary<GridControl, MemoryStream>();
@@ -37,6 +37,11 @@ namespace CommonsUI
             // logged in.
             _layoutStorageService = new LayoutStorageService(SessionManager.Current?.LoggedInUser?.Loginname ?? "Unknown");
         }
+
+        /// <summary>
+        /// Stores the layouts in the folder of the given user instead of the session user's.
+        /// </summary>
+        protected void SetLoginname(string loginname) => _layoutStorageService = new LayoutStorageService(loginname ?? "Unknown");
 
         public void AddControlsToBePersisted(List<BaseEdit> controls) => _additionalControls = controls;
 

@@ -119,8 +119,8 @@ public class SplashScreenActionTracker : IActionTracker
     {
         Logger.Debug("Start processing registered actions..");
         // We show the progress bar 
-        _ = SplashScreenManager.ShowForm(_parent, typeof(WaitFormWithProgBar), true, true, false);
-        _ = SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetMax, GetCount());
+        SplashScreenManager.ShowForm(_parent, typeof(WaitFormWithProgBar), true, true, false);
+        SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetMax, GetCount());
 
         var index = 0;
         ILabeledAction? tempAction = null;
@@ -172,8 +172,8 @@ public class SplashScreenActionTracker : IActionTracker
     {
         Logger.Debug("Start processing registered actions..");
         // We show the progress bar 
-        _ = SplashScreenManager.ShowForm(_parent, typeof(WaitFormWithProgBar), true, true, false);
-        _ = SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetMax, GetCount());
+        SplashScreenManager.ShowForm(_parent, typeof(WaitFormWithProgBar), true, true, false);
+        SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetMax, GetCount());
 
         var index = 0;
         ILabeledAction? tempAction = null;
@@ -235,8 +235,8 @@ public class SplashScreenActionTracker : IActionTracker
     private void PerformActionAndUpdate(ILabeledAction action, int pos)
     {
         // We update the progress on the progress bar and on the status text…
-        _ = SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetLabel, action.Info);
-        _ = SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetProgress, pos);
+        SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetLabel, action.Info);
+        SplashScreenManager.Default.SendCommand(WaitFormWithProgBar.WaitFormCommand.SetProgress, pos);
 
         // We perform the action here…
         if (!action.HasToBeExecuted)

@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using NLog;
 using CommonsUI.Properties;
+using CommonsUI.Consts;
 
 namespace CommonsUI
 {

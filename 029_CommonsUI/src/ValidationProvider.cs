@@ -254,7 +254,7 @@ namespace CommonsUI
 
         protected override bool Validate(BaseEdit control)
         {
-            return control.Text.IsUrl();
+            return Helper.IsUrl(control.Text);
         }
     }
 

@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using Commons;
 using PayrollAdminBIZ.API.Model;
-using MIVORIO.BIZ.Model.Xml;
+using SM2.BIZ.Model.Xml;
 
 namespace CommonsUI.API;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Commons;
 using Commons.API.Translator;
-using Commons.Util;
 using SM2.BIZ.Service;
 
 namespace CommonsUI.Controllers

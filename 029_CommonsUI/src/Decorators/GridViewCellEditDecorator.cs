@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using CommonsUI.Extensions;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -51,7 +52,7 @@ namespace CommonsUI.Decorators
 
             if (IsCellDisabled(e.Column, e.RowHandle) && e.RowHandle != _view.FocusedRowHandle)
             {
-                e.Appearance.BackColor = Color.LightGray.TranslateFromSkin();
+                e.Appearance.BackColor = Color.LightGray.Translate();
             }
         }
 

@@ -29,6 +29,10 @@ namespace CommonsUI.ExportOptionsOptionsStore
         private readonly IAppSession _session;
         private readonly string _client;
 
+        public ExportOptionsStoreController(string client) : this(new LoginSession(null), client)
+        {
+        }
+
         public ExportOptionsStoreController(IAppSession session, string client)
         {
             _session = session;

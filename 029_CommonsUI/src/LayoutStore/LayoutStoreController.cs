@@ -7,7 +7,7 @@
 using CommonsUI.LayoutStore;
 using CommonsUI.Service;
 using NLog;
-using MIVORIO.BIZ;
+using Commons.API;
 using System;
 using ILayoutStoreableControl = CommonsUI.LayoutStore.ILayoutStoreableControl;
 
@@ -20,10 +20,14 @@ namespace CommonsUI.LayoutStore
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
         private readonly LayoutStorageService _layoutStorageService;
-        private readonly IPayrollSession _session;
+        private readonly IAppSession _session;
         private readonly T _control;
 
-        public LayoutStoreController(IPayrollSession session, T control)
+        public LayoutStoreController(string user, T control) : this(new LoginSession(user), control)
+        {
+        }
+
+        public LayoutStoreController(IAppSession session, T control)
         {
             _session = session;
             _control = control;
@@ -38,7 +42,7 @@ namespace CommonsUI.LayoutStore
                 // receives that same path later.
                 if (string.IsNullOrEmpty(_layoutStorageService.GetStoragePath()))
                 {
-                    Logger.Error($"Storage path for user {session.LoggedInUser.User} not found");
+                    Logger.Error($"Storage path for user {session?.User} not found");
                 }
 
             }

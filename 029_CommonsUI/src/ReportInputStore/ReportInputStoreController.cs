@@ -37,6 +37,10 @@ namespace CommonsUI.ReportInputStore
         /// </summary>
         private readonly string _client;
 
+        public ReportInputStoreController(string user, string client) : this(new LoginSession(user), client)
+        {
+        }
+
         public ReportInputStoreController(IAppSession session, string client)
         {
             _stringDeSerializer = PayrollStringSerializerFactory.Create<T>(DefaultSerializerType);

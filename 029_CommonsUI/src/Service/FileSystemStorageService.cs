@@ -116,6 +116,11 @@ namespace CommonsUI.Service
         /// <summary>
         /// The inner folder comes from the caller, under a fixed ExportOptions folder.
         /// </summary>
+        public ExportOptionsStorageService(string folder)
+            : this(new LoginSession(null), folder)
+        {
+        }
+
         public ExportOptionsStorageService(IAppSession session, string folder)
             : base(session, "ExportOptions", folder)
         {
@@ -128,6 +133,11 @@ namespace CommonsUI.Service
         /// Dereferences session directly, so a non-null session is required here.
         /// LayoutStorageService passes session?.User instead.
         /// </summary>
+        public ReportInputStorageService(string userLogin)
+            : this(new LoginSession(userLogin))
+        {
+        }
+
         public ReportInputStorageService(IAppSession session)
             : base(session, "ReportInput", session.User)
         {
@@ -136,6 +146,11 @@ namespace CommonsUI.Service
 
     public class LayoutStorageService : FileSystemStorageService
     {
+        public LayoutStorageService(string userLogin)
+            : this(new LoginSession(userLogin))
+        {
+        }
+
         public LayoutStorageService(IAppSession session)
             : base(session, "Layouts", session?.User)
         {

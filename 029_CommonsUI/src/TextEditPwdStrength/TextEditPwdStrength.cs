@@ -2,7 +2,9 @@
  * DevExpress text editor that refreshes its visual layout on every edit value change, so its look
  * follows what the user types.
  */
+using System;
 using System.ComponentModel;
+using Commons;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 namespace CommonsUI.TextEditPwdStrength
@@ -18,6 +20,11 @@ namespace CommonsUI.TextEditPwdStrength
         public TextEditPwdStrength()
         {
         }
+
+        /// <summary>
+        /// Raised after each change of the password with its new strength.
+        /// </summary>
+        public event EventHandler<GenericEventArgs<PasswordStrength>> Password_Changed;
 
         public override string EditorTypeName
         {
@@ -40,6 +47,7 @@ namespace CommonsUI.TextEditPwdStrength
             // new value.
             this.RefreshVisualLayout();
             base.OnEditValueChanged();
+            Password_Changed?.Invoke(this, new GenericEventArgs<PasswordStrength>(PwdStrengthCalculator.GetPasswordStrength(EditValue)));
         }
     }
 }

@@ -19,7 +19,6 @@ using NLog;
 using Payroll.Serializers;
 using Payroll.Serializers.API;
 using Payroll.Serializers.Enums;
-using SM2.BIZ.Settings;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -72,6 +71,10 @@ namespace CommonsUI.Controllers.Grid
             _fileSpecialPropsDefault = Path.Combine(_layoutStorageService.GetStoragePath(),
                 GetSpecialPropsFileNameDefault());
             InitListeners();
+        }
+
+        public GridViewStateController(string username, GridControl control) : this(new LoginSession(username), control)
+        {
         }
 
         public void SetTag(string tag)

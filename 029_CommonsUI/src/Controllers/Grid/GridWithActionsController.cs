@@ -61,6 +61,15 @@ namespace CommonsUI.Controllers.Grid
         {
         }
 
+        public GridWithActionsController(GridControl control, GridControllerSettings settings, string username)
+            : base(control, settings, username)
+        {
+        }
+
+        public GridWithActionsController(GridControl control, string username) : base(control, username)
+        {
+        }
+
         /// <summary>
         /// Sets the read-only flag and enables or disables every bound button accordingly. Clearing
         /// it enables edit and delete regardless of focus, until the next FocusedRowChanged

@@ -6,6 +6,7 @@
  * GridSelectionStorer.
  */
 using Commons.API;
+using CommonsUI.Service;
 using DevExpress.Data;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -37,6 +38,15 @@ namespace CommonsUI.Controllers.Grid
         {
             View.OptionsSelection.MultiSelect = true;
             ((GridOptionsSelection)View.OptionsSelection).MultiSelectMode = GridMultiSelectMode.RowSelect;
+        }
+
+        public GridWithMultiSelectionController(GridControl control, GridControllerSettings settings, string username)
+            : this(control, settings, new LoginSession(username))
+        {
+        }
+
+        public GridWithMultiSelectionController(GridControl control, string username) : this(control, new LoginSession(username))
+        {
         }
 
         public GridWithMultiSelectionController<T> SelectionChangedAction(
@@ -188,6 +198,7 @@ namespace CommonsUI.Controllers.Grid
         {
             try
             {
+                _selectionStorer?.Store(GetSelectedItems(), e);
                 _selectionChangedAction?.Invoke(GetSelectedItems(), e);
             }
             catch (Exception x)

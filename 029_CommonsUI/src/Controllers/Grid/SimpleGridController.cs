@@ -5,7 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonsUI.Decorators;
 using Commons;
+using Commons.API;
 using Commons.Exceptions;
+using CommonsUI.Service;
 using CommonsUI.Properties;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
@@ -37,6 +39,7 @@ namespace CommonsUI.Controllers.Grid
         protected readonly ColumnView View;
         private readonly GridControl Control;
         protected List<T> Datasource;
+        protected readonly IAppSession Session;
 
         // Aktionen
         private Func<List<T>> _datasourceAction;
@@ -99,17 +102,26 @@ namespace CommonsUI.Controllers.Grid
 
         #endregion
 
-        public SimpleGridController(GridControl control, GridControllerSettings settings, string username)
+        public SimpleGridController(GridControl control, GridControllerSettings settings, IAppSession session)
         {
             _settings = settings;
+            Session = session;
             Control = control;
             View = control.MainView as ColumnView;
             Parent = control.FindTopControl();
 
-            if (View is GridView)
+            if (View is GridView && settings.StoreViewEnabled)
             {
-                _gridViewStateController = new GridViewStateController(username, Control);
+                _gridViewStateController = new GridViewStateController(session, Control);
             }
+        }
+
+        public SimpleGridController(GridControl control, IAppSession session) : this(control, new GridControllerSettings(), session)
+        {
+        }
+
+        public SimpleGridController(GridControl control, GridControllerSettings settings, string username) : this(control, settings, new LoginSession(username))
+        {
         }
 
         public SimpleGridController(GridControl control, string username) : this(control, new GridControllerSettings(), username)
@@ -328,7 +340,7 @@ namespace CommonsUI.Controllers.Grid
             View.RefreshRow(rh);
         }
 
-        public void Refresh()
+        public virtual void Refresh()
         {
             if (_datasourceAction == null)
                 return;

@@ -1,0 +1,113 @@
+/*
+ * Wait form with a status label and one progress bar. Callers drive it only through
+ * ProcessCommand (SplashScreenManager.Default.SendCommand), passing a WaitFormCommand and an
+ * argument.
+ */
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraWaitForm;
+
+namespace CommonsUI
+{
+	/// <summary>
+	/// Wait form with a progress bar.
+	/// </summary>
+	public class WaitFormWithProgBar : WaitForm
+	{
+		public enum WaitFormCommand
+		{
+			/// <summary>Changes the description text; the argument must be a string.</summary>
+			SetLabel,
+			/// <summary>Changes the progress position; the argument must be an int.</summary>
+			SetProgress,
+			/// <summary>Sets the Maximum of the progress bar; the argument must be an int.</summary>
+			SetMax,
+		}
+
+		private IContainer components = null;
+		private LabelControl labelControl1;
+		private ProgressBarControl progressBarControl1;
+
+		public WaitFormWithProgBar()
+		{
+			InitializeComponent();
+		}
+
+		public override void ProcessCommand(Enum cmd, object arg)
+		{
+			base.ProcessCommand(cmd, arg);
+
+			WaitFormCommand command = (WaitFormCommand)cmd;
+
+			if (command == WaitFormCommand.SetLabel)
+			{
+				this.labelControl1.Text = (string)arg;
+				this.labelControl1.Refresh();
+			}
+
+			if (command == WaitFormCommand.SetProgress)
+			{
+				this.progressBarControl1.EditValue = (int)arg;
+				this.progressBarControl1.Refresh();
+			}
+
+			if (command == WaitFormCommand.SetMax)
+			{
+				this.progressBarControl1.Properties.Maximum = (int)arg;
+				this.progressBarControl1.Refresh();
+			}
+		}
+
+		public string Label => labelControl1.Text;
+
+		public int Progress => Convert.ToInt32(progressBarControl1.EditValue ?? 0);
+
+		public int Maximum => progressBarControl1.Properties.Maximum;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.labelControl1 = new LabelControl();
+			this.progressBarControl1 = new ProgressBarControl();
+			((ISupportInitialize)(this.progressBarControl1.Properties)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// labelControl1
+			// 
+			this.labelControl1.Location = new Point(12, 12);
+			this.labelControl1.Size = new Size(300, 16);
+			this.labelControl1.Name = "labelControl1";
+			// 
+			// progressBarControl1
+			// 
+			this.progressBarControl1.Location = new Point(12, 36);
+			this.progressBarControl1.Size = new Size(300, 18);
+			this.progressBarControl1.Name = "progressBarControl1";
+			this.progressBarControl1.Properties.ShowTitle = true;
+			// 
+			// WaitFormWithProgBar
+			// 
+			this.AutoScaleMode = AutoScaleMode.Font;
+			this.ClientSize = new Size(324, 66);
+			this.Controls.Add(this.progressBarControl1);
+			this.Controls.Add(this.labelControl1);
+			this.DoubleBuffered = true;
+			this.Name = "WaitFormWithProgBar";
+			this.ShowIcon = false;
+			((ISupportInitialize)(this.progressBarControl1.Properties)).EndInit();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+	}
+}

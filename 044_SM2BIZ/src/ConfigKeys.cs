@@ -1,0 +1,11 @@
+namespace SM2.BIZ
+{
+    /// <summary>
+    /// Schlüssel der Konfigurationswerte in sal_config.
+    /// </summary>
+    public static class ConfigKeys
+    {
+        public const string TranslatorDeeplUrlKey = nameof(TranslatorDeeplUrlKey);
+        public const string TranslatorDeeplApiKeyKey = nameof(TranslatorDeeplApiKeyKey);
+    }
+}
