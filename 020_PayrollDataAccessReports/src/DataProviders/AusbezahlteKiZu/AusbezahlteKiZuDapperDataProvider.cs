@@ -43,7 +43,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.AusbezahlteKiZu
             return this;
         }
 
-        protected override(string sql, DynamicParameters parameters) BuildQuery()
+        protected override (string query, DynamicParameters parameters) BuildQuery()
         {
             // Normalize kanton
             var kanton = _kanton;

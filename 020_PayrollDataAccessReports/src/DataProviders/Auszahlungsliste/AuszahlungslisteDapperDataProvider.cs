@@ -1,6 +1,6 @@
 using Commons;
 using Commons.API.Service;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Dapper;
 using Payroll.DataAccess.DaoV2;
 using Payroll.DataAccess.Extensions;
@@ -47,7 +47,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Auszahlungsliste
             { "PayoffType", GetAuszahlungsart(_zahlungsArt) }
         };
 
-        protected override (List<AuszahlungslisteModel> List, Dictionary<string, object> FormattedParams) PostProcessList(List<AuszahlungslisteModel> list, Dictionary<string, object> formattedParams)
+        protected override (List<AuszahlungslisteModel> list, Dictionary<string, object> formattedParams) PostProcessList(List<AuszahlungslisteModel> list, Dictionary<string, object> formattedParams)
         {
             var hasBeneficiary = list.Any(x => x.PayoffBeneficiary >= 1);
 
@@ -93,7 +93,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Auszahlungsliste
             return this;
         }
 
-        protected override (string Query, DynamicParameters Parameters) BuildQuery()
+        protected override (string query, DynamicParameters parameters) BuildQuery()
         {
             var query = $@"SELECT * FROM {typeof(AuszahlungslisteEntity).GetTableName()} WHERE FK_Firma = @Firma ";
 

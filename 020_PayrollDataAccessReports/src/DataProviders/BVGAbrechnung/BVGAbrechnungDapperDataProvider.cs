@@ -6,13 +6,11 @@ using System.Threading.Tasks;
 using Commons;
 using Commons.API.i18n;
 using Commons.API.Service;
-using Commons.Exceptions.GenericExceptions;
 using Dapper;
 using Payroll.DataAccess.DaoV2;
 using Payroll.DataAccess.Dao;
 using Payroll.DataAccess.Entities;
 using Payroll.DataAccess.Extensions;
-using Payroll.DataAccess.InputData;
 using NLog;
 
 namespace Payroll.DataAccess.Reports.DataProviders.BVGAbrechnung
@@ -63,7 +61,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.BVGAbrechnung
         private Dictionary<string, dynamic> ProcessParameters(IDbConnection connection, DynamicParameters parameters)
         {
             var result = new Dictionary<string, dynamic>();
-            var bvgInsurance = _insuranceDao.Get(connection, _jahr, LohncodePerson.BSwitzerland);
+            var bvgInsurance = _insuranceDao.Get(connection, _jahr, LohncodePerson.BVG);
             result.Add("Insurance-Name", I18nUtils.GetBezeichnung(bvgInsurance, _language));
             result.Add("Insurance-Nr", bvgInsurance.versNr1.SecureTrim());
             result.Add("Insurance-ContractNr", bvgInsurance.policeabrnr.SecureTrim());

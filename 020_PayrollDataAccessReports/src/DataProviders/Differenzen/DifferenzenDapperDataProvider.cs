@@ -1,6 +1,6 @@
 using Commons;
 using Commons.API.Service;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Dapper;
 using Payroll.DataAccess.Dao;
 using Payroll.DataAccess.DaoV2;
@@ -91,7 +91,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Differenzen
             return result;
         }
 
-        protected override (string Query, DynamicParameters Parameters) BuildQuery()
+        protected override (string query, DynamicParameters parameters) BuildQuery()
         {
             var parameterDictionary = new Dictionary<string, object>
             {
@@ -164,7 +164,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Differenzen
             ClientCity = entity.ClientCity.SecureTrim()
         };
 
-        protected override (List<DifferenzenModel> List, Dictionary<string, object> FormattedParams) PostProcessList(List<DifferenzenModel> list, Dictionary<string, object> formattedParams)
+        protected override (List<DifferenzenModel> list, Dictionary<string, object> formattedParams) PostProcessList(List<DifferenzenModel> list, Dictionary<string, object> formattedParams)
         {
             return (list.OrderBy(x => _mitarbeiterList.IndexOf(x.EmplKey)).ToList(),
                      formattedParams);

@@ -23,7 +23,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.FibuCytarel50
             return this;
         }
 
-        protected override (string QuerySql, DynamicParameters Paramenters) BuildQuery()
+        protected override (string query, DynamicParameters parameters) BuildQuery()
         {
             const int firma = 1;
             var args = new Dictionary<string, object>

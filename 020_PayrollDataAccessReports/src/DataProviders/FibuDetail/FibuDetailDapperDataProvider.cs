@@ -7,7 +7,6 @@ using Dapper;
 using Payroll.DataAccess.DaoV2;
 using Payroll.DataAccess.Extensions;
 using Payroll.DataAccess.Reports.Entities;
-using Payroll.Model.Report;
 using Language = Commons.Language;
 
 namespace Payroll.DataAccess.Reports.DataProviders.FibuDetail

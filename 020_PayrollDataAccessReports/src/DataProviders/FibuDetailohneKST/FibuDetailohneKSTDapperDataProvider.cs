@@ -56,7 +56,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.FibuDetailohneKST
             return this;
         }
 
-        protected override (string Query, DynamicParameters Param) BuildQuery()
+        protected override (string query, DynamicParameters parameters) BuildQuery()
         {
             var param = new Dictionary<string, object>
             {
@@ -110,7 +110,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.FibuDetailohneKST
             return (sql, new DynamicParameters(param));
         }
 
-        protected override (List<FibuDetailohneKSTModel> OriginalModelList, Dictionary<string, object> FilteredParams) PostProcessList(List<FibuDetailohneKSTModel> list, Dictionary<string, object> formattedParams)
+        protected override (List<FibuDetailohneKSTModel> list, Dictionary<string, object> formattedParams) PostProcessList(List<FibuDetailohneKSTModel> list, Dictionary<string, object> formattedParams)
         {
             if (_mitarbeiterList.IsNotNullOrEmpty())
             {

@@ -7,7 +7,6 @@ using Dapper;
 using Payroll.DataAccess.DaoV2;
 using Payroll.DataAccess.Extensions;
 using Payroll.DataAccess.Reports.Entities;
-using Payroll.Model.Constants;
 
 namespace Payroll.DataAccess.Reports.DataProviders.Geburtstag
 {
@@ -43,7 +42,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Geburtstag
             return this;
         }
 
-        protected override (List<GeburstagModel>, Dictionary<string, object> formattedParams) PostProcessList(List<GeburstagModel> list, Dictionary<string, object> formattedParams)
+        protected override (List<GeburstagModel> list, Dictionary<string, object> formattedParams) PostProcessList(List<GeburstagModel> list, Dictionary<string, object> formattedParams)
         {
             var result = list
                 .OrderBy(x => x.EmplBirthdate)

@@ -2,8 +2,6 @@ using Commons;
 using Commons.API.Service;
 using Dapper;
 using Payroll.DataAccess.DaoV2;
-using Payroll.DataAccess.Reports.DataAccess;
-using Payroll.DataAccess.Reports.DataProviders.Common.Model;
 using Payroll.DataAccess.Reports.DataProviders.KAEntschadigungs.Model;
 using System;
 using System.Collections.Generic;

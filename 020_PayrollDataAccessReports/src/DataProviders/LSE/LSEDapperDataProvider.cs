@@ -227,7 +227,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.LSE
                 "		ON stelle.Key_Stelle = sal_xxmitarbeiterstelle.FK_Stelle " +
                 "	LEFT outer JOIN sal_lohncodes " +
                 "  		ON sal_xxmitarbeiterstelle.FK_Lohnstatus = sal_lohncodes.lohncodenr " +
-                $"					AND sal_lohncodes.fk_lohncode = {Convert.ToInt32(LohncodePerson.Lohnstatus)} " +
+                $"					AND sal_lohncodes.fk_lohncode = {Convert.ToInt32(LohncodePerson.LOHNSTATUS)} " +
               "	LEFT OUTER JOIN sal_mitarbeitersalaer " +
                 "  		ON sal_mitarbeitersalaer.FK_MaStelle = sal_xxmitarbeiterstelle.Key_MaStelle " +
                 "            and sal_mitarbeitersalaer.sortkey = 5043 " +

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Dapper;
 using Payroll.DataAccess.Dao;
 using Payroll.DataAccess.DaoV2;

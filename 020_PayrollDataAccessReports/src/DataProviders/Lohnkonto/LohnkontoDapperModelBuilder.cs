@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using Commons;
-using Commons.API.Exception;
 using Commons.API.i18n;
 using Commons.API.Service;
 using Dapper;
@@ -75,7 +74,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Lohnkonto
                 var employeesList = _mitarbeiterCache.Values.ToList();
                 _adressenCache = _mitarbeiterAdressenDao.BulkLoadLohnblattAdresse(db, employeesList);
             }
-            _stellenCache = new LazyDictionaryCache<int, SalXXMitarbeiterStelle>().Load(() =>
+            _stellenCache = (LazyDictionaryCache<int, SalXXMitarbeiterStelle>)new LazyDictionaryCache<int, SalXXMitarbeiterStelle>().Load(() =>
             {
                 using (var db = _connectionProvider.GetDbConnection())
                 {

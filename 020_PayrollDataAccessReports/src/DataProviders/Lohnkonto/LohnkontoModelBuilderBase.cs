@@ -8,6 +8,8 @@ namespace Payroll.DataAccess.Reports.DataProviders.Lohnkonto
         SimpleTrackeableBuilder<LohnkontoPersonModel>,
         API.IReportModelBuilder<LohnkontoPersonModel, Company>
     {
+        public const int LOHNSTATUS_KEY_LOHNCODEPERSON = (int)LohncodePerson.LOHNSTATUS;
+
         protected Language _language;
         protected bool _showHilfslohnarten;
         protected bool _showZero;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Dapper;
 using NLog;
 using Payroll.DataAccess.Dao;

@@ -64,7 +64,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.PKAbrechnung
             var formattedParams = new Dictionary<string, object>();
 
             // Versicherung
-            var versicherung = _insuranceDao.Get(connection, _jahr, LohncodePerson.KrankenkassenArbeitnehmer);
+            var versicherung = _insuranceDao.Get(connection, _jahr, LohncodePerson.KK);
 
             formattedParams.Add("Insurance-Name", I18nUtils.GetBezeichnung(versicherung, _language));
             formattedParams.Add("Insurance-Nr", versicherung.versNr1.SecureTrim());

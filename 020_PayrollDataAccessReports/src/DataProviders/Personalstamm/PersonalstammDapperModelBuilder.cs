@@ -156,7 +156,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
             var mitKeys = _mitarbeiterList.Select(x => x.key_mitarbeiter).ToList();
             _mitarbeiterCache = _mitarbeiterDao.GetByPKs(connection, mitKeys).ToDictionary(x => x.key_mitarbeiter);
             _mitarbeiterAdressenCache = _mitarbeiterAdressenDao.BulkLoadAddressen(connection);
-            _qstLohncodes = _lohncodesDao.Data(connection, LohncodePerson.Abzug);
+            _qstLohncodes = _lohncodesDao.Data(connection, LohncodePerson.QST);
             _mitarbeiterKinderCache = _mitarbeiterKinderDao.GetAll(connection).GroupBy(x => x.fk_mitarbeiter).ToDictionary(g => g.Key, g => g.ToList());
             _mitarbeiterAuszahlungCache = _mitarbeiterAuszahlungDao.BulkLoadAuszahlungen(connection).GroupBy(x => x.fk_mitarbeiter).ToDictionary(g => g.Key, g => g.ToList());
             _mitarbeiterStelleCache = _mitarbeiterStelleDao.AlleAktuelleStelleModelImJahr(connection, _year);
@@ -203,16 +203,16 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                         switch (lcMapping.VersTyp)
                         {
                             case (int)LohncodePerson.BVG:
-                            case (int)LohncodePerson.KTGSperrfrist:
-                            case (int)LohncodePerson.UVGBU:
-                            case (int)LohncodePerson.BVG_:
-                            case (int)LohncodePerson.UVGBU_:
-                            case (int)LohncodePerson.KTG:
+                            case (int)LohncodePerson.KTG2:
+                            case (int)LohncodePerson.UVGZ1:
+                            case (int)LohncodePerson.BVG2:
+                            case (int)LohncodePerson.UVGZ2:
+                            case (int)LohncodePerson.KTG1:
                                 SalDynahv dynAhv = _salDynAhvDaoV2.Get(connection, versicherung.key_versicherungshist).FirstOrDefault(x => x.Code == lcMapping.VersCode && !x.Archived);
                                 lcMapping.DynAhv = dynAhv;
                                 break;
-                            case (int)LohncodePerson.UVGZusatz:
-                            case (int)LohncodePerson.UVG:
+                            case (int)LohncodePerson.SUVA:
+                            case (int)LohncodePerson.NBU:
                                 SalDynsuva dynSuva = _salDynSuvaDaoV2.Get(connection, versicherung.key_versicherungshist).FirstOrDefault(x => x.Code == lcMapping.VersCode.Substring(0, 1) && !x.Archived);
                                 lcMapping.DynSuva = dynSuva;
                                 break;
@@ -253,14 +253,14 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 Nationalität = Get(mitarbeiter.Nationalitaet, _language, x => x.bezeichnung0, x => x.bezeichnung1, x => x.bezeichnung2, x => x.bezeichnung3),
                 AHV = BuildLohncode(LohncodePerson.AHV, mappings),
                 BVG = BuildLohncode(LohncodePerson.BVG, mappings),
-                BVG2 = BuildLohncode(LohncodePerson.BVG_, mappings),
-                KTG = BuildLohncode(LohncodePerson.KTG, mappings),
-                KTG2 = BuildLohncode(LohncodePerson.KTG, mappings),
-                UVGZ = BuildLohncode(LohncodePerson.UVGBU, mappings),
-                UVGZ2 = BuildLohncode(LohncodePerson.UVGBU_, mappings),
-                KK = BuildLohncode(LohncodePerson.Krankentaggeld, mappings),
-                PK = BuildLohncode(LohncodePerson.PensionskassenBeitrag, mappings),
-                UVG = BuildLohncode(LohncodePerson.UVG, mappings),
+                BVG2 = BuildLohncode(LohncodePerson.BVG2, mappings),
+                KTG = BuildLohncode(LohncodePerson.KTG1, mappings),
+                KTG2 = BuildLohncode(LohncodePerson.KTG1, mappings),
+                UVGZ = BuildLohncode(LohncodePerson.UVGZ1, mappings),
+                UVGZ2 = BuildLohncode(LohncodePerson.UVGZ2, mappings),
+                KK = BuildLohncode(LohncodePerson.KK, mappings),
+                PK = BuildLohncode(LohncodePerson.PK, mappings),
+                UVG = BuildLohncode(LohncodePerson.NBU, mappings),
                 Austrittsgrund = ((QSTMutationsGrund?) mitarbeiter.FK_QSTAustrittGrund).DescriptionInLanguage(_language),
                 Ausweis = ((Certificate?) mitarbeiter.FK_Ausweis).DescriptionInLanguage(_language),
                 AusweisBis = mitarbeiter.Ausweis_bis,
@@ -350,21 +350,21 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 BUR = GetBUR(stelle.Key_MaStelle),
                 Von = stelle.Stelle_Eintritt,
                 Bis = stelle.Stelle_Austritt,
-                Wochenstunden = (stelle.WorkingType == WorkingType.None ? stelle.Wochenstunden : null),
+                Wochenstunden = (stelle.WorkingType == WorkingType.Steady ? stelle.Wochenstunden : null),
                 Pensum = stelle.Stelle_Pensum,
-                Lektionen =  (stelle.WorkingType == WorkingType.None ? stelle.AnzahlLektionen : null),
+                Lektionen =  (stelle.WorkingType == WorkingType.Steady ? stelle.AnzahlLektionen : null),
                 WorkingType = stelle.WorkingType.GetDescription(),
-                Lohnstatus = GetLohnstatus(LohncodePerson.Lohnstatus, stelle.FK_Lohnstatus),
-                LohnzahlungenProJahr = GetLohnstatus(LohncodePerson.TreatmentDegree, stelle.FK_AnzLohnzahlungen),
-                Anstellungsstatus = GetLohnstatus(LohncodePerson.EmploymentStatus, stelle.FK_AnzLohnzahlungen),
-                FARBeitrag = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.FAR_Beitrag),
-                Parifond = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.Parifond),
-                Feriengeld = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.Ferienanspruch),
-                Feiertagentschädigung = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.Feiertagsanspruch),
-                Monatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.SalzMonatlohn13),
-                AuszahlungMonatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.SalzMonatlohn13Auszahl),
-                RückstellungMonatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.SalzMonatlohn13Rueckst),
-                AutomLohnfortZahlung = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.AutomLohnfortZahlung),
+                Lohnstatus = GetLohnstatus(LohncodePerson.LOHNSTATUS, stelle.FK_Lohnstatus),
+                LohnzahlungenProJahr = GetLohnstatus(LohncodePerson.ANZAHLLOHNZAHLUNGEN, stelle.FK_AnzLohnzahlungen),
+                Anstellungsstatus = GetLohnstatus(LohncodePerson.ANSTELLUNGSSTATUS, stelle.FK_AnzLohnzahlungen),
+                FARBeitrag = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.FAR_BEITRAG),
+                Parifond = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.PARIFOND),
+                Feriengeld = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.FERIENGELD),
+                Feiertagentschädigung = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.FERIENENTSCHÄDIGIUNG),
+                Monatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.MONATSLOHN_13),
+                AuszahlungMonatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.AUSZ_MONATSLOHN_13),
+                RückstellungMonatslohn13 = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.RÜCKST_MONATSLOHN_13),
+                AutomLohnfortZahlung = GetMitarbeitestelleResLc(connection, stelle.Key_MaStelle, ResLohncodes.LOHNFORTZAHLUNG),
                 GrundLohn = GetGrundLohn(stelle.Key_MaStelle),
                 FerienAnspruch = GetFerienAnspruch(stelle.Key_MaStelle),
                 Statistic = GetStatistic(statistic),
@@ -390,10 +390,10 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Statistic
             {
-                Lohnvereinbarung = ((LohnzahlungAgreementType?) stat?.Lohnvereinbarung).DescriptionInLanguage(_language),
+                Lohnvereinbarung = ((Commons.Lohnvereinbarung?) stat?.Lohnvereinbarung).DescriptionInLanguage(_language),
                 Lohnart = ((LohnzahlungStatisticType?) stat?.Lohnart).DescriptionInLanguage(_language),
-                Ausbildung = ((StatisticEducationType?) stat?.Ausbildung).DescriptionInLanguage(_language),
-                BeruflicheStellung = ((StatisticJobPositionType?) stat?.BeruflicheStellung).DescriptionInLanguage(_language),
+                Ausbildung = ((AusbildungType?) stat?.Ausbildung).DescriptionInLanguage(_language),
+                BeruflicheStellung = ((BeruflicheStellungType?) stat?.BeruflicheStellung).DescriptionInLanguage(_language),
                 Vertragsart = GetVertragsArt(stat),
                 Monatslohn = stat?.Monatslohn ?? false,
                 _13Monatslohn = stat?._13Monatslohn ?? false,
@@ -418,15 +418,15 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
             
             switch (stat.Lohnart)
             {
-                case LohnzahlungStatisticType.Monatslohn:
+                case LohnzahlungStatisticType.Monthly:
                     return stat.Vertragsart != null
                         ? ((MonthlyContractType) stat.Vertragsart).DescriptionInLanguage(_language)
                         : string.Empty;
-                case LohnzahlungStatisticType.Stundenlohn:
+                case LohnzahlungStatisticType.Hourly:
                     return stat.Vertragsart != null
                         ? ((HourlyContractType) stat.Vertragsart).DescriptionInLanguage(_language)
                         : string.Empty;
-                case LohnzahlungStatisticType.Sonstige:
+                case LohnzahlungStatisticType.NoTimeConstraint:
                     return stat.Vertragsart != null
                         ? ((EmploymentNoTimeConstraintContract) stat.Vertragsart).DescriptionInLanguage(_language)
                         : string.Empty;
@@ -595,13 +595,13 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
             string res = zahlungsArt.DescriptionInLanguage(_language);
             switch (zahlungsArt)
             {
-                case ZahlungsArt.Rest:
+                case ZahlungsArt.Keine:
                     return res;
-                case ZahlungsArt.Fixiert:
+                case ZahlungsArt.Fix:
                     return $"{res}: {auszahlung.fixbetrag}.-";
                 case ZahlungsArt.Prozent:
                     return $"{res}: {auszahlung.fixbetrag} %";
-                case ZahlungsArt.Siehe_Dokument:
+                case ZahlungsArt.Lohnart:
                     return $"{res}: {auszahlung.fixbetrag}";
             }
 
@@ -626,18 +626,18 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 case LohncodePerson.AHV:
                     return BuildAHV(lc);
                 case LohncodePerson.BVG:
-                case LohncodePerson.BVG_:
+                case LohncodePerson.BVG2:
                     return BuildBVG(lc);
-                case LohncodePerson.KTGSperrfrist:
-                case LohncodePerson.UVGBU:
-                case LohncodePerson.UVGBU_:
-                case LohncodePerson.KTG:
+                case LohncodePerson.KTG2:
+                case LohncodePerson.UVGZ1:
+                case LohncodePerson.UVGZ2:
+                case LohncodePerson.KTG1:
                     return BuildKTGUVGZ(lc);
-                case LohncodePerson.Krankentaggeld:
+                case LohncodePerson.KK:
                     return BuildKK(lc);
-                case LohncodePerson.PensionskassenBeitrag:
+                case LohncodePerson.PK:
                     return BuildPK(lc);
-                case LohncodePerson.UVG:
+                case LohncodePerson.NBU:
                     return BuildUVG(lc);
             }
             return null;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Commons;
-using Commons.Exceptions.GenericExceptions;
 using Commons.Properties;
 using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap.Model;
 using NLog;
@@ -81,7 +80,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap
                          .Sum(x => x.Amount);
 
                      var hasChurchTax = row.CalculationsByMonth.Religion == null ||
-                                        Convert.ToInt32(Konfession.Yes) != row.CalculationsByMonth.Religion;
+                                        Convert.ToInt32(Konfession.otherOrNone) != row.CalculationsByMonth.Religion;
 
                      tasItems.Add(new QstItem(canton)
                      {

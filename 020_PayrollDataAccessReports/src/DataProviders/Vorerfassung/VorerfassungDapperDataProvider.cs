@@ -74,7 +74,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Vorerfassung
             return (sql, new DynamicParameters(parameters));
         }
 
-        protected override (List<VorerfassungModel>, Dictionary<string, object> formattedParams) PostProcessList(List<VorerfassungModel> list, Dictionary<string, object> formattedParams)
+        protected override (List<VorerfassungModel> list, Dictionary<string, object> formattedParams) PostProcessList(List<VorerfassungModel> list, Dictionary<string, object> formattedParams)
         {
             if (_mitarbeiterList.IsNotNullOrEmpty())
             {

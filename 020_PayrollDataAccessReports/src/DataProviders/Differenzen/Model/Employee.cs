@@ -1,4 +1,4 @@
-using Commons.Extensions;
+using static Commons.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

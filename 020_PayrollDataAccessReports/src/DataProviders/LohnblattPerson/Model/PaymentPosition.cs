@@ -70,10 +70,10 @@ namespace Payroll.DataAccess.Reports.DataProviders.LohnblattPerson.Model
             {
                 case KontoArt.Bar:
                     return employee.ReportLabels.CashPayment;
-                case KontoArt.Interne:
-                case KontoArt.Giro:
-                case KontoArt.PELNERIX:
-                case KontoArt.Nostro:
+                case KontoArt.Bank:
+                case KontoArt.Post:
+                case KontoArt.Check:
+                case KontoArt.Iso20022:
                     return employee.ReportLabels.BankPayment;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -84,13 +84,13 @@ namespace Payroll.DataAccess.Reports.DataProviders.LohnblattPerson.Model
         {
             switch ((Language)employee.EmplLanguageKey)
             {
-                case Language.L1:
+                case Language.DE:
                     return source.PayoffBeneficiarySalutationL1.SecureTrim() ?? string.Empty;
-                case Language.L2:
+                case Language.FR:
                     return source.PayoffBeneficiarySalutationL2.SecureTrim() ?? string.Empty;
-                case Language.L3:
+                case Language.IT:
                     return source.PayoffBeneficiarySalutationL3.SecureTrim() ?? string.Empty;
-                case Language.L4:
+                case Language.EN:
                     return source.PayoffBeneficiarySalutationL4.SecureTrim() ?? string.Empty;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -101,13 +101,13 @@ namespace Payroll.DataAccess.Reports.DataProviders.LohnblattPerson.Model
         {
             switch ((Language)employee.EmplLanguageKey)
             {
-                case Language.L1:
+                case Language.DE:
                     return source.ClientPayoffCurrencyL1.SecureTrim() ?? string.Empty;
-                case Language.L2:
+                case Language.FR:
                     return source.ClientPayoffCurrencyL2.SecureTrim() ?? string.Empty;
-                case Language.L3:
+                case Language.IT:
                     return source.ClientPayoffCurrencyL3.SecureTrim() ?? string.Empty;
-                case Language.L4:
+                case Language.EN:
                     return source.ClientPayoffCurrencyL4.SecureTrim() ?? string.Empty;
                 default:
                     throw new ArgumentOutOfRangeException();
