@@ -111,6 +111,8 @@ namespace Payroll.QstTarifService.Tests
             Assert.Equal(8.5, tarife[1].Steuerpr);
             Assert.Equal("A0N", tarife[1].Qstcode);
             Assert.Equal(new List<string> { "A0N" }, service.GetTarifCodesByKanton(2025, "ZH"));
+            Assert.True(service.TryGetQstTarif(2025, "A0N", "ZH", 6000.0, out var tarif));
+            Assert.Equal(8.5, tarif.Steuerpr);
             Assert.Single(service.GetLastUpdates());
         }
     }
