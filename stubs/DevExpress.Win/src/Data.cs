@@ -5,7 +5,7 @@ using System.ComponentModel;
 namespace DevExpress.Data
 {
     public enum SummaryMode { AllRows, Selection, Mixed }
-    public class SelectionChangingEventArgs : CancelEventArgs
+    public partial class SelectionChangingEventArgs : CancelEventArgs
     {
         public SelectionChangingEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
         public CollectionChangeAction Action { get; }

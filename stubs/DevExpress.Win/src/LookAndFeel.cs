@@ -14,7 +14,7 @@ namespace DevExpress.LookAndFeel
     public interface ISupportLookAndFeel { bool IgnoreChildren { get; } UserLookAndFeel LookAndFeel { get; } }
 
     /// <summary>Skin name and style of a control or of the whole application.</summary>
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel(null);
         public UserLookAndFeel(object owner) { Owner = owner; }
@@ -37,7 +37,7 @@ namespace DevExpress.LookAndFeel
         internal void RaiseChanged() => StyleChanged?.Invoke(this, EventArgs.Empty);
     }
     /// <summary>Application-wide default look and feel component.</summary>
-    public class DefaultLookAndFeel : System.ComponentModel.Component
+    public partial class DefaultLookAndFeel : System.ComponentModel.Component
     {
         public DefaultLookAndFeel() { }
         public DefaultLookAndFeel(System.ComponentModel.IContainer c) { c?.Add(this); }
@@ -55,7 +55,7 @@ namespace DevExpress.Skins
     public enum SkinProductId { Common, Editors, Grid, Bars, Docking, Tab, Ribbon, NavPane, Reports, Form }
 
     /// <summary>Names of the common skin colours.</summary>
-    public static class CommonColors
+    public static partial class CommonColors
     {
         public const string DisabledControl = "DisabledControl";
         public const string Highlight = "Highlight";
@@ -72,7 +72,7 @@ namespace DevExpress.Skins
     }
 
     /// <summary>Colours of a skin by name, falling back to the system colours.</summary>
-    public class SkinColors
+    public partial class SkinColors
     {
         private readonly Dictionary<string, Color> _colors = new Dictionary<string, Color>();
         public Color this[string name]
@@ -101,9 +101,9 @@ namespace DevExpress.Skins
         public Color GetColor(string name) => this[name];
     }
 
-    public class SvgColor { public SvgColor(string name, Color value) { Name = name; Value = value; } public string Name { get; } public Color Value { get; set; } }
+    public partial class SvgColor { public SvgColor(string name, Color value) { Name = name; Value = value; } public string Name { get; } public Color Value { get; set; } }
     /// <summary>An SVG palette: named colours; unknown names give null.</summary>
-    public class SvgPalette : DevExpress.Utils.Svg.ISvgPaletteProvider
+    public partial class SvgPalette : DevExpress.Utils.Svg.ISvgPaletteProvider
     {
         private readonly Dictionary<string, SvgColor> _colors = new Dictionary<string, SvgColor>();
         public SvgColor this[string name] { get => name != null && _colors.TryGetValue(name, out var c) ? c : null; }
@@ -112,13 +112,13 @@ namespace DevExpress.Skins
         public void SetCustomPalette(SvgPalette palette, bool raise) { CustomPalette = palette; }
         public void SetCustomPalette(SvgPalette palette) => SetCustomPalette(palette, true);
     }
-    public class SvgPaletteCollection
+    public partial class SvgPaletteCollection
     {
         private readonly Dictionary<string, SvgPalette> _palettes = new Dictionary<string, SvgPalette>();
         public SvgPalette this[string name] { get { if (!_palettes.TryGetValue(name ?? "", out var p)) _palettes[name ?? ""] = p = new SvgPalette(); return p; } }
         public bool ContainsKey(string name) => _palettes.ContainsKey(name);
     }
-    public class SkinElement
+    public partial class SkinElement
     {
         public SkinElement(string name) { Name = name; }
         public string Name { get; }
@@ -126,10 +126,10 @@ namespace DevExpress.Skins
         public SkinElementColor Color { get; } = new SkinElementColor();
         public SkinElementImage Image { get; } = new SkinElementImage();
     }
-    public class SkinElementColor { public Color BackColor { get; set; } = SystemColors.Control; public Color ForeColor { get; set; } = SystemColors.ControlText; public Color BackColor2 { get; set; } public Color BorderColor { get; set; } = SystemColors.ControlDark; }
-    public class SkinElementImage { public Image Image { get; set; } }
+    public partial class SkinElementColor { public Color BackColor { get; set; } = SystemColors.Control; public Color ForeColor { get; set; } = SystemColors.ControlText; public Color BackColor2 { get; set; } public Color BorderColor { get; set; } = SystemColors.ControlDark; }
+    public partial class SkinElementImage { public Image Image { get; set; } }
     /// <summary>A skin: its name, colours, SVG palettes and elements.</summary>
-    public class Skin
+    public partial class Skin
     {
         public const string DefaultSkinPaletteName = "DefaultSkinPalette";
         public Skin(string name) { Name = name; }
@@ -152,7 +152,7 @@ namespace DevExpress.Skins
             lock (_skins) { if (!_skins.TryGetValue(name, out var s)) _skins[name] = s = new Skin(name); return s; }
         }
     }
-    public static class CommonSkins
+    public static partial class CommonSkins
     {
         public const string SkinForm = "Form";
         public const string SkinLabel = "Label";
@@ -160,13 +160,13 @@ namespace DevExpress.Skins
         public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Common");
         public static Skin GetSkin(ISkinProvider provider) => SkinStore.Get(UserLookAndFeel.Default, "Common");
     }
-    public static class EditorsSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Editors"); }
-    public static class GridSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Grid"); }
-    public static class BarSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Bars"); }
+    public static partial class EditorsSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Editors"); }
+    public static partial class GridSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Grid"); }
+    public static partial class BarSkins { public static Skin GetSkin(UserLookAndFeel lf) => SkinStore.Get(lf, "Bars"); }
     public interface ISkinProvider { string SkinName { get; } }
-    public class SkinContainer { public SkinContainer(string name) { SkinName = name; } public string SkinName { get; } }
+    public partial class SkinContainer { public SkinContainer(string name) { SkinName = name; } public string SkinName { get; } }
     /// <summary>Registered skins (names only).</summary>
-    public class SkinManager
+    public partial class SkinManager
     {
         public static SkinManager Default { get; } = new SkinManager();
         public List<SkinContainer> Skins { get; } = new List<SkinContainer>();
@@ -188,7 +188,7 @@ namespace DevExpress.Skins
         public Skin GetSkin(SkinProductId product, string skinName) => SkinStore.Get(new UserLookAndFeel(null) { SkinName = skinName, UseDefaultLookAndFeel = false }, product.ToString());
     }
     /// <summary>Group painter that follows the skin; draws like the plain group painter.</summary>
-    public class SkinGroupObjectPainter : GroupObjectPainter
+    public partial class SkinGroupObjectPainter : GroupObjectPainter
     {
         public SkinGroupObjectPainter(IPanelControlOwner owner, ISkinProvider provider) : base(owner) { Provider = provider; }
         public ISkinProvider Provider { get; }

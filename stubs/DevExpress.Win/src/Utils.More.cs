@@ -11,7 +11,7 @@ namespace DevExpress.Utils.Svg
 {
     /// <summary>An SVG image kept as its text; rendered as a blank bitmap of its size (no SVG renderer).</summary>
     [Serializable]
-    public class SvgImage
+    public partial class SvgImage
     {
         public SvgImage() { }
         public SvgImage(Stream stream) { using (var r = new StreamReader(stream)) Text = r.ReadToEnd(); }
@@ -26,12 +26,12 @@ namespace DevExpress.Utils.Svg
         public static implicit operator SvgImage(byte[] data) => data == null ? null : new SvgImage(new MemoryStream(data));
     }
     public interface ISvgPaletteProvider { }
-    public class SvgPalette : ISvgPaletteProvider
+    public partial class SvgPalette : ISvgPaletteProvider
     {
         public Dictionary<string, Color> Colors { get; } = new Dictionary<string, Color>();
         public void SetColor(string name, Color c) => Colors[name] = c;
     }
-    public class SvgBitmap
+    public partial class SvgBitmap
     {
         public SvgBitmap(SvgImage image) { Image = image; }
         public SvgImage Image { get; }
@@ -44,7 +44,7 @@ namespace DevExpress.Utils.Menu
 {
     public enum DXMenuViewType { Menu, Toolbar }
     /// <summary>A context-menu entry; turned into a ToolStripMenuItem when its menu is shown.</summary>
-    public class DXMenuItem
+    public partial class DXMenuItem
     {
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
@@ -75,8 +75,8 @@ namespace DevExpress.Utils.Menu
         }
     }
     public enum DXMenuItemPriority { Low, Normal, High }
-    public class DXMenuItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
-    public class DXMenuCheckItem : DXMenuItem
+    public partial class DXMenuItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public partial class DXMenuCheckItem : DXMenuItem
     {
         public DXMenuCheckItem() { }
         public DXMenuCheckItem(string caption) : base(caption) { }
@@ -85,12 +85,12 @@ namespace DevExpress.Utils.Menu
         public event EventHandler CheckedChanged;
         protected override void OnClick() { Checked = !Checked; CheckedChanged?.Invoke(this, EventArgs.Empty); base.OnClick(); }
     }
-    public class DXMenuItemCollection : List<DXMenuItem>
+    public partial class DXMenuItemCollection : List<DXMenuItem>
     {
         public void Insert(DXMenuItem item, int index) => base.Insert(index, item);
     }
     /// <summary>A menu entry with child entries.</summary>
-    public class DXSubMenuItem : DXMenuItem
+    public partial class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) : base(caption) { }
@@ -103,7 +103,7 @@ namespace DevExpress.Utils.Menu
         }
     }
     /// <summary>A popup menu of DXMenuItems shown as a ContextMenuStrip.</summary>
-    public class DXPopupMenu : DXSubMenuItem
+    public partial class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu() { }
         public DXMenuViewType MenuViewType { get; set; }
@@ -115,7 +115,7 @@ namespace DevExpress.Utils.Menu
         }
         public void ShowPopup(Control control, Point pos) => ToContextMenuStrip().Show(control, pos);
     }
-    public static class MenuManagerHelper { public static IDXMenuManager GetMenuManager(object o) => null; }
+    public static partial class MenuManagerHelper { public static IDXMenuManager GetMenuManager(object o) => null; }
     public interface IDXMenuManager { void ShowPopupMenu(DXPopupMenu menu, Control control, Point pos); }
 }
 
@@ -123,7 +123,7 @@ namespace DevExpress.Utils.Drawing
 {
     public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
     /// <summary>Graphics with cached pens and brushes.</summary>
-    public class GraphicsCache : IDisposable
+    public partial class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; PaintArgs = e; }
@@ -145,7 +145,7 @@ namespace DevExpress.Utils.Drawing
         public void Dispose() { }
     }
     /// <summary>Arguments of an object being drawn.</summary>
-    public class ObjectInfoArgs
+    public partial class ObjectInfoArgs
     {
         public ObjectInfoArgs() { }
         public ObjectInfoArgs(GraphicsCache cache) { Cache = cache; }
@@ -155,13 +155,13 @@ namespace DevExpress.Utils.Drawing
         public Rectangle Bounds { get; set; }
         public ObjectState State { get; set; }
     }
-    public class StyleObjectInfoArgs : ObjectInfoArgs
+    public partial class StyleObjectInfoArgs : ObjectInfoArgs
     {
         public AppearanceObject Appearance { get; private set; } = new AppearanceObject();
         public void SetAppearance(AppearanceObject a) { Appearance = a ?? new AppearanceObject(); }
     }
-    public class HeaderObjectInfoArgs : StyleObjectInfoArgs { public string Caption { get; set; } public List<DrawElementInfo> InnerElements { get; } = new List<DrawElementInfo>(); }
-    public class IndicatorObjectInfoArgs : StyleObjectInfoArgs
+    public partial class HeaderObjectInfoArgs : StyleObjectInfoArgs { public string Caption { get; set; } public List<DrawElementInfo> InnerElements { get; } = new List<DrawElementInfo>(); }
+    public partial class IndicatorObjectInfoArgs : StyleObjectInfoArgs
     {
         public IndicatorObjectInfoArgs() { }
         public IndicatorObjectInfoArgs(ImageCollection images) { Images = images; }
@@ -170,7 +170,7 @@ namespace DevExpress.Utils.Drawing
         public int ImageIndex { get; set; }
         public bool IsRowIndicator { get; set; }
     }
-    public class GroupObjectInfoArgs : StyleObjectInfoArgs
+    public partial class GroupObjectInfoArgs : StyleObjectInfoArgs
     {
         public bool Expanded { get; set; } = true;
         public string Caption { get; set; }
@@ -178,7 +178,7 @@ namespace DevExpress.Utils.Drawing
         public Rectangle CaptionBounds { get; set; }
         public Rectangle ButtonBounds { get; set; }
     }
-    public class DrawElementInfo
+    public partial class DrawElementInfo
     {
         public DrawElementInfo() { }
         public DrawElementInfo(ObjectPainter painter, ObjectInfoArgs args) { ElementPainter = painter; ElementInfo = args; }
@@ -188,22 +188,24 @@ namespace DevExpress.Utils.Drawing
         public Rectangle Bounds { get => ElementInfo?.Bounds ?? Rectangle.Empty; set { if (ElementInfo != null) ElementInfo.Bounds = value; } }
     }
     /// <summary>Draws an object from its info args.</summary>
-    public class ObjectPainter
+    public partial class ObjectPainter
     {
         public virtual void DrawObject(ObjectInfoArgs e) { }
         public virtual Rectangle CalcObjectMinBounds(ObjectInfoArgs e) => e.Bounds;
         public virtual Rectangle CalcObjectBounds(ObjectInfoArgs e) => e.Bounds;
+        public virtual Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e, Rectangle client) => client;
+        public virtual Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e) => e.Bounds;
         public virtual Rectangle GetObjectClientRectangle(ObjectInfoArgs e) => e.Bounds;
     }
-    public class StyleObjectPainter : ObjectPainter { }
-    public class HeaderObjectPainter : StyleObjectPainter { }
-    public class IndicatorObjectPainter : StyleObjectPainter
+    public partial class StyleObjectPainter : ObjectPainter { }
+    public partial class HeaderObjectPainter : StyleObjectPainter { }
+    public partial class IndicatorObjectPainter : StyleObjectPainter
     {
         public override Rectangle CalcObjectMinBounds(ObjectInfoArgs e) => new Rectangle(0, 0, 20, e.Bounds.Height);
     }
     public interface IPanelControlOwner { }
     /// <summary>Draws a group box: border, caption, button.</summary>
-    public class GroupObjectPainter : ObjectPainter
+    public partial class GroupObjectPainter : ObjectPainter
     {
         public GroupObjectPainter(IPanelControlOwner owner) { Owner = owner; }
         public IPanelControlOwner Owner { get; }
@@ -222,7 +224,7 @@ namespace DevExpress.Utils.Drawing
 namespace DevExpress.Utils.Html
 {
     /// <summary>HTML/CSS template text of a templated control.</summary>
-    public class HtmlTemplate
+    public partial class HtmlTemplate
     {
         public HtmlTemplate() { }
         public HtmlTemplate(string template, string styles) { Template = template; Styles = styles; }
@@ -231,9 +233,9 @@ namespace DevExpress.Utils.Html
         public string Name { get; set; }
         public void Assign(HtmlTemplate t) { Template = t?.Template ?? ""; Styles = t?.Styles ?? ""; }
     }
-    public class HtmlTemplateCollection : List<HtmlTemplate> { }
+    public partial class HtmlTemplateCollection : List<HtmlTemplate> { }
     /// <summary>An element of a rendered template (its id, class and tag).</summary>
-    public class DxHtmlElement
+    public partial class DxHtmlElement
     {
         public string Id { get; set; }
         public string ClassName { get; set; }
@@ -247,7 +249,7 @@ namespace DevExpress.Utils.Html
         public void SetAttribute(string name, string value) => Attributes[name] = value;
         public bool HasClass(string name) => (ClassName ?? "").Split(' ').Contains(name);
     }
-    public class DxHtmlElementMouseEventArgs : EventArgs
+    public partial class DxHtmlElementMouseEventArgs : EventArgs
     {
         public DxHtmlElementMouseEventArgs(DxHtmlElement element, MouseEventArgs mouse) { Element = element; MouseArgs = mouse; }
         public DxHtmlElement Element { get; }
@@ -261,24 +263,24 @@ namespace DevExpress.Utils.Html
 
 namespace DevExpress.Utils.VisualEffects
 {
-    public abstract class AdornerElement : Component { public object TargetElement { get; set; } public bool Visible { get; set; } = true; }
-    public class BadgeProperties { public ContentAlignment Location { get; set; } public string Text { get; set; } public Point Offset { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
+    public abstract partial class AdornerElement : Component { public object TargetElement { get; set; } public bool Visible { get; set; } = true; }
+    public partial class BadgeProperties { public ContentAlignment Location { get; set; } public string Text { get; set; } public Point Offset { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
     /// <summary>A small marker (count) shown on a target element.</summary>
-    public class Badge : AdornerElement
+    public partial class Badge : AdornerElement
     {
         public Badge() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BadgeProperties Properties { get; } = new BadgeProperties();
     }
-    public class ValidationHintStateProperties { public string Text { get; set; } }
-    public class ValidationHintProperties
+    public partial class ValidationHintStateProperties { public string Text { get; set; } }
+    public partial class ValidationHintProperties
     {
         public ValidationHintStateProperties IndeterminateState { get; } = new ValidationHintStateProperties();
         public ValidationHintStateProperties InvalidState { get; } = new ValidationHintStateProperties();
         public ValidationHintStateProperties ValidState { get; } = new ValidationHintStateProperties();
     }
     /// <summary>Keeps adorner elements (badges) of a form.</summary>
-    public class AdornerUIManager : Component
+    public partial class AdornerUIManager : Component
     {
         public AdornerUIManager() { }
         public AdornerUIManager(IContainer container) : this() { container?.Add(this); }

@@ -21,7 +21,7 @@ namespace DevExpress.Utils
     public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom }
 
     /// <summary>Alignment and wrapping of an appearance's text.</summary>
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
@@ -44,7 +44,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Which values of an appearance are in use.</summary>
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
@@ -55,7 +55,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Colours, font and text options of a control part; setting a value marks it used and raises Changed.</summary>
-    public class AppearanceObject
+    public partial class AppearanceObject
     {
         private Font _font; private Color _foreColor, _backColor, _backColor2, _borderColor;
         public AppearanceObject() { }
@@ -105,11 +105,13 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SerializableAppearanceObject : AppearanceObject { }
-    public class AppearanceDefault : AppearanceObject { }
+    public partial class SerializableAppearanceObject : AppearanceObject { }
+    /// <summary>Image settings of an element (image, SVG image and its size).</summary>
+    public partial class ImageOptions { public System.Drawing.Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; public string ImageKey { get; set; } public string ImageUri { get; set; } public DefaultBoolean AllowGlyphSkinning { get; set; } public object Images { get; set; } public object SvgImageColorizationMode { get; set; } public object Location { get; set; } }
+    public partial class AppearanceDefault : AppearanceObject { }
 
     /// <summary>Appearance per state (normal, hovered, pressed, disabled).</summary>
-    public class StateAppearances
+    public partial class StateAppearances
     {
         public AppearanceObject Default { get; } = new AppearanceObject();
         public AppearanceObject Normal { get; } = new AppearanceObject();
@@ -118,7 +120,7 @@ namespace DevExpress.Utils
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
-    public class FormatInfo
+    public partial class FormatInfo
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
@@ -135,7 +137,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class KeyShortcut
+    public partial class KeyShortcut
     {
         public KeyShortcut() { }
         public KeyShortcut(Keys key) { Key = key; }
@@ -145,8 +147,8 @@ namespace DevExpress.Utils
     }
 
     // ---- tool tips ----
-    public class BaseToolTipItem { }
-    public class ToolTipItem : BaseToolTipItem
+    public partial class BaseToolTipItem { }
+    public partial class ToolTipItem : BaseToolTipItem
     {
         public string Text { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -156,12 +158,12 @@ namespace DevExpress.Utils
         public int LeftIndent { get; set; }
         public int MaxWidth { get; set; }
     }
-    public class ToolTipItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : BaseToolTipItem { }
-    public class ToolTipItemCollection : List<BaseToolTipItem> { }
+    public partial class ToolTipItemImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public partial class ToolTipTitleItem : ToolTipItem { }
+    public partial class ToolTipSeparatorItem : BaseToolTipItem { }
+    public partial class ToolTipItemCollection : List<BaseToolTipItem> { }
     /// <summary>A tool tip made of title/text items; shown as plain text.</summary>
-    public class SuperToolTip
+    public partial class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public bool AllowHtmlText { get; set; }
@@ -186,7 +188,7 @@ namespace DevExpress.Utils
             return string.Join(Environment.NewLine, parts);
         }
     }
-    public class SuperToolTipSetupArgs
+    public partial class SuperToolTipSetupArgs
     {
         public SuperToolTipSetupArgs() { }
         public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
@@ -196,7 +198,7 @@ namespace DevExpress.Utils
         public bool ShowFooterSeparator { get; set; }
     }
 
-    public class ToolTipControlInfo
+    public partial class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
@@ -212,7 +214,7 @@ namespace DevExpress.Utils
         public bool ImmediateToolTip { get; set; }
         public bool AllowHtmlText { get; set; }
     }
-    public class ToolTipControllerShowEventArgs : EventArgs
+    public partial class ToolTipControllerShowEventArgs : EventArgs
     {
         public ToolTipControllerShowEventArgs() { }
         public string ToolTip { get; set; }
@@ -230,7 +232,7 @@ namespace DevExpress.Utils
         public int AutoHide { get; set; }
     }
     public delegate void ToolTipControllerBeforeShowEventHandler(object sender, ToolTipControllerShowEventArgs e);
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
         public ToolTipControllerGetActiveObjectInfoEventArgs(Control control, object selectedObject, Point pt) { SelectedControl = control; SelectedObject = selectedObject; ControlMousePosition = pt; }
         public ToolTipControlInfo Info { get; set; }
@@ -241,7 +243,7 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Tool tips over a WinForms ToolTip.</summary>
-    public class ToolTipController : Component
+    public partial class ToolTipController : Component
     {
         private readonly ToolTip _tip = new ToolTip();
         public ToolTipController() { }
@@ -299,7 +301,7 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
     }
 
-    public class HyperlinkClickEventArgs : EventArgs
+    public partial class HyperlinkClickEventArgs : EventArgs
     {
         public HyperlinkClickEventArgs() { }
         public string Link { get; set; }
@@ -309,7 +311,7 @@ namespace DevExpress.Utils
     public delegate void HyperlinkClickEventHandler(object sender, HyperlinkClickEventArgs e);
 
     /// <summary>Images by index or name.</summary>
-    public class ImageCollection : Component
+    public partial class ImageCollection : Component
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) : this() { container?.Add(this); }
@@ -322,7 +324,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Named SVG images.</summary>
-    public class SvgImageCollection : Component, IEnumerable<DevExpress.Utils.Svg.SvgImage>
+    public partial class SvgImageCollection : Component, IEnumerable<DevExpress.Utils.Svg.SvgImage>
     {
         private readonly List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>> _items = new List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>>();
         public SvgImageCollection() { }
@@ -338,10 +340,10 @@ namespace DevExpress.Utils
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class WaitCursorHelper { }
+    public partial class WaitCursorHelper { }
 
     /// <summary>A panel that flies out over its owner control.</summary>
-    public class FlyoutPanel : DevExpress.XtraEditors.PanelControl
+    public partial class FlyoutPanel : DevExpress.XtraEditors.PanelControl
     {
         public FlyoutPanel() { Visible = false; }
         public Control OwnerControl { get; set; }
@@ -378,7 +380,7 @@ namespace DevExpress.Utils
     }
     public enum PopupToolWindowAnchor { Manual, Left, Top, Right, Bottom, TopLeft, TopRight, Center }
     public enum PopupToolWindowAnimation { Slide, Fade }
-    public class FlyoutPanelOptions
+    public partial class FlyoutPanelOptions
     {
         public PopupToolWindowAnchor AnchorType { get; set; }
         public PopupToolWindowAnimation AnimationType { get; set; }
@@ -388,14 +390,14 @@ namespace DevExpress.Utils
         public int HorzIndent { get; set; }
         public int VertIndent { get; set; }
     }
-    public class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public System.Collections.Generic.List<object> Buttons { get; } = new System.Collections.Generic.List<object>(); public ContentAlignment ButtonPanelContentAlignment { get; set; } }
-    public class FlyoutPanelBeakOptions { public Color BackColor { get; set; } public Color BorderColor { get; set; } public bool CloseOnOuterClick { get; set; } }
-    public class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(object button) { Button = button; } public object Button { get; } }
+    public partial class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public System.Collections.Generic.List<object> Buttons { get; } = new System.Collections.Generic.List<object>(); public ContentAlignment ButtonPanelContentAlignment { get; set; } }
+    public partial class FlyoutPanelBeakOptions { public Color BackColor { get; set; } public Color BorderColor { get; set; } public bool CloseOnOuterClick { get; set; } }
+    public partial class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(object button) { Button = button; } public object Button { get; } }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
-    public class FlyoutPanelEventArgs : EventArgs { }
+    public partial class FlyoutPanelEventArgs : EventArgs { }
     public delegate void FlyoutPanelEventHandler(object sender, FlyoutPanelEventArgs e);
     /// <summary>The content area of a flyout panel.</summary>
-    public class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl
+    public partial class FlyoutPanelControl : DevExpress.XtraEditors.PanelControl
     {
         public FlyoutPanelControl() { }
         public FlyoutPanelControl(FlyoutPanel panel) { FlyoutPanel = panel; }
@@ -404,7 +406,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Saves and restores form layouts under names; kept in memory.</summary>
-    public class WorkspaceManager : Component
+    public partial class WorkspaceManager : Component
     {
         public WorkspaceManager() { }
         public WorkspaceManager(IContainer container) : this() { container?.Add(this); }
@@ -418,7 +420,7 @@ namespace DevExpress.Utils
         public DefaultBoolean AllowTransitionAnimation { get; set; }
     }
 
-    public static class ResourceImageHelper
+    public static partial class ResourceImageHelper
     {
         public static Image CreateImageFromResources(string name, System.Reflection.Assembly asm)
         {
@@ -427,7 +429,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class DXMouseEventArgs : MouseEventArgs
+    public partial class DXMouseEventArgs : MouseEventArgs
     {
         public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public bool Handled { get; set; }

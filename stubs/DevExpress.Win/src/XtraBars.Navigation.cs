@@ -13,10 +13,10 @@ namespace DevExpress.XtraBars.Navigation
     public enum AccordionControlViewType { Standard, HamburgerMenu }
     public enum ActiveGroupDisplayMode { Default, GroupHeaderAndContent, GroupContent }
     public enum ExpandElementMode { Default, Single, Multiple }
-    public enum ScrollBarMode { Default, Auto, Touch, Fluent, Hidden }
+    public enum ScrollBarMode { Default, Auto, Touch, Fluent, Hidden, Hover }
     public enum HeaderElementType { Text, Image, HeaderControl, ContextButtons }
     public enum AccordionControlState { Normal, Minimized }
-    public class HeaderElementInfo
+    public partial class HeaderElementInfo
     {
         public HeaderElementInfo() { }
         public HeaderElementInfo(HeaderElementType type) { Type = type; }
@@ -25,8 +25,8 @@ namespace DevExpress.XtraBars.Navigation
         public HeaderElementAlignment Alignment { get; set; }
     }
     public enum HeaderElementAlignment { Default, Left, Right }
-    public class AccordionElementAppearances : StateAppearances { }
-    public class AccordionControlAppearances
+    public partial class AccordionElementAppearances : StateAppearances { }
+    public partial class AccordionControlAppearances
     {
         public StateAppearances Group { get; } = new StateAppearances();
         public StateAppearances Item { get; } = new StateAppearances();
@@ -34,14 +34,14 @@ namespace DevExpress.XtraBars.Navigation
         public AppearanceObject Hint { get; } = new AppearanceObject();
         public AppearanceObject AccordionControl { get; } = new AppearanceObject();
     }
-    public class AccordionElementImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public DefaultBoolean AllowGlyphSkinning { get; set; } public int ImageIndex { get; set; } = -1; }
-    public class AccordionOptionsFooter { public ActiveGroupDisplayMode ActiveGroupDisplayMode { get; set; } }
-    public class AccordionOptionsMinimizing { public AccordionControlState State { get; set; } public bool AllowMinimizeMode { get; set; } = true; public int NormalWidth { get; set; } }
-    public class AccordionOptionsHamburgerMenu { public HamburgerMenuDisplayMode DisplayMode { get; set; } }
+    public partial class AccordionElementImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public DefaultBoolean AllowGlyphSkinning { get; set; } public int ImageIndex { get; set; } = -1; }
+    public partial class AccordionOptionsFooter { public ActiveGroupDisplayMode ActiveGroupDisplayMode { get; set; } }
+    public partial class AccordionOptionsMinimizing { public AccordionControlState State { get; set; } public bool AllowMinimizeMode { get; set; } = true; public int NormalWidth { get; set; } }
+    public partial class AccordionOptionsHamburgerMenu { public HamburgerMenuDisplayMode DisplayMode { get; set; } }
     public enum HamburgerMenuDisplayMode { Default, Overlay, Inline, Minimal }
-    public class AccordionContextButtonCollection : List<object> { }
+    public partial class AccordionContextButtonCollection : List<object> { }
     /// <summary>A group or item of an accordion; items raise Click.</summary>
-    public class AccordionControlElement : Component
+    public partial class AccordionControlElement : Component
     {
         private string _text = ""; private bool _visible = true, _enabled = true, _expanded;
         internal AccordionControl Owner;
@@ -74,7 +74,7 @@ namespace DevExpress.XtraBars.Navigation
         internal void RaiseClick() => Click?.Invoke(this, EventArgs.Empty);
         public override string ToString() => Text;
     }
-    public class AccordionControlElementCollection : List<AccordionControlElement>
+    public partial class AccordionControlElementCollection : List<AccordionControlElement>
     {
         private readonly AccordionControlElement _ownerElement; internal AccordionControl Control;
         public AccordionControlElementCollection(AccordionControlElement owner) { _ownerElement = owner; }
@@ -87,11 +87,11 @@ namespace DevExpress.XtraBars.Navigation
         public new void Clear() { base.Clear(); (Control ?? _ownerElement?.Owner)?.Rebuild(); }
         public new void Insert(int i, AccordionControlElement e) { Own(e); base.Insert(i, e); (Control ?? _ownerElement?.Owner)?.Rebuild(); }
     }
-    public class SelectedElementChangedEventArgs : EventArgs { public SelectedElementChangedEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } }
+    public partial class SelectedElementChangedEventArgs : EventArgs { public SelectedElementChangedEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } }
     public delegate void SelectedElementChangedEventHandler(object sender, SelectedElementChangedEventArgs e);
-    public class ElementClickEventArgs : EventArgs { public ElementClickEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } public bool Handled { get; set; } }
+    public partial class ElementClickEventArgs : EventArgs { public ElementClickEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } public bool Handled { get; set; } }
     public delegate void ElementClickEventHandler(object sender, ElementClickEventArgs e);
-    public class CustomDrawElementEventArgs : EventArgs
+    public partial class CustomDrawElementEventArgs : EventArgs
     {
         public CustomDrawElementEventArgs(AccordionControlElement element, DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) { Element = element; Cache = cache; Bounds = bounds; }
         public AccordionControlElement Element { get; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public Rectangle Bounds { get; } public bool Handled { get; set; }
@@ -99,10 +99,10 @@ namespace DevExpress.XtraBars.Navigation
         public void DrawHeaderBackground() { } public void DrawText() { } public void DrawImage() { } public void DrawExpandCollapseButton() { } public void DrawContextButtons() { }
     }
     public delegate void CustomDrawElementEventHandler(object sender, CustomDrawElementEventArgs e);
-    public class ExpandStateChangedEventArgs : EventArgs { public ExpandStateChangedEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } public bool Expanded => Element?.Expanded ?? false; }
+    public partial class ExpandStateChangedEventArgs : EventArgs { public ExpandStateChangedEventArgs(AccordionControlElement element) { Element = element; } public AccordionControlElement Element { get; } public bool Expanded => Element?.Expanded ?? false; }
     public delegate void ExpandStateChangedEventHandler(object sender, ExpandStateChangedEventArgs e);
     /// <summary>Navigation list of groups and items: a scrolling column of buttons; groups expand/collapse, items raise Click.</summary>
-    public class AccordionControl : DevExpress.XtraEditors.XtraScrollableControl
+    public partial class AccordionControl : DevExpress.XtraEditors.XtraScrollableControl
     {
         private readonly FlowLayoutPanel _flow = new FlowLayoutPanel { Dock = DockStyle.Top, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
         private AccordionControlElement _selected; private int _updating;
@@ -186,7 +186,7 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>Pages of which one is shown at a time.</summary>
-    public class NavigationFrame : Panel
+    public partial class NavigationFrame : Panel
     {
         public NavigationFrame() { }
         public List<NavigationPage> Pages { get; } = new List<NavigationPage>();
@@ -196,8 +196,8 @@ namespace DevExpress.XtraBars.Navigation
         public event EventHandler SelectedPageChanged;
         public bool AllowTransitionAnimation { get; set; }
     }
-    public class NavigationPage : Panel { public NavigationPage() { Dock = DockStyle.Fill; } public string Caption { get; set; } public string PageText { get; set; } }
-    public class TileBar : Control { }
+    public partial class NavigationPage : Panel { public NavigationPage() { Dock = DockStyle.Fill; } public string Caption { get; set; } public string PageText { get; set; } }
+    public partial class TileBar : Control { }
 }
 
 namespace DevExpress.XtraBars.Navigation.StateManager { internal class Marker { } }
@@ -207,8 +207,8 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, TabletOffice, Office2019, Office365, OfficeUniversal, MacOffice }
     public enum CommandLayout { Classic, Simplified }
     public enum RibbonPageGroupAlignment { Near, Far }
-    public class RibbonOptionsPageCategories { public bool ShowCaptions { get; set; } = true; }
-    public class RibbonPageGroup : Component
+    public partial class RibbonOptionsPageCategories { public bool ShowCaptions { get; set; } = true; }
+    public partial class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { }
         public RibbonPageGroup(string text) { Text = text; }
@@ -219,7 +219,7 @@ namespace DevExpress.XtraBars.Ribbon
         public bool AllowTextClipping { get; set; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
-    public class RibbonPage : Component
+    public partial class RibbonPage : Component
     {
         public RibbonPage() { }
         public RibbonPage(string text) { Text = text; }
@@ -229,7 +229,7 @@ namespace DevExpress.XtraBars.Ribbon
         public List<RibbonPageGroup> Groups { get; } = new List<RibbonPageGroup>();
     }
     /// <summary>Ribbon: the selected page's groups shown as one tool strip.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public partial class RibbonControl : Control, ISupportInitialize
     {
         private readonly ToolStrip _strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         private int _init;
@@ -274,9 +274,9 @@ namespace DevExpress.XtraBars.Ribbon
         }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
     }
-    public class RibbonItems : List<BarItem> { internal Action Changed; public new void AddRange(IEnumerable<BarItem> items) { base.AddRange(items); Changed?.Invoke(); } public new void Add(BarItem i) { base.Add(i); Changed?.Invoke(); } }
+    public partial class RibbonItems : List<BarItem> { internal Action Changed; public new void AddRange(IEnumerable<BarItem> items) { base.AddRange(items); Changed?.Invoke(); } public new void Add(BarItem i) { base.Add(i); Changed?.Invoke(); } }
     /// <summary>Status bar of a ribbon form: its item links in a StatusStrip.</summary>
-    public class RibbonStatusBar : Control
+    public partial class RibbonStatusBar : Control
     {
         private readonly StatusStrip _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 24; Controls.Add(_strip); ItemLinks.Changed = Rebuild; }
@@ -288,20 +288,20 @@ namespace DevExpress.XtraBars.Ribbon
             foreach (var l in ItemLinks) { var t = l.Item.CreateToolStripItem(false); if (l.Item.Alignment == BarItemLinkAlignment.Right) t.Alignment = ToolStripItemAlignment.Right; _strip.Items.Add(t); }
         }
     }
-    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    public partial class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
         public bool RibbonVisibility { get; set; }
     }
-    public class BackstageViewControl : Control { }
-    public class GalleryDropDown : PopupMenu { }
+    public partial class BackstageViewControl : Control { }
+    public partial class GalleryDropDown : PopupMenu { }
 }
 
 namespace DevExpress.XtraBars.FluentDesignSystem
 {
     /// <summary>Form of the Fluent design: a library form.</summary>
-    public class FluentDesignForm : DevExpress.XtraEditors.XtraForm
+    public partial class FluentDesignForm : DevExpress.XtraEditors.XtraForm
     {
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public FluentDesignFormContainer FluentDesignFormContainer { get; set; }
@@ -309,9 +309,9 @@ namespace DevExpress.XtraBars.FluentDesignSystem
     }
     public enum NavigationControlLayoutMode { Default, StretchToTop, Inline }
     /// <summary>The content area of a Fluent form.</summary>
-    public class FluentDesignFormContainer : DevExpress.XtraEditors.XtraUserControl { }
+    public partial class FluentDesignFormContainer : DevExpress.XtraEditors.XtraUserControl { }
     /// <summary>Title bar of a Fluent form with bar items: a tool strip.</summary>
-    public class FluentDesignFormControl : Control, ISupportInitialize
+    public partial class FluentDesignFormControl : Control, ISupportInitialize
     {
         private readonly ToolStrip _strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         public FluentDesignFormControl() { Dock = DockStyle.Top; Height = 31; Controls.Add(_strip); }
@@ -322,7 +322,7 @@ namespace DevExpress.XtraBars.FluentDesignSystem
         public void BeginInit() { }
         public void EndInit() { _strip.Items.Clear(); foreach (var l in TitleItemLinks) _strip.Items.Add(l.Item.CreateToolStripItem(false)); }
     }
-    public class FluentFormDefaultManager : BarManager
+    public partial class FluentFormDefaultManager : BarManager
     {
         public FluentFormDefaultManager() { }
         public FluentFormDefaultManager(IContainer c) : base(c) { }
@@ -333,17 +333,19 @@ namespace DevExpress.XtraBars.FluentDesignSystem.FluentDesignFormControl_ { inte
 namespace DevExpress.XtraBars.Docking2010
 {
     public enum ButtonStyle { PushButton, CheckButton }
-    public class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(object button) { Button = button; } public object Button { get; } }
+    public partial class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(object button) { Button = button; } public object Button { get; } }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
-    public class WindowsUIButton { public WindowsUIButton() { } public WindowsUIButton(string caption, object image, int imageIndex, ButtonStyle style, object tag) { Caption = caption; Style = style; Tag = tag; } public string Caption { get; set; } public ButtonStyle Style { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public bool Checked { get; set; } }
+    public partial class WindowsUIButton { public WindowsUIButton() { } public WindowsUIButton(string caption, object image, int imageIndex, ButtonStyle style, object tag) { Caption = caption; Style = style; Tag = tag; } public string Caption { get; set; } public ButtonStyle Style { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public bool Checked { get; set; } }
     /// <summary>Shows the MDI children of its MdiParent as tabs.</summary>
-    public class DocumentManager : Component
+    public partial class DocumentManager : Component
     {
         private Form _parent; private MdiTabs _tabs;
         public DocumentManager() { }
         public DocumentManager(IContainer c) : this() { c?.Add(this); }
-        public Form MdiParent { get => _parent; set { _parent = value; if (value != null) { value.IsMdiContainer = true; _tabs = MdiTabs.Attach(value); } } }
-        public Views.BaseView View { get; set; }
+        public Form MdiParent { get => _parent; set { _parent = value; if (value != null) { value.IsMdiContainer = true; _tabs = MdiTabs.Attach(value); value.MdiChildActivate += (s, e) => { if (value.ActiveMdiChild != null) { var d = new Views.BaseDocument(value.ActiveMdiChild); DocumentActivate?.Invoke(this, new Views.DocumentEventArgs(d)); View?.RaiseActivated(d); } }; } } }
+        public event Views.DocumentEventHandler DocumentActivate;
+        private Views.BaseView _view;
+        public Views.BaseView View { get => _view; set { _view = value; if (value != null) value.Manager = this; } }
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
         public Control ContainerControl { get; set; }
         public BarManager MenuManager { get; set; }
@@ -378,29 +380,38 @@ namespace DevExpress.XtraBars.Docking2010
 }
 namespace DevExpress.XtraBars.Docking2010.Views
 {
-    public class BaseDocument { public BaseDocument(Form form) { Form = form; Control = form; } public Form Form { get; } public Control Control { get; } public string Caption { get => Form.Text; set => Form.Text = value; } }
-    public class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
+    public partial class BaseDocument { public BaseDocument(Form form) { Form = form; Control = form; } public Form Form { get; } public Control Control { get; } public string Caption { get => Form.Text; set => Form.Text = value; } }
+    public partial class DocumentEventArgs : EventArgs { public DocumentEventArgs(BaseDocument d) { Document = d; } public BaseDocument Document { get; } }
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
-    public class BaseView : Component { public event DocumentEventHandler DocumentActivated; public event DocumentEventHandler DocumentClosed; public event DocumentEventHandler DocumentAdded; }
+    /// <summary>A view of a document manager: its documents are the MDI children of the manager's form.</summary>
+    public partial class BaseView : Component
+    {
+        internal DocumentManager Manager;
+        public event DocumentEventHandler DocumentActivated; public event DocumentEventHandler DocumentClosed; public event DocumentEventHandler DocumentAdded;
+        internal void RaiseActivated(BaseDocument d) => DocumentActivated?.Invoke(this, new DocumentEventArgs(d));
+        public BaseDocument ActiveDocument => Manager?.MdiParent?.ActiveMdiChild == null ? null : new BaseDocument(Manager.MdiParent.ActiveMdiChild);
+        public List<BaseDocument> Documents => Manager?.MdiParent == null ? new List<BaseDocument>() : Manager.MdiParent.MdiChildren.Select(f => new BaseDocument(f)).ToList();
+        public void ActivateDocument(Control c) { (c as Form ?? c?.FindForm())?.Activate(); }
+    }
 }
 namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
-    public class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView { public TabbedView() { } public TabbedView(IContainer c) : this() { c?.Add(this); } }
+    public partial class TabbedView : DevExpress.XtraBars.Docking2010.Views.BaseView { public TabbedView() { } public TabbedView(IContainer c) : this() { c?.Add(this); } }
 }
 
 namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
-    public class DockPanel : Panel { public string Caption { get => Text; set => Text = value; } public DockingStyle DockedAsTabbedDocument { get; set; } public ControlContainer ControlContainer { get; } = new ControlContainer(); public DockVisibility Visibility { get => Visible ? DockVisibility.Visible : DockVisibility.Hidden; set => Visible = value != DockVisibility.Hidden; } }
+    public partial class DockPanel : Panel { public string Caption { get => Text; set => Text = value; } public DockingStyle DockedAsTabbedDocument { get; set; } public ControlContainer ControlContainer { get; } = new ControlContainer(); public DockVisibility Visibility { get => Visible ? DockVisibility.Visible : DockVisibility.Hidden; set => Visible = value != DockVisibility.Hidden; } }
     public enum DockVisibility { Visible, Hidden, AutoHide }
-    public class ControlContainer : Panel { }
-    public class DockManager : Component { public DockManager() { } public DockManager(IContainer c) : this() { c?.Add(this); } public ContainerControl Form { get; set; } public List<DockPanel> Panels { get; } = new List<DockPanel>(); public DockPanel AddPanel(DockingStyle style) { var p = new DockPanel(); Panels.Add(p); return p; } }
+    public partial class ControlContainer : Panel { }
+    public partial class DockManager : Component { public DockManager() { } public DockManager(IContainer c) : this() { c?.Add(this); } public ContainerControl Form { get; set; } public List<DockPanel> Panels { get; } = new List<DockPanel>(); public DockPanel AddPanel(DockingStyle style) { var p = new DockPanel(); Panels.Add(p); return p; } }
 }
 
 namespace DevExpress.XtraBars.Alerter
 {
     /// <summary>Toast notifications: a small borderless window at the bottom right that closes itself.</summary>
-    public class AlertControl : Component
+    public partial class AlertControl : Component
     {
         public AlertControl() { }
         public AlertControl(IContainer c) : this() { c?.Add(this); }
@@ -423,7 +434,7 @@ namespace DevExpress.XtraBars.Alerter
             f.Show(owner); t.Start();
         }
     }
-    public class AlertClickEventArgs : EventArgs { public AlertClickEventArgs(string caption, string text) { Caption = caption; Text = text; } public string Caption { get; } public string Text { get; } }
+    public partial class AlertClickEventArgs : EventArgs { public AlertClickEventArgs(string caption, string text) { Caption = caption; Text = text; } public string Caption { get; } public string Text { get; } }
     public delegate void AlertClickEventHandler(object sender, AlertClickEventArgs e);
 }
 namespace DevExpress.XtraBars.Localization { internal class Marker { } }

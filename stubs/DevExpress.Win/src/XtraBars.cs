@@ -20,15 +20,15 @@ namespace DevExpress.XtraBars
     [Flags] public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, PaintStyle = 4, Width = 8, KeyTip = 16, UserWidth = 32 }
     public enum BarItemBorderStyle { Default, None, Single }
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; }
         public BarItemLink Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-    public class BarItemLink { public BarItemLink(BarItem item) { Item = item; } public BarItem Item { get; } public bool BeginGroup { get; set; } public string Caption => Item.Caption; public bool Visible { get; set; } = true; }
-    public class BarItemLinkCollection : List<BarItemLink>
+    public partial class BarItemLink { public BarItemLink(BarItem item) { Item = item; } public BarItem Item { get; } public bool BeginGroup { get; set; } public string Caption => Item.Caption; public bool Visible { get; set; } = true; }
+    public partial class BarItemLinkCollection : List<BarItemLink>
     {
         internal Action Changed;
         public BarItemLink Add(BarItem item) { var l = new BarItemLink(item); base.Add(l); Changed?.Invoke(); return l; }
@@ -37,7 +37,7 @@ namespace DevExpress.XtraBars
         public void Remove(BarItem item) { RemoveAll(l => l.Item == item); Changed?.Invoke(); }
         public new void Clear() { base.Clear(); Changed?.Invoke(); }
     }
-    public class BarItemImageOptions
+    public partial class BarItemImageOptions
     {
         public Image Image { get; set; }
         public Image LargeImage { get; set; }
@@ -49,9 +49,9 @@ namespace DevExpress.XtraBars
         public string ImageUri { get; set; }
         internal Image Shown => Image ?? LargeImage ?? (SvgImage != null ? SvgImage.Render(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, null) : null);
     }
-    public class BarItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
+    public partial class BarItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
     /// <summary>A command of a bar or menu; becomes a tool strip item when its bar is shown.</summary>
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         private string _caption = ""; private bool _enabled = true; private BarItemVisibility _visibility;
         internal BarManager OwnerManager;
@@ -112,8 +112,8 @@ namespace DevExpress.XtraBars
         }
         public void Refresh() { }
     }
-    public class BarShortcut { public BarShortcut() { } public BarShortcut(Keys key) { Key = key; } public Keys Key { get; set; } }
-    public class BarButtonItem : BarItem
+    public partial class BarShortcut { public BarShortcut() { } public BarShortcut(Keys key) { Key = key; } public Keys Key { get; set; } }
+    public partial class BarButtonItem : BarItem
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
@@ -136,7 +136,7 @@ namespace DevExpress.XtraBars
         }
     }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public class BarCheckItem : BarItem
+    public partial class BarCheckItem : BarItem
     {
         private bool _checked;
         public bool Checked { get => _checked; set { _checked = value; foreach (var t in Shown) { if (t is ToolStripButton b) b.Checked = value; if (t is ToolStripMenuItem m) m.Checked = value; } CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
@@ -144,8 +144,8 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler CheckedChanged;
         protected internal override void OnClick(BarItemLink link) { Checked = !Checked; base.OnClick(link); }
     }
-    public class BarToggleSwitchItem : BarCheckItem { }
-    public class BarStaticItem : BarItem
+    public partial class BarToggleSwitchItem : BarCheckItem { }
+    public partial class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
         public bool AutoSize { get; set; }
@@ -156,8 +156,8 @@ namespace DevExpress.XtraBars
             var t = new ToolStripLabel(); Configure(t); t.Click += (s, e) => OnClick(null); return t;
         }
     }
-    public class BarHeaderItem : BarStaticItem { }
-    public class BarLinkContainerItem : BarItem
+    public partial class BarHeaderItem : BarStaticItem { }
+    public partial class BarLinkContainerItem : BarItem
     {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
@@ -166,7 +166,7 @@ namespace DevExpress.XtraBars
         internal IEnumerable<BarItemLink> AllLinks => ItemLinks.Concat(LinksPersistInfo.Select(p => new BarItemLink(p.Item) { BeginGroup = p.BeginGroup }));
     }
     /// <summary>A bar item that opens a sub-menu.</summary>
-    public class BarSubItem : BarLinkContainerItem
+    public partial class BarSubItem : BarLinkContainerItem
     {
         public BarSubItem() { }
         public BarSubItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
@@ -183,11 +183,11 @@ namespace DevExpress.XtraBars
         }
     }
     public enum MenuDrawMode { Default, SmallImagesText, LargeImagesText, LargeImagesTextDescription }
-    public class BarListItem : BarItem { public List<string> Strings { get; } = new List<string>(); public int ItemIndex { get; set; } = -1; public event ListItemClickEventHandler ListItemClick; }
-    public class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
+    public partial class BarListItem : BarItem { public List<string> Strings { get; } = new List<string>(); public int ItemIndex { get; set; } = -1; public event ListItemClickEventHandler ListItemClick; }
+    public partial class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
     /// <summary>A bar item that hosts an editor (shown as a text box/combo in the tool strip).</summary>
-    public class BarEditItem : BarItem
+    public partial class BarEditItem : BarItem
     {
         private object _value;
         public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
@@ -218,7 +218,7 @@ namespace DevExpress.XtraBars
             return t;
         }
     }
-    public class LinkPersistInfo
+    public partial class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { BeginGroup = beginGroup; }
@@ -230,8 +230,8 @@ namespace DevExpress.XtraBars
         public bool BeginGroup { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
     }
-    public class LinksInfo : List<LinkPersistInfo> { internal Action Changed; public new void AddRange(IEnumerable<LinkPersistInfo> items) { base.AddRange(items); Changed?.Invoke(); } }
-    public class BarOptions
+    public partial class LinksInfo : List<LinkPersistInfo> { internal Action Changed; public new void AddRange(IEnumerable<LinkPersistInfo> items) { base.AddRange(items); Changed?.Invoke(); } }
+    public partial class BarOptions
     {
         public bool AllowQuickCustomization { get; set; } = true;
         public BarAutoPopupMode AutoPopupMode { get; set; }
@@ -248,9 +248,9 @@ namespace DevExpress.XtraBars
         public bool Hidden { get; set; }
         public bool RotateWhenVertical { get; set; } = true;
     }
-    public class BarAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
+    public partial class BarAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Disabled { get; } = new AppearanceObject(); }
     /// <summary>A tool bar: its item links shown as a ToolStrip in its dock control.</summary>
-    public class Bar
+    public partial class Bar
     {
         internal BarManager Manager;
         private bool _visible = true;
@@ -277,7 +277,7 @@ namespace DevExpress.XtraBars
         internal IEnumerable<BarItemLink> AllLinks => ItemLinks.Concat(LinksPersistInfo.Select(p => new BarItemLink(p.Item) { BeginGroup = p.BeginGroup }));
         internal ToolStrip Strip;
     }
-    public class Bars : List<Bar>
+    public partial class Bars : List<Bar>
     {
         private readonly BarManager _m;
         public Bars(BarManager m) { _m = m; }
@@ -285,7 +285,7 @@ namespace DevExpress.XtraBars
         public new void AddRange(IEnumerable<Bar> bars) { foreach (var b in bars) { b.Manager = _m; base.Add(b); } _m.Rebuild(); }
         public Bar this[string name] => this.FirstOrDefault(b => b.BarName == name);
     }
-    public class BarItems : List<BarItem>
+    public partial class BarItems : List<BarItem>
     {
         private readonly BarManager _m;
         public BarItems(BarManager m) { _m = m; }
@@ -294,10 +294,10 @@ namespace DevExpress.XtraBars
         public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
         public BarItem FindById(int id) => this.FirstOrDefault(i => i.Id == id);
     }
-    public class BarDockControls : List<BarDockControl> { }
-    public class BarManagerProperties { public bool AllowLinkLighting { get; set; } }
+    public partial class BarDockControls : List<BarDockControl> { }
+    public partial class BarManagerProperties { public bool AllowLinkLighting { get; set; } }
     /// <summary>Keeps the bars and items of a form and shows each bar as a ToolStrip in its dock control.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize
     {
         private Control _form; private int _init;
         public BarManager() { Bars = new Bars(this); Items = new BarItems(this); }
@@ -361,7 +361,7 @@ namespace DevExpress.XtraBars
         private static DockStyle ToDock(BarDockStyle s) => s == BarDockStyle.Top ? DockStyle.Top : s == BarDockStyle.Bottom ? DockStyle.Bottom : s == BarDockStyle.Left ? DockStyle.Left : s == BarDockStyle.Right ? DockStyle.Right : DockStyle.None;
         protected override void Dispose(bool disposing) { if (disposing) foreach (var b in Bars) b.Strip?.Dispose(); base.Dispose(disposing); }
     }
-    public class BarAndDockingController : Component
+    public partial class BarAndDockingController : Component
     {
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer c) : this() { c?.Add(this); }
@@ -370,7 +370,7 @@ namespace DevExpress.XtraBars
         public BarAppearances AppearancesBar { get; } = new BarAppearances();
     }
     /// <summary>The place at a form edge where bars dock; sized to its tool strips.</summary>
-    public class BarDockControl : Panel
+    public partial class BarDockControl : Panel
     {
         private BarManager _manager;
         public BarDockControl() { }
@@ -386,10 +386,10 @@ namespace DevExpress.XtraBars
             else if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = Controls.Count == 0 ? 0 : Width;
         }
     }
-    public class StandaloneBarDockControl : BarDockControl { public bool IsVertical { get; set; } }
+    public partial class StandaloneBarDockControl : BarDockControl { public bool IsVertical { get; set; } }
 
     /// <summary>A popup menu of bar items shown as a ContextMenuStrip.</summary>
-    public class PopupMenu : Component
+    public partial class PopupMenu : Component
     {
         public PopupMenu() { }
         public PopupMenu(IContainer c) : this() { c?.Add(this); }
@@ -421,7 +421,7 @@ namespace DevExpress.XtraBars
         public void ShowPopup(BarManager manager, Point screenPoint) => ShowPopup(screenPoint);
         public void HidePopup() { }
     }
-    public class PopupControlContainer : DevExpress.XtraEditors.PanelControl
+    public partial class PopupControlContainer : DevExpress.XtraEditors.PanelControl
     {
         public BarManager Manager { get; set; }
         public bool ShowCloseButton { get; set; }
@@ -429,12 +429,12 @@ namespace DevExpress.XtraBars
         public void HidePopup() { Visible = false; }
     }
     /// <summary>Form whose title bar hosts bar items (shown here as a tool strip at its top).</summary>
-    public class ToolbarFormDummy { }
+    public partial class ToolbarFormDummy { }
 }
 
 namespace DevExpress.XtraBars.ToolbarForm
 {
-    public class ToolbarForm : DevExpress.XtraEditors.XtraForm { public ToolbarFormControl ToolbarFormControl { get; set; } }
-    public class ToolbarFormControl : Control { public ToolbarForm ToolbarForm { get; set; } public DevExpress.XtraBars.BarItemLinkCollection TitleItemLinks { get; } = new DevExpress.XtraBars.BarItemLinkCollection(); public ToolbarFormManager Manager { get; set; } }
-    public class ToolbarFormManager : DevExpress.XtraBars.BarManager { public ToolbarFormManager() { } public ToolbarFormManager(IContainer c) : base(c) { } }
+    public partial class ToolbarForm : DevExpress.XtraEditors.XtraForm { public ToolbarFormControl ToolbarFormControl { get; set; } }
+    public partial class ToolbarFormControl : Control { public ToolbarForm ToolbarForm { get; set; } public DevExpress.XtraBars.BarItemLinkCollection TitleItemLinks { get; } = new DevExpress.XtraBars.BarItemLinkCollection(); public ToolbarFormManager Manager { get; set; } }
+    public partial class ToolbarFormManager : DevExpress.XtraBars.BarManager { public ToolbarFormManager() { } public ToolbarFormManager(IContainer c) : base(c) { } }
 }

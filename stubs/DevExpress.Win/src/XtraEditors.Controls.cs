@@ -8,7 +8,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003, WindowsXP }
     public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Redo, Undo, Delete, OK, Search, Clear, Separator, DropDown }
     public enum PaintStyles { Default, Light }
     public enum ProgressViewStyle { Solid, Broken }
@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
     public enum PopupCloseMode { Normal, Cancel, CloseUpKey, ButtonClick, Immediate }
 
-    public class EditorButtonImageOptions
+    public partial class EditorButtonImageOptions
     {
         public Image Image { get; set; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
@@ -31,7 +31,7 @@ namespace DevExpress.XtraEditors.Controls
         public object ImageUri { get; set; }
     }
     /// <summary>A button at the right edge of a button editor.</summary>
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -88,7 +88,7 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
     /// <summary>List that tells its owner when it changes.</summary>
-    public class NotifyingList<T> : System.Collections.ObjectModel.Collection<T>
+    public partial class NotifyingList<T> : System.Collections.ObjectModel.Collection<T>
     {
         internal Action Changed;
         public void AddRange(IEnumerable<T> items) { foreach (var i in items) base.InsertItem(Count, i); Changed?.Invoke(); }
@@ -102,14 +102,14 @@ namespace DevExpress.XtraEditors.Controls
         private Action _saved;
         public T[] ToArray() { var a = new T[Count]; CopyTo(a, 0); return a; }
     }
-    public class EditorButtonCollection : NotifyingList<EditorButton>
+    public partial class EditorButtonCollection : NotifyingList<EditorButton>
     {
         public EditorButton this[ButtonPredefines kind] { get { foreach (var b in this) if (b.Kind == kind) return b; return null; } }
         protected override void InsertItem(int index, EditorButton item) { item.Changed = () => Changed?.Invoke(); base.InsertItem(index, item); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
     }
     /// <summary>A column of a look-up editor's drop-down list.</summary>
-    public class LookUpColumnInfo
+    public partial class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; }
@@ -131,13 +131,13 @@ namespace DevExpress.XtraEditors.Controls
         public HorzAlignment Alignment { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     }
-    public class LookUpColumnInfoCollection : NotifyingList<LookUpColumnInfo>
+    public partial class LookUpColumnInfoCollection : NotifyingList<LookUpColumnInfo>
     {
         public LookUpColumnInfo this[string fieldName] { get { foreach (var c in this) if (c.FieldName == fieldName) return c; return null; } }
         public void Add(string fieldName) => Add(new LookUpColumnInfo(fieldName));
     }
     /// <summary>An item of a radio group.</summary>
-    public class RadioGroupItem
+    public partial class RadioGroupItem
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
@@ -150,17 +150,17 @@ namespace DevExpress.XtraEditors.Controls
         public object Tag { get; set; }
         public override string ToString() => Description;
     }
-    public class RadioGroupItemCollection : NotifyingList<RadioGroupItem>
+    public partial class RadioGroupItemCollection : NotifyingList<RadioGroupItem>
     {
         public int GetItemIndexByValue(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value)) return i; return -1; }
     }
-    public class ComboBoxItemCollection : NotifyingList<object>
+    public partial class ComboBoxItemCollection : NotifyingList<object>
     {
         public void AddRange(System.Collections.ICollection items) { foreach (var i in items) base.InsertItem(Count, i); Changed?.Invoke(); }
         public void AddRange(object[] items) => AddRange((System.Collections.ICollection)items);
     }
     /// <summary>An item of an image combo box.</summary>
-    public class ImageComboBoxItem
+    public partial class ImageComboBoxItem
     {
         public ImageComboBoxItem() { }
         public ImageComboBoxItem(object value) { Value = value; Description = Convert.ToString(value); }
@@ -172,14 +172,14 @@ namespace DevExpress.XtraEditors.Controls
         public int ImageIndex { get; set; } = -1;
         public override string ToString() => Description;
     }
-    public class ImageComboBoxItemCollection : NotifyingList<ImageComboBoxItem>
+    public partial class ImageComboBoxItemCollection : NotifyingList<ImageComboBoxItem>
     {
         public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
         public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); }
         public void AddEnum<T>() => AddEnum(typeof(T));
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
     }
-    public class CheckedListBoxItem
+    public partial class CheckedListBoxItem
     {
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
@@ -195,7 +195,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() => Description ?? Convert.ToString(Value);
     }
     /// <summary>Items of a checked list box (a CollectionBase, as callers cast it).</summary>
-    public class CheckedListBoxItemCollection : System.Collections.CollectionBase, IEnumerable<CheckedListBoxItem>
+    public partial class CheckedListBoxItemCollection : System.Collections.CollectionBase, IEnumerable<CheckedListBoxItem>
     {
         internal Action Changed; private int _updating;
         public CheckedListBoxItem this[int index] { get => (CheckedListBoxItem)List[index]; set => List[index] = value; }
@@ -219,15 +219,15 @@ namespace DevExpress.XtraEditors.Controls
         protected override void OnClearComplete() { if (_updating == 0) Changed?.Invoke(); }
         public new IEnumerator<CheckedListBoxItem> GetEnumerator() { foreach (CheckedListBoxItem i in List) yield return i; }
     }
-    public class ListBoxItemCollection : NotifyingList<object>
+    public partial class ListBoxItemCollection : NotifyingList<object>
     {
         public void AddRange(object[] items) => base.AddRange((IEnumerable<object>)items);
     }
 
     // ---- event args ----
-    public class ButtonPressedEventArgs : EventArgs { public ButtonPressedEventArgs(EditorButton button) { Button = button; } public EditorButton Button { get; } }
+    public partial class ButtonPressedEventArgs : EventArgs { public ButtonPressedEventArgs(EditorButton button) { Button = button; } public EditorButton Button { get; } }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
-    public class ChangingEventArgs : CancelEventArgs
+    public partial class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public ChangingEventArgs(object oldValue, object newValue, bool cancel) : this(oldValue, newValue) { Cancel = cancel; }
@@ -235,14 +235,14 @@ namespace DevExpress.XtraEditors.Controls
         public object NewValue { get; set; }
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-    public class CustomDisplayTextEventArgs : EventArgs
+    public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
         public object Value { get; }
         public string DisplayText { get; set; }
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
-    public class CloseUpEventArgs : EventArgs
+    public partial class CloseUpEventArgs : EventArgs
     {
         public CloseUpEventArgs(object value) { Value = value; }
         public CloseUpEventArgs(object value, bool accept) : this(value) { AcceptValue = accept; }
@@ -251,8 +251,9 @@ namespace DevExpress.XtraEditors.Controls
         public PopupCloseMode CloseMode { get; set; }
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
-    public class ConvertEditValueEventArgs : EventArgs { public ConvertEditValueEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Handled { get; set; } }
+    public partial class ConvertEditValueEventArgs : EventArgs { public ConvertEditValueEventArgs(object value) { Value = value; } public object Value { get; set; } public bool Handled { get; set; } }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-    public class QueryCloseUpEventArgs : CancelEventArgs { }
-    public class ListBoxDrawItemEventArgs : EventArgs { }
+    public partial class QueryCloseUpEventArgs : CancelEventArgs { }
+    public partial class ClosedEventArgs : EventArgs { public ClosedEventArgs(PopupCloseMode mode) { CloseMode = mode; } public PopupCloseMode CloseMode { get; } }
+    public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }

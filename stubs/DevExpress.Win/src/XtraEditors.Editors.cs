@@ -13,7 +13,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors
 {
     /// <summary>Base of all editors: hosts one WinForms control, keeps EditValue and raises the edit events.</summary>
-    public abstract class BaseEdit : BaseControl
+    public abstract partial class BaseEdit : BaseControl
     {
         private static readonly ErrorProvider Errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         private readonly RepositoryItem _properties;
@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Single-line text editor on a TextBox.</summary>
-    public class TextEdit : BaseEdit
+    public partial class TextEdit : BaseEdit
     {
         public TextEdit() { }
         protected override Control CreateInner()
@@ -185,7 +185,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Text editor with buttons at its right edge.</summary>
-    public class ButtonEdit : TextEdit
+    public partial class ButtonEdit : TextEdit
     {
         private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Padding = Padding.Empty, Margin = Padding.Empty };
         public ButtonEdit() { Controls.Add(_buttons); _buttons.SendToBack(); Inner.BringToFront(); }
@@ -221,7 +221,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of editors with a drop-down.</summary>
-    public class PopupBaseEdit : ButtonEdit
+    public partial class PopupBaseEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
@@ -239,7 +239,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Combo box editor on a ComboBox.</summary>
-    public class ComboBoxEdit : PopupBaseEdit
+    public partial class ComboBoxEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
@@ -300,7 +300,7 @@ namespace DevExpress.XtraEditors
         protected override void SetText(string value) { var i = -1; for (int k = 0; k < SourceItems.Count; k++) if (ItemText(SourceItems[k]) == value) i = k; if (i >= 0) EditValue = ItemValue(SourceItems[i]); else EditValue = value; }
     }
 
-    public class ImageComboBoxEdit : ComboBoxEdit
+    public partial class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
@@ -310,7 +310,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of look-up editors: a drop-down list of the data source's rows; EditValue is the ValueMember of the chosen row.</summary>
-    public class LookUpEditBase : ComboBoxEdit
+    public partial class LookUpEditBase : ComboBoxEdit
     {
         private IList _rows = new object[0];
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
@@ -327,28 +327,28 @@ namespace DevExpress.XtraEditors
         /// <summary>Reloads the rows after the data source's list changed.</summary>
         public void RefreshDataSource() => OnPropertiesChanged();
     }
-    public class LookUpEdit : LookUpEditBase
+    public partial class LookUpEdit : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
     }
-    public class GridLookUpEditBase : LookUpEditBase
+    public partial class GridLookUpEditBase : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemGridLookUpEdit();
         public new RepositoryItemGridLookUpEditBase Properties => (RepositoryItemGridLookUpEditBase)base.Properties;
     }
-    public class GridLookUpEdit : GridLookUpEditBase
+    public partial class GridLookUpEdit : GridLookUpEditBase
     {
         public new RepositoryItemGridLookUpEdit Properties => (RepositoryItemGridLookUpEdit)base.Properties;
     }
-    public class SearchLookUpEdit : GridLookUpEditBase
+    public partial class SearchLookUpEdit : GridLookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSearchLookUpEdit();
         public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)base.Properties;
     }
 
     /// <summary>Date editor on a DateTimePicker; an unchecked box means no date (null).</summary>
-    public class DateEdit : PopupBaseEdit
+    public partial class DateEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemDateEdit();
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)base.Properties;
@@ -386,9 +386,9 @@ namespace DevExpress.XtraEditors
         protected override void SetText(string value) { EditValue = DateTime.TryParse(value, out var d) ? (object)d : null; }
     }
 
-    public class BaseSpinEdit : ButtonEdit { }
+    public partial class BaseSpinEdit : ButtonEdit { }
     /// <summary>Number editor on a NumericUpDown; EditValue is a decimal.</summary>
-    public class SpinEdit : BaseSpinEdit
+    public partial class SpinEdit : BaseSpinEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
@@ -432,7 +432,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Multi-line text editor.</summary>
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         protected override TextBox CreateTextBox() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
@@ -445,10 +445,10 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
         }
     }
-    public class MemoExEdit : MemoEdit { }
+    public partial class MemoExEdit : MemoEdit { }
 
     /// <summary>Check box editor on a CheckBox; EditValue is ValueChecked/ValueUnchecked (true/false by default).</summary>
-    public class CheckEdit : BaseEdit
+    public partial class CheckEdit : BaseEdit
     {
         public CheckEdit() { base.EditValue = false; ShowValue(); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
@@ -481,7 +481,7 @@ namespace DevExpress.XtraEditors
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         public override Size GetPreferredSize(Size proposedSize) { var s = Box.GetPreferredSize(proposedSize); return new Size(s.Width + 4, Math.Max(s.Height, 19)); }
     }
-    public class ToggleSwitch : CheckEdit
+    public partial class ToggleSwitch : CheckEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemToggleSwitch();
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
@@ -490,7 +490,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Radio buttons from Properties.Items; EditValue is the chosen item's Value.</summary>
-    public class RadioGroup : BaseEdit
+    public partial class RadioGroup : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemRadioGroup();
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
@@ -527,14 +527,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Progress bar on a ProgressBar; Position is the value.</summary>
-    public class BaseProgressBarControl : BaseEdit
+    public partial class BaseProgressBarControl : BaseEdit
     {
         protected ProgressBar Bar => (ProgressBar)Inner;
         protected override Control CreateInner() => new ProgressBar();
         protected override void UpdateInner() { }
         public bool ShowProgressInTaskBar { get; set; }
     }
-    public class ProgressBarControl : BaseProgressBarControl
+    public partial class ProgressBarControl : BaseProgressBarControl
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemProgressBar();
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
@@ -551,7 +551,7 @@ namespace DevExpress.XtraEditors
         }
         protected internal override void OnPropertiesChanged() { if (Bar != null) base.OnPropertiesChanged(); }
     }
-    public class MarqueeProgressBarControl : BaseProgressBarControl
+    public partial class MarqueeProgressBarControl : BaseProgressBarControl
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMarqueeProgressBar();
         public new RepositoryItemMarqueeProgressBar Properties => (RepositoryItemMarqueeProgressBar)base.Properties;
@@ -566,7 +566,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Picture editor on a PictureBox; EditValue is an Image or its bytes.</summary>
-    public class PictureEdit : BaseEdit
+    public partial class PictureEdit : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPictureEdit();
         public new RepositoryItemPictureEdit Properties => (RepositoryItemPictureEdit)base.Properties;
@@ -579,14 +579,14 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class HyperLinkEdit : ButtonEdit
+    public partial class HyperLinkEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemHyperLinkEdit();
         public new RepositoryItemHyperLinkEdit Properties => (RepositoryItemHyperLinkEdit)base.Properties;
     }
 
     /// <summary>Find box bound to a client control (a grid): typing filters the client's rows.</summary>
-    public class SearchControl : ButtonEdit
+    public partial class SearchControl : ButtonEdit
     {
         private readonly Timer _delay = new Timer { Interval = 300 };
         public SearchControl() { _delay.Tick += (s, e) => { _delay.Stop(); ApplyFilter(); }; EditValueChanged += (s, e) => { _delay.Stop(); _delay.Start(); }; }
@@ -602,8 +602,8 @@ namespace DevExpress.XtraEditors
     /// <summary>A control that a SearchControl filters.</summary>
     public interface ISearchControlClient { void ApplyFindFilter(string filter); }
 
-    public class TimeEdit : DateEdit { }
-    public class CheckedComboBoxEdit : PopupBaseEdit
+    public partial class TimeEdit : DateEdit { }
+    public partial class CheckedComboBoxEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
-    public class XtraMessageBoxArgs
+    public partial class XtraMessageBoxArgs
     {
         public XtraMessageBoxArgs() { }
         public XtraMessageBoxArgs(IWin32Window owner, string text, string caption) { Owner = owner; Text = text; Caption = caption; }
@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlText { get; set; }
     }
     /// <summary>Message box: hands on to the WinForms MessageBox (HTML tags stripped).</summary>
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
         public static bool SmartTextWrap { get; set; }
@@ -58,7 +58,7 @@ namespace DevExpress.XtraEditors
 
     public enum FileDialogStyle { Default, Windows, Skin }
     /// <summary>File-open dialog: hands on to OpenFileDialog.</summary>
-    public class XtraOpenFileDialog : Component
+    public partial class XtraOpenFileDialog : Component
     {
         private readonly OpenFileDialog _d = new OpenFileDialog();
         public XtraOpenFileDialog() { }
@@ -82,7 +82,7 @@ namespace DevExpress.XtraEditors
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
     /// <summary>File-save dialog: hands on to SaveFileDialog.</summary>
-    public class XtraSaveFileDialog : Component
+    public partial class XtraSaveFileDialog : Component
     {
         private readonly SaveFileDialog _d = new SaveFileDialog();
         public XtraSaveFileDialog() { }
@@ -104,7 +104,7 @@ namespace DevExpress.XtraEditors
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
     /// <summary>Folder dialog: hands on to FolderBrowserDialog.</summary>
-    public class XtraFolderBrowserDialog : Component
+    public partial class XtraFolderBrowserDialog : Component
     {
         private readonly FolderBrowserDialog _d = new FolderBrowserDialog();
         public XtraFolderBrowserDialog() { }
@@ -121,7 +121,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>List box of the library: a WinForms ListBox.</summary>
-    public class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ItemAutoHeight { get; set; }
@@ -132,10 +132,10 @@ namespace DevExpress.XtraEditors
         public object GetItem(int index) => Items[index];
         public object GetItemValue(int index) => index >= 0 && index < Items.Count ? (string.IsNullOrEmpty(ValueMember) ? Items[index] : ListBinding.GetValue(Items[index], ValueMember)) : null;
     }
-    public class ImageListBoxControl : ListBoxControl { }
+    public partial class ImageListBoxControl : ListBoxControl { }
 
     /// <summary>List of check boxes on a CheckedListBox; Items hold CheckedListBoxItems.</summary>
-    public class CheckedListBoxControl : BaseStyleControl
+    public partial class CheckedListBoxControl : BaseStyleControl
     {
         private readonly CheckedListBox _box = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
         private int _updating;
@@ -187,7 +187,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Shows an HTML template; renders its text content and raises ElementMouseClick for elements with an id.</summary>
-    public class HtmlContentControl : XtraScrollableControl
+    public partial class HtmlContentControl : XtraScrollableControl
     {
         private readonly FlowLayoutPanel _flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, WrapContents = true };
         public HtmlContentControl() { Controls.Add(_flow); HtmlTemplate.Changed = Rebuild; }
@@ -221,7 +221,7 @@ namespace DevExpress.XtraEditors
             }
         }
     }
-    public class HtmlTemplateEx : DevExpress.Utils.Html.HtmlTemplate
+    public partial class HtmlTemplateEx : DevExpress.Utils.Html.HtmlTemplate
     {
         internal Action Changed;
         public new string Template { get => base.Template; set { base.Template = value; Changed?.Invoke(); } }
@@ -229,9 +229,9 @@ namespace DevExpress.XtraEditors
     }
 
     // ---- step progress bar ----
-    public class StepProgressBarItemProgress { public string Caption { get; set; } public string Description { get; set; } public DevExpress.Utils.Svg.SvgImage ActiveStateImageOptions { get; set; } }
+    public partial class StepProgressBarItemProgress { public string Caption { get; set; } public string Description { get; set; } public DevExpress.Utils.Svg.SvgImage ActiveStateImageOptions { get; set; } }
     /// <summary>A step of a step progress bar.</summary>
-    public class StepProgressBarItem
+    public partial class StepProgressBarItem
     {
         public StepProgressBarItem() { }
         public StepProgressBarItem(string caption) { ContentBlock2.Caption = caption; }
@@ -249,10 +249,10 @@ namespace DevExpress.XtraEditors
         public string Caption => ContentBlock2.Caption ?? ContentBlock1.Caption ?? Name;
     }
     public enum StepProgressBarItemState { Inactive, Active }
-    public class StepProgressBarItemOptions { public StepProgressBarItemIndicatorOptions Indicator { get; } = new StepProgressBarItemIndicatorOptions(); }
-    public class StepProgressBarItemIndicatorOptions { public Image ActiveStateImage { get; set; } public DevExpress.Utils.Svg.SvgImage ActiveStateImageOptionsSvgImage { get; set; } }
-    public class StepProgressBarItemCollection : DevExpress.XtraEditors.Controls.NotifyingList<StepProgressBarItem> { }
-    public class StepProgressBarSelectedItemChangedEventArgs : EventArgs
+    public partial class StepProgressBarItemOptions { public StepProgressBarItemIndicatorOptions Indicator { get; } = new StepProgressBarItemIndicatorOptions(); }
+    public partial class StepProgressBarItemIndicatorOptions { public Image ActiveStateImage { get; set; } public DevExpress.Utils.Svg.SvgImage ActiveStateImageOptionsSvgImage { get; set; } }
+    public partial class StepProgressBarItemCollection : DevExpress.XtraEditors.Controls.NotifyingList<StepProgressBarItem> { }
+    public partial class StepProgressBarSelectedItemChangedEventArgs : EventArgs
     {
         public StepProgressBarSelectedItemChangedEventArgs(StepProgressBarItem old, StepProgressBarItem item, IList<StepProgressBarItem> selected) { OldItem = old; NewItem = item; SelectedItems = selected; }
         public StepProgressBarItem OldItem { get; }
@@ -260,7 +260,7 @@ namespace DevExpress.XtraEditors
         public IList<StepProgressBarItem> SelectedItems { get; }
     }
     public delegate void StepProgressBarSelectedItemChangedEventHandler(object sender, StepProgressBarSelectedItemChangedEventArgs e);
-    public class StepProgressBarItemClickEventArgs : EventArgs
+    public partial class StepProgressBarItemClickEventArgs : EventArgs
     {
         public StepProgressBarItemClickEventArgs(StepProgressBarItem item) { Item = item; }
         public StepProgressBarItem Item { get; }
@@ -268,7 +268,7 @@ namespace DevExpress.XtraEditors
     }
     public delegate void StepProgressBarItemClickEventHandler(object sender, StepProgressBarItemClickEventArgs e);
     /// <summary>Steps shown as a row of buttons; all steps up to the selected one are marked.</summary>
-    public class StepProgressBar : BaseStyleControl
+    public partial class StepProgressBar : BaseStyleControl
     {
         private readonly FlowLayoutPanel _flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
         private int _selected = -1;
@@ -314,13 +314,13 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraPanel : Panel { }
-    public class BaseListBoxControl : ListBoxControl { }
+    public partial class XtraPanel : Panel { }
+    public partial class BaseListBoxControl : ListBoxControl { }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class ItemCheckEventArgs : EventArgs { public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; } public int Index { get; } public CheckState State { get; } }
+    public partial class ItemCheckEventArgs : EventArgs { public ItemCheckEventArgs(int index, CheckState state) { Index = index; State = state; } public int Index { get; } public CheckState State { get; } }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 }
 
@@ -329,7 +329,7 @@ namespace DevExpress.XtraEditors.Mask
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateOnly, TimeOnly }
     public enum AutoCompleteType { Default, None, Strong, Optimistic }
     /// <summary>Mask settings kept as name/value pairs.</summary>
-    public class MaskSettings
+    public partial class MaskSettings
     {
         private readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         public string MaskManagerType { get; set; }
@@ -347,18 +347,18 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
     public enum ConditionOperator { None, Equals, NotEquals, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, BeginsWith, EndsWith, Contains, NotContains, Like, NotLike, IsBlank, IsNotBlank, AnyOf, NotAnyOf }
     /// <summary>A rule that checks one control.</summary>
-    public abstract class ValidationRuleBase
+    public abstract partial class ValidationRuleBase
     {
         public string ErrorText { get; set; } = "";
         public ErrorType ErrorType { get; set; } = ErrorType.Default;
         public bool CaseSensitive { get; set; }
         public abstract bool Validate(Control control, object value);
     }
-    public class ValidationRule : ValidationRuleBase
+    public partial class ValidationRule : ValidationRuleBase
     {
         public override bool Validate(Control control, object value) => true;
     }
-    public class ConditionValidationRule : ValidationRule
+    public partial class ConditionValidationRule : ValidationRule
     {
         public ConditionValidationRule() { }
         public ConditionValidationRule(string name, ConditionOperator op) { ConditionOperator = op; }
@@ -383,7 +383,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
     }
     /// <summary>Checks controls against their rules and shows the errors with an ErrorProvider.</summary>
-    public class DXValidationProvider : Component
+    public partial class DXValidationProvider : Component
     {
         private readonly Dictionary<Control, ValidationRuleBase> _rules = new Dictionary<Control, ValidationRuleBase>();
         private readonly ErrorProvider _errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
@@ -409,12 +409,12 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void RemoveControlError(Control c) => _errors.SetError(c, "");
     }
     public enum ValidationMode { Default, Auto, Manual }
-    public class ValidationFailedEventArgs : EventArgs { public ValidationFailedEventArgs(Control c, string text) { InvalidControl = c; ErrorText = text; } public Control InvalidControl { get; } public string ErrorText { get; set; } }
+    public partial class ValidationFailedEventArgs : EventArgs { public ValidationFailedEventArgs(Control c, string text) { InvalidControl = c; ErrorText = text; } public Control InvalidControl { get; } public string ErrorText { get; set; } }
     public delegate void ValidationFailedEventHandler(object sender, ValidationFailedEventArgs e);
-    public class ValidationSucceededEventArgs : EventArgs { public ValidationSucceededEventArgs(Control c) { ValidatedControl = c; } public Control ValidatedControl { get; } }
+    public partial class ValidationSucceededEventArgs : EventArgs { public ValidationSucceededEventArgs(Control c) { ValidatedControl = c; } public Control ValidatedControl { get; } }
     public delegate void ValidationSucceededEventHandler(object sender, ValidationSucceededEventArgs e);
     /// <summary>Error texts of controls shown with an ErrorProvider.</summary>
-    public class DXErrorProvider : Component
+    public partial class DXErrorProvider : Component
     {
         private readonly ErrorProvider _errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
         public DXErrorProvider() { }

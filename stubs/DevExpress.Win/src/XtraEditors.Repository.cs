@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Mask;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Settings of an editor; the owning editor re-applies them when one changes.</summary>
-    public class RepositoryItem : Component
+    public partial class RepositoryItem : Component
     {
         private bool _readOnly; private BorderStyles _borderStyle;
         public RepositoryItem() { }
@@ -66,7 +66,7 @@ namespace DevExpress.XtraEditors.Repository
         /// <summary>Copy of these settings bound to a new editor (used for in-place editing).</summary>
         public virtual RepositoryItem Clone() { var r = (RepositoryItem)MemberwiseClone(); r.OwnerEdit = null; return r; }
     }
-    public class RepositoryItemMaskProperties
+    public partial class RepositoryItemMaskProperties
     {
         public string EditMask { get; set; } = "";
         public MaskType MaskType { get; set; }
@@ -79,7 +79,7 @@ namespace DevExpress.XtraEditors.Repository
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
     }
-    public class RepositoryItemTextEdit : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem
     {
         private int _maxLength; private bool _pwd; private char _pwdChar; private CharacterCasing _casing; private string _prompt;
         public int MaxLength { get => _maxLength; set { _maxLength = value; OnChanged(); } }
@@ -99,9 +99,9 @@ namespace DevExpress.XtraEditors.Repository
         public ContextImageOptions ContextImageOptions { get; } = new ContextImageOptions();
         public override BaseEdit CreateEditor() => new TextEdit();
     }
-    public class ContextImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public DefaultBoolean AllowGlyphSkinning { get; set; } public ContextImageAlignment Alignment { get; set; } }
+    public partial class ContextImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public DefaultBoolean AllowGlyphSkinning { get; set; } public ContextImageAlignment Alignment { get; set; } }
     public enum ContextImageAlignment { Near, Far }
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         private TextEditStyles _style;
         public RepositoryItemButtonEdit() { Buttons.Changed = OnChanged; }
@@ -112,7 +112,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
         public override BaseEdit CreateEditor() => new ButtonEdit();
     }
-    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public PopupWidthMode PopupWidthMode { get; set; }
         public bool ShowPopupShadow { get; set; }
@@ -127,7 +127,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
     }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
-    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    public partial class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items.Changed = OnChanged; }
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
@@ -140,7 +140,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
         public override BaseEdit CreateEditor() => new ComboBoxEdit();
     }
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    public partial class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public RepositoryItemImageComboBox() { Items.Changed = OnChanged; }
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
@@ -154,7 +154,7 @@ namespace DevExpress.XtraEditors.Repository
         }
         public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
     }
-    public class RepositoryItemLookUpEditBase : RepositoryItemComboBox
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemComboBox
     {
         private object _dataSource; private string _displayMember = "", _valueMember = "";
         public object DataSource { get => _dataSource; set { _dataSource = value; OnChanged(); } }
@@ -181,7 +181,7 @@ namespace DevExpress.XtraEditors.Repository
             return base.GetDisplayText(new FormatInfo(), text);
         }
     }
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public RepositoryItemLookUpEdit() { Columns.Changed = OnChanged; }
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
@@ -195,17 +195,17 @@ namespace DevExpress.XtraEditors.Repository
         public void ForceInitialize() { }
         public override BaseEdit CreateEditor() => new LookUpEdit();
     }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup }
-    public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
+    public enum BestFitMode { None, BestFit, BestFitResizePopup, BestFitResizePopupAndEditor }
+    public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
         public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView;
         public bool ShowFooter { get; set; }
         public bool AutoComplete { get; set; }
     }
-    public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { public override BaseEdit CreateEditor() => new GridLookUpEdit(); }
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { public bool ShowClearButton { get; set; } public bool ShowAddNewButton { get; set; } public override BaseEdit CreateEditor() => new SearchLookUpEdit(); }
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { public override BaseEdit CreateEditor() => new GridLookUpEdit(); }
+    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { public bool ShowClearButton { get; set; } public bool ShowAddNewButton { get; set; } public override BaseEdit CreateEditor() => new SearchLookUpEdit(); }
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public RepositoryItemCalcEdit CalendarTimeProperties { get; } = new RepositoryItemCalcEdit();
         public DateTime MinValue { get; set; } = DateTime.MinValue;
@@ -221,8 +221,8 @@ namespace DevExpress.XtraEditors.Repository
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
     [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
-    public class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    public partial class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
@@ -230,7 +230,7 @@ namespace DevExpress.XtraEditors.Repository
         public decimal Increment { get; set; } = 1;
         public override BaseEdit CreateEditor() => new SpinEdit();
     }
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
@@ -239,8 +239,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool LinesCount { get; set; }
         public override BaseEdit CreateEditor() => new MemoEdit();
     }
-    public class RepositoryItemMemoExEdit : RepositoryItemMemoEdit { }
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public partial class RepositoryItemMemoExEdit : RepositoryItemMemoEdit { }
+    public partial class RepositoryItemCheckEdit : RepositoryItem
     {
         private string _caption = "";
         public string Caption { get => _caption; set { _caption = value; OnChanged(); } }
@@ -261,9 +261,9 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
         public override BaseEdit CreateEditor() => new CheckEdit();
     }
-    public class CheckBoxOptions { public DevExpress.XtraEditors.Controls.CheckBoxStyle Style { get; set; } public Size SvgImageSize { get; set; } }
-    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit { public string OnText { get; set; } public string OffText { get; set; } public bool ShowText { get; set; } }
-    public class RepositoryItemRadioGroup : RepositoryItem
+    public partial class CheckBoxOptions { public DevExpress.XtraEditors.Controls.CheckBoxStyle Style { get; set; } public Size SvgImageSize { get; set; } }
+    public partial class RepositoryItemToggleSwitch : RepositoryItemCheckEdit { public string OnText { get; set; } public string OffText { get; set; } public bool ShowText { get; set; } }
+    public partial class RepositoryItemRadioGroup : RepositoryItem
     {
         public RepositoryItemRadioGroup() { Items.Changed = OnChanged; }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
@@ -274,7 +274,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new RadioGroup();
     }
     public enum RadioGroupItemsLayout { Default, Column, Flow }
-    public class RepositoryItemBaseProgressBar : RepositoryItem
+    public partial class RepositoryItemBaseProgressBar : RepositoryItem
     {
         public Color StartColor { get; set; }
         public Color EndColor { get; set; }
@@ -284,7 +284,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool FlowAnimationEnabled { get; set; }
     }
     public enum ProgressKind { Horizontal, Vertical }
-    public class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
+    public partial class RepositoryItemProgressBar : RepositoryItemBaseProgressBar
     {
         private int _max = 100, _min;
         public int Maximum { get => _max; set { _max = value; OnChanged(); } }
@@ -293,7 +293,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool PercentView { get; set; } = true;
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
-    public class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
+    public partial class RepositoryItemMarqueeProgressBar : RepositoryItemBaseProgressBar
     {
         private bool _stopped, _paused;
         public int MarqueeAnimationSpeed { get; set; } = 100;
@@ -302,7 +302,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool Paused { get => _paused; set { _paused = value; OnChanged(); } }
         public override BaseEdit CreateEditor() => new MarqueeProgressBarControl();
     }
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public partial class RepositoryItemPictureEdit : RepositoryItem
     {
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
@@ -312,8 +312,8 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } public bool SingleClick { get; set; } public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink; }
-    public class RepositoryItemSearchControl : RepositoryItemButtonEdit
+    public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } public bool SingleClick { get; set; } public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink; }
+    public partial class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
         public object Client { get; set; }
         public bool ShowClearButton { get; set; } = true;
@@ -322,10 +322,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowDefaultButtonsMode { get; set; }
         public int FindDelay { get; set; } = 1000;
     }
-    public class ClearButton : EditorButton { public ClearButton() : base(ButtonPredefines.Clear) { } }
-    public class SearchButton : EditorButton { public SearchButton() : base(ButtonPredefines.Search) { } }
-    public class MultiSelectButton : EditorButton { public MultiSelectButton() : base(ButtonPredefines.DropDown) { } }
-    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    public partial class ClearButton : EditorButton { public ClearButton() : base(ButtonPredefines.Clear) { } }
+    public partial class SearchButton : EditorButton { public SearchButton() : base(ButtonPredefines.Search) { } }
+    public partial class MultiSelectButton : EditorButton { public MultiSelectButton() : base(ButtonPredefines.DropDown) { } }
+    public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
@@ -333,21 +333,21 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
     }
-    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
-    public class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
-    public class RepositoryItemRichTextEdit : RepositoryItem { }
-    public class RepositoryItemImageEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
+    public partial class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemColorEdit : RepositoryItemButtonEdit { }
+    public partial class RepositoryItemTrackBar : RepositoryItem { public int Minimum { get; set; } public int Maximum { get; set; } = 10; }
+    public partial class RepositoryItemRichTextEdit : RepositoryItem { }
+    public partial class RepositoryItemImageEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
 
-    public class RepositoryItemCollection : List<RepositoryItem>
+    public partial class RepositoryItemCollection : List<RepositoryItem>
     {
         public RepositoryItem this[string name] { get { foreach (var r in this) if (r.Name == name) return r; return null; } }
         public T Add<T>() where T : RepositoryItem, new() { var t = new T(); Add(t); return t; }
         public RepositoryItem Add(string editorName) { var r = new RepositoryItemTextEdit(); Add(r); return r; }
     }
     /// <summary>Repository items shared by several controls.</summary>
-    public class PersistentRepository : Component
+    public partial class PersistentRepository : Component
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer c) : this() { c?.Add(this); }
@@ -359,14 +359,14 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum CheckBoxStyle { Default, Custom, SvgCheckBox1, SvgCheckBox2, SvgRadio1, SvgToggle1, SvgFlag1, SvgStar1, SvgHeart1, SvgThumb1, SvgLock1 }
     public enum PictureAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
-    public class OpenLinkEventArgs : EventArgs { public OpenLinkEventArgs(object link) { EditValue = link; } public object EditValue { get; set; } public bool Handled { get; set; } }
+    public partial class OpenLinkEventArgs : EventArgs { public OpenLinkEventArgs(object link) { EditValue = link; } public object EditValue { get; set; } public bool Handled { get; set; } }
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
 }
 
 namespace DevExpress.XtraEditors
 {
     /// <summary>Reads rows and member values of a data source (list, list source, binding source, DataTable).</summary>
-    public static class ListBinding
+    public static partial class ListBinding
     {
         public static IList ToList(object dataSource)
         {

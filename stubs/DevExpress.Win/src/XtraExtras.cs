@@ -12,22 +12,22 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.WinExplorer
 {
-    public enum IconItemSelectionMode { Default, Click, SingleSelect, MultisSelect, MultiSelect, MultisSelectWithClick }
+    public enum IconItemSelectionMode { Default, Click, SingleSelect, MultisSelect, MultiSelect, MultisSelectWithClick, MultipleSelect }
     public enum WinExplorerViewStyle { Default, ExtraLarge, Large, Medium, Small, Tiles, List, Content }
-    public class WinExplorerViewColumns { public GridColumn TextColumn { get; set; } public GridColumn DescriptionColumn { get; set; } public GridColumn GroupColumn { get; set; } public GridColumn CheckBoxColumn { get; set; } public GridColumn SmallImageColumn { get; set; } public GridColumn MediumImageColumn { get; set; } public GridColumn LargeImageColumn { get; set; } public GridColumn ExtraLargeImageColumn { get; set; } public GridColumn EnabledColumn { get; set; } }
-    public class WinExplorerViewStyleOptions { public int ItemWidth { get; set; } public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; } = new DevExpress.Utils.Html.HtmlTemplate(); public Size ImageSize { get; set; } public int ItemHeight { get; set; } }
-    public class WinExplorerViewOptionsViewStyles { public WinExplorerViewStyleOptions Content { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Medium { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Large { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Small { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Tiles { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions List { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions ExtraLarge { get; } = new WinExplorerViewStyleOptions(); }
-    public class WinExplorerViewOptionsSelection : ColumnViewOptionsSelection { public IconItemSelectionMode ItemSelectionMode { get; set; } public bool AllowMarqueeSelection { get; set; } }
-    public class WinExplorerViewOptionsView : ColumnViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool DrawCheckedItemsAsSelected { get; set; } }
-    public class WinExplorerViewHitInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseHitInfo { public object GroupInfo => null; public int RowHandle { get; set; } = ColumnView.InvalidRowHandle; public bool InItem => RowHandle >= 0; public bool InGroup => false; }
-    public class WinExplorerViewHtmlElementEventArgs : DevExpress.Utils.Html.DxHtmlElementMouseEventArgs { public WinExplorerViewHtmlElementEventArgs(int rowHandle, DevExpress.Utils.Html.DxHtmlElement element, MouseEventArgs mouse) : base(element, mouse) { RowHandle = rowHandle; } public int RowHandle { get; } public object Row { get; set; } public object DataItem => Row; }
+    public partial class WinExplorerViewColumns { public GridColumn TextColumn { get; set; } public GridColumn DescriptionColumn { get; set; } public GridColumn GroupColumn { get; set; } public GridColumn CheckBoxColumn { get; set; } public GridColumn SmallImageColumn { get; set; } public GridColumn MediumImageColumn { get; set; } public GridColumn LargeImageColumn { get; set; } public GridColumn ExtraLargeImageColumn { get; set; } public GridColumn EnabledColumn { get; set; } }
+    public partial class WinExplorerViewStyleOptions { public int ItemWidth { get; set; } public DevExpress.Utils.Html.HtmlTemplate HtmlTemplate { get; } = new DevExpress.Utils.Html.HtmlTemplate(); public Size ImageSize { get; set; } public int ItemHeight { get; set; } }
+    public partial class WinExplorerViewOptionsViewStyles { public WinExplorerViewStyleOptions Content { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Medium { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Large { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Small { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions Tiles { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions List { get; } = new WinExplorerViewStyleOptions(); public WinExplorerViewStyleOptions ExtraLarge { get; } = new WinExplorerViewStyleOptions(); }
+    public partial class WinExplorerViewOptionsSelection : ColumnViewOptionsSelection { public IconItemSelectionMode ItemSelectionMode { get; set; } public bool AllowMarqueeSelection { get; set; } }
+    public partial class WinExplorerViewOptionsView : ColumnViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool DrawCheckedItemsAsSelected { get; set; } }
+    public partial class WinExplorerViewHitInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseHitInfo { public object GroupInfo => null; public int RowHandle { get; set; } = ColumnView.InvalidRowHandle; public bool InItem => RowHandle >= 0; public bool InGroup => false; }
+    public partial class WinExplorerViewHtmlElementEventArgs : DevExpress.Utils.Html.DxHtmlElementMouseEventArgs { public WinExplorerViewHtmlElementEventArgs(int rowHandle, DevExpress.Utils.Html.DxHtmlElement element, MouseEventArgs mouse) : base(element, mouse) { RowHandle = rowHandle; } public int RowHandle { get; } public object Row { get; set; } public object DataItem => Row; }
     public delegate void WinExplorerViewHtmlElementEventHandler(object sender, WinExplorerViewHtmlElementEventArgs e);
-    public class QueryWinExplorerViewItemTemplateEventArgs : EventArgs { public QueryWinExplorerViewItemTemplateEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } public DevExpress.Utils.Html.HtmlTemplate Template { get; } = new DevExpress.Utils.Html.HtmlTemplate(); }
+    public partial class QueryWinExplorerViewItemTemplateEventArgs : EventArgs { public QueryWinExplorerViewItemTemplateEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } public DevExpress.Utils.Html.HtmlTemplate Template { get; } = new DevExpress.Utils.Html.HtmlTemplate(); }
     public delegate void QueryWinExplorerViewItemTemplateEventHandler(object sender, QueryWinExplorerViewItemTemplateEventArgs e);
-    public class WinExplorerViewCustomDrawItemEventArgs : EventArgs { public WinExplorerViewCustomDrawItemEventArgs(DevExpress.Utils.Drawing.GraphicsCache cache, int rowHandle) { Cache = cache; RowHandle = rowHandle; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public bool Handled { get; set; } public Rectangle Bounds { get; set; } public object ItemInfo { get; set; } public void DrawHtml() { } public void DefaultDraw() { } }
+    public partial class WinExplorerViewCustomDrawItemEventArgs : EventArgs { public WinExplorerViewCustomDrawItemEventArgs(DevExpress.Utils.Drawing.GraphicsCache cache, int rowHandle) { Cache = cache; RowHandle = rowHandle; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public bool Handled { get; set; } public Rectangle Bounds { get; set; } public object ItemInfo { get; set; } public void DrawHtml() { } public void DefaultDraw() { } }
     public delegate void WinExplorerViewCustomDrawItemEventHandler(object sender, WinExplorerViewCustomDrawItemEventArgs e);
     /// <summary>Item view (cards/tiles); shown as rows of its text/description columns.</summary>
-    public class WinExplorerView : ColumnView
+    public partial class WinExplorerView : ColumnView
     {
         public WinExplorerView() { }
         public WinExplorerView(GridControl grid) : base(grid) { }
@@ -52,12 +52,12 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 namespace DevExpress.XtraGrid.Views.WinExplorer.ViewInfo { internal class Marker { } }
 namespace DevExpress.XtraGrid.Views.Layout
 {
-    public class LayoutView : ColumnView { public LayoutView() { } public LayoutView(GridControl grid) : base(grid) { } protected override string ViewName => "LayoutView"; }
-    public class LayoutViewColumn : GridColumn { }
+    public partial class LayoutView : ColumnView { public LayoutView() { } public LayoutView(GridControl grid) : base(grid) { } protected override string ViewName => "LayoutView"; }
+    public partial class LayoutViewColumn : GridColumn { }
 }
 namespace DevExpress.XtraGrid.Views.Layout.ViewInfo { internal class Marker { } }
-namespace DevExpress.XtraGrid.Views.Card { public class CardView : ColumnView { public CardView() { } public CardView(GridControl grid) : base(grid) { } protected override string ViewName => "CardView"; } }
-namespace DevExpress.XtraGrid.Views.BandedGrid { public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView { public BandedGridView() { } public BandedGridView(GridControl g) : base(g) { } public List<GridBand> Bands { get; } = new List<GridBand>(); } public class AdvBandedGridView : BandedGridView { } public class GridBand : Component { public string Caption { get; set; } public List<GridBand> Children { get; } = new List<GridBand>(); public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>(); } public class BandedGridColumn : GridColumn { } }
+namespace DevExpress.XtraGrid.Views.Card { public partial class CardView : ColumnView { public CardView() { } public CardView(GridControl grid) : base(grid) { } protected override string ViewName => "CardView"; } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { public partial class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView { public BandedGridView() { } public BandedGridView(GridControl g) : base(g) { } public List<GridBand> Bands { get; } = new List<GridBand>(); } public partial class AdvBandedGridView : BandedGridView { } public partial class GridBand : Component { public string Caption { get; set; } public List<GridBand> Children { get; } = new List<GridBand>(); public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>(); } public partial class BandedGridColumn : GridColumn { } }
 namespace DevExpress.XtraGrid.Base { internal class Marker { } }
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo2 { internal class Marker { } }
 namespace DevExpress.XtraGrid.Views.Printing { internal class Marker { } }
@@ -68,9 +68,9 @@ namespace DevExpress.XtraGrid.EditForm { internal class Marker { } }
 
 namespace DevExpress.Utils.Serializing
 {
-    public class XtraObjectInfo { public XtraObjectInfo(string name, object value) { Name = name; Value = value; } public string Name { get; } public object Value { get; } }
+    public partial class XtraObjectInfo { public XtraObjectInfo(string name, object value) { Name = name; Value = value; } public string Name { get; } public object Value { get; } }
     /// <summary>Saves and restores the public simple properties (sizes, positions, texts) of named objects as XML.</summary>
-    public class XmlXtraSerializer
+    public partial class XmlXtraSerializer
     {
         private static IEnumerable<System.Reflection.PropertyInfo> Props(object o) => o.GetType().GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && (p.Name == "Width" || p.Name == "Height" || p.Name == "SplitterPosition" || p.Name == "SplitterDistance"));
         public bool SerializeObjects(XtraObjectInfo[] objects, string path, string appName)
@@ -109,7 +109,7 @@ namespace DevExpress.Utils.MVVM { internal class Marker { } }
 namespace DevExpress.Utils.DragDrop { internal class Marker { } }
 namespace DevExpress.Utils.About { internal class Marker { } }
 namespace DevExpress.Utils.MessageData { internal class Marker { } }
-namespace DevExpress.Utils.Html.Internal { public enum CssVisibility { Visible, Hidden, Collapse } public class CssStyle { internal DevExpress.Utils.Html.DxHtmlElement Owner; public void SetVisibility(CssVisibility v) { if (Owner != null) Owner.Hidden = v != CssVisibility.Visible; } public void SetProperty(string name, string value) { } } }
+namespace DevExpress.Utils.Html.Internal { public enum CssVisibility { Visible, Hidden, Collapse } public partial class CssStyle { internal DevExpress.Utils.Html.DxHtmlElement Owner; public void SetVisibility(CssVisibility v) { if (Owner != null) Owner.Hidden = v != CssVisibility.Visible; } public void SetProperty(string name, string value) { } } }
 namespace DevExpress.Utils.Html.ViewInfo { internal class Marker { } }
 namespace DevExpress.Common { internal class Marker { } }
 namespace DevExpress.Drawing { internal class Marker { } }
@@ -123,26 +123,30 @@ namespace DevExpress.XtraEditors.ButtonPanel { internal class Marker { } }
 namespace DevExpress.XtraEditors.ViewInfo
 {
     /// <summary>Layout numbers of a text editor.</summary>
-    public class BaseEditViewInfo { public BaseEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) { Item = item; } public DevExpress.XtraEditors.Repository.RepositoryItem Item { get; } public Rectangle Bounds { get; set; } }
-    public class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) : base(item) { } protected virtual Rectangle CalcMaskBoxRect(Rectangle content, ref Rectangle contextImageBounds) => content; }
+    public partial class BaseEditViewInfo { public BaseEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) { Item = item; } public DevExpress.XtraEditors.Repository.RepositoryItem Item { get; } public Rectangle Bounds { get; set; } }
+    public partial class TextEditViewInfo : BaseEditViewInfo { public TextEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item) : base(item) { } protected virtual Rectangle CalcMaskBoxRect(Rectangle content, ref Rectangle contextImageBounds) => content; }
     /// <summary>Memo layout: the height its text needs at a width.</summary>
-    public class MemoEditViewInfo : TextEditViewInfo, IHeightAdaptable
+    public partial class MemoEditViewInfo : TextEditViewInfo, IHeightAdaptable
     {
         private readonly TextBox _box;
         public MemoEditViewInfo(DevExpress.XtraEditors.Repository.RepositoryItem item, TextBox box) : base(item) { _box = box; }
+        public Rectangle ClientRect => Bounds;
+        public Rectangle MaskBoxRect => _box == null ? Bounds : _box.Bounds;
+        public DevExpress.Utils.Drawing.ObjectPainter BorderPainter { get; } = new DevExpress.Utils.Drawing.ObjectPainter();
         public int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width) => _box == null ? 0 : TextRenderer.MeasureText(_box.Text + " ", _box.Font, new Size(Math.Max(1, width), int.MaxValue), TextFormatFlags.WordBreak | TextFormatFlags.TextBoxControl).Height;
     }
     public interface IHeightAdaptable { int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width); }
 }
 namespace DevExpress.XtraEditors.ButtonsPanelControl
 {
-    public interface IBaseButton { object Tag { get; set; } string Caption { get; set; } bool Enabled { get; set; } bool Visible { get; set; } }
-    public class BaseButtonCollection : List<IBaseButton> { public new void AddRange(IEnumerable<IBaseButton> b) => base.AddRange(b); }
+    public interface IBaseButton { object Tag { get; set; } string Caption { get; set; } bool Enabled { get; set; } bool Visible { get; set; } IButtonProperties Properties { get; } }
+    public interface IButtonProperties { bool Visible { get; set; } bool Enabled { get; set; } string Caption { get; set; } object Tag { get; set; } }
+    public partial class BaseButtonCollection : List<IBaseButton> { public new void AddRange(IEnumerable<IBaseButton> b) => base.AddRange(b); }
 }
 namespace DevExpress.Utils
 {
     /// <summary>A button of a flyout panel's button panel.</summary>
-    public class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton
+    public partial class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton
     {
         public PeekFormButton() { }
         public PeekFormButton(string caption, bool isChecked, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex, bool useImage) { Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; ToolTip = toolTip; ImageOptions = imageOptions; }
@@ -152,7 +156,9 @@ namespace DevExpress.Utils
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public string ToolTip { get; set; }
+        public DevExpress.XtraEditors.ButtonsPanelControl.IButtonProperties Properties => new Props(this);
+        private class Props : DevExpress.XtraEditors.ButtonsPanelControl.IButtonProperties { private readonly PeekFormButton _b; public Props(PeekFormButton b) { _b = b; } public bool Visible { get => _b.Visible; set => _b.Visible = value; } public bool Enabled { get => _b.Enabled; set => _b.Enabled = value; } public string Caption { get => _b.Caption; set => _b.Caption = value; } public object Tag { get => _b.Tag; set => _b.Tag = value; } }
     }
 }
-namespace DevExpress.XtraEditors.ButtonsPanelControl { public class ButtonImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; public string ImageUri { get; set; } } }
+namespace DevExpress.XtraEditors.ButtonsPanelControl { public partial class ButtonImageOptions { public Image Image { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } public int ImageIndex { get; set; } = -1; public string ImageUri { get; set; } } }
 namespace DevExpress.UserSkins { }

@@ -18,7 +18,7 @@ using DevExpress.XtraGrid.Columns;
 namespace DevExpress.XtraGrid.Views.Base
 {
     /// <summary>A view of a grid control.</summary>
-    public abstract class BaseView : Component
+    public abstract partial class BaseView : Component
     {
         private GridControl _grid;
         protected BaseView() { }
@@ -87,7 +87,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void Print() { }
         public bool CanShowEditor => false;
     }
-    public class OptionsLayoutBase { public static OptionsLayoutBase FullLayout => new OptionsLayoutBase(); }
+    public partial class OptionsLayoutBase { public static OptionsLayoutBase FullLayout => new OptionsLayoutBase(); }
 
     /// <summary>A view made of columns and rows; rows are reached by row handle (index into the filtered, sorted rows).</summary>
     public partial class ColumnView : BaseView

@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -31,7 +31,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Printable { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
     }
-    public class OptionsColumnFilter
+    public partial class OptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
@@ -44,9 +44,9 @@ namespace DevExpress.XtraGrid.Columns
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
     public enum FilterPopupMode { Default, List, CheckedList, Date, DateSmart, DateAlt, Excel }
     public enum FixedStyle { None, Left, Right }
-    public class GridColumnImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public string ImageKey { get; set; } public StringAlignment Alignment { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
+    public partial class GridColumnImageOptions { public Image Image { get; set; } public int ImageIndex { get; set; } = -1; public string ImageKey { get; set; } public StringAlignment Alignment { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public Size SvgImageSize { get; set; } }
     /// <summary>A grid column: the bound field, caption, editor and display settings.</summary>
-    public class GridColumn : Component
+    public partial class GridColumn : Component
     {
         private bool _visible; private int _visibleIndex = -1; private string _caption, _fieldName = "";
         private ColumnSortOrder _sortOrder; private int _width = 75; private RepositoryItem _edit;
@@ -97,14 +97,14 @@ namespace DevExpress.XtraGrid.Columns
         private void Changed() => OwnerView?.OnColumnsChanged();
         public override string ToString() => Caption;
     }
-    public class GridColumnSummaryItemCollection : List<GridSummaryItem>
+    public partial class GridColumnSummaryItemCollection : List<GridSummaryItem>
     {
         internal GridColumn Owner;
         public GridColumnSummaryItem Add(SummaryItemType type, string fieldName, string format) { var s = new GridColumnSummaryItem(type, fieldName, format); Add(s); return s; }
         public GridColumnSummaryItem Add(SummaryItemType type) { var s = new GridColumnSummaryItem(type, Owner?.FieldName, ""); Add(s); return s; }
     }
     /// <summary>The view's columns.</summary>
-    public class GridColumnCollection : IEnumerable<GridColumn>
+    public partial class GridColumnCollection : IEnumerable<GridColumn>
     {
         private readonly List<GridColumn> _list = new List<GridColumn>();
         private readonly ColumnView _view;
@@ -129,7 +129,7 @@ namespace DevExpress.XtraGrid.Columns
         public IEnumerator<GridColumn> GetEnumerator() => _list.GetEnumerator();
         System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => _list.GetEnumerator();
     }
-    public class GridColumnSortInfo
+    public partial class GridColumnSortInfo
     {
         public GridColumnSortInfo() { }
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder order) { Column = column; SortOrder = order; }
@@ -137,7 +137,7 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnSortOrder SortOrder { get; set; }
     }
     /// <summary>Sort columns of a view.</summary>
-    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    public partial class GridColumnSortInfoCollection : List<GridColumnSortInfo>
     {
         private readonly ColumnView _view;
         public GridColumnSortInfoCollection(ColumnView view) { _view = view; }
@@ -162,7 +162,7 @@ namespace DevExpress.XtraGrid
 {
     using DevExpress.XtraGrid.Columns;
     /// <summary>A summary (sum, count, ...) of a column.</summary>
-    public class GridSummaryItem
+    public partial class GridSummaryItem
     {
         public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType type, string fieldName, string format) { SummaryType = type; FieldName = fieldName; DisplayFormat = format; }
@@ -176,21 +176,21 @@ namespace DevExpress.XtraGrid
         public string Mode { get; set; }
         public string GetDisplayText(object value, bool isExport) => string.IsNullOrEmpty(DisplayFormat) ? Convert.ToString(value) : string.Format(DisplayFormat, value);
     }
-    public class GridColumnSummaryItem : GridSummaryItem
+    public partial class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType type) { SummaryType = type; }
         public GridColumnSummaryItem(SummaryItemType type, string fieldName, string format) : base(type, fieldName, format) { }
         public GridColumnSummaryItem(SummaryItemType type, string fieldName, string format, object tag) : base(type, fieldName, format) { Tag = tag; }
     }
-    public class GridGroupSummaryItem : GridSummaryItem
+    public partial class GridGroupSummaryItem : GridSummaryItem
     {
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string format) : base(type, fieldName, format) { ShowInGroupColumnFooter = showInColumn; }
         public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string format, object tag) : this(type, fieldName, showInColumn, format) { Tag = tag; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
-    public class GridGroupSummaryItemCollection : List<GridSummaryItem>
+    public partial class GridGroupSummaryItemCollection : List<GridSummaryItem>
     {
         public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showIn, string format) { var s = new GridGroupSummaryItem(type, fieldName, showIn, format); Add(s); return s; }
         public GridGroupSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showIn) => Add(type, fieldName, showIn, "");

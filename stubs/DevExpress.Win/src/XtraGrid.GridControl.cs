@@ -19,8 +19,8 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraEditors
 {
-    public class NavigatorButton { public NavigatorButton() { } internal NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
-    public class NavigatorButtons
+    public partial class NavigatorButton { public NavigatorButton() { } internal NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
+    public partial class NavigatorButtons
     {
         public NavigatorButton Append { get; } = new NavigatorButton(NavigatorButtonType.Append);
         public NavigatorButton Remove { get; } = new NavigatorButton(NavigatorButtonType.Remove);
@@ -36,10 +36,10 @@ namespace DevExpress.XtraEditors
         public List<NavigatorButton> CustomButtons { get; } = new List<NavigatorButton>();
     }
     public enum NavigatorButtonType { Custom, First, PrevPage, Prev, Next, NextPage, Last, Append, Remove, Edit, EndEdit, CancelEdit }
-    public class NavigatorButtonClickEventArgs : EventArgs { public NavigatorButtonClickEventArgs(NavigatorButton b, NavigatorButtonType t) { Button = b; ButtonType = t; } public NavigatorButton Button { get; } public NavigatorButtonType ButtonType { get; } public bool Handled { get; set; } }
+    public partial class NavigatorButtonClickEventArgs : EventArgs { public NavigatorButtonClickEventArgs(NavigatorButton b, NavigatorButtonType t) { Button = b; ButtonType = t; } public NavigatorButton Button { get; } public NavigatorButtonType ButtonType { get; } public bool Handled { get; set; } }
     public delegate void NavigatorButtonClickEventHandler(object sender, NavigatorButtonClickEventArgs e);
     /// <summary>Settings of the grid's record navigator.</summary>
-    public class ControlNavigator
+    public partial class ControlNavigator
     {
         public NavigatorButtons Buttons { get; } = new NavigatorButtons();
         public string AccessibleDescription { get; set; }
@@ -65,11 +65,11 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraGrid
 {
-    public class GridLevelNode { public string RelationName { get; set; } public BaseView LevelTemplate { get; set; } public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>(); }
-    public class ViewRepositoryCollection : List<BaseView> { }
+    public partial class GridLevelNode { public string RelationName { get; set; } public BaseView LevelTemplate { get; set; } public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>(); }
+    public partial class ViewRepositoryCollection : List<BaseView> { }
 
     /// <summary>Grid: binds DataSource to its MainView and shows it in a DataGridView.</summary>
-    public class GridControl : UserControl, ISearchControlClient
+    public partial class GridControl : UserControl, ISearchControlClient
     {
         public const int InvalidRowHandle = int.MinValue;
         public const int NewItemRowHandle = -2147483647;

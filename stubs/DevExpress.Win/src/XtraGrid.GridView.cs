@@ -21,7 +21,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GridState { Normal, Editing, Sizing, ColumnDragging, Selection, Scrolling, IncrementalSearch, FilterPanelActive }
     public enum GridMenuType { User, Column, Group, Row, Summary, AutoFilter }
-    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    public partial class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
         public DefaultBoolean AlignGroupSummaryInGroupRow { get; set; }
         public DefaultBoolean AllowFixedGroups { get; set; }
@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool SmartVertScrollBar { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; }
     }
-    public class GridOptionsCustomization
+    public partial class GridOptionsCustomization
     {
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
@@ -48,7 +48,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public CustomizationFormSearchBoxVisibility CustomizationFormSearchBoxVisibility { get; set; }
     }
     public enum CustomizationFormSearchBoxVisibility { Default, Visible, Hidden }
-    public class GridOptionsSelection : ColumnViewOptionsSelection
+    public partial class GridOptionsSelection : ColumnViewOptionsSelection
     {
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
@@ -61,7 +61,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
         public string CheckBoxSelectorField { get; set; }
     }
-    public class GridOptionsView : ColumnViewOptionsView
+    public partial class GridOptionsView : ColumnViewOptionsView
     {
         public bool ColumnAutoWidth { get; set; } = true;
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
@@ -92,60 +92,60 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowEmptyPriorityImage { get; set; }
         public bool ShowDetailTabs { get; set; }
     }
-    public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool EnableGroupRowMenu { get; set; } public bool ShowAutoFilterRowItem { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; public bool ShowAddNewSummaryItem { get; set; } public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowSplitItem { get; set; } = true; public bool ShowConditionalFormattingItem { get; set; } }
-    public class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; public bool EnterMoveNextColumn { get; set; } public bool UseTabKey { get; set; } = true; public bool UseOfficePageNavigation { get; set; } = true; }
-    public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } = true; public DefaultBoolean ShowEmbeddedDetailIndent { get; set; } public bool AllowOnlyOneMasterRowExpanded { get; set; } }
-    public class GridOptionsEditForm { public int PopupEditFormWidth { get; set; } public int FormCaptionFormat { get; set; } public DefaultBoolean ShowOnDoubleClick { get; set; } public DefaultBoolean ShowOnEnterKey { get; set; } public DefaultBoolean ShowOnF2Key { get; set; } public int EditFormColumnCount { get; set; } = 3; public DevExpress.XtraGrid.Views.Grid.EditFormModeBehavior ActionOnModifiedRowChange { get; set; } }
+    public partial class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool EnableGroupRowMenu { get; set; } public bool ShowAutoFilterRowItem { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; public bool ShowAddNewSummaryItem { get; set; } public bool ShowDateTimeGroupIntervalItems { get; set; } = true; public bool ShowSplitItem { get; set; } = true; public bool ShowConditionalFormattingItem { get; set; } }
+    public partial class GridOptionsNavigation { public bool AutoFocusNewRow { get; set; } public bool AutoMoveRowFocus { get; set; } = true; public bool EnterMoveNextColumn { get; set; } public bool UseTabKey { get; set; } = true; public bool UseOfficePageNavigation { get; set; } = true; }
+    public partial class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } = true; public DefaultBoolean ShowEmbeddedDetailIndent { get; set; } public bool AllowOnlyOneMasterRowExpanded { get; set; } }
+    public partial class GridOptionsEditForm { public int PopupEditFormWidth { get; set; } public int FormCaptionFormat { get; set; } public DefaultBoolean ShowOnDoubleClick { get; set; } public DefaultBoolean ShowOnEnterKey { get; set; } public DefaultBoolean ShowOnF2Key { get; set; } public int EditFormColumnCount { get; set; } = 3; public DevExpress.XtraGrid.Views.Grid.EditFormModeBehavior ActionOnModifiedRowChange { get; set; } }
     public enum EditFormModeBehavior { Default, Cancel, Save, Ask }
-    public class GridOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
-    public class GridOptionsClipboard { public DefaultBoolean CopyColumnHeaders { get; set; } public DefaultBoolean AllowCopy { get; set; } }
-    public class GridOptionsImageLoad { public bool AsyncLoad { get; set; } public bool AnimationType { get; set; } }
-    public class GridOptionsScrollAnnotations { public DefaultBoolean ShowFocusedRow { get; set; } public DefaultBoolean ShowSelectedRows { get; set; } public DefaultBoolean ShowErrors { get; set; } }
-    public class GridViewOptionsFind : ColumnViewOptionsFind { }
-    public class GridViewAppearances : ViewAppearances { }
+    public partial class GridOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
+    public partial class GridOptionsClipboard { public DefaultBoolean CopyColumnHeaders { get; set; } public DefaultBoolean AllowCopy { get; set; } }
+    public partial class GridOptionsImageLoad { public bool AsyncLoad { get; set; } public bool AnimationType { get; set; } }
+    public partial class GridOptionsScrollAnnotations { public DefaultBoolean ShowFocusedRow { get; set; } public DefaultBoolean ShowSelectedRows { get; set; } public DefaultBoolean ShowErrors { get; set; } }
+    public partial class GridViewOptionsFind : ColumnViewOptionsFind { }
+    public partial class GridViewAppearances : ViewAppearances { }
 
     // ---- event args ----
-    public class RowClickEventArgs : DXMouseEventArgs { public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; } public int RowHandle { get; } public Point Location => new Point(X, Y); public GridHitInfo HitInfo { get; set; } }
+    public partial class RowClickEventArgs : DXMouseEventArgs { public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; } public int RowHandle { get; } public Point Location => new Point(X, Y); public GridHitInfo HitInfo { get; set; } }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-    public class RowCellClickEventArgs : DXMouseEventArgs
+    public partial class RowCellClickEventArgs : DXMouseEventArgs
     {
         public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object value) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = value; }
         public int RowHandle { get; } public GridColumn Column { get; } public object CellValue { get; } public Point Location => new Point(X, Y);
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-    public class RowStyleEventArgs : EventArgs { public RowStyleEventArgs(int rowHandle, AppearanceObject a) { RowHandle = rowHandle; Appearance = a; } public int RowHandle { get; } public AppearanceObject Appearance { get; } public bool HighPriority { get; set; } public GridRowCellState State { get; set; } }
+    public partial class RowStyleEventArgs : EventArgs { public RowStyleEventArgs(int rowHandle, AppearanceObject a) { RowHandle = rowHandle; Appearance = a; } public int RowHandle { get; } public AppearanceObject Appearance { get; } public bool HighPriority { get; set; } public GridRowCellState State { get; set; } }
     [Flags] public enum GridRowCellState { Default = 0, Focused = 1, Selected = 2, FocusedCell = 4, GridFocused = 8, Dirty = 16, Even = 32, Odd = 64 }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
-    public class RowCellStyleEventArgs : EventArgs { public RowCellStyleEventArgs(int rowHandle, GridColumn column, object value, AppearanceObject a) { RowHandle = rowHandle; Column = column; CellValue = value; Appearance = a; } public int RowHandle { get; } public GridColumn Column { get; } public object CellValue { get; } public AppearanceObject Appearance { get; } public GridRowCellState State { get; set; } }
+    public partial class RowCellStyleEventArgs : EventArgs { public RowCellStyleEventArgs(int rowHandle, GridColumn column, object value, AppearanceObject a) { RowHandle = rowHandle; Column = column; CellValue = value; Appearance = a; } public int RowHandle { get; } public GridColumn Column { get; } public object CellValue { get; } public AppearanceObject Appearance { get; } public GridRowCellState State { get; set; } }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    public partial class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         public RowIndicatorCustomDrawEventArgs(GraphicsCache cache, int rowHandle, IndicatorObjectInfoArgs info) { Cache = cache; RowHandle = rowHandle; Info = info; }
         public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public IndicatorObjectInfoArgs Info { get; } public bool Handled { get; set; } public AppearanceObject Appearance => Info.Appearance; public Rectangle Bounds => Info.Bounds;
         public void DefaultDraw() { }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public class ColumnHeaderCustomDrawEventArgs : EventArgs
+    public partial class ColumnHeaderCustomDrawEventArgs : EventArgs
     {
         public ColumnHeaderCustomDrawEventArgs(GraphicsCache cache, GridColumn column, HeaderObjectInfoArgs info) { Cache = cache; Column = column; Info = info; }
         public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public GridColumn Column { get; } public HeaderObjectInfoArgs Info { get; } public bool Handled { get; set; } public Rectangle Bounds => Info.Bounds; public AppearanceObject Appearance => Info.Appearance; public ObjectPainter Painter { get; } = new HeaderObjectPainter();
         public void DefaultDraw() { }
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
-    public class RowObjectCustomDrawEventArgs : EventArgs { public RowObjectCustomDrawEventArgs(GraphicsCache cache, int rowHandle, ObjectInfoArgs info) { Cache = cache; RowHandle = rowHandle; Info = info; } public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public ObjectInfoArgs Info { get; } public bool Handled { get; set; } public Rectangle Bounds => Info.Bounds; public AppearanceObject Appearance { get; } = new AppearanceObject(); public void DefaultDraw() { } }
+    public partial class RowObjectCustomDrawEventArgs : EventArgs { public RowObjectCustomDrawEventArgs(GraphicsCache cache, int rowHandle, ObjectInfoArgs info) { Cache = cache; RowHandle = rowHandle; Info = info; } public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public ObjectInfoArgs Info { get; } public bool Handled { get; set; } public Rectangle Bounds => Info.Bounds; public AppearanceObject Appearance { get; } = new AppearanceObject(); public void DefaultDraw() { } }
     public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs
+    public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public PopupMenuShowingEventArgs(GridMenuType type, GridViewMenu menu, GridHitInfo hitInfo) { MenuType = type; Menu = menu; HitInfo = hitInfo; Point = hitInfo?.HitPoint ?? Point.Empty; }
         public GridMenuType MenuType { get; } public GridViewMenu Menu { get; set; } public GridHitInfo HitInfo { get; } public bool Allow { get; set; } = true; public Point Point { get; } public bool ShowCustomMenu { get; set; }
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
-    public class CalcRowHeightEventArgs : EventArgs { public CalcRowHeightEventArgs(int rowHandle, int height) { RowHandle = rowHandle; RowHeight = height; } public int RowHandle { get; } public int RowHeight { get; set; } }
+    public partial class CalcRowHeightEventArgs : EventArgs { public CalcRowHeightEventArgs(int rowHandle, int height) { RowHandle = rowHandle; RowHeight = height; } public int RowHandle { get; } public int RowHeight { get; set; } }
     public delegate void CalcRowHeightEventHandler(object sender, CalcRowHeightEventArgs e);
-    public class FilterPopupListBoxEventArgs : EventArgs { }
+    public partial class FilterPopupListBoxEventArgs : EventArgs { }
 
     /// <summary>A table view: columns and rows in the grid control's DataGridView.</summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         private int _rowHeight = -1;
         public GridView() { }
@@ -234,6 +234,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void UpdateTotalSummary() { }
         public void ShowFilterEditor(GridColumn column) { }
         public void CopyToClipboard() { var rows = ExportRows(out var header); Clipboard.SetText(string.Join(Environment.NewLine, GetSelectedRows().Select(h => string.Join("\t", rows[h])))); }
+        public IList<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
         public int GetRowLevel(int rowHandle) => 0;
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int index) => ColumnView.InvalidRowHandle;
@@ -246,7 +247,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override string ViewName => "GridView";
     }
     public enum ScrollVisibility { Never, Always, Auto }
-    public class CustomMasterRowEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public System.Collections.IList ChildList { get; set; } }
+    public partial class CustomMasterRowEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public System.Collections.IList ChildList { get; set; } }
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
 }
 
@@ -255,7 +256,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     using DevExpress.XtraGrid.Views.Grid;
     public enum GridHitTest { None, Row, RowCell, RowIndicator, Column, ColumnEdge, ColumnButton, ColumnPanel, GroupPanel, GroupPanelColumn, EmptyRow, Footer, RowFooter, RowGroupButton, RowPreview, FilterPanel, ViewCaption, VScrollBar, HScrollBar, RowDetail, RowEdge, CustomizationForm, MasterTabPageHeader, FixedLeftDiv, FixedRightDiv }
     /// <summary>What lies under a point of a grid view.</summary>
-    public class GridHitInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseHitInfo
+    public partial class GridHitInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseHitInfo
     {
         public GridHitTest HitTest { get; set; }
         public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
@@ -274,13 +275,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool IsValid => HitTest != GridHitTest.None;
         public GridView View { get; set; }
     }
-    public class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } }
-    public class GridDataRowInfo : GridRowInfo { }
-    public class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } public object CellValue { get; set; } }
-    public class GridColumnsInfo : List<GridColumnInfoArgs> { }
-    public class GridColumnInfoArgs : HeaderObjectInfoArgs { public GridColumn Column { get; set; } }
+    public partial class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } }
+    public partial class GridDataRowInfo : GridRowInfo { }
+    public partial class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } public object CellValue { get; set; } }
+    public partial class GridColumnsInfo : List<GridColumnInfoArgs> { }
+    public partial class GridColumnInfoArgs : HeaderObjectInfoArgs { public GridColumn Column { get; set; } }
     /// <summary>Layout numbers of a grid view.</summary>
-    public class GridViewInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.ColumnViewInfo
+    public partial class GridViewInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.ColumnViewInfo
     {
         public GridViewInfo(GridView view) : base(view) { }
         public new GridView View => (GridView)base.View;
@@ -295,21 +296,21 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridCellInfo GetGridCellInfo(GridHitInfo hit) => GetGridCellInfo(hit.RowHandle, hit.Column);
         public GridRowInfo GetGridRowInfo(int rowHandle) => new GridRowInfo { RowHandle = rowHandle };
     }
-    public class GridViewPainter { public GridElementsPainter ElementsPainter { get; } = new GridElementsPainter(); }
-    public class GridElementsPainter { public IndicatorObjectPainter Indicator { get; } = new IndicatorObjectPainter(); public ImageCollection GetIndicatorImages(object indicator) => null; public HeaderObjectPainter Column { get; } = new HeaderObjectPainter(); }
+    public partial class GridViewPainter { public GridElementsPainter ElementsPainter { get; } = new GridElementsPainter(); }
+    public partial class GridElementsPainter { public IndicatorObjectPainter Indicator { get; } = new IndicatorObjectPainter(); public ImageCollection GetIndicatorImages(object indicator) => null; public HeaderObjectPainter Column { get; } = new HeaderObjectPainter(); }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.Drawing
 {
-    public static class GridPainter { public static GridIndicatorInfo Indicator { get; } = new GridIndicatorInfo(); }
-    public class GridIndicatorInfo { public Size ImageSize { get; } = new Size(8, 16); }
+    public static partial class GridPainter { public static GridIndicatorInfo Indicator { get; } = new GridIndicatorInfo(); }
+    public partial class GridIndicatorInfo { public Size ImageSize { get; } = new Size(8, 16); }
 }
 
 namespace DevExpress.XtraGrid.Views.Grid.Handler
 {
     using DevExpress.XtraGrid.Views.Grid;
     /// <summary>Keyboard and mouse handler of a grid view; the grid control sends key presses here.</summary>
-    public class GridHandler : DevExpress.XtraGrid.Views.Base.Handler.ColumnViewHandler
+    public partial class GridHandler : DevExpress.XtraGrid.Views.Base.Handler.ColumnViewHandler
     {
         public GridHandler(GridView view) : base(view) { }
         public new GridView View => (GridView)base.View;
@@ -319,7 +320,7 @@ namespace DevExpress.XtraGrid.Views.Grid.Handler
 namespace DevExpress.XtraGrid.Views.Base.Handler
 {
     using DevExpress.XtraGrid.Views.Base;
-    public class BaseViewHandler
+    public partial class BaseViewHandler
     {
         public BaseViewHandler(BaseView view) { View = view; }
         public BaseView View { get; }
@@ -328,14 +329,14 @@ namespace DevExpress.XtraGrid.Views.Base.Handler
         protected internal virtual bool OnMouseDown(MouseEventArgs e) => false;
         internal void KeyDown(KeyEventArgs e) => OnKeyDown(e);
     }
-    public class ColumnViewHandler : BaseViewHandler { public ColumnViewHandler(ColumnView view) : base(view) { } public new ColumnView View => (ColumnView)base.View; }
+    public partial class ColumnViewHandler : BaseViewHandler { public ColumnViewHandler(ColumnView view) : base(view) { } public new ColumnView View => (ColumnView)base.View; }
 }
 
 namespace DevExpress.XtraGrid.Views.Base.ViewInfo
 {
     using DevExpress.XtraGrid.Views.Base;
-    public class BaseHitInfo { public Point HitPoint { get; set; } }
-    public class BaseViewInfo
+    public partial class BaseHitInfo { public Point HitPoint { get; set; } }
+    public partial class BaseViewInfo
     {
         public BaseViewInfo(BaseView view) { View = view; }
         public BaseView View { get; }
@@ -344,9 +345,9 @@ namespace DevExpress.XtraGrid.Views.Base.ViewInfo
         public ViewAppearances PaintAppearance => (View as ColumnView)?.Appearance;
         public bool IsReady => true;
     }
-    public class ColumnViewInfo : BaseViewInfo { public ColumnViewInfo(ColumnView view) : base(view) { } public new ColumnView View => (ColumnView)base.View; }
+    public partial class ColumnViewInfo : BaseViewInfo { public ColumnViewInfo(ColumnView view) : base(view) { } public new ColumnView View => (ColumnView)base.View; }
     /// <summary>Graphics borrowed for measuring.</summary>
-    public class GraphicsInfo
+    public partial class GraphicsInfo
     {
         private Bitmap _bmp; private Graphics _g;
         public Graphics AddGraphics(Graphics g) { if (g != null) return g; _bmp = new Bitmap(1, 1); _g = Graphics.FromImage(_bmp); return _g; }
@@ -363,7 +364,7 @@ namespace DevExpress.XtraGrid.Registrator
     using DevExpress.XtraGrid.Views.Base.ViewInfo;
     using DevExpress.XtraGrid.Views.Grid;
     /// <summary>Binds a view name to the classes that make the view.</summary>
-    public class BaseInfoRegistrator
+    public partial class BaseInfoRegistrator
     {
         public virtual string ViewName => "BaseView";
         public virtual BaseView CreateView(GridControl grid) => null;
@@ -371,14 +372,14 @@ namespace DevExpress.XtraGrid.Registrator
         public virtual BaseViewHandler CreateHandler(BaseView view) => new BaseViewHandler(view);
         public virtual bool IsInternalView => false;
     }
-    public class GridInfoRegistrator : BaseInfoRegistrator
+    public partial class GridInfoRegistrator : BaseInfoRegistrator
     {
         public override string ViewName => "GridView";
         public override BaseView CreateView(GridControl grid) => new GridView(grid);
         public override BaseViewInfo CreateViewInfo(BaseView view) => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo((GridView)view);
         public override BaseViewHandler CreateHandler(BaseView view) => new DevExpress.XtraGrid.Views.Grid.Handler.GridHandler((GridView)view);
     }
-    public class InfoCollection : List<BaseInfoRegistrator>
+    public partial class InfoCollection : List<BaseInfoRegistrator>
     {
         public BaseInfoRegistrator this[string name] => this.FirstOrDefault(r => r.ViewName == name);
     }
@@ -388,7 +389,7 @@ namespace DevExpress.XtraGrid.Localization
 {
     public enum GridStringId { FindControlFindButton, FindControlClearButton, FindNullPrompt, MenuColumnSortAscending, MenuColumnSortDescending, MenuColumnClearSorting, MenuColumnGroup, MenuColumnUnGroup, MenuColumnColumnCustomization, MenuColumnBestFit, MenuColumnBestFitAllColumns, MenuColumnFilterEditor, MenuColumnFindFilterShow, MenuColumnFindFilterHide, MenuColumnAutoFilterRowShow, MenuColumnAutoFilterRowHide, MenuGroupPanelShow, MenuGroupPanelHide, MenuGroupPanelFullExpand, MenuGroupPanelFullCollapse, MenuGroupPanelClearGrouping, MenuColumnRemoveColumn, MenuColumnShowColumn, GridGroupPanelText, GridNewRowText, GridOutlookIntervals, FilterPanelCustomizeButton, CustomizationCaption, CustomizationColumns, CustomizationBands, PopupFilterAll, PopupFilterBlanks, PopupFilterNonBlanks, PopupFilterCustom, MenuFooterSum, MenuFooterMin, MenuFooterMax, MenuFooterCount, MenuFooterAverage, MenuFooterNone, MenuColumnClearFilter, MenuColumnFilter, CheckboxSelectorColumnCaption, ColumnViewExceptionMessage, WindowErrorCaption, EditFormUpdateButton, EditFormCancelButton, MenuColumnGroupBox, MenuColumnBandCustomization, MenuFooterCustom, MenuFooterAddSummaryItem, MenuFooterClearSummaryItems, MenuColumnResetGroupSummarySort, MenuColumnSortGroupBySummaryMenu, MenuColumnGroupSummarySortFormat, MenuColumnClearAllSorting, MenuColumnExpressionEditor, MenuColumnConditionalFormatting, MenuColumnAutoFilterRowShowHide, MenuColumnFilterMode, MenuColumnFilterModeValue, MenuColumnFilterModeDisplayText, MenuFilterCriteriaEditor, ConfirmDeleteMessage }
     /// <summary>Texts of the grid; a subclass may return other texts.</summary>
-    public class GridLocalizer
+    public partial class GridLocalizer
     {
         private static GridLocalizer _active = new GridLocalizer();
         public static GridLocalizer Active { get => _active; set => _active = value ?? new GridLocalizer(); }
@@ -405,7 +406,7 @@ namespace DevExpress.XtraGrid.Menu
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     /// <summary>Context menu of a grid view (a DXPopupMenu shown as a ContextMenuStrip).</summary>
-    public class GridViewMenu : DXPopupMenu
+    public partial class GridViewMenu : DXPopupMenu
     {
         public GridViewMenu(GridView view) { View = view; }
         public GridView View { get; }
@@ -413,6 +414,6 @@ namespace DevExpress.XtraGrid.Menu
         public virtual void Init(GridHitInfo hitInfo) { HitInfo = hitInfo; }
         public void Show(Point p) { if (View?.GridControl != null) ToContextMenuStrip().Show(View.GridControl, p); }
     }
-    public class GridViewColumnMenu : GridViewMenu { public GridViewColumnMenu(GridView view) : base(view) { } public GridColumn Column => HitInfo?.Column; }
+    public partial class GridViewColumnMenu : GridViewMenu { public GridViewColumnMenu(GridView view) : base(view) { } public GridColumn Column => HitInfo?.Column; }
 
 }

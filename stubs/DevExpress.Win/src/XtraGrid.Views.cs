@@ -17,9 +17,9 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never, CheckedFilterPopup }
     public enum ColumnViewState { Normal, Editing }
-    public class ColumnViewOptionsBehavior
+    public partial class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -35,9 +35,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowIncrementalSearch { get; set; }
     }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
-    public class ColumnViewOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true; }
-    public class ColumnViewOptionsView { public bool ShowCaption { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public bool ShowViewCaption { get; set; } public bool AnimationType { get; set; } }
-    public class ColumnViewOptionsFind
+    public partial class ColumnViewOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true; }
+    public partial class ColumnViewOptionsView { public bool ShowCaption { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public bool ShowViewCaption { get; set; } public bool AnimationType { get; set; } }
+    public partial class ColumnViewOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
         public bool AlwaysVisible { get; set; }
@@ -53,11 +53,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterColumns { get; set; } = "*";
     }
     public enum FindMode { Default, Always, FindClick }
-    public class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public DefaultBoolean AllowFilterIncrementalSearch { get; set; } public bool ShowAllTableValuesInFilterPopup { get; set; } public DefaultBoolean ShowCustomFunctions { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
-    public class ColumnViewOptionsLayout { public bool StoreFormatRules { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; public string LayoutVersion { get; set; } }
-    public class OptionsColumnLayout { public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; }
-    public class ViewPrintOptionsBase { public bool AutoWidth { get; set; } = true; public bool PrintHeader { get; set; } = true; public bool PrintDetails { get; set; } public bool PrintFooter { get; set; } = true; public bool EnableAppearanceEvenRow { get; set; } public bool ExpandAllDetails { get; set; } public bool PrintHorzLines { get; set; } = true; public bool PrintVertLines { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; public bool PrintPreview { get; set; } public bool PrintSelectedRowsOnly { get; set; } public bool UsePrintStyles { get; set; } = true; public bool ShowPrintExportProgress { get; set; } = true; }
-    public class ViewAppearances
+    public partial class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public DefaultBoolean AllowFilterIncrementalSearch { get; set; } public bool ShowAllTableValuesInFilterPopup { get; set; } public DefaultBoolean ShowCustomFunctions { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
+    public partial class ColumnViewOptionsLayout { public bool StoreFormatRules { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; public string LayoutVersion { get; set; } }
+    public partial class OptionsColumnLayout { public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; }
+    public partial class ViewPrintOptionsBase { public bool AutoWidth { get; set; } = true; public bool PrintHeader { get; set; } = true; public bool PrintDetails { get; set; } public bool PrintFooter { get; set; } = true; public bool EnableAppearanceEvenRow { get; set; } public bool ExpandAllDetails { get; set; } public bool PrintHorzLines { get; set; } = true; public bool PrintVertLines { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; public bool PrintPreview { get; set; } public bool PrintSelectedRowsOnly { get; set; } public bool UsePrintStyles { get; set; } = true; public bool ShowPrintExportProgress { get; set; } = true; }
+    public partial class ViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
@@ -100,13 +100,13 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     // ---- event args ----
-    public class FocusedRowChangedEventArgs : EventArgs { public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; } public int PrevFocusedRowHandle { get; } public int FocusedRowHandle { get; } }
+    public partial class FocusedRowChangedEventArgs : EventArgs { public FocusedRowChangedEventArgs(int prev, int focused) { PrevFocusedRowHandle = prev; FocusedRowHandle = focused; } public int PrevFocusedRowHandle { get; } public int FocusedRowHandle { get; } }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
-    public class FocusedRowObjectChangedEventArgs : EventArgs { public FocusedRowObjectChangedEventArgs(int handle, object row) { FocusedRowHandle = handle; Row = row; } public int FocusedRowHandle { get; } public object Row { get; } }
+    public partial class FocusedRowObjectChangedEventArgs : EventArgs { public FocusedRowObjectChangedEventArgs(int handle, object row) { FocusedRowHandle = handle; Row = row; } public int FocusedRowHandle { get; } public object Row { get; } }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
-    public class FocusedColumnChangedEventArgs : EventArgs { public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; } public GridColumn PrevFocusedColumn { get; } public GridColumn FocusedColumn { get; } }
+    public partial class FocusedColumnChangedEventArgs : EventArgs { public FocusedColumnChangedEventArgs(GridColumn prev, GridColumn focused) { PrevFocusedColumn = prev; FocusedColumn = focused; } public GridColumn PrevFocusedColumn { get; } public GridColumn FocusedColumn { get; } }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
-    public class CustomColumnDisplayTextEventArgs : EventArgs
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(int rowHandle, GridColumn column, object value, string displayText, int listSourceRowIndex) { GroupRowHandle = rowHandle; Column = column; Value = value; DisplayText = displayText; ListSourceRowIndex = listSourceRowIndex; }
         public GridColumn Column { get; }
@@ -117,7 +117,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsForGroupRow => false;
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-    public class CustomColumnDataEventArgs : EventArgs
+    public partial class CustomColumnDataEventArgs : EventArgs
     {
         public CustomColumnDataEventArgs(GridColumn column, int listSourceRowIndex, object row, object value, bool isGet) { Column = column; ListSourceRowIndex = listSourceRowIndex; Row = row; Value = value; IsGetData = isGet; }
         public GridColumn Column { get; }
@@ -128,13 +128,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
-    public class CellValueChangedEventArgs : EventArgs { public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; } public int RowHandle { get; } public GridColumn Column { get; } public object Value { get; } }
+    public partial class CellValueChangedEventArgs : EventArgs { public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; } public int RowHandle { get; } public GridColumn Column { get; } public object Value { get; } }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-    public class RowObjectEventArgs : EventArgs { public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } }
+    public partial class RowObjectEventArgs : EventArgs { public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; } public int RowHandle { get; } public object Row { get; } }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
-    public class ValidateRowEventArgs : RowObjectEventArgs { public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
+    public partial class ValidateRowEventArgs : RowObjectEventArgs { public ValidateRowEventArgs(int rowHandle, object row) : base(rowHandle, row) { } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
-    public class InvalidRowExceptionEventArgs : EventArgs
+    public partial class InvalidRowExceptionEventArgs : EventArgs
     {
         public InvalidRowExceptionEventArgs(string errorText, int rowHandle, object row) { ErrorText = errorText; RowHandle = rowHandle; Row = row; }
         public string ErrorText { get; set; }
@@ -145,7 +145,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public Exception Exception { get; set; }
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
-    public class RowCellCustomDrawEventArgs : EventArgs
+    public partial class RowCellCustomDrawEventArgs : EventArgs
     {
         public RowCellCustomDrawEventArgs(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds, AppearanceObject appearance, int rowHandle, GridColumn column, object value, string displayText) { Cache = cache; Bounds = bounds; Appearance = appearance; RowHandle = rowHandle; Column = column; CellValue = value; DisplayText = displayText; }
         public DevExpress.Utils.Drawing.GraphicsCache Cache { get; }
@@ -160,29 +160,29 @@ namespace DevExpress.XtraGrid.Views.Base
         public void DefaultDraw() { }
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
-    public class ColumnEventArgs : EventArgs { public ColumnEventArgs(GridColumn column) { Column = column; } public GridColumn Column { get; } }
+    public partial class ColumnEventArgs : EventArgs { public ColumnEventArgs(GridColumn column) { Column = column; } public GridColumn Column { get; } }
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
-    public class RowAllowEventArgs : EventArgs { public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; } public int RowHandle { get; } public bool Allow { get; set; } }
+    public partial class RowAllowEventArgs : EventArgs { public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; } public int RowHandle { get; } public bool Allow { get; set; } }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
-    public class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
+    public partial class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
-    public class CustomRowFilterEventArgs : EventArgs { public CustomRowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; } public int ListSourceRow { get; } public bool Visible { get; set; } public bool Handled { get; set; } }
+    public partial class CustomRowFilterEventArgs : EventArgs { public CustomRowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; } public int ListSourceRow { get; } public bool Visible { get; set; } public bool Handled { get; set; } }
     public delegate void CustomRowFilterEventHandler(object sender, CustomRowFilterEventArgs e);
-    public class CustomColumnSortEventArgs : EventArgs
+    public partial class CustomColumnSortEventArgs : EventArgs
     {
         public CustomColumnSortEventArgs(GridColumn column, object v1, object v2, int r1, int r2) { Column = column; Value1 = v1; Value2 = v2; ListSourceRowIndex1 = r1; ListSourceRowIndex2 = r2; }
         public GridColumn Column { get; } public object Value1 { get; } public object Value2 { get; } public int ListSourceRowIndex1 { get; } public int ListSourceRowIndex2 { get; }
         public int Result { get; set; } public bool Handled { get; set; } public ColumnSortOrder SortOrder { get; set; }
     }
     public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
-    public class CustomRowCellEditEventArgs : EventArgs { public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; } public int RowHandle { get; } public GridColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
+    public partial class CustomRowCellEditEventArgs : EventArgs { public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; } public int RowHandle { get; } public GridColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class ViewFocusEventArgs : EventArgs { }
+    public partial class ViewFocusEventArgs : EventArgs { }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class BaseContainerValidateEditorEventArgs : EventArgs
+    public partial class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
         public object Value { get; set; }
@@ -190,10 +190,10 @@ namespace DevExpress.XtraEditors.Controls
         public string ErrorText { get; set; }
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
-    public class InvalidValueExceptionEventArgs : EventArgs
+    public partial class InvalidValueExceptionEventArgs : EventArgs
     {
         public InvalidValueExceptionEventArgs(string text, object value) { ErrorText = text; Value = value; }
-        public string ErrorText { get; set; } public object Value { get; } public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError; public string WindowCaption { get; set; }
+        public string ErrorText { get; set; } public object Value { get; } public Exception Exception { get; set; } public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError; public string WindowCaption { get; set; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 }

@@ -12,7 +12,7 @@ namespace DevExpress.XtraWizard
     public enum WizardStyle { Wizard97, WizardAero }
     public enum Direction { Forward, Backward }
     /// <summary>A page of a wizard.</summary>
-    public class BaseWizardPage : Panel
+    public partial class BaseWizardPage : Panel
     {
         public BaseWizardPage() { Dock = DockStyle.Fill; }
         public bool AllowBack { get; set; } = true;
@@ -28,24 +28,24 @@ namespace DevExpress.XtraWizard
         internal void RaiseInit() => PageInit?.Invoke(this, EventArgs.Empty);
         internal void RaiseCommit() => PageCommit?.Invoke(this, EventArgs.Empty);
     }
-    public class WizardPage : BaseWizardPage { }
-    public class WelcomeWizardPage : BaseWizardPage { public string IntroductionText { get; set; } public string ProceedText { get; set; } }
-    public class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
-    public class WizardPageChangedEventArgs : EventArgs { public WizardPageChangedEventArgs(BaseWizardPage prev, BaseWizardPage page, Direction d) { PrevPage = prev; Page = page; Direction = d; } public BaseWizardPage PrevPage { get; } public BaseWizardPage Page { get; } public Direction Direction { get; } }
+    public partial class WizardPage : BaseWizardPage { }
+    public partial class WelcomeWizardPage : BaseWizardPage { public string IntroductionText { get; set; } public string ProceedText { get; set; } }
+    public partial class CompletionWizardPage : BaseWizardPage { public string FinishText { get; set; } public string ProceedText { get; set; } }
+    public partial class WizardPageChangedEventArgs : EventArgs { public WizardPageChangedEventArgs(BaseWizardPage prev, BaseWizardPage page, Direction d) { PrevPage = prev; Page = page; Direction = d; } public BaseWizardPage PrevPage { get; } public BaseWizardPage Page { get; } public Direction Direction { get; } }
     public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
-    public class WizardPageChangingEventArgs : WizardPageChangedEventArgs { public WizardPageChangingEventArgs(BaseWizardPage prev, BaseWizardPage page, Direction d) : base(prev, page, d) { } public bool Cancel { get; set; } public new BaseWizardPage Page { get; set; } }
+    public partial class WizardPageChangingEventArgs : WizardPageChangedEventArgs { public WizardPageChangingEventArgs(BaseWizardPage prev, BaseWizardPage page, Direction d) : base(prev, page, d) { } public bool Cancel { get; set; } public new BaseWizardPage Page { get; set; } }
     public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
-    public class WizardCommandButtonClickEventArgs : CancelEventArgs { public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; } public BaseWizardPage Page { get; } public bool Handled { get => Cancel; set => Cancel = value; } }
+    public partial class WizardCommandButtonClickEventArgs : CancelEventArgs { public WizardCommandButtonClickEventArgs(BaseWizardPage page) { Page = page; } public BaseWizardPage Page { get; } public bool Handled { get => Cancel; set => Cancel = value; } }
     public delegate void WizardCommandButtonClickEventHandler(object sender, WizardCommandButtonClickEventArgs e);
-    public class WizardImageOptions { public int ImageWidth { get; set; } public Image Image { get; set; } public Image HeaderImage { get; set; } }
-    public class WizardPageCollection : List<BaseWizardPage>
+    public partial class WizardImageOptions { public int ImageWidth { get; set; } public Image Image { get; set; } public Image HeaderImage { get; set; } }
+    public partial class WizardPageCollection : List<BaseWizardPage>
     {
         private readonly WizardControl _w; public WizardPageCollection(WizardControl w) { _w = w; }
         public new void Add(BaseWizardPage p) { base.Add(p); _w.AddPage(p); }
         public new void AddRange(IEnumerable<BaseWizardPage> pages) { foreach (var p in pages) Add(p); }
     }
     /// <summary>Wizard: one page at a time with Back/Next/Cancel/Finish buttons.</summary>
-    public class WizardControl : Control
+    public partial class WizardControl : Control
     {
         private readonly Panel _buttons = new Panel { Dock = DockStyle.Bottom, Height = 40 };
         private readonly Button _back = new Button { Text = "< Back", Width = 80 }, _next = new Button { Text = "Next >", Width = 80 }, _cancel = new Button { Text = "Cancel", Width = 80 };
@@ -126,11 +126,11 @@ namespace DevExpress.XtraWizard.Views { internal class Marker { } }
 namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public class TabPageChangedEventArgs : EventArgs { public TabPageChangedEventArgs(XtraTabPage prev, XtraTabPage page) { PrevPage = prev; Page = page; } public XtraTabPage PrevPage { get; } public XtraTabPage Page { get; } }
+    public partial class TabPageChangedEventArgs : EventArgs { public TabPageChangedEventArgs(XtraTabPage prev, XtraTabPage page) { PrevPage = prev; Page = page; } public XtraTabPage PrevPage { get; } public XtraTabPage Page { get; } }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs { public TabPageChangingEventArgs(XtraTabPage prev, XtraTabPage page) : base(prev, page) { } public bool Cancel { get; set; } }
+    public partial class TabPageChangingEventArgs : TabPageChangedEventArgs { public TabPageChangingEventArgs(XtraTabPage prev, XtraTabPage page) : base(prev, page) { } public bool Cancel { get; set; } }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
-    public class XtraTabPage : TabPage
+    public partial class XtraTabPage : TabPage
     {
         public XtraTabPage() { }
         public XtraTabPage(string text) : base(text) { }
@@ -142,7 +142,7 @@ namespace DevExpress.XtraTab
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
     }
     /// <summary>Tab control on a WinForms TabControl.</summary>
-    public class XtraTabControl : TabControl
+    public partial class XtraTabControl : TabControl
     {
         private XtraTabPage _prev;
         public XtraTabControl() { }
@@ -164,7 +164,7 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraTabbedMdi
 {
     /// <summary>Shows the MDI children of its MdiParent as tabs.</summary>
-    public class XtraTabbedMdiManager : Component
+    public partial class XtraTabbedMdiManager : Component
     {
         private Form _parent;
         public XtraTabbedMdiManager() { }
@@ -178,12 +178,12 @@ namespace DevExpress.XtraBars.Docking2010 { internal static class MdiTabsHost { 
 
 namespace DevExpress.XtraLayout
 {
-    public class BaseLayoutItem : Component { public string Name { get; set; } public string Text { get; set; } public bool TextVisible { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; } public Size Size { get; set; } public Point Location { get; set; } }
-    public class LayoutControlItem : BaseLayoutItem { public Control Control { get; set; } }
-    public class EmptySpaceItem : BaseLayoutItem { }
-    public class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public bool GroupBordersVisible { get; set; } = true; public bool EnableIndentsWithoutBorders { get; set; } }
+    public partial class BaseLayoutItem : Component { public string Name { get; set; } public string Text { get; set; } public bool TextVisible { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; } public Size Size { get; set; } public Point Location { get; set; } }
+    public partial class LayoutControlItem : BaseLayoutItem { public Control Control { get; set; } }
+    public partial class EmptySpaceItem : BaseLayoutItem { }
+    public partial class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public bool GroupBordersVisible { get; set; } = true; public bool EnableIndentsWithoutBorders { get; set; } }
     /// <summary>Layout container: its child controls keep their designer positions.</summary>
-    public class LayoutControl : Panel, ILayoutControlOwner, DevExpress.LookAndFeel.ISupportLookAndFeel
+    public partial class LayoutControl : Panel, ILayoutControlOwner, DevExpress.LookAndFeel.ISupportLookAndFeel
     {
         public LayoutControl() { Root = new LayoutControlGroup(); }
         public LayoutControlGroup Root { get; set; }
@@ -198,43 +198,43 @@ namespace DevExpress.XtraLayout
     }
     public interface ILayoutControlOwner { DevExpress.LookAndFeel.ISupportLookAndFeel GetISupportLookAndFeel(); }
     /// <summary>Holds a layout control's paint styles.</summary>
-    public class LayoutControlImplementor
+    public partial class LayoutControlImplementor
     {
         protected ILayoutControlOwner owner;
         public LayoutControlImplementor(ILayoutControlOwner owner) { this.owner = owner; }
         public List<DevExpress.XtraLayout.Registrator.LayoutPaintStyle> PaintStyles { get; } = new List<DevExpress.XtraLayout.Registrator.LayoutPaintStyle>();
         protected virtual void InitializePaintStyles() { }
     }
-    public class GroupControl2 { }
+    public partial class GroupControl2 { }
 }
 namespace DevExpress.XtraLayout.Utils { public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime } }
-namespace DevExpress.XtraLayout.Helpers { public class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } } }
+namespace DevExpress.XtraLayout.Helpers { public partial class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } } }
 namespace DevExpress.XtraLayout.Customization { internal class Marker { } }
 namespace DevExpress.XtraLayout.Registrator
 {
     /// <summary>Paint style of a layout control.</summary>
-    public class LayoutPaintStyle { public LayoutPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel owner) { } }
-    public class LayoutSkinPaintStyle : LayoutPaintStyle
+    public partial class LayoutPaintStyle { public LayoutPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel owner) { } }
+    public partial class LayoutSkinPaintStyle : LayoutPaintStyle
     {
         public LayoutSkinPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel owner) : base(owner) { LookAndFeel = new SkinProviderOf(owner); }
         public DevExpress.Skins.ISkinProvider LookAndFeel { get; }
         public virtual DevExpress.Utils.Drawing.GroupObjectPainter CreateGroupPainter(DevExpress.Utils.Drawing.IPanelControlOwner owner) => new DevExpress.Skins.SkinGroupObjectPainter(owner, LookAndFeel);
         private class SkinProviderOf : DevExpress.Skins.ISkinProvider { public SkinProviderOf(DevExpress.LookAndFeel.ISupportLookAndFeel o) { SkinName = o?.LookAndFeel?.ActiveSkinName; } public string SkinName { get; } }
     }
-    public class LayoutOffice2003PaintStyle : LayoutPaintStyle { public LayoutOffice2003PaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
-    public class LayoutWindowsXPPaintStyle : LayoutPaintStyle { public LayoutWindowsXPPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
-    public class Style3DPaintStyle : LayoutPaintStyle { public Style3DPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
-    public class UltraFlatPaintStyle : LayoutPaintStyle { public UltraFlatPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
-    public class FlatPaintStyle : LayoutPaintStyle { public FlatPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
+    public partial class LayoutOffice2003PaintStyle : LayoutPaintStyle { public LayoutOffice2003PaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
+    public partial class LayoutWindowsXPPaintStyle : LayoutPaintStyle { public LayoutWindowsXPPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
+    public partial class Style3DPaintStyle : LayoutPaintStyle { public Style3DPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
+    public partial class UltraFlatPaintStyle : LayoutPaintStyle { public UltraFlatPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
+    public partial class FlatPaintStyle : LayoutPaintStyle { public FlatPaintStyle(DevExpress.LookAndFeel.ISupportLookAndFeel o) : base(o) { } }
 }
 
 namespace DevExpress.XtraNavBar
 {
-    public class NavBarItemImageOptions { public int SmallImageIndex { get; set; } = -1; public int LargeImageIndex { get; set; } = -1; public Image SmallImage { get; set; } public Image LargeImage { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
-    public class NavBarItem : Component { public NavBarItem() { } public NavBarItem(string caption) { Caption = caption; } public string Name { get; set; } public string Caption { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public NavBarItemImageOptions ImageOptions { get; } = new NavBarItemImageOptions(); public Image SmallImage { get => ImageOptions.SmallImage; set => ImageOptions.SmallImage = value; } public event NavBarLinkEventHandler LinkClicked; internal void RaiseClicked(NavBarItemLink l) => LinkClicked?.Invoke(this, new NavBarLinkEventArgs(l)); }
-    public class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } public NavBarGroup Group { get; internal set; } public bool Visible { get; set; } = true; }
-    public class NavBarItemLinkCollection : List<NavBarItemLink> { internal NavBarGroup Group; public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item) { Group = Group }; base.Add(l); Group?.Owner?.Rebuild(); return l; } public void AddRange(NavBarItemLink[] links) { foreach (var l in links) { l.Group = Group; base.Add(l); } Group?.Owner?.Rebuild(); } }
-    public class NavBarGroup : Component
+    public partial class NavBarItemImageOptions { public int SmallImageIndex { get; set; } = -1; public int LargeImageIndex { get; set; } = -1; public Image SmallImage { get; set; } public Image LargeImage { get; set; } public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } }
+    public partial class NavBarItem : Component { public NavBarItem() { } public NavBarItem(string caption) { Caption = caption; } public string Name { get; set; } public string Caption { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public NavBarItemImageOptions ImageOptions { get; } = new NavBarItemImageOptions(); public Image SmallImage { get => ImageOptions.SmallImage; set => ImageOptions.SmallImage = value; } public event NavBarLinkEventHandler LinkClicked; internal void RaiseClicked(NavBarItemLink l) => LinkClicked?.Invoke(this, new NavBarLinkEventArgs(l)); }
+    public partial class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } public NavBarGroup Group { get; internal set; } public bool Visible { get; set; } = true; }
+    public partial class NavBarItemLinkCollection : List<NavBarItemLink> { internal NavBarGroup Group; public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item) { Group = Group }; base.Add(l); Group?.Owner?.Rebuild(); return l; } public void AddRange(NavBarItemLink[] links) { foreach (var l in links) { l.Group = Group; base.Add(l); } Group?.Owner?.Rebuild(); } }
+    public partial class NavBarGroup : Component
     {
         public NavBarGroup() { ItemLinks.Group = this; }
         public NavBarGroup(string caption) : this() { Caption = caption; }
@@ -253,14 +253,14 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLink SelectedLink { get => SelectedLinkIndex >= 0 && SelectedLinkIndex < ItemLinks.Count ? ItemLinks[SelectedLinkIndex] : null; set => SelectedLinkIndex = ItemLinks.IndexOf(value); }
     }
     public enum NavBarGroupStyle { Default, SmallIconsText, LargeIconsText, SmallIconsList, LargeIconsList, ControlContainer }
-    public class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup g) { Group = g; } public NavBarGroup Group { get; } }
+    public partial class NavBarGroupEventArgs : EventArgs { public NavBarGroupEventArgs(NavBarGroup g) { Group = g; } public NavBarGroup Group { get; } }
     public delegate void NavBarGroupEventHandler(object sender, NavBarGroupEventArgs e);
-    public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink l) { Link = l; } public NavBarItemLink Link { get; } }
+    public partial class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink l) { Link = l; } public NavBarItemLink Link { get; } }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
-    public class NavBarGroupCollection : List<NavBarGroup> { internal NavBarControl Owner; public new void Add(NavBarGroup g) { g.Owner = Owner; base.Add(g); Owner?.Rebuild(); } public NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; } public new void AddRange(IEnumerable<NavBarGroup> gs) { foreach (var g in gs) { g.Owner = Owner; base.Add(g); } Owner?.Rebuild(); } }
-    public class NavBarItemCollection : List<NavBarItem> { public new void AddRange(IEnumerable<NavBarItem> items) => base.AddRange(items); }
+    public partial class NavBarGroupCollection : List<NavBarGroup> { internal NavBarControl Owner; public new void Add(NavBarGroup g) { g.Owner = Owner; base.Add(g); Owner?.Rebuild(); } public NavBarGroup Add() { var g = new NavBarGroup(); Add(g); return g; } public new void AddRange(IEnumerable<NavBarGroup> gs) { foreach (var g in gs) { g.Owner = Owner; base.Add(g); } Owner?.Rebuild(); } }
+    public partial class NavBarItemCollection : List<NavBarItem> { public new void AddRange(IEnumerable<NavBarItem> items) => base.AddRange(items); }
     /// <summary>Navigation bar: groups as bold headers with their item links as link labels.</summary>
-    public class NavBarControl : DevExpress.XtraEditors.XtraScrollableControl
+    public partial class NavBarControl : DevExpress.XtraEditors.XtraScrollableControl
     {
         private readonly FlowLayoutPanel _flow = new FlowLayoutPanel { Dock = DockStyle.Top, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoSize = true };
         public NavBarControl() { Groups.Owner = this; Controls.Add(_flow); }
@@ -297,17 +297,17 @@ namespace DevExpress.XtraNavBar
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
-    public class RowProperties { public string FieldName { get; set; } public string Caption { get; set; } public DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; } public bool ReadOnly { get; set; } public object Value { get; set; } public FormatInfo Format { get; } = new FormatInfo(); }
-    public class BaseRow : Component { public string Name { get; set; } public bool Visible { get; set; } = true; public RowProperties Properties { get; } = new RowProperties(); public List<BaseRow> ChildRows { get; } = new List<BaseRow>(); public bool Expanded { get; set; } = true; public int Height { get; set; } }
-    public class EditorRow : BaseRow { }
-    public class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties.Caption = caption; } }
-    public class MultiEditorRow : BaseRow { }
+    public partial class RowProperties { public string FieldName { get; set; } public string Caption { get; set; } public DevExpress.XtraEditors.Repository.RepositoryItem RowEdit { get; set; } public bool ReadOnly { get; set; } public object Value { get; set; } public FormatInfo Format { get; } = new FormatInfo(); }
+    public partial class BaseRow : Component { public BaseRow ParentRow { get; set; } public string Name { get; set; } public bool Visible { get; set; } = true; public RowProperties Properties { get; } = new RowProperties(); public List<BaseRow> ChildRows { get; } = new List<BaseRow>(); public bool Expanded { get; set; } = true; public int Height { get; set; } }
+    public partial class EditorRow : BaseRow { }
+    public partial class CategoryRow : BaseRow { public CategoryRow() { } public CategoryRow(string caption) { Properties.Caption = caption; } }
+    public partial class MultiEditorRow : BaseRow { }
 }
 namespace DevExpress.XtraVerticalGrid
 {
     using DevExpress.XtraVerticalGrid.Rows;
     /// <summary>Property grid: shows the selected object in a WinForms PropertyGrid.</summary>
-    public class VGridControlBase : PropertyGrid
+    public partial class VGridControlBase : PropertyGrid
     {
         public List<BaseRow> Rows { get; } = new List<BaseRow>();
         public object DataSource { get => SelectedObject; set => SelectedObject = value is System.Collections.IList l && l.Count > 0 ? l[0] : value; }
@@ -325,14 +325,14 @@ namespace DevExpress.XtraVerticalGrid
         public event DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
         protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e) { base.OnPropertyValueChanged(e); CellValueChanged?.Invoke(this, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(null, e.ChangedItem?.Value)); }
     }
-    public class VGridControl : VGridControlBase { }
-    public class PropertyGridControl : VGridControlBase { }
-    public class VGridOptionsBehavior { public bool Editable { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool ResizeHeaderPanel { get; set; } = true; public bool UseEnterAsTab { get; set; } }
-    public class VGridOptionsView { public bool ShowRootCategories { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowEmptyRowImage { get; set; } public bool AutoScaleBands { get; set; } }
+    public partial class VGridControl : VGridControlBase { }
+    public partial class PropertyGridControl : VGridControlBase { }
+    public partial class VGridOptionsBehavior { public bool Editable { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool ResizeHeaderPanel { get; set; } = true; public bool UseEnterAsTab { get; set; } }
+    public partial class VGridOptionsView { public bool ShowRootCategories { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowEmptyRowImage { get; set; } public bool AutoScaleBands { get; set; } }
 }
 namespace DevExpress.XtraVerticalGrid.Events
 {
-    public class CellValueChangedEventArgs : EventArgs { public CellValueChangedEventArgs(DevExpress.XtraVerticalGrid.Rows.BaseRow row, object value) { Row = row; Value = value; } public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; } public object Value { get; } }
+    public partial class CellValueChangedEventArgs : EventArgs { public CellValueChangedEventArgs(DevExpress.XtraVerticalGrid.Rows.BaseRow row, object value) { Row = row; Value = value; } public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; } public object Value { get; } }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
 

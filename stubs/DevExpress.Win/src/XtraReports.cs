@@ -16,7 +16,7 @@ namespace DevExpress.Drawing
     [Flags] public enum DXFontStyle { Regular = 0, Bold = 1, Italic = 2, Underline = 4, Strikeout = 8 }
     public enum DXGraphicsUnit { World, Display, Pixel, Point, Inch, Document, Millimeter }
     /// <summary>A font by name, size and style; converts to a System.Drawing font.</summary>
-    public class DXFont
+    public partial class DXFont
     {
         public DXFont(string name, float size) : this(name, size, DXFontStyle.Regular) { }
         public DXFont(string name, float size, DXFontStyle style) { Name = name; Size = size; Style = style; }
@@ -27,7 +27,7 @@ namespace DevExpress.Drawing
         public static implicit operator DXFont(Font f) => f == null ? null : new DXFont(f.Name, f.Size, (DXFontStyle)(int)f.Style);
         public static implicit operator Font(DXFont f) => f == null ? null : new Font(f.Name, f.Size, (FontStyle)(int)f.Style);
     }
-    public class DXFontAdditionalProperty { public DXFontAdditionalProperty(string name, object value) { } }
+    public partial class DXFontAdditionalProperty { public DXFontAdditionalProperty(string name, object value) { } }
 }
 
 namespace DevExpress.Utils
@@ -38,7 +38,7 @@ namespace DevExpress.Utils
 namespace DevExpress.XtraReports.Parameters
 {
     /// <summary>A report parameter: name, type and value.</summary>
-    public class Parameter : Component
+    public partial class Parameter : Component
     {
         public Parameter() { }
         public string Name { get; set; }
@@ -52,13 +52,13 @@ namespace DevExpress.XtraReports.Parameters
         public object LookUpSettings { get; set; }
         public object ExpressionBindings { get; } = new List<object>();
     }
-    public class ParameterCollection : List<Parameter>
+    public partial class ParameterCollection : List<Parameter>
     {
         public Parameter this[string name] => this.FirstOrDefault(p => p.Name == name);
         public new void AddRange(IEnumerable<Parameter> ps) => base.AddRange(ps);
     }
-    public class StaticListLookUpSettings { public List<LookUpValue> LookUpValues { get; } = new List<LookUpValue>(); }
-    public class LookUpValue { public LookUpValue() { } public LookUpValue(object value, string description) { Value = value; Description = description; } public object Value { get; set; } public string Description { get; set; } }
+    public partial class StaticListLookUpSettings { public List<LookUpValue> LookUpValues { get; } = new List<LookUpValue>(); }
+    public partial class LookUpValue { public LookUpValue() { } public LookUpValue(object value, string description) { Value = value; Description = description; } public object Value { get; set; } public string Description { get; set; } }
 }
 
 namespace DevExpress.XtraReports.UI
@@ -72,36 +72,36 @@ namespace DevExpress.XtraReports.UI
     public enum SummaryFunc { Sum, Avg, Count, Min, Max, DCount, DSum, DAvg, Median, Var, VarP, StdDev, StdDevP, RecordNumber, Percentage, RunningSum, Custom }
     public enum SummaryRunning { None, Group, Page, Report }
     public enum BandKind { TopMargin, ReportHeader, PageHeader, GroupHeader, Detail, DetailReport, GroupFooter, ReportFooter, PageFooter, BottomMargin, SubBand }
-    public class XRControlScripts { public string OnBeforePrint { get; set; } public string OnAfterPrint { get; set; } public string OnGetValue { get; set; } public string OnPrintOnPage { get; set; } public string OnSummaryGetResult { get; set; } public string OnSummaryRowChanged { get; set; } public string OnSummaryReset { get; set; } public string OnDataSourceDemanded { get; set; } }
-    public class StylePriority { public bool UseFont { get; set; } = true; public bool UseTextAlignment { get; set; } = true; public bool UseBorders { get; set; } = true; public bool UseBackColor { get; set; } = true; public bool UseForeColor { get; set; } = true; public bool UsePadding { get; set; } = true; public bool UseBorderDashStyle { get; set; } = true; public bool UseBorderColor { get; set; } = true; public bool UseBorderWidth { get; set; } = true; }
+    public partial class XRControlScripts { public string OnBeforePrint { get; set; } public string OnAfterPrint { get; set; } public string OnGetValue { get; set; } public string OnPrintOnPage { get; set; } public string OnSummaryGetResult { get; set; } public string OnSummaryRowChanged { get; set; } public string OnSummaryReset { get; set; } public string OnDataSourceDemanded { get; set; } }
+    public partial class StylePriority { public bool UseFont { get; set; } = true; public bool UseTextAlignment { get; set; } = true; public bool UseBorders { get; set; } = true; public bool UseBackColor { get; set; } = true; public bool UseForeColor { get; set; } = true; public bool UsePadding { get; set; } = true; public bool UseBorderDashStyle { get; set; } = true; public bool UseBorderColor { get; set; } = true; public bool UseBorderWidth { get; set; } = true; }
     /// <summary>Binds a control property to a data member.</summary>
-    public class XRBinding
+    public partial class XRBinding
     {
         public XRBinding(string propertyName, object dataSource, string dataMember) { PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; }
         public XRBinding(string propertyName, object dataSource, string dataMember, string formatString) : this(propertyName, dataSource, dataMember) { FormatString = formatString; }
         public XRBinding(Parameter parameter, string propertyName, string formatString) { Parameter = parameter; PropertyName = propertyName; FormatString = formatString; }
         public string PropertyName { get; } public object DataSource { get; } public string DataMember { get; } public string FormatString { get; set; } public Parameter Parameter { get; }
     }
-    public class XRBindingCollection : List<XRBinding> { public XRBinding Add(string propertyName, object dataSource, string dataMember) { var b = new XRBinding(propertyName, dataSource, dataMember); Add(b); return b; } public XRBinding Add(string propertyName, object dataSource, string dataMember, string format) { var b = new XRBinding(propertyName, dataSource, dataMember, format); Add(b); return b; } public XRBinding this[string property] => this.FirstOrDefault(b => b.PropertyName == property); }
-    public class ExpressionBinding { public ExpressionBinding() { } public ExpressionBinding(string eventName, string propertyName, string expression) { EventName = eventName; PropertyName = propertyName; Expression = expression; } public ExpressionBinding(string propertyName, string expression) : this("BeforePrint", propertyName, expression) { } public string EventName { get; set; } public string PropertyName { get; set; } public string Expression { get; set; } }
-    public class XRSummary { public XRSummary() { } public XRSummary(SummaryRunning running, SummaryFunc func, string format) { Running = running; Func = func; FormatString = format; } public SummaryRunning Running { get; set; } public SummaryFunc Func { get; set; } public string FormatString { get; set; } public bool IgnoreNullValues { get; set; } public object GetResult() => null; }
-    public class FormattingRuleFormatting { public DefaultBoolean Visible { get; set; } public Color BackColor { get; set; } public Color ForeColor { get; set; } public DevExpress.Drawing.DXFont Font { get; set; } public BorderSide Borders { get; set; } }
-    public class FormattingRule : Component { public string Name { get; set; } public string Condition { get; set; } public object DataSource { get; set; } public string DataMember { get; set; } public FormattingRuleFormatting Formatting { get; } = new FormattingRuleFormatting(); }
-    public class FormattingRuleCollection : List<FormattingRule> { }
-    public class FormattingRuleSheet : List<FormattingRule> { }
-    public class CalculatedField : Component { public CalculatedField() { } public CalculatedField(object dataSource, string dataMember) { DataSource = dataSource; DataMember = dataMember; } public string Name { get; set; } public string DisplayName { get; set; } public string Expression { get; set; } public FieldType FieldType { get; set; } public object DataSource { get; set; } public string DataMember { get; set; } public XRControlScripts Scripts { get; } = new XRControlScripts(); public event GetValueEventHandler GetValue; internal object Evaluate(object row) { var e = new GetValueEventArgs(row); GetValue?.Invoke(this, e); return e.Value; } }
-    public class CalculatedFieldCollection : List<CalculatedField> { public CalculatedField this[string name] => this.FirstOrDefault(c => c.Name == name); }
-    public class GetValueEventArgs : EventArgs { public GetValueEventArgs(object row) { Row = row; } public object Row { get; } public object Value { get; set; } public XtraReport Report { get; set; } public object GetColumnValue(string name) => DevExpress.XtraEditors.ListBinding.GetValue(Row, name); }
+    public partial class XRBindingCollection : List<XRBinding> { public XRBinding Add(string propertyName, object dataSource, string dataMember) { var b = new XRBinding(propertyName, dataSource, dataMember); Add(b); return b; } public XRBinding Add(string propertyName, object dataSource, string dataMember, string format) { var b = new XRBinding(propertyName, dataSource, dataMember, format); Add(b); return b; } public XRBinding this[string property] => this.FirstOrDefault(b => b.PropertyName == property); }
+    public partial class ExpressionBinding { public ExpressionBinding() { } public ExpressionBinding(string eventName, string propertyName, string expression) { EventName = eventName; PropertyName = propertyName; Expression = expression; } public ExpressionBinding(string propertyName, string expression) : this("BeforePrint", propertyName, expression) { } public string EventName { get; set; } public string PropertyName { get; set; } public string Expression { get; set; } }
+    public partial class XRSummary { public XRSummary() { } public XRSummary(SummaryRunning running, SummaryFunc func, string format) { Running = running; Func = func; FormatString = format; } public SummaryRunning Running { get; set; } public SummaryFunc Func { get; set; } public string FormatString { get; set; } public bool IgnoreNullValues { get; set; } public object GetResult() => null; }
+    public partial class FormattingRuleFormatting { public DefaultBoolean Visible { get; set; } public Color BackColor { get; set; } public Color ForeColor { get; set; } public DevExpress.Drawing.DXFont Font { get; set; } public BorderSide Borders { get; set; } }
+    public partial class FormattingRule : Component { public string Name { get; set; } public string Condition { get; set; } public object DataSource { get; set; } public string DataMember { get; set; } public FormattingRuleFormatting Formatting { get; } = new FormattingRuleFormatting(); }
+    public partial class FormattingRuleCollection : List<FormattingRule> { }
+    public partial class FormattingRuleSheet : List<FormattingRule> { }
+    public partial class CalculatedField : Component { public CalculatedField() { } public CalculatedField(object dataSource, string dataMember) { DataSource = dataSource; DataMember = dataMember; } public string Name { get; set; } public string DisplayName { get; set; } public string Expression { get; set; } public FieldType FieldType { get; set; } public object DataSource { get; set; } public string DataMember { get; set; } public XRControlScripts Scripts { get; } = new XRControlScripts(); public event GetValueEventHandler GetValue; internal object Evaluate(object row) { var e = new GetValueEventArgs(row); GetValue?.Invoke(this, e); return e.Value; } }
+    public partial class CalculatedFieldCollection : List<CalculatedField> { public CalculatedField this[string name] => this.FirstOrDefault(c => c.Name == name); }
+    public partial class GetValueEventArgs : EventArgs { public GetValueEventArgs(object row) { Row = row; } public object Row { get; } public object Value { get; set; } public XtraReport Report { get; set; } public object GetColumnValue(string name) => DevExpress.XtraEditors.ListBinding.GetValue(Row, name); }
     public delegate void GetValueEventHandler(object sender, GetValueEventArgs e);
-    public class GroupField { public GroupField() { } public GroupField(string fieldName) { FieldName = fieldName; } public GroupField(string fieldName, XRColumnSortOrder order) : this(fieldName) { SortOrder = order; } public string FieldName { get; set; } public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending; }
-    public class GroupFieldCollection : List<GroupField> { }
-    public class XRGroupSortingSummary { public XRGroupSortingSummary() { } public bool Enabled { get; set; } public string FieldName { get; set; } public SummaryFunc Function { get; set; } public XRColumnSortOrder SortOrder { get; set; } }
-    public class MultiColumn { public ColumnLayout Layout { get; set; } public MultiColumnMode Mode { get; set; } public int ColumnCount { get; set; } public float ColumnWidth { get; set; } public float ColumnSpacing { get; set; } }
-    public class XRControlStyle : Component { public string Name { get; set; } public Color BackColor { get; set; } public Color ForeColor { get; set; } public Color BorderColor { get; set; } public BorderSide Borders { get; set; } public DevExpress.Drawing.DXFont Font { get; set; } public PaddingInfo Padding { get; set; } public TextAlignment TextAlignment { get; set; } public StyleUsing StyleUsing { get; } = new StyleUsing(); }
-    public class StyleUsing { public bool UseFont { get; set; } public bool UseBackColor { get; set; } public bool UseForeColor { get; set; } public bool UseBorders { get; set; } public bool UsePadding { get; set; } public bool UseTextAlignment { get; set; } }
-    public class XRControlStyleSheet : List<XRControlStyle> { public XRControlStyle this[string name] => this.FirstOrDefault(s => s.Name == name); }
-    public class XRControlStyles { public XRControlStyle EvenStyle { get; set; } public XRControlStyle OddStyle { get; set; } public XRControlStyle Style { get; set; } }
-    public class XRControlCollection : List<XRControl>
+    public partial class GroupField { public GroupField() { } public GroupField(string fieldName) { FieldName = fieldName; } public GroupField(string fieldName, XRColumnSortOrder order) : this(fieldName) { SortOrder = order; } public string FieldName { get; set; } public XRColumnSortOrder SortOrder { get; set; } = XRColumnSortOrder.Ascending; }
+    public partial class GroupFieldCollection : List<GroupField> { }
+    public partial class XRGroupSortingSummary { public XRGroupSortingSummary() { } public bool Enabled { get; set; } public string FieldName { get; set; } public SummaryFunc Function { get; set; } public XRColumnSortOrder SortOrder { get; set; } }
+    public partial class MultiColumn { public ColumnLayout Layout { get; set; } public MultiColumnMode Mode { get; set; } public int ColumnCount { get; set; } public float ColumnWidth { get; set; } public float ColumnSpacing { get; set; } }
+    public partial class XRControlStyle : Component { public string Name { get; set; } public Color BackColor { get; set; } public Color ForeColor { get; set; } public Color BorderColor { get; set; } public BorderSide Borders { get; set; } public DevExpress.Drawing.DXFont Font { get; set; } public PaddingInfo Padding { get; set; } public TextAlignment TextAlignment { get; set; } public StyleUsing StyleUsing { get; } = new StyleUsing(); }
+    public partial class StyleUsing { public bool UseFont { get; set; } public bool UseBackColor { get; set; } public bool UseForeColor { get; set; } public bool UseBorders { get; set; } public bool UsePadding { get; set; } public bool UseTextAlignment { get; set; } }
+    public partial class XRControlStyleSheet : List<XRControlStyle> { public XRControlStyle this[string name] => this.FirstOrDefault(s => s.Name == name); }
+    public partial class XRControlStyles { public XRControlStyle EvenStyle { get; set; } public XRControlStyle OddStyle { get; set; } public XRControlStyle Style { get; set; } }
+    public partial class XRControlCollection : List<XRControl>
     {
         private readonly XRControl _owner; public XRControlCollection(XRControl owner) { _owner = owner; }
         public new void Add(XRControl c) { c.Parent = _owner; base.Add(c); }
@@ -109,7 +109,7 @@ namespace DevExpress.XtraReports.UI
         public XRControl this[string name] => this.FirstOrDefault(c => c.Name == name);
     }
     /// <summary>A report element: text, bindings, children.</summary>
-    public class XRControl : Component
+    public partial class XRControl : Component
     {
         public XRControl() { Controls = new XRControlCollection(this); }
         public string Name { get; set; }
@@ -190,27 +190,27 @@ namespace DevExpress.XtraReports.UI
             return Text;
         }
     }
-    public class XRLabel : XRControl { public bool AllowMarkupText { get; set; } }
-    public class XRRichText : XRLabel { public string Rtf { get; set; } public string Html { get; set; } }
-    public class XRLine : XRControl { public int LineWidth { get; set; } = 1; public LineDirection LineDirection { get; set; } internal override string Render(object row, XtraReportBase r) => new string('-', 60); }
+    public partial class XRLabel : XRControl { public bool AllowMarkupText { get; set; } }
+    public partial class XRRichText : XRLabel { public string Rtf { get; set; } public string Html { get; set; } }
+    public partial class XRLine : XRControl { public int LineWidth { get; set; } = 1; public LineDirection LineDirection { get; set; } internal override string Render(object row, XtraReportBase r) => new string('-', 60); }
     public enum LineDirection { Horizontal, Vertical, Slant, BackSlant }
-    public class XRPageBreak : XRControl { internal override string Render(object row, XtraReportBase r) => ""; }
-    public class XRPageInfo : XRControl { public PageInfo PageInfo { get; set; } public XRControl RunningBand { get; set; } public int StartPageNumber { get; set; } = 1; internal override string Render(object row, XtraReportBase r) => PageInfo == PageInfo.DateTime ? (string.IsNullOrEmpty(TextFormatString) ? DateTime.Now.ToString() : string.Format(TextFormatString, DateTime.Now)) : ""; }
-    public class XRPictureBox : XRControl { public Image Image { get; set; } public object Sizing { get; set; } public string ImageUrl { get; set; } internal override string Render(object row, XtraReportBase r) => ""; }
-    public class XRCheckBox : XRControl { public bool Checked { get; set; } public CheckState CheckState { get; set; } }
-    public class XRBarCode : XRControl { public object Symbology { get; set; } public bool ShowText { get; set; } = true; public float Module { get; set; } public bool AutoModule { get; set; } }
-    public class XRPanel : XRControl { }
-    public class XRShape : XRControl { }
-    public class XRChart : XRControl { }
-    public class XRCrossBandBox : XRControl { public Band StartBand { get; set; } public Band EndBand { get; set; } }
-    public class XRCrossBandLine : XRCrossBandBox { }
-    public class XRSubreport : XRControl { public XtraReport ReportSource { get; set; } public string ReportSourceUrl { get; set; } public List<ParameterBinding> ParameterBindings { get; } = new List<ParameterBinding>(); internal override string Render(object row, XtraReportBase r) => ReportSource == null ? "" : string.Join(Environment.NewLine, ReportSource.RenderLines()); }
-    public class ParameterBinding { public ParameterBinding() { } public ParameterBinding(string parameterName, object dataSource, string dataMember) { ParameterName = parameterName; DataMember = dataMember; } public ParameterBinding(string parameterName, Parameter parameter) { ParameterName = parameterName; Parameter = parameter; } public string ParameterName { get; set; } public string DataMember { get; set; } public Parameter Parameter { get; set; } }
-    public class XRTableCell : XRLabel { public double Weight { get; set; } = 1; public int RowSpan { get; set; } = 1; }
-    public class XRTableRow : XRControl { public double Weight { get; set; } = 1; public XRControlCollection Cells => Controls; internal override string Render(object row, XtraReportBase r) => string.Join("  |  ", Controls.Where(c => c.Visible).Select(c => c.Render(row, r))); }
-    public class XRTable : XRControl { public XRControlCollection Rows => Controls; public void AdjustSize() { } internal override string Render(object row, XtraReportBase r) => string.Join(Environment.NewLine, Controls.Where(c => c.Visible).Select(c => c.Render(row, r))); }
+    public partial class XRPageBreak : XRControl { internal override string Render(object row, XtraReportBase r) => ""; }
+    public partial class XRPageInfo : XRControl { public PageInfo PageInfo { get; set; } public XRControl RunningBand { get; set; } public int StartPageNumber { get; set; } = 1; internal override string Render(object row, XtraReportBase r) => PageInfo == PageInfo.DateTime ? (string.IsNullOrEmpty(TextFormatString) ? DateTime.Now.ToString() : string.Format(TextFormatString, DateTime.Now)) : ""; }
+    public partial class XRPictureBox : XRControl { public Image Image { get; set; } public object Sizing { get; set; } public string ImageUrl { get; set; } internal override string Render(object row, XtraReportBase r) => ""; }
+    public partial class XRCheckBox : XRControl { public bool Checked { get; set; } public CheckState CheckState { get; set; } }
+    public partial class XRBarCode : XRControl { public object Symbology { get; set; } public bool ShowText { get; set; } = true; public float Module { get; set; } public bool AutoModule { get; set; } }
+    public partial class XRPanel : XRControl { }
+    public partial class XRShape : XRControl { }
+    public partial class XRChart : XRControl { }
+    public partial class XRCrossBandBox : XRControl { public Band StartBand { get; set; } public Band EndBand { get; set; } }
+    public partial class XRCrossBandLine : XRCrossBandBox { }
+    public partial class XRSubreport : XRControl { public XtraReport ReportSource { get; set; } public string ReportSourceUrl { get; set; } public List<ParameterBinding> ParameterBindings { get; } = new List<ParameterBinding>(); internal override string Render(object row, XtraReportBase r) => ReportSource == null ? "" : string.Join(Environment.NewLine, ReportSource.RenderLines()); }
+    public partial class ParameterBinding { public ParameterBinding() { } public ParameterBinding(string parameterName, object dataSource, string dataMember) { ParameterName = parameterName; DataMember = dataMember; } public ParameterBinding(string parameterName, Parameter parameter) { ParameterName = parameterName; Parameter = parameter; } public string ParameterName { get; set; } public string DataMember { get; set; } public Parameter Parameter { get; set; } }
+    public partial class XRTableCell : XRLabel { public double Weight { get; set; } = 1; public int RowSpan { get; set; } = 1; }
+    public partial class XRTableRow : XRControl { public double Weight { get; set; } = 1; public XRControlCollection Cells => Controls; internal override string Render(object row, XtraReportBase r) => string.Join("  |  ", Controls.Where(c => c.Visible).Select(c => c.Render(row, r))); }
+    public partial class XRTable : XRControl { public XRControlCollection Rows => Controls; public void AdjustSize() { } internal override string Render(object row, XtraReportBase r) => string.Join(Environment.NewLine, Controls.Where(c => c.Visible).Select(c => c.Render(row, r))); }
     /// <summary>A band: its controls' texts make one block of lines.</summary>
-    public class Band : XRControl
+    public partial class Band : XRControl
     {
         public virtual BandKind BandKind => BandKind.Detail;
         public bool PrintAtBottom { get; set; }
@@ -232,18 +232,18 @@ namespace DevExpress.XtraReports.UI
         }
     }
     public enum PageBreak { None, BeforeBand, AfterBand, BeforeBandExceptFirstEntry, AfterBandExceptLastEntry }
-    public class SubBand : Band { }
-    public class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
-    public class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
-    public class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
-    public class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
-    public class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
-    public class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
-    public class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; public GroupFieldCollection GroupFields { get; } = new GroupFieldCollection(); public GroupUnion GroupUnion { get; set; } public XRGroupSortingSummary SortingSummary { get; set; } }
-    public class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; public GroupFooterUnion GroupUnion { get; set; } }
+    public partial class SubBand : Band { }
+    public partial class TopMarginBand : Band { public override BandKind BandKind => BandKind.TopMargin; }
+    public partial class BottomMarginBand : Band { public override BandKind BandKind => BandKind.BottomMargin; }
+    public partial class ReportHeaderBand : Band { public override BandKind BandKind => BandKind.ReportHeader; }
+    public partial class ReportFooterBand : Band { public override BandKind BandKind => BandKind.ReportFooter; }
+    public partial class PageHeaderBand : Band { public override BandKind BandKind => BandKind.PageHeader; }
+    public partial class PageFooterBand : Band { public override BandKind BandKind => BandKind.PageFooter; }
+    public partial class GroupHeaderBand : Band { public override BandKind BandKind => BandKind.GroupHeader; public GroupFieldCollection GroupFields { get; } = new GroupFieldCollection(); public GroupUnion GroupUnion { get; set; } public XRGroupSortingSummary SortingSummary { get; set; } }
+    public partial class GroupFooterBand : Band { public override BandKind BandKind => BandKind.GroupFooter; public GroupFooterUnion GroupUnion { get; set; } }
     public enum GroupFooterUnion { None, WithLastDetail }
-    public class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; public MultiColumn MultiColumn { get; } = new MultiColumn(); public GroupFieldCollection SortFields { get; } = new GroupFieldCollection(); public bool KeepTogetherWithDetailReports { get; set; } }
-    public class BandCollection : List<Band>
+    public partial class DetailBand : Band { public override BandKind BandKind => BandKind.Detail; public MultiColumn MultiColumn { get; } = new MultiColumn(); public GroupFieldCollection SortFields { get; } = new GroupFieldCollection(); public bool KeepTogetherWithDetailReports { get; set; } }
+    public partial class BandCollection : List<Band>
     {
         private readonly XtraReportBase _owner; public BandCollection(XtraReportBase owner) { _owner = owner; }
         public new void Add(Band b) { b.Parent = _owner; base.Add(b); _owner.Controls.Add(b); }
@@ -252,7 +252,7 @@ namespace DevExpress.XtraReports.UI
         public Band GetBandByType(Type t) => this.FirstOrDefault(b => t.IsInstanceOfType(b));
     }
     /// <summary>Base of reports and detail reports: bands over a data source.</summary>
-    public class XtraReportBase : Band
+    public partial class XtraReportBase : Band
     {
         public XtraReportBase() { Bands = new BandCollection(this); }
         public BandCollection Bands { get; }
@@ -304,7 +304,7 @@ namespace DevExpress.XtraReports.UI
         public event EventHandler DataSourceDemanded;
         internal void RaiseDataSourceDemanded() => DataSourceDemanded?.Invoke(this, EventArgs.Empty);
     }
-    public class DetailReportBand : XtraReportBase
+    public partial class DetailReportBand : XtraReportBase
     {
         public override BandKind BandKind => BandKind.DetailReport;
         internal object ParentRow;
@@ -312,11 +312,12 @@ namespace DevExpress.XtraReports.UI
         internal override object GetFieldValue(object row, string member) => base.GetFieldValue(row, member) ?? (ParentRow == null ? null : base.GetFieldValue(ParentRow, member));
     }
     /// <summary>A report: parameters, calculated fields, bands; CreateDocument renders its lines, ExportTo* writes them.</summary>
-    public class XtraReport : XtraReportBase, IComponent
+    public partial class XtraReport : XtraReportBase, IComponent
     {
         private List<string> _document;
         public XtraReport() { }
         public ParameterCollection Parameters { get; } = new ParameterCollection();
+        public XtraReport MasterReport { get; set; }
         public CalculatedFieldCollection CalculatedFields { get; } = new CalculatedFieldCollection();
         public FormattingRuleSheet FormattingRuleSheet { get; } = new FormattingRuleSheet();
         public XRControlStyleSheet StyleSheet { get; } = new XRControlStyleSheet();
@@ -386,7 +387,7 @@ namespace DevExpress.XtraReports.UI
         public void FillDataSource() { }
     }
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
-    public class ReportPrintTool : IDisposable
+    public partial class ReportPrintTool : IDisposable
     {
         public ReportPrintTool(XtraReport report) { Report = report; }
         public XtraReport Report { get; }
@@ -401,7 +402,7 @@ namespace DevExpress.XtraReports.UI
         public void Dispose() { }
     }
     /// <summary>End-user designer: opens an empty window titled with the report's name.</summary>
-    public class ReportDesignTool : IDisposable
+    public partial class ReportDesignTool : IDisposable
     {
         public ReportDesignTool(XtraReport report) { Report = report; }
         public XtraReport Report { get; }

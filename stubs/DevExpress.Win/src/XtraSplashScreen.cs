@@ -13,7 +13,7 @@ namespace DevExpress.XtraSplashScreen
     public enum ParentFormState { Locked, Unlocked }
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     /// <summary>Base of wait and splash forms: a borderless form that handles commands.</summary>
-    public class SplashFormBase : DevExpress.XtraEditors.XtraForm
+    public partial class SplashFormBase : DevExpress.XtraEditors.XtraForm
     {
         public SplashFormBase() { FormBorderStyle = FormBorderStyle.None; StartPosition = FormStartPosition.CenterParent; ShowInTaskbar = false; }
         public virtual void ProcessCommand(Enum cmd, object arg) { }
@@ -23,9 +23,9 @@ namespace DevExpress.XtraSplashScreen
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); var c = new GraphicsCache(e); var skin = CommonSkins.GetSkin(LookAndFeel); DrawTopElement(c, skin); DrawContent(c, skin); }
         public bool ShowOnTopMode { get; set; }
     }
-    public class SplashScreen : SplashFormBase { public bool ShowMode { get; set; } public string Caption { get => Text; set => Text = value; } }
+    public partial class SplashScreen : SplashFormBase { public bool ShowMode { get; set; } public string Caption { get => Text; set => Text = value; } }
     /// <summary>Shows one wait/splash form at a time.</summary>
-    public class SplashScreenManager : Component
+    public partial class SplashScreenManager : Component
     {
         private static SplashScreenManager _default;
         private static Form _form;
@@ -109,14 +109,14 @@ namespace DevExpress.XtraSplashScreen
 namespace DevExpress.XtraWaitForm
 {
     /// <summary>Wait form: caption and description with a marquee bar.</summary>
-    public class WaitForm : DevExpress.XtraSplashScreen.SplashFormBase
+    public partial class WaitForm : DevExpress.XtraSplashScreen.SplashFormBase
     {
         public WaitForm() { Size = new Size(260, 80); }
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
         public override void ProcessCommand(Enum cmd, object arg) { }
     }
-    public class ProgressPanel : Panel
+    public partial class ProgressPanel : Panel
     {
         private readonly Label _caption = new Label { Dock = DockStyle.Top, Font = new Font(Control.DefaultFont, FontStyle.Bold), Height = 20 };
         private readonly Label _desc = new Label { Dock = DockStyle.Top, Height = 20 };
@@ -138,7 +138,7 @@ namespace DevExpress.XtraWaitForm
     }
     public enum WaitAnimationType { Default, Image, Line, Ring, Bar }
     /// <summary>The default wait form.</summary>
-    public class DemoWaitForm : WaitForm
+    public partial class DemoWaitForm : WaitForm
     {
         private readonly ProgressPanel _panel = new ProgressPanel { Dock = DockStyle.Fill, Caption = "Please wait", Description = "Loading ..." };
         public DemoWaitForm() { Controls.Add(_panel); }

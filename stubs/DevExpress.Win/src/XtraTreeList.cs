@@ -15,9 +15,9 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace DevExpress.XtraTreeList.Columns
 {
-    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool FixedWidth { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool ShowCaption { get; set; } = true; }
+    public partial class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool ReadOnly { get; set; } public bool AllowSort { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool ShowInCustomizationForm { get; set; } = true; public bool FixedWidth { get; set; } public bool AllowMove { get; set; } = true; public bool AllowSize { get; set; } = true; public bool ShowCaption { get; set; } = true; }
     /// <summary>A column of a tree list.</summary>
-    public class TreeListColumn : Component
+    public partial class TreeListColumn : Component
     {
         private bool _visible; internal TreeList Owner;
         public string Name { get; set; }
@@ -41,7 +41,7 @@ namespace DevExpress.XtraTreeList.Columns
         public object Tag { get; set; }
         public void BestFit() { }
     }
-    public class TreeListColumnCollection : List<TreeListColumn>
+    public partial class TreeListColumnCollection : List<TreeListColumn>
     {
         private readonly TreeList _owner; public TreeListColumnCollection(TreeList owner) { _owner = owner; }
         public new void Add(TreeListColumn c) { c.Owner = _owner; base.Add(c); }
@@ -58,7 +58,7 @@ namespace DevExpress.XtraTreeList.Columns
 namespace DevExpress.XtraTreeList.Nodes
 {
     /// <summary>A node of a tree list: wraps a TreeNode and holds its data row or cell values.</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         internal readonly TreeNode Node;
         internal TreeList Owner;
@@ -94,6 +94,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public void Collapse() => Node.Collapse();
         public void Expand() => Node.Expand();
         public TreeListNode PrevNode => Node.PrevNode?.Tag as TreeListNode;
+        public TreeListNode NextVisibleNode => Node.NextVisibleNode?.Tag as TreeListNode;
+        public TreeListNode PrevVisibleNode => Node.PrevVisibleNode?.Tag as TreeListNode;
         public TreeListNode NextNode => Node.NextNode?.Tag as TreeListNode;
         public TreeListNode FirstNode => Nodes.FirstNode;
         public TreeListNode LastNode => Nodes.LastNode;
@@ -101,7 +103,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Index => ParentNode != null ? ParentNode.Nodes.IndexOf(this) : Owner.Nodes.IndexOf(this);
         public bool IsVisible => Node.IsVisible;
     }
-    public class TreeListNodes : IEnumerable<TreeListNode>
+    public partial class TreeListNodes : IEnumerable<TreeListNode>
     {
         private readonly List<TreeListNode> _list = new List<TreeListNode>();
         private readonly TreeList _owner; private readonly TreeListNode _parent;
@@ -122,47 +124,47 @@ namespace DevExpress.XtraTreeList.Nodes
         public IEnumerator<TreeListNode> GetEnumerator() => _list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => _list.GetEnumerator();
     }
-    public abstract class TreeListOperation { public abstract void Execute(TreeListNode node); public virtual bool NeedsVisitChildren(TreeListNode node) => true; }
+    public abstract partial class TreeListOperation { public abstract void Execute(TreeListNode node); public virtual bool NeedsVisitChildren(TreeListNode node) => true; }
 }
 
 namespace DevExpress.XtraTreeList
 {
-    public class FocusedNodeChangedEventArgs : EventArgs { public FocusedNodeChangedEventArgs(TreeListNode old, TreeListNode node) { OldNode = old; Node = node; } public TreeListNode OldNode { get; } public TreeListNode Node { get; } }
+    public partial class FocusedNodeChangedEventArgs : EventArgs { public FocusedNodeChangedEventArgs(TreeListNode old, TreeListNode node) { OldNode = old; Node = node; } public TreeListNode OldNode { get; } public TreeListNode Node { get; } }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
+    public partial class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-    public class CellValueChangedEventArgs : NodeEventArgs { public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; } public TreeListColumn Column { get; } public object Value { get; } }
+    public partial class CellValueChangedEventArgs : NodeEventArgs { public CellValueChangedEventArgs(TreeListNode node, TreeListColumn column, object value) : base(node) { Column = column; Value = value; } public TreeListColumn Column { get; } public object Value { get; } }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-    public class CustomColumnDisplayTextEventArgs : EventArgs { public CustomColumnDisplayTextEventArgs(TreeListNode node, TreeListColumn column, object value, string text) { Node = node; Column = column; Value = value; DisplayText = text; } public TreeListNode Node { get; } public TreeListColumn Column { get; } public object Value { get; } public string DisplayText { get; set; } }
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs { public CustomColumnDisplayTextEventArgs(TreeListNode node, TreeListColumn column, object value, string text) { Node = node; Column = column; Value = value; DisplayText = text; } public TreeListNode Node { get; } public TreeListColumn Column { get; } public object Value { get; } public string DisplayText { get; set; } }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-    public class TreeListCustomColumnDataEventArgs : EventArgs { public TreeListCustomColumnDataEventArgs(TreeListColumn column, TreeListNode node, object row, bool isGet, object value) { Column = column; Node = node; Row = row; IsGetData = isGet; Value = value; } public TreeListColumn Column { get; } public TreeListNode Node { get; } public object Row { get; } public bool IsGetData { get; } public bool IsSetData => !IsGetData; public object Value { get; set; } }
+    public partial class TreeListCustomColumnDataEventArgs : EventArgs { public TreeListCustomColumnDataEventArgs(TreeListColumn column, TreeListNode node, object row, bool isGet, object value) { Column = column; Node = node; Row = row; IsGetData = isGet; Value = value; } public TreeListColumn Column { get; } public TreeListNode Node { get; } public object Row { get; } public bool IsGetData { get; } public bool IsSetData => !IsGetData; public object Value { get; set; } }
     public delegate void CustomColumnDataEventHandler(object sender, TreeListCustomColumnDataEventArgs e);
-    public class ValidateNodeEventArgs : NodeEventArgs { public ValidateNodeEventArgs(TreeListNode node) : base(node) { } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
+    public partial class ValidateNodeEventArgs : NodeEventArgs { public ValidateNodeEventArgs(TreeListNode node) : base(node) { } public bool Valid { get; set; } = true; public string ErrorText { get; set; } }
     public delegate void ValidateNodeEventHandler(object sender, ValidateNodeEventArgs e);
-    public class GetStateImageEventArgs : NodeEventArgs { public GetStateImageEventArgs(TreeListNode node) : base(node) { } public int NodeImageIndex { get; set; } = -1; }
+    public partial class GetStateImageEventArgs : NodeEventArgs { public GetStateImageEventArgs(TreeListNode node) : base(node) { } public int NodeImageIndex { get; set; } = -1; }
     public delegate void GetStateImageEventHandler(object sender, GetStateImageEventArgs e);
-    public class GetSelectImageEventArgs : GetStateImageEventArgs { public GetSelectImageEventArgs(TreeListNode node) : base(node) { } public bool FocusedNode { get; set; } }
+    public partial class GetSelectImageEventArgs : GetStateImageEventArgs { public GetSelectImageEventArgs(TreeListNode node) : base(node) { } public bool FocusedNode { get; set; } }
     public delegate void GetSelectImageEventHandler(object sender, GetSelectImageEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs { public PopupMenuShowingEventArgs(DevExpress.XtraTreeList.Menu.TreeListMenu menu, TreeListHitInfo hit, Point p) { Menu = menu; HitInfo = hit; Point = p; } public DevExpress.XtraTreeList.Menu.TreeListMenu Menu { get; set; } public TreeListHitInfo HitInfo { get; } public Point Point { get; } public bool Allow { get; set; } = true; public TreeListMenuType MenuType { get; set; } }
+    public partial class PopupMenuShowingEventArgs : EventArgs { public PopupMenuShowingEventArgs(DevExpress.XtraTreeList.Menu.TreeListMenu menu, TreeListHitInfo hit, Point p) { Menu = menu; HitInfo = hit; Point = p; } public DevExpress.XtraTreeList.Menu.TreeListMenu Menu { get; set; } public TreeListHitInfo HitInfo { get; } public Point Point { get; } public bool Allow { get; set; } = true; public TreeListMenuType MenuType { get; set; } }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public enum TreeListMenuType { User, Column, Footer, Row, Node }
-    public class ColumnChangedEventArgs : EventArgs { public ColumnChangedEventArgs(TreeListColumn column) { Column = column; } public TreeListColumn Column { get; } }
+    public partial class ColumnChangedEventArgs : EventArgs { public ColumnChangedEventArgs(TreeListColumn column) { Column = column; } public TreeListColumn Column { get; } }
     public delegate void ColumnChangedEventHandler(object sender, ColumnChangedEventArgs e);
     public delegate void ColumnWidthChangedEventHandler2(object sender, ColumnChangedEventArgs e);
     public enum HitInfoType { None, Cell, Node, Column, Row, Empty, RowIndicator, StateImage, SelectImage, Button }
-    public class TreeListHitInfo { public TreeListNode Node { get; set; } public TreeListColumn Column { get; set; } public HitInfoType HitInfoType { get; set; } public bool InRow => Node != null; public bool InRowCell => Node != null; public bool InColumn => HitInfoType == HitInfoType.Column; public Point MousePoint { get; set; } }
-    public class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool EnableFiltering { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowExpandOnDblClick { get; set; } = true; public bool AutoPopulateColumns { get; set; } = true; public DragNodesMode DragNodesMode { get; set; } public bool AllowRecursiveNodeChecking { get; set; } }
+    public partial class TreeListHitInfo { public TreeListNode Node { get; set; } public TreeListColumn Column { get; set; } public HitInfoType HitInfoType { get; set; } public bool InRow => Node != null; public bool InRowCell => Node != null; public bool InColumn => HitInfoType == HitInfoType.Column; public Point MousePoint { get; set; } }
+    public partial class TreeListOptionsBehavior { public bool Editable { get; set; } = true; public bool ReadOnly { get; set; } public bool EnableFiltering { get; set; } public bool PopulateServiceColumns { get; set; } public bool AllowExpandOnDblClick { get; set; } = true; public bool AutoPopulateColumns { get; set; } = true; public DragNodesMode DragNodesMode { get; set; } public bool AllowRecursiveNodeChecking { get; set; } }
     public enum DragNodesMode { None, Single, Multiple }
-    public class TreeListOptionsView { public bool ShowAutoFilterRow { get; set; } public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public bool ShowIndicator { get; set; } = true; public bool ShowColumns { get; set; } = true; public bool ShowCheckBoxes { get; set; } public bool ShowRoot { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowTreeLines2 { get; set; } public DefaultBoolean ShowTreeLines { get; set; } public bool AutoWidth { get; set; } = true; public bool ShowSummaryFooter { get; set; } public bool EnableAppearanceEvenRow { get; set; } public bool EnableAppearanceOddRow { get; set; } public bool ShowFilterPanelMode { get; set; } public bool FocusRectStyle { get; set; } }
-    public class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } }
-    public class TreeListOptionsFind { public bool AllowFindPanel { get; set; } = true; public bool AlwaysVisible { get; set; } public bool ShowFindButton { get; set; } = true; public bool ShowClearButton { get; set; } = true; }
-    public class TreeListOptionsCustomization { public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowFilter { get; set; } = true; }
-    public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; }
-    public class TreeListAppearances : DevExpress.XtraGrid.Views.Base.ViewAppearances { }
-    public class TreeListOptionsLayout : DevExpress.XtraGrid.Views.Base.ColumnViewOptionsLayout { }
+    public partial class TreeListOptionsView { public bool ShowAutoFilterRow { get; set; } public bool ShowHorzLines { get; set; } = true; public bool ShowVertLines { get; set; } = true; public bool ShowIndicator { get; set; } = true; public bool ShowColumns { get; set; } = true; public bool ShowCheckBoxes { get; set; } public bool ShowRoot { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowTreeLines2 { get; set; } public DefaultBoolean ShowTreeLines { get; set; } public bool AutoWidth { get; set; } = true; public bool ShowSummaryFooter { get; set; } public bool EnableAppearanceEvenRow { get; set; } public bool EnableAppearanceOddRow { get; set; } public bool ShowFilterPanelMode { get; set; } public bool FocusRectStyle { get; set; } }
+    public partial class TreeListOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool MultiSelect { get; set; } public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } }
+    public partial class TreeListOptionsFind { public bool AllowFindPanel { get; set; } = true; public bool AlwaysVisible { get; set; } public bool ShowFindButton { get; set; } = true; public bool ShowClearButton { get; set; } = true; }
+    public partial class TreeListOptionsCustomization { public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowFilter { get; set; } = true; }
+    public partial class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; }
+    public partial class TreeListAppearances : DevExpress.XtraGrid.Views.Base.ViewAppearances { }
+    public partial class TreeListOptionsLayout : DevExpress.XtraGrid.Views.Base.ColumnViewOptionsLayout { }
 
     /// <summary>Tree with columns: nodes from the data source (KeyFieldName/ParentFieldName) or AppendNode, shown in a TreeView with the visible columns' texts.</summary>
-    public class TreeList : UserControl, ISearchControlClient, ISupportInitialize
+    public partial class TreeList : UserControl, ISearchControlClient, ISupportInitialize
     {
         internal readonly TreeView View = new TreeView { Dock = DockStyle.Fill, HideSelection = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
         private object _dataSource; private int _nextId; private int _updating; private string _find = "";
@@ -444,12 +446,12 @@ namespace DevExpress.XtraTreeList
         public void ExportToCsv(string path) => Export(path, "csv");
         public void ExportToText(string path) => Export(path, "txt");
     }
-    public class TreeListViewInfo { public TreeListHitInfo GetHitTest(Point p) => new TreeListHitInfo(); }
+    public partial class TreeListViewInfo { public TreeListHitInfo GetHitTest(Point p) => new TreeListHitInfo(); }
 }
 
 namespace DevExpress.XtraTreeList.Menu
 {
-    public class TreeListMenu : DevExpress.Utils.Menu.DXPopupMenu { public TreeListMenu(TreeList treeList) { TreeList = treeList; } public TreeList TreeList { get; } }
-    public class TreeListNodeMenu : TreeListMenu { public TreeListNodeMenu(TreeList t) : base(t) { } public DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; } }
+    public partial class TreeListMenu : DevExpress.Utils.Menu.DXPopupMenu { public TreeListMenu(TreeList treeList) { TreeList = treeList; } public TreeList TreeList { get; } }
+    public partial class TreeListNodeMenu : TreeListMenu { public TreeListNodeMenu(TreeList t) : base(t) { } public DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; } }
 }
 namespace DevExpress.XtraTreeList.Data { internal class Marker { } }
