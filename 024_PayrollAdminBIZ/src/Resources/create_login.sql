@@ -5,5 +5,5 @@ BEGIN
     DECLARE @createLogin nvarchar(max) = N'CREATE LOGIN ' + QUOTENAME(@USER) + N' WITH PASSWORD = ' + QUOTENAME(@PWD, '''') + N', DEFAULT_DATABASE = [Payroll_MasterDB], CHECK_POLICY = OFF, CHECK_EXPIRATION = OFF';
     EXEC (@createLogin);
 END
-DECLARE @createUser nvarchar(max) = N'USE [Payroll_MasterDB]; IF USER_ID(' + QUOTENAME(@USER, '''') + N') IS NULL CREATE USER ' + QUOTENAME(@USER) + N' FOR LOGIN ' + QUOTENAME(@USER) + N'; ALTER ROLE [db_owner] ADD MEMBER ' + QUOTENAME(@USER) + N';';
+DECLARE @createUser nvarchar(max) = N'USE [Payroll_MasterDB]; IF NOT EXISTS (SELECT 1 FROM sys.database_principals WHERE name = ' + QUOTENAME(@USER, '''') + N') CREATE USER ' + QUOTENAME(@USER) + N' FOR LOGIN ' + QUOTENAME(@USER) + N'; ALTER ROLE [db_owner] ADD MEMBER ' + QUOTENAME(@USER) + N';';
 EXEC (@createUser);
