@@ -58,6 +58,15 @@ namespace PayrollAdminBIZ.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Backup Mandant.
+        /// </summary>
+        public static string Backup_Mandant {
+            get {
+                return ResourceManager.GetString("Backup_Mandant", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Benutzer ist deaktiviert.
         /// </summary>
         public static string Benutzer_ist_deaktiviert {
@@ -90,6 +99,78 @@ namespace PayrollAdminBIZ.Properties {
         public static string CheckUpdateController_CheckUpdateAvailabilityAsync_Neue_Version___0___steht_für_die_Installation_bereit_ {
             get {
                 return ResourceManager.GetString("CheckUpdateController_CheckUpdateAvailabilityAsync_Neue_Version___0___steht_für_die_Installation_bereit_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datenbanken werden aktualisiert.
+        /// </summary>
+        public static string ClientListForm_barButtonItemMigrateClients_ItemClick_Datenbanken_werden_aktualisiert {
+            get {
+                return ResourceManager.GetString("ClientListForm_barButtonItemMigrateClients_ItemClick_Datenbanken_werden_aktualisiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mandanten mit Version kleiner als {0} können nicht migriert werden.
+        /// </summary>
+        public static string ClientListForm_gridView_SelectionChanged_Mandanten_mit_Version_kleiner_als__0__können_nicht_migriert_werden {
+            get {
+                return ResourceManager.GetString("ClientListForm_gridView_SelectionChanged_Mandanten_mit_Version_kleiner_als__0__können_nicht_migriert_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0}: Backup wird erstellt in {1}.
+        /// </summary>
+        public static string ClientListForm_simpleButtonBackup_Click__0__Backup_wird_erstellt_in__1_ {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonBackup_Click__0__Backup_wird_erstellt_in__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mandant {0} ({1}) auf {2} wurde erfolgreich wiederhergestellt.
+        /// </summary>
+        public static string ClientListForm_simpleButtonDBRestore_Click_Mandant__0___1__auf__2__wurde_erfolgreich_wiederhergestellt {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonDBRestore_Click_Mandant__0___1__auf__2__wurde_erfolgreich_wiederhergestellt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mandant {0} wiederherstellen.
+        /// </summary>
+        public static string ClientListForm_simpleButtonDBRestore_Click_Mandant__0__wiederherstellen {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonDBRestore_Click_Mandant__0__wiederherstellen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mandant wiederherstellen.
+        /// </summary>
+        public static string ClientListForm_simpleButtonDBRestore_Click_Mandant_wiederherstellen {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonDBRestore_Click_Mandant_wiederherstellen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mandant überschreiben.
+        /// </summary>
+        public static string ClientListForm_simpleButtonDBRestore_Click_Mandant_überschreiben {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonDBRestore_Click_Mandant_überschreiben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind Sie sicher?{0}Mandant {1} ({2}) auf {3} wird überschrieben.
+        /// </summary>
+        public static string ClientListForm_simpleButtonDBRestore_Click_Sind_Sie_sicher__0_Mandant__1___2__auf__3__wird_überschrieben {
+            get {
+                return ResourceManager.GetString("ClientListForm_simpleButtonDBRestore_Click_Sind_Sie_sicher__0_Mandant__1___2__auf__3__wird_überschrieben", resourceCulture);
             }
         }
 
@@ -247,6 +328,24 @@ namespace PayrollAdminBIZ.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Dadurch wird die Datenbank {0}/{1} physisch auf dem Datenbankserver gelöscht.{2}Trotzdem fortfahren?.
+        /// </summary>
+        public static string Dadurch_wird_die_Datenbank__0__1__physisch_auf_dem_Datenbankserver_gelöscht__2_Trotzdem_fortfahren_ {
+            get {
+                return ResourceManager.GetString("Dadurch_wird_die_Datenbank__0__1__physisch_auf_dem_Datenbankserver_gelöscht__2_Trotzdem_fortfahren_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Database-Backup von {0} ('{1}') wurde erfolgreich erstellt.
+        /// </summary>
+        public static string Database_backup_von__0____1___wurde_erfolgreich_erstellt {
+            get {
+                return ResourceManager.GetString("Database_backup_von__0____1___wurde_erfolgreich_erstellt", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Datenbank-Vorlagen hinzufügen.
         /// </summary>
         public static string Datenbank_Vorlagen_hinzufügen {
@@ -274,6 +373,24 @@ namespace PayrollAdminBIZ.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Wert muss grösser gleich 0 sein.
+        /// </summary>
+        public static string DynFakEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("DynFakEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to "Von"-Wert muss kleiner als "Bis"-Wert sein.
+        /// </summary>
+        public static string DynFakEditDialog_ValidateUI__Von__Wert_muss_kleiner_als__Bis__Wert_sein {
+            get {
+                return ResourceManager.GetString("DynFakEditDialog_ValidateUI__Von__Wert_muss_kleiner_als__Bis__Wert_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Deaktiviert.
         /// </summary>
         public static string ImportService_ImportClient_Deaktiviert {
@@ -288,6 +405,15 @@ namespace PayrollAdminBIZ.Properties {
         public static string Kein_Master_DB_found_on__0_ {
             get {
                 return ResourceManager.GetString("Kein_Master_DB_found_on__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Datenbank gefunden.
+        /// </summary>
+        public static string Keine_Datenbank_gefunden {
+            get {
+                return ResourceManager.GetString("Keine_Datenbank_gefunden", resourceCulture);
             }
         }
 
@@ -355,6 +481,15 @@ namespace PayrollAdminBIZ.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Mandant löschen.
+        /// </summary>
+        public static string Mandant_löschen {
+            get {
+                return ResourceManager.GetString("Mandant_löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Benutzer-Rolle.
         /// </summary>
         public static string MasterDBService_CollectSqlScripts_Benutzer_role {
@@ -396,6 +531,24 @@ namespace PayrollAdminBIZ.Properties {
         public static string No_SQL_Server_authentication {
             get {
                 return ResourceManager.GetString("No_SQL_Server_authentication", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Benachrichtigungen.
+        /// </summary>
+        public static string NotificationsController_ClearNotifications_Benachrichtigungen {
+            get {
+                return ResourceManager.GetString("NotificationsController_ClearNotifications_Benachrichtigungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Benachrichtigungen vorhanden.
+        /// </summary>
+        public static string NotificationsController_ClearNotifications_Keine_Benachrichtigungen_vorhanden {
+            get {
+                return ResourceManager.GetString("NotificationsController_ClearNotifications_Keine_Benachrichtigungen_vorhanden", resourceCulture);
             }
         }
 
@@ -819,6 +972,141 @@ namespace PayrollAdminBIZ.Properties {
         public static string TemplateUpdateService_UpdateTemplates_Vorlagen_werden_aktualisiert {
             get {
                 return ResourceManager.GetString("TemplateUpdateService_UpdateTemplates_Vorlagen_werden_aktualisiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Update herunterladen.
+        /// </summary>
+        public static string UpdateController_CheckUpdateAvailabilityAsync_Download_update {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Download_update", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein Fehler ist während der Überprüfung aufgetreten: {0}.
+        /// </summary>
+        public static string UpdateController_CheckUpdateAvailabilityAsync_Ein_Fehler_ist_während_der_Überprüfung_aufgetreten___0_ {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Ein_Fehler_ist_während_der_Überprüfung_aufgetreten___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neue Version '{0}' steht zum Download bereit.
+        /// </summary>
+        public static string UpdateController_CheckUpdateAvailabilityAsync_Neue_Version___0___steht_zum_Download_bereit {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Neue_Version___0___steht_zum_Download_bereit", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Suche nach Updates.
+        /// </summary>
+        public static string UpdateController_CheckUpdateAvailabilityAsync_Suche_nach_updates {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Suche_nach_updates", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Update.
+        /// </summary>
+        public static string UpdateController_CheckUpdateAvailabilityAsync_Update {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Update", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neue Version '{0}' ist für die Installation bereit..
+        /// </summary>
+        public static string UpdateController_DownloadUpdateAsync_Neue_Version___0___ist_für_die_Installation_bereit_ {
+            get {
+                return ResourceManager.GetString("UpdateController_DownloadUpdateAsync_Neue_Version___0___ist_für_die_Installation_bereit_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Update installieren.
+        /// </summary>
+        public static string UpdateController_DownloadUpdateAsync_Update_installieren {
+            get {
+                return ResourceManager.GetString("UpdateController_DownloadUpdateAsync_Update_installieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Version wird heruntergeladen.
+        /// </summary>
+        public static string UpdateController_DownloadUpdateAsync_Version_wird_heruntergeladen {
+            get {
+                return ResourceManager.GetString("UpdateController_DownloadUpdateAsync_Version_wird_heruntergeladen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Möchten Sie die Version '{0}' herunterladen?.
+        /// </summary>
+        public static string UpdateController_OnNotificationDownloadClickAsync_Möchten_Sie_die_Version___0__herunterladen_ {
+            get {
+                return ResourceManager.GetString("UpdateController_OnNotificationDownloadClickAsync_Möchten_Sie_die_Version___0__herunterladen_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Möchten Sie die neue Version '{0}' installieren?.
+        /// </summary>
+        public static string UpdateController_OnNotificationDownloadClickAsync_Möchten_Sie_die_neue_Version___0__installieren_ {
+            get {
+                return ResourceManager.GetString("UpdateController_OnNotificationDownloadClickAsync_Möchten_Sie_die_neue_Version___0__installieren_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sie haben keine Berechtigung, ein Update zu installieren..
+        /// </summary>
+        public static string UpdateController_OnNotificationDownloadClickAsync_Sie_haben_keine_Berechtgung_ein_Update_zu_installieren_ {
+            get {
+                return ResourceManager.GetString("UpdateController_OnNotificationDownloadClickAsync_Sie_haben_keine_Berechtgung_ein_Update_zu_installieren_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Möchten Sie die neue Version {0} installieren?.
+        /// </summary>
+        public static string UpdateController_OnNotificationInstallClickAsync_Möchten_Sie_die_neue_Version__0__installieren_ {
+            get {
+                return ResourceManager.GetString("UpdateController_OnNotificationInstallClickAsync_Möchten_Sie_die_neue_Version__0__installieren_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Datum auswählen.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte grösseres Datum wählen.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum (Abrechnungsperiode) existiert bereits.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits", resourceCulture);
             }
         }
 
