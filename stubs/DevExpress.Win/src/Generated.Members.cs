@@ -203,7 +203,6 @@ namespace DevExpress.XtraEditors
     {
         public BorderStyles BorderStyle { get; set; }
         public DevExpress.Utils.ImageOptions CaptionImageOptions { get; } = new DevExpress.Utils.ImageOptions();
-        public event System.EventHandler CustomButtonClick;
         public DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection();
         public DevExpress.Utils.GroupElementLocation CustomHeaderButtonsLocation { get; set; }
         public bool ShowCaption { get; set; }
@@ -238,7 +237,6 @@ namespace DevExpress.XtraEditors
     }
     public partial class XtraSaveFileDialog
     {
-        public bool CreatePrompt { get; set; }
     }
     public partial class SpinEdit
     {
@@ -285,7 +283,6 @@ namespace DevExpress.XtraEditors
     }
     public partial class GroupControl
     {
-        public event DevExpress.XtraBars.Docking2010.BaseButtonEventHandler CustomButtonClick;
         public DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection CustomHeaderButtons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection();
         public DevExpress.Utils.GroupElementLocation CustomHeaderButtonsLocation { get; set; }
     }
@@ -718,17 +715,10 @@ namespace DevExpress.XtraReports.UI
     }
     public partial class ReportPrintTool
     {
-        public ReportPrintToolPreviewForm PreviewForm { get; } = new ReportPrintToolPreviewForm();
     }
     public partial class XRGroupSortingSummary
     {
         public bool IgnoreNullValues { get; set; }
-    }
-    public partial class ReportPrintToolPreviewForm
-    {
-        public object Dock { get; set; }
-        public object FormBorderStyle { get; set; }
-        public bool TopLevel { get; set; }
     }
 }
 namespace DevExpress.XtraRichEdit
@@ -858,12 +848,10 @@ namespace DevExpress.XtraVerticalGrid.Rows
 }
 namespace DevExpress.XtraReports.UI { public enum VerticalAnchorStyles { Top } }
 namespace DevExpress.XtraReports.UI { public enum PrintOnPages { NotWithReportFooter } }
-namespace DevExpress.Drawing.Printing { public enum DXPaperKind { A4 } }
 namespace DevExpress.XtraGrid.Views.Grid { public enum ScrollStyleFlags { LiveHorzScroll, LiveVertScroll, None } }
 namespace DevExpress.Utils { public enum SvgImageColorizationMode { Full, None, SvgColors } }
 namespace DevExpress.XtraBars { public enum BarItemImageToTextAlignment { BeforeText } }
 namespace DevExpress.XtraEditors.Controls { public enum CameraMenuItemVisibility { Auto } }
-namespace DevExpress.XtraGrid { public enum ColumnSortMode { Custom, DisplayText } }
 namespace DevExpress.XtraRichEdit { public enum DocumentLayoutUnit { Pixel } }
 namespace DevExpress.XtraRichEdit { public enum RichEditRulerVisibility { Hidden } }
 namespace DevExpress.XtraEditors.Controls { public enum PictureEditMaskType { Circle, Regular } }
@@ -879,7 +867,6 @@ namespace DevExpress.Utils.Drawing { public enum ImageLayoutMode { Stretch } }
 namespace DevExpress.XtraVerticalGrid { public enum FindPanelVisibility { Never } }
 namespace DevExpress.XtraGrid.EditForm { public enum EditFormColumnCaptionLocation { Top } }
 namespace DevExpress.XtraGrid { public enum ColumnGroupInterval { DisplayText } }
-namespace DevExpress.XtraGrid { public enum ColumnFilterMode { DisplayText } }
 namespace DevExpress.XtraEditors { public enum StepProgressBarLayoutMode { FitItemsToWidth } }
 namespace DevExpress.XtraEditors { public enum VistaCalendarInitialViewStyle { YearView } }
 namespace DevExpress.XtraBars.Navigation { public enum AccordionControlResizeMode { InnerResizeZone } }

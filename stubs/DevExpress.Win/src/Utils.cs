@@ -332,6 +332,8 @@ namespace DevExpress.Utils
         public Size ImageSize { get; set; } = new Size(16, 16);
         public void Add(string name, DevExpress.Utils.Svg.SvgImage image) => _items.Add(new KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>(name, image));
         public void Add(DevExpress.Utils.Svg.SvgImage image) => Add("", image);
+        /// <summary>Adds a named image given by an image URI (the vendor's image gallery); kept as a blank image.</summary>
+        public void Add(string name, string imageUri) => Add(name, new DevExpress.Utils.Svg.SvgImage());
         public int Count => _items.Count;
         public DevExpress.Utils.Svg.SvgImage this[int index] => _items[index].Value;
         public DevExpress.Utils.Svg.SvgImage this[string name] { get { foreach (var kv in _items) if (kv.Key == name) return kv.Value; return null; } }

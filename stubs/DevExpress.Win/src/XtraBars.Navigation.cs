@@ -305,6 +305,8 @@ namespace DevExpress.XtraBars.FluentDesignSystem
     {
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public FluentDesignFormContainer FluentDesignFormContainer { get; set; }
+        /// <summary>The container the form's content pages are shown in.</summary>
+        public Control ControlContainer { get; set; }
         public NavigationControlLayoutMode NavigationControlLayoutMode { get; set; }
     }
     public enum NavigationControlLayoutMode { Default, StretchToTop, Inline }

@@ -45,7 +45,7 @@ namespace DevExpress.XtraBars
         public Size SvgImageSize { get; set; }
         public int ImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public string ImageUri { get; set; }
         internal Image Shown => Image ?? LargeImage ?? (SvgImage != null ? SvgImage.Render(SvgImageSize.IsEmpty ? new Size(16, 16) : SvgImageSize, null) : null);
     }
@@ -113,7 +113,8 @@ namespace DevExpress.XtraBars
         public void Refresh() { }
     }
     public partial class BarShortcut { public BarShortcut() { } public BarShortcut(Keys key) { Key = key; } public Keys Key { get; set; } }
-    public partial class BarButtonItem : BarItem
+    public partial class BarBaseButtonItem : BarItem { }
+    public partial class BarButtonItem : BarBaseButtonItem
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }

@@ -228,13 +228,13 @@ namespace DevExpress.XtraEditors
         public event CloseUpEventHandler CloseUp { add => Properties.CloseUp += value; remove => Properties.CloseUp -= value; }
         public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
         public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
-        public event EventHandler Closed;
+        public event ClosedEventHandler Closed;
         public virtual bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
         public virtual void ShowPopup() { if (Inner is ComboBox c) c.DroppedDown = true; }
         public virtual void ClosePopup() { if (Inner is ComboBox c) c.DroppedDown = false; }
         public void CancelPopup() => ClosePopup();
         protected override bool ShowsButton(EditorButton b) => b.Visible && !(Inner is ComboBox || Inner is DateTimePicker) || (b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown && b.Kind != ButtonPredefines.Down);
-        protected void RaiseCloseUp(object value) { Properties.RaiseCloseUp(this, new CloseUpEventArgs(value)); Closed?.Invoke(this, EventArgs.Empty); }
+        protected void RaiseCloseUp(object value) { Properties.RaiseCloseUp(this, new CloseUpEventArgs(value)); Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); }
         protected void RaisePopup() => Properties.RaisePopup(this);
     }
 

@@ -58,11 +58,12 @@ namespace DevExpress.XtraEditors
 
     public enum FileDialogStyle { Default, Windows, Skin }
     /// <summary>File-open dialog: hands on to OpenFileDialog.</summary>
-    public partial class XtraOpenFileDialog : Component
+    public partial class XtraOpenFileDialog : CommonDialog
     {
         private readonly OpenFileDialog _d = new OpenFileDialog();
         public XtraOpenFileDialog() { }
         public XtraOpenFileDialog(IContainer c) : this() { c?.Add(this); }
+        public System.IO.Stream OpenFile() => _d is FileDialog fd ? (fd is SaveFileDialog sd ? sd.OpenFile() : ((OpenFileDialog)fd).OpenFile()) : null;
         public string FileName { get => _d.FileName; set => _d.FileName = value; }
         public string[] FileNames => _d.FileNames;
         public string Filter { get => _d.Filter; set => _d.Filter = value; }
@@ -77,16 +78,19 @@ namespace DevExpress.XtraEditors
         public bool ShowDragDropConfirmation { get; set; }
         public bool KeepPosition { get; set; }
         public FileDialogStyle DialogStyle { get; set; }
-        public DialogResult ShowDialog() => _d.ShowDialog();
-        public DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        public new DialogResult ShowDialog() => _d.ShowDialog();
+        public new DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        protected override bool RunDialog(IntPtr hwndOwner) => _d.ShowDialog() == DialogResult.OK;
+        public override void Reset() => _d.Reset();
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
     /// <summary>File-save dialog: hands on to SaveFileDialog.</summary>
-    public partial class XtraSaveFileDialog : Component
+    public partial class XtraSaveFileDialog : CommonDialog
     {
         private readonly SaveFileDialog _d = new SaveFileDialog();
         public XtraSaveFileDialog() { }
         public XtraSaveFileDialog(IContainer c) : this() { c?.Add(this); }
+        public System.IO.Stream OpenFile() => _d is FileDialog fd ? (fd is SaveFileDialog sd ? sd.OpenFile() : ((OpenFileDialog)fd).OpenFile()) : null;
         public string FileName { get => _d.FileName; set => _d.FileName = value; }
         public string Filter { get => _d.Filter; set => _d.Filter = value; }
         public int FilterIndex { get => _d.FilterIndex; set => _d.FilterIndex = value; }
@@ -97,14 +101,17 @@ namespace DevExpress.XtraEditors
         public string DefaultExt { get => _d.DefaultExt; set => _d.DefaultExt = value; }
         public bool AddExtension { get => _d.AddExtension; set => _d.AddExtension = value; }
         public bool CheckPathExists { get => _d.CheckPathExists; set => _d.CheckPathExists = value; }
-        public bool ShowHelp { get => _d.ShowHelp; set => _d.ShowHelp = value; }
+        public new bool ShowHelp { get => _d.ShowHelp; set => _d.ShowHelp = value; }
+        public bool CreatePrompt { get => _d.CreatePrompt; set => _d.CreatePrompt = value; }
         public FileDialogStyle DialogStyle { get; set; }
-        public DialogResult ShowDialog() => _d.ShowDialog();
-        public DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        public new DialogResult ShowDialog() => _d.ShowDialog();
+        public new DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        protected override bool RunDialog(IntPtr hwndOwner) => _d.ShowDialog() == DialogResult.OK;
+        public override void Reset() => _d.Reset();
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
     /// <summary>Folder dialog: hands on to FolderBrowserDialog.</summary>
-    public partial class XtraFolderBrowserDialog : Component
+    public partial class XtraFolderBrowserDialog : CommonDialog
     {
         private readonly FolderBrowserDialog _d = new FolderBrowserDialog();
         public XtraFolderBrowserDialog() { }
@@ -115,8 +122,10 @@ namespace DevExpress.XtraEditors
         public bool ShowNewFolderButton { get => _d.ShowNewFolderButton; set => _d.ShowNewFolderButton = value; }
         public Environment.SpecialFolder RootFolder { get => _d.RootFolder; set => _d.RootFolder = value; }
         public FileDialogStyle DialogStyle { get; set; }
-        public DialogResult ShowDialog() => _d.ShowDialog();
-        public DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        public new DialogResult ShowDialog() => _d.ShowDialog();
+        public new DialogResult ShowDialog(IWin32Window owner) => _d.ShowDialog(owner);
+        protected override bool RunDialog(IntPtr hwndOwner) => _d.ShowDialog() == DialogResult.OK;
+        public override void Reset() => _d.Reset();
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
 

@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Mask;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Settings of an editor; the owning editor re-applies them when one changes.</summary>
-    public partial class RepositoryItem : Component
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         private bool _readOnly; private BorderStyles _borderStyle;
         public RepositoryItem() { }
@@ -90,8 +90,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool NullValuePromptShowForEmptyValue { get; set; }
         public ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public string NullText { get; set; } = "";
-        public bool AllowNullInput { get; set; } = true;
-        public DefaultBoolean AllowNullInputDefault { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
         public HorzAlignment TextAlignment { get; set; }
         public RepositoryItemMaskProperties Mask { get; } = new RepositoryItemMaskProperties();
         public MaskSettings MaskSettings { get; } = new MaskSettings();
@@ -198,8 +197,8 @@ namespace DevExpress.XtraEditors.Repository
     public enum BestFitMode { None, BestFit, BestFitResizePopup, BestFitResizePopupAndEditor }
     public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
-        public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView;
+        public DevExpress.XtraGrid.Views.Base.ColumnView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();
+        public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView as DevExpress.XtraGrid.Views.Grid.GridView;
         public bool ShowFooter { get; set; }
         public bool AutoComplete { get; set; }
     }

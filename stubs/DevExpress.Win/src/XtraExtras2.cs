@@ -22,13 +22,14 @@ namespace DevExpress.XtraEditors
         public void DefaultDraw() { }
     }
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
-    public partial class TileItemEventArgs : EventArgs { public TileItemEventArgs(object item) { Item = item; } public object Item { get; } }
+    public partial class TileItem : System.ComponentModel.Component { public string Name { get; set; } public string Text { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; }
+    public partial class TileItemEventArgs : EventArgs { public TileItemEventArgs(TileItem item) { Item = item; } public TileItem Item { get; } }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
 }
 namespace DevExpress.XtraBars.Navigation
 {
-    public partial class TileBarItem : System.ComponentModel.Component { public string Name { get; set; } public string Text { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public event DevExpress.XtraEditors.TileItemClickEventHandler ItemClick; internal void RaiseClick() => ItemClick?.Invoke(this, new DevExpress.XtraEditors.TileItemEventArgs(this)); }
-    public partial class TileBarGroup : System.ComponentModel.Component { public string Name { get; set; } public string Text { get; set; } public List<TileBarItem> Items { get; } = new List<TileBarItem>(); }
+    public partial class TileBarItem : DevExpress.XtraEditors.TileItem { public event DevExpress.XtraEditors.TileItemClickEventHandler ItemClick; internal void RaiseClick() => ItemClick?.Invoke(this, new DevExpress.XtraEditors.TileItemEventArgs(this)); }
+    public partial class TileBarGroup : System.ComponentModel.Component { public string Name { get; set; } public string Text { get; set; } public List<DevExpress.XtraEditors.TileItem> Items { get; } = new List<DevExpress.XtraEditors.TileItem>(); }
 }
 namespace DevExpress.XtraBars.Ribbon
 {
@@ -49,9 +50,10 @@ namespace DevExpress.XtraVerticalGrid.Rows
 }
 namespace DevExpress.XtraVerticalGrid.Events
 {
-    public partial class CustomDrawRowHeaderCellEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; } public string Caption { get; set; } public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } }
+    public partial class CustomDrawEventArgs : EventArgs { public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; } public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } }
+    public partial class CustomDrawRowHeaderCellEventArgs : CustomDrawEventArgs { public string Caption { get; set; } }
     public delegate void CustomDrawRowHeaderCellEventHandler(object sender, CustomDrawRowHeaderCellEventArgs e);
-    public partial class CustomDrawRowValueCellEventArgs : EventArgs { public int RecordIndex { get; set; } public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; } public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; } public object CellValue { get; set; } public string CellText { get; set; } public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } }
+    public partial class CustomDrawRowValueCellEventArgs : CustomDrawEventArgs { public int RecordIndex { get; set; } public object CellValue { get; set; } public string CellText { get; set; } }
     public delegate void CustomDrawRowValueCellEventHandler(object sender, CustomDrawRowValueCellEventArgs e);
     public partial class CustomDataEventArgs : EventArgs { public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; set; } public int ListSourceRowIndex { get; set; } public bool IsGetData { get; set; } = true; public bool IsSetData => !IsGetData; public object Value { get; set; } }
     public delegate void CustomDataEventHandler(object sender, CustomDataEventArgs e);

@@ -154,7 +154,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowObjectEventHandler RowUpdated;
         public event RowObjectEventHandler RowDeleted;
         public event RowObjectEventHandler RowDeleting;
-        public event InitNewRowEventHandler InitNewRow;
+        public event DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler InitNewRow;
         public event EventHandler ColumnFilterChanged;
         public event SelectionChangedEventHandler SelectionChanged;
         public event SelectionChangingEventHandler SelectionChanging;
@@ -490,7 +490,7 @@ namespace DevExpress.XtraGrid.Views.Base
             RefreshData();
             var h = GetRowHandleOfRow(row);
             FocusedRowHandle = h;
-            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
+            InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(h));
         }
         public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
         {

@@ -85,7 +85,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public ColumnSortOrder SortOrder { get => _sortOrder; set { _sortOrder = value; if (value != ColumnSortOrder.None && SortIndex < 0) SortIndex = OwnerView?.Columns.Where(c => c.SortIndex >= 0 && c != this).Count() ?? 0; if (value == ColumnSortOrder.None) SortIndex = -1; OwnerView?.OnSortChanged(); } }
         public int SortIndex { get; set; } = -1;
-        public ColumnSortMode SortMode { get; set; }
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }

@@ -80,7 +80,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowPreview { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
-        public bool ColumnHeaderAutoHeight { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool ShowButtonMode { get; set; }
         public DefaultBoolean ShowErrorPanel { get; set; }
         public bool AllowCellMerge { get; set; }

@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public string FindFilterColumns { get; set; } = "*";
     }
     public enum FindMode { Default, Always, FindClick }
-    public partial class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public DefaultBoolean AllowFilterIncrementalSearch { get; set; } public bool ShowAllTableValuesInFilterPopup { get; set; } public DefaultBoolean ShowCustomFunctions { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
+    public partial class ColumnViewOptionsFilter { public bool AllowFilterEditor { get; set; } = true; public bool AllowColumnMRUFilterList { get; set; } = true; public bool AllowMRUFilterList { get; set; } = true; public bool AllowFilterIncrementalSearch { get; set; } public bool ShowAllTableValuesInFilterPopup { get; set; } public DefaultBoolean ShowCustomFunctions { get; set; } public bool UseNewCustomFilterDialog { get; set; } }
     public partial class ColumnViewOptionsLayout { public bool StoreFormatRules { get; set; } public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout(); public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreDataSettings { get; set; } = true; public bool StoreVisualOptions { get; set; } = true; public string LayoutVersion { get; set; } }
     public partial class OptionsColumnLayout { public bool AddNewColumns { get; set; } = true; public bool RemoveOldColumns { get; set; } = true; public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public bool StoreLayout { get; set; } = true; }
     public partial class ViewPrintOptionsBase { public bool AutoWidth { get; set; } = true; public bool PrintHeader { get; set; } = true; public bool PrintDetails { get; set; } public bool PrintFooter { get; set; } = true; public bool EnableAppearanceEvenRow { get; set; } public bool ExpandAllDetails { get; set; } public bool PrintHorzLines { get; set; } = true; public bool PrintVertLines { get; set; } = true; public bool PrintGroupFooter { get; set; } = true; public bool PrintPreview { get; set; } public bool PrintSelectedRowsOnly { get; set; } public bool UsePrintStyles { get; set; } = true; public bool ShowPrintExportProgress { get; set; } = true; }
@@ -164,8 +164,6 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
     public partial class RowAllowEventArgs : EventArgs { public RowAllowEventArgs(int rowHandle, bool allow) { RowHandle = rowHandle; Allow = allow; } public int RowHandle { get; } public bool Allow { get; set; } }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
-    public partial class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
-    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
     public partial class CustomRowFilterEventArgs : EventArgs { public CustomRowFilterEventArgs(int listSourceRow) { ListSourceRow = listSourceRow; } public int ListSourceRow { get; } public bool Visible { get; set; } public bool Handled { get; set; } }
     public delegate void CustomRowFilterEventHandler(object sender, CustomRowFilterEventArgs e);
     public partial class CustomColumnSortEventArgs : EventArgs
@@ -178,6 +176,12 @@ namespace DevExpress.XtraGrid.Views.Base
     public partial class CustomRowCellEditEventArgs : EventArgs { public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; } public int RowHandle { get; } public GridColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public partial class ViewFocusEventArgs : EventArgs { }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public partial class InitNewRowEventArgs : EventArgs { public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; } public int RowHandle { get; } }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 }
 
 namespace DevExpress.XtraEditors.Controls

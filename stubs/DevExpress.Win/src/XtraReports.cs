@@ -30,6 +30,11 @@ namespace DevExpress.Drawing
     public partial class DXFontAdditionalProperty { public DXFontAdditionalProperty(string name, object value) { } }
 }
 
+namespace DevExpress.Drawing.Printing
+{
+    public enum DXPaperKind { Custom, Letter, Legal, A3, A4, A5, B4, B5, Executive }
+}
+
 namespace DevExpress.Utils
 {
     public struct PointFloat { public PointFloat(float x, float y) { X = x; Y = y; } public float X { get; set; } public float Y { get; set; } public static PointFloat Empty => new PointFloat(); }
@@ -324,7 +329,7 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; }
         public string Version { get; set; }
         public bool Landscape { get; set; }
-        public System.Drawing.Printing.PaperKind PaperKind { get; set; } = System.Drawing.Printing.PaperKind.A4;
+        public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } = DevExpress.Drawing.Printing.DXPaperKind.A4;
         public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
         public int PageWidth { get; set; } = 827;
         public int PageHeight { get; set; } = 1169;
@@ -387,9 +392,17 @@ namespace DevExpress.XtraReports.UI
         public void FillDataSource() { }
     }
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
+    /// <summary>Preview window of a report: its rendered lines in a read-only text box.</summary>
+    public partial class PrintPreviewFormEx : DevExpress.XtraEditors.XtraForm
+    {
+        private readonly TextBox _text = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Font = new Font(FontFamily.GenericMonospace, 9f) };
+        public PrintPreviewFormEx(XtraReport report) { Controls.Add(_text); Size = new Size(900, 700); Text = report?.DisplayName ?? report?.Name ?? "Report"; if (report != null) { report.CreateDocument(); _text.Text = string.Join(Environment.NewLine, report.PrintingSystem.Lines); } }
+    }
     public partial class ReportPrintTool : IDisposable
     {
         public ReportPrintTool(XtraReport report) { Report = report; }
+        private PrintPreviewFormEx _preview;
+        public PrintPreviewFormEx PreviewForm => _preview ?? (_preview = new PrintPreviewFormEx(Report));
         public XtraReport Report { get; }
         public PrintingSystemBase PrintingSystem => Report.PrintingSystem;
         public void ShowPreview() => Report.ShowPreview();

@@ -66,6 +66,7 @@ namespace DevExpress.XtraSplashScreen
             ShowForm(parent, typeof(DevExpress.XtraWaitForm.DemoWaitForm), fadeIn, fadeOut, false);
             if (_form is DevExpress.XtraWaitForm.WaitForm w) { w.SetCaption(caption); w.SetDescription(description); w.Refresh(); }
         }
+        public static void ShowDefaultWaitForm(Form parent, bool fadeIn, bool fadeOut, string caption) => ShowDefaultWaitForm(parent, fadeIn, fadeOut, caption, "");
         public static void ShowDefaultWaitForm(string caption, string description) => ShowDefaultWaitForm(null, true, true, caption, description);
         public static void ShowDefaultWaitForm() => ShowDefaultWaitForm(null, true, true, "Please wait", "Loading ...");
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) { Cursor.Current = Cursors.WaitCursor; return new OverlayHandle(); }
