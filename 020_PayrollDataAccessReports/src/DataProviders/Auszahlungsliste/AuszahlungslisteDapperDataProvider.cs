@@ -61,7 +61,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Auszahlungsliste
         {
             return art.HasValue && Enum.IsDefined(typeof(KontoArt), art.Value)
                  ? ((KontoArt)art.Value).DescriptionInLanguage(this.Language)
-                 : string.Format("Common_All".Translate(typeof(Resources), this.Language));
+                 : string.Format(Utils.Translate("Common_All", typeof(Resources), this.Language));
         }
 
         public AuszahlungslisteDapperDataProvider AddParameters(

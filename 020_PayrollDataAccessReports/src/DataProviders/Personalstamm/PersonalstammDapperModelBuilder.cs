@@ -230,14 +230,14 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 PersNr = item.PersNr.SecureTrim(),
                 TelefonIntern = mitarbeiter.persinfo1.SecureTrim(),
                 SozialVersNr = mitarbeiter.Militaereinteilung.SecureTrim(),
-                Alleinerziehend = mitarbeiter.Alleinerziehend.GetLocalizedBoolean(),
+                Alleinerziehend = Utils.GetLocalizedBoolean(mitarbeiter.Alleinerziehend),
                 Anrede = Get(mitarbeiter.Anrede, _language, x => x.bezeichnung0, x => x.bezeichnung1, x => x.bezeichnung2, x => x.bezeichnung3),
                 Adressen = BuildAdressen(item.key_mitarbeiter),
                 Geschlecht = GetGeschlechtFromAnrede(mitarbeiter.Anrede?.geschlecht),
                 Geburtsdatum = item.GebDatum,
                 Konfession = GetKonfession(mitarbeiter.FK_Konfession),
                 Zivilstand = GetZivilstand(mitarbeiter.FK_Zivilstand),
-                Konkubinat = mitarbeiter.Konkubinat.GetLocalizedBoolean(),
+                Konkubinat = Utils.GetLocalizedBoolean(mitarbeiter.Konkubinat),
                 KonkubinatArt = GetKonkubinatArt(mitarbeiter.KonkubinatsArt),
                 Titel = Get(mitarbeiter.Titel, _language, x => x.Bezeichnung0, x => x.Bezeichnung1, x => x.Bezeichnung2,
                     x => x.Bezeichnung3),
@@ -265,9 +265,9 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 Ausweis = ((Certificate?) mitarbeiter.FK_Ausweis).DescriptionInLanguage(_language),
                 AusweisBis = mitarbeiter.Ausweis_bis,
                 AusweisVon = mitarbeiter.Ausweis_von,
-                Rente = mitarbeiter.QSTRente.GetLocalizedBoolean(),
+                Rente = Utils.GetLocalizedBoolean(mitarbeiter.QSTRente),
                 QstAbzug = GetAbzug(mitarbQstCodeHist?.FK_qst),
-                Nebenbeschäftigung = (mitarbQstCodeHist?.Nebenerwerb).GetLocalizedBoolean(),
+                Nebenbeschäftigung = Utils.GetLocalizedBoolean(mitarbQstCodeHist?.Nebenerwerb),
                 QstCode = mitarbQstCodeHist?.QstCode.SecureTrim(),
                 QstOrt = BuildAdresse(mitarbQstCodeHist?.Qstort),
                 Auszahlungen = BuildAuszahlungen(mitarbeiter.key_mitarbeiter),
@@ -310,15 +310,15 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                 BeschäftigungBis = mitarbeiter.Partner_BeschBis,
                 BeschäftigungVon = mitarbeiter.Partner_BeschVon,
                 BeschäftigungsOrt = BuildAdresse(mitarbeiter.PartnerHeimatort),
-                Erwerbstätig = mitarbeiter.Partner_arbeitet.GetLocalizedBoolean(),
+                Erwerbstätig = Utils.GetLocalizedBoolean(mitarbeiter.Partner_arbeitet),
                 Geburtsdatum = mitarbeiter.PartnerGebDatum,
                 Geschlecht = GetGeschlechtFromAnrede(mitarbeiter.Partneranrede?.geschlecht),
-                Hauptbeschäftigung = mitarbeiter.Partner_Hauptbesch.GetLocalizedBoolean(),
+                Hauptbeschäftigung = Utils.GetLocalizedBoolean(mitarbeiter.Partner_Hauptbesch),
                 Konfession = GetKonfession(mitarbeiter.FK_PartnerKonfession),
                 Name = mitarbeiter.PartnerName.SecureTrim(),
                 Nationalität = Get(mitarbeiter.PartnerNationalitaet, _language, x => x.bezeichnung0, x => x.bezeichnung1,
                     x => x.bezeichnung2, x => x.bezeichnung3),
-                Rentebezüger = mitarbeiter.Partner_RentenBezueger.GetLocalizedBoolean(),
+                Rentebezüger = Utils.GetLocalizedBoolean(mitarbeiter.Partner_RentenBezueger),
                 SozialVersNr = mitarbeiter.PartnerSozVersNr.SecureTrim(),
                 Vorname = mitarbeiter.PartnerVorname.SecureTrim(),
                 Telefon = mitarbeiter.partnertelefon.SecureTrim(),
@@ -380,7 +380,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
             if (_kstVerteilungCache.TryGetValue(stelle.Key_MaStelle, out var kstVerteilung)
                 && _kostenstelleCache.TryGetValue(kstVerteilung.fk_kst, out var kostenstelle))
             {
-                return kostenstelle.GetBezeichnung(_language);
+                return I18nUtils.GetBezeichnung(kostenstelle, _language);
             }
 
             return string.Empty;
@@ -479,7 +479,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             if (id != null && _ffunktionCache.TryGetValue((int)id, out var ffkt))
             {
-                return ffkt.GetBezeichnung(_language);
+                return I18nUtils.GetBezeichnung(ffkt, _language);
             }
             return string.Empty;
         }
@@ -488,7 +488,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             if (id != null && _abteilungCache.TryGetValue((int)id, out SalAbteilungen abteilungen))
             {
-                return abteilungen.GetBezeichnung(_language);
+                return I18nUtils.GetBezeichnung(abteilungen, _language);
             }
             return string.Empty;
         }
@@ -497,7 +497,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             if (id != null && _funktionCache.TryGetValue((int)id, out SalFunktionen funktion))
             {
-                return funktion.GetBezeichnung(_language);
+                return I18nUtils.GetBezeichnung(funktion, _language);
             }
             return string.Empty;
         }
@@ -508,7 +508,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
             {
                 return string.Empty;
             }
-            return stelle.GetBezeichnung(_language);
+            return I18nUtils.GetBezeichnung(stelle, _language);
         }
 
         private Kinder BuildKind(MitKinderModelLight kind)
@@ -523,10 +523,10 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
                     ? Geschlecht.Männlich.DescriptionInLanguage(_language)
                     : Geschlecht.Weiblich.DescriptionInLanguage(_language),
                 Geburtsdatum = kind.gebdatum,
-                Ausbildungzulagen = kind.az.GetLocalizedBoolean(),
+                Ausbildungzulagen = Utils.GetLocalizedBoolean(kind.az),
                 AusbildungzulagenBis = kind.az_bis,
                 AusbildungzulagenVon = kind.az_von,
-                KiZuBerechtigt = kind.kz.GetLocalizedBoolean(),
+                KiZuBerechtigt = Utils.GetLocalizedBoolean(kind.kz),
                 KizuBis = kind.kz_bis
             };
             return employee;
@@ -647,7 +647,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Lohncode
             {
-                Code = lc.Lohncodes.GetBezeichnung(_language),
+                Code = I18nUtils.GetBezeichnung(lc.Lohncodes, _language),
                 Gruppe = GetDynSuva(lc.DynSuva),
                 Versicherung = BuildVersicherung(lc.Versich)
             };
@@ -657,7 +657,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Lohncode
             {
-                Code = lc.Lohncodes.GetBezeichnung(_language),
+                Code = I18nUtils.GetBezeichnung(lc.Lohncodes, _language),
                 Versicherung = BuildVersicherung(lc.Versich)
             };
         }
@@ -666,7 +666,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Lohncode
             {
-                Code = lc.Lohncodes.GetBezeichnung(_language),
+                Code = I18nUtils.GetBezeichnung(lc.Lohncodes, _language),
                 Versicherung = BuildVersicherung(lc.Versich)
             };
         }
@@ -685,7 +685,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Lohncode
             {
-                Code = lc.Lohncodes.GetBezeichnung(_language),
+                Code = I18nUtils.GetBezeichnung(lc.Lohncodes, _language),
                 Gruppe = GetDynAHV(lc.DynAhv),
                 Versicherung = BuildVersicherung(lc.Versich)
             };
@@ -695,24 +695,24 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
         {
             return new Lohncode
             {
-                Code = lc.Lohncodes.GetBezeichnung(_language),
+                Code = I18nUtils.GetBezeichnung(lc.Lohncodes, _language),
                 Versicherung = BuildVersicherung(lc.Versich)
             };
         }
 
         private string GetFirmaVers(SalFirmaversicherungen v)
         {
-            return v != null ? v.PG.SecureTrim() + " - " + v.GetBezeichnung(_language) : string.Empty;
+            return v != null ? v.PG.SecureTrim() + " - " + I18nUtils.GetBezeichnung(v, _language) : string.Empty;
         }
 
         private string GetDynSuva(SalDynsuva suva)
         {
-            return suva != null ? suva.Code.SecureTrim() + " - " + suva.GetBezeichnung(_language) : string.Empty;
+            return suva != null ? suva.Code.SecureTrim() + " - " + I18nUtils.GetBezeichnung(suva, _language) : string.Empty;
         }
 
         private string GetDynAHV(SalDynahv ahv)
         {
-            return ahv != null ? ahv.Code.SecureTrim() + " - " + ahv.GetBezeichnung(_language) : string.Empty;
+            return ahv != null ? ahv.Code.SecureTrim() + " - " + I18nUtils.GetBezeichnung(ahv, _language) : string.Empty;
         }
 
         private Versicherung BuildVersicherung(SalVersicherungen versicherung)
@@ -803,7 +803,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.Personalstamm
 
         private string GetAbzug(int? fkQst)
         {
-            return fkQst != null ? _qstLohncodes.FirstOrDefault(x => x.lohncodenr == fkQst).GetBezeichnung(_language) : string.Empty;
+            return fkQst != null ? I18nUtils.GetBezeichnung(_qstLohncodes.FirstOrDefault(x => x.lohncodenr == fkQst), _language) : string.Empty;
         }
     }
 }
