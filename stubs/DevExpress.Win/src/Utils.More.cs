@@ -136,6 +136,7 @@ namespace DevExpress.Utils.Drawing
         public void FillRectangle(Brush b, Rectangle r) => Graphics.FillRectangle(b, r);
         public void FillRectangle(Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
         public void DrawRectangle(Pen p, Rectangle r) => Graphics.DrawRectangle(p, r);
+        public void DrawLine(Pen p, Point a, Point b) => Graphics.DrawLine(p, a, b);
         public void DrawRectangle(Rectangle r, Color c, int thickness) { using (var p = new Pen(c, thickness)) Graphics.DrawRectangle(p, r); }
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat fmt) => Graphics.DrawString(s, f, b, r, fmt);
         public void DrawString(string s, Font f, Brush b, Rectangle r) => Graphics.DrawString(s, f, b, r);
@@ -248,6 +249,9 @@ namespace DevExpress.Utils.Html
         public string GetAttribute(string name) => Attributes.TryGetValue(name, out var v) ? v : null;
         public void SetAttribute(string name, string value) => Attributes[name] = value;
         public bool HasClass(string name) => (ClassName ?? "").Split(' ').Contains(name);
+        public List<DxHtmlElement> Children { get; } = new List<DxHtmlElement>();
+        public object ViewInfo { get; set; }
+        public DxHtmlElement FindElementById(string id) { foreach (var c in Children) { if (c.Id == id) return c; var f = c.FindElementById(id); if (f != null) return f; } return null; }
     }
     public partial class DxHtmlElementMouseEventArgs : EventArgs
     {

@@ -74,6 +74,17 @@ namespace DevExpress.Utils
         public HorzAlignment HAlignment { get => TextOptions.HAlignment; set => TextOptions.HAlignment = value; }
         public bool IsFontSet => _font != null;
         public Font GetFont() => Font;
+        public Brush GetBackBrush(DevExpress.Utils.Drawing.GraphicsCache cache) => new SolidBrush(BackColor.IsEmpty ? SystemColors.Window : BackColor);
+        public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
+        /// <summary>Takes over the values the other appearance uses and this one does not.</summary>
+        public void Combine(AppearanceObject other)
+        {
+            if (other == null) return;
+            if (!Options.UseFont && other.Options.UseFont) Font = other.Font;
+            if (!Options.UseForeColor && other.Options.UseForeColor) ForeColor = other.ForeColor;
+            if (!Options.UseBackColor && other.Options.UseBackColor) BackColor = other.BackColor;
+            if (!Options.UseTextOptions && other.Options.UseTextOptions) { TextOptions.HAlignment = other.TextOptions.HAlignment; TextOptions.VAlignment = other.TextOptions.VAlignment; TextOptions.WordWrap = other.TextOptions.WordWrap; }
+        }
         public Color GetForeColor() => ForeColor;
         public Color GetBackColor() => BackColor;
         public void Reset() { _font = null; _foreColor = _backColor = _backColor2 = _borderColor = Color.Empty; Options.UseFont = Options.UseForeColor = Options.UseBackColor = Options.UseBorderColor = false; OnChanged(); }

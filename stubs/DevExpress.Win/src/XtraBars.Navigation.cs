@@ -131,6 +131,7 @@ namespace DevExpress.XtraBars.Navigation
         internal void Attach(AccordionControlElement e) { e.Owner = this; foreach (var c in e.Elements) Attach(c); }
         public void BeginUpdate() => _updating++;
         public void EndUpdate() { if (_updating > 0) _updating--; Rebuild(); }
+        public void SelectElement(AccordionControlElement e) => SelectedElement = e;
         public void ExpandAll() { _updating++; foreach (var e in AllElements()) e.Expanded = true; _updating--; Rebuild(); }
         public void CollapseAll() { _updating++; foreach (var e in AllElements()) e.Expanded = false; _updating--; Rebuild(); }
         public void ExpandElement(AccordionControlElement e) { e.Expanded = true; ExpandStateChanged?.Invoke(this, new ExpandStateChangedEventArgs(e)); }
@@ -194,7 +195,7 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPage SelectedPage { get => _selected; set { _selected = value; foreach (Control c in Controls) c.Visible = c == value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } }
         public int SelectedPageIndex { get => Pages.IndexOf(_selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         public event EventHandler SelectedPageChanged;
-        public bool AllowTransitionAnimation { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowTransitionAnimation { get; set; }
     }
     public partial class NavigationPage : Panel { public NavigationPage() { Dock = DockStyle.Fill; } public string Caption { get; set; } public string PageText { get; set; } }
     public partial class TileBar : Control { }

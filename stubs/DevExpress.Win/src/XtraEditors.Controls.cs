@@ -107,6 +107,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton this[ButtonPredefines kind] { get { foreach (var b in this) if (b.Kind == kind) return b; return null; } }
         protected override void InsertItem(int index, EditorButton item) { item.Changed = () => Changed?.Invoke(); base.InsertItem(index, item); }
         public int VisibleCount { get { int n = 0; foreach (var b in this) if (b.Visible) n++; return n; } }
+        public void ForEach(Action<EditorButton> action) { foreach (var b in this) action(b); }
     }
     /// <summary>A column of a look-up editor's drop-down list.</summary>
     public partial class LookUpColumnInfo
@@ -211,6 +212,7 @@ namespace DevExpress.XtraEditors.Controls
         public int IndexOf(CheckedListBoxItem item) => List.IndexOf(item);
         public bool Contains(CheckedListBoxItem item) => List.Contains(item);
         public void Insert(int index, CheckedListBoxItem item) => List.Insert(index, item);
+        public CheckedListBoxItem FindItemByValue(object value) { foreach (CheckedListBoxItem i in List) if (Equals(i.Value, value)) return i; return null; }
         public void BeginUpdate() => _updating++;
         public void EndUpdate() { if (_updating > 0) _updating--; Changed?.Invoke(); }
         protected override void OnInsertComplete(int index, object value) { if (_updating == 0) Changed?.Invoke(); }

@@ -295,6 +295,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? _rows[_handles[rowHandle]] : null;
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
+        public object GetListSourceRow(int listSourceRowIndex) => listSourceRowIndex >= 0 && listSourceRowIndex < _rows.Count ? _rows[listSourceRowIndex] : null;
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
         public System.Data.DataRow GetFocusedDataRow() => GetDataRow(FocusedRowHandle);
         internal object GetListSourceValue(int listIndex, GridColumn c)

@@ -236,6 +236,36 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CopyToClipboard() { var rows = ExportRows(out var header); Clipboard.SetText(string.Join(Environment.NewLine, GetSelectedRows().Select(h => string.Join("\t", rows[h])))); }
         public IList<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
         public int GetRowLevel(int rowHandle) => 0;
+        public int GetDataRowHandleByGroupRowHandle(int groupRowHandle) => groupRowHandle;
+        public object GetGroupRowValue(int rowHandle) => null;
+        public object GetGroupRowValue(int rowHandle, GridColumn column) => null;
+        /// <summary>Summary values of a group row (no grouping here: the view's group summaries over all rows).</summary>
+        public System.Collections.Hashtable GetGroupSummaryValues(int rowHandle)
+        {
+            var h = new System.Collections.Hashtable();
+            foreach (var item in GroupSummary)
+            {
+                var c = Columns.ColumnByFieldName(item.FieldName);
+                var vals = Enumerable.Range(0, RowCount).Select(r => c == null ? null : GetRowCellValue(r, c)).Where(v => v != null && v != DBNull.Value).ToList();
+                object res = null;
+                try
+                {
+                    switch (item.SummaryType)
+                    {
+                        case DevExpress.Data.SummaryItemType.Count: res = vals.Count; break;
+                        case DevExpress.Data.SummaryItemType.Sum: res = vals.Sum(v => Convert.ToDecimal(v)); break;
+                        case DevExpress.Data.SummaryItemType.Average: res = vals.Count == 0 ? 0m : vals.Average(v => Convert.ToDecimal(v)); break;
+                        case DevExpress.Data.SummaryItemType.Min: res = vals.Count == 0 ? null : vals.Min(); break;
+                        case DevExpress.Data.SummaryItemType.Max: res = vals.Count == 0 ? null : vals.Max(); break;
+                    }
+                }
+                catch (FormatException) { } catch (InvalidCastException) { }
+                h[item] = res;
+            }
+            return h;
+        }
+        public object GetFocusedValue() => FocusedValue;
+        public void CloseEditForm() => CloseEditor();
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int index) => ColumnView.InvalidRowHandle;
         public int GetParentRowHandle(int rowHandle) => ColumnView.InvalidRowHandle;

@@ -181,7 +181,7 @@ namespace DevExpress.XtraLayout
     public partial class BaseLayoutItem : Component { public string Name { get; set; } public string Text { get; set; } public bool TextVisible { get; set; } = true; public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject(); public DevExpress.XtraLayout.Utils.LayoutVisibility Visibility { get; set; } public Size Size { get; set; } public Point Location { get; set; } }
     public partial class LayoutControlItem : BaseLayoutItem { public Control Control { get; set; } }
     public partial class EmptySpaceItem : BaseLayoutItem { }
-    public partial class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public bool GroupBordersVisible { get; set; } = true; public bool EnableIndentsWithoutBorders { get; set; } }
+    public partial class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; } public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; } public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; } public LayoutControlGroup AddGroup() { var g = new LayoutControlGroup(); Items.Add(g); return g; } public LayoutControlGroup AddGroup(LayoutControlGroup g) { Items.Add(g); return g; } public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; } public bool GroupBordersVisible { get; set; } = true; public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; } }
     /// <summary>Layout container: its child controls keep their designer positions.</summary>
     public partial class LayoutControl : Panel, ILayoutControlOwner, DevExpress.LookAndFeel.ISupportLookAndFeel
     {
@@ -318,6 +318,18 @@ namespace DevExpress.XtraVerticalGrid
         public int RowHeaderWidth { get; set; }
         public BaseRow FocusedRow { get; set; }
         public void BeginUpdate() { } public void EndUpdate() => Refresh();
+        public object GetRecordObject(int index) => SelectedObject;
+        private void ExportLines(string path, bool pdf)
+        {
+            var lines = new List<string>();
+            if (SelectedObject != null) foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(SelectedObject)) if (p.IsBrowsable) lines.Add(p.DisplayName + ": " + Convert.ToString(p.GetValue(SelectedObject)));
+            if (pdf) DevExpress.XtraPrinting.SimpleDocument.WritePdf(path, lines); else System.IO.File.WriteAllLines(path, lines);
+        }
+        public void ExportToPdf(string path) => ExportLines(path, true);
+        public void ExportToXlsx(string path) => ExportLines(path, false);
+        public void ExportToXls(string path) => ExportLines(path, false);
+        public void ExportToHtml(string path) => ExportLines(path, false);
+        public void ExportToRtf(string path) => ExportLines(path, false);
         public void ForceInitialize() { }
         public void RetrieveFields() { }
         public void PostEditor() { }

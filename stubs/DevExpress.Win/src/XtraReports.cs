@@ -329,7 +329,7 @@ namespace DevExpress.XtraReports.UI
         public string DisplayName { get; set; }
         public string Version { get; set; }
         public bool Landscape { get; set; }
-        public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } = DevExpress.Drawing.Printing.DXPaperKind.A4;
+        public ReportPaperKind PaperKind { get; set; } = DevExpress.Drawing.Printing.DXPaperKind.A4;
         public System.Drawing.Printing.Margins Margins { get; set; } = new System.Drawing.Printing.Margins(100, 100, 100, 100);
         public int PageWidth { get; set; } = 827;
         public int PageHeight { get; set; } = 1169;
@@ -391,6 +391,8 @@ namespace DevExpress.XtraReports.UI
         public void ShowRibbonDesignerDialog() => ShowDesigner();
         public void FillDataSource() { }
     }
+    /// <summary>Paper kind of a report, set from either the drawing or the printing enum.</summary>
+    public struct ReportPaperKind { private ReportPaperKind(string name) { Name = name; } public string Name { get; } public static implicit operator ReportPaperKind(DevExpress.Drawing.Printing.DXPaperKind k) => new ReportPaperKind(k.ToString()); public static implicit operator ReportPaperKind(System.Drawing.Printing.PaperKind k) => new ReportPaperKind(k.ToString()); public override string ToString() => Name; }
     public enum ReportUnit { HundredthsOfAnInch, TenthsOfAMillimeter, Pixels }
     /// <summary>Preview window of a report: its rendered lines in a read-only text box.</summary>
     public partial class PrintPreviewFormEx : DevExpress.XtraEditors.XtraForm

@@ -379,6 +379,7 @@ namespace DevExpress.XtraTreeList
         public void RefreshNode(TreeListNode n) { if (n != null) UpdateNodeText(n); }
         public void RefreshCell(TreeListNode n, TreeListColumn c) => RefreshNode(n);
         public void ExpandAll() => View.ExpandAll();
+        public void MakeNodeVisible(TreeListNode n) => n?.Node.EnsureVisible();
         public void CollapseAll() => View.CollapseAll();
         public void ExpandToLevel(int level) { foreach (var n in AllNodes()) if (n.Level < level) n.Node.Expand(); }
         public void BeginUpdate() { _updating++; View.BeginUpdate(); }
