@@ -7,7 +7,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation DeclareSalary is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -29,7 +29,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation GetStatusFromDeclareSalary is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -51,7 +51,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation GetResultFromDeclareSalary is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -73,7 +73,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation DeclareMonthTotal is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -95,7 +95,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation GetStatusFromDeclareMonthTotal is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -117,7 +117,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation GetResultFromDeclareMonthTotal is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -139,7 +139,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation GetDialog is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
@@ -161,7 +161,7 @@ namespace Payroll.Brirelio.Model
         
         // CODEGEN: Generating message contract since the operation ReplyDialog is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="", ReplyAction="*")]
-        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.Brirelio.Common.Sd20200220.SalaryDeclarationContainer.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
+        [System.ServiceModel.FaultContractAttribute(typeof(Payroll.Brirelio.Model.SalaryDeclarationFaultType), Action="", Name="SalaryDeclarationFault", Namespace="http://www.brirelio.ch/schema/sd/20200220/SalaryDeclarationServiceTypes")]
         [System.ServiceModel.XmlSerializerFormatAttribute()]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StoryBaseType))]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(StateSuccessBaseType))]
