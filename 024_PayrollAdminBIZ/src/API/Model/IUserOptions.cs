@@ -5,6 +5,7 @@ namespace PayrollAdminBIZ.API.Model
         int Language { get; set; }
         string ReportFavorites { get; set; }
         bool UseLastClient { get; set; }
+        bool CheckUpdates { get; set; }
         int FKUserId { get; set; }
     }
 }

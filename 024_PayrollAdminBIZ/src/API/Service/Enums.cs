@@ -9,7 +9,10 @@ namespace PayrollAdminBIZ.API.Service
         {
             INFO,
             WARN,
-            ERROR
+            ERROR,
+
+            // Other names the admin screens use for the same three.
+            Successful = INFO, Warning = WARN, Warn = WARN, Error = ERROR
         }
         
         public enum OptimizationStrategyType
@@ -25,7 +28,10 @@ namespace PayrollAdminBIZ.API.Service
             /// stay valid only while 5001 and 5011 are kept.
             /// </summary>
             AHV = 5001,
-            FAK = 5011
+            FAK = 5011,
+
+            // Other names the admin screens use for the same two.
+            Alterssicherung = AHV, ErsatzOrdnung = FAK, Lohnausgleichskasse_Publica = FAK
         }
     }
 }
