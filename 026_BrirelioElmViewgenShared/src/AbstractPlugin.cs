@@ -17,7 +17,7 @@ namespace Brirelio.Elm.Viewgen.Shared
         public abstract string GetUsageString();
 
 
-        public abstract System.Version GetSupportedVersion();
+        public abstract Version GetSupportedVersion();
 
 
         public string GetVersion()

@@ -112,7 +112,7 @@ namespace Brirelio.Elm.Viewgen.Shared
             }
             else
             {
-                ICommandLineParser clp = new CommandLineParser();
+                var clp = new Parser();
                 ReportOptions options = new ReportOptions();
                 if (clp.ParseArguments(args, options))
                 {
@@ -125,7 +125,8 @@ namespace Brirelio.Elm.Viewgen.Shared
                     // Parameter error
                     writer.WriteLine("Invalid parameters for specified plugin:", LogLevel.INFO);
                     writer.WriteLine("", LogLevel.INFO);
-                    writer.WriteLine(GetUsageString(), LogLevel.INFO);
+                    // A plain TextWriter would read the usage text as a format string (it holds braces).
+                    if (writer is Logger logger) logger.WriteLine(GetUsageString(), LogLevel.INFO); else writer.WriteLine(GetUsageString());
                 }
             }
         }
@@ -143,7 +144,7 @@ namespace Brirelio.Elm.Viewgen.Shared
             // Check if the xml file contains any data at all
             if (!DocumentMightBeEmpty(vd))
             {
-                ICommandLineParser clp = new CommandLineParser();
+                var clp = new Parser();
                 ReportOptions options = new ReportOptions();
                 if (clp.ParseArguments(args, options))
                 {

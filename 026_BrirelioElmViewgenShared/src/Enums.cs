@@ -5,6 +5,7 @@
  * texts are lowercase and hyphenated, so ALL_DE carries "all-de".
  */
 using System;
+using Commons;
 
 namespace Brirelio.Elm.Viewgen.Shared
 {

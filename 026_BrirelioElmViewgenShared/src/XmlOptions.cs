@@ -1,6 +1,6 @@
 /*
  * Holds the XML output settings, which the Command Line Parser fills from the option attributes on
- * these public fields; every option may be omitted.
+ * these public properties; every option may be omitted.
  */
 using CommandLine;
 
@@ -9,16 +9,16 @@ namespace Brirelio.Elm.Viewgen.Shared {
         /// <summary>
         /// Stays null when -f is not given.
         /// </summary>
-        [Option("f", "outputFilename", Required = false, HelpText = "Output filename (Default=.\\{inputFilename}.xml)")]
-        public string OutputFilename;
+        [Option('f', "outputFilename", Required = false, HelpText = "Output filename (Default=.\\{inputFilename}.xml)")]
+        public string OutputFilename { get; set; }
 
-        [Option("v", "viewer", Required = false, HelpText = "If specified the default XML viewer with the resulting document is opened")]
-        public bool Viewer;
+        [Option('v', "viewer", Required = false, HelpText = "If specified the default XML viewer with the resulting document is opened")]
+        public bool Viewer { get; set; }
 
         /// <summary>
         /// Starts as "." so that leaving out -o keeps the current directory.
         /// </summary>
-        [Option("o", "outputDir", Required = false, HelpText = "Output directory (Default=Current directory)")]
-        public string OutputDirectory = ".";
+        [Option('o', "outputDir", Required = false, HelpText = "Output directory (Default=Current directory)")]
+        public string OutputDirectory { get; set; } = ".";
     }
 }
