@@ -26,7 +26,7 @@ namespace PayrollAdminUI
     internal static class Program
     {
         private static readonly IPayrollStringSerializer<LoginContext> Deserializer =
-            PayrollStringSerializerFactory.Create<LoginContext>(Payroll.Serializers.Enums.SerializerType.JsonNet);
+            PayrollStringSerializerFactory.Create<LoginContext>(Payroll.Serializers.Enums.SerializerType.XML);
 
 
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
@@ -64,7 +64,7 @@ namespace PayrollAdminUI
                         Logger.Info("** Master-DB: " + loginForm.Server + " **");
                         
                         Logger.Info("** Payroll Admin Application started **"); 
-                        Application.Run(new MainViewFluent(loginForm.AuthContext, loginForm.Server));
+                        Application.Run(new MainViewFluent(loginForm.AuthContext, loginForm.Server, null));
                     }
                 }
                 else
@@ -76,7 +76,7 @@ namespace PayrollAdminUI
                     Logger.Info("** Master-DB: " + _context.Server + " **");
 
                     Logger.Info("** Payroll Admin Application started **"); 
-                    Application.Run(new MainViewFluent(_context));
+                    Application.Run(new MainViewFluent(_context, null));
                 }
                 
             }

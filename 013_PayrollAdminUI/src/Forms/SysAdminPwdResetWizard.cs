@@ -18,7 +18,7 @@ using Commons.DAL;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using PayrollAdminBIZ;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;

@@ -1784,5 +1784,452 @@ namespace PayrollAdminUI.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Abbrechen.
+        /// </summary>
+        internal static string Abbrechen {
+            get {
+                return ResourceManager.GetString("Abbrechen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Aktualisieren.
+        /// </summary>
+        internal static string Aktualisieren {
+            get {
+                return ResourceManager.GetString("Aktualisieren", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bearbeiten.
+        /// </summary>
+        internal static string Bearbeiten {
+            get {
+                return ResourceManager.GetString("Bearbeiten", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Neu.
+        /// </summary>
+        internal static string Neu {
+            get {
+                return ResourceManager.GetString("Neu", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        internal static string OK {
+            get {
+                return ResourceManager.GetString("OK", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Schliessen.
+        /// </summary>
+        internal static string Schliessen {
+            get {
+                return ResourceManager.GetString("Schliessen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Reaktivierungscode ist ungültig.
+        /// </summary>
+        internal static string ActivateClientDialog_ValidateCode_Reaktivierungscode_ist_ungültig {
+            get {
+                return ResourceManager.GetString("ActivateClientDialog_ValidateCode_Reaktivierungscode_ist_ungültig", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        internal static string ActivateClientDialog_ValidateUI_Fehler {
+            get {
+                return ResourceManager.GetString("ActivateClientDialog_ValidateUI_Fehler", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Benutzer wird eingeloggt.
+        /// </summary>
+        internal static string AuthenticationController_AuthenticateUserAction_Benutzer_wird_eingeloggt {
+            get {
+                return ResourceManager.GetString("AuthenticationController_AuthenticateUserAction_Benutzer_wird_eingeloggt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mandant deaktivieren.
+        /// </summary>
+        internal static string ClientEditForm_checkEditDeaktiviert_EditValueChanging_Mandant_deaktivieren {
+            get {
+                return ResourceManager.GetString("ClientEditForm_checkEditDeaktiviert_EditValueChanging_Mandant_deaktivieren", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sind Sie sicher? Zur Reaktivierung benötigen Sie einen Reaktivierungscode..
+        /// </summary>
+        internal static string ClientEditForm_checkEditDeaktiviert_EditValueChanging_Sind_Sie_sicher__Zur_Reaktivierung_benötigen_Sie_einen_Reaktivierungscode {
+            get {
+                return ResourceManager.GetString("ClientEditForm_checkEditDeaktiviert_EditValueChanging_Sind_Sie_sicher__Zur_Reaktivierung_benötigen_Sie_einen_Reaktivierungscode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wartung gestartet....
+        /// </summary>
+        internal static string ClientMaintenenceDialog_simpleButtonRunMaintenance_Click_Wartung_gestartet__ {
+            get {
+                return ResourceManager.GetString("ClientMaintenenceDialog_simpleButtonRunMaintenance_Click_Wartung_gestartet__", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wird erzeugt.
+        /// </summary>
+        internal static string CompanyNewController_OnButtonOk_Click_Wird_erzeugt {
+            get {
+                return ResourceManager.GetString("CompanyNewController_OnButtonOk_Click_Wird_erzeugt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Verbindung wird erstellt.
+        /// </summary>
+        internal static string DBInitConnectionController_InitDBConnectionAction_Verbindung_wird_erstellt {
+            get {
+                return ResourceManager.GetString("DBInitConnectionController_InitDBConnectionAction_Verbindung_wird_erstellt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Code "{0}" ist schon verwendet.
+        /// </summary>
+        internal static string DynAhvEditDialog_ValidateUI_Code___0__ist_schon_verwendet {
+            get {
+                return ResourceManager.GetString("DynAhvEditDialog_ValidateUI_Code___0__ist_schon_verwendet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wert muss grösser gleich 0 sein.
+        /// </summary>
+        internal static string DynAhvEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("DynAhvEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} (Total aktive Personen: {1}).
+        /// </summary>
+        internal static string LicenseDefaultEditForm_LicenseDefaultEditForm__0___Total_aktive_Personen___1_ {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_LicenseDefaultEditForm__0___Total_aktive_Personen___1_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Anzahl lizenzierter Personen.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_ToUI_Anzahl_lizenzierter_Personen {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_ToUI_Anzahl_lizenzierter_Personen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Gültig bis.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_ToUI_Gültig_bis {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_ToUI_Gültig_bis", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenzdetails.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_ToUI_Lizenzdetails {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_ToUI_Lizenzdetails", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenznehmer.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_ToUI_Lizenznehmer {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_ToUI_Lizenznehmer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Serien-Nr..
+        /// </summary>
+        internal static string LicenseDefaultEditForm_ToUI_Serien_Nr_ {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_ToUI_Serien_Nr_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenz wurde bereits verwendet.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_memoEdit1_EditValueChanged_Lizenz_wurde_bereits_verwendet {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_memoEdit1_EditValueChanged_Lizenz_wurde_bereits_verwendet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenz wird gespeichert.
+        /// </summary>
+        internal static string LicenseDefaultEditForm_simpleButtonOk_Click_Lizenz_wird_gespeichert {
+            get {
+                return ResourceManager.GetString("LicenseDefaultEditForm_simpleButtonOk_Click_Lizenz_wird_gespeichert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Lizenz vorhanden.
+        /// </summary>
+        internal static string LicenseEditForm_RenderHtmlContainer_Keine_Lizenz_vorhanden {
+            get {
+                return ResourceManager.GetString("LicenseEditForm_RenderHtmlContainer_Keine_Lizenz_vorhanden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Lizenz vorhanden.
+        /// </summary>
+        internal static string LicenseEditForm_ValidateUI_Keine_Lizenz_vorhanden {
+            get {
+                return ResourceManager.GetString("LicenseEditForm_ValidateUI_Keine_Lizenz_vorhanden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenzen.
+        /// </summary>
+        internal static string LicenseListForm_Lizenzen {
+            get {
+                return ResourceManager.GetString("LicenseListForm_Lizenzen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenz hochladen.
+        /// </summary>
+        internal static string LicenseUploadDlg_Lizenz_hochladen {
+            get {
+                return ResourceManager.GetString("LicenseUploadDlg_Lizenz_hochladen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenzdatei.
+        /// </summary>
+        internal static string LicenseUploadDlg_Lizenzdatei {
+            get {
+                return ResourceManager.GetString("LicenseUploadDlg_Lizenzdatei", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler bei der Aktualisierung der Vorlagen.
+        /// </summary>
+        internal static string MainViewFluent_TryUpdateTemplates_Fehler_bei_der_Aktualisierung_der_Vorlagen {
+            get {
+                return ResourceManager.GetString("MainViewFluent_TryUpdateTemplates_Fehler_bei_der_Aktualisierung_der_Vorlagen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler bei der Aktualisierung der Vorlagen: {0}.
+        /// </summary>
+        internal static string MainViewFluent_TryUpdateTemplates_Fehler_bei_der_Aktualisierung_der_Vorlagen__0_ {
+            get {
+                return ResourceManager.GetString("MainViewFluent_TryUpdateTemplates_Fehler_bei_der_Aktualisierung_der_Vorlagen__0_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler bei der Migration.
+        /// </summary>
+        internal static string MigrationErrorsDialog_Fehler_bei_der_Migration {
+            get {
+                return ResourceManager.GetString("MigrationErrorsDialog_Fehler_bei_der_Migration", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Verzeichnis {0} wurde nicht gefunden.
+        /// </summary>
+        internal static string OptionsForm_OpenFolder_Verzeichnis__0__wurde_nicht_gefunden {
+            get {
+                return ResourceManager.GetString("OptionsForm_OpenFolder_Verzeichnis__0__wurde_nicht_gefunden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Die Datei {0} konnte nicht geöffnet werden: {1}.
+        /// </summary>
+        internal static string OptionsForm_simpleButtonViewLogs_Click_Die_Datei__0__konnte_nicht_geöffnet_werden__1_ {
+            get {
+                return ResourceManager.GetString("OptionsForm_simpleButtonViewLogs_Click_Die_Datei__0__konnte_nicht_geöffnet_werden__1_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Suche nach Updates.
+        /// </summary>
+        internal static string UpdateController_CheckUpdateAvailabilityAsync_Suche_nach_updates {
+            get {
+                return ResourceManager.GetString("UpdateController_CheckUpdateAvailabilityAsync_Suche_nach_updates", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Version wird heruntergeladen.
+        /// </summary>
+        internal static string UpdateController_DownloadUpdateAsync_Version_wird_heruntergeladen {
+            get {
+                return ResourceManager.GetString("UpdateController_DownloadUpdateAsync_Version_wird_heruntergeladen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Periode löschen?.
+        /// </summary>
+        internal static string VersHistoryListEditDialog_Periode_löschen {
+            get {
+                return ResourceManager.GetString("VersHistoryListEditDialog_Periode_löschen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Die Periode wird verwendet und kann nicht gelöscht werden.
+        /// </summary>
+        internal static string VersHistoryListEditDialog_Periode_wird_verwendet {
+            get {
+                return ResourceManager.GetString("VersHistoryListEditDialog_Periode_wird_verwendet", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Perioden bearbeiten.
+        /// </summary>
+        internal static string VersHistoryListEditDialog_Perioden_bearbeiten {
+            get {
+                return ResourceManager.GetString("VersHistoryListEditDialog_Perioden_bearbeiten", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Aktive Mitarbeiter: {0}.
+        /// </summary>
+        internal static string WelcomeForm_GetLicenseInfoDetails_Aktive_Mitarbeiter__0_ {
+            get {
+                return ResourceManager.GetString("WelcomeForm_GetLicenseInfoDetails_Aktive_Mitarbeiter__0_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenzierte Mitarbeiter: {0} {1}.
+        /// </summary>
+        internal static string WelcomeForm_GetLicenseInfoDetails_Lizenzierte_Mitarbeiter__0__1_ {
+            get {
+                return ResourceManager.GetString("WelcomeForm_GetLicenseInfoDetails_Lizenzierte_Mitarbeiter__0__1_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Die Anzahl lizenzierter aktiver Mitarbeiter ist tiefer als die Anzahl aktuell aktiven Mitarbeiter im Obbenix Payroll. {0}.
+        /// </summary>
+        internal static string WelcomeForm_ShowLicenseIssueIfNeeded_Die_Anzahl_lizenzierter_aktiver_Mitarbeiter_ist_tiefer_als_die_Anzahl_aktuell_aktiven_Mitarbeiter_im_Obbenix_Payroll__0_ {
+            get {
+                return ResourceManager.GetString("WelcomeForm_ShowLicenseIssueIfNeeded_Die_Anzahl_lizenzierter_aktiver_Mitarbeiter_ist_tiefer_als_die_Anzahl_aktuell_aktiven_Mitarbeiter_im_Obbenix_Payroll__0_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Lizenz.
+        /// </summary>
+        internal static string WelcomeForm_ShowLicenseIssueIfNeeded_Lizenz {
+            get {
+                return ResourceManager.GetString("WelcomeForm_ShowLicenseIssueIfNeeded_Lizenz", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0}Bitte kontaktieren Sie Ihren Obbenix Vertriebspartner, um die Obbenix Payroll Lizenz Ihren Bedürfnissen anzugleichen..
+        /// </summary>
+        internal static string WelcomeForm_ShowLicenseIssueIfNeeded__0_Bitte_kontaktieren_Sie_Ihren_Obbenix_Vertriebspartner_um_die_Obbenix_Payroll_Lizenz_Ihren_Bedürfnissen_anzugleichen_ {
+            get {
+                return ResourceManager.GetString("WelcomeForm_ShowLicenseIssueIfNeeded__0_Bitte_kontaktieren_Sie_Ihren_Obbenix_Vertriebspartner_um_die_Obbenix_Payroll_Lizenz_Ihren_Bedürfnissen_anzugleichen_", resourceCulture);
+            }
+        }
+        
+        internal static DevExpress.Utils.Svg.SvgImage Completed {
+            get {
+                object obj = ResourceManager.GetObject("Completed", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
+        internal static DevExpress.Utils.Svg.SvgImage Error {
+            get {
+                object obj = ResourceManager.GetObject("Error", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
+        internal static DevExpress.Utils.Svg.SvgImage Warning {
+            get {
+                object obj = ResourceManager.GetObject("Warning", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
+        internal static DevExpress.Utils.Svg.SvgImage Ringer {
+            get {
+                object obj = ResourceManager.GetObject("Ringer", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap Play_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Play_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        internal static System.Drawing.Bitmap loader_grey {
+            get {
+                object obj = ResourceManager.GetObject("loader_grey", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Datenbanken werden aktualisiert.
+        /// </summary>
+        internal static string ClientListForm_barButtonItemMigrateClients_ItemClick_Datenbanken_werden_aktualisiert {
+            get {
+                return ResourceManager.GetString("ClientListForm_barButtonItemMigrateClients_ItemClick_Datenbanken_werden_aktualisiert", resourceCulture);
+            }
+        }
     }
 }

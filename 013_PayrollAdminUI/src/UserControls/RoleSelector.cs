@@ -16,9 +16,20 @@ namespace PayrollAdminUI.UserControls
     private LookUpEdit lookUpEditRole;
     readonly IRoleService _roleService = Bootstrapper.GetInstance<IRoleService>();
 
+    private Action<IRole> _selectionChanged;
+
     public RoleSelector()
     {
       InitializeComponent();
+      lookUpEditRole.EditValueChanged += (s, e) => _selectionChanged?.Invoke(Selected);
+    }
+
+    /// <summary>
+    /// The action is called with the new role on every change of the selection.
+    /// </summary>
+    public void SelectionChanged(Action<IRole> action)
+    {
+      _selectionChanged = action;
     }
 
     public bool Readonly

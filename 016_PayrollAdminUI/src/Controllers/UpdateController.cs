@@ -14,7 +14,7 @@ using CommonsUI.Extensions;
 
 namespace PayrollAdminUI.Controllers
 {
-    public class UpdateController
+    internal class UpdateController
     {
         private readonly MainViewFluent _mainView;
         private readonly IUpdateService _updateService;

@@ -16,7 +16,6 @@ using PayrollAdminBIZ.API.Model;
 using Commons;
 using PayrollAdminBIZ;
 using IContainer = System.ComponentModel.IContainer;
-using OwnMessageBox = CommonsUI.OwnMessageBox;
 using Properties = PayrollAdminBIZ.Properties;
 
 namespace PayrollAdminUI.Dialogs

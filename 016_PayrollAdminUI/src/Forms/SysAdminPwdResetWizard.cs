@@ -8,7 +8,7 @@ using Commons.API.Service;
 using Commons.DAL;
 using DevExpress.XtraWizard;
 using PayrollAdminBIZ;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;

@@ -127,7 +127,7 @@ namespace PayrollAdminUI.Forms
         {
             // Only the company list is awaited; each company's active count is fetched by a
             // separate synchronous call inside the loop.
-            List<ICompany> companies = await _companyService.GetAllAsync();
+            List<ICompany> companies = await _companyService.GetAllAsync(System.Threading.CancellationToken.None);
             var infos = new List<CompanyLicenseInfo>();
 
             foreach (ICompany company in companies)

@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using PayrollAdminBIZ.API.Model;
 using Commons.API.Service;
 using PayrollAdminBIZ.IOC;
-using Payroll.UpdateService.API;
+using UpdateService.API;
 using PayrollAdminUI.Controllers;
 
 namespace PayrollAdminUI.Forms

@@ -11,7 +11,7 @@ using Commons.API.DAL;
 using Commons.DAL;
 using System.Data.SqlClient;
 using PayrollAdminBIZ;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Forms;

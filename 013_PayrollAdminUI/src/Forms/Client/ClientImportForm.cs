@@ -21,7 +21,7 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Globalization;
 using DevExpress.XtraGrid.Columns;
 using PayrollAdminBIZ.IOC;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;

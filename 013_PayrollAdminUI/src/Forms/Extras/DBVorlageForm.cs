@@ -50,7 +50,7 @@ namespace PayrollAdminUI.Forms.Extras
         {
             // The main window is found by the name MainView. Execute runs the lambda with the
             // progress wait form chosen by WaitForm.
-            new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.Datenbank_Templates_aktualisieren__, args =>
+            new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.Datenbank_Templates_aktualisieren__, args =>
             {
                 Logger.Debug("Resetting templates");
                 // Order matters: the reset runs before the update, so the servers receive the

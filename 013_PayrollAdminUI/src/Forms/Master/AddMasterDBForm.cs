@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using CommonsUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Properties;

@@ -18,7 +18,7 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NLog;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Properties;

@@ -102,7 +102,7 @@ namespace PayrollAdminUI.Forms.Server
 
         private void ShowEditForm(IDbServer server)
         {
-            new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.Server_editieren, args =>
+            new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.Server_editieren, args =>
             {
                 var editFormD = new ServerEditForm { ServerInfo = server };
                 var dlgResult = editFormD.ShowDialog(this);
@@ -131,7 +131,7 @@ namespace PayrollAdminUI.Forms.Server
         {
             if (XtraMessageBox.Show(Resources.ServerListForm_simpleButtonLöschen_Click_Wollen_Sie_den_Server_aus_der_Konfiguration_entfernen_, Resources.Delete, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
             {
-                new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.Server_löschen, args =>
+                new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.Server_löschen, args =>
                 {
                     // The later GetSelected call returns this same server, because the list is
                     // only refreshed after the delete.
@@ -166,7 +166,7 @@ namespace PayrollAdminUI.Forms.Server
 
         private void simpleButtonVerify_Click(object sender, EventArgs e)
         {
-            new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.Überprüfung_Verbindung, args =>
+            new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.Überprüfung_Verbindung, args =>
             {
                 bool allOk = true;
                 // DataRowCount counts only the rows the view currently shows, so an active search
@@ -200,6 +200,18 @@ namespace PayrollAdminUI.Forms.Server
             simpleButtonLöschen.Enabled =
                 simpleButtonEditieren.Enabled = 
                 simpleButtonVerify.Enabled = gridView.IsValidRowHandle(e.FocusedRowHandle);
+        }
+
+        private void gridView_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
+        {
+            // Finds the filter-button element inside the header being drawn.
+            DevExpress.Utils.Drawing.DrawElementInfo ei = e.Info.InnerElements.Where(x => x.ElementInfo is DevExpress.XtraEditors.Drawing.GridFilterButtonInfoArgs).FirstOrDefault();
+            if (ei != null)
+            {
+                // A zero-size rectangle keeps the filter button from being drawn, so column
+                // headers show no filter icon.
+                ei.Bounds = new System.Drawing.Rectangle(ei.Bounds.Location, new System.Drawing.Size(0, 0));
+            }
         }
     }
 }

@@ -30,7 +30,7 @@ using ImportExportService.API;
 using ImportExportService.API.Model;
 using ImportExportService.API.Service;
 using PayrollAdminBIZ.API;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;

@@ -21,7 +21,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminBIZ.BIZ.Model;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminBIZ.Properties;

@@ -65,7 +65,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
             // gridControlImport
             // 
             resources.ApplyResources(this.gridControlImport, "gridControlImport");
-            this.gridControlImport.DataSource = typeof(QstTarifService.BIZ.Model.QstTarifImport);
+            this.gridControlImport.DataSource = typeof(Payroll.QstTarifService.BIZ.Model.QstTarifImport);
             this.gridControlImport.EmbeddedNavigator.AccessibleDescription = resources.GetString("gridControlImport.EmbeddedNavigator.AccessibleDescription");
             this.gridControlImport.EmbeddedNavigator.AccessibleName = resources.GetString("gridControlImport.EmbeddedNavigator.AccessibleName");
             this.gridControlImport.EmbeddedNavigator.AllowHtmlTextInToolTip = ((DevExpress.Utils.DefaultBoolean)(resources.GetObject("gridControlImport.EmbeddedNavigator.AllowHtmlTextInToolTip")));

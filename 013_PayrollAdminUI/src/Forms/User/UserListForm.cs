@@ -1,6 +1,6 @@
 /*
  * Shows the users from the user service in a read-only grid, each paired with its role, and opens
- * a modal UserEditForm to add, edit or copy a user. RefreshDatasource is the single reload path:
+ * a modal UserEditForm to add, edit or copy a user. RefreshData is the single reload path:
  * it fetches all users, hides deactivated ones unless the check box is ticked, and refills the
  * list the grid is bound to. It runs when the grid loads, when the check box changes, and after
  * any dialog closes with OK. Roles are fetched once in the constructor and reused on every
@@ -57,7 +57,7 @@ namespace PayrollAdminUI.Forms.User
             simpleButtonEditieren.Enabled = simpleButtonCopy.Enabled = false;
         }
 
-        private void RefreshDatasource()
+        public void RefreshData()
         {
             _userList.Clear();
 
@@ -95,7 +95,7 @@ namespace PayrollAdminUI.Forms.User
 
         private void ShowEditForm(Commons.API.Model.IUser selected)
         {
-            var uiAction = new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.User_editieren, args =>
+            var uiAction = new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.User_editieren, args =>
             {
                 // A null user opens the dialog with the add title; otherwise the title shows the
                 // user's login.
@@ -103,7 +103,7 @@ namespace PayrollAdminUI.Forms.User
                            
                 if(f.ShowDialog(this) == DialogResult.OK)
                 {
-                    RefreshDatasource();
+                    RefreshData();
                 }
             });
 
@@ -129,7 +129,7 @@ namespace PayrollAdminUI.Forms.User
                 return;
             }
 
-            RefreshDatasource();
+            RefreshData();
         }
 
         private void gridView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -141,7 +141,7 @@ namespace PayrollAdminUI.Forms.User
 
         private void checkEditShowInactive_CheckedChanged(object sender, EventArgs e)
         {
-            RefreshDatasource();
+            RefreshData();
         }
 
         private void gridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
@@ -166,7 +166,7 @@ namespace PayrollAdminUI.Forms.User
                 return;
             }
 
-            var uiAction = new UIAction(UIHelper.FindFormInstance<MainView>("MainView"), Resources.User_editieren, args =>
+            var uiAction = new UIAction(UIHelper.FindFormInstance<MainViewFluent>(nameof(MainViewFluent)), Resources.User_editieren, args =>
             {
                 var user = selected.User;
                 // Requires the copied user to have an Id value, because Id.Value throws
@@ -190,13 +190,25 @@ namespace PayrollAdminUI.Forms.User
 
                 if(editForm.ShowDialog(this) == DialogResult.OK)
                 {
-                    RefreshDatasource();
+                    RefreshData();
                 }
 
             });
 
             uiAction.NoWaitForm();
             uiAction.Execute();
+        }
+
+        private void gridView_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
+        {
+            // Finds the filter-button element inside the header being drawn.
+            DevExpress.Utils.Drawing.DrawElementInfo ei = e.Info.InnerElements.Where(x => x.ElementInfo is DevExpress.XtraEditors.Drawing.GridFilterButtonInfoArgs).FirstOrDefault();
+            if (ei != null)
+            {
+                // A zero-size rectangle keeps the filter button from being drawn, so column
+                // headers show no filter icon.
+                ei.Bounds = new System.Drawing.Rectangle(ei.Bounds.Location, new System.Drawing.Size(0, 0));
+            }
         }
     }
 }

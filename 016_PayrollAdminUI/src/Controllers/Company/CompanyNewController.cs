@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using CommonsUI;
+using CommonsUI.Extensions;
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
@@ -39,7 +40,7 @@ namespace PayrollAdminUI.Controllers.Company
                 AllowNew = false
             };
 
-            _view.SetDataSource(_clientListDataSource, columnNameForCheckbox: "Selected");
+            _view.SetDataSource(_clientListDataSource, selectedFieldName: "Selected");
         }
 
 
@@ -114,7 +115,7 @@ namespace PayrollAdminUI.Controllers.Company
         private async Task<bool> LoadDataAsync(UIAsyncActionArgs args)
         {
 
-            var allClients = await _clientService.GetAllAsync();
+            var allClients = await _clientService.GetAllAsync(System.Threading.CancellationToken.None);
 
             _view.UIThread(() =>
             {

@@ -8,7 +8,7 @@ using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Forms;
 using PayrollAdminUI.Properties;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using Commons.API.Service;
 
 namespace PayrollAdminUI.Controllers.LoginFormControllers

@@ -10,7 +10,7 @@ using PayrollAdminBIZ.API.Service;
 using PayrollAdminUI.Forms;
 using PayrollAdminUI.Model;
 using PayrollAdminBIZ.IOC;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 
 
 namespace PayrollAdminUI.Controllers.LoginFormControllers

@@ -1,11 +1,10 @@
 using CommonsUI;
 using DevExpress.XtraEditors;
 using NLog;
-using Payroll.Databse.Migration;
+using Payroll.Database.Migration;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminUI.Forms;
 using PayrollAdminUI.Properties;
-using SM2.BIZ.Model.Xml;
 using System;
 using System.Linq;
 using System.Windows.Forms;

@@ -69,7 +69,7 @@ namespace PayrollAdminUI.Forms.Client
 
             labelControlWarn.Visible = false;
 
-            _gridController = new GridWithMultiSelectionController<Model.UserRoleModel>(gridControlAssignedUsers,SessionManager.Current.UserAuthContext.User.Login)
+            _gridController = (GridWithMultiSelectionController<Model.UserRoleModel>)new GridWithMultiSelectionController<Model.UserRoleModel>(gridControlAssignedUsers,SessionManager.Current.UserAuthContext.User.Login)
                 .SelectionChangedAction((selection,e)=> labelControlWarn.Visible= selection.Count == 0)
                 .DataSourceAction(GetUserListRoleModels)
                 .CustomizeColumnsButton(simpleButtonCustomizeColums)

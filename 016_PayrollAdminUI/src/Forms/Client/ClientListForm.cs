@@ -19,11 +19,12 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using NLog;
-using Payroll.Databse.Migration;
+using Payroll.Database.Migration;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Common;
+using PayrollAdminUI.Dialogs;
 using PayrollAdminUI.Session;
 using Resources = PayrollAdminBIZ.Properties.Resources;
 
@@ -284,6 +285,14 @@ namespace PayrollAdminUI.Forms.Client
             {
                 return;
             }
+        }
+
+        /// <summary>
+        /// Reloads the list (WelcomeForm calls it after adding or importing clients).
+        /// </summary>
+        public void RefreshData()
+        {
+            _gridController.Refresh();
         }
 
         private void checkEditShowInactive_CheckedChanged(object sender, EventArgs e)

@@ -81,7 +81,7 @@ namespace PayrollAdminUI.Forms.Client
             // Controllers
 
             // User Selection
-            _gridController = new GridWithMultiSelectionController<UserRoleModel>(gridControlAssignedUsers, SessionManager.Current.UserAuthContext.User.Login)
+            _gridController = (GridWithMultiSelectionController<UserRoleModel>)new GridWithMultiSelectionController<UserRoleModel>(gridControlAssignedUsers, SessionManager.Current.UserAuthContext.User.Login)
                 .SelectionChangedAction((selection, e) => labelControlWarn.Visible = selection.Count == 0)
                 .DataSourceAction(GetUserListRoleModels)
                 .CustomizeColumnsButton(simpleButtonCustomizeColums)

@@ -196,7 +196,7 @@ namespace PayrollAdminUI.Forms.License
         private async Task<bool> SaveEditsInCompanyAsync(UIAsyncActionArgs args)
         {
             Logger.Debug("Creating Company");
-            var newCompany = Model?.Id != null ? await _companyService.GetAsync(Model.Id.Value) : _companyService.New();
+            var newCompany = Model?.Id != null ? await _companyService.GetAsync(Model.Id.Value, System.Threading.CancellationToken.None) : _companyService.New();
             newCompany.Name = textEditCompanyName.Text;
             newCompany.RawLicense = _licenceRawData;
             _companyService.Save(newCompany); // No async save to database

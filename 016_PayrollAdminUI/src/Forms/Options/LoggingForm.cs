@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using NLog;
 using PayrollAdminBIZ.BIZ.Service;
 using PayrollAdminBIZ.IOC;
+using SM2.BIZ.Service;
 using PayrollAdminUI.Properties;
 using System;
 using System.ComponentModel;

@@ -42,7 +42,7 @@ namespace PayrollAdminUI.Forms.Params
             InitializeComponent();
 
             // Initialize ends the chain, so every control and action is registered before it runs.
-            _gridController = new GridWithActionsController<IConfigItem>(gridControl, SessionManager.Current.UserAuthContext.User.Login)
+            _gridController = (GridWithActionsController<IConfigItem>)new GridWithActionsController<IConfigItem>(gridControl, SessionManager.Current.UserAuthContext.User.Login)
                 .EditAction(barButtonItemEdit, ShowEditForm)
                 .RefreshButton(simpleButtonRefresh)
                 .CustomizeColumnsButton(simpleButtonCustomizeColums)

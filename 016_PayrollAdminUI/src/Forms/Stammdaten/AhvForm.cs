@@ -31,16 +31,13 @@ using DevExpress.XtraWaitForm;
 using DevExpress.XtraBars.Navigation;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.API.Model;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Dialogs;
 using PayrollAdminBIZ.BIZ.Model;
-using PayrollAdminBIZ.API.Service.Enums;
-using PayrollAdminBIZ.BIZ.Service.Excel;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminUI.Session;
 using Commons.API.Model;
-using CommonsUI.HotkeyProvider;
-using CommonsUI.Controller;
 
 
 namespace PayrollAdminUI.Forms.Stammdaten
@@ -81,7 +78,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
 
         private void InitDecorators()
         {
-            _versDataController = new GridWithActionsController<IVersicherungData>(gridControlVersData, SessionManager.Current.UserAuthContext.User.Login)
+            _versDataController = (GridWithActionsController<IVersicherungData>)new GridWithActionsController<IVersicherungData>(gridControlVersData, SessionManager.Current.UserAuthContext.User.Login)
                 .InsertAction(barButtonItemDataAdd, InsertVersData)
                 .EditAction(barButtonItemDataEdit, EditVersData)
                 .DeleteAction(barButtonItemDataDelete, (model) => _versDataService.Delete(model))
@@ -92,7 +89,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
                 .DisableGrouping()
                 .Initialize(true);
 
-            _dynAhvController = new GridWithActionsController<IDynAhv>(gridControlDynAhv, SessionManager.Current.UserAuthContext.User.Login)
+            _dynAhvController = (GridWithActionsController<IDynAhv>)new GridWithActionsController<IDynAhv>(gridControlDynAhv, SessionManager.Current.UserAuthContext.User.Login)
                 .InsertAction(barButtonItemAhvAdd, InsertDynAhv)
                 .EditAction(barButtonItemAhvEdit, EditDynAhv)
                 .DeleteAction(barButtonItemAhvDelete, (model) => _dynAhvService.Delete(model))

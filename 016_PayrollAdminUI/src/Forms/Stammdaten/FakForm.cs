@@ -15,7 +15,7 @@ using CommonsUI.UserControls;
 using Commons.Service;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
-using PayrollAdminBIZ.API.Service.Enums;
+using static PayrollAdminBIZ.API.Service.Enums;
 using PayrollAdminBIZ.BIZ.Model;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Dialogs;
@@ -69,7 +69,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
         
         private void InitDecorators()
         {
-            _versDataController = new GridWithActionsController<IVersicherungData>(gridControlVersData,
+            _versDataController = (GridWithActionsController<IVersicherungData>)new GridWithActionsController<IVersicherungData>(gridControlVersData,
                     SessionManager.Current.UserAuthContext.User.Login)
                 .InsertAction(barButtonItemDataAdd, InsertVersData)
                 .EditAction(barButtonItemDataEdit, EditVersData)
@@ -81,7 +81,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
                 .DisableGrouping()
                 .Initialize();
 
-            _dynFakController = new GridWithActionsController<IDynFak>(gridControlDynFak,
+            _dynFakController = (GridWithActionsController<IDynFak>)new GridWithActionsController<IDynFak>(gridControlDynFak,
                     SessionManager.Current.UserAuthContext.User.Login)
                 .InsertAction(barButtonItemFakAdd, InsertDynFak)
                 .EditAction(barButtonItemFakEdit, EditDynFak)

@@ -139,7 +139,7 @@ namespace PayrollAdminUI.Forms.Tools
                 {
                     simpleButtonStart.Enabled = false;
 
-                    var template = Utils.GetDefaultTemplate();
+                    var template = PayrollAdminBIZ.BIZ.Utils.GetDefaultTemplate();
 
                     var fileSize = Convert.ToDouble(template.Length / (1024.0 * 1024.0));
 

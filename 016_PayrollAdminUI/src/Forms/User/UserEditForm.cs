@@ -25,6 +25,7 @@ using PayrollAdminUI.Model;
 using PayrollAdminUI.Session;
 using PayrollAdminUI.UserControls;
 using Control = System.Windows.Forms.Control;
+using Language = Commons.Language;
 
 namespace PayrollAdminUI.Forms.User;
 
@@ -44,6 +45,15 @@ public partial class UserEditForm : DevExpress.XtraEditors.XtraForm, ILayoutRest
 	private List<IUserRoleClient> _assignements = new();
 
 	private IUser? _user;
+
+	/// <summary>
+	/// The dialog's caption (WelcomeForm sets it for a new user).
+	/// </summary>
+	public string Title
+	{
+		get => Text;
+		set => Text = value;
+	}
 
 	private Dictionary<int, IClient>? _allClients;
 
@@ -79,7 +89,7 @@ public partial class UserEditForm : DevExpress.XtraEditors.XtraForm, ILayoutRest
 
 		_allUserList = _userService.GetAll();
 
-		_gridController = new GridWithMultiSelectionController<IClient>(gridControlAssignedClients, SessionManager.Current.UserAuthContext.User.Login)
+		_gridController = (GridWithMultiSelectionController<IClient>)new GridWithMultiSelectionController<IClient>(gridControlAssignedClients, SessionManager.Current.UserAuthContext.User.Login)
 						 .DataSourceAction(GetClients)
 						 .CustomizeColumnsButton(simpleButtonCustomizeColums)
 						 .RefreshButton(simpleButtonRefresh)

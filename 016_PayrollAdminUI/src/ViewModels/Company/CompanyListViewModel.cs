@@ -3,7 +3,6 @@
  * turned into text in the current culture's language.
  */
 using System;
-using Commons.Resources;
 using PayrollAdminBIZ.API.Model;
 
 namespace PayrollAdminUI.ViewModels.Company
