@@ -467,7 +467,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     public partial class RepositoryItemGridLookUpEdit
     {
-        public DevExpress.XtraEditors.Repository.BestFitMode BestFitMode { get; set; }
+        public DevExpress.XtraEditors.Controls.BestFitMode BestFitMode { get; set; }
     }
     public partial class RepositoryItemLookUpEdit
     {

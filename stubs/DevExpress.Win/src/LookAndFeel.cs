@@ -31,6 +31,7 @@ namespace DevExpress.LookAndFeel
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string palette) { ActiveSvgPaletteName = palette; SetSkinStyle(skinName); }
         public void SetSkinStyle(SkinStyle style) => SetSkinStyle(style.ToString());
+        public void SetSkinStyle(SkinSvgPalette palette) => SetSkinStyle(palette.SkinName, palette.PaletteName);
         public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; UseDefaultLookAndFeel = false; }
         public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel other) { SkinName = other.SkinName; Style = other.Style; UseDefaultLookAndFeel = other.UseDefaultLookAndFeel; }

@@ -39,7 +39,7 @@ namespace DevExpress.XtraBars.Navigation
     public partial class AccordionOptionsMinimizing { public AccordionControlState State { get; set; } public bool AllowMinimizeMode { get; set; } = true; public int NormalWidth { get; set; } }
     public partial class AccordionOptionsHamburgerMenu { public HamburgerMenuDisplayMode DisplayMode { get; set; } }
     public enum HamburgerMenuDisplayMode { Default, Overlay, Inline, Minimal }
-    public partial class AccordionContextButtonCollection : List<object> { }
+    public partial class AccordionContextButtonCollection : List<DevExpress.Utils.ContextItem> { }
     /// <summary>A group or item of an accordion; items raise Click.</summary>
     public partial class AccordionControlElement : Component
     {
@@ -167,7 +167,24 @@ namespace DevExpress.XtraBars.Navigation
                     if (!string.IsNullOrEmpty(e.Hint)) new ToolTip().SetToolTip(b, e.Hint);
                     var el = e;
                     b.Click += (s, a) => OnElementClicked(el);
-                    _flow.Controls.Add(b);
+                    if (e.ContextButtons.Count == 0) _flow.Controls.Add(b);
+                    else
+                    {
+                        // The element's context buttons stand as small buttons to its right.
+                        var row = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Margin = b.Margin, Padding = Padding.Empty };
+                        b.Margin = Padding.Empty; b.Width -= 28 * e.ContextButtons.Count;
+                        row.Controls.Add(b);
+                        foreach (var cb in e.ContextButtons)
+                        {
+                            var item = cb;
+                            var cbtn = new Button { Width = 26, Height = b.Height, FlatStyle = FlatStyle.Flat, Margin = Padding.Empty, Text = item is DevExpress.Utils.CheckContextButton ck ? (ck.Checked ? "☑" : "☐") : (item.Caption ?? "•"), Image = item.ImageOptions.Image, Enabled = item.Enabled };
+                            cbtn.FlatAppearance.BorderSize = 0;
+                            if (!string.IsNullOrEmpty(item.ToolTip)) new ToolTip().SetToolTip(cbtn, item.ToolTip);
+                            cbtn.Click += (s, a) => { item.PerformClick(el); Rebuild(); };
+                            row.Controls.Add(cbtn);
+                        }
+                        _flow.Controls.Add(row);
+                    }
                     if (!group || e.Expanded) Add(e.Elements, level + 1);
                 }
             }

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum ProgressViewStyle { Solid, Broken }
     public enum SearchMode { AutoFilter, AutoComplete, AutoSearch, OnlyInPopup }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum BestFitMode { None, BestFit, BestFitResizePopup, BestFitResizePopupAndEditor }
     public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
     public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
     public enum PopupCloseMode { Normal, Cancel, CloseUpKey, ButtonClick, Immediate }

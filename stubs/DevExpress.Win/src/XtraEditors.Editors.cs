@@ -227,6 +227,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         public event CloseUpEventHandler CloseUp { add => Properties.CloseUp += value; remove => Properties.CloseUp -= value; }
         public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
+        public event EventHandler BeforePopup;
         public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
         public event ClosedEventHandler Closed;
         public virtual bool IsPopupOpen => Inner is ComboBox c && c.DroppedDown;
@@ -235,7 +236,7 @@ namespace DevExpress.XtraEditors
         public void CancelPopup() => ClosePopup();
         protected override bool ShowsButton(EditorButton b) => b.Visible && !(Inner is ComboBox || Inner is DateTimePicker) || (b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown && b.Kind != ButtonPredefines.Down);
         protected void RaiseCloseUp(object value) { Properties.RaiseCloseUp(this, new CloseUpEventArgs(value)); Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); }
-        protected void RaisePopup() => Properties.RaisePopup(this);
+        protected void RaisePopup() { BeforePopup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
     }
 
     /// <summary>Combo box editor on a ComboBox.</summary>

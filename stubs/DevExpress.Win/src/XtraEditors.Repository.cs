@@ -194,7 +194,6 @@ namespace DevExpress.XtraEditors.Repository
         public void ForceInitialize() { }
         public override BaseEdit CreateEditor() => new LookUpEdit();
     }
-    public enum BestFitMode { None, BestFit, BestFitResizePopup, BestFitResizePopupAndEditor }
     public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
         public DevExpress.XtraGrid.Views.Base.ColumnView PopupView { get; set; } = new DevExpress.XtraGrid.Views.Grid.GridView();

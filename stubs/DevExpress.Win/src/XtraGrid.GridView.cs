@@ -305,7 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool IsValid => HitTest != GridHitTest.None;
         public GridView View { get; set; }
     }
-    public partial class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } }
+    public partial class GridRowInfo : ObjectInfoArgs { public int RowHandle { get; set; } }
     public partial class GridDataRowInfo : GridRowInfo { }
     public partial class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } public object CellValue { get; set; } }
     public partial class GridColumnsInfo : List<GridColumnInfoArgs> { }

@@ -345,6 +345,7 @@ namespace DevExpress.XtraReports.UI
         public List<object> ObjectStorage { get; } = new List<object>();
         public List<object> ExtensionsStorage { get; } = new List<object>();
         public XRControlScripts ReportScripts => Scripts;
+        public event SaveComponentsEventHandler SaveComponents;
         public event EventHandler ParametersRequestBeforeShow;
         public event EventHandler ParametersRequestSubmit;
         /// <summary>Renders the report's lines from its data source and parameters.</summary>
