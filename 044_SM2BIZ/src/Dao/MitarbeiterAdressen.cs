@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Xpo;
+
+namespace SM2.BIZ
+{
+    /// <summary>
+    /// Zugriff auf die Adressen der Mitarbeiter (sal_mitarbeiteradressen).
+    /// </summary>
+    public class MitarbeiterAdressen
+    {
+        /// <summary>Alle Adressen aller Mitarbeiter.</summary>
+        public List<sal_mitarbeiteradressen> GetAllAddresses(Session session)
+        {
+            return session.Query<sal_mitarbeiteradressen>().ToList();
+        }
+    }
+}
