@@ -82,6 +82,34 @@ namespace Brirelio.Elm.Viewgen.Shared
             return assembly.GetName().Version.ToString();
         }
 
+        /// <summary>First element below node (any depth) with that local name, or null.</summary>
+        public static XmlNode GetNodeByNodeName(this XmlNode node, string localName)
+        {
+            return node?.SelectSingleNode(".//*[local-name()='" + localName + "']");
+        }
+
+        /// <summary>First child element of node with that local name, or null.</summary>
+        public static XmlNode GetChildNodeByName(this XmlNode node, string localName)
+        {
+            return node?.SelectSingleNode("*[local-name()='" + localName + "']");
+        }
+
+        /// <summary>The child elements of node with that local name.</summary>
+        public static List<XmlNode> GetChildNodesByName(this XmlNode node, string localName)
+        {
+            var nodes = new List<XmlNode>();
+            if (node != null)
+                foreach (XmlNode child in node.SelectNodes("*[local-name()='" + localName + "']"))
+                    nodes.Add(child);
+            return nodes;
+        }
+
+        /// <summary>The text of node; empty for a missing node.</summary>
+        public static string GetTextContentOfNode(this XmlNode node)
+        {
+            return node?.InnerText ?? string.Empty;
+        }
+
         /// <summary>The given writer, or the console when there is none.</summary>
         public static TextWriter GetLoggingObject(TextWriter logger)
         {

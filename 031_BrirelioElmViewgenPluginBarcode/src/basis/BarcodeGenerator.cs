@@ -12,6 +12,7 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Xml.Xsl;
 
 using Brirelio.Elm.Viewgen.Shared;
+using Version = Brirelio.Elm.Viewgen.Shared.Version;
 
 namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
 {
@@ -164,8 +165,8 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
             XmlNodeList companyUidNode;
             switch (vd.GetVersion)
             {
-                case Version.Version4:
-                case Version.Version5:
+                case Version.NS20130514:
+                case Version.NS20200220:
                     companyUidNode = company.GetElementsByTagName("UID-BFS", BDNS);
                     break;
                 default:
@@ -376,7 +377,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
                 {
                     try
                     {
-                        ZipConstants.DefaultCodePage = 850;
+                        ZipStrings.CodePage = 850;
                         using (ZipOutputStream zipStream = new ZipOutputStream(memStream))
                         {
                             zipStream.SetLevel(9);

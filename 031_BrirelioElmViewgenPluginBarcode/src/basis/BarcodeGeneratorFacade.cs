@@ -8,6 +8,7 @@ using System.IO;
 using System.Xml.XPath;
 using CommandLine;
 using CommandLine.Text;
+using Version = Brirelio.Elm.Viewgen.Shared.Version;
 
 namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
 {
@@ -30,7 +31,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
 
         public void Invoke(ViewgenDocument vd, string[] args, TextWriter writer, Stream outputStream)
         {		
-            CommandLineParser parser = new CommandLineParser();
+            var parser = new Parser();
             BarcodeOptions options = new BarcodeOptions();
             if (parser.ParseArguments(args, options) == true)
             {
@@ -55,16 +56,16 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
             else
             {
 
-                writer.WriteLine("Invalid parameters for specified plugin:", LogLevel.NECESSARY);
-                writer.WriteLine("", LogLevel.NECESSARY);
-                writer.WriteLine(this.GetUsageString(), LogLevel.NECESSARY);
+                writer.WriteLine("Invalid parameters for specified plugin:", LogLevel.INFO);
+                writer.WriteLine("", LogLevel.INFO);
+                writer.WriteLine(this.GetUsageString(), LogLevel.INFO);
             }            
           
         }
 
         public override Version GetSupportedVersion()
         {
-            return Version.Version1;
+            return Version.NS20051002;
         }
 
         public override string  GetName()
@@ -121,10 +122,9 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.basis
         {
             switch (imgFormat)
             {
-                case ImgFormat.None:
-                case ImgFormat.Bmp:
-                case ImgFormat.Jpeg:
-                case ImgFormat.Png:
+                case ImgFormat.BMP:
+                case ImgFormat.JPEG:
+                case ImgFormat.PNG:
                     return true;
                 default:
                     return false;

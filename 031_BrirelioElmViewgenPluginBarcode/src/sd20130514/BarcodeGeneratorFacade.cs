@@ -12,7 +12,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.sd20130514
 
         public override Version GetSupportedVersion()
         {
-            return Version.sd20130514;
+            return Version.NS20130514;
         }
 
         protected override AbstractReport GetReport()

@@ -12,7 +12,12 @@ namespace Brirelio.Elm.Viewgen.Plugin.Barcode.sd20200220
 
         public override Version GetSupportedVersion()
         {
-            return Version.sd20200220;
+            return Version.NS20200220;
+        }
+
+        protected override AbstractReport GetReport()
+        {
+            return null;
         }
     }
 }
