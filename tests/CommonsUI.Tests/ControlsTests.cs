@@ -19,7 +19,7 @@ namespace CommonsUI.Tests
             edit.EditValue = "Abcdefg1";
             edit.EditValue = "Abcdefg1#xyzw";
 
-            Assert.Equal(new[] { PasswordStrength.WEAK, PasswordStrength.MEDIUM, PasswordStrength.STRONG }, strengths);
+            Assert.Equal(new List<PasswordStrength> { PasswordStrength.WEAK, PasswordStrength.MEDIUM, PasswordStrength.STRONG }, strengths);
         }
 
         [Fact]

@@ -20,21 +20,13 @@ namespace CommonsUI.Tests
     // Grids on a form, as the screens build them; layouts go to a fresh application data folder.
     public class GridTests : IDisposable
     {
-        private readonly string _appData = Path.Combine(Path.GetTempPath(), "commonsui_" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+        private readonly AppDataFolder _appData = new AppDataFolder();
         private readonly Form _form = new Form { Name = "EmployeeForm" };
-
-        public GridTests()
-        {
-            Directory.CreateDirectory(_appData);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _appData);
-        }
 
         public void Dispose()
         {
             _form.Dispose();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
-            Directory.Delete(_appData, true);
+            _appData.Dispose();
         }
 
         private GridControl NewGrid()

@@ -12,6 +12,7 @@ namespace CommonsUI.Tests
 
         private static (TextEdit pwd1, TextEdit pwd2) Type(PasswordChangeForm form, string first, string second)
         {
+            form.Show();
             var pwd1 = Field<TextEdit>(form, "textEditPWD1");
             var pwd2 = Field<TextEdit>(form, "textEditPWD2");
             pwd1.Text = first;

@@ -43,7 +43,12 @@ namespace CommonsUI.Tests
         private readonly int _currentKey;
 
         private static sal_firmaLohnlaeufe Run(Session session, sal_firmaLohnlaufjahr year, DateTime billing, int active, int type) =>
-            new sal_firmaLohnlaeufe(session) { abrechnungsdatum = billing, aktiv = active, lohnlauftyp = type, fk_jahr = year.key_jahr, Bezeichnung0 = $"Lohn {billing:MMMM}" };
+            new sal_firmaLohnlaeufe(session)
+            {
+                abrechnungsdatum = billing, betrifftdatum = billing, unterschriftsdatum = billing, valutadatum = billing, fibudatum = billing,
+                fixdatum = billing, berechnet_am = billing, erfasstAm = billing,
+                aktiv = active, lohnlauftyp = type, fk_jahr = year.key_jahr, Bezeichnung0 = $"Lohn {billing:MMMM}"
+            };
 
         public void Dispose()
         {

@@ -18,19 +18,11 @@ namespace CommonsUI.Tests
     // Stored settings land under the user's application data folder, here a fresh temporary one.
     public class StorageTests : IDisposable
     {
-        private readonly string _appData = Path.Combine(Path.GetTempPath(), "commonsui_" + Guid.NewGuid().ToString("N"));
-        private readonly string _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-
-        public StorageTests()
-        {
-            Directory.CreateDirectory(_appData);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _appData);
-        }
+        private readonly AppDataFolder _appData = new AppDataFolder();
 
         public void Dispose()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
-            Directory.Delete(_appData, true);
+            _appData.Dispose();
         }
 
         [Fact]

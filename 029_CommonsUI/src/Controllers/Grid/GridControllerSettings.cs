@@ -1,6 +1,7 @@
 /*
  * Holds grid view settings with defaults: storing the view is on, row and column panel heights are
- * 30, and each DevExpress option group starts as null until a caller sets it.
+ * 30, and each DevExpress option group starts with the grid's own defaults until a caller sets it
+ * (SimpleGridController.DecorateView reads every group).
  */
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -11,9 +12,9 @@ public class GridControllerSettings
     public bool StoreViewEnabled { get; set; } = true;
     public int RowHeight { get; set; } = 30;
     public int ColumnPanelRowHeight { get; set; } = 30;
-    public GridOptionsView? OptionsView { get; set; } = null;
-    public GridOptionsBehavior? OptionsBehavior { get; set; } = null;
-    public GridOptionsSelection? OptionsSelection { get; set; } = null;
-    public GridOptionsCustomization? OptionsCustomization { get; set; } = null;
-    public GridViewOptionsFind? GridViewOptionsFind { get; set; } = null;
+    public GridOptionsView? OptionsView { get; set; } = new GridOptionsView();
+    public GridOptionsBehavior? OptionsBehavior { get; set; } = new GridOptionsBehavior();
+    public GridOptionsSelection? OptionsSelection { get; set; } = new GridOptionsSelection();
+    public GridOptionsCustomization? OptionsCustomization { get; set; } = new GridOptionsCustomization();
+    public GridViewOptionsFind? GridViewOptionsFind { get; set; } = new GridViewOptionsFind();
 }
