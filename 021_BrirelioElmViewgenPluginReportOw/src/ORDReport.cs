@@ -24,7 +24,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.OwnershipRightDetail.sd20200220
 
 		public override Brirelio.Elm.Viewgen.Shared.Version GetSupportedVersion()
 		{
-			return Brirelio.Elm.Viewgen.Shared.Version.v2016;
+			return Brirelio.Elm.Viewgen.Shared.Version.NS20200220;
 		}
 
 		//**********************************************************************

@@ -20,7 +20,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.OwnershipRightDetail.sd20200220
 
 		public override Brirelio.Elm.Viewgen.Shared.Version GetSupportedVersion()
 		{
-			return Brirelio.Elm.Viewgen.Shared.Version.v2016;
+			return Brirelio.Elm.Viewgen.Shared.Version.NS20200220;
 		}
 
 		//**********************************************************************
@@ -41,7 +41,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.OwnershipRightDetail.sd20200220
 
 		protected override OutputFormat GetOutputFormat()
 		{
-			return OutputFormat.Pdf;
+			return OutputFormat.PDF;
 		}
 
 		//**********************************************************************
@@ -62,7 +62,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.OwnershipRightDetail.sd20200220
 
 		public override void Invoke(ViewgenDocument vd, String[] args)
 		{
-			CommandLine.CommandLineParser parser = new CommandLine.CommandLineParser();
+			var parser = new CommandLine.Parser();
 			BarcodeOptions opt = new BarcodeOptions();
 
 			if (parser.ParseArguments(args, opt))
@@ -77,7 +77,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.OwnershipRightDetail.sd20200220
 
 		public override void Invoke(ViewgenDocument vd, String[] args, Stream outputStream)
 		{
-			CommandLine.CommandLineParser parser = new CommandLine.CommandLineParser();
+			var parser = new CommandLine.Parser();
 			BarcodeOptions opt = new BarcodeOptions();
 
 			if (parser.ParseArguments(args, opt))
