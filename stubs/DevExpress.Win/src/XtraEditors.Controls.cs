@@ -72,7 +72,7 @@ namespace DevExpress.XtraEditors.Controls
             if (!string.IsNullOrEmpty(Caption)) return Caption;
             switch (Kind)
             {
-                case ButtonPredefines.Ellipsis: return "...";
+                case ButtonPredefines.Ellipsis: return "…";
                 case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▾";
                 case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
                 case ButtonPredefines.Search: return "🔍";

@@ -187,7 +187,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Text editor with buttons at its right edge.</summary>
     public partial class ButtonEdit : TextEdit
     {
-        private readonly FlowLayoutPanel _buttons = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Padding = Padding.Empty, Margin = Padding.Empty };
+        private readonly Panel _buttons = new Panel { Dock = DockStyle.Right, Width = 0, Padding = Padding.Empty, Margin = Padding.Empty };
         public ButtonEdit() { Controls.Add(_buttons); _buttons.SendToBack(); Inner.BringToFront(); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
@@ -211,12 +211,14 @@ namespace DevExpress.XtraEditors
             {
                 b.Index = i++;
                 if (!ShowsButton(b)) continue;
-                var btn = new Button { Text = b.DisplayText(), Image = b.Image, Enabled = b.Enabled && Enabled, Tag = b, Margin = Padding.Empty, Width = b.Width > 0 ? b.Width : 24, Height = Math.Max(20, Height), FlatStyle = FlatStyle.Flat, TabStop = false };
-                btn.FlatAppearance.BorderSize = 0;
+                var btn = new Button { Text = b.DisplayText(), Image = b.Image, Padding = Padding.Empty, Enabled = b.Enabled && Enabled, Tag = b, Margin = Padding.Empty, Width = b.Width > 0 ? b.Width : 24, Dock = DockStyle.Left, TabStop = false };
                 var eb = b;
                 btn.Click += (s, e) => PerformClick(eb);
                 _buttons.Controls.Add(btn);
+                btn.BringToFront();
             }
+            int w = 0; foreach (Control c in _buttons.Controls) w += c.Width;
+            _buttons.Width = w;
         }
     }
 
@@ -435,7 +437,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Multi-line text editor.</summary>
     public partial class MemoEdit : TextEdit
     {
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
+        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, AutoSize = false, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         public string[] Lines { get => TextBox.Lines; set => Text = string.Join(Environment.NewLine, value ?? new string[0]); }
