@@ -275,26 +275,18 @@ namespace DevExpress.XtraReports.Extensions
         private static readonly Dictionary<object, string> _reports = new Dictionary<object, string>();
         public static void RegisterExtension(ReportDesignExtension extension, string name) { _byName[name] = extension; }
         public static void AssociateReportWithExtension(DevExpress.XtraReports.UI.XtraReport report, string name) { _reports[report] = name; }
-        protected virtual void AddParameterTypes(IDictionary<Type, string> dictionary) { }
-        public virtual void AddDataSourceTypes(IDictionary<Type, string> types) { }
         protected virtual bool CanSerialize(object data) => false;
         protected virtual string SerializeData(object data, DevExpress.XtraReports.UI.XtraReport report) => null;
         protected virtual bool CanDeserialize(string value, string typeName) => false;
         protected virtual object DeserializeData(string value, string typeName, DevExpress.XtraReports.UI.XtraReport report) => null;
-        public virtual void SerializeDataSource(object dataSource, out string value, out string typeName) { value = null; typeName = null; }
-        public virtual object DeserializeDataSource(string value, string typeName) => null;
     }
     /// <summary>Storage of report layouts (the project's own subclass decides where).</summary>
     public partial class ReportStorageExtension
     {
         public static void RegisterExtensionGlobal(ReportStorageExtension extension) { Global = extension; }
         internal static ReportStorageExtension Global;
-        public virtual bool CanSetData(string url) => true;
-        public virtual bool IsValidUrl(string url) => true;
-        public virtual byte[] GetData(string url) => null;
-        public virtual void SetData(DevExpress.XtraReports.UI.XtraReport report, string url) { }
-        public virtual string SetNewData(DevExpress.XtraReports.UI.XtraReport report, string defaultUrl) => defaultUrl;
-        public virtual Dictionary<string, string> GetUrls() => new Dictionary<string, string>();
+        /// <summary>Stores a report layout (the project's subclass writes it).</summary>
+        public virtual void SetData(DevExpress.XtraReports.UI.XtraReport report, System.IO.Stream stream) { }
     }
     public partial class DataProviderCollection : List<object> { }
     public partial class FilterComponentPropertiesEventArgs : EventArgs { public object Component { get; set; } public IDictionary Properties { get; } = new Hashtable(); }
