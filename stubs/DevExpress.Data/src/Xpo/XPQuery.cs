@@ -121,6 +121,7 @@ namespace DevExpress.Xpo
 	internal static class WherePushdown
 	{
 		private static readonly HashSet<string> Transparent = new HashSet<string> { "Where", "OrderBy", "OrderByDescending", "ThenBy", "ThenByDescending" };
+		private static readonly HashSet<string> FilteringTerminals = new HashSet<string> { "First", "FirstOrDefault", "Single", "SingleOrDefault", "Last", "LastOrDefault", "Any", "Count", "LongCount" };
 
 		/// <summary>Per query source its pushed-down criteria; a source used more than once in the query gets none.</summary>
 		public static Dictionary<object, CriteriaOperator> Collect(Expression root)
@@ -149,11 +150,20 @@ namespace DevExpress.Xpo
 
 			protected override Expression VisitMethodCall(MethodCallExpression node)
 			{
-				if (node.Method.DeclaringType == typeof(Queryable) && Transparent.Contains(node.Method.Name))
+				bool filteringTerminal = node.Method.DeclaringType == typeof(Queryable) && FilteringTerminals.Contains(node.Method.Name)
+					&& node.Arguments.Count == 2 && StripQuotes(node.Arguments[1]) is LambdaExpression;
+				if (node.Method.DeclaringType == typeof(Queryable) && (Transparent.Contains(node.Method.Name) || filteringTerminal))
 				{
 					// walk down the chain of transparent calls to the source
 					var wheres = new List<LambdaExpression>();
 					Expression current = node;
+					if (filteringTerminal)
+					{
+						// First(x => ...), Any(x => ...), Count(x => ...): the predicate filters like a Where
+						if (StripQuotes(node.Arguments[1]) is LambdaExpression tl && tl.Parameters.Count == 1) wheres.Add(tl);
+						Visit(node.Arguments[1]);
+						current = node.Arguments[0];
+					}
 					while (current is MethodCallExpression call && call.Method.DeclaringType == typeof(Queryable) && Transparent.Contains(call.Method.Name))
 					{
 						if (call.Method.Name == "Where" && StripQuotes(call.Arguments[1]) is LambdaExpression l && l.Parameters.Count == 1) wheres.Add(l);
