@@ -15,7 +15,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         /// </summary>
         public TaskSuite645() : base(6.45, new System.Version(3, 1, 0, 1010), new System.Version(1, 5, 0))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.Client_Update_645, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

@@ -14,7 +14,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         /// </summary>
         public TaskSuite700() : base(7, new System.Version(3, 2, 0, 1000), new System.Version(1, 5, 0))
         {
-            SchemaTasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            SchemaTasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.Client_Schema_700, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

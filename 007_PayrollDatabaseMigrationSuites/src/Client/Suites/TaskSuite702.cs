@@ -15,7 +15,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         /// </summary>
         public TaskSuite702() : base(7.02, new System.Version(3, 2, 0, 1008), new System.Version(1, 5, 0))
         {
-            SchemaTasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            SchemaTasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.Client_Schema_702, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

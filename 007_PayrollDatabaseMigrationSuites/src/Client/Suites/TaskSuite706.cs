@@ -14,7 +14,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         /// </summary>
         public TaskSuite706() : base(7.06, new System.Version(3, 2, 0, 1024), new System.Version(1, 5, 0))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.Client_Update_706, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

@@ -548,15 +548,15 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         /// </summary>
         public TaskSuite848() : base(8.48, new System.Version(4, 0, 0, 1065), new System.Version(3, 2, 0))
         {
-            // The casts to IList<IMigrationTask>, IMigrationTask and object are all upcasts. They
+            // The casts to IMigrationTask and object are upcasts. They
             // select the same string.Format overload and change nothing at run time compared with
             // the uncast form used in the earlier steps.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_848, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
             // Schema script Client_Schema_848, built the same way as its Tasks entry.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_848, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -574,12 +574,12 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite847() : base(8.47, new System.Version(4, 0, 0, 1065), new System.Version(3, 2, 0))
         {
             // Data update script Client_Update_847.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_847, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
             // Schema script Client_Schema_847.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_847, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -597,7 +597,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite849() : base(8.49, new System.Version(4, 0, 0, 1066), new System.Version(3, 2, 0))
         {
             // Single task from Client_Schema_849.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_849, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -615,7 +615,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite846() : base(8.46, new System.Version(4, 0, 0, 1058), new System.Version(3, 2, 0))
         {
             // Single task from Client_Schema_846.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_846, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -634,12 +634,12 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         {
             // SchemaTasks is assigned before Tasks here. Within this body that only changes which
             // property is set first, not the content of either list.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_845, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
             // Data update script Client_Update_845.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_845, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -657,12 +657,12 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite844() : base(8.44, new System.Version(4, 0, 0, 1058), new System.Version(3, 2, 0))
         {
             // Schema script Client_Schema_844.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_844, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
             // Data update script Client_Update_844.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_844, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -681,7 +681,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite843() : base(8.43, new System.Version(4, 0, 0, 1058), new System.Version(3, 2, 0))
         {
             // Single task from Client_Schema_843.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_843, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -699,7 +699,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite842() : base(8.42, new System.Version(4, 0, 0, 1056), new System.Version(3, 1, 0))
         {
             // Single task from Client_Schema_842.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_842, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -718,12 +718,12 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite841() : base(8.41, new System.Version(4, 0, 0, 1055), new System.Version(3, 1, 0))
         {
             // Schema script Client_Schema_841, assigned before Tasks.
-            this.SchemaTasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.SchemaTasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Schema_841, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
             // Data update script Client_Update_841.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_841, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -742,7 +742,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         public TaskSuite863() : base(8.63, new System.Version(4, 0, 0, 1129), new System.Version(3, 2, 0))
         {
             // Single task from Client_Update_863, with no SchemaTasks assigned.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_863, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };
@@ -762,7 +762,7 @@ namespace Payroll.Database.Migration.Suites.Client.Suites
         {
             // Single task from Client_Update_862, formatted with VersionRenderer like every other
             // step.
-            this.Tasks = (IList<IMigrationTask>)new List<IMigrationTask>()
+            this.Tasks = new List<IMigrationTask>()
             {
                 (IMigrationTask) new SqlMigrationTask(Properties.Resources.Client_Update_862, string.Format(Properties.Resources.Datenbank_wird_auf_Version__0__aktualisiert, (object) TaskSuiteBaseDouble.VersionRenderer(this.Version)))
             };

@@ -11,7 +11,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
         /// </summary>
         public TaskSuite3200() : base(new System.Version(3, 2, 0, 0), new System.Version(4, 0, 0, 1055))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Update_3200, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

@@ -7,7 +7,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
     {
         public TaskSuite3400() : base(new System.Version(3, 4, 0, 0), new System.Version(4, 0, 0, 1144))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Update_3400, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

@@ -7,7 +7,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
     {
         public TaskSuite3500() : base(new System.Version(3, 5, 0, 0), new System.Version(4, 0, 0, 1153))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Update_3500, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

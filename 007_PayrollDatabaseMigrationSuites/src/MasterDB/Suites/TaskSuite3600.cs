@@ -7,7 +7,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
     {
         public TaskSuite3600() : base(new System.Version(3, 6, 0, 0), new System.Version(4, 0, 2, 1000))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Update_3600, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

@@ -11,7 +11,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
         /// </summary>
         public TaskSuite3800() : base(new System.Version(3, 8, 0, 0), new System.Version(4, 1, 0, 1008))
         {
-            SchemaTasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            SchemaTasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Schema__3800, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

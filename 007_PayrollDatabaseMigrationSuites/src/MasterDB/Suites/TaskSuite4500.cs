@@ -11,7 +11,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
         /// </summary>
         public TaskSuite4500() : base(new System.Version(4, 5, 0, 0), new System.Version(4, 5, 0, 1000))
         {
-            Tasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            Tasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Update_4500, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

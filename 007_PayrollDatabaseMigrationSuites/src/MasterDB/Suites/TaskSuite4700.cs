@@ -15,7 +15,7 @@ namespace Payroll.Database.Migration.Suites.MasterDB.Suites
         /// </summary>
         public TaskSuite4700() : base(new System.Version(4, 7, 0), new System.Version(4, 5, 0, 1001))
         {
-            SchemaTasks = new System.Collections.Generic.List<MigrationService.API.IMigrationTask>()
+            SchemaTasks = new System.Collections.Generic.List<Payroll.MigrationService.API.IMigrationTask>()
             {
                 new SqlMigrationTask(Resources.MasterDb_Schema_4700, string.Format(Resources.Datenbank_wird_auf_Version__0__aktualisiert, VersionRenderer.Invoke(Version)))
             };

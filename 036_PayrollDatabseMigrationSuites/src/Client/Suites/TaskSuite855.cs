@@ -1,9 +1,9 @@
 using System;
-using MigrationService.API;
-using MigrationService.Impl;
-using Payroll.Databse.Migration.Properties;
+using Payroll.MigrationService.API;
+using Payroll.MigrationService.Impl;
+using Payroll.Database.Migration.Properties;
 
-namespace Payroll.Databse.Migration.Suites.Client.Suites {
+namespace Payroll.Database.Migration.Suites.Client.Suites {
     internal class TaskSuite855 : TaskSuiteBaseDouble {
         public TaskSuite855() : base(8.55, new Version(4, 0, 0, 1087), new Version(3, 2, 0)) {
             // _SchemaTasks

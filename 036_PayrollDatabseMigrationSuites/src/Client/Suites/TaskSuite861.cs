@@ -1,9 +1,9 @@
 using System;
-using MigrationService.API;
-using MigrationService.Impl;
-using Payroll.Databse.Migration.Properties;
+using Payroll.MigrationService.API;
+using Payroll.MigrationService.Impl;
+using Payroll.Database.Migration.Properties;
 
-namespace Payroll.Databse.Migration.Suites.Client.Suites {
+namespace Payroll.Database.Migration.Suites.Client.Suites {
     internal class TaskSuite861 : TaskSuiteBaseDouble {
         public TaskSuite861() : base(8.61, new Version(4, 0, 0, 1111), new Version(3, 2, 0)) {
             // _SchemaTasks

@@ -1,9 +1,9 @@
 using System;
-using MigrationService.API;
-using MigrationService.Impl;
-using Payroll.Databse.Migration.Properties;
+using Payroll.MigrationService.API;
+using Payroll.MigrationService.Impl;
+using Payroll.Database.Migration.Properties;
 
-namespace Payroll.Databse.Migration.Suites.Client.Suites {
+namespace Payroll.Database.Migration.Suites.Client.Suites {
     internal class TaskSuite864 : TaskSuiteBaseDouble {
         public TaskSuite864() : base(8.64, new Version(4, 0, 0, 1141), new Version(3, 3, 0)) {
             // _Tasks

@@ -1,9 +1,9 @@
 using System;
-using MigrationService.API;
-using MigrationService.Impl;
-using Payroll.Databse.Migration.Properties;
+using Payroll.MigrationService.API;
+using Payroll.MigrationService.Impl;
+using Payroll.Database.Migration.Properties;
 
-namespace Payroll.Databse.Migration.Suites.Client.Suites {
+namespace Payroll.Database.Migration.Suites.Client.Suites {
     internal class TaskSuite8773 : TaskSuiteBaseDouble {
         public TaskSuite8773() : base(8.773, new Version(4, 2, 0, 1007), new Version(3, 9, 0)) {
             // _SchemaTasks

@@ -19,6 +19,7 @@ using Payroll.MigrationService.API;
 using Payroll.MigrationService.Impl;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
 using SM2.BIZ.Model.Xml;
 using Version = SM2.BIZ.Version;
 
@@ -29,9 +30,9 @@ namespace Payroll.Database.Migration
     /// </summary>
     internal class ClientChannel : MigrationPipeline<double>
     {
-        private readonly Version _versionDao;
-        private readonly AppDBVersionDao _appDbVersionDao;
-        private readonly AppMasterDBVersionDao _appMasterDbVersionDao;
+        private readonly Version _versionDao = Bootstrapper.GetInstance<Version>();
+        private readonly AppDBVersionDao _appDbVersionDao = Bootstrapper.GetInstance<AppDBVersionDao>();
+        private readonly AppMasterDBVersionDao _appMasterDbVersionDao = Bootstrapper.GetInstance<AppMasterDBVersionDao>();
         /// <summary>
         /// Version of the entry assembly, or null when there is no managed entry assembly; it is
         /// written as `AppVersion` and passed along with each saved schema version.

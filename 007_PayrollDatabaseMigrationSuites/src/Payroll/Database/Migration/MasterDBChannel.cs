@@ -22,8 +22,8 @@ namespace Payroll.Database.Migration
 {
     internal class MasterDBChannel: MigrationPipeline<Version>
     {
-        private readonly IVersionService _versionService;
-        private readonly AppMasterDBVersionDao _appMasterDbVersionDao;
+        private readonly IVersionService _versionService = PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<IVersionService>();
+        private readonly AppMasterDBVersionDao _appMasterDbVersionDao = SM2.BIZ.ioc.Bootstrapper.GetInstance<AppMasterDBVersionDao>();
         /// <summary>
         /// The catalog name comes from the master-DB configuration, not from a client.
         /// </summary>

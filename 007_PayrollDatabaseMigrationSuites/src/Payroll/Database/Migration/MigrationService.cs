@@ -9,7 +9,6 @@
  */
 using System.Collections.Generic;
 using System.Globalization;
-using SM2.BIZ.Ex;
 using System;
 using System.Linq;
 using Commons;
@@ -19,8 +18,8 @@ using Payroll.MigrationService.API;
 using PayrollAdminBIZ.API;
 using PayrollAdminBIZ.BIZ.Model;
 using SM2.BIZ;
-using SM2.BIZ.API;
 using SM2.BIZ.Model.Xml;
+using Client = SM2.BIZ.Model.Xml.Client;
 
 namespace Payroll.Database.Migration
 {
