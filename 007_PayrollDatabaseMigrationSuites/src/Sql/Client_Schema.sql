@@ -116,7 +116,8 @@ CREATE TABLE [dbo].[sal_config] (
 );
 GO
 CREATE TABLE [dbo].[sal_familienak] (
-    [bezeichnung] nvarchar(255) NOT NULL,
+    [key_familienak] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_familienak] PRIMARY KEY,
+    [bezeichnung] nvarchar(255) NULL,
     [tabellenorientiert] int NOT NULL DEFAULT 0,
     [private_tabelle] int NOT NULL DEFAULT 0,
     [qst_prozenttabellen] int NOT NULL DEFAULT 0,
@@ -129,8 +130,7 @@ CREATE TABLE [dbo].[sal_familienak] (
     [todate] datetime NOT NULL DEFAULT '1900-01-01',
     [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
     [insertuser] nvarchar(255) NULL,
-    [insertmachine] nvarchar(255) NULL,
-    CONSTRAINT [PK_sal_familienak] PRIMARY KEY ([bezeichnung])
+    [insertmachine] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_firma] (
@@ -227,7 +227,9 @@ CREATE TABLE [dbo].[sal_firmaLohnlaeufe] (
 );
 GO
 CREATE TABLE [dbo].[sal_firmaversicherungen] (
-    [wert] float NOT NULL,
+    [fk_versicherung] int NOT NULL,
+    [codenummer] int NOT NULL,
+    [wert] float NOT NULL DEFAULT 0,
     [fromdate] datetime NULL,
     [todate] datetime NULL,
     [insertdate] datetime NULL,
@@ -244,11 +246,12 @@ CREATE TABLE [dbo].[sal_firmaversicherungen] (
     [Kommentar1] nvarchar(255) NULL,
     [Kommentar2] nvarchar(255) NULL,
     [Kommentar3] nvarchar(255) NULL,
-    CONSTRAINT [PK_sal_firmaversicherungen] PRIMARY KEY ([wert])
+    CONSTRAINT [PK_sal_firmaversicherungen] PRIMARY KEY ([fk_versicherung], [codenummer])
 );
 GO
 CREATE TABLE [dbo].[sal_fuehrungsfunktionen] (
-    [FK_Firma] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fuehrungsfunktionen] PRIMARY KEY,
+    [Key_FFunktion] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fuehrungsfunktionen] PRIMARY KEY,
+    [FK_Firma] int NOT NULL DEFAULT 0,
     [bezeichnung0] nvarchar(255) NULL,
     [bezeichnung1] nvarchar(255) NULL,
     [bezeichnung2] nvarchar(255) NULL,
@@ -258,7 +261,8 @@ CREATE TABLE [dbo].[sal_fuehrungsfunktionen] (
 );
 GO
 CREATE TABLE [dbo].[sal_funktionen] (
-    [FK_Firma] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_funktionen] PRIMARY KEY,
+    [Key_Funktion] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_funktionen] PRIMARY KEY,
+    [FK_Firma] int NOT NULL DEFAULT 0,
     [bezeichnung0] nvarchar(255) NULL,
     [bezeichnung1] nvarchar(255) NULL,
     [bezeichnung2] nvarchar(255) NULL,
@@ -1034,6 +1038,73 @@ CREATE TABLE [dbo].[sal_optionen] (
     [NotifWarnDelay] int NOT NULL DEFAULT 0,
     [NotifErrorDelay] int NOT NULL DEFAULT 0
 );
+GO
+-- Report views of the employee lists (020 reads them with SELECT * ... WHERE FK_Firma / EmplKey / month filters):
+-- one row per employee (no templates) and active position, with the pay-slip address, the newest workplace (BUR) of
+-- the position and the first payout account. Columns whose source table the code does not show (Lohncode*,
+-- SalaryType*, TaxAtSourceDeduction*, CostCenter*) are NULL.
+CREATE VIEW [dbo].[sal_vReportGeburstag] AS
+SELECT m.key_mitarbeiter AS EmplKey, m.FK_Firma, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName,
+    m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, o.plz AS EmplZIP, o.ort AS EmplCity, o.land AS EmplCountry,
+    st.bezeichnung0 AS JobPositionL1, st.bezeichnung1 AS JobPositionL2, st.bezeichnung2 AS JobPositionL3, st.bezeichnung3 AS JobPositionL4,
+    ff.bezeichnung0 AS JobHeadPositionL1, ff.bezeichnung1 AS JobHeadPositionL2, ff.bezeichnung2 AS JobHeadPositionL3, ff.bezeichnung3 AS JobHeadPositionL4,
+    ab.bezeichnung0 AS JobDepartmentL1, ab.bezeichnung1 AS JobDepartmentL2, ab.bezeichnung2 AS JobDepartmentL3, ab.bezeichnung3 AS JobDepartmentL4,
+    CAST(NULL AS nvarchar(100)) AS LohncodeDE, CAST(NULL AS nvarchar(100)) AS LohncodeFR, CAST(NULL AS nvarchar(100)) AS LohncodeIT, CAST(NULL AS nvarchar(100)) AS LohncodeEN,
+    s.Stelle_Eintritt AS EmplEntryDate, s.Stelle_Austritt AS EmplLeaveDate, s.Stelle_Pensum AS EmplWorkload,
+    a.telefon1 AS EmplTelBusiness, m.EMail AS EmplEmailBusiness, m.Natel AS EmplTelMobile, m.EMail AS EmplEmailPrivate, m.AHVNr AS EmplSocialNr,
+    bo.ort AS WorkingplaceCity, bo.plz AS WorkingPlaceZIP,
+    CAST(NULL AS nvarchar(100)) AS SalaryTypeL1, CAST(NULL AS nvarchar(100)) AS SalaryTypeL2, CAST(NULL AS nvarchar(100)) AS SalaryTypeL3, CAST(NULL AS nvarchar(100)) AS SalaryTypeL4,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    CAST(NULL AS nvarchar(100)) AS TaxAtSourceDeductionL1, CAST(NULL AS nvarchar(100)) AS TaxAtSourceDeductionL2, CAST(NULL AS nvarchar(100)) AS TaxAtSourceDeductionL3, CAST(NULL AS nvarchar(100)) AS TaxAtSourceDeductionL4,
+    CAST(NULL AS nvarchar(100)) AS CostCenterL1, CAST(NULL AS nvarchar(100)) AS CostCenterL2, CAST(NULL AS nvarchar(100)) AS CostCenterL3, CAST(NULL AS nvarchar(100)) AS CostCenterL4,
+    s.Jahreslohn AS SalaryAmount,
+    (SELECT TOP 1 z.kontonr FROM sal_mitarbeiterauszahlung z WHERE z.fk_mitarbeiter = m.key_mitarbeiter ORDER BY z.prioritaet) AS EmplBankAccountNr
+FROM sal_mitarbeiter m
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.fk_mitarbeiter = m.key_mitarbeiter AND s.Stelle_Aktiv = 1
+LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
+LEFT JOIN sal_fuehrungsfunktionen ff ON ff.Key_FFunktion = s.FK_FFunktion
+LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = s.FK_Abteilung
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_bur bu ON bu.BUR_ID = (SELECT TOP 1 bs.fk_bur FROM sal_burstelle bs WHERE bs.fk_Stelle_Key = s.Key_MaStelle ORDER BY bs.Von DESC)
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+WHERE m.template = 0
+GO
+CREATE VIEW [dbo].[sal_vReportAddressListe] AS
+SELECT v.EmplKey, v.FK_Firma, v.EmplNo, v.EmplName, v.EmplFirstName, v.EmplBirthdate, v.EmplAddress AS EmplAddressLine, v.EmplZIP AS EmplAddressZip,
+    v.EmplCity, v.EmplCountry, s.Key_MaStelle AS JobKey,
+    v.JobPositionL1, v.JobPositionL2, v.JobPositionL3, v.JobPositionL4, v.JobHeadPositionL1, v.JobHeadPositionL2, v.JobHeadPositionL3, v.JobHeadPositionL4,
+    v.JobDepartmentL1, v.JobDepartmentL2, v.JobDepartmentL3, v.JobDepartmentL4, v.LohncodeDE, v.LohncodeFR, v.LohncodeIT, v.LohncodeEN,
+    v.EmplEntryDate, v.EmplLeaveDate, v.EmplWorkload, a.zusatzbezeichnung AS EmplZusatz, a.telefon1 AS EmplPhone1, v.EmplEmailBusiness,
+    a.telefon2 AS EmplPhone2, v.EmplEmailPrivate, v.EmplSocialNr, v.WorkingplaceCity, v.WorkingPlaceZIP,
+    v.SalaryTypeL1, v.SalaryTypeL2, v.SalaryTypeL3, v.SalaryTypeL4, v.EmplTitleL1, v.EmplTitleL2, v.EmplTitleL3, v.EmplTitleL4, v.EmplShortName,
+    v.TaxAtSourceDeductionL1, v.TaxAtSourceDeductionL2, v.TaxAtSourceDeductionL3, v.TaxAtSourceDeductionL4,
+    v.CostCenterL1, v.CostCenterL2, v.CostCenterL3, v.CostCenterL4, v.SalaryAmount, v.EmplBankAccountNr
+FROM sal_vReportGeburstag v
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = v.EmplKey AND a.lohnblattadresse = 1
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.fk_mitarbeiter = v.EmplKey AND s.Stelle_Aktiv = 1
+GO
+CREATE VIEW [dbo].[sal_vReportJubilaeum] AS
+SELECT v.EmplKey, v.FK_Firma, v.EmplNo, v.EmplShortName, v.EmplName, v.EmplFirstName, v.EmplAddress AS EmplStreet, v.EmplZIP, v.EmplCity, v.EmplCountry,
+    v.EmplEmailPrivate AS EmplEMail, v.EmplEntryDate AS EmplEntranceDate,
+    DATEDIFF(year, v.EmplEntryDate, GETDATE()) AS EmplYearsOfService, MONTH(v.EmplEntryDate) AS EmplAnniversaryMonth,
+    v.EmplLeaveDate, m.TechEintritt AS EmplTechnicalEntrance,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity,
+    v.LohncodeDE, v.LohncodeFR, v.LohncodeIT, v.LohncodeEN, v.EmplEntryDate, v.EmplWorkload, v.EmplBirthdate,
+    a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2, v.EmplEmailPrivate, v.EmplSocialNr, v.WorkingplaceCity, v.WorkingPlaceZIP,
+    v.SalaryTypeL1, v.SalaryTypeL2, v.SalaryTypeL3, v.SalaryTypeL4, v.EmplTitleL1, v.EmplTitleL2, v.EmplTitleL3, v.EmplTitleL4,
+    v.JobPositionL1, v.JobPositionL2, v.JobPositionL3, v.JobPositionL4, v.JobHeadPositionL1, v.JobHeadPositionL2, v.JobHeadPositionL3, v.JobHeadPositionL4,
+    s.FK_Abteilung AS JobDepartmentKey, v.JobDepartmentL1, v.JobDepartmentL2, v.JobDepartmentL3, v.JobDepartmentL4,
+    v.TaxAtSourceDeductionL1, v.TaxAtSourceDeductionL2, v.TaxAtSourceDeductionL3, v.TaxAtSourceDeductionL4,
+    v.CostCenterL1, v.CostCenterL2, v.CostCenterL3, v.CostCenterL4, v.SalaryAmount, v.EmplBankAccountNr
+FROM sal_vReportGeburstag v
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = v.EmplKey
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = v.EmplKey AND a.lohnblattadresse = 1
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.fk_mitarbeiter = v.EmplKey AND s.Stelle_Aktiv = 1
+LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
 INSERT INTO [dbo].[sal_version] ([DBVersion], [hashid]) VALUES (8.776, '');
 GO
