@@ -8,6 +8,31 @@ CREATE TABLE [dbo].[sal_version] (
     [hashid] varchar(max) NOT NULL DEFAULT ''
 );
 GO
+CREATE TABLE [dbo].[sal_document] (
+    [sal_document_id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_document] PRIMARY KEY,
+    [name] nvarchar(max) NULL,
+    [size] bigint NOT NULL DEFAULT 0,
+    [created_on] datetime NOT NULL DEFAULT '1900-01-01',
+    [updated_on] datetime NULL,
+    [FK_created_by] int NULL,
+    [FK_updated_by] int NULL,
+    [owner] int NOT NULL DEFAULT 0,
+    [md5] varbinary(max) NULL,
+    [description] nvarchar(max) NULL,
+    [FK_owner] int NULL,
+    [Type] nvarchar(10) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_documentdata] (
+    [sal_documentdata_id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_documentdata] PRIMARY KEY,
+    [FK_document_id] int NOT NULL DEFAULT 0,
+    [data] varbinary(max) NULL,
+    [updated_on] datetime NULL,
+    [FK_created_by] int NULL,
+    [FK_updated_by] int NULL,
+    [created_on] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
 CREATE TABLE [dbo].[sal_versicherungenHist] (
     [key_versicherungshist] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_versicherungenHist] PRIMARY KEY,
     [fk_versicherung] int NOT NULL DEFAULT 0,
@@ -115,6 +140,50 @@ CREATE TABLE [dbo].[sal_config] (
     [Value] nvarchar(255) NULL
 );
 GO
+CREATE TABLE [dbo].[sal_dynahv] (
+    [Key_dynahv] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_dynahv] PRIMARY KEY,
+    [fk_versichhist] int NULL,
+    [Zeile] int NOT NULL DEFAULT 0,
+    [Code] nvarchar(255) NULL,
+    [Lohn_ab] float NOT NULL DEFAULT 0,
+    [Lohn_bis] float NOT NULL DEFAULT 0,
+    [AN_m] float NOT NULL DEFAULT 0,
+    [AN_w] float NOT NULL DEFAULT 0,
+    [AG_m] float NOT NULL DEFAULT 0,
+    [AG_w] float NOT NULL DEFAULT 0,
+    [Archived] bit NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Bemerkung0] nvarchar(255) NULL,
+    [Bemerkung1] nvarchar(255) NULL,
+    [Bemerkung2] nvarchar(255) NULL,
+    [Bemerkung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_dynsuva] (
+    [Key_dynsuva] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_dynsuva] PRIMARY KEY,
+    [fk_versichhist] int NULL,
+    [Zeile] int NOT NULL DEFAULT 0,
+    [Code] nvarchar(255) NULL,
+    [BUAG_m] float NOT NULL DEFAULT 0,
+    [BUAG_w] float NOT NULL DEFAULT 0,
+    [NBUAN_m] float NOT NULL DEFAULT 0,
+    [NBUAN_w] float NOT NULL DEFAULT 0,
+    [NBUAG_m] float NOT NULL DEFAULT 0,
+    [NBUAG_w] float NOT NULL DEFAULT 0,
+    [Archived] bit NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Bemerkung0] nvarchar(255) NULL,
+    [Bemerkung1] nvarchar(255) NULL,
+    [Bemerkung2] nvarchar(255) NULL,
+    [Bemerkung3] nvarchar(255) NULL
+);
+GO
 CREATE TABLE [dbo].[sal_familienak] (
     [key_familienak] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_familienak] PRIMARY KEY,
     [bezeichnung] nvarchar(255) NULL,
@@ -219,11 +288,7 @@ CREATE TABLE [dbo].[sal_firmaLohnlaeufe] (
     [kuerzel0] nvarchar(255) NULL,
     [kuerzel1] nvarchar(255) NULL,
     [kuerzel2] nvarchar(255) NULL,
-    [kuerzel3] nvarchar(255) NULL,
-    [Kürzel0] nvarchar(255) NULL,
-    [Kürzel1] nvarchar(255) NULL,
-    [Kürzel2] nvarchar(255) NULL,
-    [Kürzel3] nvarchar(255) NULL
+    [kuerzel3] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_firmaversicherungen] (
@@ -769,7 +834,7 @@ CREATE TABLE [dbo].[sal_report] (
     [name] nvarchar(255) NULL,
     [file_name] nvarchar(255) NULL,
     [modified] datetime NOT NULL DEFAULT '1900-01-01',
-    [report_fileSM2] varbinary(max) NOT NULL DEFAULT 0,
+    [report_fileSM2] varbinary(max) NULL,
     [reportDataSource] int NOT NULL DEFAULT 0,
     [modified_from] int NULL,
     [sortorder] int NULL,
@@ -783,9 +848,9 @@ CREATE TABLE [dbo].[sal_report] (
     [Comment1] nvarchar(255) NULL,
     [Comment2] nvarchar(255) NULL,
     [Comment3] nvarchar(255) NULL,
-    [report_file_form] varbinary(max) NOT NULL DEFAULT 0,
-    [report_file_printer_definition] varbinary(max) NOT NULL DEFAULT 0,
-    [report_file_sketch_for_dialog] varbinary(max) NOT NULL DEFAULT 0
+    [report_file_form] varbinary(max) NULL,
+    [report_file_printer_definition] varbinary(max) NULL,
+    [report_file_sketch_for_dialog] varbinary(max) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_report_label] (
@@ -993,22 +1058,22 @@ CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [AnzahlLektionen] float NULL
 );
 GO
-CREATE TABLE [dbo].[sal_dynahv] (
-    [Key_dynahv] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_dynahv] PRIMARY KEY,
-    [fk_versichhist] int NULL,
-    [Zeile] int NOT NULL DEFAULT 0,
-    [Code] nvarchar(255) NULL,
-    [Lohn_ab] float NOT NULL DEFAULT 0,
-    [Lohn_bis] float NOT NULL DEFAULT 0,
-    [AN_m] float NOT NULL DEFAULT 0,
-    [AN_w] float NOT NULL DEFAULT 0,
-    [AG_m] float NOT NULL DEFAULT 0,
-    [AG_w] float NOT NULL DEFAULT 0,
-    [Archived] bit NOT NULL DEFAULT 0,
-    [Bezeichnung0] nvarchar(255) NULL,
-    [Bezeichnung1] nvarchar(255) NULL,
-    [Bezeichnung2] nvarchar(255) NULL,
-    [Bezeichnung3] nvarchar(255) NULL
+CREATE TABLE [dbo].[sal_mutation] (
+    [sal_mutation_id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mutation] PRIMARY KEY,
+    [created_on] datetime NOT NULL DEFAULT '1900-01-01',
+    [updated_on] datetime NULL,
+    [FK_created_by] int NULL,
+    [FK_updated_by] int NULL,
+    [note] nvarchar(200) NULL,
+    [date] datetime NOT NULL DEFAULT '1900-01-01',
+    [commandtext] nvarchar(max) NULL,
+    [commandtype] nvarchar(200) NULL,
+    [FK_appliedOnSalaryCycle] int NULL,
+    [appliedOn] datetime NULL,
+    [succeded] bit NOT NULL DEFAULT 0,
+    [failure] nvarchar(max) NULL,
+    [FK_Employee] int NULL,
+    [executed] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_firmaLohnlaufjahr] (
