@@ -235,10 +235,8 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalDomainIdentificationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalSalaryResultType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DialogType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Common)] public class DialogMessageType : PassThroughType { }
 
     // Base types of the salary declaration that the service contract lists as known types.
-    [Serializable, XmlType(Namespace = Ns.Common)] public class StoryBaseType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class TaxAtSourceTotalsBaseType : PassThroughType { }
     [Serializable, XmlType(TypeName = "BVG-LPP-PeriodTotalsConsumerType", Namespace = Ns.Declaration)] public class BVGLPPPeriodTotalsConsumerType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Common)] public class CustomerIdentificationBaseType : PassThroughType { }

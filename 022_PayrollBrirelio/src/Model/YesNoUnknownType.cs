@@ -6,10 +6,13 @@ namespace Payroll.Brirelio.Model {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/common/20200220/Common")]
     public enum YesNoUnknownType {
         
-        yes,
+        [System.Xml.Serialization.XmlEnumAttribute("yes")]
+        Yes,
         
-        no,
+        [System.Xml.Serialization.XmlEnumAttribute("no")]
+        No,
         
-        unknown,
+        [System.Xml.Serialization.XmlEnumAttribute("unknown")]
+        Unknown,
     }
 }
