@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
-using API.Model.Interfaces;
+
 using Commons;
 using Commons.Exceptions;
 using CsvHelper;

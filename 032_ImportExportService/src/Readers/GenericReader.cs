@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using API.Model.Interfaces;
+
 using Commons;
 using Commons.Exceptions;
 using ImportExportService.API.Service;
