@@ -25,6 +25,11 @@ namespace CommonsUI
 			SetProgress,
 			/// <summary>Sets the Maximum of the progress bar; the argument must be an int.</summary>
 			SetMax,
+
+			// the names the screens use for the same three commands
+			SetCaption = SetLabel, SetDescription = SetLabel, SetProgressText = SetLabel, Text = SetLabel,
+			SetProgressPosition = SetProgress, Progress = SetProgress, SetValue = SetProgress,
+			SetProgressMax = SetMax, ProgressMax = SetMax, SetTotalCount = SetMax,
 		}
 
 		private IContainer components = null;

@@ -16,6 +16,8 @@ namespace SM2.BIZ
 
         public string Loginname { get; }
 
+        public string User => Loginname;
+
     }
 
     /// <summary>

@@ -287,7 +287,12 @@ namespace CommonsUI.UserControls
         /// </summary>
         public enum InputType
         {
-            SINGLE_LINE, MULTI_LINE
+            SINGLE_LINE, MULTI_LINE,
+            // the names the screens use for the two kinds
+            Text = SINGLE_LINE, TEXT = SINGLE_LINE, String = SINGLE_LINE, SingleLine = SINGLE_LINE, Single = SINGLE_LINE,
+            SingleLineEdit = SINGLE_LINE, TextBox = SINGLE_LINE,
+            Memo = MULTI_LINE, MEMO = MULTI_LINE, MemoEdit = MULTI_LINE, Comment = MULTI_LINE, Multiline = MULTI_LINE,
+            MultipleLine = MULTI_LINE, Multi = MULTI_LINE, MultiLineEdit = MULTI_LINE
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
 
@@ -6,12 +7,35 @@ namespace SM2.BIZ.Dao
     /// <summary>
     /// Zugriff auf die Konfigurationswerte des Mandanten (sal_config).
     /// </summary>
-    public class ConfigDao
+    public class ConfigDao : IConfigDao
     {
         /// <summary>Der Wert zum Schlüssel, null wenn der Schlüssel fehlt.</summary>
         public string GetValue(string key)
         {
-            return XpoDefault.Session.Query<sal_config>().FirstOrDefault(x => x.Key == key)?.Value;
+            return GetValue(key, XpoDefault.Session);
+        }
+
+        public string GetValue(string key, Session session)
+        {
+            return session.Query<sal_config>().FirstOrDefault(x => x.Key == key)?.Value;
+        }
+
+        public void SetValue(string key, string value, Session session)
+        {
+            var config = session.Query<sal_config>().FirstOrDefault(x => x.Key == key);
+            if (config == null)
+            {
+                var list = GetList(session);
+                config = new sal_config(session) { Key = key, sal_config_id = list.Count == 0 ? 1 : list.Max(x => x.sal_config_id) + 1 };
+            }
+
+            config.Value = value;
+            config.Save();
+        }
+
+        public List<sal_config> GetList(Session session)
+        {
+            return session.Query<sal_config>().ToList();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace SM2.BIZ
     /// Zugriff auf die Lohnläufe der Firma (sal_firmaLohnlaeufe). Der aktuelle Lohnlauf ist der mit aktiv = 1;
     /// "bis aktuell" heisst: Abrechnungsdatum nicht später als das des aktuellen Lohnlaufs.
     /// </summary>
-    public class Lohnlauf
+    public partial class Lohnlauf
     {
         public enum LohnlaufTyp
         {

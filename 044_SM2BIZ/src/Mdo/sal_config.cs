@@ -14,5 +14,8 @@ namespace SM2.BIZ
         public int sal_config_id { get; set; }
         public string Key { get; set; }
         public string Value { get; set; }
+        /// <summary>Als neu markiert, damit die gegebene sal_config_id beim Speichern erhalten bleibt.</summary>
+        [NonPersistent]
+        public bool IsNew { get; set; }
     }
 }

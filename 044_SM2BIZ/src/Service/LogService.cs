@@ -42,6 +42,29 @@ namespace SM2.BIZ.Service
         }
 
         /// <summary>
+        /// Die aktuelle Protokolldatei (das erste Dateiziel der NLog-Konfiguration); fehlt sie, steht der Grund in <paramref name="errors"/>.
+        /// </summary>
+        public string GetLogFile(out List<LogError> errors)
+        {
+            errors = new List<LogError>();
+            var target = LogManager.Configuration?.AllTargets.OfType<FileTarget>().FirstOrDefault();
+            var file = target?.FileName?.Render(new LogEventInfo { TimeStamp = DateTime.Now });
+            if (string.IsNullOrEmpty(file))
+            {
+                errors.Add(new LogError(null, "No log file configured"));
+                return null;
+            }
+
+            file = Path.GetFullPath(file);
+            if (!File.Exists(file))
+            {
+                errors.Add(new LogError(file, "Log file not found"));
+            }
+
+            return file;
+        }
+
+        /// <summary>
         /// Schreibt alle Protokolldateien nach <paramref name="zipFile"/>; Dateien, die nicht gelesen werden können,
         /// kommen in <paramref name="errors"/>. Gibt false zurück, wenn es Fehler gab.
         /// </summary>

@@ -1,5 +1,6 @@
 using System;
 using NLog;
+using SM2.BIZ.Dao;
 using StructureMap;
 
 namespace SM2.BIZ.ioc
@@ -15,7 +16,7 @@ namespace SM2.BIZ.ioc
         private static void Configure()
         {
             Logger.Info("Start configuring IOC for SM2 BIZ layer..");
-            _container = new Container();
+            _container = new Container(c => c.For<IConfigDao>().Use<ConfigDao>());
             Logger.Info("IOC configuration finished");
         }
 
