@@ -2231,5 +2231,41 @@ namespace PayrollAdminUI.Properties {
                 return ResourceManager.GetString("ClientListForm_barButtonItemMigrateClients_ItemClick_Datenbanken_werden_aktualisiert", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte ausfüllen.
+        /// </summary>
+        internal static string Allgemein_Bitte_ausfüllen {
+            get {
+                return ResourceManager.GetString("Allgemein_Bitte_ausfüllen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Datum auswählen.
+        /// </summary>
+        internal static string VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Datum (Abrechnungsperiode) existiert bereits.
+        /// </summary>
+        internal static string VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte grösseres Datum wählen.
+        /// </summary>
+        internal static string VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen", resourceCulture);
+            }
+        }
     }
 }

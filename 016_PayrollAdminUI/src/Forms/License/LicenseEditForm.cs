@@ -45,7 +45,7 @@ namespace PayrollAdminUI.Forms.License
         public LicenseEditForm()
         {
             InitializeComponent();
-            _gridController = new GridWithMultiSelectionController<ClientSelectionListItemViewModel>(
+            _gridController = (GridWithMultiSelectionController<ClientSelectionListItemViewModel>)new GridWithMultiSelectionController<ClientSelectionListItemViewModel>(
                     gridControlAssignedClients,
                     SessionManager.Current.UserAuthContext.User.Login)
                 .SelectionChangedAction((list, args) =>
