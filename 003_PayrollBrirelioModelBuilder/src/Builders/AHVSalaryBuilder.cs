@@ -22,7 +22,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 {
     using Model = Payroll.Brirelio.Model;
 
-    internal class AHVSalaryBuilder : SalaryBuilderBase<Model.AHVAVSSalaryType>
+    internal class AHVSalaryBuilder : SalaryBuilderBase<Payroll.Brirelio.Model.AHVAVSSalaryType>
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
 
@@ -31,7 +31,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         {
         }
 
-        public override Model.AHVAVSSalaryType Build()
+        public override Payroll.Brirelio.Model.AHVAVSSalaryType Build()
         {
             // Without an insurance key no institution reference can be built, so a validation
             // error is recorded against the employee and no element is produced. The employee id
@@ -129,7 +129,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 x => x.TypJahresAuswertung == TypJahresAuswertung.Nachzahlung_AHV_ALV_UV && //028
                      x.AccountingDate.InYearMonthRange(DataProvider.InputParams.Date.Start.FirstDayOfYear(),
                          DataProvider.InputParams.Date.End.LastDayOfMonth()));
-            Model.AHVAVSIncomeSplitsType split = null;
+            Payroll.Brirelio.Model.AHVAVSIncomeSplitsType split = null;
             // Rounding first means a residue such as -0.004 counts as zero and does not trigger a
             // split lookup.
             if (Math.Round(income, 2) < 0)
@@ -140,7 +140,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             // Each Specified flag is true only when its two-decimal value is nonzero, so zero
             // amounts are left out of the output. AHVAVSIncome and ALVACIncome have no flag and
             // are always written.
-            var ahvavsSalary = new Model.AHVAVSSalaryType
+            var ahvavsSalary = new Payroll.Brirelio.Model.AHVAVSSalaryType
             {
                 AHVAVSBaseSalary = SerializationHelper.WithTwoDecimals(ahvavsBaseSalary), //002
                 AHVAVSBaseSalarySpecified =
@@ -170,7 +170,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         /// record exists. A record with a manual delivery date becomes a date item; otherwise the
         /// split items become current-year and previous-year income entries.
         /// </summary>
-        private Model.AHVAVSIncomeSplitsType BuildAHVAVSIncomeSplitsType(decimal income)
+        private Payroll.Brirelio.Model.AHVAVSIncomeSplitsType BuildAHVAVSIncomeSplitsType(decimal income)
         {
             Logger.Debug($"AHV-Negativ lohn gefunden für Mitarbeiter {SalaryGroup.First.EmployeeId}:{income}");
             var year = DataProvider.InputParams.Date.Start.Year;
@@ -195,7 +195,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             if (ahvSplit.Additionaldeliverydate != null)
             {
                 Logger.Debug( "AHV-Split has manual date for announcement");
-                return new Model.AHVAVSIncomeSplitsType()
+                return new Payroll.Brirelio.Model.AHVAVSIncomeSplitsType()
                 {
                     Item = ahvSplit.Additionaldeliverydate.Value
                 };
@@ -219,7 +219,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                     until = new DateTime(x.Date.Date.Year, 12, 31)
                 }
             });
-            return new Model.AHVAVSIncomeSplitsType
+            return new Payroll.Brirelio.Model.AHVAVSIncomeSplitsType
             {
                 Item = new SplitsTypes
                 {

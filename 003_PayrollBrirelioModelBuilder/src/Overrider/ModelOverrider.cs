@@ -14,8 +14,8 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
         private readonly BrirelioXmlInputParams _inputParams;
 
         private readonly ElmTransmitterProvider _transmitterProvider = Bootstrapper.GetInstance<ElmTransmitterProvider>();
-        private List<IProcessor<Model.PersonType>> _personProcessors = new ();
-        private List<IProcessor<Model.CompanyType>> _overallProcessors = new ();
+        private List<IProcessor<Payroll.Brirelio.Model.PersonType>> _personProcessors = new ();
+        private List<IProcessor<Payroll.Brirelio.Model.CompanyType>> _overallProcessors = new ();
 
         public ModelOverrider(BrirelioXmlInputParams inputParams)
         {
@@ -25,19 +25,19 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
         }
 
 
-        public ModelOverrider RegisterPersonProcessor(List<IProcessor<Model.PersonType>> processors)
+        public ModelOverrider RegisterPersonProcessor(List<IProcessor<Payroll.Brirelio.Model.PersonType>> processors)
         {
             _personProcessors = processors;
             return this;
         }
 
-        public ModelOverrider RegisterOverallProcessor(List<IProcessor<Model.CompanyType>> processors)
+        public ModelOverrider RegisterOverallProcessor(List<IProcessor<Payroll.Brirelio.Model.CompanyType>> processors)
         {
             _overallProcessors = processors;
             return this;
         }
 
-        public void Override(Model.DeclareSalaryRequest model)
+        public void Override(Payroll.Brirelio.Model.DeclareSalaryRequest model)
         {
             if (!_isCertificationRound)
             {

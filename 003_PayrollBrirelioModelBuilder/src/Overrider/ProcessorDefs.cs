@@ -7,7 +7,7 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
     {
         private readonly ProcessorHelpers _helper = new ();
 
-        public List<IProcessor<Model.PersonType>> PersonTypeProcessor => new () {
+        public List<IProcessor<Payroll.Brirelio.Model.PersonType>> PersonTypeProcessor => new () {
             new OberliDez2021Yearly(_helper),
             new OberliDez2021Monthly(_helper),
             new JungOkt2022Monthly(_helper),
@@ -19,7 +19,7 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
             new MoserFeb2023Yearly(_helper)
         };
 
-        public List<IProcessor<Model.CompanyType>> CompanyTypeProcessor => new () {
+        public List<IProcessor<Payroll.Brirelio.Model.CompanyType>> CompanyTypeProcessor => new () {
             new Nov2022YearlyOverall(_helper),
             new Dez2022YearlyOverall(_helper),
             new Feb2023MonthlyOverall(_helper),

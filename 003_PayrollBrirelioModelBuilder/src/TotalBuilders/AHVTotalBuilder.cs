@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Payroll.Brirelio.ModelBuilder.TotalBuilders
 {
-    internal class AHVTotalBuilder : TotalBuilderBase<Model.AHVAVSSalaryType, Model.AHVAVSTotalsType>
+    internal class AHVTotalBuilder : TotalBuilderBase<Payroll.Brirelio.Model.AHVAVSSalaryType, Payroll.Brirelio.Model.AHVAVSTotalsType>
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
 
@@ -14,11 +14,11 @@ namespace Payroll.Brirelio.ModelBuilder.TotalBuilders
         {
         }
 
-        public override Model.AHVAVSTotalsType Build(string instIdRef, List<Model.AHVAVSSalaryType> salaries)
+        public override Payroll.Brirelio.Model.AHVAVSTotalsType Build(string instIdRef, List<Payroll.Brirelio.Model.AHVAVSSalaryType> salaries)
         {
             Logger.Debug("Building AHVAVSTotalsType for versicherungsinstitut " + instIdRef);
 
-            Model.AHVAVSTotalsType result = new Model.AHVAVSTotalsType()
+            Payroll.Brirelio.Model.AHVAVSTotalsType result = new Payroll.Brirelio.Model.AHVAVSTotalsType()
             {
                 institutionIDRef = instIdRef,
                 TotalAHVAVSIncomes = Utils.Sum(salaries, a => a.AHVAVSIncome),

@@ -12,14 +12,14 @@ namespace Payroll.Brirelio.Model
     [XmlType(TypeName = "BVG-LPP-DeclarationCategoryReasonEntryType", Namespace = "http://www.brirelio.ch/schema/sd/20200220/SalaryDeclaration")]
     public enum BVGLPPDeclarationCategoryReasonEntryType
     {
-
         /// <remarks/>
-        entryCompany,
-
+        [XmlEnum("0")]
+        Item0,
         /// <remarks/>
-        interruptionOfEmployment,
-
+        [XmlEnum("1")]
+        Item1,
         /// <remarks/>
-        others,
+        [XmlEnum("2")]
+        Item2,
     }
 }

@@ -12,25 +12,25 @@ namespace Payroll.Brirelio.Model
     public enum BVGLPPDeclarationCategoryReasonMutationType
     {
         /// <remarks/>
-        changeSalary,
-
+        [XmlEnum("0")]
+        Item0,
         /// <remarks/>
-        activityRate,
-
+        [XmlEnum("1")]
+        Item1,
         /// <remarks/>
-        [XmlEnum("changeBVG-LPP-Code")]
-        changeBVGLPPCode,
-
+        [XmlEnum("2")]
+        Item2,
         /// <remarks/>
-        residence,
-
+        [XmlEnum("3")]
+        Item3,
         /// <remarks/>
-        civilstate,
-
+        [XmlEnum("4")]
+        Item4,
         /// <remarks/>
-        partialRetirement,
-
+        [XmlEnum("5")]
+        Item5,
         /// <remarks/>
-        others,
+        [XmlEnum("6")]
+        Item6,
     }
 }

@@ -224,8 +224,6 @@ namespace Payroll.Brirelio.Model
         public string PredecessorDeclarationIDWithAcceptedState { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)] public class JobType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Declaration)] public class SalaryDeclarationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DomainIdentificationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class SalaryResultType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class PlausibilityStateType : PassThroughType { }
@@ -243,11 +241,9 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Common)] public class TaxAtSourceCustomerIdentificationBaseType : CustomerIdentificationBaseType { }
     [Serializable, XmlType(Namespace = Ns.Common)] public class FAKCAFCustomerIdentificationBaseType : CustomerIdentificationBaseType { }
     [Serializable, XmlType(Namespace = Ns.Common)] public class AHVAVSCustomerIdentificationBaseType : CustomerIdentificationBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Declaration)] public class TotalHoursAndLessonsOfWorkType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Common)] public class FormularRowBaseType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class DeclarationCategoryGeneralType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class ParticularsBaseType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Common)] public class WeeklyHoursAndLessonsType : PassThroughType { }
 
     [Serializable]
     [XmlType(Namespace = Ns.Common)]
