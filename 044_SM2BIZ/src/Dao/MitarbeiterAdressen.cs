@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Zugriff auf die Adressen der Mitarbeiter (sal_mitarbeiteradressen).
     /// </summary>
-    public class MitarbeiterAdressen
+    public partial class MitarbeiterAdressen
     {
         /// <summary>Alle Adressen aller Mitarbeiter.</summary>
         public List<sal_mitarbeiteradressen> GetAllAddresses(Session session)

@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Zugriff auf die Auszahlungen der Mitarbeiter (sal_mitarbeiterauszahlung).
     /// </summary>
-    public class MitarbeiterAuszahlung
+    public partial class MitarbeiterAuszahlung
     {
         /// <summary>Alle Auszahlungen aller Mitarbeiter, in einem Zug geladen.</summary>
         public List<sal_mitarbeiterauszahlung> BulkLoadAuszahlungen(Session session)

@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// Eine Adresse eines Mitarbeiters (Tabelle sal_mitarbeiteradressen, Schlüssel Mitarbeiter + Adressnummer).
     /// </summary>
     [Persistent("sal_mitarbeiteradressen")]
-    public class sal_mitarbeiteradressen : XPLiteObject
+    public partial class sal_mitarbeiteradressen : XPLiteObject
     {
         public struct AdressKey
         {

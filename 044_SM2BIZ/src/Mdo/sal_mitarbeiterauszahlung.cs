@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// Eine Auszahlung (Zahlungsverbindung) eines Mitarbeiters (Tabelle sal_mitarbeiterauszahlung, Schlüssel Mitarbeiter + Auszahlungs-Id).
     /// </summary>
     [Persistent("sal_mitarbeiterauszahlung")]
-    public class sal_mitarbeiterauszahlung : XPLiteObject
+    public partial class sal_mitarbeiterauszahlung : XPLiteObject
     {
         public struct AuszahlungKey
         {
