@@ -55,37 +55,37 @@ namespace Payroll.Brirelio.ModelBuilder
         public string Kanton { get; set; }
 
         public bool IsAHVSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.AHV) || IsEintrittAustrittSelected;
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.AHV) || IsEintrittAustrittSelected;
 
         public bool IsEintrittAustrittSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.EA);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.EA);
 
         public bool IsBVGSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.BVG) || IsEintrittAustrittSelected;
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.BVG) || IsEintrittAustrittSelected;
 
         public bool IsUVGSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.UVG);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.UVG);
 
         public bool IsUVGZSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.UVGZ);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.UVGZ);
 
         public bool IsKTGSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.KTG);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.KTG);
 
         public bool IsFAKSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.FAK) || IsEintrittAustrittSelected;
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.FAK) || IsEintrittAustrittSelected;
 
         public bool IsQSTSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.QST);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.QST);
 
         public bool IsStatisticSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.StatistikExport);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.StatistikExport);
 
         public bool IsSteuerSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.Steuer);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.Steuer);
 
         public bool IsCrossBorderSelected =>
-            Utils.IsOfType(Uart, BrirelioAuswahl.QSTGR);
+            Commons.Utils.IsOfType(Uart, BrirelioAuswahl.QSTGR);
 
         public int? LohnstatusNr { get; set; }
         public int? PlzOrtKey { get; set; }

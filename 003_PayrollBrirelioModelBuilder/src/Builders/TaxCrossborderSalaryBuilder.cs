@@ -283,7 +283,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             if (insuranceQst == null)
             {
                 DataProvider.AddValidationError(ErrorSource.Employee(DataProvider.GetMitarbeiter(group.MitarbeiterKey)),
-                 string.Format(Resources.TaxCrossborderSalaryBuilder_CreateTaxCrossborderSalary_Keine_QST_Versicherung_gefunden_für_Kanton___0_, Utils.GetDescription(canton)), ErrorPath.Person.QST);
+                 string.Format(Resources.TaxCrossborderSalaryBuilder_CreateTaxCrossborderSalary_Keine_QST_Versicherung_gefunden_für_Kanton___0_, Commons.Utils.GetDescription(canton)), ErrorPath.Person.QST);
                 return null;
             }
 
@@ -297,7 +297,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             {
                 DataProvider.AddValidationError(
                     ErrorSource.Employee(DataProvider.GetMitarbeiter(group.MitarbeiterKey)),
-                    string.Format(Resources.TaxCrossborderSalaryBuilder_CreateTaxCrossborderSalary_Keine_Filiale_gesetzt_für_QST_Versicherung_in_Kanton__0_, Utils.GetDescription(canton)), ErrorPath.Person.QST);
+                    string.Format(Resources.TaxCrossborderSalaryBuilder_CreateTaxCrossborderSalary_Keine_Filiale_gesetzt_für_QST_Versicherung_in_Kanton__0_, Commons.Utils.GetDescription(canton)), ErrorPath.Person.QST);
                 return null;
             }
 

@@ -290,17 +290,17 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             switch (_nla.FieldServiceShare.Type)
             {
                 case AnteilAussenDienstTyp.Effective:
-                    result = string.Format(Utils.Translate("TaxSalaryRemark_Aussendienst_Effektiv", typeof(Properties.Resources), _language), fsShare);
+                    result = string.Format(Commons.Utils.Translate("TaxSalaryRemark_Aussendienst_Effektiv", typeof(Properties.Resources), _language), fsShare);
                     break;
 
                 case AnteilAussenDienstTyp.LumpSumFromJobTitle:
-                    result = string.Format(Utils.Translate("TaxSalaryRemark_Aussendienst_Pauschal_Berufsgruppe", typeof(Properties.Resources), _language), fsShare);
+                    result = string.Format(Commons.Utils.Translate("TaxSalaryRemark_Aussendienst_Pauschal_Berufsgruppe", typeof(Properties.Resources), _language), fsShare);
                     break;
 
                 case AnteilAussenDienstTyp.LumpSumWithApprovalFromCantonalTaxOffice:
                     var canton = _nla.FieldServiceShare.CantonApproval.Canton;
                     result = 
-                        string.Format(Utils.Translate("TaxSalaryRemark_Aussendienst_Pauschal_Vorabbescheid", typeof(Properties.Resources), _language),
+                        string.Format(Commons.Utils.Translate("TaxSalaryRemark_Aussendienst_Pauschal_Vorabbescheid", typeof(Properties.Resources), _language),
                         fsShare, canton, _nla.FieldServiceShare.CantonApproval.Date.ToString("yyyy-MM-dd"));
                     break;
             }
