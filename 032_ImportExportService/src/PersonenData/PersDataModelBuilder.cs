@@ -14,6 +14,7 @@ using SM2.BIZ.Model;
 using Adresse = ImportExportService.API.Model.Adresse;
 using Auszahlung = ImportExportService.API.Model.Auszahlung;
 using Kind = ImportExportService.API.Model.Kind;
+using Stelle = ImportExportService.API.Model.Stelle;
 
 namespace ImportExportService.PersonenData;
 

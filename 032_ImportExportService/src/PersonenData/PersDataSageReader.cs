@@ -187,7 +187,7 @@ namespace ImportExportService.PersonenData
                              Vorname = olePers.GetTFeld(3),
                              AHVNr = olePers.GetTFeld(94),
                              Kürzel = olePers.GetTFeld(90),
-                             Titel = (int)Titel.None,
+                             Titel = null,
                              Anrede = (int)GetAnrede(olePers.GetNFeld(508)),
                              EmailBetrieb = "",
                              EmailPrivat = "",
@@ -200,7 +200,7 @@ namespace ImportExportService.PersonenData
                              Heimatort = "",
                              HeimatortPlz = "",
                              Konkubinat = 1,
-                             Konfession = (int)Konfession.KeineKirche,
+                             Konfession = (int)Konfession.otherOrNone,
                              FakKanton = GetFakKanton(olePers, persNr, errors),
                              Muttersprache = GetSprache(olePers.GetNFeld(302)),
                              Kinder = GetKinder(olePers, persNr, _ole.GetObject(11), olePers.GetTFeld(2), errors),
@@ -285,7 +285,7 @@ namespace ImportExportService.PersonenData
 
                 if (listenBezugkontoExists == 1)
                 {
-                    auszahlung.KontoArt = Convert.ToInt32(KontoArt.BarMitAbrechnung);
+                    auszahlung.KontoArt = Convert.ToInt32(KontoArt.Bar);
                 }
                 else if (postKontoExists == 1)
                 {
@@ -300,8 +300,8 @@ namespace ImportExportService.PersonenData
                     auszahlung.Konto.KontoNr = olePers.GetTFeld(98); //Konto
                 }
 
-                auszahlung.DtaArt = (int)DtaArt.DtaMmzv;
-                auszahlung.Gutschrift = (int)Gutschrift.Bank;
+                auszahlung.DtaArt = (int)ZahlungsTyp.INLAND;
+                auszahlung.Gutschrift = (int)AuszahlungsArt.GEMAESS_OPTIONEN;
                 Logger.Debug($"->Added Auszahlung {auszahlung}");
                 retVal.Add(auszahlung);
             }
@@ -437,7 +437,7 @@ namespace ImportExportService.PersonenData
         {
             Logger.Debug("->Extracting Zivilstand");
 
-            var retVal = Zivilstand.Konkubinat;
+            var retVal = Zivilstand.Unbekannt;
 
             if (val == 0)
             {
@@ -457,19 +457,12 @@ namespace ImportExportService.PersonenData
             }
             else if (val == 4)
             {
-                retVal = Zivilstand.Getrennt;
+                retVal = Zivilstand.GetrenntLebend;
             }
-            else if (val == 5)
+            else if (val == 5 || val == 6 || val == 7)
             {
-                retVal = Zivilstand.Konkubinat;
-            }
-            else if (val == 6)
-            {
-                retVal = Zivilstand.NichtverheiratetMit;
-            }
-            else if (val == 7)
-            {
-                retVal = Zivilstand.NichtverheiratetOhne;
+                // Konkubinat / nicht verheiratet: the payroll keeps the concubinage apart (Person.Konkubinat), the civil status is not known.
+                retVal = Zivilstand.Unbekannt;
             }
             else if (val == 8)
             {
@@ -477,7 +470,7 @@ namespace ImportExportService.PersonenData
             }
             else if (val == 9)
             {
-                retVal = Zivilstand.UnbekannterCode;
+                retVal = Zivilstand.Unbekannt;
             }
 
             Logger.Debug($"Zivilstand : {retVal}");

@@ -13,6 +13,7 @@ using ImportExportService.Writer;
 using NLog;
 using Payroll.Model;
 using SM2.BIZ;
+using Vorerfassung = ImportExportService.API.Model.Vorerfassung;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
 using SM2.BIZ.ioc;

@@ -4,6 +4,7 @@ using ImportExportService.API.Model;
 using ImportExportService.API.Service;
 using ImportExportService.Properties;
 using SM2.BIZ;
+using Vorerfassung = ImportExportService.API.Model.Vorerfassung;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Parser;
@@ -79,7 +80,7 @@ namespace ImportExportService.VorerfassungData
 
         private readonly Loer _loer =  Bootstrapper.GetInstance<Loer>();
         private readonly IParser _parser = Bootstrapper.GetInstance<IParser>();
-        private readonly Vorerfassung _vorerfassungDao=Bootstrapper.GetInstance<Vorerfassung>();
+        private readonly SM2.BIZ.Vorerfassung _vorerfassungDao=Bootstrapper.GetInstance<SM2.BIZ.Vorerfassung>();
         private readonly FibuVorerfassung _fibuVorerfassungDao=Bootstrapper.GetInstance<FibuVorerfassung>();
         private readonly MitarbeiterStelle _mitarbeiterStelleDao=Bootstrapper.GetInstance<MitarbeiterStelle>();
 
@@ -229,13 +230,13 @@ namespace ImportExportService.VorerfassungData
         {
             switch (CultureInfoProvider.GetCurrent().Language)
             {
-                case Language.Default:
+                case Language.DE:
                     return lohnart.bezeichnung0.SecureTrim();
-                case Language.LanguageOne:
+                case Language.FR:
                     return lohnart.bezeichnung1.SecureTrim();
-                case Language.LanguageTwo:
+                case Language.IT:
                     return lohnart.bezeichnung2.SecureTrim();
-                case Language.LanguageThree:
+                case Language.EN:
                     return lohnart.bezeichnung3.SecureTrim();
                 default:
                     throw new ArgumentOutOfRangeException();

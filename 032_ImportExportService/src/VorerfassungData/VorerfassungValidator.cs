@@ -4,6 +4,7 @@ using Commons;
 using ImportExportService.API.Model;
 using NLog;
 using SM2.BIZ;
+using Vorerfassung = ImportExportService.API.Model.Vorerfassung;
 using SM2.BIZ.ioc;
 using ImportExportService.Properties;
 

@@ -8,6 +8,8 @@ namespace ImportExportService.API.Model
         public int? DtaArt { get; set; }
         public int? Gutschrift { get; set; }
         public double? Betrag { get; set; }
+        public int? Priorität { get; set; }
+        public int AuszahlungId { get; set; }
         public Konto Konto { get; set; } = new Konto();
     }
 

@@ -7,6 +7,9 @@ namespace ImportExportService.API.Model
     {
         public string Name { get; set; }
         public string Vorname { get; set; }
+        public string AhvNr { get; set; }
+        /// <summary>Order of the child (Kind-Nr.).</summary>
+        public int SortKey { get; set; }
         public DateTime? Geburtsdatum { get; set; }
         public bool? Maennlich { get; set; }
         public bool? HasKinderzulagen { get; set; }

@@ -19,7 +19,7 @@ namespace ImportExportService.API.Model
         public string AHVNr { get; set; }
         public string Kürzel { get; set; }
         public int? Anrede { get; set; }
-        public string Titel { get; set; }
+        public int? Titel { get; set; }
         public DateTime? Geburtsdatum { get; set; }
         public string Tel { get; set; }
         public string Mobile { get; set; }

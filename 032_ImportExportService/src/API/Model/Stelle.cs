@@ -22,5 +22,8 @@ namespace ImportExportService.API.Model
     {
         public int SortKey { get; set; }
         public double? Value { get; set; }
+
+        /// <summary>Key of the position the field belongs to (export).</summary>
+        public int Stelle { get; set; }
     }
 }

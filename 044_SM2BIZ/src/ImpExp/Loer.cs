@@ -1,0 +1,39 @@
+using System.Linq;
+using DevExpress.Xpo;
+
+namespace SM2.BIZ
+{
+    /// <summary>
+    /// Lohnerstellung: hier nur der Teil, den der Import der Vorerfassungen braucht - die Person und Stelle, für die
+    /// Formeln ausgewertet werden, und die Prüfung, ob eine Lohnart für eine Stelle erfasst werden darf.
+    /// </summary>
+    public partial class Loer
+    {
+        /// <summary>Mitarbeiter, für den gerechnet wird.</summary>
+        public int PersKey { get; private set; }
+
+        /// <summary>Stelle, für die gerechnet wird.</summary>
+        public int StellenKey { get; private set; }
+
+        public void SetPersStellenKey(int persKey, int stellenKey)
+        {
+            PersKey = persKey;
+            StellenKey = stellenKey;
+        }
+
+        /// <summary>
+        /// Ob die Lohnart für die Stelle des Mitarbeiters erfasst werden darf: die Lohnart ist vorhanden und nicht
+        /// gelöscht, die Stelle gehört dem Mitarbeiter und ist, wenn <paramref name="nurAktiveStelle"/>, aktiv.
+        /// </summary>
+        public bool Gueltig(int stellenKey, int persKey, int lohnart, bool nurAktiveStelle)
+        {
+            var session = XpoDefault.Session;
+            var stelle = session.GetObjectByKey<sal_xxmitarbeiterstelle>(stellenKey);
+            if (stelle?.fk_mitarbeiter == null || stelle.fk_mitarbeiter.key_mitarbeiter != persKey)
+                return false;
+            if (nurAktiveStelle && stelle.Stelle_Aktiv != 1)
+                return false;
+            return session.Query<sal_lohnarten>().ToList().Any(x => x.key.Key_Lohnart == lohnart && x.deleted != true);
+        }
+    }
+}

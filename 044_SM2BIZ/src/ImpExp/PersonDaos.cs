@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.Xpo;
+using SM2.BIZ.Model;
+
+namespace SM2.BIZ
+{
+    /// <summary>Die Salärfelder einer Stelle (sal_mitarbeitersalaer).</summary>
+    public class Salaer
+    {
+        private static Session Session => XpoDefault.Session;
+
+        public IEnumerable<sal_mitarbeitersalaer> Data(int keyMaStelle, Session session)
+        {
+            return (session ?? Session).Query<sal_mitarbeitersalaer>().Where(x => x.key.FK_MaStelle == keyMaStelle).ToList();
+        }
+
+        /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
+        public void Save(int keyMaStelle, int sortKey, double wert)
+        {
+            var key = new sal_mitarbeitersalaer.SalaerKey { FK_MaStelle = keyMaStelle, Sortkey = sortKey };
+            var entity = Session.GetObjectByKey<sal_mitarbeitersalaer>(key)
+                         ?? new sal_mitarbeitersalaer(Session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
+            entity.Wert = wert;
+            entity.Save();
+        }
+    }
+
+    /// <summary>Die Kinder der Mitarbeiter (sal_mitarbeiterkinder).</summary>
+    public class MitarbeiterKinderDao
+    {
+        private static Session Session => XpoDefault.Session;
+
+        public List<MitKinderModel> DataModel(int keyMitarbeiter)
+        {
+            return Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter == keyMitarbeiter).ToList()
+                .OrderBy(x => x.key.kindnr)
+                .Select(x => new MitKinderModel
+                {
+                    kindnr = x.key.kindnr,
+                    name = x.name,
+                    vorname = x.vorname,
+                    gebdatum = x.gebdatum,
+                    kz = x.kz ?? 0,
+                    kz_bis = x.kz_bis,
+                    az = x.az ?? 0,
+                    az_von = x.az_von,
+                    az_bis = x.az_bis,
+                    qst = x.qst ?? 0,
+                    qst_bis = x.qst_bis,
+                    Maennlich = x.Maennlich,
+                    SozVersNr = x.SozVersNr
+                }).ToList();
+        }
+
+        public void DeleteAll(int keyMitarbeiter)
+        {
+            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter == keyMitarbeiter).ToList());
+        }
+
+        public void Save(List<MitKinderModel> kinder, int keyMitarbeiter)
+        {
+            foreach (var k in kinder)
+            {
+                var key = new sal_mitarbeiterkinder.KindKey { kindnr = k.kindnr, fk_mitarbeiter = keyMitarbeiter };
+                var entity = Session.GetObjectByKey<sal_mitarbeiterkinder>(key) ?? new sal_mitarbeiterkinder(Session) { key = key };
+                entity.name = k.name;
+                entity.vorname = k.vorname;
+                entity.gebdatum = k.gebdatum;
+                entity.kz = k.kz;
+                entity.kz_bis = k.kz_bis;
+                entity.az = k.az;
+                entity.az_von = k.az_von;
+                entity.az_bis = k.az_bis;
+                entity.qst = k.qst;
+                entity.qst_bis = k.qst_bis;
+                entity.Maennlich = k.Maennlich;
+                entity.SozVersNr = k.SozVersNr;
+                entity.insertdate = DateTime.Now;
+                entity.insertuser = SessionManager.Current?.LoggedInUser.Loginname;
+                entity.Save();
+            }
+        }
+    }
+
+    /// <summary>Die Lohncode-Historie der Mitarbeiter (sal_lohncodeHist).</summary>
+    public class LohncodeHistory
+    {
+        private static Session Session => XpoDefault.Session;
+
+        public void DeleteAllHistory(int keyMitarbeiter)
+        {
+            Session.Delete(Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList());
+        }
+
+        /// <summary>Legt den ersten, offenen Zeitraum ab <paramref name="von"/> an, wenn der Mitarbeiter noch keinen hat.</summary>
+        public void CreateFirstHistoryIfNeeded(sal_mitarbeiter mitarbeiter, DateTime von)
+        {
+            if (Session.Query<sal_lohncodeHist>().Any(x => x.fk_mitarbeiter == mitarbeiter.key_mitarbeiter))
+                return;
+            new sal_lohncodeHist(Session) { fk_mitarbeiter = mitarbeiter.key_mitarbeiter, Von = von }.Save();
+        }
+    }
+
+    /// <summary>Die Ein-/Austritte (sal_mitarbeitereinaustritt).</summary>
+    public class MitarbeiterEinAustritt
+    {
+        public int GetUniqueKey()
+        {
+            var keys = XpoDefault.Session.Query<sal_mitarbeitereinaustritt>().Select(x => x.key_eintritt).ToList();
+            return keys.Count == 0 ? 1 : keys.Max() + 1;
+        }
+    }
+
+    /// <summary>Die Zahlungskonten der Firma (sal_firmakonto).</summary>
+    public class FirmaKonto
+    {
+        public List<FirmakontoStruct> DataList()
+        {
+            return XpoDefault.Session.Query<sal_firmakonto>().ToList().OrderBy(x => x.kontoid).Select(x => new FirmakontoStruct
+            {
+                kontoid = x.kontoid,
+                fk_clearing = x.fk_clearing,
+                kontonr = x.kontonr,
+                auszahlungstyp = x.auszahlungstyp,
+                fk_fibu = x.fk_fibu,
+                fk_waehrung = x.fk_waehrung
+            }).ToList();
+        }
+    }
+
+    /// <summary>Die Banken (sal_bankenstamm).</summary>
+    public class Clearing
+    {
+        public static sal_bankenstamm Data(int keyBank, Session session)
+        {
+            return (session ?? XpoDefault.Session).GetObjectByKey<sal_bankenstamm>(keyBank);
+        }
+
+        public int GetUniqueKey()
+        {
+            var keys = XpoDefault.Session.Query<sal_bankenstamm>().Select(x => x.key_bank).ToList();
+            return keys.Count == 0 ? 1 : keys.Max() + 1;
+        }
+    }
+
+    /// <summary>Die Ortschaften (sal_ortschaften).</summary>
+    public class PLZOrt
+    {
+        public int GetUniqueKey()
+        {
+            var keys = XpoDefault.Session.Query<sal_ortschaften>().Select(x => x.key_plzortnr).ToList();
+            return keys.Count == 0 ? 1 : keys.Max() + 1;
+        }
+    }
+
+    /// <summary>Die Titel (sal_Titel).</summary>
+    public class Titel
+    {
+        public static sal_Titel Data(int? key)
+        {
+            return key.HasValue ? XpoDefault.Session.GetObjectByKey<sal_Titel>(key.Value) : null;
+        }
+    }
+
+    /// <summary>Die BUR-Betriebe (sal_bur).</summary>
+    public class BUR
+    {
+        /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
+        public static sal_bur FirstBur(Session session)
+        {
+            return (session ?? XpoDefault.Session).Query<sal_bur>().ToList().OrderBy(x => x.BUR_ID).FirstOrDefault();
+        }
+    }
+
+    /// <summary>Die Stellen der Firma (sal_stellen).</summary>
+    public class Stelle
+    {
+        public static sal_stellen FirstStelle(Session session)
+        {
+            return (session ?? XpoDefault.Session).Query<sal_stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
+        }
+    }
+
+    /// <summary>Die Firma (sal_firma).</summary>
+    public class Firma
+    {
+        /// <summary>Die Standardfirma: die erste erfasste.</summary>
+        public static sal_firma StandardFirmaData()
+        {
+            return XpoDefault.Session.Query<sal_firma>().ToList().OrderBy(x => x.key_firma).FirstOrDefault();
+        }
+    }
+
+    /// <summary>Die Lohnarten (sal_lohnarten).</summary>
+    public class Lohnart
+    {
+        /// <summary>Ob es die Lohnart (Lohnart-Nr. = Key_Lohnart) gibt und sie nicht gelöscht ist.</summary>
+        public static bool FindLoaNr(int lohnart)
+        {
+            return XpoDefault.Session.Query<sal_lohnarten>().ToList().Any(x => x.key.Key_Lohnart == lohnart && x.deleted != true);
+        }
+    }
+
+    /// <summary>Die Vorerfassungen (sal_vorerfassung).</summary>
+    public class Vorerfassung
+    {
+        public int GetUniqueKey()
+        {
+            var keys = XpoDefault.Session.Query<sal_vorerfassung>().Select(x => x.key_vorerfassung).ToList();
+            return keys.Count == 0 ? 1 : keys.Max() + 1;
+        }
+    }
+
+    /// <summary>Die Fibu-Verteilung der Vorerfassungen (sal_fibuvorerfassung).</summary>
+    public class FibuVorerfassung
+    {
+        /// <summary>Legt die Verteilung einer Vorerfassung an; -1 heisst: kein Konto / keine Kostenstelle / Sicht.</summary>
+        public void New(int keyVorerfassung, bool stamm, int fibuSoll, int fibuHaben, int kst, int sicht3, int sicht4)
+        {
+            new sal_fibuvorerfassung(XpoDefault.Session)
+            {
+                fk_vorerfassung = keyVorerfassung,
+                stamm = stamm ? 1 : 0,
+                fk_fibusoll = fibuSoll < 0 ? (int?)null : fibuSoll,
+                fk_fibuhaben = fibuHaben < 0 ? (int?)null : fibuHaben,
+                fk_kst = kst < 0 ? (int?)null : kst,
+                fk_sicht3 = sicht3 < 0 ? (int?)null : sicht3,
+                fk_sicht4 = sicht4 < 0 ? (int?)null : sicht4
+            }.Save();
+        }
+    }
+}

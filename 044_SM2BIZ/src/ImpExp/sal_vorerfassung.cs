@@ -1,0 +1,186 @@
+using System;
+using DevExpress.Xpo;
+
+namespace SM2.BIZ
+{
+    /// <summary>
+    /// Eine vorerfasste Lohnart einer Stelle für einen Lohnlauf (Tabelle sal_vorerfassung): Einheit, Ansatz,
+    /// Gültigkeit; einheit_korr/ansatz_korr sagen, ob die Werte der Lohnart korrigiert werden dürfen.
+    /// </summary>
+    [Persistent("sal_vorerfassung")]
+    public class sal_vorerfassung : XPLiteObject
+    {
+        public sal_vorerfassung(Session session) : base(session) { }
+
+        public sal_vorerfassung() : base(XpoDefault.Session) { }
+
+        [Key]
+        public int key_vorerfassung { get; set; }
+        [Persistent("FK_Firma")]
+        public sal_firma FK_Firma { get; set; }
+        public int fk_lohnart { get; set; }
+        [Size(20)]
+        public string kuerzel { get; set; }
+        public char einheit_korr { get; set; }
+        public char ansatz_korr { get; set; }
+        [Persistent("fk_mastelle")]
+        public sal_xxmitarbeiterstelle fk_mastelle { get; set; }
+        [Persistent("FK_LohnLauf")]
+        public sal_firmaLohnlaeufe FK_LohnLauf { get; set; }
+        public double? einheit { get; set; }
+        public double? ansatz { get; set; }
+        [Size(255)]
+        public string Bezeichnung { get; set; }
+        public DateTime? gueltig_von { get; set; }
+        public DateTime? gueltig_bis { get; set; }
+        public DateTime? vortragen_bis { get; set; }
+        public int einheitnull { get; set; }
+        public int ansatznull { get; set; }
+        [Size(255)]
+        public string Zusatzzeile { get; set; }
+        [Size(255)]
+        public string FibuFreeText { get; set; }
+
+        public override string ToString() => $"{key_vorerfassung} ({fk_lohnart})";
+    }
+
+    /// <summary>Die Verteilung einer Vorerfassung auf Fibu-Konten und Kostenstelle (Tabelle sal_fibuvorerfassung).</summary>
+    [Persistent("sal_fibuvorerfassung")]
+    public class sal_fibuvorerfassung : XPLiteObject
+    {
+        public sal_fibuvorerfassung(Session session) : base(session) { }
+
+        [Key(true)]
+        public int key_fibuvorerfassung { get; set; }
+        public int fk_vorerfassung { get; set; }
+        public int stamm { get; set; }
+        public int? fk_fibusoll { get; set; }
+        public int? fk_fibuhaben { get; set; }
+        public int? fk_kst { get; set; }
+        public int? fk_sicht3 { get; set; }
+        public int? fk_sicht4 { get; set; }
+        public int? verteiltyp { get; set; }
+        public double? ansatz { get; set; }
+        public double? einheit { get; set; }
+        public double? betrag { get; set; }
+    }
+
+    /// <summary>Die Firma (Tabelle sal_firma).</summary>
+    [Persistent("sal_firma")]
+    public class sal_firma : XPLiteObject
+    {
+        public sal_firma(Session session) : base(session) { }
+
+        [Key(true)]
+        public int key_firma { get; set; }
+        public string bezeichnung { get; set; }
+        public string kuerzel { get; set; }
+    }
+
+    /// <summary>Eine Lohnart der Firma (Tabelle sal_lohnarten) mit den Formeln für Einheit und Ansatz.</summary>
+    [Persistent("sal_lohnarten")]
+    public class sal_lohnarten : XPLiteObject
+    {
+        public struct LohnartKey
+        {
+            [Persistent("Key_Lohnart")]
+            public int Key_Lohnart { get; set; }
+            [Persistent("FK_Firma")]
+            public int FK_Firma { get; set; }
+        }
+
+        public sal_lohnarten(Session session) : base(session) { }
+
+        [Key, Persistent]
+        public LohnartKey key { get; set; }
+        [Size(20)]
+        public string Loa_Nr { get; set; }
+        public string bezeichnung0 { get; set; }
+        public string bezeichnung1 { get; set; }
+        public string bezeichnung2 { get; set; }
+        public string bezeichnung3 { get; set; }
+        public int? b_einheitenable { get; set; }
+        public int? b_ansatzenable { get; set; }
+        public string einheit { get; set; }
+        public string ansatz { get; set; }
+        public bool? deleted { get; set; }
+    }
+
+    /// <summary>Eine Kostenstelle eines Lohnlaufs (Tabelle sal_kostenstellen).</summary>
+    [Persistent("sal_kostenstellen")]
+    public class sal_kostenstellen : XPLiteObject
+    {
+        public struct KstKey
+        {
+            [Persistent("key_kst")]
+            public int key_kst { get; set; }
+            [Persistent("fk_lohnlauf")]
+            public int fk_lohnlauf { get; set; }
+        }
+
+        public sal_kostenstellen(Session session) : base(session) { }
+
+        [Key, Persistent]
+        public KstKey key { get; set; }
+        [Size(50)]
+        public string kstnr { get; set; }
+        public string bezeichnung0 { get; set; }
+    }
+
+    /// <summary>Ein Fibu-Konto eines Lohnlaufs (Tabelle sal_fibukonto).</summary>
+    [Persistent("sal_fibukonto")]
+    public class sal_fibukonto : XPLiteObject
+    {
+        public struct KontoKey
+        {
+            [Persistent("key_konto")]
+            public int key_konto { get; set; }
+            [Persistent("fk_lohnlauf")]
+            public int fk_lohnlauf { get; set; }
+        }
+
+        public sal_fibukonto(Session session) : base(session) { }
+
+        [Key, Persistent]
+        public KontoKey key { get; set; }
+        [Size(50)]
+        public string fibukontonr { get; set; }
+        public string bezeichnung0 { get; set; }
+    }
+
+    /// <summary>Ein Zahlungskonto der Firma (Tabelle sal_firmakonto).</summary>
+    [Persistent("sal_firmakonto")]
+    public class sal_firmakonto : XPLiteObject
+    {
+        public sal_firmakonto(Session session) : base(session) { }
+
+        [Key(true)]
+        public int kontoid { get; set; }
+        public int? fk_clearing { get; set; }
+        [Size(50)]
+        public string kontonr { get; set; }
+        public int? auszahlungstyp { get; set; }
+        public int? fk_fibu { get; set; }
+        public int? fk_waehrung { get; set; }
+    }
+
+    /// <summary>Ein Protokoll eines Imports (Tabelle sal_importlog): gezippte Quelle, Dateiname, Art, Quelle und Fehler.</summary>
+    [Persistent("sal_importlog")]
+    public class sal_importlog : XPLiteObject
+    {
+        public sal_importlog(Session session) : base(session) { }
+
+        [Key(true)]
+        public int key_importlog { get; set; }
+        public DateTime Datum { get; set; }
+        public byte[] Data { get; set; }
+        [Size(255)]
+        public string Filename { get; set; }
+        [Size(255)]
+        public string Typ { get; set; }
+        [Size(SizeAttribute.Unlimited)]
+        public string Errors { get; set; }
+        [Size(255)]
+        public string Source { get; set; }
+    }
+}

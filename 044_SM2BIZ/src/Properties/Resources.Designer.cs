@@ -1,0 +1,35 @@
+namespace SM2.BIZ.Properties
+{
+    /// <summary>Strongly typed access to the part's strings (Resources.resx; embedded by the root glob as SM2.BIZ.src.Properties.Resources).</summary>
+    [global::System.Diagnostics.DebuggerNonUserCode()]
+    [global::System.Runtime.CompilerServices.CompilerGenerated()]
+    public class Resources
+    {
+        private static global::System.Resources.ResourceManager resourceMan;
+        private static global::System.Globalization.CultureInfo resourceCulture;
+
+        internal static global::System.Resources.ResourceManager ResourceManager =>
+            resourceMan ??= new global::System.Resources.ResourceManager("SM2.BIZ.src.Properties.Resources", typeof(Resources).Assembly);
+
+        internal static global::System.Globalization.CultureInfo Culture
+        {
+            get => resourceCulture;
+            set => resourceCulture = value;
+        }
+
+        /// <summary>Looks up a localized string similar to PLZ/Ort nicht gefunden.</summary>
+        public static string FehlerPLZOrtNichtGefunden => ResourceManager.GetString("FehlerPLZOrtNichtGefunden", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Lohnart nicht gefunden.</summary>
+        public static string VorerfassungImport_Lohnartnichtgefunden => ResourceManager.GetString("VorerfassungImport_Lohnartnichtgefunden", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Pers.-Nr. nicht gefunden.</summary>
+        public static string VorerfassungImport_PersNrnichtgefunden => ResourceManager.GetString("VorerfassungImport_PersNrnichtgefunden", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Ungültige Lohnart für diese Stelle/Person.</summary>
+        public static string VorerfassungImport_ReadDataMitHeader_Ungültige_Lohnart_für_diese_Stelle_Person => ResourceManager.GetString("VorerfassungImport_ReadDataMitHeader_Ungültige_Lohnart_für_diese_Stelle_Person", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Stelle nicht gefunden.</summary>
+        public static string VorerfassungImport_Stellenichtgefunden => ResourceManager.GetString("VorerfassungImport_Stellenichtgefunden", resourceCulture);
+    }
+}
