@@ -20,6 +20,7 @@ using DevExpress.Data;
 
 [assembly: System.Reflection.AssemblyVersion("4.2.2.1002")]
 [assembly: System.Reflection.AssemblyFileVersion("4.2.2.1002")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("PayrollAdminUI.Tests")]
 
 namespace PayrollAdminUI
 {

@@ -44,7 +44,7 @@ namespace PayrollAdminUI.Forms.Options
         /// Resolved from the container once per form instance; every log file lookup and every zip
         /// goes through it.
         /// </summary>
-        private readonly LogService _logService = Bootstrapper.GetInstance<LogService>();
+        private readonly LogService _logService = SM2.BIZ.ioc.Bootstrapper.GetInstance<LogService>();
         /// <summary>
         /// Set only in the save handler. It stays null until a save dialog is confirmed, and
         /// OpenFolder then reports it as not found because Directory.Exists returns false for null.
