@@ -130,9 +130,8 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_mitarbeitersalaer>().Where(x => stellenKeys.Contains(x.key.FK_MaStelle)).ToList());
             Session.Delete(Session.Query<sal_burstelle>().Where(x => x.fk_Stelle_Key != null && stellenKeys.Contains(x.fk_Stelle_Key.Key_MaStelle)).ToList());
             Session.Delete(stellen);
-            Session.Delete(Session.Query<sal_mitarbeiteradressen>().Where(x => x.Key.fk_mitarbeiter == key).ToList());
-            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter == key).ToList());
-            Session.Delete(Session.Query<sal_mitarbeiterauszahlung>().Where(x => x.Key.fk_mitarbeiter == key).ToList());
+            foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung" })
+                Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });
             Session.Delete(Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == key).ToList());
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);
             if (m != null)

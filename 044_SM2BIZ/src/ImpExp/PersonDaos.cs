@@ -34,7 +34,7 @@ namespace SM2.BIZ
 
         public List<MitKinderModel> DataModel(int keyMitarbeiter)
         {
-            return Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter == keyMitarbeiter).ToList()
+            return Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
                 .OrderBy(x => x.key.kindnr)
                 .Select(x => new MitKinderModel
                 {
@@ -56,14 +56,14 @@ namespace SM2.BIZ
 
         public void DeleteAll(int keyMitarbeiter)
         {
-            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter == keyMitarbeiter).ToList());
+            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList());
         }
 
         public void Save(List<MitKinderModel> kinder, int keyMitarbeiter)
         {
             foreach (var k in kinder)
             {
-                var key = new sal_mitarbeiterkinder.KindKey { kindnr = k.kindnr, fk_mitarbeiter = keyMitarbeiter };
+                var key = new sal_mitarbeiterkinder.KindKey { kindnr = k.kindnr, fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter) };
                 var entity = Session.GetObjectByKey<sal_mitarbeiterkinder>(key) ?? new sal_mitarbeiterkinder(Session) { key = key };
                 entity.name = k.name;
                 entity.vorname = k.vorname;

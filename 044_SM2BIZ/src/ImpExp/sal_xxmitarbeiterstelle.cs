@@ -96,7 +96,7 @@ namespace SM2.BIZ
             [Persistent("kindnr")]
             public int kindnr { get; set; }
             [Persistent("fk_mitarbeiter")]
-            public int fk_mitarbeiter { get; set; }
+            public sal_mitarbeiter fk_mitarbeiter { get; set; }
         }
 
         public sal_mitarbeiterkinder(Session session) : base(session) { }
