@@ -261,7 +261,7 @@ namespace Payroll.Brirelio.Model
     {
         public string Lastname { get; set; }
         public string Firstname { get; set; }
-        public DateTime DateOfBirth { get; set; }
+        [XmlElement("DateOfBirth", DataType = "date")] public DateTime DateOfBirth { get; set; }
         [XmlElement("Start", DataType = "date")] public DateTime Start { get; set; }
         [XmlElement("End", DataType = "date")] public DateTime End { get; set; }
         [XmlIgnore] public bool EndSpecified { get; set; }
@@ -605,7 +605,7 @@ namespace Payroll.Brirelio.Model
         public ContactPersonType ContactPerson { get; set; }
         public string Comment { get; set; }
         public string AccountingPeriod { get; set; }
-        [XmlElement("CreationDate", DataType = "date")] public DateTime CreationDate { get; set; }
+        public DateTime CreationDate { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
@@ -744,7 +744,7 @@ namespace Payroll.Brirelio.Model
     {
         public string Lastname { get; set; }
         public string Firstname { get; set; }
-        public DateTime DateOfBirth { get; set; }
+        [XmlElement("DateOfBirth", DataType = "date")] public DateTime DateOfBirth { get; set; }
         public SocialInsuranceIdentificationType SocialInsuranceIdentification { get; set; }
         public AddressType Address { get; set; }
         public TaxAtSourceResidencePartnerType Residence { get; set; }
@@ -783,7 +783,7 @@ namespace Payroll.Brirelio.Model
     public partial class ParticularsType : NotifyingType
     {
         public AddressType Address { get; set; }
-        public DateTime DateOfBirth { get; set; }
+        [XmlElement("DateOfBirth", DataType = "date")] public DateTime DateOfBirth { get; set; }
         public LanguageCodeType LanguageCode { get; set; }
         public string EmailAddress { get; set; }
         [XmlIgnore] public bool MunicipalityIDSpecified { get; set; }
@@ -970,6 +970,20 @@ namespace Payroll.Brirelio.Model
     {
         public string Text { get; set; }
         public decimal Sum { get; set; }
+    }
+
+    [Serializable, XmlType(Namespace = Ns.Declaration)]
+    public partial class SplitsTypes : NotifyingType
+    {
+        public decimal SplitCurrentYearIncome { get; set; }
+        [XmlElement("SplitPreviousYear")] public SplitsTypesSplitPreviousYear[] SplitPreviousYear { get; set; }
+    }
+
+    [Serializable, XmlType(Namespace = Ns.Declaration)]
+    public partial class SplitsTypesSplitPreviousYear : NotifyingType
+    {
+        public decimal Income { get; set; }
+        public TimePeriodType Period { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
@@ -1249,8 +1263,8 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Common)]
     public partial class TimePeriodType : NotifyingType
     {
-        [XmlAttribute("from")] public DateTime @from { get; set; }
-        [XmlAttribute("until")] public DateTime until { get; set; }
+        [XmlAttribute("from", DataType = "date")] public DateTime @from { get; set; }
+        [XmlAttribute("until", DataType = "date")] public DateTime until { get; set; }
     }
 
     [Serializable, XmlType(TypeName = "TotalFAK-CAF-PerCantonType", Namespace = Ns.Declaration)]
@@ -1378,7 +1392,21 @@ namespace Payroll.Brirelio.Model
         [XmlElement("EntryDate", DataType = "date")] public DateTime EntryDate { get; set; }
         [XmlElement("WithdrawalDate", DataType = "date")] public DateTime WithdrawalDate { get; set; }
         [XmlIgnore] public bool WithdrawalDateSpecified { get; set; }
-        public string WorkingTime { get; set; }
+        public WorkTypeWorkingTime WorkingTime { get; set; }
+    }
+
+    [Serializable, XmlType(Namespace = Ns.Declaration)]
+    public partial class WorkTypeWorkingTime : NotifyingType
+    {
+        public object Item { get; set; }
+    }
+
+    [Serializable, XmlType(Namespace = Ns.Declaration)]
+    public partial class WorkTypeWorkingTimeSteady : NotifyingType
+    {
+        public decimal ActivityRate { get; set; }
+        [XmlIgnore] public ItemChoiceType1 ItemElementName { get; set; }
+        [XmlElement("WeeklyHoursAndLessons", typeof(object))] [XmlElement("HoursPerWeek", typeof(object))] [XmlElement("LessonsPerWeek", typeof(object))] [XmlChoiceIdentifier("ItemElementName")] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Common)]
