@@ -15,10 +15,10 @@ namespace PayrollAdminBIZ.BIZ.Service
     public class ServiceProvider
     {
         /// <summary>
-        /// GetImportService pulls in eight services, some of them indirectly. For example,
-        /// UserRoleClientService builds ClientService, which in turn builds the server info and
-        /// connection services. Because each getter reads the same Lazy, ImportService and
-        /// UserRoleClientService are handed one shared ClientService. A new dependency that leads
+        /// GetImportService pulls in the server info, connection and client services and the
+        /// company service (the latter from the Bootstrapper, which builds its licence manager).
+        /// Because each getter reads the same Lazy, ImportService and UserRoleClientService are
+        /// handed one shared ClientService. A new dependency that leads
         /// back to a service still being built makes the recursive .Value call throw
         /// InvalidOperationException, so the dependency graph must stay acyclic.
         /// </summary>
@@ -58,7 +58,7 @@ namespace PayrollAdminBIZ.BIZ.Service
         private static readonly Lazy<IPasswordService> PwdService = new Lazy<IPasswordService>(() => new BIZ.Service.PasswordService(GetUserService()));
         private static readonly Lazy<IVersionService> VersionService = new Lazy<IVersionService> (() =>new BIZ.Service.VersionService(GetConnectionProvider(), new VersionDao()));
         /// <summary>
-        /// MasterDBService builds the widest graph here, with eight dependencies. Its first use can
+        /// MasterDBService builds the widest graph here, with nine dependencies. Its first use can
         /// build most of the services the provider offers.
         /// </summary>
         private static readonly Lazy<IMasterDBService> MasterDBService = new Lazy<IMasterDBService>(() => new BIZ.Service.MasterDBService(
