@@ -78,6 +78,10 @@ namespace ImportExportService.PersonenData
 
         public CsvPersDataFlatModel ConvertToFlat(ImportExportDataItem model)
         {
+            // The row holds one payout: the remainder payout (no amount), else one without a payout type, else the first.
+            var auszahlung = model.Person.Auszahlungen.FirstOrDefault(x => x.Betrag == null || x.Betrag == 0)
+                             ?? model.Person.Auszahlungen.FirstOrDefault(x => x.Auszahlungsart == null || x.Auszahlungsart == 0)
+                             ?? model.Person.Auszahlungen.FirstOrDefault();
             var csv = new CsvPersDataFlatModel
                           {
                               PersNr = model.Person.PersNr,
@@ -109,14 +113,14 @@ namespace ImportExportService.PersonenData
                               Ortschaft = model.Person.Lohnblattadresse?.Ortschaft,
                               Plz = model.Person.Lohnblattadresse?.Plz,
                               Zusatzbezeichnung = model.Person.Lohnblattadresse?.Zusatzbezeichnung,
-                              Gutschrift = model.Person.Auszahlungen.FirstOrDefault()?.Gutschrift,
-                              DtaArt = model.Person.Auszahlungen.FirstOrDefault()?.DtaArt,
-                              KontoArt = model.Person.Auszahlungen.FirstOrDefault()?.KontoArt,
-                              Auszahlungsart = model.Person.Auszahlungen.FirstOrDefault()?.Auszahlungsart,
-                              Betrag = model.Person.Auszahlungen.FirstOrDefault()?.Betrag,
-                              Clearing = model.Person.Auszahlungen.FirstOrDefault()?.Konto != null ? model.Person.Auszahlungen.FirstOrDefault()?.Konto.Clearing:null,
-                              BcNummer = model.Person.Auszahlungen.FirstOrDefault()?.Konto != null ? model.Person.Auszahlungen.FirstOrDefault()?.Konto.BcNummer:null,
-                              KontoNr = model.Person.Auszahlungen.FirstOrDefault()?.Konto != null ? model.Person.Auszahlungen.FirstOrDefault()?.Konto.KontoNr:null,
+                              Gutschrift = auszahlung?.Gutschrift,
+                              DtaArt = auszahlung?.DtaArt,
+                              KontoArt = auszahlung?.KontoArt,
+                              Auszahlungsart = auszahlung?.Auszahlungsart,
+                              Betrag = auszahlung?.Betrag,
+                              Clearing = auszahlung?.Konto != null ? auszahlung?.Konto.Clearing:null,
+                              BcNummer = auszahlung?.Konto != null ? auszahlung?.Konto.BcNummer:null,
+                              KontoNr = auszahlung?.Konto != null ? auszahlung?.Konto.KontoNr:null,
                               Eintritt = model.Stelle?.Eintritt,
                               Austritt = model.Stelle?.Austritt,
                               Wochenstunden = model.Stelle?.Wochenstunden,
