@@ -18,6 +18,7 @@ namespace SM2.BIZ
         public int fk_firma { get; set; }
         public string kuerzel { get; set; }
         public int? VersTyp { get; set; }
+        public int? fk_kanton { get; set; }
         public string Bezeichnung0 { get; set; }
         public string Bezeichnung1 { get; set; }
         public string Bezeichnung2 { get; set; }

@@ -1,6 +1,6 @@
 namespace SM2.BIZ.Properties
 {
-    /// <summary>Strongly typed access to the part's strings (Resources.resx; embedded by the root glob as SM2.BIZ.src.Properties.Resources).</summary>
+    /// <summary>Strongly typed access to the part's strings (Resources.resx; embedded as SM2.BIZ.Properties.Resources, LogicalName in the csproj).</summary>
     [global::System.Diagnostics.DebuggerNonUserCode()]
     [global::System.Runtime.CompilerServices.CompilerGenerated()]
     public class Resources
@@ -9,7 +9,7 @@ namespace SM2.BIZ.Properties
         private static global::System.Globalization.CultureInfo resourceCulture;
 
         internal static global::System.Resources.ResourceManager ResourceManager =>
-            resourceMan ??= new global::System.Resources.ResourceManager("SM2.BIZ.src.Properties.Resources", typeof(Resources).Assembly);
+            resourceMan ??= new global::System.Resources.ResourceManager("SM2.BIZ.Properties.Resources", typeof(Resources).Assembly);
 
         internal static global::System.Globalization.CultureInfo Culture
         {

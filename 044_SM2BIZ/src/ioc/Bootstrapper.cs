@@ -16,7 +16,11 @@ namespace SM2.BIZ.ioc
         private static void Configure()
         {
             Logger.Info("Start configuring IOC for SM2 BIZ layer..");
-            _container = new Container(c => c.For<IConfigDao>().Use<ConfigDao>());
+            _container = new Container(c =>
+            {
+                c.For<IConfigDao>().Use<ConfigDao>();
+                c.For<Parser.IParser>().Use<Parser.Parser>();
+            });
             Logger.Info("IOC configuration finished");
         }
 
