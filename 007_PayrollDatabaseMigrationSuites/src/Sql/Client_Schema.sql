@@ -1171,6 +1171,39 @@ LEFT JOIN sal_xxmitarbeiterstelle s ON s.fk_mitarbeiter = v.EmplKey AND s.Stelle
 LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
+-- The salary types of a company (020 Lohnarten report): sal_lohnarten with the company's address. The base salary
+-- types 1-3, the salary-statement unit/rate texts and the QST detail have no source column in the code and are NULL.
+CREATE VIEW [dbo].[sal_vReportLohnarten] AS
+SELECT l.FK_Firma, l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo,
+    l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
+    l.loastatus AS SalCodeStatus, l.b_pflichtahv AS SalCodeRequiringAHV, l.b_pflichtalv AS SalCodeRequiringALV, l.b_pflichtsuva AS SalCodeRequiringSUVA,
+    l.b_pflichtsteuer AS SalCodeRequiringTax, l.b_pflichtktg AS SalCodeRequiringKTG, l.b_pflichtkk AS SalCodeRequiringKK,
+    l.b_pflichtbvg AS SalCodeRequiringBVG, l.b_pflichtpk AS SalCodeRequiringPK,
+    CAST(NULL AS int) AS SalCodeSalBase1, CAST(NULL AS int) AS SalCodeSalBase2, CAST(NULL AS int) AS SalCodeSalBase3,
+    l.rundung AS SalCodeRounding, l.b_mehrfacheingabe AS SalCodeMultipleInput, l.aufabrundungsdelta AS SalCodeRoundingValue,
+    l.b_betrag AS SalCodeAmount, l.b_abzug AS SalCodeDeduction, l.b_kumulativ AS SalCodeCumulatively, l.b_nichtrechnen AS SalCodeNotCalculate,
+    l.b_leistdritter AS SalCodeBenefitThird, l.b_hilfslohnart AS SalCodeHelpSalCode, l.b_unsichtbar AS SalCodeInvisible,
+    l.b_immersichtbar AS SalCodeAlwaysVisible, l.b_vorgabe AS SalCodeDefault, l.b_netto AS SalCodeNetUpCount,
+    l.fk_aufrechloa AS SalCodeNetUpCountSalCode, l.d_genauigkeit AS SalCodeNetUpCountExactness, l.d_anzrep AS SalCodeNetUpCountRepetitions,
+    l.b_einheitenable AS SalCodeUnitCorrectable, l.b_ansatzenable AS SalCodeRateCorrectable, l.memo0 AS SalCodeDescription,
+    l.einheit AS SalCodeUnit, l.verbuchungsformel AS SalCodePostingFormula, l.ansatz AS SalCodeRate,
+    l.loblaeinheitbezeichnung0 AS SalCodeUnitSalaryStatement, l.loblaansatzbezeichnung0 AS SalCodeRateSalaryStatement,
+    l.lc_individuell AS SalCodeLcIndividually,
+    l.lc_feld1 AS SalCodeLcField1, l.lc_operator1 AS SalCodeLcOperator1, l.lc_sollwert1 AS SalCodeLcValue1, l.lcverknuepfung1u2 AS SalCodeLcRelationship1u2,
+    l.lc_feld2 AS SalCodeLcField2, l.lc_operator2 AS SalCodeLcOperator2, l.lc_sollwert2 AS SalCodeLcValue2,
+    l.lc_feld3 AS SalCodeLcField3, l.lc_operator3 AS SalCodeLcOperator3, l.lc_sollwert3 AS SalCodeLcValue3, l.lcverknuepfung3u4 AS SalCodeLcRelationship3u4,
+    l.lc_feld4 AS SalCodeLcField4, l.lc_operator4 AS SalCodeLcOperator4, l.lc_sollwert4 AS SalCodeLcValue4,
+    l.lcverknuepfungstelle AS SalCodeRelationshipJob, l.lcverknuepfungindividuell AS SalCodeRelationshipIndividual,
+    l.lc_verbuchen_pers AS SalCodePostingInEmpl, l.loblasummierung AS SalCodeSalaryStatementSum,
+    CAST(NULL AS nvarchar(100)) AS SalCodeSalaryStatementUnit, CAST(NULL AS nvarchar(100)) AS SalCodeSalaryStatementRate,
+    l.b_pflichtuvgz, l.b_BVGRueck, l.FaktorBVG, l.QSTKorr, l.StatistikKuerzel, l.b_basislohnart, l.Standard,
+    CAST(NULL AS nvarchar(100)) AS QstDetail,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_lohnarten l
+LEFT JOIN sal_firma f ON f.key_firma = l.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+WHERE ISNULL(l.deleted, 0) = 0
+GO
 INSERT INTO [dbo].[sal_version] ([DBVersion], [hashid]) VALUES (8.776, '');
 GO
 -- A new database has its addresses in street + house number already (ConfigKeys.MigrateStructuredAddressesKey).
