@@ -165,6 +165,14 @@ namespace Payroll.Brirelio.ModelBuilder
             return _burDao.GetAll(session).ConvertAll(x => _modelConverter.Convert(x));
         }
 
+        private volatile bool _shouldStop;
+
+        public bool ShouldStop => _shouldStop;
+
+        public void RequestStop() => _shouldStop = true;
+
+        public List<IEmployee> MitarbeiterZuMelden() => MitarbeiterZuMelden(InputParams.Date);
+
         public List<IEmployee> MitarbeiterZuMelden(IRange<DateTime> meldeJahr)
         {
             if (InputParams.IsEintrittAustrittSelected)

@@ -67,6 +67,11 @@ namespace Payroll.Brirelio.ModelBuilder
                 ;
         }
 
+        public List<IEmploymentHistory> GetStelleHistory(int employeeId, List<int> employmentIds, int year)
+        {
+            return GetStelleHistory(employeeId, year).Where(x => x.Employment != null && employmentIds.Contains(x.Employment.Id)).ToList();
+        }
+
         public List<IEmploymentHistory> GetStelleHistory(int employeeId, int year)
         {
             using (var session = new Session())

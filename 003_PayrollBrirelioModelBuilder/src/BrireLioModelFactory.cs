@@ -33,6 +33,11 @@ namespace Payroll.Brirelio.ModelBuilder
 		}
 		#endregion
 
+		/// <summary>
+		/// Stops a running Build at the next employee (it ends with an OperationCanceledException).
+		/// </summary>
+		public void RequestStop() => _brireLioDataProvider.RequestStop();
+
 		#region Optional parameters
 		public BrireLioModelFactory WhenSuccessful(Action successfulActionHandler)
 		{

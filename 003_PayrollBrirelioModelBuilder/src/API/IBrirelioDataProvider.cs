@@ -58,6 +58,21 @@ public interface IBrirelioDataProvider
     List<IEmployee> MitarbeiterZuMelden(IRange<DateTime> date);
 
     /// <summary>
+    /// The employees to report for the period of the input parameters.
+    /// </summary>
+    List<IEmployee> MitarbeiterZuMelden();
+
+    /// <summary>
+    /// True once a stop was requested; the builders check it between employees.
+    /// </summary>
+    bool ShouldStop { get; }
+
+    /// <summary>
+    /// Asks the running build to stop at the next employee.
+    /// </summary>
+    void RequestStop();
+
+    /// <summary>
     /// Gets the ECH0075 address of an Employee (given a type)
     /// </summary>
     /// <param name="key"></param>
@@ -104,6 +119,11 @@ public interface IBrirelioDataProvider
     /// <param name="year"></param>
     /// <returns></returns>
     List<IEmploymentHistory> GetStelleHistory(int employeeId, int year);
+
+    /// <summary>
+    /// Gets the stelle histories for an year, only of the given employments.
+    /// </summary>
+    List<IEmploymentHistory> GetStelleHistory(int employeeId, List<int> employmentIds, int year);
 
     /// <summary>
     /// Gets the employee salary for a date range

@@ -45,7 +45,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             var contributorySalary = GetFakContributions(accountingTime);
 
             var calculationSet = SalaryGroup.Salaries;
-            if (IsNachzahlungNachAustritt())
+            if (IsNachzahlungNachAustrittImVorJahr())
             {
                 calculationSet = SalaryGroup.Salaries
                     .Where(x => x.AccountingDate.Year == DataProvider.InputParams.Date.End.Year).ToList();
@@ -101,7 +101,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         private string GetFakVersicherung(CantonAddressType? canton)
         {
             var date = DataProvider.InputParams.Date.End;
-            if (IsNachzahlungNachAustritt())
+            if (IsNachzahlungNachAustrittImVorJahr())
             {
                 date = SalaryGroup.First.EmploymentLeaveDate.Value;
             }
