@@ -22,7 +22,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace SM2.HelpTables
 {
-	public class XtraFormHelperWaehrung : XtraFormGeneral
+	public partial class XtraFormHelperWaehrung : XtraFormGeneral
 	{
 		public XtraFormHelperWaehrung( bool bUebertragen = true ) : base( bUebertragen )
 		{

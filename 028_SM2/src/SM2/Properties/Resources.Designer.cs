@@ -907,5 +907,10770 @@ namespace SM2.Properties {
                 return ResourceManager.GetString("AuszahlungControls_CreateDTAFiles_Status_speichern__", resourceCulture);
             }
         }
+
+        public static string XtraFormLohnerstellung_ChangecolCaption_EINHEIT {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_ChangecolCaption_EINHEIT", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_ChangecolCaption_Menge {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_ChangecolCaption_Menge", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_FuelleDlg_Berechnung {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_FuelleDlg_Berechnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_gridViewRWVerteilung_ValidatingEditor_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_gridViewRWVerteilung_ValidatingEditor_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_gridViewVorerfassung_ValidatingEditor_Ungültige_Lohnart_für_diese_Person_Stelle_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_gridViewVorerfassung_ValidatingEditor_Ungültige_Lohnart_für_di" +
+                        "ese_Person_Stelle_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_simpleButtonBerechnen_Click_Berechnen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_simpleButtonBerechnen_Click_Berechnen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_simpleButtonLoeschen_Click_Berechnugen_löschen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_simpleButtonLoeschen_Click_Berechnugen_löschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_simpleButtonStartAutomatisch_Click_Automatisch_berechnen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_simpleButtonStartAutomatisch_Click_Automatisch_berechnen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_Status {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_Status", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufDefinition_XtraFormLohnLaufDefinition_Load_LohnLauf_Definition {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufDefinition_XtraFormLohnLaufDefinition_Load_LohnLauf_Definition", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Aktuelle_Kontierungs_Daten___0___fixieren {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Aktuelle_Kontierungs_Daten___0___fixieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Aktuelle_Lohnlauf_Daten___0___fixieren {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Aktuelle_Lohnlauf_Daten___0___fixieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Anstellungsmonate_berechnen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Anstellungsmonate_berechnen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Backup_wird_in__0__erstellt {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Backup_wird_in__0__erstellt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Daten_vorgetragen_in_den_nächsten_Lohnlauf___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Daten_vorgetragen_in_den_nächsten_Lohnlauf___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataAktion_Nächster_Lohnlauf___0___als_neuen_aktiven_Lohnlauf_setzen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataAktion_Nächster_Lohnlauf___0___als_neuen_aktiven_Lohnlau" +
+                        "f_setzen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_DataPruef_Backup_Verzeichnis_existiert {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_DataPruef_Backup_Verzeichnis_existiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_Erfolgreichabgeschlossen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_Erfolgreichabgeschlossen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_Fertig {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_Fertig", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_Fixieren_Lohnlauf_fixieren__ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_Fixieren_Lohnlauf_fixieren__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_gridViewPruefung_RowCellClick_Verzeichnis__0__nicht_gefunden {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_gridViewPruefung_RowCellClick_Verzeichnis__0__nicht_gefunden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_gridViewPruefung_RowCellClick_Verzeichnis_erstellen_oder_unter__Optionen__Lohnlauf__den_Verzeichnis_ändern {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_gridViewPruefung_RowCellClick_Verzeichnis_erstellen_oder_unte" +
+                        "r__Optionen__Lohnlauf__den_Verzeichnis_ändern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_Nochnichtaufbereitet {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_Nochnichtaufbereitet", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_Prüfen_Bitte_warten__ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_Prüfen_Bitte_warten__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_simpleButtonVerarbeiten_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_simpleButtonVerarbeiten_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_simpleButtonVerarbeiten_Click_Fehler_beim_fixieren___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_simpleButtonVerarbeiten_Click_Fehler_beim_fixieren___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_STR_Schritt2Von3___Schritt_2_von_3 {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_STR_Schritt2Von3___Schritt_2_von_3", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufFixieren_STR_Schritt3Von4___Schritt_3_von_4 {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufFixieren_STR_Schritt3Von4___Schritt_3_von_4", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufPlanung_Delete_Es_ist_eine_Vorerfassung_vorhanden__soll_die_auch_gelöscht_werden_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufPlanung_Delete_Es_ist_eine_Vorerfassung_vorhanden__soll_die_auch_gelös" +
+                        "cht_werden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufPlanung_simpleButtonNeuesLL_Click_Abrechnungsdatum_ist_vor_letzte_berechnete_LL {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufPlanung_simpleButtonNeuesLL_Click_Abrechnungsdatum_ist_vor_letzte_bere" +
+                        "chnete_LL", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnLaufPlanung_ValidateUI_Abrechnungsdatum_muss_in_Jahr__0__liegen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnLaufPlanung_ValidateUI_Abrechnungsdatum_muss_in_Jahr__0__liegen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Buchungskreis {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Buchungskreis", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_CreateMenu_Duplizieren {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_CreateMenu_Duplizieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_CreateMenu_Einfügen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_CreateMenu_Einfügen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Darfnichtmit000anfangen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Darfnichtmit000anfangen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Feldmussausgeflltsein {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Feldmussausgeflltsein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Gruppe {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Gruppe", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Gruppeerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Gruppeerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Gruppelschen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Gruppelschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_MitgliederNr {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_MitgliederNr", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Save_Mandaten_BasisTabelle_speichern {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Save_Mandaten_BasisTabelle_speichern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Save_Ungültige_Firma_Zusatzfelder__0__1_ {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Save_Ungültige_Firma_Zusatzfelder__0__1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_treeList2_FocusedNodeChanged_Lade_Versicherung {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_treeList2_FocusedNodeChanged_Lade_Versicherung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Abrechnungs_Nr_ {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Abrechnungs_Nr_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Kundennummer {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Kundennummer", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_SSL_Nummer {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_SSL_Nummer", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Subnummer {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Subnummer", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Vertrags__Subnr {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateIdentifikationGroup_Vertrags__Subnr", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateVersicherungDetails_FAK_Kanton {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateVersicherungDetails_FAK_Kanton", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_UpdateVersicherungDetails_QST_Kanton {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_UpdateVersicherungDetails_QST_Kanton", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_ValidateFirmaZusatzFelder_Zusatzfeld__0__ist_ungültig___1_ {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_ValidateFirmaZusatzFelder_Zusatzfeld__0__ist_ungültig___" +
+                        "1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_VersDeleteNodeMenuItemClick___0___löschen__sind_Sie_sicher_ {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_VersDeleteNodeMenuItemClick___0___löschen__sind_Sie_sich" +
+                        "er_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_VersDeleteNodeMenuItemClick_Versicherung_löschen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_VersDeleteNodeMenuItemClick_Versicherung_löschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_VersichererNr {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_VersichererNr", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Versicherungduplizieren {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Versicherungduplizieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_Versicherunglschen {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_Versicherunglschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMandantenBasisTabelle_VertragsNr {
+            get {
+                return ResourceManager.GetString("XtraFormMandantenBasisTabelle_VertragsNr", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMWSt_barButtonItemObbenix_ItemClick_ {
+            get {
+                return ResourceManager.GetString("XtraFormMWSt_barButtonItemObbenix_ItemClick_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMWSt_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_ {
+            get {
+                return ResourceManager.GetString("XtraFormMWSt_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_n" +
+                        "icht_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMWSt_barButtonItemObbenix_ItemClick_Fehler_bei_MWST_importieren___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormMWSt_barButtonItemObbenix_ItemClick_Fehler_bei_MWST_importieren___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormMWSt_barButtonItemObbenix_ItemClick_Import {
+            get {
+                return ResourceManager.GetString("XtraFormMWSt_barButtonItemObbenix_ItemClick_Import", resourceCulture);
+            }
+        }
+
+        public static string XtraFormOptionen_Bitteangeben {
+            get {
+                return ResourceManager.GetString("XtraFormOptionen_Bitteangeben", resourceCulture);
+            }
+        }
+
+        public static string XtraFormOptionen_XtraFormOptionen_FormClosing_Bitte_geben_Sie_alle_notwendigen_Daten_ein_ {
+            get {
+                return ResourceManager.GetString("XtraFormOptionen_XtraFormOptionen_FormClosing_Bitte_geben_Sie_alle_notwendigen_Daten_e" +
+                        "in_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormOrgCode_gridView1_ValidatingEditor_Kürzel_ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormOrgCode_gridView1_ValidatingEditor_Kürzel_ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPasswordChange_IsValid_Die_beiden_neuen_Passwörter_sind_nicht_identisch {
+            get {
+                return ResourceManager.GetString("XtraFormPasswordChange_IsValid_Die_beiden_neuen_Passwörter_sind_nicht_identisch", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPasswordChange_IsValid_Ungültiges_Passwort {
+            get {
+                return ResourceManager.GetString("XtraFormPasswordChange_IsValid_Ungültiges_Passwort", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPasswordChange_simpleButtonOK_Click_Passwort_ändern {
+            get {
+                return ResourceManager.GetString("XtraFormPasswordChange_simpleButtonOK_Click_Passwort_ändern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPasswordChange_simpleButtonOK_Click_Passwort_erfolgreich_geändert {
+            get {
+                return ResourceManager.GetString("XtraFormPasswordChange_simpleButtonOK_Click_Passwort_erfolgreich_geändert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Adresse {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Adresse", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_barButtonItemLoeschen_ItemClick_Fehler_bei_Delete__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_barButtonItemLoeschen_ItemClick_Fehler_bei_Delete__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Bereit {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Bereit", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Bereitfrnderungen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Bereitfrnderungen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_BitteAufenthaltstypauswhlen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_BitteAufenthaltstypauswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Bitteauswhlen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Bitteauswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_BitteSozialversicherungsNrprfen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_BitteSozialversicherungsNrprfen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Bittezuerstspeichern {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Bittezuerstspeichern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_buttonEditQSTCode_ButtonClick_Bitte_wählen_Sie_einen_Steuerort_aus_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_buttonEditQSTCode_ButtonClick_Bitte_wählen_Sie_einen_Steuerort_aus_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_ChildControl_OnCodeChanged_Lohncode_unbekannt___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_ChildControl_OnCodeChanged_Lohncode_unbekannt___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_ChildControl_OnVersicherungChanged_Lohncode_unbekannt___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_ChildControl_OnVersicherungChanged_Lohncode_unbekannt___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Eingabefalsch {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Eingabefalsch", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_FuelleDlg_Adresse__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_FuelleDlg_Adresse__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_FuelleDlg_Fehler_bei_Personal_Daten_Dialog_füllen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_FuelleDlg_Fehler_bei_Personal_Daten_Dialog_füllen__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_FuelleDlg_Mitarbeiter____0_____1___2__ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_FuelleDlg_Mitarbeiter____0_____1___2__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_FuelleDlg_Stelle___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_FuelleDlg_Stelle___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_MainForm_PasteClicked_Fehler_beim_Paste___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_MainForm_PasteClicked_Fehler_beim_Paste___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_MainForm_SaveClicked_Bis_Datum_ist_kleiner_von_Datum {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_MainForm_SaveClicked_Bis_Datum_ist_kleiner_von_Datum", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_PersonalienToModel_Bitte_Korrespondenzsprache_prüfen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_PersonalienToModel_Bitte_Korrespondenzsprache_prüfen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_PersonalienToModel_Kürzel_bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_PersonalienToModel_Kürzel_bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_PersonalienToModel_Personal_Nr__bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_PersonalienToModel_Personal_Nr__bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QST {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QST", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Code_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Code_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Kanton_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Kanton_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Konfession_wählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Konfession_wählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Konkubinat_wählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Konkubinat_wählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Land_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Land_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Sonderfall_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Sonderfall_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Steuerort_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Steuerort_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_Wohnsitz_Schweiz_oder_Ausland_auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_Wohnsitz_Schweiz_oder_Ausland_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_Bitte_zuerst_gültigen_Steuerort_wählen {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_Bitte_zuerst_gültigen_Steuerort_wählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in___und_Kanton_überein__0_Erwartet___1_P____ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in___und_Kanto" +
+                        "n_überein__0_Erwartet___1_P____", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in_Fr__und_Kanton_überein__0__ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in_Fr__und_Kan" +
+                        "ton_überein__0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in_Fr__und_Kanton_überein__0_Erwartet___1_F____ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_QstToModel_QST_Code_stimmt_nicht_mit_QST_Abzugs_Status_in_Fr__und_Kan" +
+                        "ton_überein__0_Erwartet___1_F____", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_simpleButtonDurchsuchen_Click_Error__Could_not_read_file_from_disk___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_simpleButtonDurchsuchen_Click_Error__Could_not_read_file_from_disk___" +
+                        "0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Status {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Status", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_StatusBar_Hat_Berechnung {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_StatusBar_Hat_Berechnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_StatusBar_Hat_Berechnung__keine_Änderungen_zulässig {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_StatusBar_Hat_Berechnung__keine_Änderungen_zulässig", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_Stelle {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_Stelle", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_UngltigesDatum {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_UngltigesDatum", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_UpdateStatusBar_Erstellt___0____1_d__ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_UpdateStatusBar_Erstellt___0____1_d__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPersonal_UpdateStatusBar_Modifiziert___0____1_d__ {
+            get {
+                return ResourceManager.GetString("XtraFormPersonal_UpdateStatusBar_Modifiziert___0____1_d__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_buttonEditImportDatei_ButtonClick_PLZ_Datei____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_buttonEditImportDatei_ButtonClick_PLZ_Datei____txt____txt_All_files_" +
+                        "_________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButton1_Click_Datei_nicht_vorhanden_ {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButton1_Click_Datei_nicht_vorhanden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButton1_Click_Fehler_beim_Lesen_der_Datei___0___1_ {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButton1_Click_Fehler_beim_Lesen_der_Datei___0___1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButton1_Click_Fertig___0__Ortschaften_aktualisiert_oder_hinzugefügt {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButton1_Click_Fertig___0__Ortschaften_aktualisiert_oder_hinzug" +
+                        "efügt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButtonAktualisieren_Click_Aktualisierung_der_Gemeinde__ {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButtonAktualisieren_Click_Aktualisierung_der_Gemeinde__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_erfolgreich_synchronisiert {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_erfolgreich_synchronisiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_herunterladen {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_herunterladen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_synchronisieren {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButtonAktualisieren_Click_Daten_synchronisieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_simpleButtonAktualisieren_Click_Importprozess_abgeschlossen {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_simpleButtonAktualisieren_Click_Importprozess_abgeschlossen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormPLZImport_XtraFormPLZImport_Letztes_Update___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormPLZImport_XtraFormPLZImport_Letztes_Update___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_buttonEditQSTDatei_ButtonClick_QST_Datei____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_buttonEditQSTDatei_ButtonClick_QST_Datei____txt____txt_All_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Importieren_ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Importieren_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Importieren_An_error_occurred_while_importing_QST_Tabelle {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Importieren_An_error_occurred_while_importing_QST_Tabelle", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Importieren_Bitte_eine_gültige_History_angeben_ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Importieren_Bitte_eine_gültige_History_angeben_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Importieren_Importieren {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Importieren_Importieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Loeschen_Diese_Tabelle_ist_in_den_Versicherungen_noch_zugewiesen__soll_die_Verbindung_entfernt_werden_ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Loeschen_Diese_Tabelle_ist_in_den_Versicherungen_noch_zugewiesen__soll_die_Verbindung_entfernt_werden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_simpleButtonVerarbeiten_Click_Bitte_eine_gültige_History_angeben_ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_simpleButtonVerarbeiten_Click_Bitte_eine_gültige_History_angeben_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_simpleButtonVerarbeiten_Click_Die_QST_Tabelle___0___wurde_automatisch_in_den_Versicherungen___1___zugewiesen {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_simpleButtonVerarbeiten_Click_Die_QST_Tabelle___0___wurde_automatisch_in_den_Versicherungen___1___zugewiesen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_simpleButtonVerarbeiten_Click_In_der_Lohnlaufplanung_existiert_das_Jahr__0__nicht__1_Bitte_zuerst_erfassen___ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_simpleButtonVerarbeiten_Click_In_der_Lohnlaufplanung_existiert_das_Jahr__0__nicht__1_Bitte_zuerst_erfassen___", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_Speichern {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_Speichern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormQSTImport_XtraFormQSTImport_ {
+            get {
+                return ResourceManager.GetString("XtraFormQSTImport_XtraFormQSTImport_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_barButtonItemEinlesen_ItemClick_Fehler_beim_einlesen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_barButtonItemEinlesen_ItemClick_Fehler_beim_einlesen__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_barButtonItemLoeschen_ItemClick_Kann_nicht_gelöscht_werden__da_noch_in_Verwendung__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_barButtonItemLoeschen_ItemClick_Kann_nicht_gelöscht_werden__da_noch_in_Verwendung__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_EnableDisableMenu_Kontenplan_löschen {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_EnableDisableMenu_Kontenplan_löschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_EnableDisableMenu_Neuer_Kontenplan {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_EnableDisableMenu_Neuer_Kontenplan", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_EnableDisableMenu_Personen_Stellen_einlesen___ {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_EnableDisableMenu_Personen_Stellen_einlesen___", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridView1_CustomColumnDisplayText_AKTIVER_KONTENPLAN {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridView1_CustomColumnDisplayText_AKTIVER_KONTENPLAN", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridView1_CustomColumnDisplayText_Verarbeitete_Kontenpläne {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridView1_CustomColumnDisplayText_Verarbeitete_Kontenpläne", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridView1_CustomColumnDisplayText_VORBEREITETE_KONTENPLÄNE {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridView1_CustomColumnDisplayText_VORBEREITETE_KONTENPLÄNE", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Haben {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Haben", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Inklusiv {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Inklusiv", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Kein_VS_Kandidat {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__0___Kein_VS_Kandidat", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___Exklusiv {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___Exklusiv", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___Soll {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___Soll", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___VS_Kandidat {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_gridViewLoa_CustomColumnDisplayText__1___VS_Kandidat", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_KstAktiv_KstAktiv_0__1_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_KstAktiv_KstAktiv_0__1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_Markiertelschen {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_Markiertelschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_NeueLohnart {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_NeueLohnart", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_NeueStellenzeile {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_NeueStellenzeile", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKontierung_STR_KannNichtGepeichertWerdenDaDerDatensatzSchonExis_Kann_nicht_gespeichert_werden__da_der_Datensatz_schon_existiert__oder_nicht_alle__Daten_eingegeben_wurden {
+            get {
+                return ResourceManager.GetString("XtraFormRWKontierung_STR_KannNichtGepeichertWerdenDaDerDatensatzSchonExis_Kann_nicht_gespeichert_werden__da_der_Datensatz_schon_existiert__oder_nicht_alle__Daten_eingegeben_wurden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKopieren_Datenerfolgreichbertragen {
+            get {
+                return ResourceManager.GetString("XtraFormRWKopieren_Datenerfolgreichbertragen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKopieren_simpleButtonOK_Click_Bitte_Config__nach__auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormRWKopieren_simpleButtonOK_Click_Bitte_Config__nach__auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKopieren_simpleButtonOK_Click_Bitte_Config__von__auswählen {
+            get {
+                return ResourceManager.GetString("XtraFormRWKopieren_simpleButtonOK_Click_Bitte_Config__von__auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWKopieren_simpleButtonOK_Click_Fehler_beim_übertragen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWKopieren_simpleButtonOK_Click_Fehler_beim_übertragen__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_DataPruef_Ist_die_Auszahlungslohnart___0___im_Haben_kontiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_DataPruef_Ist_die_Auszahlungslohnart___0___im_Haben_kontiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_DataPruef_Sind_berechnete_Personen_Stellen_vorhanden_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_DataPruef_Sind_berechnete_Personen_Stellen_vorhanden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_DataPruef_Sind_die_Voraussetzungen_gemäss_Extras_Optionen_Lohnläufe____Zahlungslauf__Zahlungslauf_wird_ignoriert__erfüllt_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_DataPruef_Sind_die_Voraussetzungen_gemäss_Extras_Optionen_Lohnläufe____Zahlungslauf__Zahlungslauf_wird_ignoriert__erfüllt_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_DataPruef_Sind_für_den_gewählten_Lohnlauf_Lohnarten_in_der_Kontierungstabelle_vorhanden_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_DataPruef_Sind_für_den_gewählten_Lohnlauf_Lohnarten_in_der_Kontierungstabelle_vorhanden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_FensterTitel_Assistent_RW_Kontierung {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_FensterTitel_Assistent_RW_Kontierung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_simpleButtonVerarbeiten_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_simpleButtonVerarbeiten_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_simpleButtonVerarbeiten_Click_Erfolgreich_abgeschlossen_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_simpleButtonVerarbeiten_Click_Erfolgreich_abgeschlossen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_simpleButtonVerarbeiten_Click_Fehler_beim_Kontieren___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_simpleButtonVerarbeiten_Click_Fehler_beim_Kontieren___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_Verbuchen {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_Verbuchen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_VerbuchunginderFibulschen {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_VerbuchunginderFibulschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_wizardControlRW_SelectedPageChanging_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_wizardControlRW_SelectedPageChanging_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_wizardControlRW_SelectedPageChanging_Fehler_beim_Verbinden_zu_Obbenix___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_wizardControlRW_SelectedPageChanging_Fehler_beim_Verbinden_zu_Obbenix___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_wizardControlRW_SelectedPageChanging_Verbuchung {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_wizardControlRW_SelectedPageChanging_Verbuchung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_XtraFormRWManager_Load_Bereits_verbuchter_Kontierungslauf__Verbuchung_löschen {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_XtraFormRWManager_Load_Bereits_verbuchter_Kontierungslauf__Verbuchung_löschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_XtraFormRWManager_Load_Kontierungen_nach_Abschluss_in_die_Obbenix_Finanzbuchhaltung_verbuchen_ {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_XtraFormRWManager_Load_Kontierungen_nach_Abschluss_in_die_Obbenix_Finanzbuchhaltung_verbuchen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_XtraFormRWManager_Load_Kontierungslauf_verbuchen {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_XtraFormRWManager_Load_Kontierungslauf_verbuchen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormRWManager_XtraFormRWManager_Load_Nachträgliches_verbuchen_eines_bereits_verarbeiteten_Kontierungslaufes {
+            get {
+                return ResourceManager.GetString("XtraFormRWManager_XtraFormRWManager_Load_Nachträgliches_verbuchen_eines_bereits_verarbeiteten_Kontierungslaufes", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_barButtonItemDelete_ItemClick_Datensatz_kann_nicht_gelöscht_werden__da_noch_in_Verwendung {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_barButtonItemDelete_ItemClick_Datensatz_kann_nicht_gelöscht_werden__da_noch_in_Verwendung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_barButtonItemObbenix_ItemClick_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_barButtonItemObbenix_ItemClick_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_barButtonItemObbenix_ItemClick_Import {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_barButtonItemObbenix_ItemClick_Import", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_InitDataSource_Fehler_bei_Kostenträger_laden___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_InitDataSource_Fehler_bei_Kostenträger_laden___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_Sicht {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_Sicht", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_treeList1_ValidateNode_Sicht_Nummer_ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_treeList1_ValidateNode_Sicht_Nummer_ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_XtraFormSichten_FormClosing_Fehler_beim_Übertragen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_XtraFormSichten_FormClosing_Fehler_beim_Übertragen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_XtraFormSichten_Load_Sicht__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_XtraFormSichten_Load_Sicht__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormSichten_XtraFormSichten_Shown_ {
+            get {
+                return ResourceManager.GetString("XtraFormSichten_XtraFormSichten_Shown_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Bereit {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Bereit", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Bereitfrnderungen {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Bereitfrnderungen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Bitteauswhlen {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Bitteauswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_BitteBURerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_BitteBURerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_BitteeinWertgrsser0auswhlen {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_BitteeinWertgrsser0auswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Bitteerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Bitteerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_EsexistierenberechneteJahresdatenStellekannnichtgelschtwerden {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_EsexistierenberechneteJahresdatenStellekannnichtgelschtwerden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Feldmussausgeflltsein {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Feldmussausgeflltsein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_FuelleDlg_Erstellt___0____1_d__ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_FuelleDlg_Erstellt___0____1_d__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_FuelleDlg_Modifiziert___0____1_d__ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_FuelleDlg_Modifiziert___0____1_d__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_FuelleDlg_Stellenstamm____0_____1___2____3____4_ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_FuelleDlg_Stellenstamm____0_____1___2____3____4_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_gridViewRWVerteilung_RowUpdated_Fehler__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_gridViewRWVerteilung_RowUpdated_Fehler__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_MainForm_PasteClicked_Fehler_beim_Paste__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_MainForm_PasteClicked_Fehler_beim_Paste__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_MainForm_StelleDeleteClicked_Fehler_beim_Löschen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_MainForm_StelleDeleteClicked_Fehler_beim_Löschen__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_MainForm_StelleDeleteClicked_Sind_Sie_sicher__Es_werden_alle_Jahres__Fibu__und_Zahlungsdaten_gelöscht__ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_MainForm_StelleDeleteClicked_Sind_Sie_sicher__Es_werden_alle_Jahres__Fibu__und_Zahlungsdaten_gelöscht__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_neueStelle {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_neueStelle", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_NeueStelle_ {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_NeueStelle_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_RenderDifference__0__Jahre___1__Monate {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_RenderDifference__0__Jahre___1__Monate", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Status {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Status", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_StatusBar_Hat_Berechnung {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_StatusBar_Hat_Berechnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_StatusBar_Hat_Berechnung__keine_Änderungen_zulässig {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_StatusBar_Hat_Berechnung__keine_Änderungen_zulässig", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_StatusBar_Hat_nachfolgende_Berechnung {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_StatusBar_Hat_nachfolgende_Berechnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_StatusBar_Hat_nachfolgende_Berechnung__keine_Änderungen_zulässig {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_StatusBar_Hat_nachfolgende_Berechnung__keine_Änderungen_zulässig", resourceCulture);
+            }
+        }
+
+        public static string XtraFormStelle_Validate_Austritt_muss_grösser_als_Eintritt_sein {
+            get {
+                return ResourceManager.GetString("XtraFormStelle_Validate_Austritt_muss_grösser_als_Eintritt_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormVersHist2_gridControl1_EmbeddedNavigator_ButtonClick_Sind_Sie_sicher_ {
+            get {
+                return ResourceManager.GetString("XtraFormVersHist2_gridControl1_EmbeddedNavigator_ButtonClick_Sind_Sie_sicher_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormVorerfassungTabelle_gridViewVorList_RowUpdated_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormVorerfassungTabelle_gridViewVorList_RowUpdated_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIExport_simpleButtonStart_Click_Die_Daten_wurde_erfolgreich_exportiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIExport_simpleButtonStart_Click_Die_Daten_wurde_erfolgreich_exportiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIExport_simpleButtonStart_Click_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIExport_simpleButtonStart_Click_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIExport_simpleButtonStart_Click_txt_files____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIExport_simpleButtonStart_Click_txt_files____txt____txt_All_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIImport_buttonEditImportDatei_ButtonClick_Personal_Import_Datei____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIImport_buttonEditImportDatei_ButtonClick_Personal_Import_Datei____txt____txt_All_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click__0__Person_importiert {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click__0__Person_importiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click__0__Personen_importiert {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click__0__Personen_importiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click_Fehler_beim_Importieren__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPersASCIIImport_simpleButtonVerarbeiten_Click_Fehler_beim_Importieren__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_BitteDatumerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_BitteDatumerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_BitteGeburtsdatumerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_BitteGeburtsdatumerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_BitteNameerfassen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_BitteNameerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_BitteSozialversicherungsNrprfen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_BitteSozialversicherungsNrprfen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_CreateMitarbeiter_Grunddaten_erfassen__ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_CreateMitarbeiter_Grunddaten_erfassen__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_Erfolgreichabgeschlossen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_Erfolgreichabgeschlossen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_HandleTabWahl_Keine_Sozialversicherungs_Nummer_erfasst__Trotzdem_weiterfahren_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_HandleTabWahl_Keine_Sozialversicherungs_Nummer_erfasst__Trotzdem_weiterfahren_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_HandleVerarbeitung_Kein_Stellenpensum_erfasst__Trotzdem_weiterfahren_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_HandleVerarbeitung_Kein_Stellenpensum_erfasst__Trotzdem_weiterfahren_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_KeineStellegefunden {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_KeineStellegefunden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_Lizenz {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_Lizenz", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_simpleButtonErstellen_Click_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_simpleButtonErstellen_Click_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_textEditKuerzel_Validating_Kürzel_bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_textEditKuerzel_Validating_Kürzel_bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_textEditPNR_Validating_Bitte_Personalnummer_erfassen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_textEditPNR_Validating_Bitte_Personalnummer_erfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_textEditPNR_Validating_Personal_Nr__bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_textEditPNR_Validating_Personal_Nr__bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_textEditVorname_Validating_Bitte_Vorname_erfassen_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_textEditVorname_Validating_Bitte_Vorname_erfassen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_UngltigesDatum {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_UngltigesDatum", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Ein_Fehler_ist_aufgetreten__die_Person_wurde_nicht_erstellt {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Ein_Fehler_ist_aufgetreten__die_Person_wurde_nicht_erstellt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Fehler_beim_Mitarbeiter_erzeugen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Fehler_beim" +
+                        "_Mitarbeiter_erzeugen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Mitarbeiter_erfolgreich_gespeichert {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Mitarbeiter_e" +
+                        "rfolgreich_gespeichert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Mitarbeiter_erzeugen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_wizardControl1_SelectedPageChanged_Mitarbeiter_e" +
+                        "rzeugen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_XtraFormWizardPerson_Load_Maximale_Anzahl_Personen_würde_überschritten__Lizenz__ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_XtraFormWizardPerson_Load_Maximale_Anzahl_Personen" +
+                        "_würde_überschritten__Lizenz__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardPerson_xtraUserControlZivilstand1_Validating_Bitte_Zivilstand_erfassen_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardPerson_xtraUserControlZivilstand1_Validating_Bitte_Zivi" +
+                        "lstand_erfassen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_BitteBURNrauswhlen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_BitteBURNrauswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_CreateStelle_Stelle_Daten_kopieren__ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_CreateStelle_Stelle_Daten_kopieren__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_CreateStelle_Stelle_Grunddaten_erfassen__ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_CreateStelle_Stelle_Grunddaten_erfassen__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_Erfolgreichabgeschlossen {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_Erfolgreichabgeschlossen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_HandleDatenWahl_Bitte_Eintritt_erfassen_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_HandleDatenWahl_Bitte_Eintritt_erfassen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_HandleVerarbeitung_Kein_Stellenpensum_erfasst__Trotzdem_weiterfahren_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_HandleVerarbeitung_Kein_Stellenpensum_erfasst__T" +
+                        "rotzdem_weiterfahren_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_KeineStellegefunden {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_KeineStellegefunden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_simpleButtonDTA_Click_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_simpleButtonDTA_Click_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_wizardControl1_SelectedPageChanged_Ein_Fehler_ist_aufgetreten__die_Stelle_wurde_nicht_erstellt {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_wizardControl1_SelectedPageChanged_Ein_Fehler_is" +
+                        "t_aufgetreten__die_Stelle_wurde_nicht_erstellt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormWizardStelle_wizardControl1_SelectedPageChanged_Fehler_bei_der_Stellen_erzeugung___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormWizardStelle_wizardControl1_SelectedPageChanged_Fehler_bei_der" +
+                        "_Stellen_erzeugung___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormXMLImport_buttonEditPfad_ButtonPressed_Fehler_beim_Öffnen_der_XML_Importdatei___0____1_ {
+            get {
+                return ResourceManager.GetString("XtraFormXMLImport_buttonEditPfad_ButtonPressed_Fehler_beim_Öffnen_der" +
+                        "_XML_Importdatei___0____1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormXMLImport_buttonEditPfad_ButtonPressed_XML_Import____xml____xml_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormXMLImport_buttonEditPfad_ButtonPressed_XML_Import____xml____x" +
+                        "ml_All_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormXMLImport_simpleButtonStart_Click__0__Personen_wurden_erfolgreich_importiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormXMLImport_simpleButtonStart_Click__0__Personen_wurden_erfolg" +
+                        "reich_importiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormXMLImport_simpleButtonStart_Click_Fehler_beim_Einlesen_der_XML_Importdatei___0____1_ {
+            get {
+                return ResourceManager.GetString("XtraFormXMLImport_simpleButtonStart_Click_Fehler_beim_Einlesen_der_XM" +
+                        "L_Importdatei___0____1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungenLoeschen_simpleButtonOK_Click_Fehler_bei_Daten_löschen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungenLoeschen_simpleButtonOK_Click_Fehler_bei_Daten_lösch" +
+                        "en__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungenLoeschen_XtraFormZahlungenLoeschen_Load_Fehler_bei_Daten_laden__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungenLoeschen_XtraFormZahlungenLoeschen_Load_Fehler_bei_D" +
+                        "aten_laden__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_AuszahlungenVorbereitenUndZeigen_Datensatz_Fehler_in_Berechnungen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_AuszahlungenVorbereitenUndZeigen_Datensatz_Fe" +
+                        "hler_in_Berechnungen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_Dateienwerdenerzeugt {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_Dateienwerdenerzeugt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_DTAauszahlungenaufbereiten {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_DTAauszahlungenaufbereiten", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_EZAGauszahlungenaufbereiten {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_EZAGauszahlungenaufbereiten", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_Filesgenerieren {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_Filesgenerieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_gridView1_CustomDrawGroupRow_Fehler_beim_Erstellen_des_DTA_EZAG___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_gridView1_CustomDrawGroupRow_Fehler_beim_Erst" +
+                        "ellen_des_DTA_EZAG___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_HandleFilesPage_Eine_oder_mehrere_Personen_haben_kein_Auszahlungskonto_der_Firma_zugewiesen__0_Bitte_die_Angeben_im_Auszahlungsregister_der_Person_korrigieren_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_HandleFilesPage_Eine_oder_mehrere_Personen_haben_kein_Auszahlungskonto_der_Firm" +
+                        "a_zugewiesen__0_Bitte_die_Angeben_im_Auszahlungsregister_der_Person_korrigieren" +
+                        "_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_ISO20022Dateienwerdenaufbereitet {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_ISO20022Dateienwerdenaufbereitet", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_ProcessIsoAuszahlungen_keine_Daten_vorhanden_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_ProcessIsoAuszahlungen_keine_Daten_vorhanden" +
+                        "_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_ProcessIsoAuszahlungen_Konto__0__aufbereiten__ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_ProcessIsoAuszahlungen_Konto__0__aufbereiten__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonDTA_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonDTA_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateien_werden_erzeugt__ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateien_werden_erzeugt" +
+                        "__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateivorzeichen____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateivorzeichen____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateivorzeichen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonDTA_Click_Dateivorzeichen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonDTA_Click_Pfad___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonDTA_Click_Pfad___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_simpleButtonNeuAufbereiten_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_simpleButtonNeuAufbereiten_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_ValidateFileName_Die_angegebene_Dateiname__0__enthält_ungültige_Zeichen {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_ValidateFileName_Die_angegebene_Dateiname__0" +
+                        "__enthält_ungültige_Zeichen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_WriteFile_ {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_WriteFile_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_WriteFile_Datei__0__erzeugt {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_WriteFile_Datei__0__erzeugt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormZahlungsmanager_WriteFile_Überschreiben {
+            get {
+                return ResourceManager.GetString("XtraFormZahlungsmanager_WriteFile_Überschreiben", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlAdressTyp_Bitteerfassen {
+            get {
+                return ResourceManager.GetString("XtraUserControlAdressTyp_Bitteerfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynBase_Validate_Code_Bereits_vorhanden_in_Zeile {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynBase_Validate_Code_Bereits_vorhanden_in_Zeile", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynBase_ValidateRow__Lohn_bis__muss_grösser_als__Lohn_ab__sein_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynBase_ValidateRow__Lohn_bis__muss_grösser_als__Lohn" +
+                        "_ab__sein_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynBase_ValidateRow_Bitte_Code_eingeben {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynBase_ValidateRow_Bitte_Code_eingeben", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynBase_ValidateRow_Bitte_Wert_eingeben_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynBase_ValidateRow_Bitte_Wert_eingeben_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynBVG_Validate_Code_darf_max__8_Zeichen_enthalten {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynBVG_Validate_Code_darf_max__8_Zeichen_enthalten", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynFAK_Ausbildungszulage {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynFAK_Ausbildungszulage", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynFAK_Kinderzulage {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynFAK_Kinderzulage", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlDynQST_Validate__Brutto_bis__muss_grösser_als__Brutto_ab__sein_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlDynQST_Validate__Brutto_bis__muss_grösser_als__Brutto" +
+                        "_ab__sein_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFeldBez_UpdateBezeichner_Salärfeld_Nr___0_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlFeldBez_UpdateBezeichner_Salärfeld_Nr___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFilter_barButtonItemLosch_ItemClick_Fehler_beim_Löschen___0_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlFilter_barButtonItemLosch_ItemClick_Fehler_beim_Lösche" +
+                        "n___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFilter_LschenSiezuerstalleFilterindieserGruppe {
+            get {
+                return ResourceManager.GetString("XtraUserControlFilter_LschenSiezuerstalleFilterindieserGruppe", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFirmaKonto_ERR_DUPLICATE_KONTO_Konto_ist_mehrfach_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraUserControlFirmaKonto_ERR_DUPLICATE_KONTO_Konto_ist_mehrfach_vorh" +
+                        "anden", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFirmaKonto_Must_Be_Not_Empty_Darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("XtraUserControlFirmaKonto_Must_Be_Not_Empty_Darf_nicht_leer_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlFirmaKonto_No_SWIFT_Der_ausgewählte_Datensatz_entählt_kein_SWIFT {
+            get {
+                return ResourceManager.GetString("XtraUserControlFirmaKonto_No_SWIFT_Der_ausgewählte_Datensatz_entählt" +
+                        "_kein_SWIFT", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlKonfession_DoValidate_Eingabe_erforderlich {
+            get {
+                return ResourceManager.GetString("XtraUserControlKonfession_DoValidate_Eingabe_erforderlich", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlLC_gridView1_ValidateRow_BisDatum_muss_grösser_als_VonDatum_sein_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlLC_gridView1_ValidateRow_BisDatum_muss_grösser_als_Von" +
+                        "Datum_sein_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterAHV_Preselect_Kein_AHV_vorhanden_ {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterAHV_Preselect_Kein_AHV_vorhanden_", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterAuszahlung_BITTE_AUSWAEHLEN_Bitte_auswählen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterAuszahlung_BITTE_AUSWAEHLEN_Bitte_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterAuszahlung_Must_Be_Not_Empty_Darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterAuszahlung_Must_Be_Not_Empty_Darf_nicht_lee" +
+                        "r_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterAuszahlung_ValidateUI_Bitte_ein_Auszahlungskonto_auswählen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterAuszahlung_ValidateUI_Bitte_ein_Auszahlungsk" +
+                        "onto_auswählen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterAuszahlung_ValidateUI_fehlende_Angaben {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterAuszahlung_ValidateUI_fehlende_Angaben", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterBase_Bitteauswhlen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterBase_Bitteauswhlen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterBase_Nichtdefiniert {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterBase_Nichtdefiniert", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterBVG_Preselect_Das_verwendete_Code__0__wurde_archiviert {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterBVG_Preselect_Das_verwendete_Code__0__wurde" +
+                        "_archiviert", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterPK_Preselect_Das_verwendete_Code__0__wurde_archiviert__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterPK_Preselect_Das_verwendete_Code__0__wurde" +
+                        "_archiviert__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_Basi" +
+                        "sTabelle_erfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Betriebsteil__0__ist_in_der_Zeitlinie__nicht_mehr_vorhanden__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Betriebsteil__0__ist_in_der_Zeitlinie__nicht_mehr" +
+                        "_vorhanden__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_Basis" +
+                        "Tabelle_erfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Code__0__wurde_archiviert__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Code__0__wurde_archiviert__bitte_eine_neue_Zeit" +
+                        "linie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Versicherungscode__0__hat_nicht_das_richtige_Format__A1_A2_B1_B2___ {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Versicherungsc" +
+                        "ode__0__hat_nicht_das_richtige_Format__A1_A2_B1_B2___", resourceCulture);
+            }
+        }
+
+        public static string XtraUserControlMitarbeiterUVGZ_KTG_FilterAndSelectCode_Das_verwendete_Code__0__wurde_archiviert__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen {
+            get {
+                return ResourceManager.GetString("XtraUserControlMitarbeiterUVGZ_KTG_FilterAndSelectCode_Das_verwendet" +
+                        "e_Code__0__wurde_archiviert__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_de" +
+                        "r_Mandaten_BasisTabelle_erfassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_gridView1_CustomDrawGroupRow___Total___1___0_n2_ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_gridView1_CustomDrawGroupRow___Total___1___0_n2_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessBankAuszahlungen_Bankauszahlungen {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessBankAuszahlungen_Bankauszahlungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessBankAuszahlungen_Bankauszahlungen_geschrieben_in__0___1_ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessBankAuszahlungen_Bankauszahlungen_geschrieben_in__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessIsoAuszahlungen_ISO_Auszahlungen {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessIsoAuszahlungen_ISO_Auszahlungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessIsoAuszahlungen_ISO_Auszahlungen_geschrieben_in__0___1_ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessIsoAuszahlungen_ISO_Auszahlungen_geschrieben_in__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessPostAuszahlungen_Postauszahlungen {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessPostAuszahlungen_Postauszahlungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_ProcessPostAuszahlungen_Postauszahlungen_geschrieben_in__0___1_ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_ProcessPostAuszahlungen_Postauszahlungen_geschrieben_in__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Aufbereitung_beendet {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Aufbereitung_beendet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Aufbereitung_starten__ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Aufbereitung_starten__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_füllen___ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_füllen___", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_speichern__ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_speichern__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_vorbereiten__ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Auszahlungen_vorbereiten__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Daten_auffrischen__ {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_RunAuszahlungenVorbereitenUndZeigen_Daten_auffrischen__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auszahlungsdateien erzeugen und speichern.
+        /// </summary>
+        public static string AuszahlungControls_simpleButtonDTA_Click_Auszahlungsdateien_erzeugen_und_speichern {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_simpleButtonDTA_Click_Auszahlungsdateien_erzeugen_und_" +
+                        "speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es sind keine Auszahlungen selektiert.
+        /// </summary>
+        public static string AuszahlungControls_simpleButtonDTA_Click_Keine_Auszahlungen_selektiert_oder_Fehler_in_Selektion {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_simpleButtonDTA_Click_Keine_Auszahlungen_selektiert_" +
+                        "oder_Fehler_in_Selektion", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auszahlungen vorbereiten.
+        /// </summary>
+        public static string AuszahlungControls_simpleButtonNeuAufbereiten_Click_Auszahlungen_vorbereiten {
+            get {
+                return ResourceManager.GetString("AuszahlungControls_simpleButtonNeuAufbereiten_Click_Auszahlungen_vorbere" +
+                        "iten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Backward_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Backward_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Backward_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("Backward_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bank konnte nicht gelöscht werden
+        ///.
+        /// </summary>
+        public static string BankenForm_simpleButtonDelete_Click_Bank_konnte_nicht_gelöscht_werden___0_ {
+            get {
+                return ResourceManager.GetString("BankenForm_simpleButtonDelete_Click_Bank_konnte_nicht_gelöscht_werden___" +
+                        "0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bank konnte nicht gespeichert werden
+        /// {0}
+        /// 
+        /// {1}.
+        /// </summary>
+        public static string BankenForm_simpleButtonEdit_Click_Bank_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("BankenForm_simpleButtonEdit_Click_Bank_konnte_nicht_gespeichert_werden__" +
+                        "0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Banken clearing.
+        /// </summary>
+        public static string BankenForm_ValidateGrid_Banken_clearing {
+            get {
+                return ResourceManager.GetString("BankenForm_ValidateGrid_Banken_clearing", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es wurden fehlerhafte Datensätze gefunden, bitte folgende Informationen ergänzen.
+        /// </summary>
+        public static string BankenForm_ValidateGrid_Es_wurden_fehlerhafte_Datensätze_gefunden__bitte_folgende_Informationen_ergänzen_ {
+            get {
+                return ResourceManager.GetString("BankenForm_ValidateGrid_Es_wurden_fehlerhafte_Datensätze_gefunden__bitte" +
+                        "_folgende_Informationen_ergänzen_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to https://www.ebs-xml.ch/media/5YNQ5B5C/bankenstamm_download_web.zip.
+        /// </summary>
+        public static string BankenstammDownloadUrl {
+            get {
+                return ResourceManager.GetString("BankenstammDownloadUrl", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bell {
+            get {
+                object obj = ResourceManager.GetObject("bell", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bell_with_mark {
+            get {
+                object obj = ResourceManager.GetObject("bell-with-mark", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es sind kundenspezifische Lohnarten ohne definierten QST-Typ vorhanden: {0}.
+        ///
+        ///Bitte ergänzen Sie diese vor der Berechnung im Lohnartenstamm.
+        ///
+        ///Eine nachträgliche Anpassung für den aktuellen Lohnlauf wird nicht berücksichtigt.
+        ///
+        ///Möchten Sie trotzdem berechnen?.
+        /// </summary>
+        public static string BerechnungAutomatischForm_simpleButtonStartAutomatisch_Click_Es_sind_kundenspezifische_Lohnarten_ohne_definierten_QST_Typ_vorhanden__0_Bitte_ergänzen_Sie_diese_vor_der_Berechnung_im_Lohnartenstamm__1_Eine_nachträgliche_Anpassung_für_den_aktuellen_Lohnlauf_wird_nicht_berücksichtigt_Möchten_Sie_trotzdem_berechnen_ {
+            get {
+                return ResourceManager.GetString("BerechnungAutomatischForm_simpleButtonStartAutomatisch_Click_Es_sind_ku" +
+                        "ndenspezifische_Lohnarten_ohne_definierten_QST_Typ_vorhanden__0_Bitte_ergänzen_" +
+                        "Sie_diese_vor_der_Berechnung_im_Lohnartenstamm__1_Eine_nachträgliche_Anpassung_" +
+                        "für_den_aktuellen_Lohnlauf_wird_nicht_berücksichtigt_Möchten_Sie_trotzdem_berec" +
+                        "hnen_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Warnung.
+        /// </summary>
+        public static string BerechnungAutomatischForm_simpleButtonStartAutomatisch_Click_Warnung {
+            get {
+                return ResourceManager.GetString("BerechnungAutomatischForm_simpleButtonStartAutomatisch_Click_Warnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Jahresabschluss wird berechnet.
+        /// </summary>
+        public static string BerechnungControls_ProgressChangedAll_Jahresabschluss_wird_berechnet {
+            get {
+                return ResourceManager.GetString("BerechnungControls_ProgressChangedAll_Jahresabschluss_wird_berechnet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind Sie sicher? Alle Berechnungen werden gelöscht!.
+        /// </summary>
+        public static string BerechnungControls_simpleButtonBerechnen_Click_Sind_Sie_sicher__Alle_Berechnungen_werden_gelöscht_ {
+            get {
+                return ResourceManager.GetString("BerechnungControls_simpleButtonBerechnen_Click_Sind_Sie_sicher__Alle_Ber" +
+                        "echnungen_werden_gelöscht_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Daten müssen berechnet werden.
+        /// </summary>
+        public static string BerechnungControls_ValidateUI_Daten_müssen_berechnet_werden {
+            get {
+                return ResourceManager.GetString("BerechnungControls_ValidateUI_Daten_müssen_berechnet_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechnet.
+        /// </summary>
+        public static string BerechnungForm_GetStatus_Berechnet {
+            get {
+                return ResourceManager.GetString("BerechnungForm_GetStatus_Berechnet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Filter Aktiv:  '{0}' |  '{1}'.
+        /// </summary>
+        public static string BerechnungForm_ShowFilterActiveLabel_Filter_Aktiv___0_____1__ {
+            get {
+                return ResourceManager.GetString("BerechnungForm_ShowFilterActiveLabel_Filter_Aktiv___0_____1__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechnung für {0}.
+        /// </summary>
+        public static string BerechnungPreview_UseData_Berechnung_für__0_ {
+            get {
+                return ResourceManager.GetString("BerechnungPreview_UseData_Berechnung_für__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte AHV Ausgleichsklasse auswählen.
+        /// </summary>
+        public static string BerKoordTabAHV_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabAHV_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte um Eingabe Verwaltung.
+        /// </summary>
+        public static string BerKoordTabBVG_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabBVG_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte 'FAK-Marke' eingeben.
+        /// </summary>
+        public static string BerKoordTabFAK_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabFAK_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte um Wert eingeben.
+        /// </summary>
+        public static string BerKoordTabPK_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabPK_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte um Wert eingeben.
+        /// </summary>
+        public static string BerKoordTabQST_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabQST_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Unfallklasse eingeben.
+        /// </summary>
+        public static string BerKoordTabUVG_Validate_Bitte_um_Eingabe {
+            get {
+                return ResourceManager.GetString("BerKoordTabUVG_Validate_Bitte_um_Eingabe", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Wert eingeben.
+        /// </summary>
+        public static string BerKoordTabUVGZKTG_Validate_Bitte_Wert_eingeben {
+            get {
+                return ResourceManager.GetString("BerKoordTabUVGZKTG_Validate_Bitte_Wert_eingeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} bereits vorhanden.
+        /// </summary>
+        public static string BerKoordTabUVGZKTG_ValidateRow___0___bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("BerKoordTabUVGZKTG_ValidateRow___0___bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein unerwartetes Problem betreffend reportdaten ist aufgetreten.
+        /// </summary>
+        public static string BindingSourceReportDesignExtension_SerializeData_Ein_unerwartetes_Problem_betreffend_Reportdaten_ist_aufgetreten {
+            get {
+                return ResourceManager.GetString("BindingSourceReportDesignExtension_SerializeData_Ein_unerwartetes_Proble" +
+                        "m_betreffend_Reportdaten_ist_aufgetreten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte einloggen.
+        /// </summary>
+        public static string Bitte_Einloggen {
+            get {
+                return ResourceManager.GetString("Bitte_Einloggen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte (ein Jahr ab Lohnlauf Abrechnungsdatum) YEAR eingeben.
+        /// </summary>
+        public static string BitteEinJahrAbLohnlaufAbrechnungsdatumYearEingeben {
+            get {
+                return ResourceManager.GetString("BitteEinJahrAbLohnlaufAbrechnungsdatumYearEingeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte wählen Sie das Client- und Service-Zertifikat aus..
+        /// </summary>
+        public static string BitteWählenSieClientUndServiceZertifikat {
+            get {
+                return ResourceManager.GetString("BitteWählenSieClientUndServiceZertifikat", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte wählen Sie mindestens eine Option die Sie generieren möchten.
+        /// </summary>
+        public static string BitteWählenSieMindestensEineOptionDieSieGenerierenMöchten {
+            get {
+                return ResourceManager.GetString("BitteWählenSieMindestensEineOptionDieSieGenerierenMöchten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap black_login_16 {
+            get {
+                object obj = ResourceManager.GetObject("black_login_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap black_logout_16 {
+            get {
+                object obj = ResourceManager.GetObject("black_logout_16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_attention {
+            get {
+                object obj = ResourceManager.GetObject("bo_attention", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_attention1 {
+            get {
+                object obj = ResourceManager.GetObject("bo_attention1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_customer {
+            get {
+                object obj = ResourceManager.GetObject("bo_customer", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_customer1 {
+            get {
+                object obj = ResourceManager.GetObject("bo_customer1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_customer2 {
+            get {
+                object obj = ResourceManager.GetObject("bo_customer2", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_employee {
+            get {
+                object obj = ResourceManager.GetObject("bo_employee", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_localization {
+            get {
+                object obj = ResourceManager.GetObject("bo_localization", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_localization1 {
+            get {
+                object obj = ResourceManager.GetObject("bo_localization1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        public static System.Drawing.Icon BO_Organization {
+            get {
+                object obj = ResourceManager.GetObject("BO_Organization", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_position {
+            get {
+                object obj = ResourceManager.GetObject("bo_position", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_validation {
+            get {
+                object obj = ResourceManager.GetObject("bo_validation", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_validation1 {
+            get {
+                object obj = ResourceManager.GetObject("bo_validation1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage bo_validation2 {
+            get {
+                object obj = ResourceManager.GetObject("bo_validation2", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap bopermission_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("bopermission_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap bopermission_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("bopermission_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap boposition2_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("boposition2_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap boposition2_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("boposition2_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap bulleted_list_80 {
+            get {
+                object obj = ResourceManager.GetObject("bulleted-list-80", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to BUR speichern.
+        /// </summary>
+        public static string BurEditDialog_simpleButtonApply_Click_BUR_speichern {
+            get {
+                return ResourceManager.GetString("BurEditDialog_simpleButtonApply_Click_BUR_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Anzahl Stunden und/oder Anzahl Lektionen erfassen.
+        /// </summary>
+        public static string BurEditDialog_ValidateUI_Bitte_Anzahl_Stunden_und_oder_Anzahl_Lektionen_erfassen {
+            get {
+                return ResourceManager.GetString("BurEditDialog_ValidateUI_Bitte_Anzahl_Stunden_und_oder_Anzahl_Lektionen" +
+                        "_erfassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wert muss grösser gleich 0 sein.
+        /// </summary>
+        public static string BurEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("BurEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to BUR Fehlt.
+        /// </summary>
+        public static string BurSelector_IsValid_BUR_fehlt {
+            get {
+                return ResourceManager.GetString("BurSelector_IsValid_BUR_fehlt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Ortschaft auf BUR gesetzt.
+        /// </summary>
+        public static string BurSelector_IsValid_Kein_Ortschaft_auf_BUR_gesetzt {
+            get {
+                return ResourceManager.GetString("BurSelector_IsValid_Kein_Ortschaft_auf_BUR_gesetzt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte BUR erfassen.
+        /// </summary>
+        public static string BurStelleControl_LoadData_Bitte__BUR_erfassen {
+            get {
+                return ResourceManager.GetString("BurStelleControl_LoadData_Bitte__BUR_erfassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to BUR - Stelle speichern.
+        /// </summary>
+        public static string BurStelleEditDialog_simpleButtonApply_Click_BUR___Stelle_speichern {
+            get {
+                return ResourceManager.GetString("BurStelleEditDialog_simpleButtonApply_Click_BUR___Stelle_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Eintritt.
+        /// </summary>
+        public static string BvgChangeStatus_Entry {
+            get {
+                return ResourceManager.GetString("BvgChangeStatus_Entry", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Austritt.
+        /// </summary>
+        public static string BvgChangeStatus_Leave {
+            get {
+                return ResourceManager.GetString("BvgChangeStatus_Leave", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Schwelle neu.
+        /// </summary>
+        public static string BvgChangeStatus_None {
+            get {
+                return ResourceManager.GetString("BvgChangeStatus_None", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum existiert bereits.
+        /// </summary>
+        public static string BvgDateEditDlg_ValidateUI_Datum_existiert_bereits {
+            get {
+                return ResourceManager.GetString("BvgDateEditDlg_ValidateUI_Datum_existiert_bereits", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nur gültig, wenn es um eine vereinbarte unterjährige Meldung sich handelt, sonst sollte &apos;{0:dd.MM.yyyy}&apos; sein.
+        /// </summary>
+        public static string BvgDateEditDlg_ValidateUI_Nur_gültig_wenn_es_um_eine_vereinbarte_unterjährige_Meldung_sich_handelt__sonst_sollte__0_dd_MM_yyyy__sein {
+            get {
+                return ResourceManager.GetString("BvgDateEditDlg_ValidateUI_Nur_gültig_wenn_es_um_eine_vereinbarte_unterj" +
+                        "ährige_Meldung_sich_handelt__sonst_sollte__0_dd_MM_yyyy__sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UID ALV/BFS sollte eingetragen werden.
+        /// </summary>
+        public static string BvgDetailsControl_ValidateUI_UID_BFS_sollte_eingetragen_werden {
+            get {
+                return ResourceManager.GetString("BvgDetailsControl_ValidateUI_UID_BFS_sollte_eingetragen_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to BVG-Mutation wird ausgeführt.
+        /// </summary>
+        public static string BvgFormBase_simpleButtonExecute_Click_BVG_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("BvgFormBase_simpleButtonExecute_Click_BVG_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechen.
+        /// </summary>
+        public static string BvgRechnerForm_barButtonItemCalculate_ItemClick_Berechnen {
+            get {
+                return ResourceManager.GetString("BvgRechnerForm_barButtonItemCalculate_ItemClick_Berechnen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechnungen löschen.
+        /// </summary>
+        public static string BvgRechnerForm_barButtonItemDelete_ItemClick_Berechnungen_löschen {
+            get {
+                return ResourceManager.GetString("BvgRechnerForm_barButtonItemDelete_ItemClick_Berechnungen_löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte geben Sie ein gültiges Jahr (yyyy) ein.
+        /// </summary>
+        public static string BvgRechnerForm_comboBoxEditJahr_Validating_Bitte_ein_gültiges_Jahr__yyyy__eingeben {
+            get {
+                return ResourceManager.GetString("BvgRechnerForm_comboBoxEditJahr_Validating_Bitte_ein_gültiges_Jahr__yyyy" +
+                        "__eingeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage calculationoptions {
+            get {
+                object obj = ResourceManager.GetObject("calculationoptions", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap calculationoptions_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("calculationoptions_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap calculationoptions_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("calculationoptions_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap calculationoptions_32x321 {
+            get {
+                object obj = ResourceManager.GetObject("calculationoptions_32x321", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        public static System.Drawing.Icon CalculationOptions1 {
+            get {
+                object obj = ResourceManager.GetObject("CalculationOptions1", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Calculator {
+            get {
+                object obj = ResourceManager.GetObject("Calculator", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Cancel_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Cancel_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kann Mitarbeiter nicht löschen, weil einige Mutationen in den folgenden Stellenantritten vorhanden sind.
+        /// </summary>
+        public static string CannotDeletePerson_Stellen {
+            get {
+                return ResourceManager.GetString("CannotDeletePerson_Stellen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kann keinen Eintrag im eLM-Ergebnis für eine bereits erfolgreich übermittelte Eintrittsmeldung im Zeitraum der eingegebenen Eintritt/Austritt-Meldung finden.
+        ///
+        ///Ist die Meldung in einem anderen Meldeprozess bereits enthalten. Prüfen Sie allenfalls die eLM-Protokolle.
+        ///
+        ///Oder nutzen Sie die Option &apos;Meldungsart ändern&apos;..
+        /// </summary>
+        public static string CannotFindAnySuccessfulllyTransmittedEntryInELMResultForTheGivenEIntrittAustrittSelection {
+            get {
+                return ResourceManager.GetString("CannotFindAnySuccessfulllyTransmittedEntryInELMResultForTheGivenEIntrittA" +
+                        "ustrittSelection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kann keinen Eintrag im eLM-Ergebnis für eine bereits erfolgreich übermittelte Jahresmeldung im eLM-Ergebnis finden.
+        ///
+        ///Ist die Meldung in einem anderen Meldeprozess bereits enthalten. Prüfen Sie allenfalls die eLM-Protokolle.
+        ///
+        ///Oder nutzen Sie die Option &apos;Meldungsart ändern&apos;..
+        /// </summary>
+        public static string CannotFindAnySuccessfulllyTransmittedEntryInELMResultForTheGivenJahresmeldungSelection {
+            get {
+                return ResourceManager.GetString("CannotFindAnySuccessfulllyTransmittedEntryInELMResultForTheGivenJahresme" +
+                        "ldungSelection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        public static System.Drawing.Icon Cards {
+            get {
+                object obj = ResourceManager.GetObject("Cards", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage changeview {
+            get {
+                object obj = ResourceManager.GetObject("changeview", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Check Interoperabiltät erfolgreich durchgeführt.
+        /// </summary>
+        public static string CheckInteroperabilityErfolgreichDurchgeführt {
+            get {
+                return ResourceManager.GetString("CheckInteroperabilityErfolgreichDurchgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mutation durchgeführt, allerdings sind beim Check Interoperabilität Unstimmigkeiten aufgetreten: {Environment.NewLine}.
+        /// </summary>
+        public static string CheckInteroperabilityError {
+            get {
+                return ResourceManager.GetString("CheckInteroperabilityError", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Die Anzahl Lizenzierter aktiver Mitarbeiter: &apos;{0}&apos; ist tiefer als die Anzahl aktuell aktiven Mitarbeiter: &apos;{1}&apos; im &apos;Obbenix Payroll&apos;.
+        ///
+        ///Bitte kontaktieren Sie Ihren Obbenix Vertriebspartner um die &apos;Obbenix Payroll&apos; Lizenz Ihren Bedürfnissen anzugleichen..
+        /// </summary>
+        public static string CheckLicenseController_CheckLicenseAsync_Die_Anzahl_lizenzierter_aktiver_Mitarbeiter___0___ist_tiefer_als_die_Anzahl_aktuell_aktiven_Mitarbeiter___1___im_Obbenix_Payroll__2_Bitte_kontaktieren_Sie_Ihren_Obbenix_Vertriebspartner_um_die_Obbenix_Payroll_Lizenz_Ihren_Bedürfnissen_anzugleichen__ {
+            get {
+                return ResourceManager.GetString("CheckLicenseController_CheckLicenseAsync_Die_Anzahl_lizenzierter_aktiver" +
+                        "_Mitarbeiter___0___ist_tiefer_als_die_Anzahl_aktuell_aktiven_Mitarbeiter___1___" +
+                        "im_Obbenix_Payroll__2_Bitte_kontaktieren_Sie_Ihren_Obbenix_Vertriebspartner_um_die_" +
+                        "Obbenix_Payroll_Lizenz_Ihren_Bedürfnissen_anzugleichen__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kinderzulage bis.
+        /// </summary>
+        public static string ChildView_ChildrenAllowanceLabel_Kinderzulage_bis {
+            get {
+                return ResourceManager.GetString("ChildView_ChildrenAllowanceLabel_Kinderzulage_bis", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Erwerbsunfähig.
+        /// </summary>
+        public static string ChildView_ChildView_Erwerbsunfähig {
+            get {
+                return ResourceManager.GetString("ChildView_ChildView_Erwerbsunfähig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nicht Zulagenberechtigt.
+        /// </summary>
+        public static string ChildView_ChildView_Nicht_Zulagenberechtigt {
+            get {
+                return ResourceManager.GetString("ChildView_ChildView_Nicht_Zulagenberechtigt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausbildung - Differenz - Zulage.
+        /// </summary>
+        public static string ChildView_DifferenzZulageAuZuLabel_Ausbildung_Differenz_Zulage {
+            get {
+                return ResourceManager.GetString("ChildView_DifferenzZulageAuZuLabel_Ausbildung_Differenz_Zulage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kinder - Differenz - Zulage.
+        /// </summary>
+        public static string ChildView_DifferenzZulageKiZuLabel_Kinder_Differenz_Zulage {
+            get {
+                return ResourceManager.GetString("ChildView_DifferenzZulageKiZuLabel_Kinder_Differenz_Zulage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausbildungszulagen.
+        /// </summary>
+        public static string ChildView_EducationAllowanceLabel_Ausbildungszulagen {
+            get {
+                return ResourceManager.GetString("ChildView_EducationAllowanceLabel_Ausbildungszulagen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to QST Relevant.
+        /// </summary>
+        public static string ChildView_TasRelevantLabel_QST_Relevant {
+            get {
+                return ResourceManager.GetString("ChildView_TasRelevantLabel_QST_Relevant", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  (deaktiviert).
+        /// </summary>
+        public static string ClientSelectorController_RenderName___deaktiviert_ {
+            get {
+                return ResourceManager.GetString("ClientSelectorController_RenderName___deaktiviert_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage columnheaders {
+            get {
+                object obj = ResourceManager.GetObject("columnheaders", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ansatz.
+        /// </summary>
+        public static string Common_Ansatz {
+            get {
+                return ResourceManager.GetString("Common_Ansatz", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Einheit.
+        /// </summary>
+        public static string Common_Einheit {
+            get {
+                return ResourceManager.GetString("Common_Einheit", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ersatzmeldung.
+        /// </summary>
+        public static string Common_Ersatzmeldung {
+            get {
+                return ResourceManager.GetString("Common_Ersatzmeldung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string Common_Fehler {
+            get {
+                return ResourceManager.GetString("Common_Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnarten.
+        /// </summary>
+        public static string Common_Lohnarten {
+            get {
+                return ResourceManager.GetString("Common_Lohnarten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnarten einlesen.
+        /// </summary>
+        public static string Common_Lohnarteneinlesen {
+            get {
+                return ResourceManager.GetString("Common_Lohnarteneinlesen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Löschen.
+        /// </summary>
+        public static string CompanyAccountView_DeleteLabel_Löschen {
+            get {
+                return ResourceManager.GetString("CompanyAccountView_DeleteLabel_Löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bearbeiten.
+        /// </summary>
+        public static string CompanyAccountView_EditLabel_Bearbeiten {
+            get {
+                return ResourceManager.GetString("CompanyAccountView_EditLabel_Bearbeiten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Completed {
+            get {
+                object obj = ResourceManager.GetObject("Completed", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bedingung &apos;{0}&apos; is nicht vollständig!.
+        /// </summary>
+        public static string ConditionChecker_Check_Bedingung__0__is_nicht_vollständig {
+            get {
+                return ResourceManager.GetString("ConditionChecker_Check_Bedingung__0__is_nicht_vollständig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap conn_nok_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("conn_nok_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap conn_ok_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("conn_ok_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap conn_uknown_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("conn_uknown_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap converttorange_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("converttorange_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage copy {
+            get {
+                object obj = ResourceManager.GetObject("copy", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Copy_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Copy_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage copy1 {
+            get {
+                object obj = ResourceManager.GetObject("copy1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage copy2 {
+            get {
+                object obj = ResourceManager.GetObject("copy2", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage copy3 {
+            get {
+                object obj = ResourceManager.GetObject("copy3", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage copy4 {
+            get {
+                object obj = ResourceManager.GetObject("copy4", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap createmodeldifferences_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("createmodeldifferences_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap createmodeldifferences_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("createmodeldifferences_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        public static System.Drawing.Icon Currency {
+            get {
+                object obj = ResourceManager.GetObject("Currency", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap currency_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("currency_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap currency_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("currency_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to https://www.bfs.admin.ch/asset/de/22210914.
+        /// </summary>
+        public static string CurrencyRatesDownloadLink {
+            get {
+                return ResourceManager.GetString("CurrencyRatesDownloadLink", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Customer_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Customer_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon.
+        /// </summary>
+        public static System.Drawing.Icon customer_16x161 {
+            get {
+                object obj = ResourceManager.GetObject("customer_16x161", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap customeremployees_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("customeremployees_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap database_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("database_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap database_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("database_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap database_export_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("database_export_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap database_export_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("database_export_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Daten reorganisieren.
+        /// </summary>
+        public static string DataReorganizationForm_simpleButtonExecute_Click_Data_reorganisieren {
+            get {
+                return ResourceManager.GetString("DataReorganizationForm_simpleButtonExecute_Click_Data_reorganisieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datei hat falsches Format ... GDE.
+        /// </summary>
+        public static string DateiHatFalschesFormatGDE {
+            get {
+                return ResourceManager.GetString("DateiHatFalschesFormatGDE", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datei hat falsches Format ... PLZArt.
+        /// </summary>
+        public static string DateiHatFalschesFormatPLZArt {
+            get {
+                return ResourceManager.GetString("DateiHatFalschesFormatPLZArt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontenplan für Dezember {0} nicht gefunden.
+        /// </summary>
+        public static string DatumControls_ValidateUI_Kontenplan_für_Dezember__0__nicht_gefunden {
+            get {
+                return ResourceManager.GetString("DatumControls_ValidateUI_Kontenplan_für_Dezember__0__nicht_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Valuta Datum muss im Zukunft sein.
+        /// </summary>
+        public static string DatumControls_ValidateUI_Valuta_Datum_muss_im_Zukunft_sein {
+            get {
+                return ResourceManager.GetString("DatumControls_ValidateUI_Valuta_Datum_muss_im_Zukunft_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum darf nicht grösser als der Meldemonat sein.
+        /// </summary>
+        public static string DatumDarfNichtGrösserAlsDerMeldemonatSein {
+            get {
+                return ResourceManager.GetString("DatumDarfNichtGrösserAlsDerMeldemonatSein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage Deferred {
+            get {
+                object obj = ResourceManager.GetObject("Deferred", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage del {
+            get {
+                object obj = ResourceManager.GetObject("del", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage del1 {
+            get {
+                object obj = ResourceManager.GetObject("del1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage del2 {
+            get {
+                object obj = ResourceManager.GetObject("del2", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage del3 {
+            get {
+                object obj = ResourceManager.GetObject("del3", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage del4 {
+            get {
+                object obj = ResourceManager.GetObject("del4", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BurForm_simpleButtonExecute_Click_BUR_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("BurForm_simpleButtonExecute_Click_BUR_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BurStelleEditDialog_ValidateUI_Das_Datum_muss_mit_dem_Stelleneintritt_übereinstimmen_oder_am_ersten_Tag_des_Monats_gesetzt_werden {
+            get {
+                return ResourceManager.GetString("BurStelleEditDialog_ValidateUI_Das_Datum_muss_mit_dem_Stelleneintritt_übereinstimmen_oder" +
+                        "_am_ersten_Tag_des_Monats_gesetzt_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BvgSummaryGenerator_AnnualBase_Total_BVG_Basis {
+            get {
+                return ResourceManager.GetString("BvgSummaryGenerator_AnnualBase_Total_BVG_Basis", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string BvgSummaryGenerator_DomainTitle_BVG {
+            get {
+                return ResourceManager.GetString("BvgSummaryGenerator_DomainTitle_BVG", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] ChronosLogo {
+            get {
+                object obj = ResourceManager.GetObject("ChronosLogo", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] CirclePause {
+            get {
+                object obj = ResourceManager.GetObject("CirclePause", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        public static string XtraFormDataLöschen_XtraFormDataLöschen_Load_Löscht_sämtliche_Personen_Stellen_Vorerfassungen_des_aktuellen_Lohnlaufes__0_yyyy_MM_dd_ {
+            get {
+                return ResourceManager.GetString("XtraFormDataLöschen_XtraFormDataLöschen_Load_Löscht_sämtliche_Personen_Stellen_Vore" +
+                        "rfassungen_des_aktuellen_Lohnlaufes__0_yyyy_MM_dd_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormDataLöschen_XtraFormDataLöschen_Load_Sämtliche_Personen_Stellen_des_aktuellen_Lohnlaufes_löschen_ {
+            get {
+                return ResourceManager.GetString("XtraFormDataLöschen_XtraFormDataLöschen_Load_Sämtliche_Personen_Stellen_des_aktuell" +
+                        "en_Lohnlaufes_löschen_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_checkInteroperability_Click_Bitte_prüfen_Sie_Ihre_Systemzeit__Es_wurde_eine_Differenz_von__0__Minuten_festgestellt_ {
+            get {
+                return ResourceManager.GetString("XtraFormELM_checkInteroperability_Click_Bitte_prüfen_Sie_Ihre_Systemzeit__Es_wurde" +
+                        "_eine_Differenz_von__0__Minuten_festgestellt_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_comboBoxEditServer_MouseDown_Produktiv_Test {
+            get {
+                return ResourceManager.GetString("XtraFormELM_comboBoxEditServer_MouseDown_Produktiv_Test", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_comboBoxEditServer_MouseDown_Test_Server {
+            get {
+                return ResourceManager.GetString("XtraFormELM_comboBoxEditServer_MouseDown_Test_Server", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_MchtenSiejetztdieDatenbesttigen {
+            get {
+                return ResourceManager.GetString("XtraFormELM_MchtenSiejetztdieDatenbesttigen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_SaveSalaryDeclaration_Fehler_beim_XML_speichern___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormELM_SaveSalaryDeclaration_Fehler_beim_XML_speichern___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_SendSalaryDeclaration_Fehler___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormELM_SendSalaryDeclaration_Fehler___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_SendSalaryDeclaration_Statusabfrage_erfolgreich_ausgeführt__0_Status___1__2_Möchten_Sie_jetzt_die_Daten_bestätigen__ {
+            get {
+                return ResourceManager.GetString("XtraFormELM_SendSalaryDeclaration_Statusabfrage_erfolgreich_ausgeführt__0_Status__" +
+                        "_1__2_Möchten_Sie_jetzt_die_Daten_bestätigen__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_simpleButtonClientCertificate_Click_Client_Certificate {
+            get {
+                return ResourceManager.GetString("XtraFormELM_simpleButtonClientCertificate_Click_Client_Certificate", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_simpleButtonClientCertificate_Click_Wählen_Sie_das_Zertifikat {
+            get {
+                return ResourceManager.GetString("XtraFormELM_simpleButtonClientCertificate_Click_Wählen_Sie_das_Zertifikat", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_simpleButtonClientCertificate_Click_Zertifikat_hat_keinen_privaten_Schlüssel_zugeordnet {
+            get {
+                return ResourceManager.GetString("XtraFormELM_simpleButtonClientCertificate_Click_Zertifikat_hat_keinen_privaten_Schl" +
+                        "üssel_zugeordnet", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_simpleButtonClientCertificate_Click_Zertifikatsauswahl {
+            get {
+                return ResourceManager.GetString("XtraFormELM_simpleButtonClientCertificate_Click_Zertifikatsauswahl", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_simpleButtonInstallCertificate_Click_Zertifikat_Installieren {
+            get {
+                return ResourceManager.GetString("XtraFormELM_simpleButtonInstallCertificate_Click_Zertifikat_Installieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_Type {
+            get {
+                return ResourceManager.GetString("XtraFormELM_Type", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELM_ValidateProxySettings__0__1_Bitte_Einstellungen_überprüfen {
+            get {
+                return ResourceManager.GetString("XtraFormELM_ValidateProxySettings__0__1_Bitte_Einstellungen_überprüfen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_Detailsanzeigen {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_Detailsanzeigen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_Ersatzmeldung {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_Ersatzmeldung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_HandleRueckmeldung_Rückmeldung_erfolgreich_abgeholt {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_HandleRueckmeldung_Rückmeldung_erfolgreich_abgeholt", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__Datensatz_nicht_mehr_vorhanden___ {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__Datensatz_nicht_meh" +
+                        "r_vorhanden___", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__ELM_Result_enthält_ein__unbekanntes_Typ__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__ELM_Result_enthält_ein" +
+                        "__unbekanntes_Typ__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__SalaryResponse_oder_SalaryRequest_nicht__vorhanden___ {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_HandleRueckmeldung_Unerwarteter_Fehler__SalaryResponse_oder_" +
+                        "SalaryRequest_nicht__vorhanden___", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_Rckmeldungabholen {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_Rckmeldungabholen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMRueckmeldung_simpleButtonRueckmeldung_Click_Rückmeldung {
+            get {
+                return ResourceManager.GetString("XtraFormELMRueckmeldung_simpleButtonRueckmeldung_Click_Rückmeldung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_FuelleDlg_Pending___ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_FuelleDlg_Pending___", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_GetNotifications_Beschreibung__ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_GetNotifications_Beschreibung__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_GetNotifications_Code__ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_GetNotifications_Code__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_GetNotifications_Level__ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_GetNotifications_Level__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_GetNotifications_Typ__ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_GetNotifications_Typ__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_KeineDatenzumBesttigengefunden {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_KeineDatenzumBesttigengefunden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_Lohnausweiseknnennichtbesttigtwerden {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_Lohnausweiseknnennichtbesttigtwerden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_Quellensteuerkannnichtbesttigtwerden {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_Quellensteuerkannnichtbesttigtwerden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_ShowSalaryDeclarationFault_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_ShowSalaryDeclarationFault_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_ShowSalaryDeclarationFault_Info {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_ShowSalaryDeclarationFault_Info", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_ShowSalaryDeclarationFault_Warnung {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_ShowSalaryDeclarationFault_Warnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_simpleButtonStatus_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_simpleButtonStatus_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormELMStatus_simpleButtonStatus_Click_Fehler____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormELMStatus_simpleButtonStatus_Click_Fehler____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemAdd_ItemClick__neu_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemAdd_ItemClick__neu_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemDelete_ItemClick_Fehler_bei_Konto_löschen__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemDelete_ItemClick_Fehler_bei_Konto_löschen__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemSave_ItemClick_Fehler_bei_Fibukonto_speichern___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemSave_ItemClick_Fehler_bei_Fibukonto_speichern___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemSave_ItemClick_Konto_Nr__bereits_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemSave_ItemClick_Konto_Nr__bereits_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemObbenix_ItemClick_confirm_delete {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemObbenix_ItemClick_confirm_delete", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exi" +
+                        "siert_nicht_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_XtraFormFibuKonto_FormClosing_Fehler_beim_Übertragen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_XtraFormFibuKonto_FormClosing_Fehler_beim_Übertragen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuKonto_XtraFormFibuKonto_Shown_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuKonto_XtraFormFibuKonto_Shown_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuLoeschen_simpleButtonOK_Click__0__Datensätze_gelöscht {
+            get {
+                return ResourceManager.GetString("XtraFormFibuLoeschen_simpleButtonOK_Click__0__Datensätze_gelöscht", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuLoeschen_simpleButtonOK_Click_Fehler_bei_Daten_löschen____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuLoeschen_simpleButtonOK_Click_Fehler_bei_Daten_löschen____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFibuLoeschen_XtraForm1FibuLoeschen_Load_Fehler_bei_Daten_laden____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFibuLoeschen_XtraForm1FibuLoeschen_Load_Fehler_bei_Daten_laden____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFilterEdit_simpleButtonUebernehmen_Click_Fehler_beim_Speichern____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFilterEdit_simpleButtonUebernehmen_Click_Fehler_beim_Speichern____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_barButtonItemDelete_ItemClick_Fehler_BUR_Löschen____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_barButtonItemDelete_ItemClick_Fehler_BUR_Löschen____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_barButtonItemNeuesRegister_ItemClick_Konto__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_barButtonItemNeuesRegister_ItemClick_Konto__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_barButtonItemRegisterLoeschen_ItemClick_Fehler_beim_Firmakonto_Löschen____0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_barButtonItemRegisterLoeschen_ItemClick_Fehler_beim_Firmakonto_Lösche" +
+                        "n____0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_Feldmussausgeflltsein {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_Feldmussausgeflltsein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_SaveBur_BUR__0_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_SaveBur_BUR__0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_STR_FalschePruefzifferSpeichernNichtMoeglich_Falsche_Prüfziffer__Speichern_nicht_möglich_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_STR_FalschePruefzifferSpeichernNichtMoeglich_Falsche_Prüfziffer__Speic" +
+                        "hern_nicht_möglich_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormFirma_ValidateKontos_Folgende_Konto_s__ist_sind_mehrfach_vorhanden__0__1_ {
+            get {
+                return ResourceManager.GetString("XtraFormFirma_ValidateKontos_Folgende_Konto_s__ist_sind_mehrfach_vorhanden__0__1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperAnreden_XtraFormHelperPLZOrt_Load_Anrede {
+            get {
+                return ResourceManager.GetString("XtraFormHelperAnreden_XtraFormHelperPLZOrt_Load_Anrede", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperClearing_gridViewClearing_ValidateRow_Bitte_folgende_Felder_ergänzen__0__1_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperClearing_gridViewClearing_ValidateRow_Bitte_folgende_Felder_ergänzen__0__1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperClearing_ValidateColumn__0_____1___Land_darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("XtraFormHelperClearing_ValidateColumn__0_____1___Land_darf_nicht_leer_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperClearing_ValidateColumn__0___Bank_Name_darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("XtraFormHelperClearing_ValidateColumn__0___Bank_Name_darf_nicht_leer_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperClearing_ValidateColumn__0___BC_Nummer_darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("XtraFormHelperClearing_ValidateColumn__0___BC_Nummer_darf_nicht_leer_sein", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperINDIVIDUAL_gridViewGeneralHelper_InitNewRow__neu_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperINDIVIDUAL_gridViewGeneralHelper_InitNewRow__neu_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_Fehler_beim_Öffnen_der_XML_Importdatei___0___1_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_Fehler_beim_Öffnen_der_XML" +
+                        "_Importdatei___0___1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_Fertig___0__aktualisiert {
+            get {
+                return ResourceManager.GetString("XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_Fertig___0__aktualisiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_XML_Import____xml____xml_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperNationalitaet_barButtonItemImport_ItemClick_XML_Import____xml____xml_A" +
+                        "ll_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Datei_hat_falsches_Format {
+            get {
+                return ResourceManager.GetString("XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Datei_hat_falsches_Format", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Fehler_beim_Öffnen_der_txt_Importdatei___0___1_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Fehler_beim_Öffnen_der_txt_Import" +
+                        "datei___0___1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Fertig___0__aktualisiert {
+            get {
+                return ResourceManager.GetString("XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_Fertig___0__aktualisiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_GDE_Import____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperPLZOrt_barButtonItemImport_ItemClick_GDE_Import____txt____txt_All_file" +
+                        "s__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperPLZOrt_XtraFormHelperAnreden_Load_Ortschaften {
+            get {
+                return ResourceManager.GetString("XtraFormHelperPLZOrt_XtraFormHelperAnreden_Load_Ortschaften", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Fehler_beim_XMLi___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Fehler_beim_XMLi___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Fertig_ {
+            get {
+                return ResourceManager.GetString("XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Fertig_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Online_Aktualisierung {
+            get {
+                return ResourceManager.GetString("XtraFormHelperWaehrung_barButtonItemAktual_ItemClick_Online_Aktualisierung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormImportVorerfassung_buttonEditImportDatei_ButtonClick_Text_Datei____txt____txt_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormImportVorerfassung_buttonEditImportDatei_ButtonClick_Text_Datei____txt____tx" +
+                        "t_All_files__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormImportVorerfassung_simpleButtonImport_Click__0__Vorerfassungen_erfolgreich_importiert {
+            get {
+                return ResourceManager.GetString("XtraFormImportVorerfassung_simpleButtonImport_Click__0__Vorerfassungen_erfolgreich_" +
+                        "importiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormImportVorerfassung_simpleButtonImport_Click_Fehler_beim_Übertragen_in_die_Vorerfassung_der_Datei___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormImportVorerfassung_simpleButtonImport_Click_Fehler_beim_Übertragen_in_die_Vo" +
+                        "rerfassung_der_Datei___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormImportVorerfassung_wizardControl1_SelectedPageChanged_Fehler_beim_Import_der_Datei___0____1_ {
+            get {
+                return ResourceManager.GetString("XtraFormImportVorerfassung_wizardControl1_SelectedPageChanged_Fehler_beim_Import_der" +
+                        "_Datei___0____1_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStamm_FuelleDlg_Kostenstamm____0_____1___2____3____4____5__ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStamm_FuelleDlg_Kostenstamm____0_____1___2____3____4____5__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStamm_gridViewRW_RowUpdated_Fehler___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStamm_gridViewRW_RowUpdated_Fehler___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStamm_Kostenstamm {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStamm_Kostenstamm", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_Fibu_exisiert_nicht_ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_Das_Geschäftsjahr__0__in_der_F" +
+                        "ibu_exisiert_nicht_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_barButtonItemObbenix_ItemClick_Fehler_beim_importieren___0__", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_treeList1_ValidateNode_Kst_Nummer_ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_treeList1_ValidateNode_Kst_Nummer_ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_XtraFormKostenStelle_Shown_ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_XtraFormKostenStelle_Shown_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormKostenStelleStamm_XtraFormKostenStelleStamm_FormClosing_Fehler_beim_Übertragen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormKostenStelleStamm_XtraFormKostenStelleStamm_FormClosing_Fehler_beim_Übertrage" +
+                        "n___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLizenz_simpleButtonRefresh_Click_Lizenz_erfolgreich_installiert {
+            get {
+                return ResourceManager.GetString("XtraFormLizenz_simpleButtonRefresh_Click_Lizenz_erfolgreich_installiert", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaExport_barButtonItemStart_ItemClick_Die_Lohnarten_wurden_erfolgreich_exportiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaExport_barButtonItemStart_ItemClick_Die_Lohnarten_wurden_erfolgreich_expor" +
+                        "tiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaExport_barButtonItemStart_ItemClick_Fehler_beim_Erstellen_der_Lohnarten___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaExport_barButtonItemStart_ItemClick_Fehler_beim_Erstellen_der_Lohnarten___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaExport_barButtonItemStart_ItemClick_Lohnart_Container____zip____zip_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaExport_barButtonItemStart_ItemClick_Lohnart_Container____zip____zip_All_fi" +
+                        "les__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemSpeichern_ItemClick_ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemSpeichern_ItemClick_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Die_Lohnarten_wurden_erfolgreich_importiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Die_Lohnarten_wurden_erfolgreich_i" +
+                        "mportiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Fehler_beim_Schreiben_der_Lohnarten {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Fehler_beim_Schreiben_der_Lohnart" +
+                        "en", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Lohnarten_speichern {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemSpeichern_ItemClick_Lohnarten_speichern", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemStart_ItemClick_Fehler_beim_Einlesen_des_Lohnartenarchives {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemStart_ItemClick_Fehler_beim_Einlesen_des_Lohnartenar" +
+                        "chives", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemStart_ItemClick_Lohnarten_Archiv____zip____zip_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemStart_ItemClick_Lohnarten_Archiv____zip____zip_All_fil" +
+                        "es__________", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLoaImport_barButtonItemStart_ItemClick_Lohnarten_Importieren {
+            get {
+                return ResourceManager.GetString("XtraFormLoaImport_barButtonItemStart_ItemClick_Lohnarten_Importieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLogin_ValidateUI_Fehler_beim_Passwort_aktualisieren__bitte_das_Support_Kontaktieren {
+            get {
+                return ResourceManager.GetString("XtraFormLogin_ValidateUI_Fehler_beim_Passwort_aktualisieren__bitte_das_Support_Konta" +
+                        "ktieren", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLogin_XtraFormLogin_Load_Datenbankverbindungsfehler___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLogin_XtraFormLogin_Load_Datenbankverbindungsfehler___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_Lohnartenstamm_Bezeichnung {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_Lohnartenstamm_Bezeichnung", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_DeleteClicked_Kann_nicht_gelöscht_werde___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_DeleteClicked_Kann_nicht_gelöscht_werde___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_DeleteClicked_Lohnart_ist_verwendet_und_kann_nicht_gelöscht_werden {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_DeleteClicked_Lohnart_ist_verwendet_und_kann_nicht_gelöscht" +
+                        "_werden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Ansatzformel_hat_Fehler__wollen_Sie_trotzdem_speichern_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Ansatzformel_hat_Fehler__wollen_Sie_trotzdem" +
+                        "_speichern_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Einheitformel_hat_Fehler__wollen_Sie_trotzdem_speichern_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Einheitformel_hat_Fehler__wollen_Sie_trotzde" +
+                        "m_speichern_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage del5 {
+            get {
+                object obj = ResourceManager.GetObject("del5", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage delete {
+            get {
+                object obj = ResourceManager.GetObject("delete", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Delete_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Delete_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap delete_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("delete_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap deletelist_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("deletelist_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap deletelist_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("deletelist_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Der ausgwählte Lohnlauf darf nicht grösser als das aktuelle Abrechnungsdatum sein.
+        /// </summary>
+        public static string DerAusgwählteLohnlaufDarfNichtGrösserAlsDasAktuelleAbrechnungsdatumSein {
+            get {
+                return ResourceManager.GetString("DerAusgwählteLohnlaufDarfNichtGrösserAlsDasAktuelleAbrechnungsdatumSein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Design_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Design_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap directories_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("directories_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string DlgMessageHandler_Fehler {
+            get {
+                return ResourceManager.GetString("DlgMessageHandler_Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ignoriert.
+        /// </summary>
+        public static string DlgMessageHandler_Ignoriert {
+            get {
+                return ResourceManager.GetString("DlgMessageHandler_Ignoriert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verarbeitung.
+        /// </summary>
+        public static string DlgMessageHandler_Verarbeitung {
+            get {
+                return ResourceManager.GetString("DlgMessageHandler_Verarbeitung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap doc_error_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("doc_error_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap doc_error_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("doc_error_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap doc_ok_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("doc_ok_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap doc_ok_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("doc_ok_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Beschreibung bearbeiten.
+        /// </summary>
+        public static string DocumentEditDlg_FileReadOnly_Beschreibung_bearbeiten {
+            get {
+                return ResourceManager.GetString("DocumentEditDlg_FileReadOnly_Beschreibung_bearbeiten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage documentproperties {
+            get {
+                object obj = ResourceManager.GetObject("documentproperties", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap documentproperties_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("documentproperties_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap documents_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("documents_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap documentsDirty_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("documentsDirty_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dieser Eintrag kann nicht gelöscht werden, da er noch ({0}) aktiv verwendet wird: {1}.
+        /// </summary>
+        public static string DoDelete_Dieser_Eintrag_kann_nicht_gelöscht_werden__da_er_noch_aktiv_verwendet_wird__0__1_ {
+            get {
+                return ResourceManager.GetString("DoDelete_Dieser_Eintrag_kann_nicht_gelöscht_werden__da_er_noch_aktiv_verwendet_wird__0__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap download_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("download_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap download_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("download_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Code &quot;{0}&quot; ist schon verwendet.
+        /// </summary>
+        public static string DynAhvEditDialog_ValidateUI_Code___0__ist_schon_verwendet {
+            get {
+                return ResourceManager.GetString("DynAhvEditDialog_ValidateUI_Code___0__ist_schon_verwendet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;Wert&apos; muss grösser gleich als &apos;0&apos; sein
+        ///.
+        /// </summary>
+        public static string DynAhvEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("DynAhvEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;Von&apos; Wert muss kleiner als &apos;Bis&apos; Wert sein
+        ///.
+        /// </summary>
+        public static string DynFakEditDialog_ValidateUI__Von__Wert_muss_kleiner_als__Bis__Wert_sein {
+            get {
+                return ResourceManager.GetString("DynFakEditDialog_ValidateUI__Von__Wert_muss_kleiner_als__Bis__Wert_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;Wert&apos; muss grösser gleich als &apos;0&apos; sein
+        ///.
+        /// </summary>
+        public static string DynFakEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("DynFakEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Code &quot;{0}&quot; ist schon verwendet.
+        /// </summary>
+        public static string DynUvgEditDialog_ValidateUI_Code___0__ist_schon_verwendet {
+            get {
+                return ResourceManager.GetString("DynUvgEditDialog_ValidateUI_Code___0__ist_schon_verwendet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Muss aus einem einzigen Buchstaben bestehen.
+        ///.
+        /// </summary>
+        public static string DynUvgEditDialog_ValidateUI_Muss_aus_einem_einzigen_Buchstaben_bestehen {
+            get {
+                return ResourceManager.GetString("DynUvgEditDialog_ValidateUI_Muss_aus_einem_einzigen_Buchstaben_bestehen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;Wert&apos; muss grösser gleich als &apos;0&apos; sein
+        ///.
+        /// </summary>
+        public static string DynUvgEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("DynUvgEditDialog_ValidateUI_Wert_muss_grösser_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Edit {
+            get {
+                object obj = ResourceManager.GetObject("Edit", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Edit_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Edit_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap edit1_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("edit1_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap editcontact_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("editcontact_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap editcontact_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("editcontact_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap EditDataSource_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("EditDataSource_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Alle bestehende Meldungen werden gelöscht und neu aufbereitet.
+        /// </summary>
+        public static string EinAustrittForm_barButtonItemCreateEmas_ItemClick_Alle_bestehende_Meldungen_werden_gelöscht_und_neu_aufbereitet {
+            get {
+                return ResourceManager.GetString("EinAustrittForm_barButtonItemCreateEmas_ItemClick_Alle_bestehende_Meldungen_werden_gelöscht_und_neu_aufbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Meldungen neu aufbereiten.
+        /// </summary>
+        public static string EinAustrittForm_barButtonItemCreateEmas_ItemClick_Meldungen_neu_aufbereiten {
+            get {
+                return ResourceManager.GetString("EinAustrittForm_barButtonItemCreateEmas_ItemClick_Meldungen_neu_aufbereiten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Meldungen werden neu aufbereitet.
+        /// </summary>
+        public static string EinAustrittForm_barButtonItemCreateEmas_ItemClick_Meldungen_werden_neu_aufbereitet {
+            get {
+                return ResourceManager.GetString("EinAustrittForm_barButtonItemCreateEmas_ItemClick_Meldungen_werden_neu_aufbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausgewählte Meldungen löschen.
+        /// </summary>
+        public static string EinAustrittForm_barButtonItemEmaDelete_ItemClick_Ausgewählte_Meldungen_löschen {
+            get {
+                return ResourceManager.GetString("EinAustrittForm_barButtonItemEmaDelete_ItemClick_Ausgewählte_Meldungen_löschen", resourceCulture);
+            }
+        }
+
+        public static string EinAustrittForm_barButtonItemMergeEmas_ItemClick_Meldungen_werden_ergänzt {
+            get {
+                return ResourceManager.GetString("EinAustrittForm_barButtonItemMergeEmas_ItemClick_Meldungen_werden_ergänzt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Eingabe erforderlich.
+        /// </summary>
+        public static string Eingabe_Erforderlich {
+            get {
+                return ResourceManager.GetString("Eingabe_Erforderlich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Einloggen...
+        /// </summary>
+        public static string Einloggen__ {
+            get {
+                return ResourceManager.GetString("Einloggen__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein unerwartetes Problem betreffend Reportdaten ist aufgetreten.
+        /// </summary>
+        public static string EinUnerwartetesProblemBetreffendReportdatenIstAufgetreten {
+            get {
+                return ResourceManager.GetString("EinUnerwartetesProblemBetreffendReportdatenIstAufgetreten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to EIV-Dokumente (*.xml)|*.xml|Alle Dateien (*.*)|*.*.
+        /// </summary>
+        public static string EIVInstanzDokumentXmlXmlAllFiles {
+            get {
+                return ResourceManager.GetString("EIVInstanzDokumentXmlXmlAllFiles", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM-Daten werden vorbereitet..
+        /// </summary>
+        public static string ElmActionProvider_CreateSalaryDeclarationAction_ELM_Daten_werden_vorbereitet {
+            get {
+                return ResourceManager.GetString("ElmActionProvider_CreateSalaryDeclarationAction_ELM_Daten_werden_vorbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;Wert&apos; muss grösser als &apos;0&apos; sein
+        ///.
+        /// </summary>
+        public static string ElmBvgMeldungEditDialog_ValidateUI_Wert_muss_grösser_0_sein {
+            get {
+                return ResourceManager.GetString("ElmBvgMeldungEditDialog_ValidateUI_Wert_muss_grösser_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Status:  abgeschlossen.
+        /// </summary>
+        public static string ElmConfirmDlg_Status_Status__abgeschlossen {
+            get {
+                return ResourceManager.GetString("ElmConfirmDlg_Status_Status__abgeschlossen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Status:  nicht abgeschlossen.
+        /// </summary>
+        public static string ElmConfirmDlg_Status_Status__nicht_abgeschlossen {
+            get {
+                return ResourceManager.GetString("ElmConfirmDlg_Status_Status__nicht_abgeschlossen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Büro zugewisen an der aktuelle Stelle mit Kanton {0}.
+        /// </summary>
+        public static string ElmMeldungAddDialog_ValidateUI_Kein_Bur__zugewisen_an_der_aktuelle_Stelle_mit_Kanton___0__ {
+            get {
+                return ResourceManager.GetString("ElmMeldungAddDialog_ValidateUI_Kein_Bur__zugewisen_an_der_aktuelle_Stelle_mit_Kanton___0__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to EMA-Meldung existiert bereits (Mitarbeiter, Meldungsart, Meldemonat, Meldejahr und Datum müssen unterschiedlich sein).
+        /// </summary>
+        public static string ElmMeldungEditDialog_ValidateUI_EMA_Meldung_existiert_bereits {
+            get {
+                return ResourceManager.GetString("ElmMeldungEditDialog_ValidateUI_EMA_Meldung_existiert_bereits", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auswertungen für Typ &quot;{0}&quot; werden generiert..
+        /// </summary>
+        public static string ElmReportGenerator_Generate_Auswertungen_für_Typ__0__werden_generiert {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_Generate_Auswertungen_für_Typ__0__werden_generiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Daten werden vorbereitet....
+        /// </summary>
+        public static string ElmReportGenerator_GenerateReports_Daten_werden_vorbereitet {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GenerateReports_Daten_werden_vorbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to AHV Lohnbescheinigung.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_AHV_Lohnbescheinigung {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_AHV_Lohnbescheinigung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to AHV Lohnbescheinigung (Freie Eingabe).
+        /// </summary>
+        public static string ElmReportGenerator_GetName_AHV_Lohnbescheinigung__Freie_ {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_AHV_Lohnbescheinigung__Freie_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to AHV-Versicherungsnachweis;.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_AHV_Versicherungsnachweis {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_AHV_Versicherungsnachweis", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausgleichskassen Ergebnisse.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_Ausgleichskassen_Abrechnung_Details {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_Ausgleichskassen_Abrechnung_Details", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to FAK Abrechnung.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_FAK_Abrechnung {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_FAK_Abrechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Grenzgänger.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_Grenzgänger {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_Grenzgänger", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to KTG Abrechnung;.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_KTG_Abrechnung {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_KTG_Abrechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnausweise.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_Lohnausweise {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_Lohnausweise", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to QST Ergebnisse.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_QST_Ergebnisse {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_QST_Ergebnisse", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to QST Übersicht.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_QST_Uebersicht {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_QST_Uebersicht", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Statistik.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_Statistik {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_Statistik", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG Abrechnung;.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_UVG_Abrechnung {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_UVG_Abrechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVGZ Abrechnung;.
+        /// </summary>
+        public static string ElmReportGenerator_GetName_UVGZ_Abrechnung {
+            get {
+                return ResourceManager.GetString("ElmReportGenerator_GetName_UVGZ_Abrechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein unbekannte Fehler ist aufgetreten.
+        /// </summary>
+        public static string ElmSendSummaryGenerator_Generate_Ein_Unbekannte_Fehler_ist_aufgetreten {
+            get {
+                return ResourceManager.GetString("ElmSendSummaryGenerator_Generate_Ein_Unbekannte_Fehler_ist_aufgetreten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  - Testmeldung..
+        /// </summary>
+        public static string ElmSendSummaryGenerator_RenderTitle___Testmeldung_ {
+            get {
+                return ResourceManager.GetString("ElmSendSummaryGenerator_RenderTitle___Testmeldung_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM Übermittlung.
+        /// </summary>
+        public static string ElmSendSummaryGenerator_Title_ELM_Übermittlung {
+            get {
+                return ResourceManager.GetString("ElmSendSummaryGenerator_Title_ELM_Übermittlung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to XML anschauen.
+        /// </summary>
+        public static string ElmSendSummaryGenerator_ViewXML_XML_anschauen {
+            get {
+                return ResourceManager.GetString("ElmSendSummaryGenerator_ViewXML_XML_anschauen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Status:  .
+        /// </summary>
+        public static string ELMStatusDialog_FillDetails_Status_ {
+            get {
+                return ResourceManager.GetString("ELMStatusDialog_FillDetails_Status_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Warnungen:  .
+        /// </summary>
+        public static string ELMStatusDialog_FillDetails_Warnungen_ {
+            get {
+                return ResourceManager.GetString("ELMStatusDialog_FillDetails_Warnungen_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to URL kann nicht geöffnet werden: {0}.
+        /// </summary>
+        public static string ELMStatusDialog_simpleButtonBestaetigung_Click_URL_kann_nicht_geöffnet_werden__0_ {
+            get {
+                return ResourceManager.GetString("ELMStatusDialog_simpleButtonBestaetigung_Click_URL_kann_nicht_geöffnet_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Warte auf Antwort(en)....
+        /// </summary>
+        public static string ElmTransmissionForm_Update_Warte_auf_Antwort_en_ {
+            get {
+                return ResourceManager.GetString("ElmTransmissionForm_Update_Warte_auf_Antwort_en_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Der aktuelle Monat enthält mehrere Lohnläufe, die das gleiche Abrechnungsdatum haben - {0}.
+        ///
+        ///Bitte ändern Sie das Abrechnungsdatum der Lohnläufe für den Monat {1} ({MM/yyyy}).
+        /// </summary>
+        public static string ElmTransmitter_CreateSalaryDeclaration_Der_aktuelle_Monat_enthält_mehrere_Lohnläufe_die_das_gleiche_Abrechnungsdatum_haben___0_Bitte_ändern_Sie_das_Abrechnungsdatum_der_Lohnläufe_für_den_Monat__1_MM_yyyy_ {
+            get {
+                return ResourceManager.GetString("ElmTransmitter_CreateSalaryDeclaration_Der_aktuelle_Monat_enthält_mehrere_Lohnläufe_die_das_gleiche_Abrechnungsdatum_haben___0_Bitte_ändern_Sie_das_Abrechnungsdatum_der_Lohnläufe_für_den_Monat__1_MM_yyyy_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anmeldung EA - {0}___.
+        /// </summary>
+        public static string ElmTransmitter_SaveSalaryDeclaration__EA_ {
+            get {
+                return ResourceManager.GetString("ElmTransmitter_SaveSalaryDeclaration__EA_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anmeldung QST - {0}___.
+        /// </summary>
+        public static string ElmTransmitter_SaveSalaryDeclaration__QST_ {
+            get {
+                return ResourceManager.GetString("ElmTransmitter_SaveSalaryDeclaration__QST_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Antwort vom Server  oder kein Inhalt vorhanden.
+        /// </summary>
+        public static string ElmTransmitterAction_SendSalaryDeclaration_Keine_Antwort_vom_Server_oder_kein_Inhalt_vorhanden {
+            get {
+                return ResourceManager.GetString("ElmTransmitterAction_SendSalaryDeclaration_Keine_Antwort_vom_Server_oder_kein_Inhalt_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validierung erfolgreich!.
+        /// </summary>
+        public static string ElmTransmitterAction_ValidateSalaryDeclaration_Validierung_erfolgreich {
+            get {
+                return ResourceManager.GetString("ElmTransmitterAction_ValidateSalaryDeclaration_Validierung_erfolgreich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage employeesummary {
+            get {
+                object obj = ResourceManager.GetObject("employeesummary", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Der gespeicherte Wert ist nicht mehr unterstützt: &apos;{0}&apos;. Bitte auswählen und speichern!.
+        /// </summary>
+        public static string EnumListControlBase_Value_Der_gespeicherte_Wert_ist_nicht_mehr_unterstützt__0___Bitte_auswählen_und_speichern {
+            get {
+                return ResourceManager.GetString("EnumListControlBase_Value_Der_gespeicherte_Wert_ist_nicht_mehr_unterstützt__0___Bitte_auswählen_und_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Error {
+            get {
+                object obj = ResourceManager.GetObject("Error", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap error_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("error_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] ErrorBadge {
+            get {
+                object obj = ResourceManager.GetObject("ErrorBadge", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Erstellt einen neuen Datensatz.
+        /// </summary>
+        public static string ErstelltEinenNeuenDatensatz {
+            get {
+                return ResourceManager.GetString("ErstelltEinenNeuenDatensatz", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es existiert für die gewünschten Datumsangabe noch keine aktive FiBu-Kontierung.
+        /// </summary>
+        public static string ExistiertEineAktiveFiBuKontierung {
+            get {
+                return ResourceManager.GetString("ExistiertEineAktiveFiBuKontierung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage export {
+            get {
+                object obj = ResourceManager.GetObject("export", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Export_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Export_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap Export_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("Export_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static global::DevExpress.Utils.Svg.SvgImage export1 {
+            get {
+                object obj = ResourceManager.GetObject("export1", resourceCulture);
+                return ((global::DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Export: {0}.
+        /// </summary>
+        public static string ExportForm_barButtonItemJsonExport_ItemClick_Fehler_beim_Export__0_ {
+            get {
+                return ResourceManager.GetString("ExportForm_barButtonItemJsonExport_ItemClick_Fehler_beim_Export__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Daten werden exportiert....
+        /// </summary>
+        public static string ExportPersonForm_barButtonItemExport_ItemClick_Daten_werden_exportiert {
+            get {
+                return ResourceManager.GetString("ExportPersonForm_barButtonItemExport_ItemClick_Daten_werden_exportiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Unterstützt mehrere Adressen, Auszahlungen, Kinder und Salärdaten.
+        /// </summary>
+        public static string ExportPersonForm_radioGroupTyp_EditValueChanged_Unterstützt_mehrere_Adressen__Auszahlungen__Kinder_und_Salärdaten {
+            get {
+                return ResourceManager.GetString("ExportPersonForm_radioGroupTyp_EditValueChanged_Unterstützt_mehrere_Adressen__Auszahlungen__Kinder_und_Salärdaten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Unterstützt nur eine Adresse (Lohnblattadresse), eine Auszahlung, keine Kinder und keine Salärdaten.
+        /// </summary>
+        public static string ExportPersonForm_radioGroupTyp_EditValueChanged_Unterstützt_nur_eine_Adresse__Lohnblattadresse___eine_Auszahlung___keine_Kinder_und_keine_Salärdaten {
+            get {
+                return ResourceManager.GetString("ExportPersonForm_radioGroupTyp_EditValueChanged_Unterstützt_nur_eine_Adresse__Lohnblattadresse___eine_Auszahlung___keine_Kinder_und_keine_Salärdaten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap exporttocsv_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("exporttocsv_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap exporttocsv_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("exporttocsv_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ExportToExcel_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ExportToExcel_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ExportToExcelX_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ExportToExcelX_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ExportToHTML_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ExportToHTML_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ExportToPDF_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ExportToPDF_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap ExportToRTF_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("ExportToRTF_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static global::System.Drawing.Bitmap exporttoxls_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("exporttoxls_16x16", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static global::System.Drawing.Bitmap exporttoxls_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("exporttoxls_32x32", resourceCulture);
+                return ((global::System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verband-Daten anzeigen.
+        /// </summary>
+        public static string FAK_Verband_Disable {
+            get {
+                return ResourceManager.GetString("FAK_Verband_Disable", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verband-Daten ausblenden.
+        /// </summary>
+        public static string FAK_Verband_Enable {
+            get {
+                return ResourceManager.GetString("FAK_Verband_Enable", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mutation wird ausgeführt....
+        /// </summary>
+        public static string FakForm_simpleButtonExecute_Click_FAK_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("FakForm_simpleButtonExecute_Click_FAK_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to FAK.
+        /// </summary>
+        public static string FakSummaryGenerator_DomainTitle_FAK {
+            get {
+                return ResourceManager.GetString("FakSummaryGenerator_DomainTitle_FAK", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to FAK-Beiträge;.
+        /// </summary>
+        public static string FakSummaryGenerator_FAKBeiträge_FAK_Beiträge {
+            get {
+                return ResourceManager.GetString("FakSummaryGenerator_FAKBeiträge_FAK_Beiträge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim speichern: {0}.
+        /// </summary>
+        public static string FakVerbandForm_DoEditVersData_Fehler_beim_speichern__0_ {
+            get {
+                return ResourceManager.GetString("FakVerbandForm_DoEditVersData_Fehler_beim_speichern__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Speichern.
+        /// </summary>
+        public static string FakVerbandForm_DoEditVersData_Speichern {
+            get {
+                return ResourceManager.GetString("FakVerbandForm_DoEditVersData_Speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim löschen: {0}.
+        /// </summary>
+        public static string FakVerbandForm_simpleButtonVersDataDel_Click_Fehler_beim_löschen__0_ {
+            get {
+                return ResourceManager.GetString("FakVerbandForm_simpleButtonVersDataDel_Click_Fehler_beim_löschen__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Falsches Zahlenformat.
+        /// </summary>
+        public static string FalschesZahlenformat {
+            get {
+                return ResourceManager.GetString("FalschesZahlenformat", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Von Favoriten entfernen.
+        /// </summary>
+        public static string FavoritesGridModel_FavoritesGridModel_Remove {
+            get {
+                return ResourceManager.GetString("FavoritesGridModel_FavoritesGridModel_Remove", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] FavoriteStar {
+            get {
+                object obj = ResourceManager.GetObject("FavoriteStar", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Formel__Verbuchung_im_Personal____Stellenstamm__hat_Fehler__wollen_Sie_trotzdem_speichern_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Formel__Verbuchung_im_Personal____Stellenstamm__hat" +
+                        "_Fehler__wollen_Sie_trotzdem_speichern_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Lohnart_Nr___0__exisiert_bereits {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Lohnart_Nr___0__exisiert_bereits", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Lohnarten_Nr__darf_nicht_mit_0_enden {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Lohnarten_Nr__darf_nicht_mit_0_enden", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Die_Lohncodesteuerung__Indivuell__Formel_hat_Fehler__wollen_Sie_trotzdem_speichern_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Die_Lohncodesteuerung__Indivuell__Formel_hat_Fehler__wol" +
+                        "len_Sie_trotzdem_speichern_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_MainForm_SaveClicked_Fehler___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_MainForm_SaveClicked_Fehler___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_NeueLohnart {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_NeueLohnart", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_simpleButtonStandard_Click__0__Lohnartenzuweisungen_wurden_erstellt_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_simpleButtonStandard_Click__0__Lohnartenzuweisungen_wurden_erstellt_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_simpleButtonStandard_Click_Fehler_beim_Standard_setzen___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_simpleButtonStandard_Click_Fehler_beim_Standard_setzen___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_simpleButtonStandard_Click_Sind_Sie_sicher__Alle_Einstellungen_werden_gelöscht__und_dann_neu_zugewiesen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_simpleButtonStandard_Click_Sind_Sie_sicher__Alle_Einstellungen_werden_gelö" +
+                        "scht__und_dann_neu_zugewiesen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnart_Wert12oder13erwartet {
+            get {
+                return ResourceManager.GetString("XtraFormLohnart_Wert12oder13erwartet", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_Dateiwurdeerfolgreicheingelesen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_Dateiwurdeerfolgreicheingelesen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonExport_Click_Datei_wurde_erfolgreich_exportiert_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonExport_Click_Datei_wurde_erfolgreich_exportiert_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonExport_Click_Export_Datei____xml____xml_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonExport_Click_Export_Datei____xml____xml_All_files__________" +
+                        "", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonExport_Click_Fehler_beim_Speichern___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonExport_Click_Fehler_beim_Speichern___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonImport_Click_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonImport_Click_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonImport_Click_Datei_fehlerhaft_oder_hat_keine_Daten {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonImport_Click_Datei_fehlerhaft_oder_hat_keine_Daten", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonImport_Click_Export_Datei____xml____xml_All_files__________ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonImport_Click_Export_Datei____xml____xml_All_files__________" +
+                        "", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonImport_Click_Fehler_beim_Import___0_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonImport_Click_Fehler_beim_Import___0_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonSave_Click_Die_Formel_hat_Fehler__wollen_Sie_trotzdem_speichern_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonSave_Click_Die_Formel_hat_Fehler__wollen_Sie_trotzdem_spe" +
+                        "ichern_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnAusweisDef_simpleButtonSave_Click_Fehler {
+            get {
+                return ResourceManager.GetString("XtraFormLohnAusweisDef_simpleButtonSave_Click_Fehler", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohncodeHist2_gridControl1_EmbeddedNavigator_ButtonClick_Löschen {
+            get {
+                return ResourceManager.GetString("XtraFormLohncodeHist2_gridControl1_EmbeddedNavigator_ButtonClick_Löschen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohncodeHist2_gridView1_ValidateRow_Bitte_Datum_eingeben {
+            get {
+                return ResourceManager.GetString("XtraFormLohncodeHist2_gridView1_ValidateRow_Bitte_Datum_eingeben", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohncodeHist2_gridView1_ValidateRow_Bitte_grösseres_Datum_wählen {
+            get {
+                return ResourceManager.GetString("XtraFormLohncodeHist2_gridView1_ValidateRow_Bitte_grösseres_Datum_wählen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohncodeHist2_gridView1_ValidateRow_Datum__Abrechnungsperiode__existiert_bereits {
+            get {
+                return ResourceManager.GetString("XtraFormLohncodeHist2_gridView1_ValidateRow_Datum__Abrechnungsperiode__existiert_bereits", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohncodeHist2_gridView1_ValidateRow_Datum_muss_grösser_gleich_der_aktueller_Lohnlauf_Monat_sein_____0__dd_MM_yyyy_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohncodeHist2_gridView1_ValidateRow_Datum_muss_grösser_gleich_der_aktueller_Lohnlauf_" +
+                        "Monat_sein_____0__dd_MM_yyyy_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_Berechnen_Berechnung_nicht_möglich__da_keine_Stelle_erfasst_ist {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_Berechnen_Berechnung_nicht_möglich__da_keine_Stelle_erfasst_ist", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_BerechungenLoeschen_confirm {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_BerechungenLoeschen_confirm", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_BerechungenLoeschen_Diese_Person_hat_nachfolgende_Berechnung_en__und_kann_nicht_gelöscht_werden_ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_BerechungenLoeschen_Diese_Person_hat_nachfolgende_Berechnung_en__und_" +
+                        "kann_nicht_gelöscht_werden_", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_Bereit {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_Bereit", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_Bereitfrnderungen {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_Bereitfrnderungen", resourceCulture);
+            }
+        }
+
+        public static string XtraFormLohnerstellung_ChangecolCaption_ANSATZ {
+            get {
+                return ResourceManager.GetString("XtraFormLohnerstellung_ChangecolCaption_ANSATZ", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] FavoriteStarFill {
+            get {
+                object obj = ResourceManager.GetObject("FavoriteStarFill", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap feature_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("feature_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap feature_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("feature_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string Fehler {
+            get {
+                return ResourceManager.GetString("Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim löschen: {0}.
+        /// </summary>
+        public static string Fehler_beim_löschen__0_ {
+            get {
+                return ResourceManager.GetString("Fehler_beim_löschen__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Speichern: {0}.
+        /// </summary>
+        public static string Fehler_beim_speichern___0_ {
+            get {
+                return ResourceManager.GetString("Fehler_beim_speichern___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kostenstelle: Nummer ist schon vorhanden.
+        /// </summary>
+        public static string FibuKostenstelleEditDialog_ValidateUI_Kostenstelle_Nummer_ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("FibuKostenstelleEditDialog_ValidateUI_Kostenstelle_Nummer_ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Standard Kontoplan wird importiert.
+        /// </summary>
+        public static string FibuSichtForm_barButtonItemSetStdAccount_ItemClick_Standard_Kontoplan_wird_importiert {
+            get {
+                return ResourceManager.GetString("FibuSichtForm_barButtonItemSetStdAccount_ItemClick_Standard_Kontoplan_wird_importier" +
+                        "t", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fibu Konto konnte nicht gespeichert werden.
+        /// </summary>
+        public static string FibuSichtForm_EditFibuKonto_Fibu_Konto_konnte_nicht_gespeichert_werden {
+            get {
+                return ResourceManager.GetString("FibuSichtForm_EditFibuKonto_Fibu_Konto_konnte_nicht_gespeichert_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap filter_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("filter_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap filter_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("filter_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage financial {
+            get {
+                object obj = ResourceManager.GetObject("financial", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Not found.
+        /// </summary>
+        public static string FindForm_FindNext_Not_found {
+            get {
+                return ResourceManager.GetString("FindForm_FindNext_Not_found", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon firma_report {
+            get {
+                object obj = ResourceManager.GetObject("firma_report", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Firmakonto speichern.
+        /// </summary>
+        public static string FirmaKontoEditDialog_simpleButtonApply_Click_Firmakonto_speichern {
+            get {
+                return ResourceManager.GetString("FirmaKontoEditDialog_simpleButtonApply_Click_Firmakonto_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Firmakonto Mutation wird ausgeführt.
+        /// </summary>
+        public static string FirmakontoForm_simpleButtonExecute_Click_Firmakonto_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("FirmakontoForm_simpleButtonExecute_Click_Firmakonto_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte unterschiedlieche Kontos auswählen.
+        /// </summary>
+        public static string FirmakontoForm_ValidateUI_Bitte_unterschiedlieche_Kontos_auswählen {
+            get {
+                return ResourceManager.GetString("FirmakontoForm_ValidateUI_Bitte_unterschiedlieche_Kontos_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  {0}.
+        /// </summary>
+        public static string FirmakontoLöschen {
+            get {
+                return ResourceManager.GetString("FirmakontoLöschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohncode wird gespeichert.
+        /// </summary>
+        public static string FirmaReserveLcPersonEditDialog_simpleButtonApply_Click_Lohncode_wird_gespeichert {
+            get {
+                return ResourceManager.GetString("FirmaReserveLcPersonEditDialog_simpleButtonApply_Click_Lohncode_wird_gespeichert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zusatzfeld speichern.
+        /// </summary>
+        public static string FirmaZusatzfeldEditDialog_simpleButtonApply_Click_Zusatzfeld_speichern {
+            get {
+                return ResourceManager.GetString("FirmaZusatzfeldEditDialog_simpleButtonApply_Click_Zusatzfeld_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wert ist ungültig.
+        /// </summary>
+        public static string FirmaZusatzfeldEditDialog_ValidateUI_Wert_ist_ungültig {
+            get {
+                return ResourceManager.GetString("FirmaZusatzfeldEditDialog_ValidateUI_Wert_ist_ungültig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Der erste Operand muss eine Lohnart sein.
+        /// </summary>
+        public static string FirstOperandIsNotCorrect {
+            get {
+                return ResourceManager.GetString("FirstOperandIsNotCorrect", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] flag_green {
+            get {
+                object obj = ResourceManager.GetObject("flag_green", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] flag_red {
+            get {
+                object obj = ResourceManager.GetObject("flag_red", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] flag_yellow {
+            get {
+                object obj = ResourceManager.GetObject("flag_yellow", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagGreen_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("FlagGreen_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagGreen_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("FlagGreen_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagRed_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("FlagRed_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagRed_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("FlagRed_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagYellow_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("FlagYellow_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap FlagYellow_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("FlagYellow_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ansatz.
+        /// </summary>
+        public static string FormulaType_ANSATZ {
+            get {
+                return ResourceManager.GetString("FormulaType_ANSATZ", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verbuchungsformel.
+        /// </summary>
+        public static string FormulaType_VERBUCHUNGSFORMULA {
+            get {
+                return ResourceManager.GetString("FormulaType_VERBUCHUNGSFORMULA", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon Forward {
+            get {
+                object obj = ResourceManager.GetObject("Forward", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Forward_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Forward_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Forward_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("Forward_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Funktion konnt enicht gelöscht werden: {0} - {1}.
+        /// </summary>
+        public static string FunktionenForm_EditFunktion_Funktion_konnt_enicht_gelöscht_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("FunktionenForm_EditFunktion_Funktion_konnt_enicht_gelöscht_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Funktion konnte nicht gespeichert werden: {0} - {1}.
+        /// </summary>
+        public static string FunktionenForm_simpleButtonAdd_Click_Funktion_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("FunktionenForm_simpleButtonAdd_Click_Funktion_konnte_nicht_gespeichert_werden__0___1" +
+                        "_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Funktion konnte nicht gelöscht werden: {0}.
+        /// </summary>
+        public static string FunktionenForm_simpleButtonDelete_Click_Funktion_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("FunktionenForm_simpleButtonDelete_Click_Funktion_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Geburtsdatum ist leer.. Diese muls manuell erfasst werden.
+        ///.
+        /// </summary>
+        public static string GeburtsDatum_Leer {
+            get {
+                return ResourceManager.GetString("GeburtsDatum_Leer", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Geburtsdatum darf nicht in der Zukunft sein.
+        ///An ihr Ausstattungsservice.
+        ///.
+        /// </summary>
+        public static string GeburtsDatum_Zukunft {
+            get {
+                return ResourceManager.GetString("GeburtsDatum_Zukunft", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Information.
+        /// </summary>
+        public static string General__Information {
+            get {
+                return ResourceManager.GetString("General__Information", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bearbeiten.
+        /// </summary>
+        public static string General_Bearbeiten {
+            get {
+                return ResourceManager.GetString("General_Bearbeiten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bearbeiten beenden.
+        /// </summary>
+        public static string General_Bearbeiten_beenden {
+            get {
+                return ResourceManager.GetString("General_Bearbeiten_beenden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bestätigung.
+        /// </summary>
+        public static string General_Bestätigung {
+            get {
+                return ResourceManager.GetString("General_Bestätigung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Error.
+        /// </summary>
+        public static string General_Error {
+            get {
+                return ResourceManager.GetString("General_Error", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Löschen.
+        /// </summary>
+        public static string General_Löschen {
+            get {
+                return ResourceManager.GetString("General_Löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind Sie sicher?.
+        /// </summary>
+        public static string General_Sind_Sie_sicher {
+            get {
+                return ResourceManager.GetString("General_Sind_Sie_sicher", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Speichern.
+        /// </summary>
+        public static string General_Speichern {
+            get {
+                return ResourceManager.GetString("General_Speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Undo.
+        /// </summary>
+        public static string General_Undo {
+            get {
+                return ResourceManager.GetString("General_Undo", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Update.
+        /// </summary>
+        public static string General_Update {
+            get {
+                return ResourceManager.GetString("General_Update", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Warnung.
+        /// </summary>
+        public static string General_Warnung {
+            get {
+                return ResourceManager.GetString("General_Warnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap geopointmap_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("geopointmap_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap geopointmap_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("geopointmap_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon GoToDate {
+            get {
+                object obj = ResourceManager.GetObject("GoToDate", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Line number: {0} ({1}).
+        /// </summary>
+        public static string GoToForm_OnLoad_Line_number__1____0___ {
+            get {
+                return ResourceManager.GetString("GoToForm_OnLoad_Line_number__1____0___", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap grandtotalsoffrowscolumnspivottable_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("grandtotalsoffrowscolumnspivottable_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon GreenWhiteColorScale {
+            get {
+                object obj = ResourceManager.GetObject("GreenWhiteColorScale", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  {0}.
+        /// </summary>
+        public static string GrundAnpassen {
+            get {
+                return ResourceManager.GetString("GrundAnpassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Help_book_3d {
+            get {
+                object obj = ResourceManager.GetObject("Help_book_3d", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to the address of the online help.
+        /// </summary>
+        public static string HelpOnlineUrl {
+            get {
+                return ResourceManager.GetString("HelpOnlineUrl", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon HelpTables_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("HelpTables_16x16", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Hierarchische Stelllung konnte nicht gespeichert werden: {0} - {1}.
+        /// </summary>
+        public static string HierStellungenForm_EditFFunktion_Hierarchische_Stelllung_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("HierStellungenForm_EditFFunktion_Hierarchische_Stelllung_konnte_nicht_gespeichert_wer" +
+                        "den__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Hierarchische Stellung konnte nicht gelöscht werden: {0}.
+        /// </summary>
+        public static string HierStellungenForm_simpleButtonDelete_Click_Hierarchische_Stellung_konnte_nicht_gelöscht_werden___0_ {
+            get {
+                return ResourceManager.GetString("HierStellungenForm_simpleButtonDelete_Click_Hierarchische_Stellung_konnte_nicht_gelösc" +
+                        "ht_werden___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap home_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("home_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to IBAN ist ungültig.
+        /// </summary>
+        public static string IbanController_OnLeave_IBAN_ist_ungültig {
+            get {
+                return ResourceManager.GetString("IbanController_OnLeave_IBAN_ist_ungültig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte auswählen.
+        /// </summary>
+        public static string IbanController_Validate_Bitte_auswählen {
+            get {
+                return ResourceManager.GetString("IbanController_Validate_Bitte_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Die ausgewählte Bank stimmt nicht mit der IBAN überein.
+        /// </summary>
+        public static string IbanController_Validate_Die_ausgewählte_Bank_stimmt_nicht_mit_der_IBAN_überein {
+            get {
+                return ResourceManager.GetString("IbanController_Validate_Die_ausgewählte_Bank_stimmt_nicht_mit_der_IBAN_überein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zahlungstyp stimmt nicht mit der IBAN überein.
+        /// </summary>
+        public static string IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein {
+            get {
+                return ResourceManager.GetString("IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zahlungstyp stimmt nicht mit der IBAN überein. (SEPA EUR).
+        /// </summary>
+        public static string IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein__SEPA_EUR_ {
+            get {
+                return ResourceManager.GetString("IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein__SEPA_EUR_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zahlungstyp stimmt nicht mit der IBAN überein. (SEPA NOT EUR).
+        /// </summary>
+        public static string IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein__SEPA_NOT_EUR_ {
+            get {
+                return ResourceManager.GetString("IbanController_Validate_Zahlungstyp_stimmt_nicht_mit_der_IBAN_überein__SEPA_NOT_EUR_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Immer aktiv.
+        /// </summary>
+        public static string ImmerAktiv {
+            get {
+                return ResourceManager.GetString("ImmerAktiv", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage import {
+            get {
+                object obj = ResourceManager.GetObject("import", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein Fehler ist aufgetreten während das export: {0}.
+        /// </summary>
+        public static string ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_während_das_export__0_ {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_wäh" +
+                        "rend_das_export__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein Fehler ist aufgetreten während das export von: {0} ({1}).
+        /// </summary>
+        public static string ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_während_das_export_von__0____1_ {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_wäh" +
+                        "rend_das_export_von__0____1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein Fehler ist aufgetreten während das import von: {0} ({1}).
+        /// </summary>
+        public static string ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_während_das_import_von__0____1_ {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_ImportExportReportsDialog1_Ein_Fehler_ist_aufgetreten_wäh" +
+                        "rend_das_import_von__0____1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Export erfolgreich.
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonExport_Click_1_Export_erfolgreich {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonExport_Click_1_Export_erfolgreich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Export Reports.
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonExport_Click_1_Export_reports {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonExport_Click_1_Export_reports", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neue Version muss grösser als die aktuelle Version sein.
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonExport_Click_1_Neue_Version_muss_grösser_als_die_aktuelle_Version_sein {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonExport_Click_1_Neue_Version_muss_grösser_als_d" +
+                        "ie_aktuelle_Version_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Version zu importieren \{0}\ ist kleiner als die aktuelle Version \{1}\.
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonExport_Click_1_Version_zu_importieren__0__ist_kleiner_als_die_aktuelle_Version__1_ {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonExport_Click_1_Version_zu_importieren__0__ist" +
+                        "_kleiner_als_die_aktuelle_Version__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ein oder mehrere Fehler sind aufgetreten: {0} ({1}).
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonImport_Click_1_Ein_oder_mehrere_Fehler_sind_aufgetreten_0__1_ {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonImport_Click_1_Ein_oder_mehrere_Fehler_sind_au" +
+                        "fgetreten_0__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Import reports.
+        /// </summary>
+        public static string ImportExportReportsDialog1_simpleButtonImport_Click_1_Import_reports {
+            get {
+                return ResourceManager.GetString("ImportExportReportsDialog1_simpleButtonImport_Click_1_Import_reports", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Personen importieren.
+        /// </summary>
+        public static string ImportPersonForm_barButtonItemImport_ItemClick_Personen_importieren {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_barButtonItemImport_ItemClick_Personen_importieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nicht unterstützte Datei \*.{0}\. Nur \*.{1}\ sind erlaubt.
+        /// </summary>
+        public static string ImportPersonForm_buttonEditImportDatei_EditValueChanged_Nicht_unterstützte_Datei__Nur__0__sind_erlaubt {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_buttonEditImportDatei_EditValueChanged_Nicht_unterstützte_Datei__Nur" +
+                        "__0__sind_erlaubt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Benutzer ({0}).
+        /// </summary>
+        public static string ImportPersonForm_GetImportService_Benutzer__0_ {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_GetImportService_Benutzer__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter (*.csv).
+        /// </summary>
+        public static string ImportPersonForm_GetImportService_Mitarbeiter__CSV_ {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_GetImportService_Mitarbeiter__CSV_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter (*.json).
+        /// </summary>
+        public static string ImportPersonForm_GetImportService_Mitarbeiter__JSON_ {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_GetImportService_Mitarbeiter__JSON_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter (.*xml).
+        /// </summary>
+        public static string ImportPersonForm_GetImportService_Mitarbeiter__XML_ {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_GetImportService_Mitarbeiter__XML_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datei existiert nicht.
+        /// </summary>
+        public static string ImportPersonForm_ValidateUI_Datei_existiert_nicht {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_ValidateUI_Datei_existiert_nicht", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nicht untertstützte Trennzeichen. Untertstüzt sind: {0}.
+        /// </summary>
+        public static string ImportPersonForm_ValidateUI_Nicht_unterstütze_Trennzeichen__Untertstüzt_sind__0_ {
+            get {
+                return ResourceManager.GetString("ImportPersonForm_ValidateUI_Nicht_unterstütze_Trennzeichen__Untertstüzt_sind__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to CSV Datei (*.csv)|*.csv.
+        /// </summary>
+        public static string ImportVorerfassung_buttonEditImportDatei_ButtonClick_CSV_Datei___csv______csv {
+            get {
+                return ResourceManager.GetString("ImportVorerfassung_buttonEditImportDatei_ButtonClick_CSV_Datei___csv______csv", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Vorerassung importieren.
+        /// </summary>
+        public static string ImportVorerfassung_simpleButtonImport_Click_ {
+            get {
+                return ResourceManager.GetString("ImportVorerfassung_simpleButtonImport_Click_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nicht alle Vorerfassungen konnten importiert werden:
+        ///.
+        /// </summary>
+        public static string ImportVorerfassung_simpleButtonImport_Click_Nicht_alle_Vorerfassungen_konnten_importiert_werden_ {
+            get {
+                return ResourceManager.GetString("ImportVorerfassung_simpleButtonImport_Click_Nicht_alle_Vorerfassungen_konnten_importi" +
+                        "ert_werden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to inaktiv.
+        /// </summary>
+        public static string Inaktiv {
+            get {
+                return ResourceManager.GetString("Inaktiv", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kostenstelleverteilung speichern.
+        /// </summary>
+        public static string IndBuchungskreiseEditDlg_simpleButtonApply_Click_Kostenstelleverteilung_speichern {
+            get {
+                return ResourceManager.GetString("IndBuchungskreiseEditDlg_simpleButtonApply_Click_Kostenstelleverteilung_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kombination Kostenstelle/Kostenträger ist bereits erfasst.
+        /// </summary>
+        public static string IndBuchungskreiseEditDlg_ValidateUI_Kombination_Kostenstelle_Kostenträger_ist_bereits_erfasst {
+            get {
+                return ResourceManager.GetString("IndBuchungskreiseEditDlg_ValidateUI_Kombination_Kostenstelle_Kostenträger_ist_bereits" +
+                        "_erfasst", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Basis speichern.
+        /// </summary>
+        public static string IndividualBaseSalaryItemEditDialog_simpleButtonApply_Click_Basis_speichern {
+            get {
+                return ResourceManager.GetString("IndividualBaseSalaryItemEditDialog_simpleButtonApply_Click_Basis_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Basis \{0}\ ist schon vorhanden.
+        /// </summary>
+        public static string IndividualBaseSalaryItemEditDialog_ValidateUI_Basis__0__ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("IndividualBaseSalaryItemEditDialog_ValidateUI_Basis__0__ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Info {
+            get {
+                object obj = ResourceManager.GetObject("Info", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap info_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("info_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap info_16x161 {
+            get {
+                object obj = ResourceManager.GetObject("info_16x161", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Info2_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Info2_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Info2_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("Info2_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap insert_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("insert_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap insert_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("insert_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap inserttablecaption_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("inserttablecaption_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap inserttablecaption_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("inserttablecaption_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage inserttreeview {
+            get {
+                object obj = ResourceManager.GetObject("inserttreeview", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Aktive Filterung.
+        /// </summary>
+        public static string InsuranceAccordionBuilder_CreateActiveFilterElement_Aktive_Filterung {
+            get {
+                return ResourceManager.GetString("InsuranceAccordionBuilder_CreateActiveFilterElement_Aktive_Filterung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dokumente.
+        /// </summary>
+        public static string InsuranceAccordionBuilder_CreateFakGroup_Kontakt_Dokumenten {
+            get {
+                return ResourceManager.GetString("InsuranceAccordionBuilder_CreateFakGroup_Kontakt_Dokumenten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string InsuranceTabelleForm_CopyInsurance_ {
+            get {
+                return ResourceManager.GetString("InsuranceTabelleForm_CopyInsurance_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kopieren.
+        /// </summary>
+        public static string InsuranceTabelleForm_CopyInsurance_Kopieren {
+            get {
+                return ResourceManager.GetString("InsuranceTabelleForm_CopyInsurance_Kopieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Versicherungen.
+        /// </summary>
+        public static string InsuranceTabelleForm_InsuranceTabelleForm_Versicherungen {
+            get {
+                return ResourceManager.GetString("InsuranceTabelleForm_InsuranceTabelleForm_Versicherungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Löschen.
+        /// </summary>
+        public static string InsuranceTabelleForm_UnDeleteInsurance_Löschen {
+            get {
+                return ResourceManager.GetString("InsuranceTabelleForm_UnDeleteInsurance_Löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ist es möglich den aktuellen Lohnlauf zu abschliessen.
+        /// </summary>
+        public static string IstEsMöglichDenAktuellenLohnlaufZuFixieren {
+            get {
+                return ResourceManager.GetString("IstEsMöglichDenAktuellenLohnlaufZuFixieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auszahlung.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Auszahlung {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Auszahlung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechnung.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Berechnung {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Berechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Datum {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Datum", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verbuchung.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Verbuchung {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Verbuchung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Versand / Druck.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Versand_Druck {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Versand_Druck", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Vorerfassung.
+        /// </summary>
+        public static string JahresAbschlussForm_JahresAbschlussForm_Vorerfassung {
+            get {
+                return ResourceManager.GetString("JahresAbschlussForm_JahresAbschlussForm_Vorerfassung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to JAB-Lohnlauf.
+        /// </summary>
+        public static string JahresabschlussLLChooser_CreateNewLL_JahresabschlussLL {
+            get {
+                return ResourceManager.GetString("JahresabschlussLLChooser_CreateNewLL_JahresabschlussLL", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Jahresabschluss-Lohnlauf.
+        /// </summary>
+        public static string JahresabschlussLLChooser_FromUI_JahresabschlussLohnlauf {
+            get {
+                return ResourceManager.GetString("JahresabschlussLLChooser_FromUI_JahresabschlussLohnlauf", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Jahreasabschluss Lohnlauf gefunden im Jahr {0}.
+        /// </summary>
+        public static string JahresabschlussLLChooser_simpleButtonOK_Click_Kein_Jahreasabschluss_Lohnlauf_gefunden_im_Jahr___0_ {
+            get {
+                return ResourceManager.GetString("JahresabschlussLLChooser_simpleButtonOK_Click_Kein_Jahreasabschluss_Lohnlauf_gefunden" +
+                        "_im_Jahr___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte auswählen.
+        /// </summary>
+        public static string JahresabschlussLLChooser_ValidateUI_Bitte_auswählen {
+            get {
+                return ResourceManager.GetString("JahresabschlussLLChooser_ValidateUI_Bitte_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Daten vorbereiten ....
+        /// </summary>
+        public static string JahresAbschlussStepper_Start_Daten_vorbereiten__ {
+            get {
+                return ResourceManager.GetString("JahresAbschlussStepper_Start_Daten_vorbereiten__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Jahresabschluss.
+        /// </summary>
+        public static string JahresAbschlussStepper_Start_Jahresabschluss {
+            get {
+                return ResourceManager.GetString("JahresAbschlussStepper_Start_Jahresabschluss", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Jahresabschluss.
+        /// </summary>
+        public static string JahresAbschlussStepper_Title {
+            get {
+                return ResourceManager.GetString("JahresAbschlussStepper_Title", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Symbol).
+        /// </summary>
+        public static System.Drawing.Icon jahresauswertung_report {
+            get {
+                object obj = ResourceManager.GetObject("jahresauswertung_report", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Verbindung zu {0}.
+        /// </summary>
+        public static string Keine_Verbindung_zu__0_ {
+            get {
+                return ResourceManager.GetString("Keine_Verbindung_zu__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Lohnartennummer angegeben.
+        /// </summary>
+        public static string KeineLohnartennummerAngegeben {
+            get {
+                return ResourceManager.GetString("KeineLohnartennummerAngegeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Sozialversicherungsnummer erfasst, trotzdem weiterfahren?.
+        /// </summary>
+        public static string KeineSozialversicherungsNummerErfasstTrotzdemWeiterfahren {
+            get {
+                return ResourceManager.GetString("KeineSozialversicherungsNummerErfasstTrotzdemWeiterfahren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausbildungszulagen müssen nach dem Kinderzulagen ({0:dd.MM.yyyy}) gesetzt werden.
+        /// </summary>
+        public static string KinderEditDialog_ValidateUI_Ausbildungszulagen_müssen_nach_dem_Kinderzulagen__0__dd_MM_yyyy__gesetzt_werden {
+            get {
+                return ResourceManager.GetString("KinderEditDialog_ValidateUI_Ausbildungszulagen_müssen_nach_dem_Kinderzulagen__0__dd_M" +
+                        "M_yyyy__gesetzt_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Sozialversicherungsnummer erfasst.
+        /// </summary>
+        public static string KinderEditDialog_ValidateUI_Keine_Sozialversicherungsnummer_erfasst {
+            get {
+                return ResourceManager.GetString("KinderEditDialog_ValidateUI_Keine_Sozialversicherungsnummer_erfasst", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Löschen.
+        /// </summary>
+        public static string KontenplanForm_barButtonItemDelete_ItemClick_Löschen {
+            get {
+                return ResourceManager.GetString("KontenplanForm_barButtonItemDelete_ItemClick_Löschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fixieren.
+        /// </summary>
+        public static string KontenplanForm_Fixieren {
+            get {
+                return ResourceManager.GetString("KontenplanForm_Fixieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontenplan Mutationen ausführen.
+        /// </summary>
+        public static string KontenplanForm_KontenplanForm_Verbuchen_und_Fixieren {
+            get {
+                return ResourceManager.GetString("KontenplanForm_KontenplanForm_Verbuchen_und_Fixieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontenplan konnte nicht gespeichert werden: {0}.
+        /// </summary>
+        public static string KontenplanForm_SaveModel_Kontenplan_konnte_nicht_gespeichert_werden__0_ {
+            get {
+                return ResourceManager.GetString("KontenplanForm_SaveModel_Kontenplan_konnte_nicht_gespeichert_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Konten im aktuellen Kontoplan gefunden.
+        /// </summary>
+        public static string KontenplanForm_ValidateUI_Keine_Konten_im_aktuellen_Kontoplan_gefunden {
+            get {
+                return ResourceManager.GetString("KontenplanForm_ValidateUI_Keine_Konten_im_aktuellen_Kontoplan_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontieren.
+        /// </summary>
+        public static string KontierenForm_simpleButtonKontieren_Click_Kontieren {
+            get {
+                return ResourceManager.GetString("KontierenForm_simpleButtonKontieren_Click_Kontieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Clearing konnte nicht aus IBAN [{0}] nicht eruiert werden.
+        /// </summary>
+        public static string KontoUndClearingValidator_GetClearing_Clearing_konnte_nicht_aus_IBAN__0__nicht_eruiert_werden {
+            get {
+                return ResourceManager.GetString("KontoUndClearingValidator_GetClearing_Clearing_konnte_nicht_aus_IBAN__0__nicht_eruier" +
+                        "t_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es ist ein Fehler aufgetreten {0}.
+        /// </summary>
+        public static string MainForm_MainFormFluent_Shown_Es_ist_ein_Fehler_aufgetreten__0_ {
+            get {
+                return ResourceManager.GetString("MainForm_MainFormFluent_Shown_Es_ist_ein_Fehler_aufgetreten__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Rechnungswesen.
+        /// </summary>
+        public static string MainReWeForm_MainReWeForm_Rechnungswesen {
+            get {
+                return ResourceManager.GetString("MainReWeForm_MainReWeForm_Rechnungswesen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to &apos;{0}&apos; Codes wurden erstellt..
+        /// </summary>
+        public static string MandBasisTabelle_AddCodes {
+            get {
+                return ResourceManager.GetString("MandBasisTabelle_AddCodes", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap masterfilter_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("masterfilter_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap masterfilter_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("masterfilter_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es sind max {0} aktive Personen erlaubt.
+        /// </summary>
+        public static string Max_Personen_Erreicht {
+            get {
+                return ResourceManager.GetString("Max_Personen_Erreicht", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to (Die Software ist hierfür auf {0} aktive Stellen limitiert).
+        /// </summary>
+        public static string Max_Stellen_Erreicht {
+            get {
+                return ResourceManager.GetString("Max_Stellen_Erreicht", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to können nur archiviert werden, wenn die&lt;br /&gt; darin enthaltenen Codes weder in einer veröffentlichten Lohnart, noch in einer Zahlung verwendet werden&lt;br /&gt; Bitte überprüfen Sie dies zuerst unter Lohnarten, Zahlungen&lt;br /&gt;.
+        /// </summary>
+        public static string MBT_CannotArchive_SinceUsed_Bottom {
+            get {
+                return ResourceManager.GetString("MBT_CannotArchive_SinceUsed_Bottom", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Codes&lt;br /&gt;.
+        /// </summary>
+        public static string MBT_CannotArchive_SinceUsed_Top {
+            get {
+                return ResourceManager.GetString("MBT_CannotArchive_SinceUsed_Top", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Menge.
+        /// </summary>
+        public static string Menge {
+            get {
+                return ResourceManager.GetString("Menge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Die Master Datenbank konnte nicht migriert werden : {0} - {1}.
+        /// </summary>
+        public static string MigrationController_SchemaUpdateAction_Die_Master_Datenbank_konnte_nicht_migriert_werden__0__1_ {
+            get {
+                return ResourceManager.GetString("MigrationController_SchemaUpdateAction_Die_Master_Datenbank_konnte_nicht_migriert_w" +
+                        "erden__0__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Masterdatenbank aktualisieren? .
+        /// </summary>
+        public static string MigrationController_SchemaUpdateAction_Masterdatenbank_aktualisieren__ {
+            get {
+                return ResourceManager.GetString("MigrationController_SchemaUpdateAction_Masterdatenbank_aktualisieren__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mit Lohn im aktuellen Jahr.
+        /// </summary>
+        public static string MitarbeiterSelectorMulti_GetDisplaySelection_Mit_Lohn_im_aktuellen_Jahr {
+            get {
+                return ResourceManager.GetString("MitarbeiterSelectorMulti_GetDisplaySelection_Mit_Lohn_im_aktuellen_Jahr", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nur aktive.
+        /// </summary>
+        public static string MitarbeiterSelectorMulti_GetDisplaySelection_Nur_aktive {
+            get {
+                return ResourceManager.GetString("MitarbeiterSelectorMulti_GetDisplaySelection_Nur_aktive", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Alle.
+        /// </summary>
+        public static string MitarbeiterselectorMulti_SelectionAll {
+            get {
+                return ResourceManager.GetString("MitarbeiterselectorMulti_SelectionAll", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neues Register.
+        /// </summary>
+        public static string MitAuszahlungTabController_CreateDefaultContextMenuItems_Neues_Register {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_CreateDefaultContextMenuItems_Neues_Register", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Restbetrag.
+        /// </summary>
+        public static string MitAuszahlungTabController_LoadAuszahlungTabs_Restbetrag {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_LoadAuszahlungTabs_Restbetrag", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nach links verschieben.
+        /// </summary>
+        public static string MitAuszahlungTabController_NachLinksverschieben {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_NachLinksverschieben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nach rechts verschieben.
+        /// </summary>
+        public static string MitAuszahlungTabController_NachRechtsverschieben {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_NachRechtsverschieben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neue Vergütung.
+        /// </summary>
+        public static string MitAuszahlungTabController_NEUE_VERGUETUNG_Neue_Vergütung {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_NEUE_VERGUETUNG_Neue_Vergütung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Register löschen.
+        /// </summary>
+        public static string MitAuszahlungTabController_Registerlschen {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_Registerlschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Vergütung.
+        /// </summary>
+        public static string MitAuszahlungTabController_VERGUETUNG_Vergütung {
+            get {
+                return ResourceManager.GetString("MitAuszahlungTabController_VERGUETUNG_Vergütung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Möchten Sie die Änderungen zuerst speichern?.
+        /// </summary>
+        public static string MöchtenSieDieÄnderungenZuerstSpeichern {
+            get {
+                return ResourceManager.GetString("MöchtenSieDieÄnderungenZuerstSpeichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage similar to &lt;svg xmlns=&quot;http://www.w3.org/2000/svg&quot; xmlns:xlink=&quot;http://www.w3.org/1999/xlink&quot; x=&quot;0px&quot; y=&quot;0px&quot; width=&quot;32px&quot; height=&quot;32px&quot; viewBox=&quot;0 0 32 32&quot;&gt;&lt;path d=&quot;M29.482,4.164V15.08c0,0.623-0.5,1.123-1.123,1.123c-0.623,0-1.123-0.5-1.123-1.123V6.408L7.135,26.727h7.787    c0.623,0,1.124,0.5,1.124,1.123s-0.5,1.123-1.124,1.123H2.636   [rest of string was truncated]&quot;;.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage movedown {
+            get {
+                object obj = ResourceManager.GetObject("movedown", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap movedown_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("movedown_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap movedown_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("movedown_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage similar to &lt;svg xmlns=&quot;http://www.w3.org/2000/svg&quot; xmlns:xlink=&quot;http://www.w3.org/1999/xlink&quot; x=&quot;0px&quot; y=&quot;0px&quot; viewBox=&quot;0 -21 512 512&quot;&gt;&lt;path d=&quot;m256 469.933594c-115.789062 0-210-94.210938-210-210s94.210938-210 210-210 210 94.210938 210 210-94.210938 210-210 210zm0-383.933594c-95.765625 0-173.726562 77.914062-173.726562 173.726562s77.910156 173.726562 173.726562 17 [rest of string was truncated]&quot;;.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage movedown1 {
+            get {
+                object obj = ResourceManager.GetObject("movedown1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap movepivottable_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("movepivottable_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap movepivottable_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("movepivottable_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap moveup_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("moveup_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Arbeitswohnsitzdresse ist notwendig.
+        /// </summary>
+        public static string MultiAdressUserControl_ValidateUI_Arbeitswohnsitzdresse_ist_notwendig {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl_ValidateUI_Arbeitswohnsitzdresse_ist_notwendig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Heimadresse ist notwendig.
+        /// </summary>
+        public static string MultiAdressUserControl_ValidateUI_Heimadresse_ist_notwendig {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl_ValidateUI_Heimadresse_ist_notwendig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nur eine Arbeitswohnsitzdresse ist erlaubt.
+        /// </summary>
+        public static string MultiAdressUserControl_ValidateUI_Nur_eine_Arbeitswohnsitzdresse_ist_erlaubt {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl_ValidateUI_Nur_eine_Arbeitswohnsitzdresse_ist_erlaubt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nur eine Heimadresse ist erlaubt.
+        /// </summary>
+        public static string MultiAdressUserControl_ValidateUI_Nur_eine_Heimadresse_ist_erlaubt {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl_ValidateUI_Nur_eine_Heimadresse_ist_erlaubt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Adresse &apos;{0}&apos; hat kein Ort definiert.
+        /// </summary>
+        public static string MultiAdressUserControl2_ValidateUI_Adresse__0__hat_kein_Ort_definiert {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl2_ValidateUI_Adresse__0__hat_kein_Ort_definiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Lohnblattadressen eingeben .
+        /// </summary>
+        public static string MultiAdressUserControl2_ValidateUI_Bitte_Lohnblattadressen_eingeben {
+            get {
+                return ResourceManager.GetString("MultiAdressUserControl2_ValidateUI_Bitte_Lohnblattadressen_eingeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehlende Bedingung in &quot;{0}&quot;.
+        /// </summary>
+        public static string MultiConditionChecker_Check_Fehlende_Bedingung_in__0_ {
+            get {
+                return ResourceManager.GetString("MultiConditionChecker_Check_Fehlende_Bedingung_in__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mwst konnte nicht gespeichert werden - {0} - {1}.
+        /// </summary>
+        public static string MwStForm_EditMwSt_MwSt_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("MwStForm_EditMwSt_MwSt_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mwst konnte nicht gelöscht werden {0}.
+        /// </summary>
+        public static string MwStForm_simpleButtonDelete_Click_Mwst_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("MwStForm_simpleButtonDelete_Click_Mwst_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nationalität &quot;{0}&quot; ist schon vorhanden.
+        /// </summary>
+        public static string NationalitätEditDialog_ValidateUI_ISO_Code__0__ist_schon_vorhanden {
+            get {
+                return ResourceManager.GetString("NationalitätEditDialog_ValidateUI_ISO_Code__0__ist_schon_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Das Kürzel &apos;{0}&apos; schon vorhanden.
+        /// </summary>
+        public static string NationalitätEditDialog_ValidateUI_Kürzel___0___schon_vorhanden {
+            get {
+                return ResourceManager.GetString("NationalitätEditDialog_ValidateUI_Kürzel___0___schon_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nationalität konnte nicht gespeichert werden - {0} - {1}.
+        /// </summary>
+        public static string NationalitätenForm_EditNationalität_Nationalität_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("NationalitätenForm_EditNationalität_Nationalität_konnte_nicht_gespeichert_werden__0" +
+                        "___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Nationalität konnte nicht gelöscht werden {0}.
+        /// </summary>
+        public static string NationalitätenForm_simpleButtonDelete_Click_Nationalität_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("NationalitätenForm_simpleButtonDelete_Click_Nationalität_konnte_nicht_gelöscht_wer" +
+                        "den__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Stammdaten.
+        /// </summary>
+        public static string Navigation_Stammdaten {
+            get {
+                return ResourceManager.GetString("Navigation_Stammdaten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neuen Lohnlauf erstellen, alle Lohnpositionen werden neu berehnet. Diese Funktion ist nur verfügbar im letzten Jahr..
+        /// </summary>
+        public static string NeuenLohnlauf {
+            get {
+                return ResourceManager.GetString("NeuenLohnlauf", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neues Passwort konnte nicht gesetzt werden (min.8 Zeichen, mindestens 1x grosser Buchstabe, 1 Zahl, 1 Sonderzeichen).
+        /// </summary>
+        public static string Neues_Passwort_konnte_nicht_gesetzt_werden {
+            get {
+                return ResourceManager.GetString("Neues_Passwort_konnte_nicht_gesetzt_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neues Jahr.
+        /// </summary>
+        public static string NeuesJahr {
+            get {
+                return ResourceManager.GetString("NeuesJahr", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validierung fehlgeschlagen.
+        /// </summary>
+        public static string NewEmployeeForm_simpleButtonApply_Click_Validierung_fehlgeschlagen {
+            get {
+                return ResourceManager.GetString("NewEmployeeForm_simpleButtonApply_Click_Validierung_fehlgeschlagen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Stellenpensum erfasst.
+        /// </summary>
+        public static string NewEmployeeForm_ValidateUI_Kein_Stellenpensum_erfasst {
+            get {
+                return ResourceManager.GetString("NewEmployeeForm_ValidateUI_Kein_Stellenpensum_erfasst", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Das Widereintritt im selben Monat wird nicht unterstützt.
+        /// </summary>
+        public static string NewEmploymentForm_ValidateUI_Das_Widereintritt_im_selben_Monat_wird_nicht_unterstützt {
+            get {
+                return ResourceManager.GetString("NewEmploymentForm_ValidateUI_Das_Widereintritt_im_selben_Monat_wird_nicht_unterstüt" +
+                        "zt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neuer Datensatz.
+        /// </summary>
+        public static string NewItem {
+            get {
+                return ResourceManager.GetString("NewItem", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap newitem_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("newitem_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap newitem_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("newitem_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datei speichern.
+        /// </summary>
+        public static string NewReportInputStorageControl_simpleButtonSave_Click_Datei_speichern {
+            get {
+                return ResourceManager.GetString("NewReportInputStorageControl_simpleButtonSave_Click_Datei_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Möchten Sie wirklich die Datei überschreiben ? .
+        /// </summary>
+        public static string NewReportInputStorageControl_simpleButtonSave_Click_Möchten_Sie_wirklich_die_Datei_überschreiben_ {
+            get {
+                return ResourceManager.GetString("NewReportInputStorageControl_simpleButtonSave_Click_Möchten_Sie_wirklich_die_Datei_" +
+                        "überschreiben_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage similar to &lt;svg xmlns=&quot;http://www.w3.org/2000/svg&quot; xmlns:xlink=&quot;http://www.w3.org/1999/xlink&quot; x=&quot;0px&quot; y=&quot;0px&quot; width=&quot;36px&quot; height=&quot;32px&quot; viewBox=&quot;0 0 36 32&quot;&gt;&lt;path d=&quot;M23.414,1.667l10.212,12.405l-11.155,11.48c-0.387,0.401-1.02,0.413-1.421,0.027s-0.413-1.02-0.028-1.42l9.482-9.756L20.836,3.261 [rest of string was truncated]&quot;;.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage next {
+            get {
+                object obj = ResourceManager.GetObject("next", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Next_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Next_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Next_Burgundy_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Next_Burgundy_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Derzeit gibt es keine Mitteilungen.
+        /// </summary>
+        public static string NotificationsController_ResetNotificationSignToDefaultState_Currently_there_is_no_notifications {
+            get {
+                return ResourceManager.GetString("NotificationsController_ResetNotificationSignToDefaultState_Currently_there_is_no_n" +
+                        "otifications", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mitteilungen.
+        /// </summary>
+        public static string NotificationsController_ResetNotificationSignToDefaultState_Notifications {
+            get {
+                return ResourceManager.GetString("NotificationsController_ResetNotificationSignToDefaultState_Notifications", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to nicht verarbeitet.
+        /// </summary>
+        public static string NotProcessed {
+            get {
+                return ResourceManager.GetString("NotProcessed", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to keine XML Daten.
+        /// </summary>
+        public static string NoXMLData {
+            get {
+                return ResourceManager.GetString("NoXMLData", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to NULL rows.
+        /// </summary>
+        public static string Null_Value_Text {
+            get {
+                return ResourceManager.GetString("Null_Value_Text", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Offener Austritt.
+        /// </summary>
+        public static string Offene_Austritt {
+            get {
+                return ResourceManager.GetString("Offene_Austritt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap OK {
+            get {
+                object obj = ResourceManager.GetObject("OK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wert muss grösser oder gleich 0 sein.
+        /// </summary>
+        public static string OptionenAllgemeinForm_ValidateUI_Wert_muss_grösser_oder_gleich_0_sein {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_ValidateUI_Wert_muss_grösser_oder_gleich_0_sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  ACHTUNG: {0:N2} Minuten Differenz  (Server system time: {1}).
+        /// </summary>
+        public static string OptionenELM_CheckConnection_ACHTUNG___0_N2__Minuten_Differenz__Server_system_time___1_ {
+            get {
+                return ResourceManager.GetString("OptionenELM_CheckConnection_ACHTUNG___0_N2__Minuten_Differenz__Server_system_time" +
+                        "___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  Keine Antwort from {0}.
+        /// </summary>
+        public static string OptionenELM_CheckConnection_Keine_Antwort_from__0_ {
+            get {
+                return ResourceManager.GetString("OptionenELM_CheckConnection_Keine_Antwort_from__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  Verbindung ok (server system time: {0}, {dd.MM.yyyy HH:mm:ss}).
+        /// </summary>
+        public static string OptionenELM_CheckConnection_Verbindung_ok__server_system_time___0__dd_MM_yyyy_HH_mm_ss_ {
+            get {
+                return ResourceManager.GetString("OptionenELM_CheckConnection_Verbindung_ok__server_system_time___0__dd_MM_yyyy_HH_mm" +
+                        "_ss_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM Server Verbindung erfolgreich.
+        /// </summary>
+        public static string OptionenElmForm_CheckELMServer_ELM_Server_Verbindung_erfolgreich {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_CheckELMServer_ELM_Server_Verbindung_erfolgreich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Antwort vom transmitter.
+        /// </summary>
+        public static string OptionenElmForm_CheckInteroperability_Keine_Antwort_vom_transmitter {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_CheckInteroperability_Keine_Antwort_vom_transmitter", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} Umlautstring: {1}, {2} Addition: {3}, {4} Subtraktion: {5}.
+        /// </summary>
+        public static string OptionenElmForm_SendCheckInteropRequest__0_Umlautstring__1__2_Addition__3__4_Subtraktion__5_ {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_SendCheckInteropRequest__0_Umlautstring__1__2_Addition__3__4_Subtrak" +
+                        "tion__5_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sending interoperabilty request to ELM Server......
+        /// </summary>
+        public static string OptionenElmForm_SendCheckInteropRequest_Sending_interoperabilty_request_to__ELM_Server__ {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_SendCheckInteropRequest_Sending_interoperabilty_request_to__ELM_Ser" +
+                        "ver__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pinging ELM Server....
+        /// </summary>
+        public static string OptionenElmForm_SendPingRequest_Pinging_ELM_Server__ {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_SendPingRequest_Pinging_ELM_Server__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM Verbindung wird geprüft..
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_ELM_Verbindung_wird_geprüft {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_ELM_Verbindung_wird_geprüft", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to erfolgreich.
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_erfolgreich {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_erfolgreich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler - Zeitüberschreitung der Verbindung.
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_Fehler__Zeitüberschreitung_der_Verbindung {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_Fehler__Zeitüberschreitung_der_V" +
+                        "erbindung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to nicht erfolgreich.
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_nicht_erfolgreich {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_nicht_erfolgreich", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verbindung: {0}.
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_Verbindung__0_ {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_Verbindung__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verbindung test... .
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_Verbindung_test__ {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_Verbindung_test__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zeitüberschreitung bei Anfrage.
+        /// </summary>
+        public static string OptionenElmForm_simpleButtonCheckConnection_Click_Zeitüberschreitung_bei_Anfrage {
+            get {
+                return ResourceManager.GetString("OptionenElmForm_simpleButtonCheckConnection_Click_Zeitüberschreitung_bei_Anfrage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mail.
+        /// </summary>
+        public static string OptionenEmail2_Mail {
+            get {
+                return ResourceManager.GetString("OptionenEmail2_Mail", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Senden der test Email: {0}..
+        /// </summary>
+        public static string OptionenEmail2_simpleButtonTestEmail_Click_Fehler_beim_senden_von_test_email___0_ {
+            get {
+                return ResourceManager.GetString("OptionenEmail2_simpleButtonTestEmail_Click_Fehler_beim_senden_von_test_email___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausnahme beim SMTP Server: {0}.
+        /// </summary>
+        public static string OptionenEmailServerForm_CheckSMTPConnection_Ausnahme_beim_SMTP_Server___0_ {
+            get {
+                return ResourceManager.GetString("OptionenEmailServerForm_CheckSMTPConnection_Ausnahme_beim_SMTP_Server___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Verbindung zum SMTP Server.
+        /// </summary>
+        public static string OptionenEmailServerForm_CheckSMTPConnection_Keine_Verbindung_zum_SMTP_Server {
+            get {
+                return ResourceManager.GetString("OptionenEmailServerForm_CheckSMTPConnection_Keine_Verbindung_zum_SMTP_Server", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to SMTP Server sollte mit 550 geantwortet haben, geantwortet: {0}.
+        /// </summary>
+        public static string OptionenEmailServerForm_CheckSMTPConnection_SMTP_Server_Fehler_geantwortet___0_ {
+            get {
+                return ResourceManager.GetString("OptionenEmailServerForm_CheckSMTPConnection_SMTP_Server_Fehler_geantwortet___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        public static string OptionenEmailServerForm_testEmailButton_ClickAsync_Cancel {
+            get {
+                return ResourceManager.GetString("OptionenEmailServerForm_testEmailButton_ClickAsync_Cancel", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Test Mail Connection.
+        /// </summary>
+        public static string OptionenEmailServerForm_testMailConnection_ClickAsync_Test_mail_connection {
+            get {
+                return ResourceManager.GetString("OptionenEmailServerForm_testMailConnection_ClickAsync_Test_mail_connection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Tenants werden aktualisiert...
+        /// </summary>
+        public static string OptionenEPostForm_simpleButtonRefreshTenants_Click_Tenants_werden_aktualisiert {
+            get {
+                return ResourceManager.GetString("OptionenEPostForm_simpleButtonRefreshTenants_Click_Tenants_werden_aktualisiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fibu-Client mit GUID &apos;{0}&apos; für Jahr &apos;{1:yyyy}&apos; nicht gefunden!.
+        /// </summary>
+        public static string OptionenFiBuForm_ConnectAndLoad_Fibu_Client_mit_GUID___0___für_Jahr__1_yyyy__nicht_gefunden_ {
+            get {
+                return ResourceManager.GetString("OptionenFiBuForm_ConnectAndLoad_Fibu_Client_mit_GUID___0___für_Jahr__1_yyyy__nicht_gefunden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Geschäftsjahr &apos;{0:dd.MM.yyyy}&apos; nicht gefunden in Fibu-Mandant &apos;{1}&apos;!.
+        /// </summary>
+        public static string OptionenFiBuForm_ConnectAndLoad_Jahr__0_dd_MM_yyyy__nicht_gefunden_in_Fibu_Mandant__1_ {
+            get {
+                return ResourceManager.GetString("OptionenFiBuForm_ConnectAndLoad_Jahr__0_dd_MM_yyyy__nicht_gefunden_in_Fibu_Mandant__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ungültige Anmeldedaten!.
+        /// </summary>
+        public static string OptionenFiBuForm_ConnectAndLoad_Ungültige_Anmeldedaten {
+            get {
+                return ResourceManager.GetString("OptionenFiBuForm_ConnectAndLoad_Ungültige_Anmeldedaten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string OptionenFiBuForm_ValidateUrlAndUsername_ {
+            get {
+                return ResourceManager.GetString("OptionenFiBuForm_ValidateUrlAndUsername_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Drucker &apos;{0}&apos; steht nicht zur Verfügung!.
+        /// </summary>
+        public static string OptionenLohnblattForm_ValidateUI_Drucker__0__steht_nicht_zur_Verfügung {
+            get {
+                return ResourceManager.GetString("OptionenLohnblattForm_ValidateUI_Drucker__0__steht_nicht_zur_Verfügung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pfad.
+        /// </summary>
+        public static string OptionenPfadangaben_Pfad {
+            get {
+                return ResourceManager.GetString("OptionenPfadangaben_Pfad", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Für den angegebenen Lohnlauf &apos;{0:dd.MM.yyyy}&apos; wurde kein Kontenplan gefunden.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurde_kein_Kontenplan_gefunden {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurde_kein_Kontenplan_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Für den angegebenen Lohnlauf &apos;{0:dd.MM.yyyy}&apos; wurden keine Konten gefunden.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurden_keine_Konten_gefunden {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurden_keine_Konten_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Für den angegebenen Lohnlauf &apos;{0:dd.MM.yyyy}&apos; wurden keine Lohnartzuweisungen gefunden.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurden_keine_Lohnartzuweisungen_gefunden {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Für_den_angegebenen_Lohnlauf__0__dd_MM_yyyy___wurden_keine_Lohnartzuweisungen_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Lohnlauf angegeben!.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kein_Lohnlauf_angegeben {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kein_Lohnlauf_angegeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontoplan erfolgreich wieder hinzugefügt.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kontopläne_erfolgreich_hinzugefügt {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kontopläne_erfolgreich_hinzugefügt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kontopläne werden wiederherstellt....
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kontopläne_werden_wiederherstellt__ {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_barButtonItemRun_ItemClick_Kontopläne_werden_wiederherstellt__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es war nicht möglich, die bestehende Daten aus der ausgewählte Lohnläufe zu löschen, die sind wahrscheinlich schon kontiert worden!.
+        /// </summary>
+        public static string OptionenRestoreAccountinPlanForm_Copy_Es_war_nicht_möglich_die_bestehende_Daten_aus_der_ausgewählte_Lohnläufe_zu_löschen__die_sind_wahrscheinlich_schon_kontiert_worden {
+            get {
+                return ResourceManager.GetString("OptionenRestoreAccountinPlanForm_Copy_Es_war_nicht_möglich_die_bestehende_Daten_aus_der_ausgewählte_Lohnläufe_zu_löschen__die_sind_wahrscheinlich_schon_kontiert_worden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Indexes werden synchronisiert....
+        /// </summary>
+        public static string OptionenSyncIndexesForm_simpleButtonStartSync_Click_Indexes_werden_synchronisiert {
+            get {
+                return ResourceManager.GetString("OptionenSyncIndexesForm_simpleButtonStartSync_Click_Indexes_werden_synchronisiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Indexes wurden erfolgreich synchronisiert.
+        /// </summary>
+        public static string OptionenSyncIndexesForm_simpleButtonStartSync_Click_Indexes_wurden_erfolgreich_synchronisiert {
+            get {
+                return ResourceManager.GetString("OptionenSyncIndexesForm_simpleButtonStartSync_Click_Indexes_wurden_erfolgreich_synchronisiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Testing Fibu Verbindung...
+        /// </summary>
+        public static string OptionenObbenix_simpleButtonTest_Click_Testing_Fibu_Verbindung__ {
+            get {
+                return ResourceManager.GetString("OptionenObbenix_simpleButtonTest_Click_Testing_Fibu_Verbindung__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Logs im Verzeichnis &apos;{0}&apos; gefunden!.
+        /// </summary>
+        public static string OptionLog_simpleButtonDownloadLogs_Click_Keine_Logs_im_Verzeichnis__0__gefunden {
+            get {
+                return ResourceManager.GetString("OptionLog_simpleButtonDownloadLogs_Click_Keine_Logs_im_Verzeichnis__0__gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verzeichnis &apos;{0}&apos; wurde nicht gefunden!.
+        /// </summary>
+        public static string OptionLog_simpleButtonDownloadLogs_Click_Verzeichnis__0__wurde_nicht_gefunden {
+            get {
+                return ResourceManager.GetString("OptionLog_simpleButtonDownloadLogs_Click_Verzeichnis__0__wurde_nicht_gefunden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Die Datei &apos;{0}&apos; konnte nicht geöffnet werden-&gt; {1}.
+        /// </summary>
+        public static string OptionLog_simpleButtonLogView_Click_Die_Datei__0__konnte_nicht_geöffnet_werden__1_ {
+            get {
+                return ResourceManager.GetString("OptionLog_simpleButtonLogView_Click_Die_Datei__0__konnte_nicht_geöffnet_werden__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon Options {
+            get {
+                return (System.Drawing.Icon)ResourceManager.GetObject("Options", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to OrgCode konnte nicht gespeichert werden.
+        ///
+        ///{0}
+        ///{1}.
+        /// </summary>
+        public static string OrgCodesForm_EditOrgCode_OrgCode_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("OrgCodesForm_EditOrgCode_OrgCode_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to OrgCode konnte nicht gelöscht werden,
+        ///da er schon verwendet wird!
+        ///
+        ///{0}
+        ///.
+        /// </summary>
+        public static string OrgCodesForm_simpleButtonDelete_Click_OrgCode_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("OrgCodesForm_simpleButtonDelete_Click_OrgCode_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ortschaft konnte nicht gespeichert werden
+        ///
+        ///{0}
+        ///{1}.
+        /// </summary>
+        public static string OrtschaftenForm_EditOrtschaft_Ortschaft_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("OrtschaftenForm_EditOrtschaft_Ortschaft_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ortschaft konnte nicht gelöscht werden,
+        ///da sie schon verwendet wird!.
+        /// </summary>
+        public static string OrtschaftenForm_simpleButtonDelete_Click_Ortschaft_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("OrtschaftenForm_simpleButtonDelete_Click_Ortschaft_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap packageproduct_16x16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("packageproduct_16x16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Alle Kantone.
+        /// </summary>
+        public static string ParamInputPage_FillCantons_Alle_Kantone {
+            get {
+                return ResourceManager.GetString("ParamInputPage_FillCantons_Alle_Kantone", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Button {0} is disabled.
+        /// </summary>
+        public static string ParamInputPage_ParamInputPage_Incomplete {
+            get {
+                return ResourceManager.GetString("ParamInputPage_ParamInputPage_Incomplete", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Sozialversicherungsfall ausgewählt.
+        /// </summary>
+        public static string ParamInputPage_ValidateStep_Kein_Domäne_ausgewählt {
+            get {
+                return ResourceManager.GetString("ParamInputPage_ValidateStep_Kein_Domäne_ausgewählt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Sozialversicherungsfall ausgewählt.
+        /// </summary>
+        public static string ParamInputPage_ValidateStep_Keine_Domäne_ausgewählt {
+            get {
+                return ResourceManager.GetString("ParamInputPage_ValidateStep_Keine_Domäne_ausgewählt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap paste_16x16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("paste_16x16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap paste_32x32 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("paste_32x32", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string PaymentFileDialog_simpleButtonGenerateFiles_Click_Fehler {
+            get {
+                return ResourceManager.GetString("PaymentFileDialog_simpleButtonGenerateFiles_Click_Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler bei der Erstellung der Auszahlungsdatei(en): {0}.
+        /// </summary>
+        public static string PaymentFileDialog_simpleButtonGenerateFiles_Click_Fehler_bei_der_Erstellung_der_Auszahlungsdatei_en___0_ {
+            get {
+                return ResourceManager.GetString("PaymentFileDialog_simpleButtonGenerateFiles_Click_Fehler_bei_der_Erstellung_der_Auszahlungsdatei_en___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auszahlungen.
+        /// </summary>
+        public static string PaymentsForm_OnActivated_Auszahlungen {
+            get {
+                return ResourceManager.GetString("PaymentsForm_OnActivated_Auszahlungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Total ({1}) {0:n2}.
+        /// </summary>
+        public static string PaymentsForm_PaymentsForm___Total___1___0_n2_ {
+            get {
+                return ResourceManager.GetString("PaymentsForm_PaymentsForm___Total___1___0_n2_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Diese Person ist pensioniert. Der Ein- bzw. Austritt wird nicht gemeldet..
+        /// </summary>
+        public static string PensioniertBvgMeldungTooltip {
+            get {
+                return ResourceManager.GetString("PensioniertBvgMeldungTooltip", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon person_report {
+            get {
+                return (System.Drawing.Icon)ResourceManager.GetObject("person_report", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Folgende Lohnarten wurden mehrfach zugewiesen:
+        ///
+        ///{0}.
+        /// </summary>
+        public static string Personal_Lohncodes_DoppelteLohncodes {
+            get {
+                return ResourceManager.GetString("Personal_Lohncodes_DoppelteLohncodes", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to (Kann nicht geändert werden).
+        /// </summary>
+        public static string PersonalForm_CanFreeAmountBeChanged_ {
+            get {
+                return ResourceManager.GetString("PersonalForm_CanFreeAmountBeChanged_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Darf nur gesetzt werden wenn man Pensioniert ist!.
+        /// </summary>
+        public static string PersonalForm_CanFreeAmountBeChanged_Darf_nur_gesetzt_werden_wenn_man_pensioniert_ist {
+            get {
+                return ResourceManager.GetString("PersonalForm_CanFreeAmountBeChanged_Darf_nur_gesetzt_werden_wenn_man_pensioniert_ist", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anrede fehlt!.
+        /// </summary>
+        public static string PersonalInfoForm_IsPensioned_Anrede_fehlt {
+            get {
+                return ResourceManager.GetString("PersonalInfoForm_IsPensioned_Anrede_fehlt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon PersonalSearch {
+            get {
+                return (System.Drawing.Icon)ResourceManager.GetObject("PersonalSearch", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Personal.
+        /// </summary>
+        public static string PersonalSearchForm_PersonalSearchForm_Personal {
+            get {
+                return ResourceManager.GetString("PersonalSearchForm_PersonalSearchForm_Personal", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Personaltabelle.
+        /// </summary>
+        public static string Personaltabelle {
+            get {
+                return ResourceManager.GetString("Personaltabelle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnart: {0}.
+        /// </summary>
+        public static string PersonAuszahlungForm_gridViewAuszahlungen_CustomColumnDisplayText_Lohnart__0_ {
+            get {
+                return ResourceManager.GetString("PersonAuszahlungForm_gridViewAuszahlungen_CustomColumnDisplayText_Lohnart__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Restbetrag:.
+        /// </summary>
+        public static string PersonAuszahlungForm_gridViewAuszahlungen_CustomColumnDisplayText_Restbetrag {
+            get {
+                return ResourceManager.GetString("PersonAuszahlungForm_gridViewAuszahlungen_CustomColumnDisplayText_Restbetrag", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to (Sohn).
+        /// </summary>
+        public static string PersonKinderForm_gridViewKinder_CustomColumnDisplayText_1_M {
+            get {
+                return ResourceManager.GetString("PersonKinderForm_gridViewKinder_CustomColumnDisplayText_1_M", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to (Tochter).
+        /// </summary>
+        public static string PersonKinderForm_gridViewKinder_CustomColumnDisplayText_1_W {
+            get {
+                return ResourceManager.GetString("PersonKinderForm_gridViewKinder_CustomColumnDisplayText_1_W", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Code &apos;{0}&apos; von {1} {2} nicht erlaubt, bitte leer lassen.
+        /// </summary>
+        public static string PersonLohncodesForm_ValidateLohncodes_Code___0___nicht_erlaubt__bitte_leer_lassen {
+            get {
+                return ResourceManager.GetString("PersonLohncodesForm_ValidateLohncodes_Code___0___nicht_erlaubt__bitte_leer_lassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es ist nicht möglich QST-Änderungen vorzunehmen wenn mehrere Lohnläufe im gleichen Monat vorhanden sind..
+        /// </summary>
+        public static string PersonQSTForm_EnableControls_Es_ist_nicht_möglich_QST_Änderungen_vorzunehmen__wenn_mehrere_Lohnläufe_im_gleichen_Monat_vorhanden_sind {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_EnableControls_Es_ist_nicht_möglich_QST_Änderungen_vorzunehmen__wenn_mehrere_Lohnläufe_im_gleichen_Monat_vorhanden_sind", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es ist nicht möglich QST-Änderungen vorzunehmen wenn Berechnungen im gleichen Monat vorhanden sind!.
+        /// </summary>
+        public static string PersonQSTForm_PersonQSTForm_Es_ist_nicht_möglich_QST_Änderungen_vorzunehmen_wenn_Berechnungen_im_gleichen_Monat_vorhanden_sind_ {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_PersonQSTForm_Es_ist_nicht_möglich_QST_Änderungen_vorzunehmen_wenn_Berechnungen_im_gleichen_Monat_vorhanden_sind_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Historie.
+        /// </summary>
+        public static string PersonQSTForm_PersonQSTForm_Historie {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_PersonQSTForm_Historie", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Korrekturen.
+        /// </summary>
+        public static string PersonQSTForm_PersonQSTForm_Korrekturen {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_PersonQSTForm_Korrekturen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mutationen.
+        /// </summary>
+        public static string PersonQSTForm_PersonQSTForm_Mutationen {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_PersonQSTForm_Mutationen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohn: &apos;{0} {0:0,00}&apos;.
+        /// </summary>
+        public static string PersonQSTForm_RenderNebenBeschTyp_Lohn___0_0_00___ {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_RenderNebenBeschTyp_Lohn___0_0_00___", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pensum: &apos;{0}&apos;.
+        /// </summary>
+        public static string PersonQSTForm_RenderNebenBeschTyp_Pensum___0___ {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_RenderNebenBeschTyp_Pensum___0___", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Nebenbeschäftigungsdetails füllen!.
+        /// </summary>
+        public static string PersonQSTForm_ValidateUI_Bitte_Nebenbeschäftigungsdetails_füllen {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_ValidateUI_Bitte_Nebenbeschäftigungsdetails_füllen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Steuerort und Wohnsitz haben unterschiedliche Gemeindenummer!.
+        /// </summary>
+        public static string PersonQSTForm_ValidateUI_Steuerort_und_Wohnsitz_haben_unterschiedliche_Gemeindenummer {
+            get {
+                return ResourceManager.GetString("PersonQSTForm_ValidateUI_Steuerort_und_Wohnsitz_haben_unterschiedliche_Gemeindenummer", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Alte Abzug.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Alte_Abzug {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Alte_Abzug", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Betrag.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Betrag {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Betrag", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Details.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Details {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Details", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Korrekturtyp.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Korrekturtyp {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Korrekturtyp", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Neue Abzug.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Neue_Abzug {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Neue_Abzug", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to QST-Korrektur &apos;{0}&apos;.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_QST_Korrektur__0_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_QST_Korrektur__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to  QST-Korrekturen.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_QST_Korrekturen {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_QST_Korrekturen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Total.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_AddCorrectionRows_Total {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_AddCorrectionRows_Total", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Total.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_CreateTotal_Total {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_CreateTotal_Total", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} ({1}):&apos;+/-&apos; Lohn: Korrektur {2:N2}.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_GetDetails__0______1___Lohn_Korrektur___2_N2_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_GetDetails__0______1___Lohn_Korrektur___2_N2_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to : Abzug: -{0:N2}.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_GetDetails_Abzug___0_N2_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_GetDetails_Abzug___0_N2_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} ({1}): - Abzug.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_GetDetails_Abzug__0______1_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_GetDetails_Abzug__0______1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to {0} ({1}): Lohn.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_GetDetails_Lohn__0______1_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_GetDetails_Lohn__0______1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Aktualisieren.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_simpleButtonRefresh_Click_Aktualisieren {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_simpleButtonRefresh_Click_Aktualisieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausgleich ({0}).
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_ToUI_Ausgleich__0_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_ToUI_Ausgleich__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ausgleiche.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_ToUI_Ausgleiche {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_ToUI_Ausgleiche", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to QST-Ansatz {0}.
+        /// </summary>
+        public static string PersonQSTÜbersichtForm_ToUI_QST_Ansatz__0_ {
+            get {
+                return ResourceManager.GetString("PersonQSTÜbersichtForm_ToUI_QST_Ansatz__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon PivotTableGroupField {
+            get {
+                return (System.Drawing.Icon)ResourceManager.GetObject("PivotTableGroupField", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized DevExpress.Utils.Svg.SvgImage similar to &lt;svg xmlns=&quot;http://www.w3.org/2000/svg&quot; fill=&quot;none&quot; viewBox=&quot;0 0 16 16&quot;&gt;&lt;g clip-path=&quot;url(#a)&quot;&gt;&lt;path fill=&quot;#000&quot; fill-opacity=&quot;.12&quot; stroke=&quot;#A1ACC3&quot; stroke-linecap=&quot;round&quot; stroke-linejoin=&quot;round&quot; stroke-width=&quot;2&quot; d=&quot;M9 14h5.5a1.5 1.5 0 0 0 1.5-1.5V5.5A1.5 1.5 0 0 0 14.5 4h-5a1 1 0 0 0-1 1v2M9 7a1 1 0 0 0-1-1h-5a1 1 0 0 0-1 1v5a1 1 0 0 0 1 1h5a1 1 0 0 0 1-1z&quot;/&gt;&lt;path fill=&quot;#3489E7&quot; stroke=&quot;#3489E7&quot; stroke-linecap=&quot;round&quot; stroke-linejoin=&quot;round&quot; stroke-width=&quot;.1&quot; d=&quot;M9 14h5.5a1.5 1.5 0 0 0 1.5-1 [rest of string was truncated]&quot;;.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage pivottablegroupfield1 {
+            get {
+                return (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("pivottablegroupfield1", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized DevExpress.Utils.Svg.SvgImage similar to &lt;svg xmlns=&quot;http://www.w3.org/2000/svg&quot; fill=&quot;none&quot; viewBox=&quot;0 0 16 16&quot;&gt;&lt;g clip-path=&quot;url(#a)&quot;&gt;&lt;path fill=&quot;#4a4a4a&quot; fill-opacity=&quot;.12&quot; stroke=&quot;#787878&quot; stroke-width=&quot;2&quot; d=&quot;M1 3a1 1 0 0 1 1-1h4a1 1 0 0 1 1 1v3a1 1 0 0 1-1 1H2a1 1 0 0 1-1-1V3Zm0 8a1 1 0 0 1 1-1h5.25c.558 0 .835 0 1.067.046A2.5 2.5 0 0 1 9 11.708c.046.232.046.51.046 1.067V13a1 1 0 0 1-1 1H2a1 1 0 0 1-1-1v-2ZM9 5a1 1 0 0 1 1-1h4a1 1 0 0 1 1 1v3a1 1 0 0 1-1 [rest of string was truncated]&quot;;.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage pivottablegroupselection {
+            get {
+                return (DevExpress.Utils.Svg.SvgImage)ResourceManager.GetObject("pivottablegroupselection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to PK-Mutation wird ausgeführt....
+        /// </summary>
+        public static string PkForm_simpleButtonExecute_Click_PK_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("PkForm_simpleButtonExecute_Click_PK_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to PK konnte nicht gespeichert werden!
+        ///
+        ///{0}
+        ///{1}.
+        /// </summary>
+        public static string PkTabelleForm_EditPk_PK_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("PkTabelleForm_EditPk_PK_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to PK konnte nicht gelöscht werden,
+        ///da sie schon verwendet wird!
+        ///
+        ///{0}
+        ///.
+        /// </summary>
+        public static string PkTabelleForm_simpleButtonDelete_Click_PK_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("PkTabelleForm_simpleButtonDelete_Click_PK_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Play {
+            get {
+                return (byte[])ResourceManager.GetObject("Play", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap preloader_16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("preloader_16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap Prev_16x16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("Prev_16x16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap preview_16x16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("preview_16x16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap preview_16x16_grayed {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("preview_16x16-grayed", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap preview_16x162 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("preview_16x162", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap print_16x16 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("print_16x16", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized System.Drawing.Bitmap similar to (Bitmap).
+        /// </summary>
+        public static System.Drawing.Bitmap print_32x32 {
+            get {
+                return (System.Drawing.Bitmap)ResourceManager.GetObject("print_32x32", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Private {
+            get {
+                return (byte[])ResourceManager.GetObject("Private", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Processing {
+            get {
+                return (byte[])ResourceManager.GetObject("Processing", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Berechtigungen für Datum {0}.
+        /// </summary>
+        public static string Program_Main_Keine_Berechtigungen__0_ {
+            get {
+                return ResourceManager.GetString("Program_Main_Keine_Berechtigungen__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine History gefunden für den ausgewählten Lohnlauf.
+        /// </summary>
+        public static string QstCorrectionDlg_QstCorrectionDlg_Keine_History_gefunden_für_den_ausgewählten_Lohnlauf {
+            get {
+                return ResourceManager.GetString("QstCorrectionDlg_QstCorrectionDlg_Keine_History_gefunden_für_den_ausgewählten_Lohnlauf", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Korrektur möglich: Mitarbeiter hat in ausgewählten Lohnlauf kein Wohnsitz gesetzt.
+        /// </summary>
+        public static string QstCorrectionDlg_QstCorrectionDlg_Keine_Korrektur_möglich__Mitarbeiter_hat_in_ausgewählten_Lohnlauf_kein_Wohnsitz_gesetzt {
+            get {
+                return ResourceManager.GetString("QstCorrectionDlg_QstCorrectionDlg_Keine_Korrektur_möglich__Mitarbeiter_hat_in_ausgewählten_Lohnlauf_kein_Wohnsitz_gesetzt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Korrektur möglich: Mitarbeiter war in ausgewählten Lohnlauf nicht QST-Pflichtig.
+        /// </summary>
+        public static string QstCorrectionDlg_QstCorrectionDlg_Keine_Korrektur_möglich__Mitarbeiter_war_in_ausgewählten_Lohnlauf_nicht_QST_Pflichtig {
+            get {
+                return ResourceManager.GetString("QstCorrectionDlg_QstCorrectionDlg_Keine_Korrektur_möglich__Mitarbeiter_war_in_ausgewählten_Lohnlauf_nicht_QST_Pflichtig", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Eintrittskorrektur muss im gleichem Jahr stattfinden.
+        /// </summary>
+        public static string QstCorrectionDlg_ValidateUI_Eintrittskorrektur_muss_im_gleichem_Jahr_stattfinden {
+            get {
+                return ResourceManager.GetString("QstCorrectionDlg_ValidateUI_Eintrittskorrektur_muss_im_gleichem_Jahr_stattfinden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to http://www.steuerschluessel.admin.ch/attachments/steuertarif.xml.
+        /// </summary>
+        public static string QSTDownloadURL {
+            get {
+                return ResourceManager.GetString("QSTDownloadURL", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum: {0:dd.MM.yyyy}, QST-Status: {1}, QST-Code: {2}, Kanton: {3}.
+        /// </summary>
+        public static string QstHistoryDlg_searchLookUpEditHist_CustomDisplayText_Datum___0_dd_MM_yyyy___QST_Status__1___QST_Code__2___Kanton__3_ {
+            get {
+                return ResourceManager.GetString("QstHistoryDlg_searchLookUpEditHist_CustomDisplayText_Datum___0_dd_MM_yyyy___QST_Status__1___QST_Code__2___Kanton__3_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Für diesen Lohnlauf ist bereits ein Eintrag vorhanden.
+        /// </summary>
+        public static string QstHistoryDlg_ValidateUI_Für_diesen_Lohnlauf_ist_bereits_ein_Eintrag_vorhanden {
+            get {
+                return ResourceManager.GetString("QstHistoryDlg_ValidateUI_Für_diesen_Lohnlauf_ist_bereits_ein_Eintrag_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Abzug angeben!.
+        /// </summary>
+        public static string QstKorrektur_BitteAbzugangeben {
+            get {
+                return ResourceManager.GetString("QstKorrektur_BitteAbzugangeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Prozensatz angeben!.
+        /// </summary>
+        public static string QstKorrektur_BitteProzensatzangeben {
+            get {
+                return ResourceManager.GetString("QstKorrektur_BitteProzensatzangeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Soll diese Korrektur wirklich gelöscht werden?.
+        /// </summary>
+        public static string QstKorrektur_gridControlMaQST_EmbeddedNavigator_ButtonClick_Soll_diese_Korrektur_wirklich_gelöscht_werden_ {
+            get {
+                return ResourceManager.GetString("QstKorrektur_gridControlMaQST_EmbeddedNavigator_ButtonClick_Soll_diese_Korrektur_wirklich_gelöscht_werden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte einen vorgängigen Lohnlauf auswählen!.
+        /// </summary>
+        public static string QstKorrektur_Save_Bitte_einen_vorgängigen_Lohnlauf_auswählen_ {
+            get {
+                return ResourceManager.GetString("QstKorrektur_Save_Bitte_einen_vorgängigen_Lohnlauf_auswählen_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Diese Korrektur existiert bereits!.
+        /// </summary>
+        public static string QstKorrektur_Save_Diese_Korrektur_existiert_bereits_ {
+            get {
+                return ResourceManager.GetString("QstKorrektur_Save_Diese_Korrektur_existiert_bereits_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mutation speichern.
+        /// </summary>
+        public static string QstKorrektur_simpleButtonOK_Click_Mutation_speichern {
+            get {
+                return ResourceManager.GetString("QstKorrektur_simpleButtonOK_Click_Mutation_speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Code auswählen!.
+        /// </summary>
+        public static string QstKorrektur_ValidateUI_Bitte_Code_auswählen {
+            get {
+                return ResourceManager.GetString("QstKorrektur_ValidateUI_Bitte_Code_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Korrekturtyp auswählen!.
+        /// </summary>
+        public static string QstKorrektur_ValidateUI_Bitte_Korrekturtyp_auswählen {
+            get {
+                return ResourceManager.GetString("QstKorrektur_ValidateUI_Bitte_Korrekturtyp_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Lohnkorrektur angeben!.
+        /// </summary>
+        public static string QstKorrektur_ValidateUI_Bitte_Lohnkorrektur_angeben {
+            get {
+                return ResourceManager.GetString("QstKorrektur_ValidateUI_Bitte_Lohnkorrektur_angeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wurde bereits abgerechnet und kann nicht bearbeitet werden!.
+        /// </summary>
+        public static string QstKorrektur_Wurdebereitsabgerechnetundkannnichtbearbeitetwerden {
+            get {
+                return ResourceManager.GetString("QstKorrektur_Wurdebereitsabgerechnetundkannnichtbearbeitetwerden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wurde bereits abgerechnet und kann nicht gelöscht werden!.
+        /// </summary>
+        public static string QstKorrektur_Wurdebereitsabgerechnetundkannnichtgelschtwerden {
+            get {
+                return ResourceManager.GetString("QstKorrektur_Wurdebereitsabgerechnetundkannnichtgelschtwerden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Austrittsgrund.
+        /// </summary>
+        public static string QstMutation_Austrittsgrund {
+            get {
+                return ResourceManager.GetString("QstMutation_Austrittsgrund", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Eintrittsgrund.
+        /// </summary>
+        public static string QstMutation_comboBoxEditMutationsTyp_SelectedIndexChanged_Eintrittsgrund {
+            get {
+                return ResourceManager.GetString("QstMutation_comboBoxEditMutationsTyp_SelectedIndexChanged_Eintrittsgrund", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_comboBoxEditMutationsTyp_SelectedIndexChanged_Mutationsgrund {
+            get {
+                return ResourceManager.GetString("QstMutation_comboBoxEditMutationsTyp_SelectedIndexChanged_Mutationsgrund", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Bereits_übermittelte_Mutationen_können_nicht_gelöscht_werden {
+            get {
+                return ResourceManager.GetString("QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Bereits_übermittelte_Mutationen_können_nicht_gelöscht_werden", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Bereits_übermittelte_Mutationen_können_nicht_verändert_werden {
+            get {
+                return ResourceManager.GetString("QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Bereits_übermittelte_Mutationen_können_nicht_verändert_werden", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Soll_diese_Mutation_wirklich_gelöscht_werden_ {
+            get {
+                return ResourceManager.GetString("QstMutation_gridControlMaQST_EmbeddedNavigator_ButtonClick_Soll_diese_Mutation_wirklich_" +
+                        "gelöscht_werden_", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_simpleButtonJa_Click_Mutation_speichern {
+            get {
+                return ResourceManager.GetString("QstMutation_simpleButtonJa_Click_Mutation_speichern", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_Validate_Bitte_Datum_erfassen {
+            get {
+                return ResourceManager.GetString("QstMutation_Validate_Bitte_Datum_erfassen", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_Validate_Bitte_Grund_erfassen {
+            get {
+                return ResourceManager.GetString("QstMutation_Validate_Bitte_Grund_erfassen", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_Validate_Bitte_Kanton_wählen {
+            get {
+                return ResourceManager.GetString("QstMutation_Validate_Bitte_Kanton_wählen", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_Validate_Bitte_letzten_Tag_des_Austrittsmonats_wählen {
+            get {
+                return ResourceManager.GetString("QstMutation_Validate_Bitte_letzten_Tag_des_Austrittsmonats_wählen", resourceCulture);
+            }
+        }
+
+        public static string QstMutation_Validate_Bitte_Typ_erfassen {
+            get {
+                return ResourceManager.GetString("QstMutation_Validate_Bitte_Typ_erfassen", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_CalculateResultAndStore_Stelle_hat_kein_Pensum_definiert_ {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_CalculateResultAndStore_Stelle_hat_kein_Pensum_definiert_", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Entwerder_Lohn_oder_Pensum_müssen_erfasst_werden {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Entwerder_Lohn_oder_Pensum_" +
+                        "müssen_erfasst_werden", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Nur_Pensum_oder_QstLohn_dürfen_erfasst_werden {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Nur_Pensum_oder_QstLohn_dürf" +
+                        "en_erfasst_werden", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Summe_der_Beschäftigungsgrades_ist_grösser_als_100____0__ {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_gridViewNebenerwerb_ValidateRow_Summe_der_Beschäftigungsgrad" +
+                        "es_ist_grösser_als_100____0__", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_ValidateItem_Bezeichnung_darf_nicht_leer_sein {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_ValidateItem_Bezeichnung_darf_nicht_leer_sein", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_ValidateUI_Beschäftigungsgrad_ist_grösser_al_100_ {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_ValidateUI_Beschäftigungsgrad_ist_grösser_al_100_", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_ValidateUI_Beschäftigungsgrad_muss_grösser_0_sein {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_ValidateUI_Beschäftigungsgrad_muss_grösser_0_sein", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_ValidateUI_Bitte_Nebenerwerbdetails_erfassen {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_ValidateUI_Bitte_Nebenerwerbdetails_erfassen", resourceCulture);
+            }
+        }
+
+        public static string QstNebenBeschäftigungenForm_ValidateUI_Gesamt_Bruttoeinkommen_muss_grösser_0_sein {
+            get {
+                return ResourceManager.GetString("QstNebenBeschäftigungenForm_ValidateUI_Gesamt_Bruttoeinkommen_muss_grösser_0_sein", resourceCulture);
+            }
+        }
+
+        public static string QstSummaryGenerator_DomainTitle_Quellensteuer {
+            get {
+                return ResourceManager.GetString("QstSummaryGenerator_DomainTitle_Quellensteuer", resourceCulture);
+            }
+        }
+
+        public static string QstSummaryGenerator_QSTBeträge_QST_Beträge {
+            get {
+                return ResourceManager.GetString("QstSummaryGenerator_QSTBeträge_QST_Beträge", resourceCulture);
+            }
+        }
+
+        public static string QstSummaryGenerator_QSTLöhne_QST_Löhne {
+            get {
+                return ResourceManager.GetString("QstSummaryGenerator_QSTLöhne_QST_Löhne", resourceCulture);
+            }
+        }
+
+        public static string QstTarifenForm_ToUI_Kein_Kanton_erfasst_auf_Versicherung___0_ {
+            get {
+                return ResourceManager.GetString("QstTarifenForm_ToUI_Kein_Kanton_erfasst_auf_Versicherung___0_", resourceCulture);
+            }
+        }
+
+        public static string QstTarifenForm_ToUI_Kein_Kanton_gefunden_mit_id__0__auf_Versicherung___1_ {
+            get {
+                return ResourceManager.GetString("QstTarifenForm_ToUI_Kein_Kanton_gefunden_mit_id__0__auf_Versicherung___1_", resourceCulture);
+            }
+        }
+
+        public static string QSTTyp_Aperiodisch {
+            get {
+                return ResourceManager.GetString("QSTTyp_Aperiodisch", resourceCulture);
+            }
+        }
+
+        public static string QSTTyp_None {
+            get {
+                return ResourceManager.GetString("QSTTyp_None", resourceCulture);
+            }
+        }
+
+        public static string QSTTyp_Periodisch {
+            get {
+                return ResourceManager.GetString("QSTTyp_Periodisch", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap Question_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Question_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap questionmark_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("questionmark_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static string ReceivedUmlautStringIsNotCorrect {
+            get {
+                return ResourceManager.GetString("ReceivedUmlautStringIsNotCorrect", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap Recurrence_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Recurrence_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Icon RedWhiteColorScale {
+            get {
+                object obj = ResourceManager.GetObject("RedWhiteColorScale", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap refreshallpivottable_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("refreshallpivottable_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap refreshallpivottable_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("refreshallpivottable_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Icon Replace {
+            get {
+                object obj = ResourceManager.GetObject("Replace", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        public static string ReplaceForm_btFindNext_Click_Not_found {
+            get {
+                return ResourceManager.GetString("ReplaceForm_btFindNext_Click_Not_found", resourceCulture);
+            }
+        }
+
+        public static string ReplaceForm_btReplaceAll_Click__occurrence_s__replaced {
+            get {
+                return ResourceManager.GetString("ReplaceForm_btReplaceAll_Click__occurrence_s__replaced", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap Report_LL {
+            get {
+                object obj = ResourceManager.GetObject("Report_LL", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap Report_Brirelio {
+            get {
+                object obj = ResourceManager.GetObject("Report_Brirelio", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static string ReportBase_Print_Keine_Daten_für_die_aktuelle_Selektion_gefunden_ {
+            get {
+                return ResourceManager.GetString("ReportBase_Print_Keine_Daten_für_die_aktuelle_Selektion_gefunden_", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_DoEditReport_Auswertungseditor_wird_geöffnet {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_DoEditReport_Auswertungseditor_wird_geöffnet", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_DoViewReport_Auswertung_wird_generiert {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_DoViewReport_Auswertung_wird_generiert", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_DoViewReport_Datei_öffnen {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_DoViewReport_Datei_öffnen", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_DoViewReport_Möchten_Sie_die_Datei___0___öffnen_ {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_DoViewReport_Möchten_Sie_die_Datei___0___öffnen_", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Alle_Dateien__________ {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Alle_Dateien__________", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Bmp_Dateien____bmp____bmp {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Bmp_Dateien____bmp____bmp", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Docx_Dateien____docx____docx {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Docx_Dateien____docx____docx", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Jpg_Dateien____jpg____jpg {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Jpg_Dateien____jpg____jpg", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Json_Dateien____json____json {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Json_Dateien____json____json", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Pdf_Dateien____pdf____pdf {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Pdf_Dateien____pdf____pdf", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Png_Dateien____png____png {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Png_Dateien____png____png", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Preview_Dateien____ll____ll {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Preview_Dateien____ll____ll", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Rtf_Dateien____rtf____rtf {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Rtf_Dateien____rtf____rtf", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Svg_Dateien____svg____svg {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Svg_Dateien____svg____svg", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Txt_Dateien____txt____txt {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Txt_Dateien____txt____txt", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Xls_Dateien____xls____xls {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Xls_Dateien____xls____xls", resourceCulture);
+            }
+        }
+
+        public static string ReportDialogDelegateListAndLabels_GetExtension_Xlsx_Dateien____xlsx____xlsx {
+            get {
+                return ResourceManager.GetString("ReportDialogDelegateListAndLabels_GetExtension_Xlsx_Dateien____xlsx____xlsx", resourceCulture);
+            }
+        }
+
+        public static byte[] ReportDocument {
+            get {
+                object obj = ResourceManager.GetObject("ReportDocument", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        public static string ReportLabelEditForm_simpleButtonOk_Click_Bezeichnung_wird_gespeichert {
+            get {
+                return ResourceManager.GetString("ReportLabelEditForm_simpleButtonOk_Click_Bezeichnung_wird_gespeichert", resourceCulture);
+            }
+        }
+
+        public static string ReportLabelEditForm_ValidateUI_Mindestens_eine_Sprache_muss_gefüllt_werden {
+            get {
+                return ResourceManager.GetString("ReportLabelEditForm_ValidateUI_Mindestens_eine_Sprache_muss_gefüllt_werden", resourceCulture);
+            }
+        }
+
+        public static string ReportLabelNewForm_ReportLabelNewForm_Aus___0__ {
+            get {
+                return ResourceManager.GetString("ReportLabelNewForm_ReportLabelNewForm_Aus___0__", resourceCulture);
+            }
+        }
+
+        public static string ReportLabelNewForm_ValidateUI_Schlüssel_existiert_bereits_ {
+            get {
+                return ResourceManager.GetString("ReportLabelNewForm_ValidateUI_Schlüssel_existiert_bereits_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_NeueGruppe {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_NeueGruppe", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnGruppeLoeschenMenuItemClick_Es_werden_auch_alle_unterliegenden_Report_mitgelöscht__Sind_Sie_sicher_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnGruppeLoeschenMenuItemClick_Es_werden_auch_alle_unterliegenden_Report" +
+                        "_mitgelöscht__Sind_Sie_sicher_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportDeleteClick_Fehler_beim_Löschen___0_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportDeleteClick_Fehler_beim_Löschen___0_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportExportClick_Datei_wurde_erfolgreich_exportiert_in__0__ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportExportClick_Datei_wurde_erfolgreich_exportiert_in__0__", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportExportClick_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportExportClick_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportImportClick_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportImportClick_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportImportClick_Fehler_beim_Import___0_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportImportClick_Fehler_beim_Import___0_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportImportClick_Report_Art___0__ist_unterschiedlich_zum_original_Report____1_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportImportClick_Report_Art___0__ist_unterschiedlich_zum_original_Re" +
+                        "port____1_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportImportClick_Report_Datenbank_Version___0__ist_kleiner_zum_original_Report____1_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportImportClick_Report_Datenbank_Version___0__ist_kleiner_zum_origin" +
+                        "al_Report____1_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OnReportImportClick_Report_Sprache___0__ist_unterschiedlich_zum_original_Report____1_ {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OnReportImportClick_Report_Sprache___0__ist_unterschiedlich_zum_origina" +
+                        "l_Report____1_", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OpenDruckDialog_Report_öffnen {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OpenDruckDialog_Report_öffnen", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_OpenReportDruckenDialog_Report_öffnen {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_OpenReportDruckenDialog_Report_öffnen", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Eigenschaften {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Eigenschaften", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Es_wurde_keine_Information_über_die_Datenquelle_gefunden {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Es_wurde_keine_Information_über_die_Datenquelle_gefunden" +
+                        "", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Exportieren {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Exportieren", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Favorit {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Favorit", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Gruppe_löschen {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Gruppe_löschen", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Gruppe_unbenennen {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Gruppe_unbenennen", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Importieren {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Importieren", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Kopieren {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Kopieren", resourceCulture);
+            }
+        }
+
+        public static string ReportTreeModel_ReportTreeModel_Neuer_Report {
+            get {
+                return ResourceManager.GetString("ReportTreeModel_ReportTreeModel_Neuer_Report", resourceCulture);
+            }
+        }
+
+        public static string ReportTypeActionHandler_Handle_Fehler_beim_Report_öffnen__0_ {
+            get {
+                return ResourceManager.GetString("ReportTypeActionHandler_Handle_Fehler_beim_Report_öffnen__0_", resourceCulture);
+            }
+        }
+
+        public static string ReportView_CopyLabel_Kopieren {
+            get {
+                return ResourceManager.GetString("ReportView_CopyLabel_Kopieren", resourceCulture);
+            }
+        }
+
+        public static string ReportView_DeleteLabel_Löschen {
+            get {
+                return ResourceManager.GetString("ReportView_DeleteLabel_Löschen", resourceCulture);
+            }
+        }
+
+        public static string ReportView_EditLabel_Bearbeiten {
+            get {
+                return ResourceManager.GetString("ReportView_EditLabel_Bearbeiten", resourceCulture);
+            }
+        }
+
+        public static string ReportView_OpenLabel_Öffnen {
+            get {
+                return ResourceManager.GetString("ReportView_OpenLabel_Öffnen", resourceCulture);
+            }
+        }
+
+        public static string ReportView_RenameLabel_Umbenennen {
+            get {
+                return ResourceManager.GetString("ReportView_RenameLabel_Umbenennen", resourceCulture);
+            }
+        }
+
+        public static string ReportView_SubtitleRenderer_Alte_Auswertung {
+            get {
+                return ResourceManager.GetString("ReportView_SubtitleRenderer_Alte_Auswertung", resourceCulture);
+            }
+        }
+
+        public static string ReportView_SubtitleRenderer_Standard {
+            get {
+                return ResourceManager.GetString("ReportView_SubtitleRenderer_Standard", resourceCulture);
+            }
+        }
+
+        public static string ReportView_SubtitleRenderer_Brirelio {
+            get {
+                return ResourceManager.GetString("ReportView_SubtitleRenderer_Brirelio", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap Reset_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Reset_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap reset_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("reset_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static string ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_ {
+            get {
+                return ResourceManager.GetString("ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_", resourceCulture);
+            }
+        }
+
+        public static string ResponseHandlerBase_ProcessReplyResponse_Success {
+            get {
+                return ResourceManager.GetString("ResponseHandlerBase_ProcessReplyResponse_Success", resourceCulture);
+            }
+        }
+
+        public static string ResponseHandlerBase_ProcessResponse____Erwartete_Verfügbarkeit___0_dd_MM_yyyy_ {
+            get {
+                return ResourceManager.GetString("ResponseHandlerBase_ProcessResponse____Erwartete_Verfügbarkeit___0_dd_MM_yyyy_", resourceCulture);
+            }
+        }
+
+        public static string ResponseHandlerBase_SaveResponseStatus_Abschlussfreigabe_fehlt {
+            get {
+                return ResourceManager.GetString("ResponseHandlerBase_SaveResponseStatus_Abschlussfreigabe_fehlt", resourceCulture);
+            }
+        }
+
+        public static string ResponseHandlerBase_SaveResponseStatus_Nicht_unterstützt {
+            get {
+                return ResourceManager.GetString("ResponseHandlerBase_SaveResponseStatus_Nicht_unterstützt", resourceCulture);
+            }
+        }
+
+        public static string ResponseHandlerBase_StartDialogMessagesProcess_Abgeschlossen {
+            get {
+                return ResourceManager.GetString("ResponseHandlerBase_StartDialogMessagesProcess_Abgeschlossen", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Icon rewe_report {
+            get {
+                object obj = ResourceManager.GetObject("rewe_report", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        public static string ReWeAccordioBuilder_RenderItemCaption__Kein_Kontoplan_ {
+            get {
+                return ResourceManager.GetString("ReWeAccordioBuilder_RenderItemCaption__Kein_Kontoplan_", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap role_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("role_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap role_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("role_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Icon RowTotalsPosition {
+            get {
+                object obj = ResourceManager.GetObject("RowTotalsPosition", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        public static string RückmeldungenAbholenForm_barButtonItemConfirm_ItemClick_URL_ist_leer {
+            get {
+                return ResourceManager.GetString("RückmeldungenAbholenForm_barButtonItemConfirm_ItemClick_URL_ist_leer", resourceCulture);
+            }
+        }
+
+        public static string SalaryCertificatePublishForm_barButtonItemGenerateReports_ItemClick_Lohnausweise_werden_generiert {
+            get {
+                return ResourceManager.GetString("SalaryCertificatePublishForm_barButtonItemGenerateReports_ItemClick_Lohnausweise_werden" +
+                        "_generiert", resourceCulture);
+            }
+        }
+
+        public static string SalaryCertificateSummaryGenerator_BruttoLohn_Total_Bruttolohn {
+            get {
+                return ResourceManager.GetString("SalaryCertificateSummaryGenerator_BruttoLohn_Total_Bruttolohn", resourceCulture);
+            }
+        }
+
+        public static string SalaryCertificateSummaryGenerator_DomainTitle_Lohnausweise {
+            get {
+                return ResourceManager.GetString("SalaryCertificateSummaryGenerator_DomainTitle_Lohnausweise", resourceCulture);
+            }
+        }
+
+        public static string SalaryCertificateSummaryGenerator_Lohn_Total_Lohn {
+            get {
+                return ResourceManager.GetString("SalaryCertificateSummaryGenerator_Lohn_Total_Lohn", resourceCulture);
+            }
+        }
+
+        public static string SalaryCertificateSummaryGenerator_NettoLohn_Total_Nettolohn {
+            get {
+                return ResourceManager.GetString("SalaryCertificateSummaryGenerator_NettoLohn_Total_Nettolohn", resourceCulture);
+            }
+        }
+
+        public static string SalarySheetPublishForm_barButtonItemGenerateReports_ItemClick_Lohnblätter_werden_generiert {
+            get {
+                return ResourceManager.GetString("SalarySheetPublishForm_barButtonItemGenerateReports_ItemClick_Lohnblätter_werden_gener" +
+                        "iert", resourceCulture);
+            }
+        }
+
+        public static DevExpress.Utils.Svg.SvgImage save {
+            get {
+                object obj = ResourceManager.GetObject("save", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap save_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("save_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap save_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("save_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap saveall_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("saveall_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap saveall_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("saveall_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static string SaveCommandHandler_Save_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("SaveCommandHandler_Save_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string SaveCommandHandlerWithDatasource_Save_Fehler_beim_Speichern__0_ {
+            get {
+                return ResourceManager.GetString("SaveCommandHandlerWithDatasource_Save_Fehler_beim_Speichern__0_", resourceCulture);
+            }
+        }
+
+        public static string SaveSalaryDeclaration {
+            get {
+                return ResourceManager.GetString("SaveSalaryDeclaration", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap SaveTo_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("SaveTo_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap scripts_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("scripts_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap scripts_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("scripts_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static DevExpress.Utils.Svg.SvgImage security_unlock {
+            get {
+                object obj = ResourceManager.GetObject("security_unlock", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        public static DevExpress.Utils.Svg.SvgImage security_warningcircled2 {
+            get {
+                object obj = ResourceManager.GetObject("security_warningcircled2", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        public static string Seitenvorschub {
+            get {
+                return ResourceManager.GetString("Seitenvorschub", resourceCulture);
+            }
+        }
+
+        public static System.Drawing.Bitmap SemaphoreGreen_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("SemaphoreGreen_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static System.Drawing.Bitmap SemaphoreRed_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("SemaphoreRed_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        public static byte[] Send {
+            get {
+                object obj = ResourceManager.GetObject("Send", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        public static string SendDataPage_htmlContentControl1_ElementMouseClick_ELM_Daten_anzeigen {
+            get {
+                return ResourceManager.GetString("SendDataPage_htmlContentControl1_ElementMouseClick_ELM_Daten_anzeigen", resourceCulture);
+            }
+        }
+
+        public static string SendDataPage_OnActivated_Es_sind_AHV_negative_Löhne_ohne_Splitting_vorhanden_ {
+            get {
+                return ResourceManager.GetString("SendDataPage_OnActivated_Es_sind_AHV_negative_Löhne_ohne_Splitting_vorhanden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM-Auswertungen werden generiert.
+        /// </summary>
+        public static string SendDataPage_simpleButtonGenerateReports_Click_ELM_Auswertungen_werden_generiert {
+            get {
+                return ResourceManager.GetString("SendDataPage_simpleButtonGenerateReports_Click_ELM_Auswertungen_werden_generiert", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Manche Auswertungen konnten nicht generiert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string SendDataPage_simpleButtonGenerateReports_Click_Manche_Auswertungen_konnten_nicht_generiert_werden__0__1_ {
+            get {
+                return ResourceManager.GetString("SendDataPage_simpleButtonGenerateReports_Click_Manche_Auswertungen_konnten_nicht_ge" +
+                        "neriert_werden__0__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap sendfile_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("sendfile_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnmeldung Versand.
+        /// </summary>
+        public static string SendingSalaryDeclaration {
+            get {
+                return ResourceManager.GetString("SendingSalaryDeclaration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnmeldung versenden.
+        /// </summary>
+        public static string SendSalaryDeclaration {
+            get {
+                return ResourceManager.GetString("SendSalaryDeclaration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap servermode_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("servermode_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap servermode_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("servermode_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon ShortDate {
+            get {
+                object obj = ResourceManager.GetObject("ShortDate", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Show_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Show_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap showtestreport_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("showtestreport_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap showtestreport_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("showtestreport_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sie haben ungenügende Rechte um neue Lohnarten zu erfassen.
+        /// </summary>
+        public static string Sie_haben_ungenügende_Rechte_um_neue_Lohnarten_zu_erfassen {
+            get {
+                return ResourceManager.GetString("Sie_haben_ungenügende_Rechte_um_neue_Lohnarten_zu_erfassen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind alle aktiven Personenstellen VOLLSTÄNDIG berechnet?.
+        /// </summary>
+        public static string SindAlleAktivenPersonenStellenVOLLSTÄNDIGBerechnet {
+            get {
+                return ResourceManager.GetString("SindAlleAktivenPersonenStellenVOLLSTÄNDIGBerechnet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind alle berechneten Personen FEHLERFREI im Zahlungslaufaufbereitet?.
+        /// </summary>
+        public static string SindAlleBerechnetenPersonenFEHLERFREIImZahlungslaufAufbereitet {
+            get {
+                return ResourceManager.GetString("SindAlleBerechnetenPersonenFEHLERFREIImZahlungslaufAufbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind alle berechneten PersonenStellen FEHLERFREI in der Lohnerstellung?.
+        /// </summary>
+        public static string SindAlleBerechnetenPersonenStellenFEHLERFREIInDerLohnerstellung {
+            get {
+                return ResourceManager.GetString("SindAlleBerechnetenPersonenStellenFEHLERFREIInDerLohnerstellung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind alle berechneten PersonenStellen VOLLSTÄNDIG im Zahlungslauf aufbereitet?.
+        /// </summary>
+        public static string SindAlleBerechnetenPersonenStellenVOLLSTÄNDIGImZahlungslaufAufbereitet {
+            get {
+                return ResourceManager.GetString("SindAlleBerechnetenPersonenStellenVOLLSTÄNDIGImZahlungslaufAufbereitet", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage singlepageview {
+            get {
+                object obj = ResourceManager.GetObject("singlepageview", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage snapdeletelist {
+            get {
+                object obj = ResourceManager.GetObject("snapdeletelist", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon SnapDeleteList1 {
+            get {
+                object obj = ResourceManager.GetObject("SnapDeleteList1", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap sortbyinvoice_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("sortbyinvoice_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap sortbyinvoice_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("sortbyinvoice_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon Sparkline {
+            get {
+                object obj = ResourceManager.GetObject("Sparkline", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap sparkline_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("sparkline_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap sparkline_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("sparkline_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage sparklineline {
+            get {
+                object obj = ResourceManager.GetObject("sparklineline", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Speichern.
+        /// </summary>
+        public static string Speichern {
+            get {
+                return ResourceManager.GetString("Speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sperrgrund konnte nicht gespeichert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string SperrgründeForm_simpleButtonAdd_Click_Sperrgrund_konnte_nicht_gespeichert_werden___0__1_ {
+            get {
+                return ResourceManager.GetString("SperrgründeForm_simpleButtonAdd_Click_Sperrgrund_konnte_nicht_gespeichert_werden___" +
+                        "0__1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sperrgrund konnte nicht gespeichert werden: {0}.
+        /// </summary>
+        public static string SperrgründeForm_simpleButtonDelete_Click_Sperrgrund_konnte_nicht_gespeichert_werden___0_ {
+            get {
+                return ResourceManager.GetString("SperrgründeForm_simpleButtonDelete_Click_Sperrgrund_konnte_nicht_gespeichert_werden" +
+                        "___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage spinning_circle {
+            get {
+                object obj = ResourceManager.GetObject("spinning_circle", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sprache konnte nicht gespeichert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string SprachenForm_EditSprache_Sprache_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("SprachenForm_EditSprache_Sprache_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sprache konnte nicht gelöscht werden: {0}.
+        /// </summary>
+        public static string SprachenForm_simpleButtonDelete_Click_Sprache_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("SprachenForm_simpleButtonDelete_Click_Sprache_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap star_icon {
+            get {
+                object obj = ResourceManager.GetObject("star_icon", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap star_icon_empty {
+            get {
+                object obj = ResourceManager.GetObject("star_icon_empty", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datenmodell aktualisieren....
+        /// </summary>
+        public static string Startup_Datenmodell {
+            get {
+                return ResourceManager.GetString("Startup_Datenmodell", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zusatzmodule laden....
+        /// </summary>
+        public static string Startup_Favoriten {
+            get {
+                return ResourceManager.GetString("Startup_Favoriten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Filter laden....
+        /// </summary>
+        public static string Startup_filter {
+            get {
+                return ResourceManager.GetString("Startup_filter", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to OK.
+        /// </summary>
+        public static string Startup_Finished {
+            get {
+                return ResourceManager.GetString("Startup_Finished", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kanton prüfen....
+        /// </summary>
+        public static string Startup_Kanton_check {
+            get {
+                return ResourceManager.GetString("Startup_Kanton_check", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Ansichten laden....
+        /// </summary>
+        public static string Startup_Layouts {
+            get {
+                return ResourceManager.GetString("Startup_Layouts", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to LC-Historie aktualisieren....
+        /// </summary>
+        public static string Startup_LCHistory {
+            get {
+                return ResourceManager.GetString("Startup_LCHistory", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnarten laden....
+        /// </summary>
+        public static string Startup_Lohnarten {
+            get {
+                return ResourceManager.GetString("Startup_Lohnarten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Emailvorlagen laden....
+        /// </summary>
+        public static string Startup_mail_templates {
+            get {
+                return ResourceManager.GetString("Startup_mail_templates", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Menüstruktur aufbauen....
+        /// </summary>
+        public static string Startup_Menuleiste {
+            get {
+                return ResourceManager.GetString("Startup_Menuleiste", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Hauptmenu Schaltlfächen aufbauen....
+        /// </summary>
+        public static string Startup_Menus {
+            get {
+                return ResourceManager.GetString("Startup_Menus", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Prüfung auf fehlende Reporte....
+        /// </summary>
+        public static string Startup_rep_import {
+            get {
+                return ResourceManager.GetString("Startup_rep_import", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Legacy Reports laden....
+        /// </summary>
+        public static string Startup_Rep_Laden {
+            get {
+                return ResourceManager.GetString("Startup_Rep_Laden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reports aktualisieren....
+        /// </summary>
+        public static string Startup_reports_aktualisieren {
+            get {
+                return ResourceManager.GetString("Startup_reports_aktualisieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reports laden....
+        /// </summary>
+        public static string Startup_reports_fav {
+            get {
+                return ResourceManager.GetString("Startup_reports_fav", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to NCalc-Plugin initialisieren....
+        /// </summary>
+        public static string Startup_reports_selection {
+            get {
+                return ResourceManager.GetString("Startup_reports_selection", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datenbankschemasicherheit aktualisieren....
+        /// </summary>
+        public static string Startup_security {
+            get {
+                return ResourceManager.GetString("Startup_security", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Standard Lohnarten importieren....
+        /// </summary>
+        public static string Startup_StdLohnarten_import {
+            get {
+                return ResourceManager.GetString("Startup_StdLohnarten_import", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Monatshistorien aktualisieren....
+        /// </summary>
+        public static string Startup_VersHistory {
+            get {
+                return ResourceManager.GetString("Startup_VersHistory", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage State_Validation_Invalid {
+            get {
+                object obj = ResourceManager.GetObject("State_Validation_Invalid", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage State_Validation_Valid {
+            get {
+                object obj = ResourceManager.GetObject("State_Validation_Valid", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage State_Validation_Warning {
+            get {
+                object obj = ResourceManager.GetObject("State_Validation_Warning", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Statistik.
+        /// </summary>
+        public static string StatistikSummaryGenerator_DomainTitle_Statistik {
+            get {
+                return ResourceManager.GetString("StatistikSummaryGenerator_DomainTitle_Statistik", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] StatusCircleCheckmark {
+            get {
+                object obj = ResourceManager.GetObject("StatusCircleCheckmark", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] StatusCircleExclamation {
+            get {
+                object obj = ResourceManager.GetObject("StatusCircleExclamation", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] StatusCircleQuestionMark {
+            get {
+                object obj = ResourceManager.GetObject("StatusCircleQuestionMark", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Stellenbezeichnung konnte nicht gespeichert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string StellebezeichnungenForm_Edit_Stellenbezeichnung_konnte_nicht_gespeichert_werden__0___1__ {
+            get {
+                return ResourceManager.GetString("StellebezeichnungenForm_Edit_Stellenbezeichnung_konnte_nicht_gespeichert_werden__0___1__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Stellebezeichnung konnte nicht gelöscht werden: {0}.
+        /// </summary>
+        public static string StellebezeichnungenForm_simpleButtonDelete_Click_Stellebezeichnung_konnte_nicht_gelöscht_werden___0_ {
+            get {
+                return ResourceManager.GetString("StellebezeichnungenForm_simpleButtonDelete_Click_Stellebezeichnung_konnte_nicht_ge" +
+                        "löscht_werden___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Stellebezeichnung auswählen.
+        /// </summary>
+        public static string StelleInfoForm_ValidateUI_Bitte_Stellebezeichnung_auswählen {
+            get {
+                return ResourceManager.GetString("StelleInfoForm_ValidateUI_Bitte_Stellebezeichnung_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Pensum muss angegeben werden.
+        /// </summary>
+        public static string StelleInfoForm_ValidateUI_Pensum_muss_angegeben_werden {
+            get {
+                return ResourceManager.GetString("StelleInfoForm_ValidateUI_Pensum_muss_angegeben_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verteilung ist nicht vollständig - die Summe ergibt {0}%.
+        /// </summary>
+        public static string StelleRWForm_CheckVerteilung_Verteilung_ist_nicht_vollständig__die_Summe_ergibt__0__ {
+            get {
+                return ResourceManager.GetString("StelleRWForm_CheckVerteilung_Verteilung_ist_nicht_vollständig__die_Summe_ergibt__0__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es sind mehrere Kostenstellestämme vorhanden.
+        /// </summary>
+        public static string StelleRWForm_LoadData_Es_sind_mehrere_Kostenstellestämme_vorhanden {
+            get {
+                return ResourceManager.GetString("StelleRWForm_LoadData_Es_sind_mehrere_Kostenstellestämme_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Kostenstellestamm vorhanden.
+        /// </summary>
+        public static string StelleRWForm_LoadData_Kein_Kostenstellestamm_vorhanden {
+            get {
+                return ResourceManager.GetString("StelleRWForm_LoadData_Kein_Kostenstellestamm_vorhanden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Das Ergebnis der Subtraktion ist nicht korrekt..
+        /// </summary>
+        public static string SubtractionResultIsNotCorrect {
+            get {
+                return ResourceManager.GetString("SubtractionResultIsNotCorrect", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap brireliologo {
+            get {
+                object obj = ResourceManager.GetObject("brireliologo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehlende oder ungültige ELM-Konfiguration, bitte überprüfen..
+        /// </summary>
+        public static string BrirelioReport_CreateAndSignTaxSalaryReport_Fehlende_oder_ungültige_ELM_Konfiguration__bitte_überprüfen {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateAndSignTaxSalaryReport_Fehlende_oder_ungültige_ELM_Konfigurati" +
+                        "on__bitte_überprüfen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Jahr wählen.
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Bitte_Jahr_wählen {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Bitte_Jahr_wählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Dieser Report ist nur für interne Zwecke !.
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Dieser_Report_ist_nur_für_interne_Zwecke_ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Dieser_Report_ist_nur_für_interne_Zwecke_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Report generieren: {0}.
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Fehler_beim_Report_generieren__0_ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Fehler_beim_Report_generieren__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Keine Daten für die aktuelle Selektion gefunden !.
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Keine_Daten_für_die_aktuelle_Selektion_gefunden_ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Keine_Daten_für_die_aktuelle_Selektion_gefunden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Report data vorbereiten...
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Report_data_vorbereiten__ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Report_data_vorbereiten__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Report(s) generieren...
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Report_s__generieren__ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Report_s__generieren__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Report(s) öffnen...
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Report_s__öffnen__ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Report_s__öffnen__", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validierung fehlgeschlagen: {0}.
+        /// </summary>
+        public static string BrirelioReport_CreateReport_Validierung_fehlgeschlagen__0_ {
+            get {
+                return ResourceManager.GetString("BrirelioReport_CreateReport_Validierung_fehlgeschlagen__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Report enthählt keine Daten !.
+        /// </summary>
+        public static string BrirelioReport_ShowReports_Report_enthählt_keine_Daten {
+            get {
+                return ResourceManager.GetString("BrirelioReport_ShowReports_Report_enthählt_keine_Daten", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Report erzeugen.
+        /// </summary>
+        public static string BrirelioReport_simpleButtonDrucken_Click_Report_erzeugen {
+            get {
+                return ResourceManager.GetString("BrirelioReport_simpleButtonDrucken_Click_Report_erzeugen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to XML-Datei.lohnmeldung_{0}_{1}_{2}.xml.
+        /// </summary>
+        public static string BrirelioReport_XMLErstellung {
+            get {
+                return ResourceManager.GetString("BrirelioReport_XMLErstellung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap tableofcontent_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("tableofcontent_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap tableofcontent_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("tableofcontent_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap tag_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("tag_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap tasklist_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("tasklist_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap team_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("team_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap team_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("team_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap technology_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("technology_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap technology_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("technology_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap technology_32x322 {
+            get {
+                object obj = ResourceManager.GetObject("technology_32x322", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Titel konnte nicht gespeichert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string TitelForm_Edit_Titel_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("TitelForm_Edit_Titel_konnte_nicht_gespeichert_werden__0___1_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Titel konnte nicht gelöscht werden: {0}.
+        /// </summary>
+        public static string TitelForm_simpleButtonDelete_Click_Titel_konnte_nicht_gelöscht_werden__0_ {
+            get {
+                return ResourceManager.GetString("TitelForm_simpleButtonDelete_Click_Titel_konnte_nicht_gelöscht_werden__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap today_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("today_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap today_32x32 {
+            get {
+                object obj = ResourceManager.GetObject("today_32x32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] tools1 {
+            get {
+                object obj = ResourceManager.GetObject("tools1", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Obbenix_Logo {
+            get {
+                object obj = ResourceManager.GetObject("Obbenix_Logo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap ObbenixLogo {
+            get {
+                object obj = ResourceManager.GetObject("ObbenixLogo", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon transparent {
+            get {
+                object obj = ResourceManager.GetObject("transparent", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Der Text darf keine Umlaute enthalten..
+        /// </summary>
+        public static string UmlautStringIsNotCorrect {
+            get {
+                return ResourceManager.GetString("UmlautStringIsNotCorrect", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage undo {
+            get {
+                object obj = ResourceManager.GetObject("undo", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap Undo_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("Undo_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type DevExpress.Utils.Svg.SvgImage.
+        /// </summary>
+        public static DevExpress.Utils.Svg.SvgImage undo1 {
+            get {
+                object obj = ResourceManager.GetObject("undo1", resourceCulture);
+                return ((DevExpress.Utils.Svg.SvgImage)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Unknown {
+            get {
+                object obj = ResourceManager.GetObject("Unknown", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        public static byte[] Unlock {
+            get {
+                object obj = ResourceManager.GetObject("Unlock", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        public static System.Drawing.Bitmap user_cancel_16x16 {
+            get {
+                object obj = ResourceManager.GetObject("user_cancel_16x16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UID/BFS sollte eingetragen werden.
+        /// </summary>
+        public static string UvgDetailsControl_ValidateUI_UID_BFS_sollte_eingetragen_werden {
+            get {
+                return ResourceManager.GetString("UvgDetailsControl_ValidateUI_UID_BFS_sollte_eingetragen_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG-Mutation wird ausgeführt.
+        /// </summary>
+        public static string UvgForm_simpleButtonExecute_Click_UVG_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("UvgForm_simpleButtonExecute_Click_UVG_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG.
+        /// </summary>
+        public static string UvgSummaryGenerator_DomainTitle_UVG {
+            get {
+                return ResourceManager.GetString("UvgSummaryGenerator_DomainTitle_UVG", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG Basislöhne.
+        /// </summary>
+        public static string UvgSummaryGenerator_UVGBasisLohn_UVG_Basislöhne {
+            get {
+                return ResourceManager.GetString("UvgSummaryGenerator_UVGBasisLohn_UVG_Basislöhne", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG Beträge.
+        /// </summary>
+        public static string UvgSummaryGenerator_UVGBeträge_UVG_Beträge {
+            get {
+                return ResourceManager.GetString("UvgSummaryGenerator_UVGBeträge_UVG_Beträge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVG Bruttolöhne.
+        /// </summary>
+        public static string UvgSummaryGenerator_UVGBruttoLohn_UVG_Bruttolöhne {
+            get {
+                return ResourceManager.GetString("UvgSummaryGenerator_UVGBruttoLohn_UVG_Bruttolöhne", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Mutation wird ausgeführt.
+        /// </summary>
+        public static string UvgzKtgFormBase_simpleButtonExecute_Click_Mutation_wird_ausgeführt {
+            get {
+                return ResourceManager.GetString("UvgzKtgFormBase_simpleButtonExecute_Click_Mutation_wird_ausgeführt", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVGZ.
+        /// </summary>
+        public static string UvgzSummaryGenerator_DomainTitle_UVGZ {
+            get {
+                return ResourceManager.GetString("UvgzSummaryGenerator_DomainTitle_UVGZ", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVGZ Basislöhne.
+        /// </summary>
+        public static string UvgzSummaryGenerator_UVGBasisLohn_UVGZ_Basislöhne {
+            get {
+                return ResourceManager.GetString("UvgzSummaryGenerator_UVGBasisLohn_UVGZ_Basislöhne", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to UVGZ Beträge.
+        /// </summary>
+        public static string UvgzSummaryGenerator_UVGBeträge_UVGZ_Beträge {
+            get {
+                return ResourceManager.GetString("UvgzSummaryGenerator_UVGBeträge_UVGZ_Beträge", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnmeldung prüfen.
+        /// </summary>
+        public static string ValidateSalaryDeclaration {
+            get {
+                return ResourceManager.GetString("ValidateSalaryDeclaration", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Validierung ist fehlgeschlagen.
+        /// </summary>
+        public static string ValidierungIstFehlgeschlagen {
+            get {
+                return ResourceManager.GetString("ValidierungIstFehlgeschlagen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Icon similar to (Icon).
+        /// </summary>
+        public static System.Drawing.Icon ValuesPosition {
+            get {
+                object obj = ResourceManager.GetObject("ValuesPosition", resourceCulture);
+                return ((System.Drawing.Icon)(obj));
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to DATEN LÖSCHEN.
+        /// </summary>
+        public static string VerarbeitungTreeNode_DatenLöschen {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_DatenLöschen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnmeldung.
+        /// </summary>
+        public static string VerarbeitungTreeNode_ELM {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_ELM", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to E-Mail-Versand.
+        /// </summary>
+        public static string VerarbeitungTreeNode_EMailVersand {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_EMailVersand", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnerstellung.
+        /// </summary>
+        public static string VerarbeitungTreeNode_Lohnerstellung {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_Lohnerstellung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnlauf fixieren.
+        /// </summary>
+        public static string VerarbeitungTreeNode_LohnlaufFixieren {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_LohnlaufFixieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to RW-Kontierung.
+        /// </summary>
+        public static string VerarbeitungTreeNode_RWKontierung {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_RWKontierung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Spezial Jahresabschluss-Lohnlauf.
+        /// </summary>
+        public static string VerarbeitungTreeNode_SpeziallohnlaufJahresabschluss {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_SpeziallohnlaufJahresabschluss", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Vorerfassung manuelle/automatische Lohnarten.
+        /// </summary>
+        public static string VerarbeitungTreeNode_VorerfassungManuelleAutomatische {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_VorerfassungManuelleAutomatische", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Vorerfassungs-Tabelle.
+        /// </summary>
+        public static string VerarbeitungTreeNode_VorerfassungsTabelle {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_VorerfassungsTabelle", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Zahlungsdatei-Erstellung.
+        /// </summary>
+        public static string VerarbeitungTreeNode_Zahlungsmanager {
+            get {
+                return ResourceManager.GetString("VerarbeitungTreeNode_Zahlungsmanager", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verbindung zu {0} wird überprüft....
+        /// </summary>
+        public static string Verbindung_zu__0__wird_überprüft {
+            get {
+                return ResourceManager.GetString("Verbindung_zu__0__wird_überprüft", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Kontieren - {0}.
+        /// </summary>
+        public static string VerbuchungControls_simpleButtonKontieren_Click_Fehler_beim_Kontieren___0_ {
+            get {
+                return ResourceManager.GetString("VerbuchungControls_simpleButtonKontieren_Click_Fehler_beim_Kontieren___0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnlauf kontieren.
+        /// </summary>
+        public static string VerbuchungControls_simpleButtonKontieren_Click_Lohnlauf_kontieren {
+            get {
+                return ResourceManager.GetString("VerbuchungControls_simpleButtonKontieren_Click_Lohnlauf_kontieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sind berechnete Personen vorhanden?.
+        /// </summary>
+        public static string VerbuchungsModel_DatPrüfungen_Sind_berechnete_Personen_vorhanden_ {
+            get {
+                return ResourceManager.GetString("VerbuchungsModel_DatPrüfungen_Sind_berechnete_Personen_vorhanden_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Kontenplan für das Lohnlauf.
+        /// </summary>
+        public static string VerbuchungStepperPage_LoadModel_Kein_Kontenplan_für_das_Lohnlauf {
+            get {
+                return ResourceManager.GetString("VerbuchungStepperPage_LoadModel_Kein_Kontenplan_für_das_Lohnlauf", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Reports erzeugen....
+        /// </summary>
+        public static string VersandControls_simpleButtonCreate_Click_Reports_erzeugen {
+            get {
+                return ResourceManager.GetString("VersandControls_simpleButtonCreate_Click_Reports_erzeugen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Drucken.
+        /// </summary>
+        public static string VersandControls_simpleButtonDrucken_Click_Drucken {
+            get {
+                return ResourceManager.GetString("VersandControls_simpleButtonDrucken_Click_Drucken", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Email versenden.
+        /// </summary>
+        public static string VersandControls_simpleButtonMail_Click_Email_versenden {
+            get {
+                return ResourceManager.GetString("VersandControls_simpleButtonMail_Click_Email_versenden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Speichern.
+        /// </summary>
+        public static string VersandControls_simpleButtonSpeichern_Click_Speichern {
+            get {
+                return ResourceManager.GetString("VersandControls_simpleButtonSpeichern_Click_Speichern", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string VersandControls_VersandControls_Fehler {
+            get {
+                return ResourceManager.GetString("VersandControls_VersandControls_Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Reports generieren: {0}.
+        /// </summary>
+        public static string VersandControls_VersandControls_Fehler_beim_Reports_generieren__0_ {
+            get {
+                return ResourceManager.GetString("VersandControls_VersandControls_Fehler_beim_Reports_generieren__0_", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnblatt E-Mail Versand.
+        /// </summary>
+        public static string VersandControls_VersandControls_Lohnblatt_E_Mail_Versand {
+            get {
+                return ResourceManager.GetString("VersandControls_VersandControls_Lohnblatt_E_Mail_Versand", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es können nur Zahlen oder Buchstaben eingegeben werden.
+        /// </summary>
+        public static string VersDataKtgUvgzEditDialog_ValidateUI_Es_können_nur_Zahlen_oder_Buchstaben_eingegeben_werden {
+            get {
+                return ResourceManager.GetString("VersDataKtgUvgzEditDialog_ValidateUI_Es_können_nur_Zahlen_oder_Buchstaben_eingegeben" +
+                        "_werden", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte Datum auswählen.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_Datum_auswählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bitte grösseres Datum wählen.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum (Abrechnungsperiode) existiert bereits.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Datum muss grösser als das aktuelle Abrechnungsdatum sein.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Datum_muss_grösser_als_das_aktuelle_Abrechnungsdatum_sein {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Datum_muss_grösser_als_das_aktuelle_Abrechnungsdatum_" +
+                        "sein", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Es ist nicht möglich eine Zeitlinie für den Abrechnungsmonat zu erstellen, da Berechnungen vorhanden sind.
+        /// </summary>
+        public static string VersHistEditDialog_ValidateUI_Es_ist_nicht_möglich_eine_Zeitlinie_für_den_Abrechnungsmonat_zu_erstellen__da_Berechnungen_vorhanden_sind {
+            get {
+                return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Es_ist_nicht_möglich_eine_Zeitlinie_für_den_Abrechnun" +
+                        "gsmonat_zu_erstellen__da_Berechnungen_vorhanden_sind", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Wenn kein Versicherer definiert ist, (Policenummer -&gt; --) muss man eine Begründung angeben..
+        /// </summary>
+        public static string VersicherungDetailsForm_ValidateUI_Wenn_kein_Versicherer_definiert_ist__Policenummer___muss_man_eine_Begründung_angeben {
+            get {
+                return ResourceManager.GetString("VersicherungDetailsForm_ValidateUI_Wenn_kein_Versicherer_definiert_ist__Policenummer" +
+                        "___muss_man_eine_Begründung_angeben", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Verwandschaftsgrad konnte nicht gespeichert werden: {0}
+        ///{1}.
+        /// </summary>
+        public static string VerwandschaftsGradForm_Edit_Verwandschaftsgrad_konnte_nicht_gespeichert_werden__0___1_ {
+            get {
+                return ResourceManager.GetString("VerwandschaftsGradForm_Edit_Verwandschaftsgrad_konnte_nicht_gespeichert_werden__0__" +
+                        "_1_", resourceCulture);
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ using SM2.Properties;
 
 namespace SM2.UserControls
 {
-    public class XtraUserControlMitarbeiterBase : UserControlBase
+    public partial class XtraUserControlMitarbeiterBase : UserControlBase
     {
         /// <summary>
         /// Gets the current instance of a class-specific Logger

@@ -4,9 +4,14 @@
  */
 namespace SM2.Forms.Main
 {
+    using DevExpress.Utils;
     using DevExpress.XtraBars;
+    using DevExpress.XtraBars.Docking2010;
+    using DevExpress.XtraBars.Docking2010.Views.Tabbed;
     using DevExpress.XtraBars.Navigation;
     using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Repository;
+    using SM2.UserControls;
     using System;
     using System.Windows.Forms;
 
@@ -1350,5 +1355,102 @@ namespace SM2.Forms.Main
             this.PerformLayout();
 
         }
+
+        private System.ComponentModel.IContainer components;
+        private AccordionControl MainAccordionControl;
+        private AccordionControlElement accordionControlElementProcessing;
+        private BarDockControl barDockControlLeft;
+        private BarManager barManager1;
+        private Bar barToolbar;
+        private Bar barStatus;
+        private BarDockControl barDockControlTop;
+        private BarDockControl barDockControlBottom;
+        private BarDockControl barDockControlRight;
+        private BarButtonItem barButtonItemHome;
+        private AccordionControlElement accordionControlElementData;
+        private ToolTipController toolTipController1;
+        private AccordionControlElement accordionControlElementReports;
+        private AccordionControlElement accordionControlElementPrerecordedData;
+        private AccordionControlElement accordionControlElementCalculation;
+        private AccordionControlElement accordionControlElementPayments;
+        private AccordionControlElement accordionControlElementFA;
+        private AccordionControlElement accordionControlElementSalaryCycleEndProcess;
+        private AccordionControlElement accordionControlElementESD;
+        private AccordionControlElement accordionControlElementEndOfYearProcessing;
+        private AccordionControlElement accordionControlElementEmployee;
+        private AccordionControlElement accordionControlElementCompany;
+        private AccordionControlElement accordionControlElementSalaryRules;
+        private AccordionControlElement accordionControlElementSalaryCycle;
+        private AccordionControlElement accordionControlElementInsurances;
+        private AccordionControlElement accordionControlElementHelpTables;
+        private AccordionControlElement accordionControlElementGlobalMutations;
+        private AccordionControlElement accordionControlElementReportEmployee;
+        private AccordionControlElement accordionControlElementReportSalary;
+        private AccordionControlElement accordionControlElementReportFA;
+        private AccordionControlElement accordionControlElementReportYearly;
+        private BarButtonItem barButtonItemHelp;
+        private BarSubItem barSubItemLogin;
+        private BarButtonItem statusbarServer;
+        private BarButtonItem statusbarSalaryCycle;
+        private BarButtonItem statusbarVersion;
+        private BarButtonItem barButtonItemLogout;
+        private DocumentManager documentManager1;
+        private Bar barMenu;
+        private BarSubItem barSubItemImport;
+        private BarSubItem barSubItemExport;
+        private BarSubItem barSubItemExtras;
+        private BarSubItem barSubItemView;
+        private BarButtonItem barButtonItemSave;
+        private BarButtonItem barButtonItemSaveAll;
+        private BarButtonItem barButtonItemUndo;
+        private BarButtonItem barButtonItemImportPrerecordedData;
+        private BarButtonItem barButtonItemImportEmployeeData;
+        private BarButtonItem barButtonItemImportBankData;
+        private BarButtonItem barButtonItemImportMunicipalities;
+        private BarButtonItem barButtonItemImportSalaryRules;
+        private BarButtonItem barButtonItemExportEmployeeData;
+        private BarButtonItem barButtonItemExportSalaryRules;
+        private BarButtonItem barButtonItemExtrasOptions;
+        private BarButtonItem barButtonItemExtrasAdministration;
+        private BarButtonItem barButtonItemExtrasBackup;
+        private BarButtonItem barButtonItemExtrasSeqLL;
+        private BarButtonItem barButtonItemExtrasStdReports;
+        private BarButtonItem barButtonItemDeEncrypt;
+        private BarDockingMenuItem barDockingMenuItem;
+        private SkinPaletteDropDownButtonItem skinPaletteDropDownButtonItem;
+        private BarButtonItem barButtonItemViewReset;
+        private BarSubItem barSubItemHelp;
+        private BarButtonItem barButtonItemReleaseNotes;
+        private BarButtonItem barButtonItemOnlineDoc;
+        private BarButtonItem barButtonItemExtraImportLogView;
+        private BarButtonItem barButtonItemUserDetails;
+        private AccordionControlElement accordionControlElementDataDelete;
+        private DefaultBarAndDockingController defaultBarAndDockingController1;
+        private TabbedView tabbedView1;
+        private BarSubItem barSubItemClient;
+        private BarButtonItem barButtonItemClientChange;
+        private PanelControl panelControlWelcome;
+        private PanelControl panelControlWelcomeContent;
+        private PictureEdit pictureEdit1;
+        private LabelControl labelControlTitle;
+        private LabelControl labelControlSubtitle;
+        private LastUsedItemsControl lastUsedItemsControl1;
+        private PictureEdit pictureEdit2;
+        private AccordionControlElement accordionControlElementAll;
+        private SimpleButton simpleButtonAktualisierung;
+        private Bar bar1;
+        private AccordionControlElement accordionControlElementSalarySheetPublish;
+        private AccordionControlElement accordionControlElementSalaryCertificatePublish;
+        private LookUpEdit searchLookUpEditMandant;
+        private AccordionControlElement accordionControlElementFavorit;
+        private BarButtonItem statusbarFibu;
+        private Bar bar2;
+        private BarButtonItem barButtonItemEditLabels;
+        private RepositoryItemTextEdit repositoryItemTextEdit1;
+        private RepositoryItemCheckEdit repositoryItemCheckEdit1;
+        private AccordionControlElement accordionControlElementAccounting;
+        private SimpleButton simpleButtonLoadClient;
+        private AccordionControlElement accordionControlElementExport;
+        private BarButtonItem barButtonItemAdressCheck;
     }
 }

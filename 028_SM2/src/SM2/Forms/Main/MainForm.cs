@@ -644,5 +644,78 @@ internal partial class MainForm : XtraForm
         MainFormPageController.Show(MainFormPageController.MDIPages.MainHilfstabellenForm);
     }
 
+    private void accordionControlElementGlobalMutations_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainGlobalAction);
+    }
+
+    private void accordionControlElementReportEmployee_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchFormPersonal);
+    }
+
+    private void accordionControlElementReportSalary_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchFormLohnerstellung);
+    }
+
+    private void accordionControlElementReportFA_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchFormRW);
+    }
+
+    private void accordionControlElementReportYearly_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchFormJahresauswertung);
+    }
+
+    private void accordionControlElementFavorit_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchFormFavorites);
+    }
+
+    private void accordionControlElementAll_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ReportSearchForm);
+    }
+
+    private void accordionControlElementDataDelete_Click(object sender, EventArgs e)
+    {
+        var xfDeleteData = new SM2.Dialogs.XtraFormDataLöschen();
+        if (xfDeleteData.ShowDialog(this) == DialogResult.OK)
+        { UpdateImportMenu(); }
+    }
+
+    private void barButtonItemExtrasAdministration_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        StartAdminUI();
+    }
+
+    /// <summary>
+    /// Starts the admin program from the startup folder with the login context (culture, user id,
+    /// server, master connection string) as one serialized command-line argument.
+    /// </summary>
+    private void StartAdminUI()
+    {
+        var ctx = new LoginContext
+        {
+            CultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture.Name,
+            UserID = SessionManager.Current.LoggedInUser.Id,
+            Server = SessionManager.Current.Credentials.MasterDatabase,
+            ConnectionString = GetMasterDBConnectionString(SessionManager.Current.Credentials.MasterDatabase).ConnectionString
+        };
+
+        var arg = _serializer.Serialize(ctx);
+
+        var exePath = System.IO.Path.Combine(Application.StartupPath, "PayrollAdminUI.exe");
+
+        Process.Start(new ProcessStartInfo
+        {
+            Arguments = "\"" + arg.Replace("\"", "\\\"") + "\"",
+            FileName = exePath,
+            UseShellExecute = false
+        });
+    }
+
     #endregion
 }

@@ -101,7 +101,7 @@ namespace SM2.Forms.Main
         private readonly IRolePermissionService _permissionService = Bootstrapper.GetInstance<IRolePermissionService>();
         private readonly ICompanyService _companyService = Bootstrapper.GetInstance<ICompanyService>();
         private readonly IUserRoleClientService _userRoleClientService = Bootstrapper.GetInstance<IUserRoleClientService>();
-        private readonly IPayrollStringSerializer<LoginContext> _serializer = PayrollStringSerializerFactory.Create<LoginContext>(SerializerType.Protobuf);
+        private readonly IPayrollStringSerializer<LoginContext> _serializer = PayrollStringSerializerFactory.Create<LoginContext>(SerializerType.XML);
         private readonly FibuSchnittstelleChecker _fibuSchnittstelleChecker = new FibuSchnittstelleChecker();
         
         /// <summary>

@@ -17,7 +17,7 @@ namespace SM2.Forms.ReWe
     /// <summary>
     /// Kontenplan-Eingabemaske.
     /// </summary>
-    internal class KontenplanForm : ModelControlBase<LLConfigStruct>
+    internal partial class KontenplanForm : ModelControlBase<LLConfigStruct>
     {
         private readonly FibuConfigBasis _fibuConfigBasisDao = Bootstrapper.GetInstance <FibuConfigBasis>();
         private readonly JahrFibu _jahrFibu = Bootstrapper.GetInstance<JahrFibu>();
