@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Commons;
 
-namespace MIVORIO
+namespace SM2
 {
     internal static class InputParameters
     {

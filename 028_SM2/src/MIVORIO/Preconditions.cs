@@ -5,7 +5,7 @@ using CommonsUI.Properties;
 using DevExpress.XtraEditors;
 using NLog;
 
-namespace MIVORIO
+namespace SM2
 {
     public class Preconditions
     {

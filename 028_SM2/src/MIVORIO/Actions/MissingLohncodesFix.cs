@@ -13,15 +13,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using NLog;
 using SinKien.IBAN4Net;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Forms;
-using MIVORIO.UserControls;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.Forms;
+using SM2.UserControls;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 
-namespace MIVORIO.Actions
+namespace SM2.Actions
 {
     /// <summary>
     /// The data-access objects come from Bootstrapper.GetInstance when the instance is built, so

@@ -5,16 +5,15 @@ using CommonsUI;
 using CommonsUI.Controllers;
 using CommonsUI.Decorators;
 using Commons.API.i18n;
-using CommonsUI.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Forms;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Forms;
+using SM2.Properties;
 
-namespace MIVORIO.Dialogs {
+namespace SM2.Dialogs {
 	public partial class IndividualBaseSalaryItemEditDialog : XtraForm {
 		IndividualBaseSalaryItem _model;
 		LoaStruct _lohnart; //Die Lohnart, die die Basen ausgelöst wird

@@ -8,7 +8,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     public class LLZurücksetzenWarnDlg : XtraForm
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     partial class LicenseUpdateDialog
     {
@@ -28,7 +28,7 @@ namespace MIVORIO.Dialogs
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MIVORIO.Dialogs.LicenseUpdateDialog));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SM2.Dialogs.LicenseUpdateDialog));
             this.labelControlMessage = new DevExpress.XtraEditors.LabelControl();
             this.simpleButtonRefresh = new DevExpress.XtraEditors.SimpleButton();
             this.labelControlError = new DevExpress.XtraEditors.LabelControl();

@@ -9,9 +9,9 @@ using System;
 using System.Windows.Forms;
 using NLog;
 using Payroll.LicenseService.API;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ.ioc;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     public partial class LicenseUpdateDialog : XtraForm
     {

@@ -1,6 +1,6 @@
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.UIModel;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.UIModel;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,7 +8,7 @@ using CommonsUI.Controllers;
 using CommonsUI.Decorators;
 using DevExpress.XtraEditors.Controls;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     public partial class MitarbeiterAusbildungEditDialog : DevExpress.XtraEditors.XtraForm
     {
@@ -134,7 +134,7 @@ namespace MIVORIO.Dialogs
             }
         }
 
-        private MIVORIO.UIModel.MitarbeiterAusbildung _model;
+        private SM2.UIModel.MitarbeiterAusbildung _model;
         private System.Collections.Generic.List<AusbildungModel> _datasource;
         private readonly MouseScrollController _mouseController;
     }

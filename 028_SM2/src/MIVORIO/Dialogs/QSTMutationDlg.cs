@@ -2,14 +2,14 @@ using System;
 using System.Linq;
 using CommonsUI.Controllers;
 using CommonsUI.UserControls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.Properties;
 using Commons;
-using MIVORIO.UIModel;
-using MIVORIO.BIZ.Dao;
+using SM2.UIModel;
+using SM2.BIZ.Dao;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     internal partial class QstMutationDlg : DevExpress.XtraEditors.XtraForm
     {

@@ -1,14 +1,13 @@
 using System;
 using CommonsUI;
 using CommonsUI.Controllers;
-using CommonsUI.Utils;
 using DevExpress.XtraEditors;
 using Payroll.Model.Impl;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Forms;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.Forms;
 
-namespace MIVORIO.Dialogs {
+namespace SM2.Dialogs {
 	public partial class QstFilialeEditDialog : XtraForm {
 		TaxAtSourceBranch _model;
 		readonly MouseScrollController _mouseController;

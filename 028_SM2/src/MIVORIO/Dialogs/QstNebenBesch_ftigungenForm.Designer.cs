@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     partial class QstNebenBeschäftigungenForm
     {
@@ -122,7 +122,7 @@ namespace MIVORIO.Dialogs
             // 
             // qstNebenBeschäftigungsItemBindingSource
             // 
-            this.qstNebenBeschäftigungsItemBindingSource.DataSource = typeof(MIVORIO.BIZ.Model.QstNebenbeschäftigungsItem);
+            this.qstNebenBeschäftigungsItemBindingSource.DataSource = typeof(SM2.BIZ.Model.QstNebenbeschäftigungsItem);
             // 
             // gridViewNebenerwerb
             // 

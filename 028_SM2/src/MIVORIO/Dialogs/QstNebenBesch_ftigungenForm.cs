@@ -9,16 +9,16 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using NLog;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Properties;
 using Commons;
 using CommonsUI;
 using CommonsUI.Controllers;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     internal partial class QstNebenBeschäftigungenForm : XtraForm
     {

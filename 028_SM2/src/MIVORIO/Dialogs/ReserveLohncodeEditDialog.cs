@@ -2,13 +2,13 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Forms;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Forms;
+using SM2.Properties;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     public class ReserveLohncodeEditDialog : DevExpress.XtraEditors.XtraForm
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     partial class XtraFormDlg<T>
     {

@@ -4,9 +4,9 @@
  */
 using System;
 using CommonsUI;
-using MIVORIO.Forms;
+using SM2.Forms;
 
-namespace MIVORIO.Dialogs
+namespace SM2.Dialogs
 {
     using System.Windows.Forms;
 

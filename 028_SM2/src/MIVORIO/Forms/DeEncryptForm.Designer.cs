@@ -8,7 +8,7 @@ using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.ButtonsPanelControl;
 using DevExpress.XtraEditors.Controls;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     partial class DeEncryptForm
     {

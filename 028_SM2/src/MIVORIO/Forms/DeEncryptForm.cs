@@ -6,7 +6,7 @@ using System.Security.Cryptography;
 using DevExpress.XtraEditors;
 using Commons;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public partial class DeEncryptForm : XtraForm
     {

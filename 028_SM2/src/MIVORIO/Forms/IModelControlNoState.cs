@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
    
 

@@ -11,11 +11,11 @@ using DevExpress.XtraEditors;
 using SinKien.IBAN4Net;
 using System;
 using System.Windows.Forms;
-using MIVORIO.BIZ;
-using MIVORIO.UserControls;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.UserControls;
+using SM2.Properties;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public class KontoUndClearingValidator
     {

@@ -5,7 +5,7 @@
  */
 using Commons;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public class MitBeteiligungOhneStEinkommenItem
     {

@@ -17,7 +17,7 @@ using CommonsUI;
 using CommonsUI.API;
 using CommonsUI.Controllers;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     internal class ModelControlBase<T> : XtraUserControl, IModelControl<T>, IActivateableControl, ILayoutRestoreable
     {

@@ -5,10 +5,10 @@
  */
 using System.Collections.Generic;
 using Commons;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.UserControls;
+using SM2.BIZ.Dao;
+using SM2.UserControls;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public class VersicherungControlsContainer
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     partial class XtraFormRWKopieren
     {

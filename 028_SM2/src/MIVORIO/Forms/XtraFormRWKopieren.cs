@@ -4,11 +4,11 @@ using Commons;
 using CommonsUI;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.Properties;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public partial class XtraFormRWKopieren : XtraForm
     {

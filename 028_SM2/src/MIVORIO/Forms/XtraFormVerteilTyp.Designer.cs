@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     partial class XtraFormVerteilTyp
     {

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CommonsUI.Controllers;
 
-namespace MIVORIO.Forms
+namespace SM2.Forms
 {
     public partial class XtraFormVerteilTyp : XtraForm
     {

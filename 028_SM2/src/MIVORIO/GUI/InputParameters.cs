@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using Commons;
 
-namespace MIVORIO.GUI
+namespace SM2.GUI
 {
 	/// <summary>
 	/// Parse input parameters.

@@ -1,4 +1,4 @@
-namespace MIVORIO.HelpTables
+namespace SM2.HelpTables
 {
     partial class XtraFormHelperAbteilung
     {
@@ -146,14 +146,14 @@ namespace MIVORIO.HelpTables
             // 
             resources.ApplyResources(this.barButtonItem1, "barButtonItem1");
             this.barButtonItem1.Id = 0;
-            this.barButtonItem1.ImageOptions.Image = global::MIVORIO.Properties.Resources.Recurrence_16x16;
+            this.barButtonItem1.ImageOptions.Image = global::SM2.Properties.Resources.Recurrence_16x16;
             this.barButtonItem1.Name = "barButtonItem1";
             // 
             // barButtonItem2
             // 
             resources.ApplyResources(this.barButtonItem2, "barButtonItem2");
             this.barButtonItem2.Id = 1;
-            this.barButtonItem2.ImageOptions.Image = global::MIVORIO.Properties.Resources.Edit_16x16;
+            this.barButtonItem2.ImageOptions.Image = global::SM2.Properties.Resources.Edit_16x16;
             this.barButtonItem2.Name = "barButtonItem2";
             // 
             // barDockControlTop

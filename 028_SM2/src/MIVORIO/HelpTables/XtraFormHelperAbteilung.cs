@@ -9,15 +9,15 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors;
 using CommonsUI.Decorators;
 using CommonsUI;
 
-namespace MIVORIO.HelpTables
+namespace SM2.HelpTables
 {
     public partial class XtraFormHelperAbteilung : XtraFormGeneral
     {
@@ -80,7 +80,7 @@ namespace MIVORIO.HelpTables
             {
                 // Setting Handled to true cancels the grid's own removal, so a row is deleted only
                 // when the user answers Yes.
-                e.Handled = DevExpress.XtraEditors.XtraMessageBox.Show(MIVORIO.Properties.Resources.General_Sind_Sie_sicher, MIVORIO.Properties.Resources.General_Löschen, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
+                e.Handled = DevExpress.XtraEditors.XtraMessageBox.Show(SM2.Properties.Resources.General_Sind_Sie_sicher, SM2.Properties.Resources.General_Löschen, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes;
             }
         }
         #endregion gridControlGeneralHelper_EmbeddedNavigator_ButtonClick

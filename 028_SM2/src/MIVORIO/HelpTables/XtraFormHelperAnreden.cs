@@ -11,16 +11,16 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Xpo;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.Properties;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Decorators;
 
-namespace MIVORIO.HelpTables
+namespace SM2.HelpTables
 {
     public class XtraFormHelperAnreden : XtraFormGeneral
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Properties {
+namespace SM2.Properties {
     public partial class Resources {
 
         public static global::System.Drawing.Bitmap Undo_16x16 {

@@ -7,9 +7,9 @@ using System.Collections;
 
 using NLog;
 
-using MIVORIO.BIZ.Model;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Reports
+namespace SM2.Reports
 {
     /// <summary>
     /// This class defines the datasource of an unbound Report. The datasource of an unbounded report is obtained from a data persistent layer

@@ -1,4 +1,4 @@
-namespace MIVORIO.UIModel
+namespace SM2.UIModel
 {
     public class GlobalActionModel
     {

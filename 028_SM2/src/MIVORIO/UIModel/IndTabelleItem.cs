@@ -1,8 +1,8 @@
 using Commons;
-using MIVORIO.BIZ;
+using SM2.BIZ;
 using System;
 
-namespace MIVORIO.UIModel
+namespace SM2.UIModel
 {
     public class IndTabelleItem
     {

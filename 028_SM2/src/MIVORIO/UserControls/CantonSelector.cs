@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
   public class CantonSelector : EnumListControlBase
   {

@@ -9,7 +9,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace MIVORIO.UserControls;
+namespace SM2.UserControls;
 
 public class GroupWithCheckEditControl : IDisposable
 {

@@ -5,7 +5,7 @@
 using System.Windows.Forms;
 using Commons;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     public class KonfessionControl : EnumListControlBase
     {

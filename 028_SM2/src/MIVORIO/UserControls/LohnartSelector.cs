@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using MIVORIO.BIZ;
+using SM2.BIZ;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -20,9 +20,9 @@ using CommonsUI.UserControls;
 using Commons.API.i18n;
 using CommonsUI.Controllers;
 using CommonsUI.Decorators;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ.ioc;
 
-namespace MIVORIO.UserControls;
+namespace SM2.UserControls;
 
 public class LohnartSelector : UserControlBase
 {

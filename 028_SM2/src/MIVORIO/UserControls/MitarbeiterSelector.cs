@@ -14,14 +14,14 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Commons;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 using System.Collections.Generic;
 using CommonsUI.UserControls;
 using Payroll.Model;
 using CommonsUI.Controllers;
 
-namespace MIVORIO.UserControls;
+namespace SM2.UserControls;
 
 public class MitarbeiterSelector : UserControlBase
 {

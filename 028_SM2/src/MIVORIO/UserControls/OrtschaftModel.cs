@@ -4,10 +4,10 @@
  * with SecureTrim. The key, the municipality number and land are copied unchanged.
  */
 using System.Linq;
-using MIVORIO.BIZ;
+using SM2.BIZ;
 using Commons;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     /// <summary>
     /// Model representing a municipality (Ortschaft) from PLZ list

@@ -13,14 +13,14 @@ using CommonsUI.UIModel;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     public class OrtschaftSelector : UserControlBase
     {

@@ -11,13 +11,13 @@ using Commons;
 using CommonsUI;
 using CommonsUI.Extensions;
 using CommonsUI.UserControls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     public class XtraUserControlNationalitaet : UserControlBase
     {

@@ -11,15 +11,15 @@ using CommonsUI;
 using CommonsUI.Extensions;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors.Controls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 using System;
 using System.ComponentModel;
 using System.Linq;
 using ButtonPredefines = DevExpress.XtraEditors.Controls.ButtonPredefines;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     public class XtraUserControlPLZOrt2 : UserControlBase
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     partial class XtraUserControlPersonal
     {

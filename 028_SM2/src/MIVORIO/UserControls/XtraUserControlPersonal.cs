@@ -19,12 +19,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 
 using Commons;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     /// <summary>
     /// User control for selecting a person from a dropdown list

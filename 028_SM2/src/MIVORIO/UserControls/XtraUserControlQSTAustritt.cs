@@ -6,7 +6,7 @@
 using Commons;
 using System.Collections.Generic;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     public class XtraUserControlQSTAustritt : EnumListControlBase
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     partial class XtraUserControlSalaer
     {
@@ -35,7 +35,7 @@ namespace MIVORIO.UserControls
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject5 = new DevExpress.Utils.SerializableAppearanceObject();
             DevExpress.Utils.SerializableAppearanceObject serializableAppearanceObject6 = new DevExpress.Utils.SerializableAppearanceObject();
             this.spinEdit1 = new DevExpress.XtraEditors.SpinEdit();
-            this.xtraUserControlFeldBez1 = new MIVORIO.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlFeldBez1 = new SM2.UserControls.XtraUserControlFeldBez();
             ((System.ComponentModel.ISupportInitialize)(this.spinEdit1.Properties)).BeginInit();
             this.SuspendLayout();
             // 

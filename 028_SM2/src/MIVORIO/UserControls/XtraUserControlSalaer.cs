@@ -6,12 +6,12 @@
  */
 using System;
 using System.ComponentModel;
-using MIVORIO.BIZ;
+using SM2.BIZ;
 using CommonsUI;
 using CommonsUI.UserControls;
-using MIVORIO.Properties;
+using SM2.Properties;
 
-namespace MIVORIO.UserControls
+namespace SM2.UserControls
 {
     /// <summary>
     /// User control for displaying and editing a salary field value

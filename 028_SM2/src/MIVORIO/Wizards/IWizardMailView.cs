@@ -10,11 +10,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Payroll.EmailService.Models;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.Model;
 using CommonsUI;
 
-namespace MIVORIO.Wizards
+namespace SM2.Wizards
 {
    internal interface IWizardMailView
    {

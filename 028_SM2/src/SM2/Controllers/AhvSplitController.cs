@@ -14,7 +14,6 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Service;
 using SM2.Forms;
-using SM2.Model;
 using SM2.Properties;
 using SM2.UIModel;
 using SM2.UserControls.AhvSplit;

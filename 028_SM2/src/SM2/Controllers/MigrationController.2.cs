@@ -8,7 +8,7 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using NLog;
 using Payroll.Databse.Migration;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model.Xml;
 using SM2.Forms;

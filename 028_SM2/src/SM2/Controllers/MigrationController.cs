@@ -14,7 +14,7 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using Payroll.Database.Migration;
 using NLog;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using SM2.BIZ.Model.Xml;
 using SM2.Forms;
 using LogManager = NLog.LogManager;

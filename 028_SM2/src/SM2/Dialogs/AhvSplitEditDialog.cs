@@ -25,7 +25,6 @@ using SM2.Forms;
 using SM2.UIModel;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using CommonsUI.Utils;
 using Label = Commons.API.Label;
 using SM2.BIZ.Dao;
 using SM2.Properties;

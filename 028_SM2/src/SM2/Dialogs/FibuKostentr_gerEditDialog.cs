@@ -3,7 +3,6 @@ namespace SM2.Dialogs {
     using CommonsUI.Controllers;
     using CommonsUI.UIModel;
     using SM2.BIZ;
-    using SM2.Dbms;
     using SM2.Properties;
     using SM2.UIModel;
     using System;

@@ -22,7 +22,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Decorators;
 using SM2.Forms;
-using SM2.PersonalForms;
 using SM2.Properties;
 using SM2.UserControls;
 

@@ -23,7 +23,6 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Service;
 using SM2.Forms;
 using SM2.Properties;
-using SM2.Report;
 
 namespace SM2.Dialogs
 {

@@ -27,7 +27,6 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using EditorButton = DevExpress.XtraEditors.Controls.EditorButton;
-using Commons.Log;
 
 namespace SM2.Dialogs
 {

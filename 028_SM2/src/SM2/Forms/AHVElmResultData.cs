@@ -10,7 +10,7 @@ using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 using Commons;
 using Commons.API.i18n;
-using MigrationService;
+using Payroll.MigrationService;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using Brirelio.Elm.Transmitter;

@@ -8,7 +8,7 @@
 using Commons;
 using Commons.API.i18n;
 using DevExpress.XtraBars.Localization;
-using MigrationService;
+using Payroll.MigrationService;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using Brirelio.Elm.Transmitter;

@@ -8,7 +8,6 @@
  * focus reloads that grid and recomputes the button states.
  */
 using CommonsUI;
-using CommonsUI.ctrl;
 using DevExpress.Data;
 using DevExpress.Data.Extensions;
 using DevExpress.Data.Filtering;
@@ -23,13 +22,11 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Parser;
-using SM2.Events;
 using SM2.UIModel;
 using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.Windows.Forms;
-using ObbenixPayroll.Mandant;
 using EventsManager = SM2.Events.EventsManager;
 using Loer = SM2.BIZ.Loer;
 

@@ -27,7 +27,6 @@ using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid.Views.Printing;
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.Forms.Mitarbeiter;
 using SM2.Properties;
 using SM2.UIModel;
 using System;

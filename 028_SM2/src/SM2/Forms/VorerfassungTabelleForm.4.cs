@@ -16,7 +16,6 @@ namespace SM2.Forms
 
     using Commons.API.Common;
     using Commons.API.i18n;
-    using Commons.API.Kernel;
     using CommonsUI;
 
     using DevExpress.Utils.Drawing;
@@ -28,8 +27,6 @@ namespace SM2.Forms
 
     using SM2.BIZ;
     using SM2.BIZ.Model;
-    using SM2.Commons.Kernel;
-    using SM2.Commons.Utils;
     using SM2.Properties;
     using SM2.UIModel;
     using System.ComponentModel;

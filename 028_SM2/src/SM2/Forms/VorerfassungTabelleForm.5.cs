@@ -1,15 +1,12 @@
 using CommonsUI;
-using CommonsUI.Filter;
 using DevExpress.Data;
 using DevExpress.Xpo;
-using Payroll.CommonsUI.Service.Proxies;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.UIModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using TO.Print;
 using Commons;
 using Commons.API.i18n;
 using DevExpress.XtraReports.UI;

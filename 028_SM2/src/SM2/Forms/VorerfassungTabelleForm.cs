@@ -10,8 +10,6 @@
  */
 using CommonsUI;
 using CommonsUI.Decorators;
-using CommonsUI.Extension;
-using CommonsUI.Model;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -28,7 +26,7 @@ using SM2.BIZ.Loh;
 using SM2.BIZ.Model;
 using SM2.BIZ.Parser;
 using SM2.BIZ.Query;
-using SM2.GUI.MainForm;
+using static SM2.GUI.MainForm;
 using SM2.UIModel;
 using System;
 using System.Collections.Generic;

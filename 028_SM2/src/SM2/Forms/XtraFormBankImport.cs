@@ -13,13 +13,11 @@ using System.Windows.Forms;
 using CommonsUI;
 using DevExpress.XtraEditors;
 using NLog;
-using Payroll.BankMasterDataService.API;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using CommonsUI.Controllers;
 using SM2.BIZ.Model;
 using SM2.BIZ.Model.API;
-using SM2.Forms.BankenstammService;
 using SM2.Properties;
 namespace SM2.Forms
 {

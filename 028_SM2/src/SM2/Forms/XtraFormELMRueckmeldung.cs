@@ -36,7 +36,6 @@ using NLog;
 using SM2.BIZ;
 using SM2.Properties;
 using Brirelio.Elm.Transmitter;
-using Brirelio.Elm.Transmitter.Proxy.V20071227.SalaryDeclaration1;
 using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 using Enum = System.Enum;
 using Exception = System.Exception;

@@ -9,7 +9,7 @@ using CommonsUI;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using NLog;
-using PayrollAdminBIZ.API.Config;
+using static PayrollAdminBIZ.API.Config;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;

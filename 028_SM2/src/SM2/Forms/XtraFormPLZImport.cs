@@ -9,8 +9,8 @@ using System;
 using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Controllers;
-using Payroll.MunicipalityService;
-using Payroll.MunicipalityService.API;
+using MunicipalityService;
+using MunicipalityService.API;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 

@@ -8,7 +8,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Commons.Constants;
 using DevExpress.XtraEditors;
 using CommonsUI.Decorators;
 using SM2.Properties;

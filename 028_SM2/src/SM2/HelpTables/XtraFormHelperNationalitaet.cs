@@ -23,7 +23,6 @@ using DevExpress.XtraGrid.Views.Base;
 using SM2.Properties;
 #endregion
 using CommonsUI.Decorators;
-using Commons.Constants;
 namespace SM2.HelpTables
 {
     /// <summary>

@@ -8,8 +8,6 @@
 using System;
 using System.Linq;
 using CommonsUI;
-using CommonsUI.CommonControler;
-using CommonsUI.Language;
 using SM2.BIZ;
 using SM2.BIZ.Alarms;
 using SM2.BIZ.ioc;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CommonsUI.Controllers;
-using CommonsUI.Dao;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 

@@ -10,7 +10,7 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Commons.API.Data;
+using static Commons.API.Data;
 using CommonsUI.Decorators;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -15,7 +15,6 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Forms;
-using SM2.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

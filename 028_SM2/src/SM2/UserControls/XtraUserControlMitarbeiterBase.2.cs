@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 using Commons.API.i18n;
 using CommonsUI.Controllers;
 using CommonsUI.UserControls;

@@ -4,7 +4,7 @@ using System.Linq;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
-using Commons.API.Data;
+using static Commons.API.Data;
 using System.Windows.Forms;
 
 namespace SM2.UserControls

@@ -5,7 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 using CommonsUI;
 using CommonsUI.Decorators;
 using DevExpress.Xpo;

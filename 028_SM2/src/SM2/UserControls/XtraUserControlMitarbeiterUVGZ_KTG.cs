@@ -3,7 +3,7 @@
 using System;
 using System.Linq;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 using Commons.API.i18n;
 using CommonsUI;
 using CommonsUI.Decorators;

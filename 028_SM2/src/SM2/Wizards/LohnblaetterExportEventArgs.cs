@@ -11,17 +11,8 @@ using NLog;
 using SM2.BIZ;
 using SM2.BIZ.DAL.Report;
 using SM2.BIZ.ioc;
-using SM2.Interfaces.Reports;
 using SM2.Reports;
-using SM2.Reports.AbRale;
-using SM2.Reports.AufstellungUeberMonatlicheVariableLoehne;
 using SM2.Reports.Extensions;
-using SM2.Reports.Klima;
-using SM2.Reports.LohnDatenExport;
-using SM2.Reports.Lohnliste;
-using SM2.Reports.Lohnrapport;
-using SM2.Reports.Monatsrapport;
-using SM2.Reports.SalaryNotification;
 
 namespace SM2.Wizards
 {

@@ -24,7 +24,6 @@ using DevExpress.XtraWaitForm;
 using DevExpress.XtraWizard;
 using NLog;
 using Payroll.DataAccess;
-using Payroll.DataAccess.Hauptprogramm;
 using SM2.Actions;
 using SM2.BIZ;
 using SM2.BIZ.Actions;
@@ -33,9 +32,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Service;
 using SM2.Dialogs;
 using SM2.Forms;
-using SM2.Forms.Mitarbeiter.Personal;
 using SM2.Forms.Optionen;
-using SM2.Printing.Model;
 using SM2.Properties;
 using SM2.UIModel;
 

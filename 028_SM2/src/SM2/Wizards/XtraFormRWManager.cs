@@ -18,7 +18,6 @@ using SM2.BIZ.ioc;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using XtraFormLohnLaufFixieren;
 
 namespace SM2.Wizards {
     public partial class XtraFormRWManager : XtraForm {

@@ -6,16 +6,16 @@
  * 1 detail report prints the company's Recapitulation rows on a new page. Rows whose Code is
  * 50000, 60000 or 70000 switch to the grey row style.
  */
-namespace MIVORIO.BoundReports.Reports
+namespace SM2.BoundReports.Reports
 {
     using DevExpress.XtraReports.UI;
     using Payroll.DataAccess.Reports.DataProviders.Lohnkonto.Model;
-    using MIVORIO.Reports;
+    using SM2.Reports;
     using System;
     using System.Collections.Generic;
     using System.Text;
     using System.Windows.Forms;
-    using MIVORIO.BIZ.Model;
+    using SM2.BIZ.Model;
     using System.ComponentModel;
     using DevExpress.XtraPrinting;
     using System.Data;

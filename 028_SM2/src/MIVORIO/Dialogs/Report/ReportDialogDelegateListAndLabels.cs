@@ -12,19 +12,19 @@ using Payroll.DataAccess.Dao;
 using Payroll.DataAccess.DaoV2;
 using Payroll.DataAccess.Entities;
 using Payroll.DataAccess.Proxies;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Reports;
-using MIVORIO.BIZ.Reports.Parameters;
-using MIVORIO.Biz.Reports.Parameters;
-using MIVORIO.Forms;
-using MIVORIO.Forms.Main;
-using MIVORIO.Properties;
-using MIVORIO.Reports.Extensions;
-using MIVORIO.Reports.Handlers;
-using MIVORIO.Reports.InputParams;
-using MIVORIO.Reports.ListAndLabels;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.BIZ.Reports;
+using SM2.BIZ.Reports.Parameters;
+using SM2.BIZ.Reports.Parameters;
+using SM2.Forms;
+using SM2.Forms.Main;
+using SM2.Properties;
+using SM2.Reports.Extensions;
+using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
+using SM2.Reports.ListAndLabels;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -35,7 +35,7 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace MIVORIO.Dialogs.Report;
+namespace SM2.Dialogs.Report;
 
 internal class ReportDialogDelegateListAndLabels<T>(
   ReportHandlerBase<T> reportHandler,

@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs.Report
+namespace SM2.Dialogs.Report
 {
     partial class VerbuchungslisteDialog
     {
@@ -20,8 +20,8 @@ namespace MIVORIO.Dialogs.Report
             this.xtraUserControlLL1 = new CommonsUI.UserControls.XtraUserControlLL();
             this.labelControlLohnlauf = new DevExpress.XtraEditors.LabelControl();
             this.checkEditNichtKontierteAusblenden = new DevExpress.XtraEditors.CheckEdit();
-            this.xtraUserControlLohnartBis = new MIVORIO.UserControls.XtraUserControlLohnart();
-            this.xtraUserControlLohnartVon = new MIVORIO.UserControls.XtraUserControlLohnart();
+            this.xtraUserControlLohnartBis = new SM2.UserControls.XtraUserControlLohnart();
+            this.xtraUserControlLohnartVon = new SM2.UserControls.XtraUserControlLohnart();
             this.labelControlBisLohnart = new DevExpress.XtraEditors.LabelControl();
             this.labelControlVonLohnart = new DevExpress.XtraEditors.LabelControl();
             this.panelControlButtons = new DevExpress.XtraEditors.PanelControl();
@@ -177,8 +177,8 @@ namespace MIVORIO.Dialogs.Report
         private CommonsUI.UserControls.XtraUserControlLL xtraUserControlLL1;
         private DevExpress.XtraEditors.LabelControl labelControlLohnlauf;
         private DevExpress.XtraEditors.CheckEdit checkEditNichtKontierteAusblenden;
-        private MIVORIO.UserControls.XtraUserControlLohnart xtraUserControlLohnartBis;
-        private MIVORIO.UserControls.XtraUserControlLohnart xtraUserControlLohnartVon;
+        private SM2.UserControls.XtraUserControlLohnart xtraUserControlLohnartBis;
+        private SM2.UserControls.XtraUserControlLohnart xtraUserControlLohnartVon;
         private DevExpress.XtraEditors.LabelControl labelControlBisLohnart;
         private DevExpress.XtraEditors.LabelControl labelControlVonLohnart;
         private CommonsUI.UserControls.ReporFilterStorageControl reportFilterStorageControl1;

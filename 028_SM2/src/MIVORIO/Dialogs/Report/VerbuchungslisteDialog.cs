@@ -8,18 +8,18 @@
  * clears both when From is empty.
  */
 using System;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Reports.Handlers;
-using MIVORIO.Reports.InputParams;
+using SM2.BIZ;
+using SM2.BIZ.Model;
+using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
 
-namespace MIVORIO.Dialogs.Report
+namespace SM2.Dialogs.Report
 {
     public partial class VerbuchungslisteDialog : DevExpress.XtraEditors.XtraForm, IReportDialog
     {
         private readonly ReportDialogDelegate<OldReportInputParams> _delegate;
 
-        internal VerbuchungslisteDialog(MIVORIO.BIZ.Model.ReportModel model)
+        internal VerbuchungslisteDialog(SM2.BIZ.Model.ReportModel model)
         {
             InitializeComponent();
             // The pay-run control is read twice: once for the key and once to look up its label

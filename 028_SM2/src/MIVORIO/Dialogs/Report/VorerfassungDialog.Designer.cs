@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs.Report
+namespace SM2.Dialogs.Report
 {
     partial class VorerfassungDialog
     {
@@ -19,7 +19,7 @@ namespace MIVORIO.Dialogs.Report
             this.panelControlContent = new DevExpress.XtraEditors.PanelControl();
             this.xtraUserControlLL1 = new CommonsUI.UserControls.XtraUserControlLL();
             this.labelControlLohnlauf = new DevExpress.XtraEditors.LabelControl();
-            this.mitarbeiterSelectorMulti1 = new MIVORIO.UserControls.MitarbeiterSelectorMulti();
+            this.mitarbeiterSelectorMulti1 = new SM2.UserControls.MitarbeiterSelectorMulti();
             this.labelControlBisMA = new DevExpress.XtraEditors.LabelControl();
             this.panelControlButtons = new DevExpress.XtraEditors.PanelControl();
             this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();
@@ -147,7 +147,7 @@ namespace MIVORIO.Dialogs.Report
         private DevExpress.XtraEditors.SimpleButton simpleButtonEdit;
         private DevExpress.XtraEditors.SimpleButton simpleButtonDrucken;
         private DevExpress.XtraEditors.LabelControl labelControlSprache;
-        private MIVORIO.UserControls.MitarbeiterSelectorMulti mitarbeiterSelectorMulti1;
+        private SM2.UserControls.MitarbeiterSelectorMulti mitarbeiterSelectorMulti1;
         private DevExpress.XtraEditors.LabelControl labelControlBisMA;
         private CommonsUI.UserControls.XtraUserControlLL xtraUserControlLL1;
         private DevExpress.XtraEditors.LabelControl labelControlLohnlauf;

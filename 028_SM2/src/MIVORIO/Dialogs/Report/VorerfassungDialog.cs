@@ -8,13 +8,13 @@
  */
 using System;
 using System.Linq;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
-using MIVORIO.GUI;
-using MIVORIO.Reports.Handlers;
-using MIVORIO.Reports.InputParams;
+using SM2.BIZ;
+using SM2.BIZ.Model;
+using SM2.GUI;
+using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
 
-namespace MIVORIO.Dialogs.Report;
+namespace SM2.Dialogs.Report;
 
 public partial class VorerfassungDialog : DevExpress.XtraEditors.XtraForm, IReportDialog
 {
@@ -42,7 +42,7 @@ public partial class VorerfassungDialog : DevExpress.XtraEditors.XtraForm, IRepo
                 this.mitarbeiterSelectorMulti1.ErrorText = null;
                 if (this.mitarbeiterSelectorMulti1.Selected.Count == 0)
                 {
-                    this.mitarbeiterSelectorMulti1.ErrorText = MIVORIO.Properties.Resources.Allgemein_BitteAuswählen;
+                    this.mitarbeiterSelectorMulti1.ErrorText = SM2.Properties.Resources.Allgemein_BitteAuswählen;
                     return false;
                 }
 

@@ -1,7 +1,6 @@
 using Payroll.Model;
-using MIVORIO.Commons.Controls;
 
-namespace MIVORIO.Forms.Firma
+namespace SM2.Forms.Firma
 {
     internal class FirmaPageProvider : ModControlPageProvider<FirmaStruct, FirmaPageProvider.FirmaPages >
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Firma
+namespace SM2.Forms.Firma
 {
     partial class ReserveLohncodesPersonFreieForm
     {
@@ -134,7 +134,7 @@ namespace MIVORIO.Forms.Firma
             // myGridControlLCPerson
             // 
             resources.ApplyResources(this.myGridControlLCPerson, "myGridControlLCPerson");
-            this.myGridControlLCPerson.DataSource = typeof(MIVORIO.UIModel.FirmaReserveLcPerson);
+            this.myGridControlLCPerson.DataSource = typeof(SM2.UIModel.FirmaReserveLcPerson);
             // 
             // 
             // 

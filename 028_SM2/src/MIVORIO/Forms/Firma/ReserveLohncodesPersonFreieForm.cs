@@ -2,12 +2,12 @@ using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using CommonsUI.Extensions;
 using Payroll.Model;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Dialogs;
-using MIVORIO.Properties;
-using MIVORIO.UIModel;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.Dialogs;
+using SM2.Properties;
+using SM2.UIModel;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -17,7 +17,7 @@ using Commons.Exceptions;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
-namespace MIVORIO.Forms.Firma
+namespace SM2.Forms.Firma
 {
     internal partial class ReserveLohncodesPersonFreieForm : ModelControlBase<FirmaStruct>
     {

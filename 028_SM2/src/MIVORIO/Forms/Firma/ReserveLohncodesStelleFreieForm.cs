@@ -8,13 +8,13 @@ using Payroll.Model;
 using Commons.API.i18n;
 using Commons.Exceptions;
 using DevExpress.Xpo;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Dialogs;
-using MIVORIO.UIModel;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.Dialogs;
+using SM2.UIModel;
 
-namespace MIVORIO.Forms.Firma
+namespace SM2.Forms.Firma
 {
     internal class ReserveLohncodesStelleFreieForm : ModelControlBase<FirmaStruct>
     {
@@ -210,7 +210,7 @@ namespace MIVORIO.Forms.Firma
             // myGridControlLCPerson
             // 
             resources.ApplyResources(this.myGridControlLCPerson, "myGridControlLCPerson");
-            this.myGridControlLCPerson.DataSource = typeof(MIVORIO.UIModel.FirmaReserveLcPerson);
+            this.myGridControlLCPerson.DataSource = typeof(SM2.UIModel.FirmaReserveLcPerson);
             this.myGridControlLCPerson.EmbeddedNavigator.Buttons.Append.Visible = false;
             this.myGridControlLCPerson.EmbeddedNavigator.Buttons.CancelEdit.Visible = false;
             this.myGridControlLCPerson.EmbeddedNavigator.Buttons.Edit.Visible = false;

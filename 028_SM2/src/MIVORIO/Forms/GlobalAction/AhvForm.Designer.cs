@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.GlobalAction
+namespace SM2.Forms.GlobalAction
 {
     partial class AhvForm
     {
@@ -86,7 +86,7 @@ namespace MIVORIO.Forms.GlobalAction
             // gridControlPersonal
             // 
             resources.ApplyResources(this.gridControlPersonal, "gridControlPersonal");
-            this.gridControlPersonal.DataSource = typeof(MIVORIO.BIZ.Dao.MitarbeiterMitLc);
+            this.gridControlPersonal.DataSource = typeof(SM2.BIZ.Dao.MitarbeiterMitLc);
             this.gridControlPersonal.EmbeddedNavigator.Buttons.Append.Hint = resources.GetString("gridControlPersonal.EmbeddedNavigator.Buttons.Append.Hint");
             this.gridControlPersonal.EmbeddedNavigator.Buttons.Append.Visible = false;
             this.gridControlPersonal.EmbeddedNavigator.Buttons.CancelEdit.Hint = resources.GetString("gridControlPersonal.EmbeddedNavigator.Buttons.CancelEdit.Hint");

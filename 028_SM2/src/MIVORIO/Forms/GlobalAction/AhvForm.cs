@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
-using CommonsUI.UI_Events;
 using Commons;
 using Commons.API;
-using Commons.API.Data;
+using static Commons.API.Data;
 using Commons.API.i18n;
-using Commons.API.Store;
-using Commons.i18n;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -19,20 +16,18 @@ using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
 using Payroll.Model;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Manager;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Controller;
-using MIVORIO.Forms.Main;
-using MIVORIO.Forms.Personal;
-using MIVORIO.Forms.UserControls;
-using MIVORIO.Properties;
-using MIVORIO.UIModel;
-using MainPersonalForm = MIVORIO.Forms.Personal.MainPersonalForm;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Manager;
+using SM2.BIZ.Model;
+using SM2.Forms.Main;
+using SM2.Forms.Personal;
+using SM2.Properties;
+using SM2.UIModel;
+using MainPersonalForm = SM2.Forms.Personal.MainPersonalForm;
 
-namespace MIVORIO.Forms.GlobalAction
+namespace SM2.Forms.GlobalAction
 {
     internal partial class AhvForm : ModelControlBase<GlobalActionModel>
     {

@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MIVORIO.Forms.HilfsTabellen
+namespace SM2.Forms.HilfsTabellen
 {
     partial class HierStellungenForm
     {

@@ -11,15 +11,15 @@ using System.Windows.Forms;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using DevExpress.Xpo;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Validation.FkChecker;
-using MIVORIO.Dialogs.Hilfstabellen;
-using MIVORIO.Properties;
-using MIVORIO.UIModel;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.BIZ.Validation.FkChecker;
+using SM2.Dialogs.Hilfstabellen;
+using SM2.Properties;
+using SM2.UIModel;
 
-namespace MIVORIO.Forms.HilfsTabellen
+namespace SM2.Forms.HilfsTabellen
 {
     internal partial class HierStellungenForm : ModelControlBase<HilfstabelleModel>
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.ImpExport
+namespace SM2.Forms.ImpExport
 {
     partial class ImportPersonForm
     {

@@ -3,7 +3,7 @@ using CommonsUI.Controllers.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraSplashScreen;
-using MIVORIO.BIZ;
+using SM2.BIZ;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,12 +13,12 @@ using Commons.Exceptions;
 using ImportExportService.API.Definitions;
 using ImportExportService.API.Model;
 using ImportExportService.API.Service;
-using MIVORIO.Properties;
+using SM2.Properties;
 using IO = System.IO;
 using CommonsUI.Controllers;
 using DevExpress.XtraBars;
 
-namespace MIVORIO.Forms.ImpExport
+namespace SM2.Forms.ImpExport
 {
     public partial class ImportPersonForm : XtraForm
     {

@@ -1,13 +1,12 @@
 using Commons;
 using CommonsUI.UIModel;
 using CommonsUI.UserControls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Model;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 using System;
 
-namespace MIVORIO.Forms.Lohnarten
+namespace SM2.Forms.Lohnarten
 {
     internal partial class LoaLohnblattForm : ModelControlBase<LohnartModel>
     {

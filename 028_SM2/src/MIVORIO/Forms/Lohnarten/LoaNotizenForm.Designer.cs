@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Lohnarten
+namespace SM2.Forms.Lohnarten
 {
     internal partial class LoaNotizenForm
     {

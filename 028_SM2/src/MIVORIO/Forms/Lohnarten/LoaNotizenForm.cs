@@ -5,13 +5,11 @@ using CommonsUI.UIModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NLog;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Interfaces;
-using MIVORIO.Presenters.Lohnarten;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.Lohnarten
+namespace SM2.Forms.Lohnarten
 {
     /// <summary>
     /// Notizen erfassung fuer Lohnart.

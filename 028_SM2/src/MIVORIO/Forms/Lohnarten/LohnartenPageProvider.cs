@@ -1,11 +1,10 @@
 using NLog;
 using NLog.Fluent;
-using MIVORIO.BIZ.Enums;
-using MIVORIO.BIZ.Interfaces;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Forms.Einstellungen.Brirelio;
+using SM2.BIZ.Enums;
+using SM2.BIZ.Interfaces;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.Lohnarten
+namespace SM2.Forms.Lohnarten
 {
    internal class LohnartenPageProvider : ModControlPageProvider<LohnartModel, LohnartenPages>
    {

@@ -4,9 +4,9 @@
  */
 using CommonsUI.Controllers.PageProvider;
 using DevExpress.XtraEditors;
-using MIVORIO.UIModel;
+using SM2.UIModel;
 
-namespace MIVORIO.Forms.Lohnlaufplanung
+namespace SM2.Forms.Lohnlaufplanung
 {
     internal class LohnlaufPageProvider : ModControlPageProvider<LohnlaufPlanungModel, LLPlanungPages>
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Main
+namespace SM2.Forms.Main
 {
     internal partial class MainForm
     {
@@ -93,7 +93,7 @@ namespace MIVORIO.Forms.Main
             pictureEdit1 = new DevExpress.XtraEditors.PictureEdit();
             labelControlTitle = new DevExpress.XtraEditors.LabelControl();
             labelControlSubtitle = new DevExpress.XtraEditors.LabelControl();
-            lastUsedItemsControl1 = new MIVORIO.UserControls.LastUsedItemsControl();
+            lastUsedItemsControl1 = new SM2.UserControls.LastUsedItemsControl();
             searchLookUpEditMandant = new DevExpress.XtraEditors.LookUpEdit();
             pictureEdit2 = new DevExpress.XtraEditors.PictureEdit();
             documentManager1 = new DevExpress.XtraBars.Docking2010.DocumentManager(components);

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Optionen
+namespace SM2.Forms.Optionen
 {
     internal partial class OptionenPfadangabenForm
     {

@@ -1,19 +1,18 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Forms.ucl.Shared;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.Optionen
+namespace SM2.Forms.Optionen
 {
     /// <summary>
     /// Form class for OptionenPfadangaben
     /// </summary>
 	internal partial class OptionenPfadangabenForm : ModelControlBase<OptionConfigModel>
 	{
-	    private readonly MIVORIO.BIZ.Optionen _optionen = Bootstrapper.GetInstance<MIVORIO.BIZ.Optionen>();
+	    private readonly SM2.BIZ.Optionen _optionen = Bootstrapper.GetInstance<SM2.BIZ.Optionen>();
 
         /// <summary>
         /// Erstellt ein neues OptionenPfadangabenForm Objekt

@@ -2,12 +2,12 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Service;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Properties;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Service;
+using SM2.BIZ.Model;
+using SM2.Properties;
 
-namespace MIVORIO.Forms.Optionen
+namespace SM2.Forms.Optionen
 {
     internal class OptionenSyncIndexesForm : ModelControlBase<OptionConfigModel>
     {

@@ -4,16 +4,16 @@ using System;
 using System.Windows.Forms;
 using Commons.API.Translator;
 using Commons.Service.Translator.Deepl;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Service;
-using MIVORIO.Properties;
+using SM2.BIZ.Dao;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.BIZ.Service;
+using SM2.Properties;
 using System.Linq;
 using Commons;
 
-namespace MIVORIO.Forms.Optionen
+namespace SM2.Forms.Optionen
 {
     internal class OptionenTranslationsForm : ModelControlBase<OptionConfigModel>
     {
@@ -25,7 +25,7 @@ namespace MIVORIO.Forms.Optionen
         private TextEdit textEditApiKey;
         private SimpleButton simpleButtonTestDeepl;
 
-        private readonly MIVORIO.BIZ.Dao.Optionen _optionen = Bootstrapper.GetInstance<MIVORIO.BIZ.Dao.Optionen>();
+        private readonly SM2.BIZ.Dao.Optionen _optionen = Bootstrapper.GetInstance<SM2.BIZ.Dao.Optionen>();
         private readonly IConfigDao _configDao = Bootstrapper.GetInstance<IConfigDao>();
 
         public OptionenTranslationsForm()

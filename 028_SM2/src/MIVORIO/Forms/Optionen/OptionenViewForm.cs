@@ -2,12 +2,12 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Dao;
+using SM2.BIZ;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.Optionen
+namespace SM2.Forms.Optionen
 {
     internal class OptionenViewForm : ModelControlBase<OptionConfigModel>
     {

@@ -10,16 +10,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using CommonsUI.Controllers.Grid;
-using DocumentService.BIZ.Model.ioc;
 using Payroll.Model.Impl;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Dialogs;
-using MIVORIO.UserControls;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Dialogs;
+using SM2.UserControls;
 
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     /// <summary>
     /// Personal Dokumente/Files Reiter erweitert mit Uploads

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     partial class PersonLohncodesForm
     {
@@ -49,16 +49,16 @@ namespace MIVORIO.Forms.Personal
             this.labelControl73 = new DevExpress.XtraEditors.LabelControl();
             this.labelControlStandardLohncodes = new DevExpress.XtraEditors.LabelControl();
             this.labelControlValidFrom = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlMitarbeiterAHV1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterAHV();
-            this.xtraUserControlMitarbeiterUVG1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterUVG();
-            this.xtraUserControlMitarbeiterUVGZ1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
-            this.xtraUserControlMitarbeiterKTG1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
-            this.xtraUserControlMitarbeiterUVGZ2 = new MIVORIO.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
-            this.xtraUserControlMitarbeiterKTG2 = new MIVORIO.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
-            this.xtraUserControlMitarbeiterBVG1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterBVG();
-            this.xtraUserControlMitarbeiterBVG2 = new MIVORIO.UserControls.XtraUserControlMitarbeiterBVG();
-            this.xtraUserControlMitarbeiterPK1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterPK();
-            this.xtraUserControlMitarbeiterKK1 = new MIVORIO.UserControls.XtraUserControlMitarbeiterKK();
+            this.xtraUserControlMitarbeiterAHV1 = new SM2.UserControls.XtraUserControlMitarbeiterAHV();
+            this.xtraUserControlMitarbeiterUVG1 = new SM2.UserControls.XtraUserControlMitarbeiterUVG();
+            this.xtraUserControlMitarbeiterUVGZ1 = new SM2.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
+            this.xtraUserControlMitarbeiterKTG1 = new SM2.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
+            this.xtraUserControlMitarbeiterUVGZ2 = new SM2.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
+            this.xtraUserControlMitarbeiterKTG2 = new SM2.UserControls.XtraUserControlMitarbeiterUVGZ_KTG();
+            this.xtraUserControlMitarbeiterBVG1 = new SM2.UserControls.XtraUserControlMitarbeiterBVG();
+            this.xtraUserControlMitarbeiterBVG2 = new SM2.UserControls.XtraUserControlMitarbeiterBVG();
+            this.xtraUserControlMitarbeiterPK1 = new SM2.UserControls.XtraUserControlMitarbeiterPK();
+            this.xtraUserControlMitarbeiterKK1 = new SM2.UserControls.XtraUserControlMitarbeiterKK();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.imageComboBoxEditFAKKanton = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();

@@ -8,13 +8,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using NLog;
 using Payroll.Model;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Dialogs;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Dialogs;
 
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     internal partial class PersonLohncodesForm : ModelControlBase<PersonStelleModel>
     {

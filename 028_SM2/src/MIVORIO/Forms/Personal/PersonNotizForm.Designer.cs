@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
   partial class PersonNotizForm
   {

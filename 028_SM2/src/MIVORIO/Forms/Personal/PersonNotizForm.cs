@@ -1,12 +1,12 @@
 using System;
 using Commons;
 using CommonsUI.UserControls;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 using DevExpress.XtraEditors.Repository;
 
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
   internal partial class PersonNotizForm : ModelControlBase<PersonStelleModel>
   {

@@ -1,16 +1,16 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using Payroll.Model;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.Mdo;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Service;
-using MIVORIO.BIZ.Util;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.Dialogs;
-using MIVORIO.Forms.Personal.QST;
-using MIVORIO.UIModel;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Mdo;
+using SM2.BIZ.Model;
+using SM2.BIZ.Service;
+using SM2.BIZ.Util;
+using SM2.BIZ.ioc;
+using SM2.Dialogs;
+using SM2.Forms.Personal.QST;
+using SM2.UIModel;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,9 +18,9 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using MIVORIO.Properties;
+using SM2.Properties;
 
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     internal class PersonQSTForm : ModelControlBase<PersonStelleModel>
     {
@@ -131,7 +131,7 @@ namespace MIVORIO.Forms.Personal
                 }
 
                 if (ortschaft.kt != (mitarbeiterQstFilialeUserControl1.Model == null ? null : mitarbeiterQstFilialeUserControl1.Model.Canton))
-                    mitarbeiterQstFilialeUserControl1.Model = new MIVORIO.UserControls.BranchModel(ortschaft.kt, null);
+                    mitarbeiterQstFilialeUserControl1.Model = new SM2.UserControls.BranchModel(ortschaft.kt, null);
             });
 
             xtraUserControlAusweise1.SelectionChanged(sel =>
@@ -521,7 +521,7 @@ namespace MIVORIO.Forms.Personal
             var branch = ps.QstCodeHistory.FkFiliale != null ?
                 _modelConverter.Convert(_qstFilialeDao.ByPk(ps.QstCodeHistory.FkFiliale.Value)) : null;
 
-            mitarbeiterQstFilialeUserControl1.Model = new MIVORIO.UserControls.BranchModel(_cantonService.GetCantonShortName(ps.QstCodeHistory.Canton), branch);
+            mitarbeiterQstFilialeUserControl1.Model = new SM2.UserControls.BranchModel(_cantonService.GetCantonShortName(ps.QstCodeHistory.Canton), branch);
 
             checkEditNachzahlungAlsKorr.Checked = ps.QstCodeHistory?.NachzahlungAlsKorr ?? false;
             // ReSharper disable once PossibleInvalidOperationException
@@ -844,17 +844,17 @@ namespace MIVORIO.Forms.Personal
             this.panelControlAusland = new DevExpress.XtraEditors.PanelControl();
             this.textEditHausNr = new DevExpress.XtraEditors.TextEdit();
             this.labelControlHausNr = new DevExpress.XtraEditors.LabelControl();
-            this.aufenthaltstyp1 = new MIVORIO.UserControls.Aufenthaltstyp();
+            this.aufenthaltstyp1 = new SM2.UserControls.Aufenthaltstyp();
             this.labelControlAufenthalttyp = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlNationalitaetQST2 = new MIVORIO.UserControls.XtraUserControlNationalitaet();
+            this.xtraUserControlNationalitaetQST2 = new SM2.UserControls.XtraUserControlNationalitaet();
             this.labelControlLand = new DevExpress.XtraEditors.LabelControl();
             this.textEditStrasse = new DevExpress.XtraEditors.TextEdit();
             this.labelControlStrasse = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlPLZOrt1 = new MIVORIO.UserControls.XtraUserControlPLZOrt2();
+            this.xtraUserControlPLZOrt1 = new SM2.UserControls.XtraUserControlPLZOrt2();
             this.labelControlOrt = new DevExpress.XtraEditors.LabelControl();
             this.radioGroupWohnsitz = new DevExpress.XtraEditors.RadioGroup();
-            this.xtraUserControlQSTAustritt1 = new MIVORIO.UserControls.XtraUserControlQSTAustritt();
-            this.xtraUserControlAusweise1 = new MIVORIO.UserControls.XtraUserControlAusweise();
+            this.xtraUserControlQSTAustritt1 = new SM2.UserControls.XtraUserControlQSTAustritt();
+            this.xtraUserControlAusweise1 = new SM2.UserControls.XtraUserControlAusweise();
             this.dateEditQSTBis = new DevExpress.XtraEditors.DateEdit();
             this.labelControl24 = new DevExpress.XtraEditors.LabelControl();
             this.checkEditRente = new DevExpress.XtraEditors.CheckEdit();
@@ -863,8 +863,8 @@ namespace MIVORIO.Forms.Personal
             this.spinEditAnzahlKinder = new DevExpress.XtraEditors.SpinEdit();
             this.comboBoxEditQstCode = new DevExpress.XtraEditors.ComboBoxEdit();
             this.checkEditNebenerwerb = new DevExpress.XtraEditors.CheckEdit();
-            this.xtraUserControlPLZOrtSteuerOrt = new MIVORIO.UserControls.XtraUserControlPLZOrt2();
-            this.xtraUserControlLohncodeQST = new MIVORIO.UserControls.XtraUserControlLohncode();
+            this.xtraUserControlPLZOrtSteuerOrt = new SM2.UserControls.XtraUserControlPLZOrt2();
+            this.xtraUserControlLohncodeQST = new SM2.UserControls.XtraUserControlLohncode();
             this.labelControl60 = new DevExpress.XtraEditors.LabelControl();
             this.labelControlCode = new DevExpress.XtraEditors.LabelControl();
             this.labelControlSteuerort = new DevExpress.XtraEditors.LabelControl();
@@ -876,7 +876,7 @@ namespace MIVORIO.Forms.Personal
             this.checkEditNachzahlungAlsKorr = new DevExpress.XtraEditors.CheckEdit();
             this.labelControlWarn = new DevExpress.XtraEditors.LabelControl();
             this.labelControlFiliale = new DevExpress.XtraEditors.LabelControl();
-            this.qstAndereAktivitaeten1 = new MIVORIO.UserControls.QSTAndereAktivitaeten();
+            this.qstAndereAktivitaeten1 = new SM2.UserControls.QSTAndereAktivitaeten();
             this.textEditGeburtsort = new DevExpress.XtraEditors.TextEdit();
             this.labelControlGeburtsort = new DevExpress.XtraEditors.LabelControl();
             this.labelControlSID = new DevExpress.XtraEditors.LabelControl();
@@ -890,7 +890,7 @@ namespace MIVORIO.Forms.Personal
             this.checkEditXBorder = new DevExpress.XtraEditors.CheckEdit();
             this.labelControlAustritt = new DevExpress.XtraEditors.LabelControl();
             this.labelControlAusw = new DevExpress.XtraEditors.LabelControl();
-            this.mitarbeiterQstFilialeUserControl1 = new MIVORIO.UserControls.MitarbeiterQstFilialeUserControl();
+            this.mitarbeiterQstFilialeUserControl1 = new SM2.UserControls.MitarbeiterQstFilialeUserControl();
             this.bar3 = new DevExpress.XtraBars.Bar();
             this.bar4 = new DevExpress.XtraBars.Bar();
             this.labelControlQSTData = new DevExpress.XtraEditors.LabelControl();
@@ -1418,20 +1418,20 @@ namespace MIVORIO.Forms.Personal
 
         }
         #endregion
-        private MIVORIO.UserControls.XtraUserControlAusweise xtraUserControlAusweise1;
+        private SM2.UserControls.XtraUserControlAusweise xtraUserControlAusweise1;
         #region Vom Designer benötigt
 
         private DevExpress.XtraEditors.PanelControl panelControlAusland;
         private DevExpress.XtraEditors.LabelControl labelControlAufenthalttyp;
-        private MIVORIO.UserControls.Aufenthaltstyp aufenthaltstyp1;
-        private MIVORIO.UserControls.XtraUserControlNationalitaet xtraUserControlNationalitaetQST2;
+        private SM2.UserControls.Aufenthaltstyp aufenthaltstyp1;
+        private SM2.UserControls.XtraUserControlNationalitaet xtraUserControlNationalitaetQST2;
         private DevExpress.XtraEditors.TextEdit textEditStrasse;
-        private MIVORIO.UserControls.XtraUserControlPLZOrt2 xtraUserControlPLZOrt1;
+        private SM2.UserControls.XtraUserControlPLZOrt2 xtraUserControlPLZOrt1;
         private DevExpress.XtraEditors.LabelControl labelControlOrt;
         private DevExpress.XtraEditors.LabelControl labelControlStrasse;
         private DevExpress.XtraEditors.LabelControl labelControlLand;
         private DevExpress.XtraEditors.RadioGroup radioGroupWohnsitz;
-        private MIVORIO.UserControls.XtraUserControlQSTAustritt xtraUserControlQSTAustritt1;
+        private SM2.UserControls.XtraUserControlQSTAustritt xtraUserControlQSTAustritt1;
 
         private DevExpress.XtraEditors.DateEdit dateEditQSTBis;
         private DevExpress.XtraEditors.LabelControl labelControl24;
@@ -1441,8 +1441,8 @@ namespace MIVORIO.Forms.Personal
         private DevExpress.XtraEditors.SpinEdit spinEditAnzahlKinder;
         private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditQstCode;
         private DevExpress.XtraEditors.CheckEdit checkEditNebenerwerb;
-        private MIVORIO.UserControls.XtraUserControlPLZOrt2 xtraUserControlPLZOrtSteuerOrt;
-        private MIVORIO.UserControls.XtraUserControlLohncode xtraUserControlLohncodeQST;
+        private SM2.UserControls.XtraUserControlPLZOrt2 xtraUserControlPLZOrtSteuerOrt;
+        private SM2.UserControls.XtraUserControlLohncode xtraUserControlLohncodeQST;
         private DevExpress.XtraEditors.LabelControl labelControl60;
         private DevExpress.XtraEditors.LabelControl labelControlCode;
         private DevExpress.XtraEditors.LabelControl labelControlSteuerort;
@@ -1457,7 +1457,7 @@ namespace MIVORIO.Forms.Personal
         private DevExpress.XtraEditors.LabelControl labelControlWarn;
 
         private DevExpress.XtraEditors.LabelControl labelControlFiliale;
-        private MIVORIO.UserControls.QSTAndereAktivitaeten qstAndereAktivitaeten1;
+        private SM2.UserControls.QSTAndereAktivitaeten qstAndereAktivitaeten1;
 
         private DevExpress.XtraEditors.TextEdit textEditGeburtsort;
         private DevExpress.XtraEditors.LabelControl labelControlGeburtsort;
@@ -1477,7 +1477,7 @@ namespace MIVORIO.Forms.Personal
         private DevExpress.XtraEditors.LabelControl labelControlAustritt;
 
         private DevExpress.XtraEditors.LabelControl labelControlAusw;
-        private MIVORIO.UserControls.MitarbeiterQstFilialeUserControl mitarbeiterQstFilialeUserControl1;
+        private SM2.UserControls.MitarbeiterQstFilialeUserControl mitarbeiterQstFilialeUserControl1;
 
         private DevExpress.XtraBars.Bar bar3;
         private DevExpress.XtraBars.Bar bar4;

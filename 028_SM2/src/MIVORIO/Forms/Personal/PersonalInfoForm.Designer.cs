@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     partial class PersonalInfoForm
     {
@@ -34,36 +34,36 @@ namespace MIVORIO.Forms.Personal
             this.checkEditTemplate = new DevExpress.XtraEditors.CheckEdit();
             this.labelControlAHVFreigrenze = new DevExpress.XtraEditors.LabelControl();
             this.labelControlExtraInfo = new DevExpress.XtraEditors.LabelControl();
-            this.ahvFreiGrenzeControl1 = new MIVORIO.UserControls.AHVFreiGrenzeControl();
+            this.ahvFreiGrenzeControl1 = new SM2.UserControls.AHVFreiGrenzeControl();
             this.pwdEditor1 = new CommonsUI.UserControls.PwdEditor();
             this.labelControlExtended = new DevExpress.XtraEditors.LabelControl();
             this.labelControlPwnLohnblatt = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlFeldBez6 = new MIVORIO.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlFeldBez6 = new SM2.UserControls.XtraUserControlFeldBez();
             this.labelControlAdressTitle = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlFeldBez8 = new MIVORIO.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlFeldBez8 = new SM2.UserControls.XtraUserControlFeldBez();
             this.languageSelectorKorrspondenz = new CommonsUI.UserControls.LanguageSelector();
-            this.xtraUserControlFeldBez3 = new MIVORIO.UserControls.XtraUserControlFeldBez();
-            this.multiAdressUserControl1 = new MIVORIO.UserControls.MultiAdressUserControl2();
-            this.xtraUserControlFeldBez7 = new MIVORIO.UserControls.XtraUserControlFeldBez();
-            this.xtraUserControlFeldBez5 = new MIVORIO.UserControls.XtraUserControlFeldBez();
-            this.konkubinatsartControl1 = new MIVORIO.UserControls.KonkubinatCustodyControl();
+            this.xtraUserControlFeldBez3 = new SM2.UserControls.XtraUserControlFeldBez();
+            this.multiAdressUserControl1 = new SM2.UserControls.MultiAdressUserControl2();
+            this.xtraUserControlFeldBez7 = new SM2.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlFeldBez5 = new SM2.UserControls.XtraUserControlFeldBez();
+            this.konkubinatsartControl1 = new SM2.UserControls.KonkubinatCustodyControl();
             this.dateEditTechEintritt = new DevExpress.XtraEditors.DateEdit();
             this.labelControlPersonalien = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlFeldBez4 = new MIVORIO.UserControls.XtraUserControlFeldBez();
-            this.xtraUserControlSpracheMutterSprache = new MIVORIO.UserControls.XtraUserControlSprache();
+            this.xtraUserControlFeldBez4 = new SM2.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlSpracheMutterSprache = new SM2.UserControls.XtraUserControlSprache();
             this.textEditPnr3 = new DevExpress.XtraEditors.TextEdit();
-            this.xtraUserControlFeldBez1 = new MIVORIO.UserControls.XtraUserControlFeldBez();
-            this.konkubinatControl1 = new MIVORIO.UserControls.KonkubinatControl();
+            this.xtraUserControlFeldBez1 = new SM2.UserControls.XtraUserControlFeldBez();
+            this.konkubinatControl1 = new SM2.UserControls.KonkubinatControl();
             this.labelControl19 = new DevExpress.XtraEditors.LabelControl();
             this.pictureEditBild = new DevExpress.XtraEditors.PictureEdit();
-            this.xtraUserControlFeldBez2 = new MIVORIO.UserControls.XtraUserControlFeldBez();
+            this.xtraUserControlFeldBez2 = new SM2.UserControls.XtraUserControlFeldBez();
             this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
             this.textEditZusatz6 = new DevExpress.XtraEditors.TextEdit();
-            this.xtraUserControlTitel1 = new MIVORIO.UserControls.XtraUserControlTitel();
+            this.xtraUserControlTitel1 = new SM2.UserControls.XtraUserControlTitel();
             this.textEditPnr2 = new DevExpress.XtraEditors.TextEdit();
             this.labelControlKonkArt = new DevExpress.XtraEditors.LabelControl();
             this.textEditZusatz3 = new DevExpress.XtraEditors.TextEdit();
-            this.anredeControl1 = new MIVORIO.UserControls.AnredeControl();
+            this.anredeControl1 = new SM2.UserControls.AnredeControl();
             this.textEditZusatz1 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
             this.textEditZusatz5 = new DevExpress.XtraEditors.TextEdit();
@@ -77,13 +77,13 @@ namespace MIVORIO.Forms.Personal
             this.textEditTelefonMobile = new DevExpress.XtraEditors.TextEdit();
             this.labelControlKürzel = new DevExpress.XtraEditors.LabelControl();
             this.dateEditZivilStandGueltigAb = new DevExpress.XtraEditors.DateEdit();
-            this.xtraUserControlKonfession1 = new MIVORIO.UserControls.KonfessionControl();
+            this.xtraUserControlKonfession1 = new SM2.UserControls.KonfessionControl();
             this.textEditSozVersNr = new DevExpress.XtraEditors.TextEdit();
-            this.xtraUserControlZivilstand1 = new MIVORIO.UserControls.ZivilstandSelector();
+            this.xtraUserControlZivilstand1 = new SM2.UserControls.ZivilstandSelector();
             this.labelControlGeburtsdatum = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlNationalitaet1 = new MIVORIO.UserControls.XtraUserControlNationalitaet();
+            this.xtraUserControlNationalitaet1 = new SM2.UserControls.XtraUserControlNationalitaet();
             this.labelControlPersNr = new DevExpress.XtraEditors.LabelControl();
-            this.xtraUserControlPLZOrtHeimatort = new MIVORIO.UserControls.XtraUserControlPLZOrt2();
+            this.xtraUserControlPLZOrtHeimatort = new SM2.UserControls.XtraUserControlPLZOrt2();
             this.labelControlAHVNr = new DevExpress.XtraEditors.LabelControl();
             this.labelControlZivilstandAb = new DevExpress.XtraEditors.LabelControl();
             this.textEditPNR = new DevExpress.XtraEditors.TextEdit();
@@ -760,7 +760,7 @@ namespace MIVORIO.Forms.Personal
 
 
 
-        private MIVORIO.UserControls.AHVFreiGrenzeControl ahvFreiGrenzeControl1;
+        private SM2.UserControls.AHVFreiGrenzeControl ahvFreiGrenzeControl1;
         private DevExpress.XtraEditors.LabelControl labelControlAHVFreigrenze;
         private DevExpress.XtraEditors.LabelControl labelControlExtraInfo;
         private DevExpress.XtraEditors.CheckEdit checkEditTemplate;

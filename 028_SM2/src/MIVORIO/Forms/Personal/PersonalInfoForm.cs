@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Personal
+namespace SM2.Forms.Personal
 {
     using System;
     using System.Collections.Generic;

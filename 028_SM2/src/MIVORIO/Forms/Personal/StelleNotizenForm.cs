@@ -1,11 +1,11 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.Personal;
+namespace SM2.Forms.Personal;
 
 internal partial class StelleNotizenForm : ModelControlBase<PersonStelleModel>
 {

@@ -1,11 +1,10 @@
 using System.Windows.Forms;
-using Commons.BankService.Swiss;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraSplashScreen;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.ReWe
+namespace SM2.Forms.ReWe
 {
     class AccountingPageProvider : ModControlPageProvider<LLConfigStruct, AccountingPages>
     {

@@ -5,12 +5,12 @@ using System.Linq;
 using Commons;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.Navigation;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Properties;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.Properties;
 
-namespace MIVORIO.Forms.ReWe
+namespace SM2.Forms.ReWe
 {
     internal class ReWeAccordioBuilder
     {

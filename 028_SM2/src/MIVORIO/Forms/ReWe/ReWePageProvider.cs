@@ -1,7 +1,6 @@
-using PayrollAdmin.ModControlForm;
-using MIVORIO.UIModel;
+using SM2.UIModel;
 
-namespace MIVORIO.Forms.ReWe
+namespace SM2.Forms.ReWe
 {
     internal class ReWePageProvider : ModControlPageProvider<ReWeModel, ReWePages>
     {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.ReWe
+namespace SM2.Forms.ReWe
 {
     partial class VerbuchenForm
     {

@@ -5,15 +5,15 @@ using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Controllers;
 using Commons;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Fibu.API;
-using MIVORIO.BIZ.Fibu;
-using MIVORIO.BIZ.Fibu.FibuExceptions;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using Resources = MIVORIO.Properties.Resources;
+using SM2.BIZ;
+using SM2.BIZ.Fibu.API;
+using SM2.BIZ.Fibu;
+using SM2.BIZ.Fibu.FibuExceptions;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using Resources = SM2.Properties.Resources;
 
-namespace MIVORIO.Forms.ReWe
+namespace SM2.Forms.ReWe
 {
     public partial class VerbuchenForm : XtraForm
     {

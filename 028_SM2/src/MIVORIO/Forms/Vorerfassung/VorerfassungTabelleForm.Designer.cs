@@ -15,35 +15,26 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Drawing;
-using MIVORIO.UIModel;
+using SM2.UIModel;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using MIVORIO.UIModel.Vorerfassung;
-using MIVORIO.UIModel.PersonenWarning;
 using CommonsUI.UserControls;
-using MIVORIO.BIZ.Commons;
-using CommonsUI.Export;
-using CommonsUI.Windows;
+using SM2.BIZ.Commons;
 using DevExpress.Drawing;
 using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraGrid.Views.Layout;
 using static CommonsUI.Controllers.LookupGrid.LayoutEditController;
-using static MIVORIO.BIZ.ResourceHelper;
-using MIVORIO.UIModel.FibuStruk;
-using MIVORIO.UIModel.Fibukonten;
+using static SM2.BIZ.ResourceHelper;
 using DevExpress.CodeParser;
-using MIVORIO.BIZ.VO;
-using MIVORIO.Forms.Berechnung;
-using MIVORIO.BIZ.BelegSplit;
-using CommonsUI.Extentions;
+using SM2.BIZ.VO;
+using SM2.BIZ.BelegSplit;
 using CommonsUI.API;
-using CommonsUI.ResourceEnumType;
 using Payroll.Model;
 
-namespace MIVORIO.Forms.Vorerfassung
+namespace SM2.Forms.Vorerfassung
 {
     partial class VorerfassungTabelleForm
     {

@@ -6,12 +6,12 @@ using Commons.API.i18n;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace MIVORIO.UserControls.Jahresabschluss
+namespace SM2.UserControls.Jahresabschluss
 {
     public class JahresAbschlussLL : DevExpress.XtraEditors.XtraUserControl
     {

@@ -22,12 +22,12 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Layout;
 using Commons;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.UserControls.MandBasisTabelle
+namespace SM2.UserControls.MandBasisTabelle
 {
     /// <summary>
     /// VersHist, IsValid, Setup and the editability helpers are not declared here; they come from
@@ -349,7 +349,7 @@ namespace MIVORIO.UserControls.MandBasisTabelle
             // 
             // xpCollection1
             // 
-            this.xpCollection1.ObjectType = typeof(MIVORIO.BIZ.sal_dynpk);
+            this.xpCollection1.ObjectType = typeof(SM2.BIZ.sal_dynpk);
             // 
             // gridView1
             // 

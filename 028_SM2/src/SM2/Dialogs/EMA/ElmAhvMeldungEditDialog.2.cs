@@ -16,7 +16,6 @@ using PayrollAdminBIZ.API.Model;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Mdo;
 using SM2.BIZ.ioc;
-using SM2.SDK.Constants;
 using SM2.UserControls;
 namespace SM2.Dialogs.EMA;
 

@@ -17,7 +17,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Mdo;
 using SM2.Properties;
 using CommonsUI.Controllers;
-using SM2.Pagers.ValueRenderer;
 using SM2.UserControls;
 
 namespace SM2.Dialogs.EMA

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
-using Payroll.Commons.Extensions;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 

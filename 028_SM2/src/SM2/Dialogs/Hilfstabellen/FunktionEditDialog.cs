@@ -5,7 +5,6 @@
  * and Cancel ends it with Cancel and sets the record to null.
  */
 using Commons;
-using CommonsUI.Constants;
 using CommonsUI.Controllers;
 using CommonsUI.UIModel;
 using SM2.UIModel;

@@ -5,7 +5,6 @@
  * Cancel closes with Cancel and blanks the controls.
  */
 using Commons;
-using CommonsUI.Constants;
 using CommonsUI.Controllers;
 using CommonsUI.UIModel;
 using SM2.UIModel;

@@ -12,7 +12,6 @@ using CommonsUI.Decorators;
 using DevExpress.XtraEditors;
 using Payroll.Model;
 using SM2.BIZ.ioc;
-using SM2.Utils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

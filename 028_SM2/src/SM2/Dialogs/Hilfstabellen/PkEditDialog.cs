@@ -9,7 +9,6 @@ using CommonsUI;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using SM2.UIModel;
-using SM2.Utils;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

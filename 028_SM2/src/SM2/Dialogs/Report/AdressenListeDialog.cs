@@ -14,13 +14,10 @@ using CommonsUI;
 using CommonsUI.UserControls;
 using SM2.BIZ.Model;
 using SM2.GUI;
-using SM2.GUI.Reports.Handlers;
 using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
-using SM2.Utilities;
 
-using SM2.Utilities.Plugin.Core.Service;
 using SM2.Reports.Handlers;
 using DevExpress.XtraEditors.Controls;
 

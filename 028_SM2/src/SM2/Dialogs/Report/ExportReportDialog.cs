@@ -19,7 +19,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Service;
 using SM2.BIZ.Service.ShapingService;
-using SM2.Datensicherung;
 using SM2.Forms;
 using SM2.Properties;
 

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors.Controls;
 using Commons;
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.Handlers;
 using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;

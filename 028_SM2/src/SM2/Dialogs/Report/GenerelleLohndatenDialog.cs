@@ -16,8 +16,6 @@ using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
 using SM2.BIZ.Model;
-using SM2.Reports.Filters;
-using SM2.Reports.Filters.ArbeitgeberParameterFilter;
 
 namespace SM2.Dialogs.Report
 {

@@ -18,19 +18,13 @@ using DevExpress.XtraEditors;
 using DevExpress.Xpo;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
-using SM2.Dialogs.App.ChartOfAccounts;
-using SM2.Dialogs.Kst;
 using SM2.GUI;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
-using SM2.Reports.ReportParams;
 using Payroll.Serializers;
 using SM2.BIZ.Model;
-using SM2.Reports.Caches;
 using SM2.UserControls;
-using SM2.Dialogs.App.Lohnauswertung;
 using DevExpress.XtraPrinting;
-using SM2.Dialogs.Rbs;
 
 namespace SM2.Dialogs.Report
 {

@@ -1,9 +1,7 @@
 using System;
 using Commons;
-using Commons.Logging;
 using DevExpress.XtraEditors;
-using SM2.AppCode;
-using SM2.Biz.Reports.PdfReports;
+using SM2.BIZ.Reports.PdfReports;
 using SM2.BIZ.Model;
 using SM2.Dialogs.Report.old;
 using SM2.Dialogs.Report.brirelio;

@@ -10,7 +10,6 @@
  */
 using CommonsUI;
 using CommonsUI.UserControls;
-using CommonsUI.Validation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using PayrollAdminBIZ.API;

@@ -20,7 +20,6 @@ using Payroll.Brirelio.Transmitter;
 using SM2.Properties;
 using Commons;
 using System.Threading.Tasks;
-using Commons.Xml;
 using Payroll.Brirelio.ModelBuilder;
 using CommonsUI.Tooltip;
 

@@ -15,7 +15,6 @@ using System.Xml.Schema;
 using Commons;
 using CommonsUI;
 using CommonsUI.Forms;
-using CommonsUI.Validation;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using NLog;

@@ -7,8 +7,6 @@ using CommonsUI.UserControls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Payroll.Model;
-using Payroll.Serializers.Grenzgaenger;
-using Payroll.Serializers.Grenzgaenger.impl;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Lang;
@@ -20,7 +18,6 @@ using SM2.UIModel;
 using NLog;
 using DevExpress.XtraEditors.Repository;
 using Document = DocumentService.data.Document;
-using SM2.Forms.Widgets.Dialog;
 using SM2.Properties;
 using SM2.UserControls;
 

@@ -9,13 +9,10 @@
 using System;
 using System.Windows.Forms;
 using CommonsUI;
-using CommonsUI.UtilityImpl;
 using DevExpress.XtraEditors;
-using Payroll.Model.Utils;
 using SM2.BIZ;
 using SM2.BIZ.Parameters;
 using SM2.Forms.Main;
-using SM2.Main;
 using SM2.UIModel;
 using PayrollAdminBIZ.API.Model;
 

@@ -14,7 +14,6 @@ using NLog;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using SM2.BIZ.ioc;
-using SM2.Forms.Fields;
 using SM2.Properties;
 using SM2.UIModel;
 

@@ -1,5 +1,4 @@
 using CommonsUI;
-using CommonsUI.Checker;
 using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Dialogs;
@@ -9,7 +8,6 @@ using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using Payroll.DataAccess.Reports.DataProviders.FibuCytarel50;
 using Payroll.DataAccess.Reports.DataProviders.FibuCytarel50.Model;
-using Payroll.DataAccess.Reports.DataProviders.FibuCytarel50.View;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.UIModel;
@@ -26,7 +24,6 @@ using CommonsUI.ExportOptionsOptionsStore;
 using DevExpress.XtraPrinting;
 using System.Collections.Generic;
 using SM2.Properties;
-using Commons.Enumerables;
 using Payroll.DataAccess.Reports.DataProviders;
 
 namespace SM2.Forms.Export

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using CommonsUI;
-using CommonsUI.Module.RewrittenModule;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
@@ -10,7 +9,6 @@ using Payroll.EmailService;
 using Payroll.Model;
 using SM2.BIZ;
 using SM2.Properties;
-using SM2.Utils;
 
 namespace SM2.Forms.Export
 {

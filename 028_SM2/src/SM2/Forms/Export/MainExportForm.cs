@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.FluentDesignSystem;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using PayrollAdmin.Forms;
 using PayrollAdminBIZ.API.Model;
 using SM2.Properties;
 using CommonsUI;
@@ -21,7 +20,6 @@ using CommonsUI.API;
 using SM2.BIZ;
 using SM2.Forms.Main;
 using SM2.Forms.Personal;
-using SM2.Forms.XtraUserControl;
 using SM2.UIModel;
 
 namespace SM2.Forms.Export

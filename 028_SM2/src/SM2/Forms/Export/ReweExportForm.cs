@@ -28,7 +28,6 @@ using Payroll.EmailService.Models;
 using Payroll.EmailService.TemplateEngine;
 using Payroll.Serializers;
 using Payroll.Serializers.Enums;
-using Payroll.Serializers.Helpers;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.GroupModels;

@@ -12,8 +12,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons.API.i18n;
-using Commons.Extensions;
-using CommonsUI.Commons.Events;
+using static Commons.Extensions;
 using CommonsUI.Controllers.Grid;
 using DevExpress.Utils;
 using DevExpress.Utils.Html;
@@ -30,7 +29,6 @@ using SM2.Decorators;
 using SM2.Dialogs;
 using SM2.Properties;
 using SM2.UIModel;
-using SM2.UIModel.Commons;
 
 namespace SM2.Forms.Firma;
 

@@ -3,7 +3,6 @@ using NLog;
 using Payroll.Model;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
-using SM2.Core.Interface;
 using SM2.UserControls;
 using System;
 using System.Data;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Commons;
 using CommonsUI.Extensions;
 using CommonsUI.UIModel;
-using CommonsUI.Utils;
 using DevExpress.XtraEditors.Controls;
 using Payroll.Model;
 using SM2.BIZ;

@@ -1,12 +1,10 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CommonsUI.Misc;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
 using Payroll.Model;
-using SM2.Base.Misc;
 using SM2.BIZ.ioc;
 using Commons;
 

@@ -1,14 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CommonsUI.Misc;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using Payroll.Model;
-using SM2.Base.Misc;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.Const;
 using SM2.UserControls;
 using Commons;
 using Payroll.Serializers;

@@ -18,7 +18,6 @@ using SM2.BIZ;
 using SM2.BIZ.Validation;
 using SM2.BIZ.Validation.Validators;
 using SM2.Dialogs;
-using SM2.Forms.Firma.Accordion;
 using SM2.Properties;
 
 namespace SM2.Forms.Firma

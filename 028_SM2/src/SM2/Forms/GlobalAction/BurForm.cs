@@ -33,7 +33,6 @@ using SM2.Properties;
 using SM2.UIModel;
 using Button = System.Windows.Forms.Button;
 using Label = System.Windows.Forms.Label;
-using SM2.Forms.ViewDecorators;
 
 namespace SM2.Forms.GlobalAction
 {

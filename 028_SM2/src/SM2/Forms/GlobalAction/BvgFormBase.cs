@@ -22,8 +22,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Commons.API.Data;
-using CommonsUI.UIActions;
+using static Commons.API.Data;
 using SM2.BIZ.Model;
 
 

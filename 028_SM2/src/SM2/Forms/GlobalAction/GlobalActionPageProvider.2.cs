@@ -1,8 +1,4 @@
-using SM2.Forms.BVG;
-using SM2.Forms.FAK;
 using SM2.Forms;
-using SM2.Forms.STL;
-using SM2.Forms.FIM;
 
 namespace SM2.Forms.GlobalAction
 {

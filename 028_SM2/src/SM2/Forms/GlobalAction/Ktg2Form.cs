@@ -3,9 +3,6 @@
  */
 using DevExpress.XtraEditors;
 using Payroll.Model;
-using SM2.Controller;
-using SM2.Forms.GlobalAction.BaseForm;
-using SM2.Forms.GlobalAction.BaseForm.Product;
 
 namespace SM2.Forms.GlobalAction
 {

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using Commons.API.Data;
+using static Commons.API.Data;
 using Commons.API.i18n;
 using CommonsUI;
 using CommonsUI.Controllers.Grid;

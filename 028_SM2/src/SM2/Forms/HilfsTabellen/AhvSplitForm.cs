@@ -10,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Commons.Localizer;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
@@ -22,7 +21,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Payroll.Model;
 using Payroll.Model.API;
-using UtilsUI;
 
 namespace SM2.Forms.HilfsTabellen
 {

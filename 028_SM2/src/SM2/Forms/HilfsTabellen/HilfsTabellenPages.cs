@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using CommonsUI;
-using CommonsUI.BIZ.Model;
 using DevExpress.Xpo;
 using SM2.BIZ.Model;
 using SM2.Forms.ReWe;

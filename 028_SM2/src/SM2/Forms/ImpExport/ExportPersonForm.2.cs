@@ -13,14 +13,12 @@ using ImportExportService.API.Service;
 using Payroll.Model;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
-using SM2.Helper;
 using SM2.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using SM2.Forms.DataDefinitions;
 
 namespace SM2.Forms.ImpExport
 {

@@ -2,8 +2,6 @@ using DevExpress.XtraEditors;
 using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
 using DevExpress.Utils;
-using CommonsUI.Layouting.Controls;
-using CommonsUI.Controllers.FilterBar;
 using DevExpress.XtraEditors.Controls;
 
 namespace SM2.Forms.ImpExport

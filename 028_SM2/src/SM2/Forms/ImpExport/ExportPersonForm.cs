@@ -24,21 +24,15 @@ using Payroll.ImportExportService.API;
 using Payroll.ImportExportService.API.Definitions;
 using Payroll.ImportExportService.API.Service;
 using Payroll.Model;
-using Payroll.Utils;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using DevExpress.XtraSplashScreen;
 using CommonsUI;
 using DevExpress.XtraBars;
 using CommonsUI.Controllers;
-using CommonsUI.Controllers.Common;
 using DevExpress.XtraGrid.Views.Grid;
-using Payroll.Serializers.Common;
-using Payroll.Serializers.PROLIZ;
-using Payroll.Serializers.NoSeda;
 using PropertyChanged;
 using Payroll.EmailService.API;
-using Payroll.Serializers.PROLIZ.Definitions;
 
 namespace SM2.Forms.ImpExport
 {

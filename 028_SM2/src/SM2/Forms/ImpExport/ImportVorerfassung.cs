@@ -15,7 +15,6 @@ using Commons;
 using CommonsUI;
 using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
-using CommonsUI.Decorators.Grid;
 using CommonsUI.Tooltip;
 using DevExpress.Data;
 using DevExpress.XtraBars;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Controllers;
 using CommonsUI.Stepper;
-using CommonsUI.Stepper.Controls;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -20,7 +20,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Util;
 using SM2.BIZ.ioc;
 using SM2.Forms.Main;
-using SM2.Forms.Main.MainFormPageController;
+using static SM2.Forms.Main.MainFormPageController;
 using SM2.Properties;
 
 namespace SM2.Forms.Lohnarten

@@ -29,7 +29,6 @@ using NLog;
 using NLog.LayoutRenderers;
 using Payroll.LicenseService;
 using Payroll.Model;
-using Payroll.Model.Enums;
 using Payroll.BrirelioModelBuilder.Builder;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
@@ -49,19 +48,12 @@ using System.Windows.Forms;
 using SM2.UserControls;
 using CommonsUI;
 using CommonsUI.API;
-using CommonsUI.Columns;
-using CommonsUI.LayoutStore.Set;
-using CommonsUI.Paint;
-using CommonsUI.Utils;
-using CommonsUI.WaitFormHelper;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.FluentDesignSystem;
-using Payroll.Model.Responses;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Models;
 using DevExpress.XtraTab;
 using FormUtils = SM2.Forms.Main.FormUtils;
-using CommonsUI.Errors;
 using Payroll.Serializers;
 
 namespace SM2.Forms.Lohnerstellung

@@ -1,5 +1,3 @@
-using SM2.Forms.Common;
-using SM2.Forms.LohnlaufBuchen;
 using SM2.UIModel;
 
 

@@ -12,7 +12,6 @@ using System.Windows.Forms;
 
 using CommonsUI;
 using CommonsUI.API;
-using CommonsUI.Modality;
 
 using Commons;
 using DevExpress.XtraBars.Navigation;

@@ -11,7 +11,6 @@ using Commons.Exceptions;
 using Commons.API.Service;
 using Commons.API.Model;
 using CommonsUI;
-using CommonsUI.FibuSchnittstelleChecker;
 using CommonsUI.Tooltip;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -1,5 +1,4 @@
 using Commons;
-using drateZo.Payroll.DataAccess;
 
 namespace SM2.Forms.Main
 {

@@ -26,7 +26,7 @@ using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.GUI.MainForm;
+using static SM2.GUI.MainForm;
 using SM2.Properties;
 using SM2.UIModel;
 using CommonsUI;

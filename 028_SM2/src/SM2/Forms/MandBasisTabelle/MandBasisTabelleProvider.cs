@@ -4,7 +4,6 @@
  * that calls DisableControlReadonlyState on that page's form.
  */
 using System;
-using SM2.Forms.MandBasisTabelle.Forms;
 using SM2.UIModel;
 
 namespace SM2.Forms.MandBasisTabelle

@@ -6,7 +6,6 @@
   */
  using CommonsUI.Controllers.PageProvider;
 using DevExpress.XtraEditors;
-using SM2.Forms.Optionen.Pages;
 
 namespace SM2.Forms.Optionen
 {

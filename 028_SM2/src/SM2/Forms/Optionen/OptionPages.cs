@@ -1,5 +1,4 @@
 using CommonsUI;
-using CommonsUI.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using Payroll.DataAccess;
@@ -7,7 +6,6 @@ using Payroll.Model;
 using Payroll.Model.API;
 using SM2.BIZ;
 using SM2.Forms.Optionen.MailConfig;
-using SM2.UserControls.Mail;
 
 namespace SM2.Forms.Optionen
 {

@@ -15,7 +15,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Properties;
 using SM2.BIZ.Service;
-using SM2.Forms.Forms;
 using Resources = SM2.Properties.Resources;
 
 namespace SM2.Forms.Optionen

@@ -9,7 +9,6 @@ using NLog;
 using Payroll.Brirelio.Common;
 using Payroll.Brirelio.Model;
 using Payroll.Brirelio.Transmitter;
-using PayrollAdmin;
 using SM2.BIZ;
 using SM2.BIZ.Elm;
 using SM2.BIZ.ioc;

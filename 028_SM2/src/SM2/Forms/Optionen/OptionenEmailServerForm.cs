@@ -9,7 +9,6 @@ using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NLog;
-using Payroll.BIZ.ioc;
 using Payroll.EmailService;
 using Payroll.EmailService.Enums;
 using Payroll.EmailService.Test;
@@ -18,7 +17,6 @@ using SM2.BIZ.Mail;
 using SM2.BIZ.Model;
 using SM2.Forms.Optionen.MailConfig;
 using SM2.Properties;
-using SM2.Brirelio.Dialog;
 using SM2.UserControls;
 
 namespace SM2.Forms.Optionen;

@@ -1,4 +1,3 @@
-using CommonsUI.Controls;
 using Commons;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
@@ -10,16 +9,11 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using Payroll.Model;
 using Payroll.Model.Impl;
-using Payroll.PrintingUi.Print;
-using SM2.SourceProvider;
 using FilesModel = Payroll.Model.Files;
 using Payroll.LinkedService.Impl;
-using Payroll.PayrollModel.Files;
 using Commons.API.Service;
 using SM2.BIZ.Errors;
-using SM2.Forms.Helpers;
 using SM2.BIZ.ioc;
-using CommonsUI.ControlsHelper;
 using SM2.BIZ.Services.DocumentServices;
 using SM2.BIZ.Services.DocumentServices.Loader;
 

@@ -1,7 +1,6 @@
 using CommonsUI;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
-using CommonsUI.UIHelper;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Xpo;

@@ -17,7 +17,6 @@ using SM2.Properties;
 using DevExpress.LookAndFeel.Helpers;
 using DevExpress.Xpo;
 using DevExpress.XtraWizard.Views;
-using Commons.DB;
 
 namespace SM2.Forms.Personal
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors.DXErrorProvider;
 using SM2.BIZ.ManagedObjects;
 using SM2.BIZ.Model;
-using SM2.LicenseCheck;
 
 namespace SM2.Forms.Personal
 {

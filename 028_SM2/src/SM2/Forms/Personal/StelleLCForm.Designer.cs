@@ -368,7 +368,6 @@ namespace SM2.Forms.Personal
     using Commons.API.i18n;
     using CommonsUI.Decorators;
     using CommonsUI.Forms;
-    using CommonsUI.Forms.Model;
     using DevExpress.Utils;
     using Payroll.Model;
     using SM2.BIZ;

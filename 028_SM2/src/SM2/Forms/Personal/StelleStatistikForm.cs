@@ -13,7 +13,6 @@ using SM2.UserControls;
 using SM2.BIZ.Mdo;
 using SM2.BIZ.Model.PersonLohn;
 using Commons;
-using Commons.API.data_selection;
 using SM2.BIZ.Client.Rules;
 using Commons.API.i18n;
 using LohnzahlungStatisticType = Commons.LohnzahlungStatisticType;

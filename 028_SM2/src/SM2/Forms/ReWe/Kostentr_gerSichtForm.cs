@@ -18,7 +18,6 @@ using SM2.BIZ.Fibu.API;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
-using SM2.Objects;
 using SM2.Properties;
 using SM2.UIModel;
 using System;

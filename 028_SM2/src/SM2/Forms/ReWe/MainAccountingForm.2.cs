@@ -17,7 +17,6 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Model;
 using SM2.Forms.Main;
-using SM2.Forms.RE;
 using SM2.Properties;
 using System;
 using System.Windows.Forms;

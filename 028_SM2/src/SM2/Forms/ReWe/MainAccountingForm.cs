@@ -22,7 +22,6 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Forms.Main;
-using SM2.Forms.ReWe.Model;
 using SM2.Properties;
 
 namespace SM2.Forms.ReWe

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using CommonsUI;
-using CommonsUI.BIZ.Model;
 using DevExpress.XtraEditors;
 
 using Payroll.DataAccess;

@@ -11,7 +11,6 @@ using Commons.API.i18n;
 using CommonsUI;
 using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
-using CommonsUI.Utils;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Html;

@@ -13,14 +13,11 @@ using CommonsUI;
 using CommonsUI.Controllers;
 using CommonsUI.UIModel;
 using Commons;
-using CommonsUI.Controls;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Dao;
 using SM2.Properties;
-using PayrollAdmin.Utils;
-using CommonsUI.Notification;
 
 namespace SM2.Forms.Reports
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
-using Commons.Api;
 using Commons.Exceptions;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;

@@ -10,8 +10,8 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.UIModel;
 using SM2.Properties;
-using QstTarifService.API.Model;
-using QstTarifService.API.Service;
+using Payroll.QstTarifService.API.Model;
+using Payroll.QstTarifService.API.Service;
 
 namespace SM2.Forms.Versicherungen
 {

@@ -42,7 +42,6 @@ namespace SM2.Forms.Vorerfassung
 
     using ImportExportService;
 
-    using CommonsUI.Controls;
     using SM2.Properties;
 
     internal partial class VorerfassungTabelleForm : XtraForm, IMdiFormItem, ILayoutRestoreable

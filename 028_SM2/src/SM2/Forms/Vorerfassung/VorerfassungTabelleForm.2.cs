@@ -18,7 +18,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using SM2.Properties;
-using SM2.Resources.i18n;
 using SM2.BIZ;
 using SM2.UIModel;
 using NLog;

@@ -18,7 +18,6 @@ using CommonsUI;
 using CommonsUI.API;
 using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
-using CommonsUI.Grid;
 using CommonsUI.UserControls;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -37,7 +36,6 @@ using SM2.BIZ.Service;
 using SM2.BIZ.Util;
 using SM2.Forms.Main;
 using SM2.Properties;
-using SM2.UIFacade;
 using SM2.UIModel;
 using LohnartModel = SM2.BIZ.Model.LohnartModel;
 using DevExpress.XtraGrid;
@@ -79,7 +77,6 @@ namespace SM2.Forms.Vorerfassung
         /// </summary>
         private readonly MouseScrollController _mouseController;
 
-        private IContainer components;
         private CheckEdit checkEditPopup;
         private RepositoryItemGridLookUpEdit repositoryItemGridLookUpEditLoa;
         private GridView gridViewLoa;

@@ -5,7 +5,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Parameters;
-using SM2.Biz.Reports.Parameters;
+using SM2.BIZ.Reports.Parameters;
 using SM2.BoundReports.Reports;
 using System.Linq;
 

@@ -3,7 +3,6 @@ using Commons;
 using NLog;
 using Payroll.DataAccess.Reports;
 using Payroll.DataAccess.Reports.DataProviders.Lohnkonto.Model;
-using Payroll.DataAccess.Reports.Filters;
 using Payroll.Model;
 using SM2.BIZ.@interface.Model;
 using SM2.BIZ.export;
@@ -20,12 +19,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Keys;
 using SM2.BIZ.Tasks;
-using SM2.Commons;
-using SM2.Interface.Upvieo;
-using SM2.Persistency;
-using SM2.Reports.Export;
 using SM2.Reports.InputParams;
-using SM2.UIModularBase.Reporting;
 using SM2.BIZ.Reports.Lohnkonto;
 
 

@@ -24,7 +24,6 @@ using LlExportTarget = combit.Reporting.LlExportTarget;
 using CountryProxy = Payroll.DataAccess.Proxies.CountryProxy;
 using Label = Payroll.DataAccess.Entities.Label;
 using Payroll.DataAccess.Proxies;
-using Payroll.DataAccess.Reports.DataProviders.Lohnblatt;
 using SM2.BIZ.Model;
 using DevExpress.XtraReports.UI;
 using SM2.Reports.Extensions;
@@ -41,10 +40,8 @@ using SM2.BIZ.Lohnlaufe;
 using SM2.BIZ;
 using Payroll.Model;
 using SM2.BIZ.Helper.Items;
-using SM2.Resources.Languages.Classes;
 using Commons.API.Service;
-using Commons.API.Model.Exceptions;
-using SM2.Biz.Reports.Parameters;
+using SM2.BIZ.Reports.Parameters;
 
 namespace SM2.Reports.Handlers;
 

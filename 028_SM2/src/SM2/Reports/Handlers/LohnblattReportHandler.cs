@@ -9,10 +9,8 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Commons;
 using SM2.BIZ.Reports.Parameters;
-using SM2.Obsolete.Data.Reports;
 using SM2.Reports.InputParams;
 using SM2.SubReports;
-using SM2.Brirelio.Interfaces;
 using Payroll.DataAccess.Reports;
 
 

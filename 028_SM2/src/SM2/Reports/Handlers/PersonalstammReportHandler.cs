@@ -2,7 +2,6 @@ using System.Linq;
 using Commons;
 using NLog;
 using Payroll.DataAccess.Reports;
-using Payroll.DataAccess.Reports.Filters;
 using Payroll.Model;
 using SM2.BIZ.@interface.Model;
 using SM2.BIZ.export;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Commons.API.Stepper;
 using Commons.Model;
-using Database;
 using SM2.BIZ.Model;
 
 namespace SM2.UIModel.Jahresabschluss

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons; 
-using Commons.Logging;
 using CommonsUI;
 using CommonsUI.Decorators;
 using DevExpress.Data.Filtering;

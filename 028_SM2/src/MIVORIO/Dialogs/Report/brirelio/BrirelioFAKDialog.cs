@@ -20,18 +20,18 @@ using DevExpress.XtraSplashScreen;
 using NLog;
 using Payroll.Brirelio.ModelBuilder;
 using PayrollAdminBIZ.API.Model;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Dao;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Service;
-using MIVORIO.Dialogs.Report;
-using MIVORIO.Forms;
-using MIVORIO.Properties;
-using MIVORIO.Reports.InputParams;
-using MIVORIO.UserControls;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.BIZ.Service;
+using SM2.Dialogs.Report;
+using SM2.Forms;
+using SM2.Properties;
+using SM2.Reports.InputParams;
+using SM2.UserControls;
 
-namespace MIVORIO.Dialogs.Report.brirelio
+namespace SM2.Dialogs.Report.brirelio
 {
     public class BrirelioFAKDialog : XtraForm, IBrirelioReportDialog, IReportDialog
     {
@@ -313,13 +313,13 @@ namespace MIVORIO.Dialogs.Report.brirelio
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
-            this.ortschaftSelector1 = new MIVORIO.UserControls.OrtschaftSelector();
-            this.lohnstatusSelector1 = new MIVORIO.UserControls.LohnstatusSelector();
-            this.abteilungSelector1 = new MIVORIO.UserControls.AbteilungSelector();
+            this.ortschaftSelector1 = new SM2.UserControls.OrtschaftSelector();
+            this.lohnstatusSelector1 = new SM2.UserControls.LohnstatusSelector();
+            this.abteilungSelector1 = new SM2.UserControls.AbteilungSelector();
             this.labelControlLohnstatus = new DevExpress.XtraEditors.LabelControl();
             this.labelControlOrt = new DevExpress.XtraEditors.LabelControl();
             this.labelControlAbt = new DevExpress.XtraEditors.LabelControl();
-            this.mitarbeiterSelectorMulti1 = new MIVORIO.UserControls.MitarbeiterSelectorMulti();
+            this.mitarbeiterSelectorMulti1 = new SM2.UserControls.MitarbeiterSelectorMulti();
             this.imageComboBoxEditFAKKanton = new DevExpress.XtraEditors.ImageComboBoxEdit();
             this.labelControlKt = new DevExpress.XtraEditors.LabelControl();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();

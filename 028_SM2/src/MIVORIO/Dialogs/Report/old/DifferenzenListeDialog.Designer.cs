@@ -1,11 +1,11 @@
 using Commons;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
-using MIVORIO.Dialogs.Report;
-using MIVORIO.Properties;
+using SM2.Dialogs.Report;
+using SM2.Properties;
 using System.Windows.Forms;
 
-namespace MIVORIO.Dialogs.Report.old
+namespace SM2.Dialogs.Report.old
 {
     partial class DifferenzenListeDialog
     {

@@ -2,15 +2,15 @@ using Commons;
 using Commons.API;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Forms.Main;
-using MIVORIO.Reports.Handlers;
-using MIVORIO.Reports.InputParams;
+using SM2.BIZ;
+using SM2.BIZ.Model;
+using SM2.Forms.Main;
+using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
 using System;
 using System.Windows.Forms;
 
-namespace MIVORIO.Dialogs.Report.old
+namespace SM2.Dialogs.Report.old
 {
     public partial class DifferenzenListeDialog : XtraForm, IReportDialog
     {
@@ -48,9 +48,9 @@ namespace MIVORIO.Dialogs.Report.old
                     VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                     BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
                     LohnLauf =  xtraUserControlLL1.GetValue(),
-                    LohnlaufBezeichnung = MIVORIO.BIZ.Lohnlauf.Bezeichnung(xtraUserControlLL1.GetValue()),
+                    LohnlaufBezeichnung = SM2.BIZ.Lohnlauf.Bezeichnung(xtraUserControlLL1.GetValue()),
                     LohnLauf2 =  xtraUserControlLL2.GetValue(),
-                    LohnlaufBezeichnung2 = MIVORIO.BIZ.Lohnlauf.Bezeichnung(xtraUserControlLL2.GetValue()),
+                    LohnlaufBezeichnung2 = SM2.BIZ.Lohnlauf.Bezeichnung(xtraUserControlLL2.GetValue()),
                     Language = languageSelector1.GetSelected().Language,
                 }, () =>
                  {

@@ -1,4 +1,4 @@
-namespace MIVORIO.Dialogs.Report.old
+namespace SM2.Dialogs.Report.old
 {
     partial class KontrolListeLohnausweisDialog
     {
@@ -30,10 +30,10 @@ namespace MIVORIO.Dialogs.Report.old
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(KontrolListeLohnausweisDialog));
             this.panelControlContent = new DevExpress.XtraEditors.PanelControl();
-            this.lohnartSelectorMulti1 = new MIVORIO.UserControls.LohnartSelectorMulti();
-            this.ortschaftSelector1 = new MIVORIO.UserControls.OrtschaftSelector();
-            this.lohnstatusSelector1 = new MIVORIO.UserControls.LohnstatusSelector();
-            this.abteilungSelector1 = new MIVORIO.UserControls.AbteilungSelector();
+            this.lohnartSelectorMulti1 = new SM2.UserControls.LohnartSelectorMulti();
+            this.ortschaftSelector1 = new SM2.UserControls.OrtschaftSelector();
+            this.lohnstatusSelector1 = new SM2.UserControls.LohnstatusSelector();
+            this.abteilungSelector1 = new SM2.UserControls.AbteilungSelector();
             this.labelControlLohnstatus = new DevExpress.XtraEditors.LabelControl();
             this.labelControlOrt = new DevExpress.XtraEditors.LabelControl();
             this.labelControlAbt = new DevExpress.XtraEditors.LabelControl();
@@ -45,7 +45,7 @@ namespace MIVORIO.Dialogs.Report.old
             this.spinEditVonMonat = new DevExpress.XtraEditors.SpinEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.mitarbeiterSelectorMulti1 = new MIVORIO.UserControls.MitarbeiterSelectorMulti();
+            this.mitarbeiterSelectorMulti1 = new SM2.UserControls.MitarbeiterSelectorMulti();
             this.labelControlBisMA = new DevExpress.XtraEditors.LabelControl();
             this.panelControlButtons = new DevExpress.XtraEditors.PanelControl();
             this.simpleButtonEdit = new DevExpress.XtraEditors.SimpleButton();

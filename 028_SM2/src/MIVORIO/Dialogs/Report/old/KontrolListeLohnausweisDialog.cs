@@ -8,14 +8,14 @@ using CommonsUI.API;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.Model;
-using MIVORIO.BIZ.Reports.Parameters;
-using MIVORIO.Forms.Main;
-using MIVORIO.Reports.Handlers;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using SM2.BIZ.Reports.Parameters;
+using SM2.Forms.Main;
+using SM2.Reports.Handlers;
 
-namespace MIVORIO.Dialogs.Report.old
+namespace SM2.Dialogs.Report.old
 {
     public partial class KontrolListeLohnausweisDialog : XtraForm, IReportDialog
     {

@@ -1,12 +1,9 @@
 using Payroll.Model;
-using Payroll.Model.Dao;
-using Payroll.Model.Settings;
-using Payroll.Settings;
 using Payroll.Brirelio.Model;
 using Payroll.Brirelio.Transmitter;
-using MIVORIO.BIZ.Model;
+using SM2.BIZ.Model;
 
-namespace MIVORIO.Forms.ELM.ResponseHandlers
+namespace SM2.Forms.ELM.ResponseHandlers
 {
     public class BvgResponseHandler : ResponseHandlerBase
     {

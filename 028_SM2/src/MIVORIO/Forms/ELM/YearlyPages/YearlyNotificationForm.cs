@@ -13,9 +13,9 @@ using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using MIVORIO.UIModel;
+using SM2.UIModel;
 
-namespace MIVORIO.Forms.ELM.YearlyPages
+namespace SM2.Forms.ELM.YearlyPages
 {
    internal class YearlyNotificationForm : ModelControlBase<ElmModel>
    {

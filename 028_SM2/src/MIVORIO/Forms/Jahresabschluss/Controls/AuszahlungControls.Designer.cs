@@ -1,4 +1,4 @@
-namespace MIVORIO.Forms.Jahresabschluss.Controls
+namespace SM2.Forms.Jahresabschluss.Controls
 {
     partial class AuszahlungControls
     {

@@ -11,15 +11,14 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.BIZ.ISO20022;
-using MIVORIO.BIZ.ISO20022.IsoModel;
-using MIVORIO.BIZ.Model;
-using MIVORIO.Payroll.Win.Items.Forms.MIVORIO.Forms.Jahresabschluss.Dialoge;
-using MIVORIO.Properties;
-using MIVORIO.UIModel;
-using MIVORIO.UIModel.Jahresabschluss;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.BIZ.ISO20022;
+using SM2.BIZ.ISO20022.IsoModel;
+using SM2.BIZ.Model;
+using SM2.Properties;
+using SM2.UIModel;
+using SM2.UIModel.Jahresabschluss;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,7 +27,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace MIVORIO.Forms.Jahresabschluss.Controls
+namespace SM2.Forms.Jahresabschluss.Controls
 {
     internal partial class AuszahlungControls : XtraUserControl, IStepperUserControl<JahresAbschlussModel>
     {

@@ -5,15 +5,15 @@ using CommonsUI.Decorators;
 using CommonsUI.Stepper;
 using DevExpress.XtraEditors;
 using NLog;
-using MIVORIO.BIZ;
-using MIVORIO.BIZ.ioc;
-using MIVORIO.UIModel.Jahresabschluss;
+using SM2.BIZ;
+using SM2.BIZ.ioc;
+using SM2.UIModel.Jahresabschluss;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static MIVORIO.BIZ.Lohnlauf;
+using static SM2.BIZ.Lohnlauf;
 
-namespace MIVORIO.Forms.Jahresabschluss.Controls
+namespace SM2.Forms.Jahresabschluss.Controls
 {
     internal partial class DatumControls : XtraUserControl, IStepperUserControl<JahresAbschlussModel>
     {

@@ -2,7 +2,7 @@ using CommonsUI;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using Payroll.EmailService.API;
-using MIVORIO.BIZ.Mail;
+using SM2.BIZ.Mail;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-namespace MIVORIO.Forms.Optionen.MailConfig;
+namespace SM2.Forms.Optionen.MailConfig;
 
 public class OAuth2GoogleControl : XtraUserControl, IMailServiceView
 {

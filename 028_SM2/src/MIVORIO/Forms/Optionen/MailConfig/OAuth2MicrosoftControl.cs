@@ -3,14 +3,14 @@ using CommonsUI;
 using DevExpress.XtraEditors;
 using MailClientOauth2.Common.Enums;
 using Payroll.EmailService.API;
-using MIVORIO.BIZ.Mail;
+using SM2.BIZ.Mail;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace MIVORIO.Forms.Optionen.MailConfig;
+namespace SM2.Forms.Optionen.MailConfig;
 
 public class OAuth2MicrosoftControl : XtraUserControl, IMailServiceView
 {

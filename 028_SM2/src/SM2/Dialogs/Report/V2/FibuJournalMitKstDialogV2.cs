@@ -5,7 +5,6 @@ using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.Dialogs.Report.V2.Interface;
 using SM2.Properties;
 using SM2.UserControls;
 using System.Windows.Forms;

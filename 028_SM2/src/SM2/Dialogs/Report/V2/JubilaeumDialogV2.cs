@@ -7,7 +7,6 @@ using SM2.BIZ;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
-using SM2.Framework.Controllers;
 using Commons;
 using Commons.API;
 using CommonsUI.API;

@@ -9,7 +9,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Parameters;
 using SM2.Forms.Main;
-using SM2.Reports.Delegates;
 using SM2.Reports.Handlers;
 using SM2.UserControls;
 using System;

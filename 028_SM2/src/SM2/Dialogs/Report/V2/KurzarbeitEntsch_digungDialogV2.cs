@@ -1,6 +1,6 @@
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.Biz.Reports.Parameters;
+using SM2.BIZ.Reports.Parameters;
 using SM2.BIZ.ioc;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
@@ -16,9 +16,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonsUI.UserControls;
-using Commons.I18N;
-using Commons.I18N.Enum;
-using Commons.Logging;
 
 namespace SM2.Dialogs.Report.V2
 {

@@ -10,14 +10,11 @@ using CommonsUI.API;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Commons.I18N.Enum;
-using Commons.Logging;
 using CommonsUI.UserControls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Commons.I18N;
 
 namespace SM2.Dialogs.Report.V2
 {

@@ -6,7 +6,6 @@ using CommonsUI.Controllers;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Model;
-using SM2.Forms.Lohnlauf;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;

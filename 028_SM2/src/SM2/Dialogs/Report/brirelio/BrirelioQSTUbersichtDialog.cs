@@ -28,7 +28,6 @@ namespace SM2.Dialogs.Report.brirelio
     using SM2.BIZ.Model;
     using SM2.BIZ.Service;
     using SM2.Forms;
-    using SM2.Model.iface;
     using SM2.Properties;
     using SM2.Reports.InputParams;
     using SM2.UserControls;

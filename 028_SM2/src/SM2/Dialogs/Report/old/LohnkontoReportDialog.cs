@@ -20,14 +20,9 @@ using SM2.BIZ.Reports.Parameters;
 using SM2.BIZ.Reports.Search;
 using SM2.BIZ.Service;
 using SM2.BIZ.Setup.Stammdaten;
-using SM2.Dialogs.Service;
 using SM2.Forms.Main;
-using SM2.Forms.Report.Generator;
 using SM2.Properties;
 using SM2.Reports.Handlers;
-using SM2.Reports.ReportSetup;
-using SM2.Reports.ReportSetup.DataSource;
-using SM2.Reports.ReportSetup.Impl;
 using SM2.UserControls;
 using BaseResources = Commons.Properties.Resources;
 

@@ -11,7 +11,6 @@ using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
 using SM2.UserControls;
-using SM2.XtraUserControls.Controls;
 using SM2.Properties;
 using CommonsUI.UserControls;
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using CommonsUI.Controllers;
 using CommonsUI.StepProgressBar;
 using CommonsUI.StepProgressBar.PageProvider;
-using CommonsUI.StepProgressBar.Pages;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SM2.UIModel;

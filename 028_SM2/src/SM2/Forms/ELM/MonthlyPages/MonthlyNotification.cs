@@ -6,7 +6,6 @@
  */
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
-using Payroll.Forms;
 using SM2.Forms.ELM.MonthlyPages;
 using SM2.UIModel;
 using CommonsUI.StepProgressBar.PageProvider;

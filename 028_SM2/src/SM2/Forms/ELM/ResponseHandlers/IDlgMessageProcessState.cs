@@ -1,4 +1,3 @@
-using ELM.Model.API.Status;
 
 namespace SM2.Forms.ELM.ResponseHandlers
 {

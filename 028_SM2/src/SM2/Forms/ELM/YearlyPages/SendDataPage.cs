@@ -27,7 +27,6 @@ using System.Windows.Forms;
 using Commons;
 using Commons.OperationResult;
 using SM2.Forms.ELM.Summary;
-using CommonsUI.WaitFormWithProgBar;
 using Payroll.Model.API;
 using ResourceManager = SM2.Properties.Resources;
 

@@ -3,7 +3,6 @@ using System.Linq;
 using Commons;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
-using SM2.Extensions;
 using SM2.UIModel;
 using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;

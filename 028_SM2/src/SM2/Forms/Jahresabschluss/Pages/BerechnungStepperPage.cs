@@ -5,7 +5,6 @@ using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.Extensions;
 using SM2.UIModel;
 using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;

@@ -6,7 +6,6 @@ using NLog;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.Extensions;
 using SM2.UIModel;
 using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;

@@ -1,4 +1,3 @@
-using CommonsUI.Utils;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Mail;
 

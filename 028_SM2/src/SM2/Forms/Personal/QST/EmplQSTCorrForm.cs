@@ -11,8 +11,6 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.sql;
 using SM2.Dialogs;
-using SM2.Forms.Base;
-using SM2.Localization;
 using SM2.UIModel;
 
 namespace SM2.Forms.Personal.QST

@@ -31,10 +31,8 @@ using SM2.BIZ.Mail;
 using SM2.BIZ.Model;
 using SM2.BIZ.Service;
 using SM2.Controllers;
-using SM2.Forms.Publish.Bulletin;
 using SM2.Reports;
 using SM2.UIModel;
-using SM2Commons.Domain;
 using Payroll.EmailService.API;
 using Payroll.EmailService;
 

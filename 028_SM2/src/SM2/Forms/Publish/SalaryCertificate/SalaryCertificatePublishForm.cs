@@ -25,7 +25,6 @@ using CommonsUI.Controllers;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using CommonsUI.Extensions;
-using CommonsUI.Reports;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.FluentDesignSystem;

@@ -27,7 +27,7 @@ using Commons.API;
 using Commons.API.i18n;
 using Commons.API.Model;
 using Commons.API.Model.Reports;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Commons.Model;
 using DevExpress.Data;
 using DevExpress.Utils;

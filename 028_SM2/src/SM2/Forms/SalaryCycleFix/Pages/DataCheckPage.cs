@@ -26,7 +26,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.Utils.Svg;
-using SM2.Domain.Enumerations;
 using SM2.UIModel;
 
 namespace SM2.Forms.SalaryCycleFix.Pages

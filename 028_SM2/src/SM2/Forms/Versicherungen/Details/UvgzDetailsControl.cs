@@ -1,6 +1,5 @@
 using Commons;
 using Commons.API.i18n;
-using Commons.GuiCommon;
 using SM2.BIZ.Model;
 using SM2.Properties;
 using System.Windows.Forms;

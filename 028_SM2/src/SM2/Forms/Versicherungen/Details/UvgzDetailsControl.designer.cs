@@ -1,5 +1,4 @@
 using Commons;
-using Commons.API.ReportGenerator;
 
 namespace SM2.Forms.Versicherungen.Details
 {
