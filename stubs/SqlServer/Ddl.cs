@@ -176,9 +176,25 @@ public sealed partial class Session
         throw new SqlError(102, $"Incorrect syntax near '{d[Math.Min(i, d.Count - 1)].Text}'.", 15);
     }
 
+    /// <summary>SQL Server takes a table constraint with a column list right after the last column, without a comma: split it off.</summary>
+    static IEnumerable<List<Token>> SplitTrailingConstraint(List<Token> d)
+    {
+        if (!IsConstraintDef(d))
+            for (int j = 1; j < d.Count; j++)
+            {
+                int k = d[j].Is("CONSTRAINT") ? j + 2 : j;
+                if (k >= d.Count || !(d[k].Is("PRIMARY") || d[k].Is("UNIQUE"))) continue;
+                k += d[k].Is("PRIMARY") ? 2 : 1;
+                while (k < d.Count && (d[k].Is("CLUSTERED") || d[k].Is("NONCLUSTERED"))) k++;
+                if (k < d.Count && d[k].IsOp("(")) { yield return d.GetRange(0, j); yield return d.GetRange(j, d.Count - j); yield break; }
+            }
+        yield return d;
+    }
+
     /// <summary>Builds the SQLite CREATE TABLE for T-SQL column and constraint definitions.</summary>
     (string sql, List<ColOut> cols) BuildCreate(string name, List<List<Token>> defs, bool temp, Rewriter rw)
     {
+        defs = defs.SelectMany(SplitTrailingConstraint).ToList();
         var cols = new List<ColOut>();
         foreach (var d in defs.Where(x => x.Count > 0 && !IsConstraintDef(x))) cols.Add(ConvertColumn(d, rw));
         var tableConstraints = new List<string>();
