@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
 using Commons.API.Model;
 using Commons.API.Service;
 using Commons.DAL;
@@ -34,7 +33,6 @@ namespace PayrollAdminBIZ.Tests
 
         public MasterDbFixture()
         {
-            WriteEmptyClientTemplate();
             var masterDbService = Bootstrapper.GetInstance<IMasterDBService>();
             masterDbService.Delete(Admin().ConnectionString);
             masterDbService.CreateNew(Admin(), null);
@@ -59,21 +57,6 @@ namespace PayrollAdminBIZ.Tests
             server.DBPassword = SaPassword;
             servers.Save(server);
             return server;
-        }
-
-        // The empty client template the program reads next to PayrollAdminBIZ.dll: a backup of a
-        // database with the client tables the admin jobs touch.
-        private static void WriteEmptyClientTemplate()
-        {
-            var dir = Path.Combine(Path.GetDirectoryName(typeof(AssemblyProvider).Assembly.Location), "Templates");
-            Directory.CreateDirectory(dir);
-            var file = Path.Combine(dir, "Payroll_Vorlage_4.5_20260413.bak");
-            if (File.Exists(file)) return;
-            Execute(Admin(), "IF DB_ID(N'Payroll_Leer') IS NOT NULL DROP DATABASE [Payroll_Leer]; CREATE DATABASE [Payroll_Leer]");
-            Execute(Admin("Payroll_Leer"),
-                "CREATE TABLE sal_version (DBVersion float NOT NULL, hashid varchar(32) NULL); INSERT INTO sal_version (DBVersion, hashid) VALUES (8.77, '');" +
-                "CREATE TABLE sal_firma (firma_id varchar(100) NOT NULL DEFAULT '', bezeichnung nvarchar(100) NULL); INSERT INTO sal_firma (bezeichnung) VALUES (N'Vorlage');");
-            Execute(Admin(), "BACKUP DATABASE [Payroll_Leer] TO DISK = @file WITH INIT; DROP DATABASE [Payroll_Leer]", new SqlParameter("@file", file));
         }
 
         public static object Execute(SqlConnectionStringBuilder builder, string sql, params SqlParameter[] parameters)

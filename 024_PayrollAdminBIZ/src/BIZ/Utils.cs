@@ -6,10 +6,12 @@
 using NLog;
 using PayrollAdminBIZ.API.Model;
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
+using System.Text.RegularExpressions;
 
 namespace PayrollAdminBIZ.BIZ
 {
@@ -31,9 +33,49 @@ namespace PayrollAdminBIZ.BIZ
             // The path is built from the directory of the executing assembly, not from the current
             // working directory.
             string? dllDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            string templatePath = $"{dllDirectory}\\Templates\\{DefaultTemplate}";
+            string templatePath = Path.Combine(dllDirectory, "Templates", DefaultTemplate);
             return templatePath;
         }
+
+        /// <summary>
+        /// Makes the template file when it is missing: an empty client database named like the
+        /// template (Payroll_Leer, so its logical file names are the ones restore_db moves) is created
+        /// on the given server from the client schema script of the migration suites (batches split on
+        /// GO lines), backed up into the template file and dropped. The server writes the file, so it
+        /// must reach this folder (a server on this machine).
+        /// </summary>
+        public static void EnsureDefaultTemplate(string serverConnectionString)
+        {
+            var templatePath = GetDafaultTemplatePath();
+            if (File.Exists(templatePath))
+                return;
+            Logger.Info("Creating the database template " + templatePath);
+            Directory.CreateDirectory(Path.GetDirectoryName(templatePath));
+            string script;
+            using (var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("PayrollAdminBIZ.Client_Schema.sql"))
+            using (var reader = new StreamReader(stream))
+                script = reader.ReadToEnd();
+            using var connection = new SqlConnection(serverConnectionString);
+            connection.Open();
+            new SqlCommand("CREATE DATABASE [" + TemplateDatabase + "]", connection).ExecuteNonQuery();
+            try
+            {
+                connection.ChangeDatabase(TemplateDatabase);
+                foreach (var batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline).Where(b => b.Trim().Length > 0))
+                    new SqlCommand(batch, connection).ExecuteNonQuery();
+                connection.ChangeDatabase("master");
+                var backup = new SqlCommand("BACKUP DATABASE [" + TemplateDatabase + "] TO DISK = @file WITH INIT", connection);
+                backup.Parameters.AddWithValue("@file", templatePath);
+                backup.ExecuteNonQuery();
+            }
+            finally
+            {
+                connection.ChangeDatabase("master");
+                new SqlCommand("DROP DATABASE [" + TemplateDatabase + "]", connection).ExecuteNonQuery();
+            }
+        }
+
+        private const string TemplateDatabase = "Payroll_Leer";
 
         /// <summary>
         /// Returns the 16-byte MD5 digest of the template file, read as a stream.

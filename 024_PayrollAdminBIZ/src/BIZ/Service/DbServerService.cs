@@ -151,6 +151,7 @@ namespace PayrollAdminBIZ.BIZ.Service
         {
             try
             {
+                Utils.EnsureDefaultTemplate(server.ConnectionString);
                 CreateTempDB(server.ConnectionString, "PayrollTmp");
                 CreateTempSchema(server.ConnectionString, "PayrollTmp");
                 InsertTemplates(server.ConnectionString, "PayrollTmp");

@@ -126,6 +126,7 @@ namespace PayrollAdminBIZ.BIZ.Service
 
             try
             {
+                Utils.EnsureDefaultTemplate(connectionString);
                 CreateMasterDB(connectionString);
                 AddLogin(connectionString);
 

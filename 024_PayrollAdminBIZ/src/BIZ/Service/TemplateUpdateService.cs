@@ -25,6 +25,8 @@ namespace PayrollAdminBIZ.BIZ.Service
         }
         public void UpdateTemplates(List<IDbServer> servers, Action<int, int, string> progressAction)
         {
+            if (servers.Count > 0)
+                Utils.EnsureDefaultTemplate(servers[0].ConnectionString);
             if(!HasToUpdateTemplates())
             {
                 Logger.Debug($"No need to update templates");
