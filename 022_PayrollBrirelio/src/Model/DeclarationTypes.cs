@@ -826,18 +826,18 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Declaration)]
     public partial class PersonType : NotifyingType
     {
-        [XmlArray("AHV-AVS-Salaries"), XmlArrayItem("AHV-AVS-Salary", IsNullable = false)] public AHVAVSSalaryType[] AHVAVSSalaries { get; set; }
-        [XmlArray("FAK-CAF-Salaries"), XmlArrayItem("FAK-CAF-Salary", IsNullable = false)] public FAKCAFSalaryType[] FAKCAFSalaries { get; set; }
-        [XmlArray("KTG-AMC-Salaries"), XmlArrayItem("KTG-AMC-Salary", IsNullable = false)] public KTGAMCSalaryType[] KTGAMCSalaries { get; set; }
-        [XmlArray("TaxAtSourceSalaries"), XmlArrayItem("TaxAtSourceSalary", IsNullable = false)] public TaxAtSourceSalaryType[] TaxAtSourceSalaries { get; set; }
-        [XmlArray("UVG-LAA-Salaries"), XmlArrayItem("UVG-LAA-Salary", IsNullable = false)] public UVGLAASalaryType[] UVGLAASalaries { get; set; }
-        [XmlArray("UVGZ-LAAC-Salaries"), XmlArrayItem("UVGZ-LAAC-Salary", IsNullable = false)] public UVGZLAACSalaryType[] UVGZLAACSalaries { get; set; }
-        [XmlArray("StatisticSalaries"), XmlArrayItem("StatisticSalary", IsNullable = false)] public StatisticSalaryType[] StatisticSalaries { get; set; }
-        public TaxSalariesType TaxSalaries { get; set; }
-        [XmlElement("BVG-LPP-Salaries")] public BVGLPPSalariesType BVGLPPSalaries { get; set; }
-        [XmlArray("TaxCrossborderSalaries"), XmlArrayItem("TaxCrossborderSalary", IsNullable = false)] public TaxCrossborderSalaryType[] TaxCrossborderSalaries { get; set; }
         public ParticularsType Particulars { get; set; }
         public WorkType Work { get; set; }
+        [XmlArray("AHV-AVS-Salaries"), XmlArrayItem("AHV-AVS-Salary", IsNullable = false)] public AHVAVSSalaryType[] AHVAVSSalaries { get; set; }
+        [XmlArray("FAK-CAF-Salaries"), XmlArrayItem("FAK-CAF-Salary", IsNullable = false)] public FAKCAFSalaryType[] FAKCAFSalaries { get; set; }
+        [XmlArray("UVG-LAA-Salaries"), XmlArrayItem("UVG-LAA-Salary", IsNullable = false)] public UVGLAASalaryType[] UVGLAASalaries { get; set; }
+        [XmlArray("UVGZ-LAAC-Salaries"), XmlArrayItem("UVGZ-LAAC-Salary", IsNullable = false)] public UVGZLAACSalaryType[] UVGZLAACSalaries { get; set; }
+        [XmlArray("KTG-AMC-Salaries"), XmlArrayItem("KTG-AMC-Salary", IsNullable = false)] public KTGAMCSalaryType[] KTGAMCSalaries { get; set; }
+        [XmlElement("BVG-LPP-Salaries")] public BVGLPPSalariesType BVGLPPSalaries { get; set; }
+        public TaxSalariesType TaxSalaries { get; set; }
+        [XmlArray("TaxAtSourceSalaries"), XmlArrayItem("TaxAtSourceSalary", IsNullable = false)] public TaxAtSourceSalaryType[] TaxAtSourceSalaries { get; set; }
+        [XmlArray("TaxCrossborderSalaries"), XmlArrayItem("TaxCrossborderSalary", IsNullable = false)] public TaxCrossborderSalaryType[] TaxCrossborderSalaries { get; set; }
+        [XmlArray("StatisticSalaries"), XmlArrayItem("StatisticSalary", IsNullable = false)] public StatisticSalaryType[] StatisticSalaries { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
