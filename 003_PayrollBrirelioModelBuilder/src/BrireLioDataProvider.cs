@@ -34,7 +34,6 @@ using Payroll.Brirelio.ModelBuilder.API;
 
 namespace Payroll.Brirelio.ModelBuilder
 {
-    [AlwaysUnique]
     public partial class BrireLioDataProvider : IBrirelioDataProvider
     {
         private readonly InstitutionIDProvider _institutionIdProvider;

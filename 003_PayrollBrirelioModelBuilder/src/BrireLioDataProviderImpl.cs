@@ -4,7 +4,7 @@ using System.Linq;
 using Commons;
 using Commons.API.Common;
 using Commons.API.i18n;
-using Commons.Extensions;
+using static Commons.Extensions;
 using Commons.Service;
 using DevExpress.Xpo;
 using DevExpress.Xpo.DB;

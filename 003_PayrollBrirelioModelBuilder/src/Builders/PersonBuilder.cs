@@ -15,7 +15,7 @@ using Commons;
 using Commons.Exceptions;
 using NLog;
 using Payroll.Model.API;
-using Payroll.Model.API.Enums;
+using static Payroll.Model.API.Enums;
 using Payroll.Brirelio.Model;
 using Payroll.Brirelio.ModelBuilder.API;
 using Payroll.Brirelio.ModelBuilder.Model;

@@ -8,7 +8,7 @@ using NLog;
 using Payroll.DataAccess.New;
 using Payroll.Model.API;
 using Payroll.Brirelio.ModelBuilder.API;
-using Payroll.Brirelio.ModelBuilder.Extensions;
+using static Payroll.Brirelio.ModelBuilder.Model.Extensions;
 using Payroll.Brirelio.ModelBuilder.Model;
 using Payroll.Brirelio.ModelBuilder.Properties;
 using Payroll.Brirelio.Model;

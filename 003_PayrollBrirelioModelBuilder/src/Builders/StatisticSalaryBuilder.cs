@@ -4,7 +4,7 @@ using System.Linq;
 using Commons;
 using NLog;
 using Payroll.Model.API;
-using Payroll.Model.API.Enums;
+using static Payroll.Model.API.Enums;
 using Payroll.Brirelio.Model;
 using Payroll.Brirelio.ModelBuilder.API;
 using Payroll.Brirelio.ModelBuilder.Model;
