@@ -160,7 +160,7 @@ namespace Payroll.Brirelio.ModelBuilder
                         WorkingType = Convert.ToInt32(row.Values[columnNames["WorkingType"]]) == 0 ? WorkingType.Fixed : WorkingType.Variabel
                     };
 
-                    crossBorderSalary.Lohnart = new Lohnart
+                    crossBorderSalary.Lohnart = new Model.Lohnart
                     {
                         TypJahresAuswertung = (TypJahresAuswertung?)(int?)row.Values[columnNames["TypJahresAuswertung"]],
                         Id = (int)row.Values[columnNames["KeyLohnart"]],

@@ -46,7 +46,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 return false;
             }
             var leaveDate = employment.LeaveDate.Value;
-            return (leaveDate < DataProvider.InputParams.Date.End && !Extensions.SameMonthAndYear(leaveDate, DataProvider.InputParams.Date.End));
+            return (leaveDate < DataProvider.InputParams.Date.End && !Commons.Extensions.SameMonthAndYear(leaveDate, DataProvider.InputParams.Date.End));
         }
 
         public override List<StatisticSalaryType> Build()
