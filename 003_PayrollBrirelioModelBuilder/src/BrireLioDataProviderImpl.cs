@@ -42,7 +42,7 @@ namespace Payroll.Brirelio.ModelBuilder
         {
             if (address?.Locality?.Country == null)
                 return null;
-            return ((I18nBezeichnung)address.Locality.Country).GetBezeichnung();
+            return Commons.API.i18n.I18nUtils.GetBezeichnung((I18nBezeichnung)address.Locality.Country);
         }
 
 

@@ -350,12 +350,12 @@ namespace Payroll.Brirelio.ModelBuilder
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceNr1))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
 
                 returnList.Add(new AHVAVSCustomerIdentificationType
@@ -411,7 +411,7 @@ namespace Payroll.Brirelio.ModelBuilder
             if (!IsVersicherungDefined(versicherung))
             {
                 Logger.Debug("Insurance not defined, policenr is empty");
-                var versicherungNonereason = versicherung.GetNoneReason(); // z.B. 1 = keine Versicherung
+                var versicherungNonereason = Commons.API.i18n.I18nUtils.GetNoneReason(versicherung); // z.B. 1 = keine Versicherung
                 if (versicherungNonereason.IsNullOrEmpty())
                 {
                     Logger.Debug("Insurance none reason not defined");
@@ -430,7 +430,7 @@ namespace Payroll.Brirelio.ModelBuilder
                             versicherungErr = ErrorSource.UVG(versicherung);
                             break;
                     }
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_GetInsuranceInfo_Versicherung__0_____1___ist_nicht_definiert__keine_Policenummer__und_hat_keine_Begründung_warum_, versicherung.ShortName, versicherung.GetBezeichnung()), versicherungErr);
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_GetInsuranceInfo_Versicherung__0_____1___ist_nicht_definiert__keine_Policenummer__und_hat_keine_Begründung_warum_, versicherung.ShortName, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung)), versicherungErr);
                     return null;
                 }
 
@@ -455,7 +455,7 @@ namespace Payroll.Brirelio.ModelBuilder
                     ItemsChoiceType1.InsuranceUID,
                     ItemsChoiceType1.InsuranceValidFrom
                 },
-                Items = new object[] { versicherung.GetBezeichnung(),
+                Items = new object[] { Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung),
                     !versicherung.UID.IsNullOrEmpty()
                     ? new UIDBFSUnknownType
                     {
@@ -481,21 +481,21 @@ namespace Payroll.Brirelio.ModelBuilder
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.Company))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceNr1))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractAccountingNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVG(versicherung));
                 }
 
                 returnList.Add(new BaseCustomerIdentificationMultiType
@@ -520,21 +520,21 @@ namespace Payroll.Brirelio.ModelBuilder
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.Company))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceNr1))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
                 }
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractAccountingNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.UVGZ(versicherung));
                 }
 
                 returnList.Add(new BaseCustomerIdentificationMultiType
@@ -558,17 +558,17 @@ namespace Payroll.Brirelio.ModelBuilder
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.KTG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.KTG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.Company))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.KTG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.KTG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractAccountingNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.KTG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.KTG(versicherung));
                 }
                 returnList.Add(new BaseCustomerIdentificationMultiType
                 {
@@ -591,22 +591,22 @@ namespace Payroll.Brirelio.ModelBuilder
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.BVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Kein_Versicherernummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.BVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.Company))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.BVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Name_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.BVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceNr1))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.BVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Kundennummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.BVG(versicherung));
                 }
 
                 if (string.IsNullOrEmpty(versicherung.InsuranceContractAccountingNr))
                 {
-                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, versicherung.GetBezeichnung(), versicherung.ShortName), ErrorSource.BVG(versicherung));
+                    provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ConvertUVG_Keine_Vertagsnummer_Subnummer_auf_Versicherung__0___1__, Commons.API.i18n.I18nUtils.GetBezeichnung(versicherung), versicherung.ShortName), ErrorSource.BVG(versicherung));
                 }
 
                 //WICHTIG bei "Übermittlung NICHT MÖGLICH" ist der Tag zu identifizieren und die zuletzt übermittelte
@@ -699,7 +699,7 @@ namespace Payroll.Brirelio.ModelBuilder
                         var branchNr = insurance.InsuranceContractNr.SecureTrim();
                         if (string.IsNullOrEmpty(branchNr) || "___.___".Equals(branchNr))
                         {
-                            provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Versicherer_Nummer_für_FAK_Versicherung__0__ist_nicht_definiert, insurance.GetBezeichnung()), ErrorSource.FAK(insurance));
+                            provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Versicherer_Nummer_für_FAK_Versicherung__0__ist_nicht_definiert, Commons.API.i18n.I18nUtils.GetBezeichnung(insurance)), ErrorSource.FAK(insurance));
                         }
                         else
                         {
@@ -758,12 +758,12 @@ namespace Payroll.Brirelio.ModelBuilder
             var insuranceContractNr = input.InsuranceContractNr.SecureTrim() ?? "";
             if (insuranceContractNr.IsNullOrEmpty() || "___.___".Equals(insuranceContractNr))
             {
-                provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Versicherer_Nummer_für_FAK_Versicherung__0__ist_nicht_definiert, input.GetBezeichnung()), ErrorSource.FAK(input));
+                provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Versicherer_Nummer_für_FAK_Versicherung__0__ist_nicht_definiert, Commons.API.i18n.I18nUtils.GetBezeichnung(input)), ErrorSource.FAK(input));
             }
 
             if ((input.InsuranceNr1.SecureTrim() ?? "").IsNullOrEmpty())
             {
-                provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Mitglieder_für_FAK_Versicherung__0__ist_nicht_definiert, input.GetBezeichnung()), ErrorSource.FAK(input));
+                provider.AddValidationError(ErrorSource.Insurance, string.Format(Properties.Resources.TypeConverters_ValidateFakInfo_Mitglieder_für_FAK_Versicherung__0__ist_nicht_definiert, Commons.API.i18n.I18nUtils.GetBezeichnung(input)), ErrorSource.FAK(input));
             }
         }
 

@@ -52,7 +52,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 							{
 								Item = new AddressType
 								{
-									Country = (employee.EmploymentDomicileAddress?.Locality?.Country).GetBezeichnung(),
+									Country = Commons.API.i18n.I18nUtils.GetBezeichnung(employee.EmploymentDomicileAddress?.Locality?.Country),
 									Street = employee.EmploymentDomicileAddress?.Street,
 									City = employee.EmploymentDomicileAddress?.Locality?.Location,
 									ZIPCode = employee.EmploymentDomicileAddress?.Locality?.Zip,
