@@ -1,0 +1,29 @@
+using Commons.API.i18n;
+
+namespace SM2.BIZ.Model
+{
+    /// <summary>
+    /// One row of a company insurance table (table sal_firmaversicherungen) of one insurance
+    /// time line (FkVersicherungenHist): code, person group, value, names and comments in four
+    /// languages, archived flag. Id is the row key (codenummer).
+    /// </summary>
+    public class FirmaVersicherungData : I18nBezeichnung
+    {
+        public int Id { get; set; }
+        public int FkVersicherungenHist { get; set; }
+        public string Code { get; set; }
+        public string PG { get; set; }
+        public double Wert { get; set; }
+        public bool Archived { get; set; }
+        public string Bezeichnung0 { get; set; }
+        public string Bezeichnung1 { get; set; }
+        public string Bezeichnung2 { get; set; }
+        public string Bezeichnung3 { get; set; }
+        public string Kommentar0 { get; set; }
+        public string Kommentar1 { get; set; }
+        public string Kommentar2 { get; set; }
+        public string Kommentar3 { get; set; }
+
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+    }
+}

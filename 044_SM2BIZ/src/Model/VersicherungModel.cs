@@ -1,0 +1,87 @@
+using System;
+using Commons;
+using Commons.API.i18n;
+
+namespace SM2.BIZ.Model
+{
+    /// <summary>
+    /// An insurance of the company (table sal_versicherungen): address, contact, policy numbers,
+    /// type (VersTyp: the LohncodePerson number) and multi-language name and notes.
+    /// </summary>
+    public class VersicherungModel : I18nBezeichnung, I18nNotizen
+    {
+        public int key_versicherung { get; set; }
+        public int Id => key_versicherung;
+        public int fk_firma { get; set; }
+        public string kuerzel { get; set; }
+        public int endstufe { get; set; }
+        public int? fk_parent { get; set; }
+        public string gesellschaft { get; set; }
+        public string zusatz { get; set; }
+        public string strasse { get; set; }
+        public string adresszusatz { get; set; }
+        public int? fk_plzort { get; set; }
+        public string kontaktfunktion { get; set; }
+        public string kontaktname { get; set; }
+        public string kontaktvorname { get; set; }
+        public string kontakttelefon { get; set; }
+        public string kontaktmobile { get; set; }
+        public string kontaktfax { get; set; }
+        public string kontaktemail { get; set; }
+        public string kontakthomepage { get; set; }
+        public string policeabrnr { get; set; }
+        public string policename { get; set; }
+        public string policenr { get; set; }
+        public int? gridtyp { get; set; }
+        public int sortkey { get; set; }
+        public DateTime? fromdate { get; set; }
+        public DateTime? todate { get; set; }
+        public string versNr1 { get; set; }
+        public string versNr2 { get; set; }
+        public string versNr3 { get; set; }
+        public string versNr4 { get; set; }
+        public bool? Enabled { get; set; }
+        public int? VersTyp { get; set; }
+        public int? fk_kanton { get; set; }
+        public string Bezeichnung0 { get; set; }
+        public string Bezeichnung1 { get; set; }
+        public string Bezeichnung2 { get; set; }
+        public string Bezeichnung3 { get; set; }
+        public string Notizen0 { get; set; }
+        public string Notizen1 { get; set; }
+        public string Notizen2 { get; set; }
+        public string Notizen3 { get; set; }
+        public string Typ0 { get; set; }
+        public string Typ1 { get; set; }
+        public string Typ2 { get; set; }
+        public string Typ3 { get; set; }
+
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        /// <summary>
+        /// Stores the notes in the field of the current language.
+        /// </summary>
+        public void SetNotizen(string notizen)
+        {
+            switch (CultureInfoProvider.GetCurrent().Language)
+            {
+                case Language.DE:
+                    Notizen0 = notizen;
+                    break;
+                case Language.FR:
+                    Notizen1 = notizen;
+                    break;
+                case Language.IT:
+                    Notizen2 = notizen;
+                    break;
+                case Language.EN:
+                    Notizen3 = notizen;
+                    break;
+                default:
+                    throw new ArgumentOutOfRangeException();
+            }
+        }
+
+        public override string ToString() => GetBezeichnung();
+    }
+}
