@@ -19,6 +19,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Decorators;
+using Commons;
 
 namespace SM2.HelpTables
 {

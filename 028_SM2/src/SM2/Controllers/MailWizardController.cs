@@ -38,6 +38,7 @@ using SM2.Reports;
 using SM2.Wizards;
 using Attachment = System.Net.Mail.Attachment;
 using CultureInfoProvider = Commons.CultureInfoProvider;
+using Payroll.ReportGenerator.Impl;
 
 namespace SM2.Controllers
 {

@@ -11,6 +11,7 @@ using Commons;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using CommonsUI.Controllers;
+using SM2.UIModel;
 
 namespace SM2.Dialogs
 {

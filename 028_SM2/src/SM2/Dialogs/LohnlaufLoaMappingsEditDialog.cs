@@ -20,6 +20,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Mdo;
 using DevExpress.Xpo;
 using SM2.Forms;
+using SM2.UIModel;
 
 namespace SM2.Dialogs
 {

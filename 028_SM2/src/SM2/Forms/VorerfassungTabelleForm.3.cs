@@ -35,6 +35,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Commons;
+using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
 
 
 namespace SM2.Forms

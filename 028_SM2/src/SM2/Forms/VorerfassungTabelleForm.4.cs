@@ -1,3 +1,4 @@
+using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
 /*
  * Handles the events of the payroll pre-entry table form. The distribution grid lists
  * FibuVorerfassungModel rows: one row flagged Stamm holds the total, and the other rows are the

@@ -34,6 +34,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
+using Payroll.Model;
 
 namespace SM2.Forms
 {

@@ -83,6 +83,7 @@ using SM2.Properties;
 using SM2.Wizards;
 using DevExpress.Utils.Svg;
 using SM2.BIZ.ioc;
+using DevExpress.XtraReports.Extensions;
 
 namespace SM2.GUI
 {

@@ -23,6 +23,7 @@ using DevExpress.XtraGrid;
 using SM2.BIZ.ioc;
 using SM2.BIZ.ISO20022;
 using SM2.Properties;
+using Commons.API.Common;
 
 namespace SM2.HelpTables
 {

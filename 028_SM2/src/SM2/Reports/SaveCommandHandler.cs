@@ -8,6 +8,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
 using SM2.Properties;
 using Control = System.Windows.Forms.Control;
+using Commons.API.Service;
 
 // ReSharper disable ArrangeAccessorOwnerBody
 

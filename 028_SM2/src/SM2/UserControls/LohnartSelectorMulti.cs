@@ -18,6 +18,7 @@ using SM2.BIZ.ioc;
 using DevExpress.XtraEditors.Drawing;
 using SM2.BIZ.Model;
 using SM2.Properties;
+using SM2.UIModel;
 
 namespace SM2.UserControls
 {

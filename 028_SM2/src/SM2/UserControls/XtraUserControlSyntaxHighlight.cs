@@ -8,6 +8,7 @@ using Commons;
 using CommonsUI.UserControls;
 using FastColoredTextBoxNS;
 using SM2.BIZ.Parser;
+using DevExpress.XtraReports.Extensions;
 
 namespace SM2.UserControls
 {

@@ -28,6 +28,7 @@ using DevExpress.XtraWizard;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using Helper = Commons.Helper;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace SM2.Wizards
 {

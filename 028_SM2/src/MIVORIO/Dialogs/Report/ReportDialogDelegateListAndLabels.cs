@@ -34,6 +34,7 @@ using System.IO;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using DevExpress.XtraReports.Extensions;
 
 namespace SM2.Dialogs.Report;
 

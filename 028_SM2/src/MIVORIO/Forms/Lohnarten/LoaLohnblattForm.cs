@@ -5,6 +5,7 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using System;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

@@ -8,6 +8,7 @@ using NLog;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

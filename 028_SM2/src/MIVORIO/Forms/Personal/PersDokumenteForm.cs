@@ -17,6 +17,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.UserControls;
+using CommonsUI.UserControls;
 
 namespace SM2.Forms.Personal
 {

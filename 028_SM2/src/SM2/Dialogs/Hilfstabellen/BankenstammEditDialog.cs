@@ -14,6 +14,7 @@ using SM2.BIZ.Model;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Commons.API.Common;
 
 namespace SM2.Dialogs.Hilfstabellen
 {

@@ -9,6 +9,7 @@ using Commons;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Model;
 using SM2.Properties;
+using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.Dialogs.MandBasisTabelle
 {

@@ -8,6 +8,7 @@ using SM2.UserControls;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using CommonsUI.UserControls;
 
 namespace SM2.Forms.Firma
 {

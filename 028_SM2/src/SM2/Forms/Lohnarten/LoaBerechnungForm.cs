@@ -16,6 +16,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Parser;
 using SM2.Forms;
 using SM2.Properties;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

@@ -14,6 +14,7 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Properties;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

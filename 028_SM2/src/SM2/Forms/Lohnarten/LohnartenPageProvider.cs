@@ -9,6 +9,7 @@ using CommonsUI.API;
 using CommonsUI.Controllers.PageProvider;
 
 using SM2.BIZ.Model;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

@@ -22,6 +22,7 @@ using SM2.BIZ.ioc;
 using SM2.Forms.Main;
 using static SM2.Forms.Main.MainFormPageController;
 using SM2.Properties;
+using SM2.UIModel;
 
 namespace SM2.Forms.Lohnarten
 {

@@ -28,6 +28,7 @@ using SM2.BIZ.Model;
 using SM2.Properties;
 using SM2.UIModel;
 using SM2.UserControls;
+using CommonsUI.UserControls;
 
 namespace SM2.Forms.MandBasisTabelle;
 

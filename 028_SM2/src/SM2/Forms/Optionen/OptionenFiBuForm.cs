@@ -24,6 +24,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using PayrollAdminBIZ.API.Model;
 
 
 namespace SM2.Forms.Optionen

@@ -35,6 +35,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Payroll.Model;
 
 namespace SM2.Forms.Personal
 {

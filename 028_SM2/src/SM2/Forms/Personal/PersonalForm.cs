@@ -27,6 +27,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using Payroll.ReportGenerator.Impl;
 
 
 namespace SM2.Forms.Personal;

@@ -33,6 +33,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
+using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
 
 namespace SM2.Forms.Vorerfassung
 {

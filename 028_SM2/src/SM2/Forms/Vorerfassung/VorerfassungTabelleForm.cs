@@ -42,6 +42,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using CommonsUI.Decorators;
 using Commons.API;
+using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
 
 namespace SM2.Forms.Vorerfassung
 {

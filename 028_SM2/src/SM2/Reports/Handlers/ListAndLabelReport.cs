@@ -42,6 +42,7 @@ using Payroll.Model;
 using SM2.BIZ.Helper.Items;
 using Commons.API.Service;
 using SM2.BIZ.Reports.Parameters;
+using DevExpress.XtraReports.Extensions;
 
 namespace SM2.Reports.Handlers;
 

@@ -9,6 +9,7 @@ using SM2.BIZ.Reports.Parameters;
 using SM2.BIZ.Reports.Lohnkonto;
 using SM2.Properties;
 using System.Linq;
+using SM2.Reports.InputParams;
 
 namespace SM2.Reports.Handlers
 {

@@ -15,6 +15,8 @@ using DevExpress.Office;
 using Payroll.DataAccess.Reports.DataProviders.Personalstamm.Model;
 using SM2.BIZ;
 using SM2.BIZ.Reports;
+using SM2.Reports.InputParams;
+using SM2.BIZ.Model;
 
 namespace SM2.Reports.Handlers
 {

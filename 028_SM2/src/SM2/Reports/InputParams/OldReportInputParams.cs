@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using SM2.BIZ.Model;
+using SM2.UIModel;
 
 namespace SM2.Reports.InputParams
 {

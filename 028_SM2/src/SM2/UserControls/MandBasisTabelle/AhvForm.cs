@@ -1,3 +1,4 @@
+using PayrollAdminBIZ.BIZ.Model;
 namespace SM2.UserControls.MandBasisTabelle
 {
     using System;

@@ -11,6 +11,7 @@ using SM2.Properties;
 using CommonsUI.Controllers.Grid;
 using Commons;
 using Commons.Exceptions;
+using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.UserControls.MandBasisTabelle
 {

@@ -9,6 +9,7 @@ using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
 using System;
 using System.Windows.Forms;
+using CommonsUI.UserControls;
 
 namespace SM2.Dialogs.Report.old
 {

@@ -14,6 +14,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Parameters;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
 
 namespace SM2.Dialogs.Report.old
 {

@@ -14,6 +14,7 @@ using SM2.UserControls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SM2.Reports.InputParams;
 
 namespace SM2.Dialogs.Report.V2 {
     public class KontrolListeLohnausweisDialogV2 : DevExpress.XtraEditors.XtraForm, IReportDialog {

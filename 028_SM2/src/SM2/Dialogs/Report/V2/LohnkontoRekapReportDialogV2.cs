@@ -23,6 +23,7 @@ using SM2.Forms.Main;
 using SM2.UserControls;
 
 using Convert = System.Convert;
+using SM2.Reports.InputParams;
 
 
 

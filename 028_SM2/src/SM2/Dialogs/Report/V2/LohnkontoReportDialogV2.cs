@@ -15,6 +15,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Parameters;
 using SM2.Properties;
 using SM2.Reports.Handlers;
+using SM2.Reports.InputParams;
 
 namespace SM2.Dialogs.Report.V2 {
     public class LohnkontoReportDialogV2 : XtraForm, IReportDialog	{

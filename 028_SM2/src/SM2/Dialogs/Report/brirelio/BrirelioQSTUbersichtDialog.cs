@@ -1,3 +1,4 @@
+using Commons.API;
 /*
  * Collects filter choices for a Brirelio withholding-tax (QST) report and turns them into one
  * document per canton, which it hands to the preview control. The Print button runs CreateReport

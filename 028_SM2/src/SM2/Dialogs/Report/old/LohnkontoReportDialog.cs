@@ -25,6 +25,7 @@ using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.UserControls;
 using BaseResources = Commons.Properties.Resources;
+using SM2.Reports.InputParams;
 
 
 namespace SM2.Dialogs.Report.old;

@@ -15,6 +15,7 @@ using Commons;
 using Commons.API;
 using DevExpress.XtraGrid.Columns;
 using SM2.Properties;
+using SM2.Reports.InputParams;
 
 namespace SM2.Dialogs.Report.old
 {

@@ -35,6 +35,7 @@ using SM2.Reports;
 using SM2.UIModel;
 using Payroll.EmailService.API;
 using Payroll.EmailService;
+using Payroll.LinkedService.API;
 
 namespace SM2.Forms.Publish.SalaryCertificate
 {

@@ -44,6 +44,7 @@ using SM2.BIZ.Model;
 using SM2.Forms.Main;
 using SM2.Properties;
 using SM2.UIModel;
+using CommonsUI.UserControls;
 
 namespace SM2.Forms.Publish.SalaryCertificate
 {
