@@ -9,6 +9,6 @@ namespace Payroll.Brirelio.Common
         public const string STD_VERSION = "5.0";
 
         /// <summary>schemaVersion attribute of the salary declaration.</summary>
-        public const string SCHEMA_VERSION = "0.0";
+        public const decimal SCHEMA_VERSION = 0.0m;
     }
 }
