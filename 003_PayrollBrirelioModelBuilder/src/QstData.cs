@@ -77,7 +77,7 @@ namespace Payroll.Brirelio.ModelBuilder
             if (!CodeHistory.IsNullOrEmpty())
             {
                 kantone.UnionWith(CodeHistory
-                    .Where(x => x.Canton.HasValue && x.Canton > 0 && x.SalaryCycle.AccountingDate.InYearMonthRange(_dataprovider.InputParams.Date))
+                    .Where(x => x.Canton.HasValue && x.Canton > 0 && _dataprovider.InputParams.Date.InYearMonthRange(x.SalaryCycle.AccountingDate))
                     .Select(x => x.Canton)
                     .ToHashSet());
             }
@@ -85,7 +85,7 @@ namespace Payroll.Brirelio.ModelBuilder
             if (!Corrections.IsNullOrEmpty())
             {
                 kantone.UnionWith(Corrections
-                    .Where(x => x.Canton.HasValue && x.Canton > 0 && x.SalaryCycle.AccountingDate.InYearMonthRange(_dataprovider.InputParams.Date))
+                    .Where(x => x.Canton.HasValue && x.Canton > 0 && _dataprovider.InputParams.Date.InYearMonthRange(x.SalaryCycle.AccountingDate))
                     .Select(x => x.Canton)
                     .ToHashSet());
             }

@@ -27,7 +27,7 @@ namespace Payroll.Brirelio.ModelBuilder
         private readonly Func<IBrirelioDataProvider, QstSalaryExtended, Canton?> GetKanton = (g, salary) =>
         {
             if (salary.QstCorrection != null && salary.QstCorrection.ConcernsSalaryCycle.Id == salary.SalaryCycle.Id &&
-                salary.QstCorrection.SalaryCycle.AccountingDate.InYearMonthRange(g.InputParams.Date))
+                g.InputParams.Date.InYearMonthRange(salary.QstCorrection.SalaryCycle.AccountingDate))
             {
                 return salary.QstCorrection.Canton;
             }
@@ -148,7 +148,7 @@ namespace Payroll.Brirelio.ModelBuilder
                 };
 
                 return !Corrections.IsNullOrEmpty() &&
-                       Corrections.Any(x => x.SalaryCycle.AccountingDate.InYearMonthRange(tillMeldeLLRange));
+                       Corrections.Any(x => tillMeldeLLRange.InYearMonthRange(x.SalaryCycle.AccountingDate));
             }
         }
 
@@ -163,7 +163,7 @@ namespace Payroll.Brirelio.ModelBuilder
                 };
 
                 return !Corrections.IsNullOrEmpty() &&
-                       Corrections.Any(x => x.VonKSTV == false && x.SalaryCycle.AccountingDate.InYearMonthRange(tillMeldeLLRange));
+                       Corrections.Any(x => x.VonKSTV == false && tillMeldeLLRange.InYearMonthRange(x.SalaryCycle.AccountingDate));
             }
         }
 
@@ -180,7 +180,7 @@ namespace Payroll.Brirelio.ModelBuilder
                 End = _dataprovider.InputParams.Date.End.LastDayOfMonth()
             };
 
-            return Corrections.FirstOrDefault(x => x.SalaryCycle.AccountingDate.InYearMonthRange(tillMeldeLLRange)
+            return Corrections.FirstOrDefault(x => tillMeldeLLRange.InYearMonthRange(x.SalaryCycle.AccountingDate)
                                                    && _dataprovider.InputParams.Date.InLohnlaufMeldeMonat(x.ConcernsSalaryCycle.AccountingDate));
         }
 
