@@ -104,14 +104,14 @@ namespace Payroll.Brirelio.ModelBuilder
                                                        periodRanges.Add(new Range<DateTime>(@group.ToList().Min(x => x.AccountingDate).FirstDayOfMonth(), @group.ToList().Max(x => x.AccountingDate).LastDayOfMonth()));
                                                        periodRanges.Add(new Range<DateTime>(group.Key.EmploymentEntryDate ?? dataprovider.InputParams.Date.Start, group.Key.EmploymentLeaveDate ?? dataprovider.InputParams.Date.End));
 
-                                                       var accountingRange = Utils.Intersect(periodRanges);
+                                                       var accountingRange = Commons.Utils.Intersect(periodRanges);
 
                                                        if (accountingRange == null)
                                                        {
                                                            var leavedAfter = group.Key.EmploymentLeaveDate != null && group.Key.EmploymentLeaveDate.Value < dataprovider.InputParams.Date.Start;
                                                            Logger.Info($"Keine übereinstimmende Periode zwischen Berechnungen und Lohncodes für Mitarbeiter {input.First().EmployeeId} und Versicherung {k.VersicherungKey} ");
                                                            Logger.Info($"Nachzahlung nach Austritt:{leavedAfter} ");
-                                                           accountingRange = Utils.Intersect(new List<IRange<DateTime>> { new Range<DateTime>(@group.ToList().Min(x => x.AccountingDate).FirstDayOfMonth(), @group.ToList().Max(x => x.AccountingDate).LastDayOfMonth()) });
+                                                           accountingRange = Commons.Utils.Intersect(new List<IRange<DateTime>> { new Range<DateTime>(@group.ToList().Min(x => x.AccountingDate).FirstDayOfMonth(), @group.ToList().Max(x => x.AccountingDate).LastDayOfMonth()) });
 
                                                        }
 
@@ -238,7 +238,7 @@ namespace Payroll.Brirelio.ModelBuilder
 
         readonly Func<DateTime, DateTime, DateTime, DateTime, IRange<DateTime>> IntersectPeriodAndEmployment = (fromPeriod, toPeriod, emplEntry, emplLeave) =>
         {
-            var intersectEmploymentPeriod = Utils.Intersect(
+            var intersectEmploymentPeriod = Commons.Utils.Intersect(
                new List<IRange<DateTime>> { new Range<DateTime> { Start = fromPeriod, End = toPeriod }, new Range<DateTime> { Start = emplEntry, End = emplLeave } });
             var accountingRange = intersectEmploymentPeriod ?? new Range<DateTime> { Start = fromPeriod, End = toPeriod };
 

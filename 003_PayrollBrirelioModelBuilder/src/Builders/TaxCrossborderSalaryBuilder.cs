@@ -105,7 +105,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                             )
                         {
 
-                            var intersects = Utils.Intersect(new System.Collections.Generic.List<IRange<DateTime>>()
+                            var intersects = Commons.Utils.Intersect(new System.Collections.Generic.List<IRange<DateTime>>()
                             {
                                 rangeOriginalFromAndUntil,
                                 rangeOriginalFromCrossborderValidAsOf

@@ -14,7 +14,7 @@ namespace Payroll.Brirelio.ModelBuilder.Model
 
             var range1 = new Range<DateTime>(source1.From.Value, source1.To.Value);
             var range2 = new Range<DateTime>(from, to);
-            var intersect = Utils.Intersect(new List<IRange<DateTime>> { range1, range2 });
+            var intersect = Commons.Utils.Intersect(new List<IRange<DateTime>> { range1, range2 });
 
             return new AccountingPeriod(intersect.Start, intersect.End);
         }
