@@ -39,6 +39,7 @@ using Payroll.Model;
 
 namespace SM2.Forms
 {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     internal partial class VorerfassungTabelleForm : PersistedForm,IMdiFormItem
     {
         /// <summary>

@@ -20,6 +20,7 @@ using System.Windows.Forms;
 
 namespace SM2.Forms
 {
+    using Optionen = SM2.BIZ.Optionen;
 
     public partial class XtraFormFibuKonto : PersistedForm
     {

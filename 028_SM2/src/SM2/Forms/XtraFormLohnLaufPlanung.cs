@@ -29,6 +29,7 @@ using XpoDef = DevExpress.Xpo.XpoDefault;
 
 namespace SM2.Forms
 {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     public class XtraFormLohnLaufPlanung : ContainerForm<sal_firmaLohnlaeufe>, IMdiFormItem
     {
         #region Fields

@@ -15,6 +15,7 @@ using Resources = SM2.Properties.Resources;
 
 namespace SM2.Forms.ReWe
 {
+    using Optionen = SM2.BIZ.Optionen;
     public partial class VerbuchenForm : XtraForm
     {
         private readonly RWManager _rwManager = Bootstrapper.GetInstance<RWManager>();

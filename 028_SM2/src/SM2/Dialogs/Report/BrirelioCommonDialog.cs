@@ -108,7 +108,7 @@ namespace SM2.Dialogs.Report
         /// Von and Bis are used, so any day parts are dropped and rebuilt on the next
         /// CreateInputParams.
         /// </summary>
-        public void UpdateParameters(IStoreableParams parameters)
+        public void UpdateParameters(Commons.API.IReportParams parameters)
         {
             var p = (BrirelioReportInputParams)parameters;
             mitarbeiterSelectorMulti1.SetSelected(p.MitarbeiterSelection);
@@ -132,6 +132,8 @@ namespace SM2.Dialogs.Report
         }
 
         public SplitGroupPanel SplitGroupPanel { get; set; }
+        public bool IsPdfReport => false;
+        public CommonsUI.API.IPdfControl LLPreviewControl { get; set; }
 
         public XtraForm Form
         {

@@ -113,6 +113,8 @@ namespace SM2.Dialogs.Report
         }
 
         public SplitGroupPanel SplitGroupPanel { get; set; }
+        public bool IsPdfReport => false;
+        public CommonsUI.API.IPdfControl LLPreviewControl { get; set; }
 
         /// <summary>
         /// These members expose the form and its shared language selector, favourite check box and
@@ -128,7 +130,7 @@ namespace SM2.Dialogs.Report
 
         public SimpleButton SimpleButtonEdit => simpleButtonEdit;
 
-        public void UpdateParameters(IStoreableParams parameters)
+        public void UpdateParameters(Commons.API.IReportParams parameters)
         {
             // The cast throws InvalidCastException if the parameters are of any other type.
             var p = (OldReportInputParams) parameters;

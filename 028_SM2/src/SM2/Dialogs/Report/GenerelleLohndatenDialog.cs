@@ -27,6 +27,8 @@ namespace SM2.Dialogs.Report
         /// </summary>
         private readonly ReportDialogDelegate<SM2.Reports.InputParams.OldReportInputParams> _delegate;
         public SplitGroupPanel SplitGroupPanel { get; set; }
+        public bool IsPdfReport => false;
+        public CommonsUI.API.IPdfControl LLPreviewControl { get; set; }
         public XtraForm Form => this;
 
         public LanguageSelector LanguageSelector => languageSelector1;
@@ -70,7 +72,7 @@ namespace SM2.Dialogs.Report
             this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.GenerelleLohndaten;
         }
 
-        public void UpdateParameters(IStoreableParams parameters)
+        public void UpdateParameters(Commons.API.IReportParams parameters)
         {
             // The cast throws InvalidCastException for a stored set of any other params type. Any
             // month range or interval in the stored set is ignored here.

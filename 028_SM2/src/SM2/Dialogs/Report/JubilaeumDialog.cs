@@ -30,6 +30,8 @@ namespace SM2.Dialogs.Report
         /// </summary>
         private readonly ReportDialogDelegate<OldReportInputParams> _delegate;
         public SplitGroupPanel SplitGroupPanel { get; set; }
+        public bool IsPdfReport => false;
+        public CommonsUI.API.IPdfControl LLPreviewControl { get; set; }
         public XtraForm Form => this;
 
         public LanguageSelector LanguageSelector => languageSelector1;
@@ -75,7 +77,7 @@ namespace SM2.Dialogs.Report
             this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.Jubilaeumsliste;
         }
 
-        public void UpdateParameters(IStoreableParams parameters)
+        public void UpdateParameters(Commons.API.IReportParams parameters)
         {
             // The cast throws InvalidCastException if a stored set of any other params type is
             // passed in.

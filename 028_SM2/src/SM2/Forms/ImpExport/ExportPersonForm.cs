@@ -36,6 +36,7 @@ using Payroll.EmailService.API;
 
 namespace SM2.Forms.ImpExport
 {
+    using Optionen = SM2.BIZ.Optionen;
     public partial class ExportPersonForm : XtraForm
     {
         #region fields

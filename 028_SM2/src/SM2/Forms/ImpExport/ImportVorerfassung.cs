@@ -32,6 +32,8 @@ using SM2.Properties;
 
 namespace SM2.Forms.ImpExport
 {
+    using Optionen = SM2.BIZ.Optionen;
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     public partial class ImportVorerfassung : XtraForm
     {
         private readonly IVorerfassungImportService _importService;

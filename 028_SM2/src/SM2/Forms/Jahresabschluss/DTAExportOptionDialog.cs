@@ -20,6 +20,7 @@ using SM2.UIModel;
 using SM2.UIModel.Jahresabschluss;
 
 namespace SM2.Forms.Jahresabschluss {
+    using Optionen = SM2.BIZ.Optionen;
     public class DTAExportOptionDialog : XtraForm {
         private readonly Optionen _optionenDao = Bootstrapper.GetInstance<Optionen>();
         private readonly Jahrauszahlung _jahrauszahlungDao = Bootstrapper.GetInstance<Jahrauszahlung>();

@@ -53,6 +53,7 @@ using DevExpress.Utils;
 
 namespace SM2.Forms.Main
 {
+    using Optionen = SM2.BIZ.Optionen;
     // ReSharper disable once ClassNeverInstantiated.Global
     internal partial class MainForm : DevExpress.XtraEditors.XtraForm
     {

@@ -19,6 +19,7 @@ using SM2.BIZ.Services.DocumentServices.Loader;
 
 namespace SM2.Forms.Optionen
 {
+    using Optionen = SM2.BIZ.Optionen;
   internal partial class OptionenLohnausweisForm : ModelControlBase<OptionConfigModel>
   {
     private PublishingProfile _profileModelFile;

@@ -21,6 +21,7 @@ using SM2.UIModel;
 
 namespace SM2.Forms.Payments
 {
+    using Optionen = SM2.BIZ.Optionen;
     public partial class PaymentFileDialog : DevExpress.XtraEditors.XtraForm
     {
         /// <summary>

@@ -17,6 +17,7 @@ using Payroll.LinkedService.Impl.File;
 
 namespace SM2.Forms.Publish
 {
+    using Optionen = SM2.BIZ.Optionen;
     public partial class FileOptionsPanel : XtraUserControl, IPublishingDataControl
     {
         private readonly PublishingProfileDao _publishingProfileDao = Bootstrapper.GetInstance<PublishingProfileDao>();

@@ -14,6 +14,7 @@ using SM2.Properties;
 
 namespace SM2.Forms.ReWe
 {
+    using Optionen = SM2.BIZ.Optionen;
     /// <summary>
     /// Kontenplan-Eingabemaske.
     /// </summary>

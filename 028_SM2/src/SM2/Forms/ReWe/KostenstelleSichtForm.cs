@@ -17,6 +17,7 @@ using SM2.UIModel;
 
 namespace SM2.Forms.ReWe
 {
+    using Optionen = SM2.BIZ.Optionen;
     /// <summary>
     /// Formular für die Wartung der Kostenstellen erfassen 
     /// </summary>

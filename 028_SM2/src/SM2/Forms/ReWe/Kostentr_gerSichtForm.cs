@@ -28,6 +28,7 @@ using System.Windows.Forms;
 
 namespace SM2.Forms.ReWe
 {
+    using Optionen = SM2.BIZ.Optionen;
     internal class KostenträgerSichtForm : ModelControlBase<ReWeModel>
     {
         readonly FibuConfigBasis _fibuConfigBasisDao = Bootstrapper.GetInstance<FibuConfigBasis>();

@@ -8,9 +8,10 @@ using Commons;
 
 namespace SM2.Reports.InputParams
 {
-    public class KurzarbeitReportParams : IStoreableParams
+    public class KurzarbeitReportParams : IStoreableParams, Commons.API.IReportParams
     {
         public int LohnlaufKey { get; set; }
+        int Commons.API.IReportParams.Lohnlauf { get => LohnlaufKey; set => LohnlaufKey = value; }
         public int? LohnstatusNr { get; set; }
         public int? PlzOrtKey { get; set; }
         public int? AbteilungKey { get; set; }

@@ -8,7 +8,7 @@ using Commons;
 
 namespace SM2.Reports.InputParams {
     
-    public class NewReportInputParams : IStoreableParams {
+    public class NewReportInputParams : IStoreableParams, Commons.API.IReportParams {
         public int Jahr { get; set; }
         public int VonMonat { get; set; }
         public int BisMonat { get; set; }
@@ -21,5 +21,6 @@ namespace SM2.Reports.InputParams {
         public int? PlzOrtKey { get; set; }
         public int? AbteilungKey { get; set; }
         public Language Language { get; set; }
+        public int Lohnlauf { get; set; }
     }
 }

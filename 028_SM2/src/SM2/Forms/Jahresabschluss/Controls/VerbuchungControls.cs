@@ -32,6 +32,7 @@ using DevExpress.Data;
 
 namespace SM2.Forms.Jahresabschluss.Controls
 {
+    using Optionen = SM2.BIZ.Optionen;
     internal partial class VerbuchungControls : XtraUserControl, IStepperUserControl<JahresAbschlussModel>
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();

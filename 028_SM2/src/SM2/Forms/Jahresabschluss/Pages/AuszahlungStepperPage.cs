@@ -8,6 +8,7 @@ using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;
 
 namespace SM2.Forms.Jahresabschluss.Pages {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     internal class AuszahlungStepperPage : StepperItem<JahresAbschlussModel> {
         private readonly Jahrauszahlung _jahrauszahlungDao = Bootstrapper.GetInstance<Jahrauszahlung>();
         private readonly Vorerfassung _vorerfassungDao = Bootstrapper.GetInstance<Vorerfassung>();

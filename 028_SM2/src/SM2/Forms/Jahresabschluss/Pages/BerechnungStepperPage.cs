@@ -12,6 +12,7 @@ using DevExpress.Xpo;
 using Commons;
 
 namespace SM2.Forms.Jahresabschluss.Pages {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     internal class BerechnungStepperPage : StepperItem<JahresAbschlussModel> {
         private readonly LohnLaufErrorDao _lohnLaufErrorDao = Bootstrapper.GetInstance<LohnLaufErrorDao>();
         private readonly Vorerfassung _vorerfassungDao = Bootstrapper.GetInstance<Vorerfassung>();

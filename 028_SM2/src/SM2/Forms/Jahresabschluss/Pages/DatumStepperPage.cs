@@ -17,6 +17,7 @@ using DevExpress.Xpo;
 
 namespace SM2.Forms.Jahresabschluss.Pages
 {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     internal class DatumStepperPage : StepperItem<JahresAbschlussModel>
     {
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();

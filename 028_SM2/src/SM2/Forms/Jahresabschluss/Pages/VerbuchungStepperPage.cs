@@ -14,6 +14,7 @@ using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;
 
 namespace SM2.Forms.Jahresabschluss.Pages {
+    using Optionen = SM2.BIZ.Optionen;
     internal class VerbuchungStepperPage : StepperItem<JahresAbschlussModel> {
         private readonly OptionenStru _optionen;
         private readonly JahrFibu _jahrFibu = Bootstrapper.GetInstance<JahrFibu>();

@@ -11,6 +11,7 @@ using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;
 
 namespace SM2.Forms.Jahresabschluss.Pages {
+    using Vorerfassung = SM2.BIZ.Vorerfassung;
     internal class VorerfassungStepperPage : StepperItem<JahresAbschlussModel> {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
         private readonly Vorerfassung _vorerfassungDao = Bootstrapper.GetInstance<Vorerfassung>();

@@ -48,6 +48,7 @@ using CommonsUI.UserControls;
 
 namespace SM2.Forms.Publish.SalaryCertificate
 {
+    using Optionen = SM2.BIZ.Optionen;
     internal partial class SalaryCertificatePublishForm : XtraForm, IMdiFormItem, ILayoutRestoreable, ISalaryCertificatePublishControllerView
     {
         private readonly PublishingDataDao _publishedReportDataDao = Bootstrapper.GetInstance<PublishingDataDao>();
