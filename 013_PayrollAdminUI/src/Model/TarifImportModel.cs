@@ -2,7 +2,7 @@
  * Flattens a tariff import record for display.
  */
 using System;
-using QstTarifService.API.Model;
+using Payroll.QstTarifService.API.Model;
 
 namespace PayrollAdminUI.Model {
 	internal class TarifImportModel {

@@ -1,4 +1,4 @@
-using Payroll.Databse.Migration;
+using Payroll.Database.Migration;
 using PayrollAdminBIZ.API.Model;
 
 namespace PayrollAdminUI.Model

@@ -1,5 +1,5 @@
 using Commons.API.Model;
-using QstTarifService.API.Model;
+using Payroll.QstTarifService.API.Model;
 using System;
 
 namespace PayrollAdminUI.Model

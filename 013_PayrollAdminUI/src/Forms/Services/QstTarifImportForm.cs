@@ -21,9 +21,9 @@ using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.BIZ.Service;
 using PayrollAdminUI.Model;
 using PayrollAdminUI.Session;
-using QstTarifService.API.Model;
-using QstTarifService.API.Service;
-using QstTarifService.BIZ;
+using Payroll.QstTarifService.API.Model;
+using Payroll.QstTarifService.API.Service;
+using Payroll.QstTarifService.BIZ;
 
 namespace PayrollAdminUI.Forms.Services
 {

@@ -30,7 +30,7 @@ using ImportExportService.API.Service;
 using ImportExportService.PersonenData;
 using ImportExportService.Reader.Json;
 using NLog;
-using Payroll.Databse.Migration;
+using Payroll.Database.Migration;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Dialogs;
