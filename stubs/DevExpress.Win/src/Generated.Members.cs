@@ -660,8 +660,8 @@ namespace DevExpress.XtraLayout
         public bool ExpandButtonVisible { get; set; }
         public bool Expanded { get; set; }
         public object GroupStyle { get; set; }
-        public System.Windows.Forms.Padding Padding { get; set; }
-        public Padding Spacing { get; set; }
+        public DevExpress.XtraLayout.Utils.Padding Padding { get; set; }
+        public DevExpress.XtraLayout.Utils.Padding Spacing { get; set; }
     }
     public partial class LayoutControlItem
     {

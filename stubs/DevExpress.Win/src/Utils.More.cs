@@ -67,6 +67,8 @@ namespace DevExpress.Utils.Menu
         public event EventHandler Click;
         public void GenerateClickEvent() => OnClick();
         protected virtual void OnClick() => Click?.Invoke(this, EventArgs.Empty);
+        /// <summary>Detaches the click handlers and drops the images.</summary>
+        public virtual void Dispose() { Click = null; Image = null; ImageOptions.Image = null; }
         internal virtual ToolStripItem ToToolStrip()
         {
             var t = new ToolStripMenuItem(Caption, Image ?? ImageOptions.Image) { Enabled = Enabled, Visible = Visible, Tag = this };

@@ -378,6 +378,7 @@ namespace DevExpress.Utils
                 Location = loc == PopupToolWindowAnchor.TopRight || loc == PopupToolWindowAnchor.Right ? new Point(Math.Max(0, owner.ClientSize.Width - Width), 0)
                     : loc == PopupToolWindowAnchor.Bottom ? new Point(0, Math.Max(0, owner.ClientSize.Height - Height)) : Options.Location;
             }
+            BuildButtonPanel();
             Visible = true; BringToFront();
             Shown?.Invoke(this, new FlyoutPanelEventArgs());
             return true;
@@ -390,6 +391,32 @@ namespace DevExpress.Utils
         public void HideBeakForm() => HidePopup();
         public void HideBeakForm(bool immediate) => HidePopup();
         internal void RaiseButtonClick(FlyoutPanelButtonClickEventArgs e) => ButtonClick?.Invoke(this, e);
+        private FlowLayoutPanel _buttonPanel;
+        /// <summary>Shows the option's buttons as a row of WinForms buttons on top; a click raises ButtonClick with the button.</summary>
+        private void BuildButtonPanel()
+        {
+            if (_buttonPanel == null)
+            {
+                if (!OptionsButtonPanel.ShowButtonPanel || OptionsButtonPanel.Buttons.Count == 0) return;
+                _buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Top, WrapContents = false };
+                Controls.Add(_buttonPanel);
+                _buttonPanel.SendToBack();
+            }
+            _buttonPanel.Height = OptionsButtonPanel.ButtonPanelHeight > 0 ? OptionsButtonPanel.ButtonPanelHeight : 30;
+            _buttonPanel.FlowDirection = OptionsButtonPanel.ButtonPanelContentAlignment == ContentAlignment.MiddleRight || OptionsButtonPanel.ButtonPanelContentAlignment == ContentAlignment.TopRight || OptionsButtonPanel.ButtonPanelContentAlignment == ContentAlignment.BottomRight ? FlowDirection.RightToLeft : FlowDirection.LeftToRight;
+            _buttonPanel.Controls.Clear();
+            foreach (var b in OptionsButtonPanel.Buttons)
+            {
+                if (!b.Visible) continue;
+                var image = (b as PeekFormButton)?.ImageOptions?.Image;
+                var button = new Button { Text = image == null ? b.Caption : "", Image = image, Enabled = b.Enabled, AutoSize = true, Height = Math.Max(23, _buttonPanel.Height - 8) };
+                var tip = (b as PeekFormButton)?.ToolTip;
+                if (string.IsNullOrEmpty(button.Text) && image == null) button.Text = tip ?? "";
+                var bb = b;
+                button.Click += (s, e) => RaiseButtonClick(new FlyoutPanelButtonClickEventArgs(bb));
+                _buttonPanel.Controls.Add(button);
+            }
+        }
     }
     public enum PopupToolWindowAnchor { Manual, Left, Top, Right, Bottom, TopLeft, TopRight, Center }
     public enum PopupToolWindowAnimation { Slide, Fade }
@@ -403,9 +430,9 @@ namespace DevExpress.Utils
         public int HorzIndent { get; set; }
         public int VertIndent { get; set; }
     }
-    public partial class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public System.Collections.Generic.List<object> Buttons { get; } = new System.Collections.Generic.List<object>(); public ContentAlignment ButtonPanelContentAlignment { get; set; } }
+    public partial class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection(); public ContentAlignment ButtonPanelContentAlignment { get; set; } }
     public partial class FlyoutPanelBeakOptions { public Color BackColor { get; set; } public Color BorderColor { get; set; } public bool CloseOnOuterClick { get; set; } }
-    public partial class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(object button) { Button = button; } public object Button { get; } }
+    public partial class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton Button { get; } }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
     public partial class FlyoutPanelEventArgs : EventArgs { }
     public delegate void FlyoutPanelEventHandler(object sender, FlyoutPanelEventArgs e);
@@ -427,8 +454,12 @@ namespace DevExpress.Utils
         public List<string> Workspaces { get; } = new List<string>();
         public void CaptureWorkspace(string name) { if (!Workspaces.Contains(name)) Workspaces.Add(name); }
         public bool ApplyWorkspace(string name) => Workspaces.Contains(name);
+        public void CaptureWorkspace(string name, bool overwrite) { if (overwrite || !Workspaces.Contains(name)) CaptureWorkspace(name); }
         public void SaveWorkspace(string name, string path) { }
+        public void SaveWorkspace(string name, string path, bool createDirectory) { if (createDirectory && !string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(path))) System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path)); SaveWorkspace(name, path); }
         public void LoadWorkspace(string name, string path) { CaptureWorkspace(name); }
+        /// <summary>Loads the workspace from the file; false when there is no file.</summary>
+        public bool LoadWorkspace(string name, string path, bool isLayoutEmbedded) { if (!System.IO.File.Exists(path)) return false; LoadWorkspace(name, path); return true; }
         public bool SaveTargetControlSettings { get; set; }
         public DefaultBoolean AllowTransitionAnimation { get; set; }
     }

@@ -273,6 +273,8 @@ namespace DevExpress.XtraBars
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public void AddItem(BarItem item) => ItemLinks.Add(item);
+        /// <summary>Rebuilds the tool strips of the bar's manager from the links.</summary>
+        public void ForceUpdateBar() => Manager?.Rebuild();
         public void AddItems(BarItem[] items) => ItemLinks.AddRange(items);
         public void ApplyDockRowCol() { }
         internal IEnumerable<BarItemLink> AllLinks => ItemLinks.Concat(LinksPersistInfo.Select(p => new BarItemLink(p.Item) { BeginGroup = p.BeginGroup }));

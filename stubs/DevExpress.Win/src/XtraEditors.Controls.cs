@@ -260,3 +260,9 @@ namespace DevExpress.XtraEditors.Controls
     public partial class ClosedEventArgs : EventArgs { public ClosedEventArgs(PopupCloseMode mode) { CloseMode = mode; } public PopupCloseMode CloseMode { get; } }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
 }
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>Arguments of an editor's Validating event: cancel with the error text to show.</summary>
+    public class BaseEditValidatingEventArgs : CancelEventArgs { public BaseEditValidatingEventArgs(object value) { Value = value; } public object Value { get; } public string ErrorText { get; set; } }
+}

@@ -22,7 +22,7 @@ namespace DevExpress.XtraEditors
         protected int Updating;
         protected BaseEdit()
         {
-            _properties = CreateRepositoryItem();
+            _properties = DevExpress.XtraEditors.Registrator.EditorRegistrationInfo.Default.CreateRepositoryItem(this) ?? CreateRepositoryItem();
             _properties.OwnerEdit = this;
             Inner = CreateInner();
             Inner.Dock = DockStyle.Fill;
@@ -106,11 +106,22 @@ namespace DevExpress.XtraEditors
             set { _errorText = value; Errors.SetIconAlignment(this, ErrorIconAlignment.MiddleRight); Errors.SetError(this, value ?? ""); }
         }
         public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
+        private bool _validationError;
+        /// <summary>Raises Validating with BaseEditValidatingEventArgs; a cancel shows its ErrorText next to the editor.</summary>
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            var args = e as BaseEditValidatingEventArgs ?? new BaseEditValidatingEventArgs(EditValue) { Cancel = e.Cancel };
+            base.OnValidating(args);
+            e.Cancel = args.Cancel;
+            if (args.Cancel) { ErrorText = string.IsNullOrEmpty(args.ErrorText) ? "Invalid value" : args.ErrorText; _validationError = true; }
+            else if (_validationError) { ErrorText = null; _validationError = false; }
+        }
         public bool DoValidate(PopupCloseMode mode) => DoValidate();
         public virtual void SelectAll() { }
         public virtual void Reset() { EditValue = null; }
         public void SendKey(object msg, KeyEventArgs e) { }
         public void RefreshEditValue() => ShowValue();
+        public void RefreshVisualLayout() { PerformLayout(); Invalidate(true); }
         public void ForceInitialize() { }
         /// <summary>Layout information of the editor (sizes of its text area).</summary>
         public virtual DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo GetViewInfo() => new DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo(_properties) { Bounds = ClientRectangle };
@@ -241,8 +252,8 @@ namespace DevExpress.XtraEditors
         protected void RaisePopup() { BeforePopup?.Invoke(this, EventArgs.Empty); Properties.RaisePopup(this); }
     }
 
-    /// <summary>Combo box editor on a ComboBox.</summary>
-    public partial class ComboBoxEdit : PopupBaseEdit
+    /// <summary>Base of the combo box and look-up editors: a drop-down list on a ComboBox.</summary>
+    public partial class PopupBaseAutoSearchEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
         public new RepositoryItemComboBox Properties => (RepositoryItemComboBox)base.Properties;
@@ -303,6 +314,12 @@ namespace DevExpress.XtraEditors
         protected override void SetText(string value) { var i = -1; for (int k = 0; k < SourceItems.Count; k++) if (ItemText(SourceItems[k]) == value) i = k; if (i >= 0) EditValue = ItemValue(SourceItems[i]); else EditValue = value; }
     }
 
+    /// <summary>Combo box editor on a ComboBox.</summary>
+    public partial class ComboBoxEdit : PopupBaseAutoSearchEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemComboBox();
+    }
+
     public partial class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
@@ -313,7 +330,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Base of look-up editors: a drop-down list of the data source's rows; EditValue is the ValueMember of the chosen row.</summary>
-    public partial class LookUpEditBase : ComboBoxEdit
+    public partial class LookUpEditBase : PopupBaseAutoSearchEdit
     {
         private IList _rows = new object[0];
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
@@ -613,4 +630,41 @@ namespace DevExpress.XtraEditors
         public void SetEditValue(object value) => EditValue = value;
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; }
     }
+}
+
+namespace DevExpress.XtraEditors.Registrator
+{
+    /// <summary>Marks a repository item with the name of its static registration method.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class UserRepositoryItemAttribute : Attribute { public UserRepositoryItemAttribute(string registerMethodName) { RegisterMethodName = registerMethodName; } public string RegisterMethodName { get; } }
+    /// <summary>A custom editor registered under its editor type name with its repository item type.</summary>
+    public class EditorClassInfo
+    {
+        public EditorClassInfo(string name, Type editorType, Type repositoryType, Type viewInfoType, DevExpress.XtraEditors.Drawing.BaseEditPainter painter, bool designTimeVisible)
+        { Name = name; EditorType = editorType; RepositoryType = repositoryType; ViewInfoType = viewInfoType; Painter = painter; DesignTimeVisible = designTimeVisible; }
+        public string Name { get; }
+        public Type EditorType { get; }
+        public Type RepositoryType { get; }
+        public Type ViewInfoType { get; }
+        public DevExpress.XtraEditors.Drawing.BaseEditPainter Painter { get; }
+        public bool DesignTimeVisible { get; }
+    }
+    public class EditorClassInfoCollection : List<EditorClassInfo> { public EditorClassInfo this[string name] => this.LastOrDefault(e => e.Name == name); }
+    /// <summary>The registered custom editors; an editor whose EditorTypeName is registered gets the registered repository item as its Properties.</summary>
+    public class EditorRegistrationInfo
+    {
+        public static EditorRegistrationInfo Default { get; } = new EditorRegistrationInfo();
+        public EditorClassInfoCollection Editors { get; } = new EditorClassInfoCollection();
+        internal RepositoryItem CreateRepositoryItem(BaseEdit edit)
+        {
+            var info = Editors[edit.EditorTypeName];
+            return info?.RepositoryType != null && info.EditorType.IsInstanceOfType(edit) ? (RepositoryItem)Activator.CreateInstance(info.RepositoryType) : null;
+        }
+    }
+}
+namespace DevExpress.XtraEditors.Drawing
+{
+    /// <summary>Painter of an editor (drawing is the WinForms control's own).</summary>
+    public class BaseEditPainter { }
+    public class TextEditPainter : BaseEditPainter { }
 }

@@ -109,7 +109,7 @@ namespace DevExpress.Utils.MVVM { internal class Marker { } }
 namespace DevExpress.Utils.DragDrop { internal class Marker { } }
 namespace DevExpress.Utils.About { internal class Marker { } }
 namespace DevExpress.Utils.MessageData { internal class Marker { } }
-namespace DevExpress.Utils.Html.Internal { public enum CssVisibility { Visible, Hidden, Collapse } public partial class CssStyle { internal DevExpress.Utils.Html.DxHtmlElement Owner; public void SetVisibility(CssVisibility v) { if (Owner != null) Owner.Hidden = v != CssVisibility.Visible; } public void SetProperty(string name, string value) { } } }
+namespace DevExpress.Utils.Html.Internal { public enum CssVisibility { Visible, Hidden, Collapse } public enum CssDisplay { None, Inline, Block, InlineBlock, Flex } public partial class CssStyle { internal DevExpress.Utils.Html.DxHtmlElement Owner; public void SetVisibility(CssVisibility v) { if (Owner != null) Owner.Hidden = v != CssVisibility.Visible; } public void SetDisplay(CssDisplay d) { if (Owner != null) Owner.Hidden = d == CssDisplay.None; } public void SetProperty(string name, string value) { } } }
 namespace DevExpress.Utils.Html.ViewInfo { internal class Marker { } }
 namespace DevExpress.Common { internal class Marker { } }
 namespace DevExpress.Drawing { internal class Marker { } }

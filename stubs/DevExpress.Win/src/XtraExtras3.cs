@@ -18,7 +18,6 @@ namespace DevExpress.Utils
     public enum ContextItemPanel { Default, Top, Bottom, Left, Right, Center }
     public enum ContextItemPosition { Default, Near, Center, Far }
     public enum AnchorAlignment { Default, Left, Right, Top, Bottom, Center }
-    public enum PropertiesRestoreMode { All, ControlsOnly, None }
     public partial class ContextItemAlignmentOptions { public ContextItemPanel Panel { get; set; } public ContextItemPosition Position { get; set; } }
     /// <summary>A button shown on an element (accordion item, card); Click passes the element.</summary>
     public partial class ContextItem
@@ -43,8 +42,6 @@ namespace DevExpress.Utils
         internal override void PerformClick(object dataItem) { Checked = !Checked; base.PerformClick(dataItem); }
     }
     public partial class ContextItemCollection : List<ContextItem> { }
-    /// <summary>Layout save/restore options.</summary>
-    public partial class OptionsLayout { public PropertiesRestoreMode PropertiesRestoreMode { get; set; } public bool StoreAppearance { get; set; } public bool StoreAllOptions { get; set; } }
     public partial class OptionsLayoutBase2 { }
     /// <summary>Scales sizes by the screen DPI.</summary>
     public static class ScaleDPI
@@ -54,6 +51,12 @@ namespace DevExpress.Utils
         public static int ScaleHorizontal(int v) => (int)(v * Factor);
         public static int ScaleVertical(int v) => (int)(v * Factor);
     }
+}
+namespace DevExpress.XtraBars.Docking2010.Views
+{
+    public enum PropertiesRestoreMode { All, ControlsOnly, None }
+    /// <summary>Layout save/restore options.</summary>
+    public partial class OptionsLayout { public PropertiesRestoreMode PropertiesRestoreMode { get; set; } public bool StoreAppearance { get; set; } public bool StoreAllOptions { get; set; } }
 }
 namespace DevExpress.XtraBars.Navigation
 {
@@ -106,7 +109,7 @@ namespace DevExpress.XtraEditors
         public static void ForceGDIPlusPaint() { }
     }
     /// <summary>A panel shown as the drop-down of a popup container editor.</summary>
-    public partial class PopupContainerControl : PanelControl { public PopupContainerControl() { Visible = false; } public PopupContainerEdit OwnerEdit { get; internal set; } }
+    public partial class PopupContainerControl : PanelControl { public PopupContainerControl() { Visible = false; } public PopupContainerEdit OwnerEdit { get; internal set; } public RepositoryItemPopupContainerEdit PopupContainerProperties { get; internal set; } }
     public partial class QueryResultValueEventArgs : EventArgs { public object Value { get; set; } }
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
     /// <summary>Editor whose drop-down is a PopupContainerControl (shown in a tool strip drop-down).</summary>
@@ -195,13 +198,13 @@ namespace DevExpress.XtraEditors.Controls
 }
 namespace DevExpress.XtraEditors.Repository
 {
-    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { public DevExpress.XtraEditors.PopupContainerControl PopupControl { get; set; } public new string NullText { get; set; } public bool PopupSizeable { get; set; } public bool ShowPopupCloseButton { get; set; } public bool CloseOnLostFocus { get; set; } = true; }
+    public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { private DevExpress.XtraEditors.PopupContainerControl _popupControl; public DevExpress.XtraEditors.PopupContainerControl PopupControl { get => _popupControl; set { _popupControl = value; if (value != null) value.PopupContainerProperties = this; } } public new string NullText { get; set; } public bool PopupSizeable { get; set; } public bool ShowPopupCloseButton { get; set; } public bool CloseOnLostFocus { get; set; } = true; }
     public partial class RepositoryItemTokenEdit : RepositoryItemTextEdit { public char EditValueSeparatorChar { get; set; } = ','; public List<object> Tokens { get; } = new List<object>(); public object EditMode { get; set; } public object DropDownShowMode { get; set; } }
     public partial class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase { public DevExpress.XtraTreeList.TreeList TreeList { get; } = new DevExpress.XtraTreeList.TreeList(); }
 }
 namespace DevExpress.XtraEditors.Drawing
 {
-    public partial class GridFilterButtonInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs { }
+    public partial class GridFilterButtonInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs { public bool Filtered { get; set; } }
 }
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {

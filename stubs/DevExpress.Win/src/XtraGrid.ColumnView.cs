@@ -168,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowAllowEventHandler BeforeLeaveRow;
         public event EventHandler ColumnChanged;
         public event ColumnEventHandler ColumnPositionChanged;
-        public event EventHandler ColumnWidthChanged;
+        public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler FocusedRowLoaded;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
         public event EventHandler TopRowChanged;
@@ -284,7 +284,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public IList<GridColumn> VisibleColumnsList => VisibleColumns.ToList();
 
         // ---- rows and values ----
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _handles.Count;
+        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _handles.Count && _handles[rowHandle] < _rows.Count;
         public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsNewItemRow(int rowHandle) => false;

@@ -173,7 +173,7 @@ namespace DevExpress.XtraGrid
                 bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c && (Dgv.Columns[i] is DataGridViewCheckBoxColumn) == IsCheck(c)).All(b => b);
                 if (!same)
                 {
-                    Dgv.RowCount = 0;
+                    if (Dgv.RowCount != 0) Dgv.RowCount = 0;
                     Dgv.Columns.Clear();
                     foreach (var c in cols)
                     {
@@ -209,7 +209,8 @@ namespace DevExpress.XtraGrid
                     if (gv.Appearance.Row.IsFontSet) Dgv.DefaultCellStyle.Font = gv.Appearance.Row.Font;
                     if (!gv.OptionsSelection.EnableAppearanceFocusedRow) { Dgv.DefaultCellStyle.SelectionBackColor = Dgv.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : Dgv.DefaultCellStyle.BackColor; Dgv.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText; }
                 }
-                if (Dgv.RowCount != view.RowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.RowCount; }
+                // Mono's DataGridView fails on RowCount without columns: a view with no visible column shows no rows.
+                if (Dgv.ColumnCount > 0 && Dgv.RowCount != view.RowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.RowCount; }
                 Dgv.Invalidate();
             }
             finally { _filling = false; }

@@ -182,10 +182,84 @@ namespace DevExpress.XtraLayout
     public partial class LayoutControlItem : BaseLayoutItem { public Control Control { get; set; } }
     public partial class EmptySpaceItem : BaseLayoutItem { }
     public partial class LayoutControlGroup : BaseLayoutItem { public List<BaseLayoutItem> Items { get; } = new List<BaseLayoutItem>(); public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; } public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; } public LayoutControlItem AddItem(string text, Control control) { var i = new LayoutControlItem { Text = text, Control = control }; Items.Add(i); return i; } public LayoutControlGroup AddGroup() { var g = new LayoutControlGroup(); Items.Add(g); return g; } public LayoutControlGroup AddGroup(LayoutControlGroup g) { Items.Add(g); return g; } public LayoutControlGroup AddGroup(string text) { var g = new LayoutControlGroup { Text = text }; Items.Add(g); return g; } public bool GroupBordersVisible { get; set; } = true; public DevExpress.Utils.DefaultBoolean EnableIndentsWithoutBorders { get; set; } }
-    /// <summary>Layout container: its child controls keep their designer positions.</summary>
+    /// <summary>Layout container: controls the designer placed keep their positions; once Root holds items whose controls
+    /// are not yet children (added at run time), the whole Root is laid out top to bottom (group heading, then per item its
+    /// caption left of its control) and the controls become children.</summary>
     public partial class LayoutControl : Panel, ILayoutControlOwner, DevExpress.LookAndFeel.ISupportLookAndFeel
     {
+        private bool _flow, _arranging;
+        private readonly Dictionary<BaseLayoutItem, Label> _captions = new Dictionary<BaseLayoutItem, Label>();
         public LayoutControl() { Root = new LayoutControlGroup(); }
+        protected override void OnLayout(LayoutEventArgs e) { base.OnLayout(e); ArrangeItems(); }
+        protected override void OnVisibleChanged(EventArgs e) { base.OnVisibleChanged(e); if (Visible) ArrangeItems(); }
+        private static IEnumerable<BaseLayoutItem> AllItems(LayoutControlGroup g) { if (g == null) yield break; foreach (var i in g.Items) { yield return i; if (i is LayoutControlGroup sub) foreach (var s in AllItems(sub)) yield return s; } }
+        /// <summary>Lays out Root's items when some item's control is not a child yet (or they were laid out so before).</summary>
+        private void ArrangeItems()
+        {
+            if (_arranging || Root == null) return;
+            if (!_flow && !AllItems(Root).Any(i => i is LayoutControlItem li && li.Control != null && li.Control.Parent != this)) return;
+            _flow = true; _arranging = true;
+            SuspendLayout();
+            try
+            {
+                AutoScroll = true;
+                var width = Math.Max(50, ClientSize.Width - SystemInformation.VerticalScrollBarWidth - 8);
+                var captionWidth = Math.Min(width / 2, AllItems(Root).OfType<LayoutControlItem>().Where(i => i.TextVisible && !string.IsNullOrEmpty(i.Text) && i.Visibility != DevExpress.XtraLayout.Utils.LayoutVisibility.Never)
+                    .Select(i => TextRenderer.MeasureText(i.Text, Font).Width + 8).DefaultIfEmpty(0).Max());
+                int y = 4, tab = 0;
+                ArrangeGroup(Root, 4 + AutoScrollPosition.X, width, captionWidth, ref y, ref tab, true);
+            }
+            finally { ResumeLayout(false); _arranging = false; }
+        }
+        private Label CaptionOf(BaseLayoutItem item, bool heading)
+        {
+            if (!_captions.TryGetValue(item, out var l))
+            {
+                l = new Label { AutoSize = false, AutoEllipsis = true, TextAlign = heading ? ContentAlignment.BottomLeft : ContentAlignment.MiddleLeft };
+                if (heading) l.Font = new Font(Font.FontFamily, Font.Size + 1, FontStyle.Bold);
+                _captions[item] = l; Controls.Add(l);
+            }
+            l.Text = item.Text; l.Visible = true;
+            return l;
+        }
+        private void ArrangeGroup(LayoutControlGroup group, int x, int width, int captionWidth, ref int y, ref int tab, bool isRoot)
+        {
+            var top = AutoScrollPosition.Y;
+            if (!isRoot && group.TextVisible && !string.IsNullOrEmpty(group.Text))
+            {
+                var h = CaptionOf(group, true);
+                var hh = TextRenderer.MeasureText(group.Text, h.Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak).Height + 6;
+                h.SetBounds(x, y + top, width, hh); y += hh + 2;
+            }
+            else if (_captions.TryGetValue(group, out var old)) old.Visible = false;
+            foreach (var item in group.Items)
+            {
+                var shown = item.Visibility != DevExpress.XtraLayout.Utils.LayoutVisibility.Never && item.Visibility != DevExpress.XtraLayout.Utils.LayoutVisibility.OnlyInCustomization;
+                if (item is LayoutControlGroup sub) { if (shown) ArrangeGroup(sub, x, width, captionWidth, ref y, ref tab, false); continue; }
+                if (item is EmptySpaceItem) { if (shown) y += 10; continue; }
+                if (!(item is LayoutControlItem li)) continue;
+                var c = li.Control;
+                var withCaption = shown && li.TextVisible && !string.IsNullOrEmpty(li.Text);
+                if (!withCaption && _captions.TryGetValue(li, out var oldCaption)) oldCaption.Visible = false;
+                if (c == null) { if (withCaption) { var l0 = CaptionOf(li, false); l0.SetBounds(x, y + top, width, 20); y += 24; } continue; }
+                if (c.Parent != this) Controls.Add(c);
+                c.Visible = shown;
+                if (!shown) continue;
+                int cx = x, cw = width, rowHeight = c.Height;
+                if (withCaption)
+                {
+                    var l = CaptionOf(li, false);
+                    var lh = TextRenderer.MeasureText(li.Text, l.Font, new Size(captionWidth, int.MaxValue), TextFormatFlags.WordBreak).Height + 4;
+                    rowHeight = Math.Max(rowHeight, lh);
+                    l.SetBounds(x, y + top, captionWidth, Math.Max(lh, c.Height));
+                    cx = x + captionWidth + 6; cw = Math.Max(20, width - captionWidth - 6);
+                }
+                c.SetBounds(cx, y + top, cw, c.Height);
+                c.TabIndex = tab++;
+                y += rowHeight + 4;
+            }
+            y += group.Spacing.Bottom;
+        }
         public LayoutControlGroup Root { get; set; }
         public DevExpress.XtraLayout.Helpers.OptionsView OptionsView { get; } = new DevExpress.XtraLayout.Helpers.OptionsView();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
@@ -207,7 +281,24 @@ namespace DevExpress.XtraLayout
     }
     public partial class GroupControl2 { }
 }
-namespace DevExpress.XtraLayout.Utils { public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime } }
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    /// <summary>Spacing of a layout item or group (left, right, top, bottom).</summary>
+    public struct Padding
+    {
+        public Padding(int all) : this(all, all, all, all) { }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public static readonly Padding Empty = new Padding(0);
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public int All { get => Left == Right && Left == Top && Left == Bottom ? Left : -1; set { Left = Right = Top = Bottom = value; } }
+        public int Width => Left + Right;
+        public int Height => Top + Bottom;
+    }
+}
 namespace DevExpress.XtraLayout.Helpers { public partial class OptionsView { public bool UseDefaultDragAndDropRendering { get; set; } public bool AlwaysScrollActiveControlIntoView { get; set; } } }
 namespace DevExpress.XtraLayout.Customization { internal class Marker { } }
 namespace DevExpress.XtraLayout.Registrator

@@ -418,8 +418,8 @@ namespace DevExpress.XtraTreeList
         internal void RaiseColumnMoved() { ColumnPositionChanged?.Invoke(this, EventArgs.Empty); ColumnWidthChanged?.Invoke(this, new ColumnChangedEventArgs(null)); }
         // layout: visible columns, order, widths
         public void SaveLayoutToXml(string path) => new System.Xml.Linq.XElement("Layout", Columns.Select(c => new System.Xml.Linq.XElement("Column", new System.Xml.Linq.XAttribute("FieldName", c.FieldName ?? ""), new System.Xml.Linq.XAttribute("Visible", c.Visible), new System.Xml.Linq.XAttribute("VisibleIndex", c.VisibleIndex), new System.Xml.Linq.XAttribute("Width", c.Width)))).Save(path);
-        public void SaveLayoutToXml(string path, DevExpress.Utils.OptionsLayout options) => SaveLayoutToXml(path);
-        public void RestoreLayoutFromXml(string path, DevExpress.Utils.OptionsLayout options) => RestoreLayoutFromXml(path);
+        public void SaveLayoutToXml(string path, DevExpress.XtraBars.Docking2010.Views.OptionsLayout options) => SaveLayoutToXml(path);
+        public void RestoreLayoutFromXml(string path, DevExpress.XtraBars.Docking2010.Views.OptionsLayout options) => RestoreLayoutFromXml(path);
         public void RestoreLayoutFromXml(string path)
         {
             if (!File.Exists(path)) return;
