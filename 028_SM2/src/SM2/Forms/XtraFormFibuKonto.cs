@@ -20,19 +20,18 @@ using System.Windows.Forms;
 
 namespace SM2.Forms
 {
-    using Optionen = SM2.BIZ.Optionen;
 
     public partial class XtraFormFibuKonto : PersistedForm
     {
         #region Fields
 
-        private readonly Optionen _optionenDao = Bootstrapper.GetInstance<Optionen>();
+        private readonly BIZ.Optionen _optionenDao = Bootstrapper.GetInstance<BIZ.Optionen>();
 
         /// <summary>
         /// Snapshot of the options taken once in the constructor; its ObbenixAktiv flag controls
         /// button visibility here and editor locking in EnableDisableButtons.
         /// </summary>
-        private readonly Optionen.OptionenStru _optionen;
+        private readonly BIZ.Optionen.OptionenStru _optionen;
         private readonly IFibuGateway _fibuGateway = Bootstrapper.GetInstance<IFibuGateway>();
         private readonly FibuKonto _fibuKOntoDao = Bootstrapper.GetInstance<FibuKonto>();
 

@@ -27,6 +27,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.UIModel;
 using SM2.Properties;
+using NotificationType = Payroll.Brirelio.Model.NotificationType;
 
 namespace SM2.Forms.ELM;
 

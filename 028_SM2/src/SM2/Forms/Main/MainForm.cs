@@ -44,6 +44,7 @@ using SM2.Forms.Reports;
 using SM2.Forms.SalaryCycleFix;
 using SM2.Forms.SalaryCycleFix.Model;
 using SM2.Properties;
+using Client = SM2.BIZ.Model.Xml.Client;
 
 namespace SM2.Forms.Main;
 

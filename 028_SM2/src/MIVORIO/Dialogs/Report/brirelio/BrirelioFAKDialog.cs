@@ -30,6 +30,7 @@ using SM2.Forms;
 using SM2.Properties;
 using SM2.Reports.InputParams;
 using SM2.UserControls;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.brirelio
 {

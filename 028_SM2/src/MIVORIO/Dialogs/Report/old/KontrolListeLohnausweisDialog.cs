@@ -15,6 +15,7 @@ using SM2.BIZ.Reports.Parameters;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.old
 {

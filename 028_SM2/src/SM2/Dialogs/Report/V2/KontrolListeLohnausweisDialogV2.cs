@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.V2 {
     public class KontrolListeLohnausweisDialogV2 : DevExpress.XtraEditors.XtraForm, IReportDialog {

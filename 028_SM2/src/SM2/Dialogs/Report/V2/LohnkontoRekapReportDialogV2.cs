@@ -24,6 +24,7 @@ using SM2.UserControls;
 
 using Convert = System.Convert;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 
 

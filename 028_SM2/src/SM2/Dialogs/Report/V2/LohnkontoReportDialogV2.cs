@@ -16,6 +16,7 @@ using SM2.BIZ.Reports.Parameters;
 using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.V2 {
     public class LohnkontoReportDialogV2 : XtraForm, IReportDialog	{

@@ -30,6 +30,7 @@ using SM2.Reports;
 using SM2.Reports.InputParams;
 using SM2.UserControls;
 using Convert = System.Convert;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.brirelio
 {

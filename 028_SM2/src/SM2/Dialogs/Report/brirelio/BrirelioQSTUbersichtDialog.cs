@@ -11,6 +11,7 @@ using Commons.API;
 namespace SM2.Dialogs.Report.brirelio
 {
     using Commons;
+    using ProgressEventArgs = Commons.ProgressEventArgs;
     using Commons.API.i18n;
     using Commons.Exceptions;
     using CommonsUI;

@@ -25,6 +25,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Schema;
 using Payroll.Brirelio.ModelBuilder;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.brirelio
 {

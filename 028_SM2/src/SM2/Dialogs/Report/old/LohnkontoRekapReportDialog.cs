@@ -13,6 +13,7 @@ using SM2.Forms.Main;
 using SM2.Properties;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.old
 {

@@ -26,6 +26,7 @@ using SM2.Reports.Handlers;
 using SM2.UserControls;
 using BaseResources = Commons.Properties.Resources;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 
 namespace SM2.Dialogs.Report.old;

@@ -27,6 +27,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.Utils.Svg;
 using SM2.UIModel;
+using CheckItem = SM2.Forms.SalaryCycleFix.Model.CheckItem;
 
 namespace SM2.Forms.SalaryCycleFix.Pages
 {
