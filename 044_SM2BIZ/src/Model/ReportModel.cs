@@ -77,10 +77,13 @@ namespace SM2.BIZ.Model
         public bool IsLegacyReport() => !IsListAndLabelReport() && !IsBrirelioReport();
 
         /// <summary>The name in the current language (German when that one is empty).</summary>
-        public string GetReportname()
+        public string GetReportname() => GetReportname(CultureInfoProvider.GetCurrent().Language);
+
+        /// <summary>The name in the given language (German when that one is empty).</summary>
+        public string GetReportname(Language language)
         {
             string name;
-            switch (CultureInfoProvider.GetCurrent().Language)
+            switch (language)
             {
                 case Language.FR:
                     name = Reportname1;

@@ -420,7 +420,7 @@ namespace SM2.Controllers
 		{
 			// The report name is localized from FK_Sprache.Id and the date is formatted with the
 			// current culture's short date. Example result: Report_31.12.2023_Muster_Anna.pdf.
-			var asString = I18nUtils.GetReportname(report.ReportModel, (Language)ma.FK_Sprache.Id);
+			var asString = report.ReportModel.GetReportname((Language)ma.FK_Sprache.Id);
 			return asString + "_" + date.ToShortDateString() + "_" + ma.Name.SecureTrim() + "_" + ma.Vorname.SecureTrim() + ".pdf";
 		} 
 

@@ -42,7 +42,7 @@ namespace SM2.UIModel
         public ReportView(ReportModel model)
         {
             Report = model;
-            Title = I18nUtils.GetReportname(Report);
+            Title = Report.GetReportname();
             SubTitle = SubtitleRenderer(model);
             SubCategory = model.SubCategory;
             IsFavorite = _reportBookmarksService.IsFavorit(SessionManager.Current.LoggedInUser.Id, model);

@@ -174,7 +174,7 @@ namespace SM2.Dialogs.Report
                 ReportModel report = this._reportDao.GetReport(_model.KeyReport);
                 if (report != null)
                 {
-                    this.Text += I18nUtils.GetReportname(report);
+                    this.Text += report.GetReportname();
                 }
             } 
             // Users without the report-view permission see the form but cannot start generation.

@@ -191,7 +191,7 @@ namespace SM2.Dialogs.Report
 
                 if (report != null)
                 {
-                    Text += I18nUtils.GetReportname(report);
+                    Text += report.GetReportname();
                 }
            }
            // The print button stays disabled for users without report view permission.

@@ -73,7 +73,7 @@ namespace SM2.Dialogs.Report
         public ExportReportDialog ReportModel(ReportModel model)
         {
             _model = model;
-            fileBrowserControlNoLabel1.InitialPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), I18nUtils.GetReportname(model) + ".json"));
+            fileBrowserControlNoLabel1.InitialPath(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), model.GetReportname() + ".json"));
             return this;
         }
 

@@ -72,7 +72,7 @@ namespace SM2.Dialogs.Report
 
             _checkEditFavorit.Checked = _reportBookmarksService.IsFavorit(SessionManager.Current.LoggedInUser.Id, _model);
             _dialog.LanguageSelector?.SetSelected(Optionen.ReportLanguage);
-            _dialog.Form.Text = I18nUtils.GetReportname(_model);
+            _dialog.Form.Text = _model.GetReportname();
             _simpleButtonDrucken.Enabled = SessionManager.Current.LoggedInUser.Viewable(StandardPermissions.Reports__Ansicht_);
             _simpleButtonDrucken.Focus();
             _simpleButtonEdit.Visible = SessionManager.Current.LoggedInUser.Viewable(StandardPermissions.Reports__Designer_) && !Convert.ToBoolean(_model.Orginalreport) || _debugModeOn;

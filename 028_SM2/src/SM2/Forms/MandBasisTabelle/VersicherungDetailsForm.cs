@@ -364,7 +364,7 @@ internal class VersicherungDetailsForm : ModelControlBase<MandBasisTabelleModel>
         model.VersicherungModel.kontakthomepage = hyperLinkEditWeb2.Text;
         model.VersicherungModel.policenr = textEditPoliceNr.Text;
         model.VersicherungModel.policeabrnr = textEditAbrechNr.Text;
-        I18nUtils.SetNotizen(model.VersicherungModel, richEditControlNotizen2.RtfText);
+        model.VersicherungModel.SetNotizen(richEditControlNotizen2.RtfText);
         // The picked canton wins. Otherwise the canton of the selected postcode/locality is used.
         // If neither gives one, fk_kanton keeps its previous value.
         if (cantonSelector1.Selected != null)

@@ -181,7 +181,7 @@ namespace SM2.Forms.Optionen
             var report = e.Value as ReportModel;
             if (report != null)
             {
-                e.DisplayText = I18nUtils.GetReportname(report);
+                e.DisplayText = report.GetReportname();
             }
         }
     }

@@ -565,7 +565,7 @@ namespace SM2.Forms.Reports
                 }
 
                 NotificationHandler.ShowInfo(FormUtils.MainForm, string.Format(text,
-                    I18nUtils.GetReportname(reportModel)));
+                    reportModel.GetReportname()));
                 _gridController.Refresh();
             }
             catch (Exception ex)

@@ -186,7 +186,7 @@ namespace SM2.Dialogs.Report.brirelio
                 ReportModel report = this._reportDao.GetReport(this._model.KeyReport);
                 if (report != null)
                 {
-                    this.Text = this.Text + I18nUtils.GetReportname(report);
+                    this.Text = this.Text + report.GetReportname();
                 }
             }
             // Defaults to the current pay run. UpdateParameters may later overwrite this value.

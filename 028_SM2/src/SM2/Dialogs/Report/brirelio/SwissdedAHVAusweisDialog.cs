@@ -101,7 +101,7 @@ namespace SM2.Dialogs.Report.brirelio
                 ReportModel reportModel = _reportDao.GetReport(_model.KeyReport);
                 if (reportModel != null)
                 {
-                    Text += I18nUtils.GetReportname(reportModel);
+                    Text += reportModel.GetReportname();
                 }
             }
 

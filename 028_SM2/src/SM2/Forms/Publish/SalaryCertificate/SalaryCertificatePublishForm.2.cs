@@ -365,7 +365,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
         {
             if (e.Value is ReportModel reportModel)
             {
-                e.DisplayText = I18nUtils.GetReportname(reportModel);
+                e.DisplayText = reportModel.GetReportname();
             }
         }
 

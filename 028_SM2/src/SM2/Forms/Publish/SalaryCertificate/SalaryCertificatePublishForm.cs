@@ -408,7 +408,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
             if (e.Value is ReportModel report)
             {
                 // Shows the localized report name instead of the object's default text.
-                e.DisplayText = I18nUtils.GetReportname(report);
+                e.DisplayText = report.GetReportname();
             }
         }
 

@@ -333,7 +333,7 @@ namespace SM2.Forms.Publish.SalarySheet {
         private void gridLookUpEditReports_CustomDisplayText(object sender, CustomDisplayTextEventArgs e) {
             var model = e.Value as ReportModel;
             if (model != null) {
-                e.DisplayText = I18nUtils.GetReportname(model);
+                e.DisplayText = model.GetReportname();
             }
         }
 

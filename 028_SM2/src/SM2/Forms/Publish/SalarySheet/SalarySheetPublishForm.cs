@@ -448,7 +448,7 @@ namespace SM2.Forms.Publish.SalarySheet
         {
             if (e.Value is ReportModel i)
             {
-                e.DisplayText = I18nUtils.GetReportname(i);
+                e.DisplayText = i.GetReportname();
             }
         }
 
