@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -445,21 +446,67 @@ namespace DevExpress.Utils
         public FlyoutPanel FlyoutPanel { get => _panel; set { _panel = value; if (value != null && Parent != value) { Dock = DockStyle.Fill; value.Controls.Add(this); } } }
     }
 
-    /// <summary>Saves and restores form layouts under names; kept in memory.</summary>
+    /// <summary>Saves and restores the layouts of the grids under the target control: a workspace holds each grid view's
+    /// layout (columns, widths, order, sorting) by the grid's name path; saved as an XML file.</summary>
     public partial class WorkspaceManager : Component
     {
+        private readonly Dictionary<string, Dictionary<string, string>> _layouts = new Dictionary<string, Dictionary<string, string>>();
         public WorkspaceManager() { }
         public WorkspaceManager(IContainer container) : this() { container?.Add(this); }
         public object TargetControl { get; set; }
         public List<string> Workspaces { get; } = new List<string>();
-        public void CaptureWorkspace(string name) { if (!Workspaces.Contains(name)) Workspaces.Add(name); }
-        public bool ApplyWorkspace(string name) => Workspaces.Contains(name);
+        private IEnumerable<KeyValuePair<string, DevExpress.XtraGrid.Views.Base.ColumnView>> Views()
+        {
+            var root = TargetControl as Control;
+            if (root == null) yield break;
+            var stack = new Stack<KeyValuePair<string, Control>>();
+            stack.Push(new KeyValuePair<string, Control>("", root));
+            while (stack.Count > 0)
+            {
+                var p = stack.Pop();
+                foreach (Control c in p.Value.Controls)
+                {
+                    var path = p.Key + "/" + (string.IsNullOrEmpty(c.Name) ? c.GetType().Name : c.Name);
+                    if (c is DevExpress.XtraGrid.GridControl g && g.MainView is DevExpress.XtraGrid.Views.Base.ColumnView v) yield return new KeyValuePair<string, DevExpress.XtraGrid.Views.Base.ColumnView>(path, v);
+                    stack.Push(new KeyValuePair<string, Control>(path, c));
+                }
+            }
+        }
+        public void CaptureWorkspace(string name)
+        {
+            var layouts = new Dictionary<string, string>();
+            foreach (var v in Views()) using (var ms = new System.IO.MemoryStream()) { v.Value.SaveLayoutToStream(ms); layouts[v.Key] = System.Text.Encoding.UTF8.GetString(ms.ToArray()); }
+            _layouts[name] = layouts;
+            if (!Workspaces.Contains(name)) Workspaces.Add(name);
+        }
         public void CaptureWorkspace(string name, bool overwrite) { if (overwrite || !Workspaces.Contains(name)) CaptureWorkspace(name); }
-        public void SaveWorkspace(string name, string path) { }
-        public void SaveWorkspace(string name, string path, bool createDirectory) { if (createDirectory && !string.IsNullOrEmpty(System.IO.Path.GetDirectoryName(path))) System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path)); SaveWorkspace(name, path); }
-        public void LoadWorkspace(string name, string path) { CaptureWorkspace(name); }
-        /// <summary>Loads the workspace from the file; false when there is no file.</summary>
-        public bool LoadWorkspace(string name, string path, bool isLayoutEmbedded) { if (!System.IO.File.Exists(path)) return false; LoadWorkspace(name, path); return true; }
+        public bool ApplyWorkspace(string name)
+        {
+            if (!_layouts.TryGetValue(name, out var layouts)) return false;
+            foreach (var v in Views())
+                if (layouts.TryGetValue(v.Key, out var xml)) using (var ms = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml))) v.Value.RestoreLayoutFromStream(ms);
+            return true;
+        }
+        public void SaveWorkspace(string name, string path) => SaveWorkspace(name, path, false);
+        public void SaveWorkspace(string name, string path, bool createDirectory)
+        {
+            if (!_layouts.TryGetValue(name, out var layouts)) return;
+            var dir = System.IO.Path.GetDirectoryName(path);
+            if (createDirectory && !string.IsNullOrEmpty(dir)) System.IO.Directory.CreateDirectory(dir);
+            new System.Xml.Linq.XElement("Workspace", new System.Xml.Linq.XAttribute("Name", name),
+                layouts.Select(l => new System.Xml.Linq.XElement("View", new System.Xml.Linq.XAttribute("Path", l.Key), l.Value))).Save(path);
+        }
+        public void LoadWorkspace(string name, string path) => LoadWorkspace(name, path, false);
+        /// <summary>Reads the workspace from the file; false when there is no readable file.</summary>
+        public bool LoadWorkspace(string name, string path, bool isLayoutEmbedded)
+        {
+            if (!System.IO.File.Exists(path)) return false;
+            System.Xml.Linq.XElement x;
+            try { x = System.Xml.Linq.XElement.Load(path); } catch (System.Xml.XmlException) { return false; }
+            _layouts[name] = x.Elements("View").GroupBy(e => (string)e.Attribute("Path") ?? "").ToDictionary(g => g.Key, g => g.Last().Value);
+            if (!Workspaces.Contains(name)) Workspaces.Add(name);
+            return true;
+        }
         public bool SaveTargetControlSettings { get; set; }
         public DefaultBoolean AllowTransitionAnimation { get; set; }
     }
