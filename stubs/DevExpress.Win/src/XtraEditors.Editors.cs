@@ -113,7 +113,7 @@ namespace DevExpress.XtraEditors
             var args = e as BaseEditValidatingEventArgs ?? new BaseEditValidatingEventArgs(EditValue) { Cancel = e.Cancel };
             base.OnValidating(args);
             e.Cancel = args.Cancel;
-            if (args.Cancel) { ErrorText = string.IsNullOrEmpty(args.ErrorText) ? "Invalid value" : args.ErrorText; _validationError = true; }
+            if (args.Cancel) { if (!string.IsNullOrEmpty(args.ErrorText) || string.IsNullOrEmpty(ErrorText)) { ErrorText = string.IsNullOrEmpty(args.ErrorText) ? "Invalid value" : args.ErrorText; _validationError = true; } }
             else if (_validationError) { ErrorText = null; _validationError = false; }
         }
         public bool DoValidate(PopupCloseMode mode) => DoValidate();
