@@ -5,13 +5,12 @@ namespace SM2.BIZ.Model
     /// <summary>
     /// One row of a company insurance table (table sal_firmaversicherungen) of one insurance
     /// time line (FkVersicherungenHist): code, person group, value, names and comments in four
-    /// languages, archived flag. Id is the row key (codenummer).
+    /// languages, archived flag. Id is the row's key (insurance and row number).
     /// </summary>
     public class FirmaVersicherungData : I18nBezeichnung
     {
-        public int Id { get; set; }
+        public FirmaversicherungenKey Id { get; set; }
         public int FkVersicherungenHist { get; set; }
-        public string Code { get; set; }
         public string PG { get; set; }
         public double Wert { get; set; }
         public bool Archived { get; set; }
