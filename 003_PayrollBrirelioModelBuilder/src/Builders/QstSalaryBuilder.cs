@@ -56,7 +56,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 									Street = employee.EmploymentDomicileAddress?.Street,
 									City = employee.EmploymentDomicileAddress?.Locality?.Location,
 									ZIPCode = employee.EmploymentDomicileAddress?.Locality?.Zip,
-									ComplementaryLine = employee.EmploymentDomicileAddress?.AdditionalText.GetNullIfEmpty(),
+									ComplementaryLine = Utils.GetNullIfEmpty(employee.EmploymentDomicileAddress?.AdditionalText),
 								}
 							}
 						}

@@ -153,7 +153,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         {
             Logger.Debug($"CreateAdditionalParticulars: {_mitarbeiter}");
 
-            EducationType? education = statistics.Education.ConvertEducation();
+            EducationType? education = TypeConverters.ConvertEducation(statistics.Education);
             if (!education.HasValue)
             {
                 DataProvider.AddValidationError(ErrorSource.Employment(_mitarbeiter),
@@ -179,7 +179,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 return new StatisticAdditionalParticularsType();
             }
 
-            PositionType? position = statistics.PositionType.ConvertPosition();
+            PositionType? position = TypeConverters.ConvertPosition(statistics.PositionType);
             if (!position.HasValue)
             {
                 DataProvider.AddValidationError(ErrorSource.Employment(_mitarbeiter),
@@ -319,7 +319,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 case LohnzahlungStatisticType.MonatlicheLohnzahlung:
                     Logger.Debug("Monthly Payment");
 
-                    var convertedMonthlyContractType = statistics.ContractType.ConvertMonthlyContractType();
+                    var convertedMonthlyContractType = TypeConverters.ConvertMonthlyContractType(statistics.ContractType);
                     if (!convertedMonthlyContractType.HasValue)
                     {
                         DataProvider.AddValidationError(ErrorSource.Employment(_mitarbeiter),
@@ -343,7 +343,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 case LohnzahlungStatisticType.StundenOderLektionenlohnzahlung:
                     Logger.Debug("Hourly Payment");
 
-                    EmploymentHourlyContractType? employmentHourlyContract = statistics.ContractType.ConvertHourlyContractType();
+                    EmploymentHourlyContractType? employmentHourlyContract = TypeConverters.ConvertHourlyContractType(statistics.ContractType);
                     if (!employmentHourlyContract.HasValue)
                     {
                         DataProvider.AddValidationError(ErrorSource.Employment(_mitarbeiter),
@@ -377,7 +377,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 case LohnzahlungStatisticType.LohnzahlungOhneBegrenzung:
                     Logger.Debug("NoTimeConstraint Payment");
 
-                    EmploymentNoTimeConstraintContractType? contract = statistics.ContractType.ConvertEmploymentNoTimeConstraintContract();
+                    EmploymentNoTimeConstraintContractType? contract = TypeConverters.ConvertEmploymentNoTimeConstraintContract(statistics.ContractType);
                     if (!contract.HasValue)
                     {
                         DataProvider.AddValidationError(ErrorSource.Employment(_mitarbeiter),

@@ -419,7 +419,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 standardRemarkType.StaffShareMarketValue =
                     new GrantType
                     {
-                        Canton = canton.ConvertCanton().GetValueOrDefault(),
+                        Canton = TypeConverters.ConvertCanton(canton).GetValueOrDefault(),
                         Allowed = _nla.EmployeeParticipationApproval.Date
                     };
             }
@@ -520,7 +520,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 chargesRuleType.Item = new GrantType()
                 {
                     Allowed = _nla.ExpensesRegulationsApproval.Date,
-                    Canton = canton.ConvertCanton().GetValueOrDefault()
+                    Canton = TypeConverters.ConvertCanton(canton).GetValueOrDefault()
                 };
             }            
 
