@@ -44,12 +44,20 @@ namespace Payroll.Brirelio.Dialog.Tests
                 var dialog = Application.OpenForms.OfType<BrirelioDialog>().FirstOrDefault();
                 if (dialog == null) return;
                 timer.Stop();
-                dialog.AcceptButton.PerformClick();
-                stayedOpenWithoutAnswer = dialog.Visible && dialog.DialogResult == DialogResult.None;
-                // The shown value is a disabled editor of the same kind; the answer is the enabled one.
-                var answer = All(dialog).OfType<ParagraphStringInputControl>().SelectMany(All).OfType<BaseEdit>().Single(x => x.Enabled);
-                answer.EditValue = "neue Adresse";
-                dialog.AcceptButton.PerformClick();
+                try
+                {
+                    dialog.AcceptButton.PerformClick();
+                    stayedOpenWithoutAnswer = dialog.Visible && dialog.DialogResult == DialogResult.None;
+                    // The shown value is a disabled editor of the same kind; the answer is the enabled one.
+                    var answer = All(dialog).OfType<ParagraphStringInputControl>().SelectMany(All).OfType<BaseEdit>().Single(x => x.Enabled);
+                    answer.EditValue = "neue Adresse";
+                    dialog.AcceptButton.PerformClick();
+                }
+                finally
+                {
+                    // A dialog that stays open would block the test run.
+                    if (dialog.DialogResult == DialogResult.None) dialog.Close();
+                }
             };
             timer.Start();
 
