@@ -24,12 +24,12 @@ namespace PayrollAdminUI.Dialogs
         public DynFakEditDialog()
         {
             InitializeComponent();
-            // Replaces any items set at design time, so only the Alter and Kinder display strings
+            // Replaces any items set at design time, so only the AuZu and KiZu display strings
             // can be picked.
             comboBoxEditZulagenArt.Properties.Items.Clear();
             comboBoxEditZulagenArt.EditValue = null;
-            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.Alter]);
-            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.Kinder]);
+            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.AuZu]);
+            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.KiZu]);
             _mouseController = new CommonsUI.Controllers.MouseScrollController(this);
         }
 

@@ -109,7 +109,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
                     if (IsCellDisabled(e.Column, e.RowHandle) &&
                         e.RowHandle != gridViewDynAhv.FocusedRowHandle)
                     {
-                        e.Appearance.BackColor = Color.LightGray.TranslateFromSkin();
+                        e.Appearance.BackColor = UIHelper.TranslateFromSkin(Color.LightGray);
                     }
                 })
                 .UseI18nViewDecorator(decorator => decorator.UseI18nBezeichnung().UseI18nBemerkung())

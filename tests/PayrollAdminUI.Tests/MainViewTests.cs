@@ -1,0 +1,50 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using PayrollAdminUI.Forms;
+using PayrollAdminUI.Session;
+using Xunit;
+using PageType = PayrollAdminUI.Forms.MainPageProvider.PageType;
+
+namespace PayrollAdminUI.Tests
+{
+    /// <summary>
+    /// The shell after the login: each menu entry opens its page in the shell's container. (System info is not
+    /// here: its chart is Mono's System.Windows.Forms.DataVisualization, which throws NotImplementedException.)
+    /// </summary>
+    [Collection("admin")]
+    public class MainViewTests
+    {
+        [Theory]
+        [InlineData((int)PageType.Welcome, typeof(WelcomeForm))]
+        [InlineData((int)PageType.Users, typeof(Forms.User.UserListForm))]
+        [InlineData((int)PageType.Servers, typeof(Forms.Server.ServerListForm))]
+        [InlineData((int)PageType.Clients, typeof(Forms.Client.ClientListForm))]
+        [InlineData((int)PageType.Licenses, typeof(Forms.License.LicenseListForm))]
+        [InlineData((int)PageType.Options, typeof(Forms.Options.LoggingForm))]
+        [InlineData((int)PageType.QstTariffs, typeof(Forms.Stammdaten.QstTarifImportForm))]
+        [InlineData((int)PageType.Ahv, typeof(Forms.Stammdaten.AhvForm))]
+        [InlineData((int)PageType.Fak, typeof(Forms.Stammdaten.FakForm))]
+        [InlineData((int)PageType.Parameters, typeof(Forms.Params.ParamListForm))]
+        [InlineData((int)PageType.DatabaseUsage, typeof(Forms.Tools.DatabaseUsageForm))]
+        public void MenuEntryOpensItsPage(int page, System.Type expected)
+        {
+            using (var login = LoginTests.LogIn(AdminFixture.Login, AdminFixture.Password))
+            using (var view = new MainViewFluent(login.AuthContext, login.Server, null))
+            {
+                try
+                {
+                    view.Show();
+                    XtraForm opened = null;
+                    view.ActivateForm((PageType)page, f => opened = f);
+                    Application.DoEvents();
+                    Assert.IsType(expected, opened);
+                    Assert.True(opened.Visible);
+                }
+                finally
+                {
+                    SessionManager.Current = null;
+                }
+            }
+        }
+    }
+}
