@@ -47,11 +47,6 @@ namespace SM2.BIZ
         public string Bezeichnung2 { get; set; }
         public string Bezeichnung3 { get; set; }
         public string kuerzel { get; set; }
-        public DateTime? fromdate { get; set; }
-        public DateTime? todate { get; set; }
-        public DateTime? insertdate { get; set; }
-        public string insertuser { get; set; }
-        public string insertmachine { get; set; }
         public bool inaktiv { get; set; }
     }
 }
