@@ -20,7 +20,7 @@ namespace SM2.BIZ
     /// person group (PG), value, names and comments in four languages, archived flag.
     /// </summary>
     [Persistent("sal_firmaversicherungen")]
-    public class sal_firmaversicherungen : XPLiteObject, I18nBezeichnung
+    public class sal_firmaversicherungen : XPLiteObject, I18nBezeichnung, IAutoCommittable
     {
         public sal_firmaversicherungen(Session session) : base(session) { }
 
