@@ -14,7 +14,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
-using SM2.BIZ.Optionen;
+using static SM2.BIZ.Optionen;
 
 namespace SM2.Forms
 {

@@ -52,8 +52,6 @@ namespace SM2.Dialogs.Report
         /// Set from outside through IReportDialog; nothing in this class reads it.
         /// </summary>
         public DevExpress.XtraEditors.SplitGroupPanel SplitGroupPanel { get; set; }
-        public bool IsPdfReport => false;
-        public CommonsUI.API.IPdfControl LLPreviewControl { get; set; }
 
         public XtraForm Form => this;
 

@@ -33,7 +33,7 @@ using SM2.BIZ;
 using SM2.BIZ.Connection;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Mail;
-using SM2.BIZ.Mitarbeiter;
+using static SM2.BIZ.Mitarbeiter;
 using SM2.BIZ.Model.Xml;
 using SM2.BIZ.Service;
 using SM2.BIZ.Types;
