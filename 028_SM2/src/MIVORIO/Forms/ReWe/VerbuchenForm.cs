@@ -12,6 +12,7 @@ using SM2.BIZ.Fibu.FibuExceptions;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using Resources = SM2.Properties.Resources;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 
 namespace SM2.Forms.ReWe
 {

@@ -11,6 +11,7 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Properties;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 
 namespace SM2.Forms.ReWe
 {

@@ -5,6 +5,7 @@ using Payroll.Model;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using System.Collections.Generic;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 namespace SM2.Reports.Handlers
 {
     public abstract class ReportHandlerBase<PAR> : ProgressHandler, IReportHandler<PAR>

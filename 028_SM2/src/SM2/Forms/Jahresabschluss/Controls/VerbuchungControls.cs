@@ -29,6 +29,7 @@ using SM2.BIZ.Model;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Data;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 
 namespace SM2.Forms.Jahresabschluss.Controls
 {

@@ -12,6 +12,7 @@ using SM2.Properties;
 using SM2.UIModel;
 using SM2.UIModel.Jahresabschluss;
 using CommonsUI.Stepper;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 
 namespace SM2.Forms.Jahresabschluss.Pages {
     using Optionen = SM2.BIZ.Optionen;
