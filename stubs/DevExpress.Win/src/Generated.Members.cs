@@ -692,7 +692,7 @@ namespace DevExpress.XtraPdfViewer
 {
     public partial class PdfViewer
     {
-        public event System.EventHandler PasswordRequested;
+        public event PdfPasswordRequestedEventHandler PasswordRequested;
     }
 }
 namespace DevExpress.XtraReports.UI

@@ -232,31 +232,80 @@ namespace DevExpress.XtraReports.UserDesigner
 {
     public enum ReportCommand { None, NewReport, NewReportWizard, OpenFile, SaveFile, SaveFileAs, SaveAll, Close, Exit, Undo, Redo, ShowPreviewTab, ShowDesignerTab, AddNewDataSource }
     public enum ReportState { None, Opening, Opened, Changed, Saved, Closing }
+    /// <summary>Handles designer commands before (or instead of) the panel's own handling.</summary>
+    public interface ICommandHandler
+    {
+        void HandleCommand(ReportCommand command, object[] args);
+        bool CanHandleCommand(ReportCommand command, ref bool useNextHandler);
+    }
+    /// <summary>Design surface of one report: shows the report's name with Save and Close buttons; commands go through the controller's handlers.</summary>
     public partial class XRDesignPanel : Panel
     {
+        private readonly Label _title = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
+        private ReportState _state;
+        internal XRDesignMdiController Controller;
+        public XRDesignPanel()
+        {
+            var bar = new ToolStrip { Dock = DockStyle.Top };
+            bar.Items.Add(new ToolStripButton("Save", null, (s, e) => ExecCommand(ReportCommand.SaveFile)));
+            bar.Items.Add(new ToolStripButton("Close", null, (s, e) => ExecCommand(ReportCommand.Close)));
+            Controls.Add(_title); Controls.Add(bar);
+        }
         public DevExpress.XtraReports.UI.XtraReport Report { get; private set; }
-        public ReportState ReportState { get; set; }
+        public ReportState ReportState { get => _state; set { if (_state == value) return; _state = value; ReportStateChanged?.Invoke(this, EventArgs.Empty); } }
         public string FileName { get; set; }
-        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) { Report = report; ReportState = ReportState.Opened; }
-        public void OpenReport(string fileName) { FileName = fileName; ReportState = ReportState.Opened; }
+        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) { Report = report; _title.Text = report?.DisplayName ?? report?.Name ?? ""; ReportState = ReportState.Opened; }
+        public void OpenReport(string fileName) { FileName = fileName; _title.Text = System.IO.Path.GetFileName(fileName); ReportState = ReportState.Opened; }
         public void SaveReport(string fileName) { Report?.SaveLayoutToXml(fileName); ReportState = ReportState.Saved; }
         public void SaveReport() { if (FileName != null) SaveReport(FileName); }
-        public void CloseReport() { Report = null; ReportState = ReportState.None; }
-        public void ExecCommand(ReportCommand command) { }
-        public void ExecCommand(ReportCommand command, object[] args) { }
+        public void CloseReport() { Report = null; _title.Text = ""; ReportState = ReportState.None; }
+        public void ExecCommand(ReportCommand command) => ExecCommand(command, new object[0]);
+        /// <summary>Offers the command to the controller's handlers (last added first); without one that ends the chain the panel saves or closes itself.</summary>
+        public void ExecCommand(ReportCommand command, object[] args)
+        {
+            if (Controller != null)
+                foreach (var h in Controller.CommandHandlers.AsEnumerable().Reverse().ToList())
+                {
+                    bool useNext = true;
+                    if (h.CanHandleCommand(command, ref useNext)) h.HandleCommand(command, args);
+                    if (!useNext) return;
+                }
+            if (command == ReportCommand.SaveFile) SaveReport();
+            else if (command == ReportCommand.Close || command == ReportCommand.Exit) { CloseReport(); FindForm()?.Close(); }
+        }
         public event EventHandler ReportStateChanged;
         public event EventHandler DesignerHostLoaded;
     }
     public partial class XRDesignMdiController : Component
     {
+        internal readonly List<ICommandHandler> CommandHandlers = new List<ICommandHandler>();
         public List<XRDesignPanel> DesignPanels { get; } = new List<XRDesignPanel>();
         public XRDesignPanel ActiveDesignPanel => DesignPanels.FirstOrDefault();
         public Form Form { get; set; }
         public void SetCommandVisibility(ReportCommand command, DevExpress.XtraPrinting.CommandVisibility visibility) { }
         public void SetCommandVisibility(ReportCommand[] commands, DevExpress.XtraPrinting.CommandVisibility visibility) { }
-        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) { var p = new XRDesignPanel(); p.OpenReport(report); DesignPanels.Add(p); }
+        public void AddCommandHandler(ICommandHandler handler) { if (handler != null) CommandHandlers.Add(handler); }
+        public void RemoveCommandHandler(ICommandHandler handler) => CommandHandlers.Remove(handler);
+        /// <summary>Opens the report on a new design panel (inside the controller's form when there is one) and raises DesignPanelLoaded.</summary>
+        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            var p = new XRDesignPanel { Controller = this, Dock = DockStyle.Fill };
+            p.OpenReport(report);
+            DesignPanels.Add(p);
+            Form?.Controls.Add(p);
+            DesignPanelLoaded?.Invoke(p, new DesignerLoadedEventArgs(null));
+            AnyDocumentActivated?.Invoke(p, EventArgs.Empty);
+        }
         public event DesignerLoadedEventHandler DesignPanelLoaded;
         public event EventHandler AnyDocumentActivated;
+    }
+    /// <summary>End-user designer window holding a design MDI controller.</summary>
+    public partial class XRDesignForm : DevExpress.XtraEditors.XtraForm
+    {
+        public XRDesignForm() { Size = new Size(800, 600); StartPosition = FormStartPosition.CenterParent; DesignMdiController = new XRDesignMdiController { Form = this }; }
+        public XRDesignMdiController DesignMdiController { get; }
+        public XRDesignPanel DesignPanel => DesignMdiController.ActiveDesignPanel;
+        public void OpenReport(DevExpress.XtraReports.UI.XtraReport report) { DesignMdiController.OpenReport(report); Text = report?.DisplayName ?? report?.Name ?? Text; }
     }
     public partial class DesignerLoadedEventArgs : EventArgs { public DesignerLoadedEventArgs(System.ComponentModel.Design.IDesignerHost host) { DesignerHost = host; } public System.ComponentModel.Design.IDesignerHost DesignerHost { get; } }
     public delegate void DesignerLoadedEventHandler(object sender, DesignerLoadedEventArgs e);
