@@ -4,11 +4,12 @@
  */
 using SM2.BIZ;
 using Commons;
+using Payroll.Model;
 using Commons.API.i18n;
 
 namespace SM2.UIModel
 {
-    public class KostenstelleModel:I18nBezeichnung
+    public class KostenstelleModel:I18nBezeichnung, IModel<int>
     {
         public KostenstelleModel()
         {
@@ -45,6 +46,7 @@ namespace SM2.UIModel
         public int Id 
         { 
             get {return Key.key_kst; }
+            set { var key = Key; key.key_kst = value; Key = key; }
         }
 
 
