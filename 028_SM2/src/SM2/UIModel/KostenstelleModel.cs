@@ -6,6 +6,7 @@ using SM2.BIZ;
 using Commons;
 using Payroll.Model;
 using Commons.API.i18n;
+using KstKey = SM2.BIZ.sal_kostenstellen.KstKey;
 
 namespace SM2.UIModel
 {

@@ -4,6 +4,7 @@ using Commons.API.i18n;
 using Payroll.Model;
 using SM2.BIZ;
 using System;
+using KstKey = SM2.BIZ.sal_kostenstellen.KstKey;
 
 namespace SM2.UIModel
 {
