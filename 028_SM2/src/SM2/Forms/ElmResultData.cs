@@ -22,6 +22,8 @@ using Brirelio.Elm.Transmitter;
 using System.Globalization;
 using System.Xml.Serialization;
 using System.IO;
+using Payroll.Brirelio.Model;
+using GetStatusFromDeclareSalaryRequest = Payroll.Brirelio.Model.GetStatusFromDeclareSalaryRequest;
 
 namespace SM2.Forms
 {

@@ -10,6 +10,8 @@ using SM2.BIZ;
 using SM2.BIZ.Model;
 using Brirelio.Elm.Transmitter;
 using System.Windows.Forms;
+using Payroll.Brirelio.Model;
+using GetStatusFromDeclareSalaryRequest = Payroll.Brirelio.Model.GetStatusFromDeclareSalaryRequest;
 
 namespace SM2.Forms
 {

@@ -13,6 +13,8 @@ using Commons.API.i18n;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using Brirelio.Elm.Transmitter;
+using Payroll.Brirelio.Model;
+using GetStatusFromDeclareSalaryRequest = Payroll.Brirelio.Model.GetStatusFromDeclareSalaryRequest;
 
 namespace SM2.Forms
 {

@@ -9,6 +9,7 @@ using SM2.BIZ.Model;
 using SM2.Properties;
 using Control = System.Windows.Forms.Control;
 using Commons.API.Service;
+using ICommandHandler = DevExpress.XtraReports.UserDesigner.ICommandHandler;
 
 // ReSharper disable ArrangeAccessorOwnerBody
 

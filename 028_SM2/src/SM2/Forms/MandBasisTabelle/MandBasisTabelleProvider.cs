@@ -5,6 +5,7 @@
  */
 using System;
 using SM2.UIModel;
+using CommonsUI.Controllers.PageProvider;
 
 namespace SM2.Forms.MandBasisTabelle
 {

@@ -1,4 +1,5 @@
 using SM2.UIModel;
+using CommonsUI.Controllers.PageProvider;
 
 namespace SM2.Forms.Versicherungen
 {
