@@ -43,7 +43,7 @@ namespace SM2.Dialogs
                 .AfterValueChanged(delegate { xtraUserControlClearing1.ErrorText = null; })
                 .ShowClearButton(false);
 
-            _kontoUndClearingValidator = new Forms.KontoUndClearingValidator(xtraUserControlClearing1, textEditKontoNr);
+            _kontoUndClearingValidator = new KontoUndClearingValidator(xtraUserControlClearing1, textEditKontoNr);
 
             comboBoxEditDTAArt.Properties.Items.Clear();
             comboBoxEditDTAArt.EditValue = null;
@@ -556,7 +556,7 @@ namespace SM2.Dialogs
             }
         }
 
-        private readonly Forms.KontoUndClearingValidator _kontoUndClearingValidator;
+        private readonly KontoUndClearingValidator _kontoUndClearingValidator;
 
         private void textEditKontoNr_Leave(object sender, EventArgs e)
         {

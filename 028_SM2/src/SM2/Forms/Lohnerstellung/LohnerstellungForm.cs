@@ -53,7 +53,7 @@ using DevExpress.XtraBars.FluentDesignSystem;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Models;
 using DevExpress.XtraTab;
-using FormUtils = SM2.Forms.Main.FormUtils;
+using FormUtils = SM2.Forms.FormUtils;
 using Payroll.Serializers;
 
 namespace SM2.Forms.Lohnerstellung

@@ -40,7 +40,7 @@ namespace SM2.Forms.Versicherungen {
             this.richEditControlNotizen2 = new DevExpress.XtraRichEdit.RichEditControl();
             this.labelControlDocs = new DevExpress.XtraEditors.LabelControl();
             this.panelControlKontakt = new DevExpress.XtraEditors.PanelControl();
-            this.documentControl1 = new SM2.UserControls.DocumentControl();
+            this.documentControl1 = new CommonsUI.UserControls.DocumentControl();
             ((System.ComponentModel.ISupportInitialize)(this.textEditTel2.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditMobile2.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.textEditFax2.Properties)).BeginInit();
@@ -254,6 +254,6 @@ namespace SM2.Forms.Versicherungen {
         private DevExpress.XtraRichEdit.RichEditControl richEditControlNotizen2;
         private DevExpress.XtraEditors.LabelControl labelControlDocs;
         private DevExpress.XtraEditors.PanelControl panelControlKontakt;
-        private SM2.UserControls.DocumentControl documentControl1;
+        private CommonsUI.UserControls.DocumentControl documentControl1;
     }
 }

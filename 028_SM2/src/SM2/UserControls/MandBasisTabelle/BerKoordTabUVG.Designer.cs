@@ -213,7 +213,7 @@ namespace SM2.UserControls.MandBasisTabelle
             this.colArchived = new DevExpress.XtraGrid.Columns.GridColumn();
             this.xtraUserControlDynSUVA1 = new SM2.UserControls.MandBasisTabelle.XtraUserControlDynSUVA();
             this.xtraUserControlVersicherungHistory21 =
-                new SM2.UserControls.MandBasisTabelle.XtraUserControlVersicherungHistory2();
+                new SM2.UserControls.XtraUserControlVersicherungHistory2();
             this.checkEditArchAnzeigen = new DevExpress.XtraEditors.CheckEdit();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
@@ -345,7 +345,7 @@ namespace SM2.UserControls.MandBasisTabelle
         }
 
         #endregion
-        private SM2.UserControls.MandBasisTabelle.XtraUserControlVersicherungHistory2 xtraUserControlVersicherungHistory21;
+        private SM2.UserControls.XtraUserControlVersicherungHistory2 xtraUserControlVersicherungHistory21;
         private SplitContainerControl splitContainerControl1;
         private GridControl gridControlKoordinaten;
         private GridView gridViewBerKoord;
