@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Der angemeldete Benutzer einer Sitzung.
     /// </summary>
-    public class LoggedInUser
+    public partial class LoggedInUser
     {
         public LoggedInUser(string loginname)
         {

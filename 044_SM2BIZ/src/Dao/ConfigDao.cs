@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
+using SM2.BIZ.Model;
 
 namespace SM2.BIZ.Dao
 {
@@ -36,6 +37,12 @@ namespace SM2.BIZ.Dao
         public List<sal_config> GetList(Session session)
         {
             return session.Query<sal_config>().ToList();
+        }
+
+        /// <summary>Die Konfigurationswerte als Modelle (Schlüssel, Wert), aus der gegebenen oder der Standard-Session.</summary>
+        public List<ConfigModel> GetModels(Session session = null)
+        {
+            return GetList(session ?? XpoDefault.Session).Select(x => new ConfigModel { Key = x.Key, Value = x.Value }).ToList();
         }
     }
 }

@@ -14,5 +14,6 @@ namespace SM2.BIZ.Dao
         /// <summary>Setzt den Wert zum Schlüssel; fehlt der Schlüssel, wird er angelegt.</summary>
         void SetValue(string key, string value, Session session);
         List<sal_config> GetList(Session session);
+        List<SM2.BIZ.Model.ConfigModel> GetModels(Session session = null);
     }
 }

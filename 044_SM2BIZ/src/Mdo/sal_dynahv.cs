@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// Eine Zeile einer Versicherungs-Abzugstabelle (Tabelle sal_dynahv): Lohnband und Ansätze AN/AG je Geschlecht.
     /// </summary>
     [Persistent("sal_dynahv")]
-    public class sal_dynahv : XPLiteObject, I18nBezeichnung
+    public class sal_dynahv : XPLiteObject, I18nBezeichnung, IAutoCommittable
     {
         public sal_dynahv(Session session) : base(session) { }
 
