@@ -12,7 +12,7 @@ using DevExpress.XtraEditors;
 using Commons;
 using Payroll.Model;
 using System.ComponentModel;
-using static SM2.Res.Resources;
+using static SM2.Properties.Resources;
 using System.Windows.Forms;
 
 namespace SM2.Dialogs.Hilfstabellen

@@ -15,7 +15,7 @@ using CommonsUI.UserControls;
 using CommonsUI.UIModel;
 using DevExpress.XtraEditors;
 using SM2.UIModel;
-using static SM2.Res.Resources;
+using static SM2.Properties.Resources;
 
 namespace SM2.Dialogs.Hilfstabellen
 {
