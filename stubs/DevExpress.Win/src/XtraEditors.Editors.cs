@@ -337,7 +337,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
         protected override IList SourceItems => _rows;
         protected override object ItemValue(object item) => Properties.GetKey(item);
-        protected override string ItemText(object item) => Convert.ToString(Properties.GetDisplay(item));
+        protected override string ItemText(object item) => Properties.GetRowDisplayText(item);
         protected override string NullText => Properties.NullText;
         protected internal override void OnPropertiesChanged() { _rows = Properties.GetRows(); base.OnPropertiesChanged(); }
         public object GetSelectedDataRow() { var i = IndexOfValue(EditValue); return i >= 0 ? _rows[i] : null; }

@@ -37,7 +37,9 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
+        private CustomDisplayTextEventHandler _customDisplayText;
+        /// <summary>Changes the shown text of a value; adding or removing a handler refreshes the editor.</summary>
+        public event CustomDisplayTextEventHandler CustomDisplayText { add { _customDisplayText += value; OnChanged(); } remove { _customDisplayText -= value; OnChanged(); } }
         public event EventHandler Click;
         public event KeyEventHandler KeyDown;
         public event EventHandler Validating;
@@ -47,12 +49,16 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         internal void RaiseClick(object sender) => Click?.Invoke(sender, EventArgs.Empty);
         internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
-        internal bool HasCustomDisplayText => CustomDisplayText != null;
+        internal bool HasCustomDisplayText => _customDisplayText != null;
         public virtual string GetDisplayText(object editValue) => GetDisplayText(DisplayFormat, editValue);
         public virtual string GetDisplayText(FormatInfo format, object editValue)
         {
-            var text = format.GetDisplayText(editValue);
-            if (CustomDisplayText != null) { var e = new CustomDisplayTextEventArgs(editValue, text); CustomDisplayText(OwnerEdit ?? (object)this, e); text = e.DisplayText; }
+            return RaiseCustomDisplayText(editValue, format.GetDisplayText(editValue));
+        }
+        /// <summary>Lets CustomDisplayText handlers replace the text shown for an edit value.</summary>
+        protected internal string RaiseCustomDisplayText(object editValue, string text)
+        {
+            if (_customDisplayText != null) { var e = new CustomDisplayTextEventArgs(editValue, text); _customDisplayText(OwnerEdit ?? (object)this, e); text = e.DisplayText; }
             return text;
         }
         public void BeginUpdate() { _updating++; }
@@ -149,7 +155,7 @@ namespace DevExpress.XtraEditors.Repository
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var item = Items.GetItem(editValue);
-            return base.GetDisplayText(format, item != null ? (object)item.Description : editValue);
+            return RaiseCustomDisplayText(editValue, format.GetDisplayText(item != null ? (object)item.Description : editValue));
         }
         public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
     }
@@ -177,8 +183,10 @@ namespace DevExpress.XtraEditors.Repository
         {
             var row = editValue == null ? null : GetRowByKeyValue(editValue);
             var text = editValue == null ? NullText : row != null ? Convert.ToString(GetDisplay(row)) : Convert.ToString(editValue);
-            return base.GetDisplayText(new FormatInfo(), text);
+            return RaiseCustomDisplayText(editValue, text);
         }
+        /// <summary>The text a row shows in the list (its display member, as CustomDisplayText handlers change it for the row's key).</summary>
+        internal string GetRowDisplayText(object row) => RaiseCustomDisplayText(GetKey(row), Convert.ToString(GetDisplay(row)));
     }
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
