@@ -78,12 +78,12 @@ namespace SM2.BIZ
 
         public static List<MitarbeiterAuszahlungStruct> Data(this MitarbeiterAuszahlung dao, int keyMitarbeiter, Session session)
         {
-            return (session ?? Session).Query<sal_mitarbeiterauszahlung>().Where(x => x.Key.fk_mitarbeiter == keyMitarbeiter).ToList()
+            return (session ?? Session).Query<sal_mitarbeiterauszahlung>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
                 .OrderBy(x => x.prioritaet)
                 .Select(x => new MitarbeiterAuszahlungStruct
                 {
-                    fk_mitarbeiter = x.Key.fk_mitarbeiter,
-                    auszahlungsid = x.Key.auszahlungsid,
+                    fk_mitarbeiter = x.key.fk_mitarbeiter.key_mitarbeiter,
+                    auszahlungsid = x.key.auszahlungsid,
                     prioritaet = x.prioritaet,
                     auszahlungsart = x.auszahlungsart,
                     auszahlungstyp = x.auszahlungstyp,
@@ -102,11 +102,11 @@ namespace SM2.BIZ
         {
             foreach (var a in auszahlungen)
             {
-                var ids = Session.Query<sal_mitarbeiterauszahlung>().Where(x => x.Key.fk_mitarbeiter == a.fk_mitarbeiter).Select(x => x.Key.auszahlungsid).ToList();
+                var ids = Session.Query<sal_mitarbeiterauszahlung>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == a.fk_mitarbeiter).Select(x => x.key.auszahlungsid).ToList();
                 a.auszahlungsid = ids.Count == 0 ? 1 : ids.Max() + 1;
                 new sal_mitarbeiterauszahlung(Session)
                 {
-                    Key = new sal_mitarbeiterauszahlung.AuszahlungKey { fk_mitarbeiter = a.fk_mitarbeiter, auszahlungsid = a.auszahlungsid },
+                    key = new sal_mitarbeiterauszahlung.AuszahlungKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(a.fk_mitarbeiter), auszahlungsid = a.auszahlungsid },
                     prioritaet = a.prioritaet,
                     auszahlungsart = a.auszahlungsart,
                     auszahlungstyp = a.auszahlungstyp,

@@ -184,17 +184,17 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Firma (sal_firma).</summary>
-    public class Firma
+    public partial class Firma
     {
         /// <summary>Die Standardfirma: die erste erfasste.</summary>
-        public static sal_firma StandardFirmaData()
+        public static sal_firma StandardFirmaData(Session session = null)
         {
-            return XpoDefault.Session.Query<sal_firma>().ToList().OrderBy(x => x.key_firma).FirstOrDefault();
+            return (session ?? XpoDefault.Session).Query<sal_firma>().ToList().OrderBy(x => x.key_firma).FirstOrDefault();
         }
     }
 
     /// <summary>Die Lohnarten (sal_lohnarten).</summary>
-    public class Lohnart
+    public partial class Lohnart
     {
         /// <summary>Ob es die Lohnart (Lohnart-Nr. = Key_Lohnart) gibt und sie nicht gelöscht ist.</summary>
         public static bool FindLoaNr(int lohnart)

@@ -12,7 +12,7 @@ namespace SM2.BIZ
         public struct AuszahlungKey
         {
             [Persistent("fk_mitarbeiter")]
-            public int fk_mitarbeiter { get; set; }
+            public sal_mitarbeiter fk_mitarbeiter { get; set; }
             [Persistent("auszahlungsid")]
             public int auszahlungsid { get; set; }
         }
@@ -20,7 +20,7 @@ namespace SM2.BIZ
         public sal_mitarbeiterauszahlung(Session session) : base(session) { }
 
         [Key, Persistent]
-        public AuszahlungKey Key { get; set; }
+        public AuszahlungKey key { get; set; }
         public int prioritaet { get; set; }
         public int? auszahlungstyp { get; set; }
         public int? dta_art { get; set; }
