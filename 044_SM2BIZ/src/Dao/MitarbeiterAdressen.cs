@@ -14,5 +14,18 @@ namespace SM2.BIZ
         {
             return session.Query<sal_mitarbeiteradressen>().ToList();
         }
+
+        /// <summary>Die Adresse Nr. <paramref name="addrNr"/> des Mitarbeiters, null wenn es sie nicht gibt.</summary>
+        public sal_mitarbeiteradressen Data(int emplId, int addrNr, Session session)
+        {
+            return session.Query<sal_mitarbeiteradressen>()
+                .FirstOrDefault(x => x.Key.fk_mitarbeiter == emplId && x.Key.adressnr == addrNr);
+        }
+
+        /// <summary>Alle Adressen des Mitarbeiters.</summary>
+        public List<sal_mitarbeiteradressen> GetAdressen(Session session, int emplId)
+        {
+            return session.Query<sal_mitarbeiteradressen>().Where(x => x.Key.fk_mitarbeiter == emplId).ToList();
+        }
     }
 }

@@ -17,6 +17,9 @@ namespace SM2.BIZ.Properties
             set => resourceCulture = value;
         }
 
+        /// <summary>Looks up a localized string similar to Ungültige Klasse {0}, erwartet {1}.</summary>
+        public static string CommandHandlerBase_Handle_Ungültige_Klasse__0___erwartet___1_ => ResourceManager.GetString("CommandHandlerBase_Handle_Ungültige_Klasse__0___erwartet___1_", resourceCulture);
+
         /// <summary>Looks up a localized string similar to PLZ/Ort nicht gefunden.</summary>
         public static string FehlerPLZOrtNichtGefunden => ResourceManager.GetString("FehlerPLZOrtNichtGefunden", resourceCulture);
 
