@@ -692,7 +692,7 @@ CREATE TABLE [dbo].[sal_mitarbeiteradressen] (
     [HouseNr] nvarchar(255) NULL,
     [telefon1] nvarchar(255) NULL,
     [telefon2] nvarchar(255) NULL,
-    [fk_plzort] int NOT NULL DEFAULT 0,
+    [fk_plzort] int NULL,
     [fk_adresstyp] int NOT NULL DEFAULT 0,
     [lohnblattadresse] int NOT NULL DEFAULT 0,
     [qstadresse] int NULL,

@@ -28,7 +28,7 @@ namespace SM2.BIZ
                     fk_mitarbeiter = x.Key.fk_mitarbeiter,
                     adressnr = x.Key.adressnr,
                     fk_adresstyp = x.fk_adresstyp,
-                    fk_plzort = x.fk_plzort,
+                    fk_plzort = x.fk_plzort?.key_plzortnr ?? -1,
                     strasse = x.strasse,
                     houseNr = x.HouseNr,
                     zusatzbezeichnung = x.zusatzbezeichnung,
@@ -52,7 +52,7 @@ namespace SM2.BIZ
                 {
                     Key = new sal_mitarbeiteradressen.AdressKey { fk_mitarbeiter = keyMitarbeiter, adressnr = a.adressnr },
                     fk_adresstyp = a.fk_adresstyp,
-                    fk_plzort = a.fk_plzort,
+                    fk_plzort = a.fk_plzort == -1 ? null : Session.GetObjectByKey<sal_ortschaften>(a.fk_plzort),
                     strasse = a.strasse,
                     HouseNr = a.houseNr,
                     zusatzbezeichnung = a.zusatzbezeichnung,

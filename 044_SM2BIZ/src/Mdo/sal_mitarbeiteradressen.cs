@@ -31,7 +31,7 @@ namespace SM2.BIZ
         public string telefon1 { get; set; }
         [Size(50)]
         public string telefon2 { get; set; }
-        public int fk_plzort { get; set; }
+        public sal_ortschaften fk_plzort { get; set; }
         public int fk_adresstyp { get; set; }
         public int lohnblattadresse { get; set; }
         public int? qstadresse { get; set; }

@@ -82,7 +82,7 @@ namespace Payroll.Mutations.Handlers.Employee.HomeAddressChange
             employeeAddress.zusatzbezeichnung = cmd.Address2;
             employeeAddress.strasse = cmd.Address;
             employeeAddress.HouseNr = cmd.HouseNr;
-            employeeAddress.fk_plzort = location.key_plzortnr;
+            employeeAddress.fk_plzort = location;
             // A false IsPayslipAddress clears the flag on this address without marking any other
             // address in its place.
             employeeAddress.lohnblattadresse = cmd.IsPayslipAddress ? 1 : 0;
