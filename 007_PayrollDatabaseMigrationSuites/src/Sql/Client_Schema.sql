@@ -1204,6 +1204,46 @@ LEFT JOIN sal_firma f ON f.key_firma = l.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 WHERE ISNULL(l.deleted, 0) = 0
 GO
+-- ==== Tables and views of the start, login, configuration (core) ====
+
+-- ==== end of core ====
+
+
+-- ==== Tables and views of the employees, global mutations (emp) ====
+
+-- ==== end of emp ====
+
+
+-- ==== Tables and views of the company, insurances, lookup tables (ins) ====
+
+-- ==== end of ins ====
+
+
+-- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+
+-- ==== end of wage ====
+
+
+-- ==== Tables and views of the accounting, import, export (acc) ====
+
+-- ==== end of acc ====
+
+
+-- ==== Tables and views of the reports (rep) ====
+
+-- ==== end of rep ====
+
+
+-- ==== Tables and views of the ELM transmission (elm) ====
+
+-- ==== end of elm ====
+
+
+-- ==== Tables and views of the publishing, year end, options (pub) ====
+
+-- ==== end of pub ====
+
+
 INSERT INTO [dbo].[sal_version] ([DBVersion], [hashid]) VALUES (8.776, '');
 GO
 -- A new database has its addresses in street + house number already (ConfigKeys.MigrateStructuredAddressesKey).
