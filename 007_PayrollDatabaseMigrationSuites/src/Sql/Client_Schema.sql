@@ -5,7 +5,9 @@
 CREATE TABLE [dbo].[sal_version] (
     [DBVersion] float NULL,
     [AppVersion] nvarchar(50) NULL,
-    [hashid] varchar(max) NOT NULL DEFAULT ''
+    [hashid] varchar(max) NOT NULL DEFAULT '',
+    [ReportVersion] float NULL,
+    [LohnartVersion] float NULL
 );
 GO
 CREATE TABLE [dbo].[sal_document] (
@@ -1101,7 +1103,25 @@ CREATE TABLE [dbo].[sal_optionen] (
     [pfad4aktiv] int NOT NULL DEFAULT 0,
     [NotifInfoDelay] int NOT NULL DEFAULT 0,
     [NotifWarnDelay] int NOT NULL DEFAULT 0,
-    [NotifErrorDelay] int NOT NULL DEFAULT 0
+    [NotifErrorDelay] int NOT NULL DEFAULT 0,
+    [pfad5] nvarchar(255) NULL,
+    [pfad1aktiv] int NOT NULL DEFAULT 0,
+    [pfad2aktiv] int NOT NULL DEFAULT 0,
+    [pfad3aktiv] int NOT NULL DEFAULT 0,
+    [pfad5aktiv] int NOT NULL DEFAULT 0,
+    [LALinks] bit NOT NULL DEFAULT 0,
+    [dtaabsender] nvarchar(255) NULL,
+    [dtaauftraggeber] nvarchar(255) NULL,
+    [dtatransaktionsnr] nvarchar(255) NULL,
+    [ObbenixAktiv] bit NOT NULL DEFAULT 0,
+    [ObbenixConnType] int NOT NULL DEFAULT 0,
+    [ObbenixIP] nvarchar(255) NULL,
+    [ObbenixLogin] nvarchar(255) NULL,
+    [ObbenixPW] nvarchar(255) NULL,
+    [ObbenixSSL] bit NOT NULL DEFAULT 0,
+    [ObbenixNumKreisID] int NULL,
+    [ObbenixBelegGrp] nvarchar(255) NULL,
+    [PelriDorD] uniqueidentifier NULL
 );
 GO
 -- Report views of the employee lists (020 reads them with SELECT * ... WHERE FK_Firma / EmplKey / month filters):
@@ -1205,6 +1225,14 @@ LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 WHERE ISNULL(l.deleted, 0) = 0
 GO
 -- ==== Tables and views of the start, login, configuration (core) ====
+-- Saved filters of the reports (044 Filter / sal_filter: the filter list of the report dialogs' filter control).
+CREATE TABLE [dbo].[sal_filter] (
+    [key_filter] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_filter] PRIMARY KEY,
+    [filternr] nvarchar(50) NULL,
+    [filtername] nvarchar(255) NULL,
+    [filterproperty] nvarchar(max) NULL
+);
+GO
 
 -- ==== end of core ====
 

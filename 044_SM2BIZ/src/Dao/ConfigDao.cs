@@ -18,12 +18,13 @@ namespace SM2.BIZ.Dao
 
         public string GetValue(string key, Session session)
         {
-            return session.Query<sal_config>().FirstOrDefault(x => x.Key == key)?.Value;
+            return Find(key, session ?? XpoDefault.Session)?.Value;
         }
 
-        public void SetValue(string key, string value, Session session)
+        public void SetValue(string key, string value, Session session = null)
         {
-            var config = session.Query<sal_config>().FirstOrDefault(x => x.Key == key);
+            session = session ?? XpoDefault.Session;
+            var config = Find(key, session);
             if (config == null)
             {
                 var list = GetList(session);
@@ -36,13 +37,33 @@ namespace SM2.BIZ.Dao
 
         public List<sal_config> GetList(Session session)
         {
-            return session.Query<sal_config>().ToList();
+            return (session ?? XpoDefault.Session).Query<sal_config>().ToList();
         }
 
         /// <summary>Die Konfigurationswerte als Modelle (Schlüssel, Wert), aus der gegebenen oder der Standard-Session.</summary>
         public List<ConfigModel> GetModels(Session session = null)
         {
-            return GetList(session ?? XpoDefault.Session).Select(x => new ConfigModel { Key = x.Key, Value = x.Value }).ToList();
+            return GetList(session).Select(ToModel).ToList();
         }
+
+        public ConfigModel GetModel(string key)
+        {
+            var config = Find(key, XpoDefault.Session);
+            return config == null ? null : ToModel(config);
+        }
+
+        public ConfigModel ByKey(string key) => GetModel(key);
+
+        public void Save(ConfigModel model)
+        {
+            SetValue(model.Key, model.Value);
+        }
+
+        private static sal_config Find(string key, Session session)
+        {
+            return session.Query<sal_config>().FirstOrDefault(x => x.Key == key);
+        }
+
+        private static ConfigModel ToModel(sal_config config) => new ConfigModel { Key = config.Key, Value = config.Value };
     }
 }

@@ -8,6 +8,8 @@ namespace SM2.BIZ.Model.Xml
         public string Name { get; set; }
         public string Catalog { get; set; }
         public Server DBServer { get; set; }
+
+        public override string ToString() => $"{Name} ({Catalog}@{DBServer?.Name})";
     }
 
     /// <summary>
