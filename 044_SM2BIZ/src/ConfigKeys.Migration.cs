@@ -35,8 +35,10 @@ namespace SM2.BIZ
         public const string InsurancesShowActiveOnly = nameof(InsurancesShowActiveOnly);
         public const string InsurancesShowDeletedKey = nameof(InsurancesShowDeletedKey);
         public const string KeyJahresabschlussVisibleKey = nameof(KeyJahresabschlussVisibleKey);
-        public const string LohnlaufBackupErstellenKey = nameof(LohnlaufBackupErstellenKey);
-        public const string LohnlaufBackupPathKey = nameof(LohnlaufBackupPathKey);
+        /// <summary>The key the payroll-run option page reads and writes (OptionenLohnlaufForm.LL_Backup_Erstellen_Key).</summary>
+        public const string LohnlaufBackupErstellenKey = "lohnlauf.backup.erstellen";
+        /// <summary>The key the payroll-run option page reads and writes (OptionenLohnlaufForm.LL_Backup_Path_Key).</summary>
+        public const string LohnlaufBackupPathKey = "lohnlauf.backup.path";
         public const string MailSmtpActiveKey = nameof(MailSmtpActiveKey);
         public const string MailSmtpAuthKey = nameof(MailSmtpAuthKey);
         public const string MailSmtpBriefButlerAuthKey = nameof(MailSmtpBriefButlerAuthKey);

@@ -11,14 +11,18 @@ namespace SM2.BIZ.Model
     /// </summary>
     public class OptionConfigModel
     {
-        public OptionConfigModel(Optionen.OptionenStru optionen, ConfigurationModel configuration, PublishingProfileModel publishingProfile)
+        public OptionConfigModel(Optionen.OptionenStru optionen, ConfigurationModel configuration, PublishingProfileModel publishingProfile = null)
         {
             Optionen = optionen;
             Configuration = configuration;
-            PublishingProfile = publishingProfile;
+            PublishingProfile = publishingProfile ?? new PublishingProfileModel();
         }
 
-        public Optionen.OptionenStru Optionen { get; set; }
+        /// <summary>The options; a field, so that the pages can set the members of the struct in place.</summary>
+        public Optionen.OptionenStru Optionen;
+
+        /// <summary>Which report type's mail templates the e-mail template page edits.</summary>
+        public ReportDataType ReportDataType { get; set; }
 
         public ConfigurationModel Configuration { get; }
 
