@@ -77,6 +77,12 @@ namespace Commons
             return _properties.TryGetValue(key, out val);
         }
 
+        /// <summary>The value of the key, null when the file does not set it.</summary>
+        public string GetValue(string key)
+        {
+            return TryGetValue(key, out var val) ? val : null;
+        }
+
         private Dictionary<string, string> Load(string fileName)
         {
             var properties = new Dictionary<string, string>();

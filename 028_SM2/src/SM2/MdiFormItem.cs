@@ -27,5 +27,7 @@ namespace SM2
     {
         ValidateOnSave,
         ValidateOnSaveOnLoad,
+        // The name MdiFormController reads for the same value.
+        ValidateOnLoad = ValidateOnSaveOnLoad,
     }
 }

@@ -183,16 +183,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Firma (sal_firma).</summary>
-    public partial class Firma
-    {
-        /// <summary>Die Standardfirma: die erste erfasste.</summary>
-        public static sal_firma StandardFirmaData(Session session = null)
-        {
-            return (session ?? XpoDefault.Session).Query<sal_firma>().ToList().OrderBy(x => x.key_firma).FirstOrDefault();
-        }
-    }
-
     /// <summary>Die Lohnarten (sal_lohnarten).</summary>
     public partial class Lohnart
     {

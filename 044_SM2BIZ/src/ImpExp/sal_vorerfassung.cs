@@ -65,18 +65,6 @@ namespace SM2.BIZ
         public double? betrag { get; set; }
     }
 
-    /// <summary>Die Firma (Tabelle sal_firma).</summary>
-    [Persistent("sal_firma")]
-    public class sal_firma : XPLiteObject
-    {
-        public sal_firma(Session session) : base(session) { }
-
-        [Key(true)]
-        public int key_firma { get; set; }
-        public string bezeichnung { get; set; }
-        public string kuerzel { get; set; }
-    }
-
     /// <summary>Eine Lohnart der Firma (Tabelle sal_lohnarten) mit den Formeln für Einheit und Ansatz.</summary>
     [Persistent("sal_lohnarten")]
     public class sal_lohnarten : XPLiteObject

@@ -93,7 +93,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
 {
     public partial class TabbedView
     {
-        public event System.EventHandler BeginFloating;
+        public event DevExpress.XtraBars.Docking2010.Views.DocumentCancelEventHandler BeginFloating;
         public event DevExpress.XtraBars.Docking2010.Views.DocumentEventHandler EndDocking;
         public TabbedViewLoadingIndicatorProperties LoadingIndicatorProperties { get; } = new TabbedViewLoadingIndicatorProperties();
     }

@@ -27,7 +27,7 @@ namespace DevExpress.XtraBars
         public BarItemLink Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
-    public partial class BarItemLink { public BarItemLink(BarItem item) { Item = item; } public BarItem Item { get; } public bool BeginGroup { get; set; } public string Caption => Item.Caption; public bool Visible { get; set; } = true; }
+    public partial class BarItemLink { public BarItemLink(BarItem item) { Item = item; } public BarItem Item { get; } public bool BeginGroup { get; set; } public string Caption => Item.Caption; public bool Visible { get; set; } = true; public bool IsChecked => Item is BarButtonItem b && b.Down; }
     public partial class BarItemLinkCollection : List<BarItemLink>
     {
         internal Action Changed;
@@ -113,15 +113,18 @@ namespace DevExpress.XtraBars
         public void Refresh() { }
     }
     public partial class BarShortcut { public BarShortcut() { } public BarShortcut(Keys key) { Key = key; } public Keys Key { get; set; } }
-    public partial class BarBaseButtonItem : BarItem { }
+    public partial class BarBaseButtonItem : BarItem { public event ItemClickEventHandler DownChanged; protected void RaiseDownChanged(ItemClickEventArgs e) => DownChanged?.Invoke(this, e); }
     public partial class BarButtonItem : BarBaseButtonItem
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Caption = caption; manager?.Items.Add(this); }
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
+        private bool _down;
         public BarButtonStyle ButtonStyle { get; set; }
-        public bool Down { get; set; }
+        /// <summary>Pressed state of a check button; a change raises DownChanged.</summary>
+        public bool Down { get => _down; set { if (_down == value) return; _down = value; foreach (var t in Shown) { if (t is ToolStripButton b) b.Checked = value; if (t is ToolStripMenuItem m) m.Checked = value; } RaiseDownChanged(new ItemClickEventArgs(this, Links.Count > 0 ? Links[0] : new BarItemLink(this))); } }
         public bool ActAsDropDown { get; set; }
+        protected internal override void OnClick(BarItemLink link) { if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down; base.OnClick(link); }
         public PopupMenu DropDownControl { get; set; }
         public bool DropDownEnabled { get; set; } = true;
         public bool RememberLastCommand { get; set; }

@@ -310,14 +310,13 @@ namespace DevExpress.XtraEditors.Repository
     }
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public ImageLayout PictureStoreMode { get; set; }
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } public bool SingleClick { get; set; } public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink; }
     public partial class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {

@@ -156,7 +156,7 @@ namespace DevExpress.XtraEditors
     }
     public partial class DateTimeOffsetEdit : DateEdit { public DateTimeOffset DateTimeOffset2 => new DateTimeOffset(DateTime); }
     /// <summary>Shows an SVG image (blank here: no SVG renderer).</summary>
-    public partial class SvgImageBox : PictureBox { public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public BorderStyles BorderStyle2 { get; set; } public new BorderStyles BorderStyle { get; set; } public SizeMode SizeMode2 { get; set; } }
+    public partial class SvgImageBox : PictureBox { public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; } public BorderStyles BorderStyle2 { get; set; } public new BorderStyles BorderStyle { get; set; } public SizeMode SizeMode2 { get; set; } public new SvgImageSizeMode SizeMode { get; set; } }
     public enum SizeMode { Clip, Stretch, Zoom, Squeeze }
     /// <summary>Look-up editor whose drop-down is a tree list; behaves as a look-up over the tree's data source.</summary>
     public partial class TreeListLookUpEdit : LookUpEditBase
@@ -218,7 +218,7 @@ namespace DevExpress.XtraBars
 {
     public partial class BarButtonGroup : BarLinkContainerItem { }
     public partial class BarDockingMenuItem : BarSubItem { }
-    public partial class SkinPaletteDropDownButtonItem : BarSubItem { }
+    public partial class SkinPaletteDropDownButtonItem : BarSubItem { public bool VisibleInSearchMenu { get; set; } = true; }
     public partial class SkinDropDownButtonItem : BarSubItem { }
     /// <summary>Default bar settings of the application.</summary>
     public partial class DefaultBarAndDockingController : Component { public DefaultBarAndDockingController() { } public DefaultBarAndDockingController(IContainer c) : this() { c?.Add(this); } public BarAndDockingController Controller { get; } = new BarAndDockingController(); }

@@ -16,5 +16,9 @@ namespace PayrollAdminBIZ.BIZ.Model
 
         [Commons.StringValueAttribute("Controlling")] 
         Controlling,
+
+        // The main program's read-only role of a deactivated client: the controlling role (reports only).
+        [Commons.StringValueAttribute("Controlling")]
+        Readonly = Controlling,
     }
 }

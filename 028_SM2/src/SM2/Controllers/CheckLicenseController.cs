@@ -47,10 +47,10 @@ namespace SM2.Controllers
             // from the client record.
             var client = await _clientService
                 .ByCatalogNameAsync(
-                    SessionManager.Current.Credentials.Client.Catalog
+                    SessionManager.Current.Credentials.Client.Catalog, System.Threading.CancellationToken.None
                     );
 
-            var company = await _companyService.GetAsync(client.CompanyId);
+            var company = await _companyService.GetAsync(client.CompanyId, System.Threading.CancellationToken.None);
 
             // The comparison is strictly greater: 10 active with 10 licensed shows nothing, while
             // 11 active with 10 licensed shows the warning.

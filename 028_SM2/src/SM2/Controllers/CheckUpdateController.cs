@@ -22,7 +22,7 @@ namespace SM2.Controllers
     /// </summary>
     public class CheckUpdateController
     {
-        private readonly Payroll.UpdateService.API.IUpdateService _updateService;
+        private readonly UpdateService.API.IUpdateService _updateService;
         private readonly INotificationsService _notificationsService;
         private readonly Version _version;
 
@@ -32,7 +32,7 @@ namespace SM2.Controllers
         /// <param name="updateService">Service for checking update availability.</param>
         /// <param name="notificationsService">Service for displaying notifications to the user.</param>
         /// <param name="version">The current client version to compare against the available update.</param>
-        public CheckUpdateController(Payroll.UpdateService.API.IUpdateService updateService,
+        public CheckUpdateController(UpdateService.API.IUpdateService updateService,
             INotificationsService notificationsService,
             Version version)
         {
@@ -57,7 +57,7 @@ namespace SM2.Controllers
             // The token passed to the service is cancelled once the timeout has elapsed.
             cts.CancelAfter(TimeSpan.FromSeconds(timeeout));
 
-            OperationResult.Maybe<Version, string> version = await _updateService.ChekUpdateAvailabilityAsync(_version, cts.Token);
+            Commons.OperationResult.Maybe<Version, string> version = await _updateService.ChekUpdateAwailabilityAsync(_version, cts.Token);
             if (version.IsSuccess)
             {
                 // A null Result on success means no newer version is available, so no notification

@@ -68,8 +68,15 @@ namespace SM2.Forms
                 lookUpEditMdb.Properties.DataSource = _credentialList.Select(x => x.MasterDatabase).Distinct().ToList();
             }
 
+            // A login given on the command line (restart with another client) stays in the fields.
+            string login = LoginText, password = PasswordText;
             _credentials = _credentialsService.GetLastUsed();
             ToUI(_credentials);
+            if (!string.IsNullOrEmpty(login))
+            {
+                LoginText = login;
+                PasswordText = password;
+            }
         }
 
         private void ToUI(Credentials credentials)
@@ -268,7 +275,7 @@ namespace SM2.Forms
 
         private Credentials FindByLogin(string masterDb, string username)
         {
-            return _credentialList.FirstOrDefault(x =>
+            return _credentialList?.FirstOrDefault(x =>
                 string.Equals(x.MasterDatabase, masterDb, StringComparison.InvariantCultureIgnoreCase) &&
                 string.Equals(x.PayrollLogin, username, StringComparison.InvariantCultureIgnoreCase));
         }

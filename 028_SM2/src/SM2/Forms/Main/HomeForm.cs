@@ -140,7 +140,7 @@ namespace SM2.Forms.Main
 
         private void UpdateCompanyLabel()
         {
-            labelControlMandant.Text = Firma.Bezeichnung();
+            labelControlMandant.Text = SM2.BIZ.Firma.Bezeichnung();
         }
 
         private void simpleButtonUpdate_Click(object sender, EventArgs e)

@@ -1434,7 +1434,7 @@ namespace SM2.Forms.Main
         private PictureEdit pictureEdit1;
         private LabelControl labelControlTitle;
         private LabelControl labelControlSubtitle;
-        private LastUsedItemsControl lastUsedItemsControl1;
+        private SM2.UserControls.LastUsedItemsControl lastUsedItemsControl1;
         private PictureEdit pictureEdit2;
         private AccordionControlElement accordionControlElementAll;
         private SimpleButton simpleButtonAktualisierung;

@@ -22,6 +22,15 @@ using Commons.Exceptions;
 using Commons.Model;
 using CommonsUI;
 using CommonsUI.Tooltip;
+using CommonsUI.UIModel;
+using CommonsUI.API;
+using CommonsUI.Service;
+using DevExpress.XtraBars.Docking2010.Views;
+using SM2.Dialogs;
+using SM2.Forms.ImpExport;
+using SM2.Forms.SeqLLCalculation;
+using PayrollAdminUI.Forms.User;
+using static SM2.Preconditions;
 using Payroll.Database.Migration;
 using Payroll.LicenseService;
 using Payroll.LicenseService.Enums;
@@ -211,7 +220,7 @@ internal partial class MainForm : XtraForm
         }
 
         Logger.Debug("SMTPConfig");
-        _smtpConfig = new(_configDao);
+        _smtpConfig = new SM2.BIZ.Mail.SMTPConfig(_configDao);
 
         AppContext.Parameters.TryGetValue("DebugModeOn", out object debugModeOnObj);
         bool debugModeOn = Convert.ToBoolean(debugModeOnObj);
@@ -688,7 +697,7 @@ internal partial class MainForm : XtraForm
     /// Starts the admin program from the startup folder with the login context (culture, user id,
     /// server, master connection string) as one serialized command-line argument.
     /// </summary>
-    private void StartAdminUI()
+    internal void StartAdminUI()
     {
         var ctx = new LoginContext
         {
@@ -708,6 +717,261 @@ internal partial class MainForm : XtraForm
             FileName = exePath,
             UseShellExecute = false
         });
+    }
+
+    #endregion
+
+    #region Menu Handlers
+
+    private void MainForm_Load(object sender, EventArgs e)
+    {
+        if (DesignMode)
+            return;
+    }
+
+    private void accordionControlElementEndOfMonth_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.SalarySheetPublishForm);
+    }
+
+    private void accordionControlElementEndOfYear_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.SalaryCertificatePublishForm);
+    }
+
+    private void accordionControlElementExport_Click(object sender, EventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.ExportPageForm);
+    }
+
+    private void barButtonItemSave_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        MainFormPageController.Save();
+    }
+
+    private void barButtonItemSaveAll_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        MainFormPageController.SaveAll();
+    }
+
+    private void barButtonItemUndo_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        MainFormPageController.Undo();
+    }
+
+    private void barButtonItemExtrasOptions_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainOptionenForm);
+        // The SMTP settings are reloaded and the rights reapplied, so the e-mail entries follow the SMTP configuration.
+        RefreshAccordion();
+    }
+
+    private void barButtonItemClientChange_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var dialog = new ClientChangeDialog().AppCtx(AppContext).ChangeClientAction(Restart))
+        {
+            dialog.ShowDialog(this);
+        }
+    }
+
+    /// <summary>
+    /// Backs up the current client database to a .bak file the user chooses. The dialog starts in the configured backup
+    /// folder or, when that setting is empty, on the desktop.
+    /// </summary>
+    private void barButtonItemExtrasBackup_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        string backupPath = _configDao.ByKey(SM2.Forms.Optionen.OptionenLohnlaufForm.LL_Backup_Path_Key)?.Value;
+
+        using (var sfd = new XtraSaveFileDialog
+        {
+            Filter = "bak files(*.bak) | *.bak",
+            RestoreDirectory = true,
+            InitialDirectory = backupPath.IsNotNullOrEmpty() ? backupPath : Environment.GetFolderPath(Environment.SpecialFolder.Desktop),
+            FileName = SessionManager.Current.Credentials.Client.Name.Replace('.', '_')
+        })
+        {
+            if (sfd.ShowDialog() != DialogResult.OK) return;
+            try
+            {
+                using (new WaitCursor())
+                {
+                    _dbBackupService.DoBackup(sfd.FileName);
+                }
+                NotificationHandler.ShowInfo(FormUtils.MainForm, Resources.MainForm_barButtonItemBackup_ItemClick_Datensicherung_wurde_erfolgreich_erstellt);
+            }
+            catch (Exception exception)
+            {
+                NotificationHandler.ShowError(FormUtils.MainForm, string.Format(Resources.MainForm_barButtonItemBackup_ItemClick_Fehler_bei_Datensicherung___0__1_, Environment.NewLine, exception.Message));
+            }
+        }
+    }
+
+    private void barButtonItemImportPrerecordedData_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new ImportVorerfassung().ShowDialog();
+    }
+
+    private void barButtonItemImportEmployeeData_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!UIHelper.FensterSchliessen(null)) return;
+
+        new ImportPersonForm().ShowDialog();
+
+        // An open employee search that is the current page reloads, so the imported rows appear.
+        if (MainFormPageController.Current?.MDIType == MainFormPageController.MDIPages.PersonalSearchForm)
+        {
+            MainFormPageController.Current.LoadData();
+        }
+    }
+
+    private void barButtonItemImportBankData_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var form = new XtraFormBankImport())
+        {
+            form.ShowDialog();
+        }
+    }
+
+    private void barButtonItemImportMunicipalities_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var form = new XtraFormPLZImport())
+        {
+            form.ShowDialog();
+        }
+    }
+
+    private void barButtonItemImportSalaryRules_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var form = new XtraFormLoaImport())
+        {
+            form.ShowDialog();
+        }
+    }
+
+    private void barButtonItemExportEmployeeData_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var form = new ExportPersonForm())
+        {
+            form.ShowDialog();
+        }
+    }
+
+    private void barButtonItemExportSalaryRules_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        using (var form = new XtraFormLoaExport())
+        {
+            form.ShowDialog();
+        }
+    }
+
+    private void barButtonItemExtrasSeqLL_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        if (!UIHelper.FensterSchliessen(null)) return;
+
+        new SequentialLLCalculationForm().ShowDialog(this);
+        // A sequential calculation can change the current payroll run, so the status bar is refreshed.
+        RefreshStatusBar();
+    }
+
+    private void barButtonItemExtrasStdReports_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new ImportExportReportsDialog1().Show(this);
+    }
+
+    private void barButtonItemDeEncrypt_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new DeEncryptForm().Show(this);
+    }
+
+    private void barButtonItemExtraImportLogView_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new ImportLogsForm().Show(this);
+    }
+
+    private void barButtonItemAdressCheck_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new StructuredAddressValidateForm().ShowDialog(this);
+    }
+
+    private void barButtonItemReleaseNotes_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new ReleaseNotesForm().ShowDialog(this);
+    }
+
+    private void barButtonItemOnlineDoc_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        new OnlineDocumentationForm().Show(this);
+    }
+
+    private void barButtonItemHelp_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        // The help URL resource is a format string that receives the three-part version, e.g. "4.2.1".
+        Helper.OpenUri(string.Format(Resources.HelpOnlineUrl, _assemblyVersion.ToString(3)));
+    }
+
+    private void barButtonItemUserDetails_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        // The session user is refreshed only when the profile dialog returns OK.
+        if (new UserProfileForm { User = SessionManager.Current.LoggedInUser.User }.ShowDialog(this) == DialogResult.OK)
+        {
+            SessionManager.Current.LoggedInUser.UpdateUser();
+        }
+    }
+
+    /// <summary>
+    /// Closes the main form (with its confirmation) and restarts the application, which brings the user back to login.
+    /// </summary>
+    private void barButtonItemLogout_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        Close();
+        Application.Restart();
+    }
+
+    /// <summary>Restores the default layout of the page the view-reset button was shown for (FormActivated keeps it in Tag).</summary>
+    private void barButtonItemViewReset_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        (barButtonItemViewReset.Tag as ILayoutRestoreable)?.RestoreDefault();
+    }
+
+    private void statusbarSalaryCycle_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        MainFormPageController.Show(MainFormPageController.MDIPages.MainLohnlaufPlanungForm);
+    }
+
+    private void statusbarFibu_ItemClick(object sender, ItemClickEventArgs e)
+    {
+        CheckFibuConnection();
+    }
+
+    private void simpleButtonLoadClient_Click(object sender, EventArgs e)
+    {
+        _clientSelectorController.LoadClient();
+    }
+
+    private void simpleButtonLoadClient_KeyDown(object sender, KeyEventArgs e)
+    {
+        _clientSelectorController.LoadClient();
+    }
+
+    private void simpleButtonAktualisierung_Click(object sender, EventArgs e)
+    {
+        var clients = _userRoleClientService.Get(SessionManager.Current.LoggedInUser.User)
+            .Select(x => x.Key).OrderBy(x => x.Name).ToList();
+
+        _clientSelectorController.UseClients(clients);
+    }
+
+    /// <summary>
+    /// A document torn out of the tabs becomes a floating window: its fluent form control is shown and the border made
+    /// sizable so the window can be moved and resized.
+    /// </summary>
+    private void tabbedView1_BeginFloating(object sender, DocumentCancelEventArgs e)
+    {
+        if (MainFormPageController.Current?.FluentFormControl != null)
+        {
+            MainFormPageController.Current.FluentFormControl.Visible = true;
+            MainFormPageController.Current.Form.FormBorderStyle = FormBorderStyle.Sizable;
+        }
     }
 
     #endregion

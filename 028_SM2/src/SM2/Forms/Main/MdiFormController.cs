@@ -228,6 +228,14 @@ namespace SM2.Forms.Main
 			}
 		}
 
+		/// <summary>
+		/// Whether the window of the page is closed: a closed MDI window is disposed, one whose closing was cancelled is not.
+		/// </summary>
+		public bool IsClosed(IMdiFormItem item)
+		{
+			return item.Form == null || item.Form.IsDisposed;
+		}
+
 		public List<IMdiFormItem> GetAllOpenDocuments()
 		{
 			var tmp = new List<IMdiFormItem>();
