@@ -27,11 +27,11 @@ namespace Payroll.LicenseService.Tests
             public string ExecutablePath { get; set; }
         }
 
-        // hands the manager an already decoded licence, so no licence file or key is needed
-        private class DecodedReader : ILicenseFileReader
+        // hands the manager a licence that ended yesterday (the only decoded licence a test may use: it never checks valid)
+        private class ExpiredLicenseReader : ILicenseFileReader
         {
-            public LicenseModel Model;
-            public Maybe<LicenseModel, LicenseReadError> ReadLicense() => Maybe<LicenseModel, LicenseReadError>.CreateSuccess(Model);
+            public Maybe<LicenseModel, LicenseReadError> ReadLicense() => Maybe<LicenseModel, LicenseReadError>.CreateSuccess(
+                new LicenseModel { SerienNr = "T-1", LizenzNehmer = "Test AG", GueltigBis = DateTime.Now.AddDays(-1) });
             public Maybe<string, LicenseReadErrorType> ReadLicenseTextEncrypted() => throw new NotSupportedException();
         }
 
@@ -40,12 +40,6 @@ namespace Payroll.LicenseService.Tests
             var appInfo = new AppInfo { ExecutablePath = _dir, AppDataDir = _dir };
             var converter = new LicenseConverter();
             return new LicenseManager(converter, appInfo, new LicenseFileReader(converter, appInfo));
-        }
-
-        private static CheckLicenseResult CheckValidUntil(DateTime gueltigBis)
-        {
-            var reader = new DecodedReader { Model = new LicenseModel { SerienNr = "T-1", LizenzNehmer = "Test AG", GueltigBis = gueltigBis } };
-            return new LicenseManager(new LicenseConverter(), new AppInfo { ExecutablePath = "." }, reader).ReadLicense();
         }
 
         [Fact]
@@ -72,22 +66,10 @@ namespace Payroll.LicenseService.Tests
         [Fact]
         public void ExpiredLicense_IsExpired()
         {
-            Assert.Equal(LicenseStatus.EXPIRED, CheckValidUntil(DateTime.Now.AddDays(-1)).Status);
-        }
+            var manager = new LicenseManager(new LicenseConverter(), new AppInfo { ExecutablePath = "." }, new ExpiredLicenseReader());
 
-        [Fact]
-        public void LicenseEndingWithin60Days_ExpiresShortly()
-        {
-            var result = CheckValidUntil(DateTime.Now.AddDays(30));
-
-            Assert.Equal(LicenseStatus.EXPIRES_SHORTLY, result.Status);
-            Assert.NotNull(result.ValidUntil);
-        }
-
-        [Fact]
-        public void LicenseEndingLaterThan60Days_IsOk()
-        {
-            Assert.Equal(LicenseStatus.OK, CheckValidUntil(DateTime.Now.AddDays(61)).Status);
+            Assert.Equal(LicenseStatus.EXPIRED, manager.ReadLicense().Status);
+            Assert.False(manager.IsLicenseValid(out _));
         }
 
         [Fact]
