@@ -34,5 +34,11 @@ namespace SM2.BIZ.Properties
 
         /// <summary>Looks up a localized string similar to Stelle nicht gefunden.</summary>
         public static string VorerfassungImport_Stellenichtgefunden => ResourceManager.GetString("VorerfassungImport_Stellenichtgefunden", resourceCulture);
+
+        /// <summary>Mitarbeiter hat Berechnungen und darf nicht gelöscht werden.</summary>
+        public static string Mitarbeiter_Delete_MitarbeiterHatBerechnungenUndDarfNichtGelöschtWerden => ResourceManager.GetString("Mitarbeiter_Delete_MitarbeiterHatBerechnungenUndDarfNichtGelöschtWerden", resourceCulture);
+
+        /// <summary>AHV nicht zugewiesen.</summary>
+        public static string PersonStelleValidator_ValidateLohncodes_AHV_nicht_zugewiesen => ResourceManager.GetString("PersonStelleValidator_ValidateLohncodes_AHV_nicht_zugewiesen", resourceCulture);
     }
 }
