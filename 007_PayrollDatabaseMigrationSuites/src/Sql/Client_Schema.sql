@@ -1121,7 +1121,8 @@ CREATE TABLE [dbo].[sal_optionen] (
     [ObbenixSSL] bit NOT NULL DEFAULT 0,
     [ObbenixNumKreisID] int NULL,
     [ObbenixBelegGrp] nvarchar(255) NULL,
-    [PelriDorD] uniqueidentifier NULL
+    [PelriDorD] uniqueidentifier NULL,
+    [PelvaTorID] int NULL
 );
 GO
 -- Report views of the employee lists (020 reads them with SELECT * ... WHERE FK_Firma / EmplKey / month filters):

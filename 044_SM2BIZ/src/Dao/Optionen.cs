@@ -27,8 +27,8 @@ namespace SM2.BIZ
         {
             Direct = 0,
             Onlineservice = 1,
-            COM_Client = Direct,
-            REST = Onlineservice
+            /// <summary>Der Windows-Client der Finanzbuchhaltung (COM).</summary>
+            COM_Client = 2
         }
 
         public struct OptionenStru
@@ -59,6 +59,7 @@ namespace SM2.BIZ
             public int? ObbenixNumKreisID;
             public string ObbenixBelegGrp;
             public Guid? PelriDorD;
+            public int? PelvaTorID;
         }
 
         /// <summary>
@@ -106,7 +107,8 @@ namespace SM2.BIZ
                 ObbenixSSL = data?.ObbenixSSL ?? false,
                 ObbenixNumKreisID = data?.ObbenixNumKreisID,
                 ObbenixBelegGrp = data?.ObbenixBelegGrp,
-                PelriDorD = data?.PelriDorD
+                PelriDorD = data?.PelriDorD,
+                PelvaTorID = data?.PelvaTorID
             };
         }
 
@@ -140,6 +142,7 @@ namespace SM2.BIZ
             data.ObbenixNumKreisID = optionen.ObbenixNumKreisID;
             data.ObbenixBelegGrp = optionen.ObbenixBelegGrp;
             data.PelriDorD = optionen.PelriDorD;
+            data.PelvaTorID = optionen.PelvaTorID;
             data.Save();
         }
     }

@@ -44,8 +44,7 @@ namespace SM2.BIZ
         public string ObbenixBelegGrp { get; set; }
         /// <summary>GUID des Mandanten in der Finanzbuchhaltung.</summary>
         public Guid? PelriDorD { get; set; }
-        /// <summary>Der Mandant der Finanzbuchhaltung (seine GUID), wie ihn die Statuszeile zeigt.</summary>
-        [NonPersistent]
-        public Guid? PelvaTorID => PelriDorD;
+        /// <summary>Nummer des Mandanten in der Finanzbuchhaltung.</summary>
+        public int? PelvaTorID { get; set; }
     }
 }

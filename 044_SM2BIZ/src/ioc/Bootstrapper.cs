@@ -20,6 +20,11 @@ namespace SM2.BIZ.ioc
             {
                 c.For<IConfigDao>().Use<ConfigDao>();
                 c.For<Parser.IParser>().Use<Parser.Parser>();
+                c.For<Commons.API.Service.IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());
+                c.For<LicenseCache>().Singleton();
+                c.For<IOptionenDao>().Use<Optionen>();
+                c.For<UpdateService.API.IUpdateService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<UpdateService.API.IUpdateService>());
+                c.For<Commons.API.Service.INotificationsService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.INotificationsService>());
             });
             Logger.Info("IOC configuration finished");
         }
