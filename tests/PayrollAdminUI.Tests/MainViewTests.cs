@@ -8,8 +8,7 @@ using PageType = PayrollAdminUI.Forms.MainPageProvider.PageType;
 namespace PayrollAdminUI.Tests
 {
     /// <summary>
-    /// The shell after the login: each menu entry opens its page in the shell's container. (System info is not
-    /// here: its chart is Mono's System.Windows.Forms.DataVisualization, which throws NotImplementedException.)
+    /// The shell after the login: each menu entry opens its page in the shell's container.
     /// </summary>
     [Collection("admin")]
     public class MainViewTests
@@ -26,6 +25,7 @@ namespace PayrollAdminUI.Tests
         [InlineData((int)PageType.Fak, typeof(Forms.Stammdaten.FakForm))]
         [InlineData((int)PageType.Parameters, typeof(Forms.Params.ParamListForm))]
         [InlineData((int)PageType.DatabaseUsage, typeof(Forms.Tools.DatabaseUsageForm))]
+        [InlineData((int)PageType.SystemInfo, typeof(Forms.Tools.SystemInfoFrom))]
         public void MenuEntryOpensItsPage(int page, System.Type expected)
         {
             using (var login = LoginTests.LogIn(AdminFixture.Login, AdminFixture.Password))

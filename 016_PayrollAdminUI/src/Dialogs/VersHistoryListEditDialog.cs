@@ -1,7 +1,7 @@
 /*
  * Lists the history entries (periods) of one insurance type and canton and lets the user add,
- * edit and delete them. Callers set VersTyp and SelectedHistory (its canton picks the list; for
- * a null history the list is that of no canton). Each entry is edited in VersHistEditDialog and
+ * edit and delete them. Callers set VersTyp and SelectedHistory, and Kanton where the list is that
+ * of a canton the page has chosen (else the canton of SelectedHistory picks the list). Each entry is edited in VersHistEditDialog and
  * saved through IVersHistService at once; a period still in use (CanDelete false) is not deleted.
  * The dialog closes with OK when anything was saved or deleted, so the caller reloads.
  */
@@ -55,7 +55,13 @@ namespace PayrollAdminUI.Dialogs
 
         public IVersicherungHistory SelectedHistory { get; set; }
 
-        private string Kanton => SelectedHistory?.Kanton;
+        private string _kanton;
+
+        public string Kanton
+        {
+            get => _kanton ?? SelectedHistory?.Kanton;
+            set => _kanton = value;
+        }
 
         private void VersHistoryListEditDialog_Load(object sender, EventArgs e)
         {

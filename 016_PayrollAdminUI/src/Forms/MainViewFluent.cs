@@ -376,9 +376,13 @@ namespace PayrollAdminUI.Forms
             var psi = Process.GetCurrentProcess().StartInfo;
             psi.FileName = Application.ExecutablePath;
             // Looks up a non-public static method of Application by name and calls it only if
-            // found, before the new process is started.
-            typeof(Application).GetMethod("ExitInternal", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
+            // found, before the new process is started; where it is missing (Mono), this process
+            // ends once the new one is started.
+            var exitInternal = typeof(Application).GetMethod("ExitInternal", BindingFlags.NonPublic | BindingFlags.Static);
+            exitInternal?.Invoke(null, null);
             Process.Start(psi);
+            if (exitInternal == null)
+                Environment.Exit(0);
         }
 
         /// <summary>

@@ -309,13 +309,15 @@ namespace PayrollAdminUI.Forms.Stammdaten
 
         private void simpleButtonEdit_Click(object sender, EventArgs e)
         {
+            var canton = listBoxControlCantons.SelectedItem?.ToString();
             if (new VersHistoryListEditDialog
                 {
                     VersTyp = VersicherungTyp.ErsatzOrdnung,
-                    SelectedHistory = GetSelectedVersHistory()
+                    SelectedHistory = GetSelectedVersHistory(),
+                    Kanton = canton
                 }.ShowDialog(this) == DialogResult.OK)
             {
-                LoadDataFromCanton(GetSelectedVersHistory().Kanton);
+                LoadDataFromCanton(canton);
             }
         }
         #endregion
