@@ -279,7 +279,9 @@ namespace PayrollAdminUI.Forms
                 fluentDesignFormContainer1.Visible = false;
                 fluentDesignFormContainer1.BackColor = item == null ? Color.White : Color.FromArgb(0, 0, 0, 0);
                 // The container is hidden while its content is swapped and shown again after the
-                // new page is shown.
+                // new page is shown; the page it held is closed once the current event is done.
+                foreach (var previous in fluentDesignFormContainer1.Controls.OfType<Control>().ToList())
+                    BeginInvoke(new Action(previous.Dispose));
                 fluentDesignFormContainer1.Controls.Clear();
                 var form = _mainPageProvider.GetPage(type);
                 // A Form has to be non-top-level before WinForms lets it be added to another

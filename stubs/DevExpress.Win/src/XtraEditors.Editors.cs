@@ -582,7 +582,9 @@ namespace DevExpress.XtraEditors
             Bar.MarqueeAnimationSpeed = Properties.Paused ? 0 : Properties.MarqueeAnimationSpeed;
             base.OnPropertiesChanged();
         }
-        public override string Text { get; set; }
+        private string _text = string.Empty;
+        /// <summary>Never null: Mono's window system reads it when the bar is first shown.</summary>
+        public override string Text { get => _text; set => _text = value ?? string.Empty; }
     }
 
     /// <summary>Picture editor on a PictureBox; EditValue is an Image or its bytes.</summary>

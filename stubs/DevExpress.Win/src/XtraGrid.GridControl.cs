@@ -186,12 +186,14 @@ namespace DevExpress.XtraGrid
                     }
                 }
                 var gv = view as GridView;
-                bool editable = view.OptionsBehavior.Editable && !view.OptionsBehavior.ReadOnly;
+                // A view whose rows are chosen by check boxes (CheckBoxRowSelect) is a list to pick from: a click selects, it does not edit.
+                bool chooser = gv != null && gv.OptionsSelection.MultiSelect && gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect;
+                bool editable = view.OptionsBehavior.Editable && !view.OptionsBehavior.ReadOnly && !chooser;
                 Dgv.ReadOnly = !editable;
                 foreach (DataGridViewColumn dc in Dgv.Columns)
                 {
                     var c = (GridColumn)dc.Tag;
-                    dc.ReadOnly = !view.CanEdit(c);
+                    dc.ReadOnly = !editable || !view.CanEdit(c);
                     dc.HeaderCell.SortGlyphDirection = c.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : c.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.None;
                 }
                 if (gv != null)
@@ -282,7 +284,15 @@ namespace DevExpress.XtraGrid
                 View?.OnDgvRowFocused(Dgv.CurrentCell.RowIndex);
                 View?.OnDgvColumnFocused(ColumnAt(Dgv.CurrentCell.ColumnIndex));
             };
-            Dgv.SelectionChanged += (s, e) => { if (!_filling) View?.RaiseSelection(CollectionChangeAction.Refresh, InvalidRowHandle); };
+            Dgv.SelectionChanged += (s, e) =>
+            {
+                var v = View;
+                if (_filling || v == null) return;
+                // A selected row has been drawn, so its display texts are computed (CustomColumnDisplayText) before the
+                // selection is announced; the DataGridView selects its current row before it draws it.
+                foreach (var h in v.GetSelectedRows()) foreach (var c in v.VisibleColumns) v.GetRowCellDisplayText(h, c);
+                v.RaiseSelection(CollectionChangeAction.Refresh, InvalidRowHandle);
+            };
             Dgv.CellFormatting += OnCellFormatting;
             Dgv.CellPainting += OnCellPainting;
             Dgv.ColumnHeaderMouseClick += (s, e) =>

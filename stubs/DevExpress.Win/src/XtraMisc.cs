@@ -84,7 +84,7 @@ namespace DevExpress.XtraWizard
         public event CancelEventHandler CancelClick;
         public event CancelEventHandler FinishClick;
         public event EventHandler HelpClick;
-        internal void AddPage(BaseWizardPage p) { if (!Controls.Contains(p)) Controls.Add(p); p.Visible = false; if (_selected == null) SelectedPage = p; }
+        internal void AddPage(BaseWizardPage p) { if (!Controls.Contains(p)) Controls.Add(p); p.Visible = false; if (_selected == null) SelectedPage = p; UpdateButtons(); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is BaseWizardPage p) { p.Visible = p == _selected; _buttons.SendToBack(); } }
         public BaseWizardPage SelectedPage
         {

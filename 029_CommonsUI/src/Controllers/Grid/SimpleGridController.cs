@@ -1292,16 +1292,22 @@ namespace CommonsUI.Controllers.Grid
             }
 
             View.HideFindPanel();
-            View.OptionsBehavior.Editable = _settings.OptionsBehavior.Editable;
-            View.OptionsBehavior.ReadOnly = _settings.OptionsBehavior.ReadOnly;
+            if (_settings.OptionsBehavior != null)
+            {
+                View.OptionsBehavior.Editable = _settings.OptionsBehavior.Editable;
+                View.OptionsBehavior.ReadOnly = _settings.OptionsBehavior.ReadOnly;
+            }
             View.OptionsFind.AllowFindPanel = _settings.GridViewOptionsFind.AllowFindPanel;
             View.OptionsFind.ShowFindButton = _settings.GridViewOptionsFind.ShowFindButton;
             View.OptionsFind.AlwaysVisible = _settings.GridViewOptionsFind.AlwaysVisible;
 
             foreach (GridColumn column in View.Columns)
             {
-                column.OptionsColumn.AllowEdit = _settings.OptionsBehavior.Editable;
-                column.OptionsColumn.ReadOnly = _settings.OptionsBehavior.ReadOnly;
+                if (_settings.OptionsBehavior != null)
+                {
+                    column.OptionsColumn.AllowEdit = _settings.OptionsBehavior.Editable;
+                    column.OptionsColumn.ReadOnly = _settings.OptionsBehavior.ReadOnly;
+                }
                 column.OptionsColumn.AllowSize = true;
             }
         }

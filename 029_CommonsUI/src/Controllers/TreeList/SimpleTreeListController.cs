@@ -587,16 +587,22 @@ namespace CommonsUI.Controllers.TreeList
       this.Control.OptionsView.ShowIndicator = this._settings.OptionsView.ShowIndicator;
       this.Control.OptionsView.ShowHorzLines = this._settings.OptionsView.ShowHorizontalLines == DefaultBoolean.True;
       this.Control.OptionsView.ShowAutoFilterRow = this._settings.OptionsView.ShowAutoFilterRow;
-      this.Control.OptionsBehavior.Editable = this._settings.OptionsBehavior.Editable;
-      this.Control.OptionsBehavior.ReadOnly = this._settings.OptionsBehavior.ReadOnly;
+      if (this._settings.OptionsBehavior != null)
+      {
+        this.Control.OptionsBehavior.Editable = this._settings.OptionsBehavior.Editable;
+        this.Control.OptionsBehavior.ReadOnly = this._settings.OptionsBehavior.ReadOnly;
+      }
       this.Control.OptionsSelection.EnableAppearanceFocusedCell = this._settings.OptionsSelection.EnableAppearanceFocusedCell;
       this.Control.OptionsFind.AllowFindPanel = false;
       this.Control.OptionsFind.ShowFindButton = false;
       this.Control.OptionsFind.AlwaysVisible = false;
-      foreach (TreeListColumn column in this.Control.Columns)
+      if (this._settings.OptionsBehavior != null)
       {
-        column.OptionsColumn.AllowEdit = this._settings.OptionsBehavior.Editable;
-        column.OptionsColumn.ReadOnly = this._settings.OptionsBehavior.ReadOnly;
+        foreach (TreeListColumn column in this.Control.Columns)
+        {
+          column.OptionsColumn.AllowEdit = this._settings.OptionsBehavior.Editable;
+          column.OptionsColumn.ReadOnly = this._settings.OptionsBehavior.ReadOnly;
+        }
       }
     }
 
