@@ -56,6 +56,22 @@ namespace Commons
         ANSTELLUNGSSTATUS = 7003, 
 
         [LocalizedDescription("LohncodePerson_NETTOAUFRECHNUNG", typeof(Commons.Properties.Resources))]
-        NETTOAUFRECHNUNG = 7004
+        NETTOAUFRECHNUNG = 7004,
+
+        // The insurance screens name the two kinds of each insurance group by these names too.
+        [LocalizedDescription("LohncodePerson_SUVA", typeof(Commons.Properties.Resources))]
+        UVG = SUVA,
+        [LocalizedDescription("LohncodePerson_NBU", typeof(Commons.Properties.Resources))]
+        UVOBETR = NBU,
+        [LocalizedDescription("LohncodePerson_UVGZ", typeof(Commons.Properties.Resources))]
+        UVGZ = UVGZ1,
+        [LocalizedDescription("LohncodePerson_UVGZ2", typeof(Commons.Properties.Resources))]
+        UVGBETR = UVGZ2,
+        [LocalizedDescription("LohncodePerson_KTG", typeof(Commons.Properties.Resources))]
+        KTG = KTG1,
+        [LocalizedDescription("LohncodePerson_KTG2", typeof(Commons.Properties.Resources))]
+        SVEBETR = KTG2,
+        [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
+        BVGBETR = BVG2
     }
 }

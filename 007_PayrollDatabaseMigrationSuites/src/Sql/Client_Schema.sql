@@ -989,7 +989,12 @@ CREATE TABLE [dbo].[sal_versicherungen] (
     [Typ0] nvarchar(255) NULL,
     [Typ1] nvarchar(255) NULL,
     [Typ2] nvarchar(255) NULL,
-    [Typ3] nvarchar(255) NULL
+    [Typ3] nvarchar(255) NULL,
+    [UID] nvarchar(255) NULL,
+    [NoneReason0] nvarchar(255) NULL,
+    [NoneReason1] nvarchar(255) NULL,
+    [NoneReason2] nvarchar(255) NULL,
+    [NoneReason3] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_verwandtschaftsgrad] (
@@ -1215,6 +1220,58 @@ GO
 
 
 -- ==== Tables and views of the company, insurances, lookup tables (ins) ====
+CREATE TABLE [dbo].[sal_bvgtabellen] (
+    [key_bvg] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgtabellen] PRIMARY KEY,
+    [code] nvarchar(255) NULL,
+    [bezeichnung] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_dynpk] (
+    [Key_dynpk] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_dynpk] PRIMARY KEY,
+    [fk_versichhist] int NULL,
+    [fk_bvgtabellen] int NULL,
+    [Zeile] int NOT NULL DEFAULT 0,
+    [Code] nvarchar(255) NULL,
+    [Alter_von_m] float NOT NULL DEFAULT 0,
+    [Alter_von_f] float NOT NULL DEFAULT 0,
+    [AN_m] float NOT NULL DEFAULT 0,
+    [AN_w] float NOT NULL DEFAULT 0,
+    [AG_m] float NOT NULL DEFAULT 0,
+    [AG_w] float NOT NULL DEFAULT 0,
+    [Archived] bit NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Bemerkung0] nvarchar(255) NULL,
+    [Bemerkung1] nvarchar(255) NULL,
+    [Bemerkung2] nvarchar(255) NULL,
+    [Bemerkung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_dynfak] (
+    [Key_dynfak] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_dynfak] PRIMARY KEY,
+    [fk_versichhist] int NULL,
+    [fk_familienak] int NULL,
+    [Zeile] int NOT NULL DEFAULT 0,
+    [Zulagenart] int NOT NULL DEFAULT 0,
+    [operatorvon] int NULL,
+    [operatorbis] int NULL,
+    [vonalter] int NULL,
+    [bisalter] int NULL,
+    [vonkinder] int NULL,
+    [biskinder] int NULL,
+    [monatsansatz] float NULL,
+    [tagesansatz] float NULL,
+    [stundenansatz] float NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [insertmachine] nvarchar(255) NULL,
+    [Archived] bit NOT NULL DEFAULT 0
+);
+GO
 
 -- ==== end of ins ====
 

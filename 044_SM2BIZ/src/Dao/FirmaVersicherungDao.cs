@@ -39,14 +39,25 @@ namespace SM2.BIZ.Dao
         /// <summary>The key of a new row of the insurance of the time line: the next free row number.</summary>
         public FirmaversicherungenKey GetNextKey(VersHistory hist)
         {
-            var rows = XpoDefault.Session.Query<sal_firmaversicherungen>()
-                .Where(x => x.key.fk_versicherung == hist.FkVersicherung)
-                .ToList();
             return new FirmaversicherungenKey
             {
                 fk_versicherung = hist.FkVersicherung,
-                codenummer = rows.Count == 0 ? 1 : rows.Max(x => x.key.codenummer) + 1
+                codenummer = NextCodenummer(hist.FkVersicherung)
             };
+        }
+
+        /// <summary>The next free row number of the insurance (over all its time lines).</summary>
+        public int NextCodenummer(int versicherungId)
+        {
+            var max = XpoDefault.Session.ExecuteScalar("SELECT MAX(codenummer) FROM sal_firmaversicherungen WHERE fk_versicherung = @vers",
+                new[] { "vers" }, new object[] { versicherungId });
+            return max == null || max is DBNull ? 1 : Convert.ToInt32(max) + 1;
+        }
+
+        /// <summary>The row of the time line with the row number (a KTG/UVGZ code ends with it), null if none.</summary>
+        public sal_firmaversicherungen GetPGItem(int versicherungHistId, int codenummer)
+        {
+            return Data(versicherungHistId).FirstOrDefault(x => x.key.codenummer == codenummer);
         }
 
         /// <summary>Inserts or updates the row of the model's key.</summary>
@@ -108,6 +119,7 @@ namespace SM2.BIZ.Dao
             return new FirmaVersicherungData
             {
                 Id = row.key,
+                CodeNr = row.key.codenummer,
                 FkVersicherungenHist = row.fk_versicherungenHist?.key_versicherungshist ?? 0,
                 PG = row.PG,
                 Wert = row.wert,

@@ -4,16 +4,19 @@ using DevExpress.Xpo;
 namespace SM2.BIZ
 {
     /// <summary>
-    /// Eine Zeile einer Versicherungs-Abzugstabelle (Tabelle sal_dynahv): Lohnband und Ansätze AN/AG je Geschlecht.
+    /// Eine Zeile einer Versicherungs-Abzugstabelle (Tabelle sal_dynahv) einer Zeitachse: Code, Lohnband und Ansätze
+    /// AN/AG je Geschlecht. Die AHV-, BVG-, UVGZ- und KTG-Tabellen haben diese Form; bei der AHV sind AHV, VK
+    /// (Verwaltungskosten), ALV und ALVZ die Standardcodes.
     /// </summary>
     [Persistent("sal_dynahv")]
-    public class sal_dynahv : XPLiteObject, I18nBezeichnung, IAutoCommittable
+    public class sal_dynahv : XPLiteObject, I18nBezeichnung, I18nBemerkung, IDynVersicherung, IAutoCommittable
     {
         public sal_dynahv(Session session) : base(session) { }
 
         [Key(true)]
         public int Key_dynahv { get; set; }
-        public int? fk_versichhist { get; set; }
+        [Persistent("fk_versichhist"), Association("hist-dynahv")]
+        public sal_versicherungenHist fk_versichhist { get; set; }
         public int Zeile { get; set; }
         public string Code { get; set; }
         public double Lohn_ab { get; set; }
@@ -27,5 +30,29 @@ namespace SM2.BIZ
         public string Bezeichnung1 { get; set; }
         public string Bezeichnung2 { get; set; }
         public string Bezeichnung3 { get; set; }
+        public string Bemerkung0 { get; set; }
+        public string Bemerkung1 { get; set; }
+        public string Bemerkung2 { get; set; }
+        public string Bemerkung3 { get; set; }
+
+        /// <summary>Die Bezeichnung in der Sprache des Benutzers (Spalte der Tabellen-Grids).</summary>
+        [NonPersistent]
+        public string Bezeichnung
+        {
+            get => I18nUtils.GetBezeichnung(this);
+            set => I18nUtils.SetBezeichnung(this, value);
+        }
+
+        /// <summary>Die Bemerkung in der Sprache des Benutzers.</summary>
+        [NonPersistent]
+        public string Bemerkung
+        {
+            get => I18nUtils.GetBemerkung(this);
+            set => I18nUtils.SetBemerkung(this, value);
+        }
+
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public override string ToString() => Code;
     }
 }

@@ -10,6 +10,8 @@ namespace SM2.BIZ.Model
     public class FirmaVersicherungData : I18nBezeichnung
     {
         public FirmaversicherungenKey Id { get; set; }
+        /// <summary>The row number (shown in the grids).</summary>
+        public int CodeNr { get; set; }
         public int FkVersicherungenHist { get; set; }
         public string PG { get; set; }
         public double Wert { get; set; }

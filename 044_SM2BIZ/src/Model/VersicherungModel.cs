@@ -8,12 +8,26 @@ namespace SM2.BIZ.Model
     /// An insurance of the company (table sal_versicherungen): address, contact, policy numbers,
     /// type (VersTyp: the LohncodePerson number) and multi-language name and notes.
     /// </summary>
-    public class VersicherungModel : I18nBezeichnung, I18nNotizen
+    public class VersicherungModel : I18nBezeichnung, I18nNotizen, I18nTyp, I18nNoneReason
     {
+        public VersicherungModel()
+        {
+        }
+
+        public VersicherungModel(sal_versicherungen source)
+        {
+            Dao.VersicherungDao.CopyValues(source, this);
+        }
+
         public int key_versicherung { get; set; }
         public int Id => key_versicherung;
         public int fk_firma { get; set; }
         public string kuerzel { get; set; }
+        public string Kuerzel
+        {
+            get => kuerzel;
+            set => kuerzel = value;
+        }
         public int endstufe { get; set; }
         public int? fk_parent { get; set; }
         public string gesellschaft { get; set; }
@@ -41,6 +55,15 @@ namespace SM2.BIZ.Model
         public string versNr3 { get; set; }
         public string versNr4 { get; set; }
         public bool? Enabled { get; set; }
+
+        /// <summary>Gelöscht: die Versicherung ist ausgeschaltet (Enabled = false) und wird nicht mehr angeboten.</summary>
+        public bool Deleted
+        {
+            get => Enabled == false;
+            set => Enabled = !value;
+        }
+
+        public string UID { get; set; }
         public int? VersTyp { get; set; }
         public int? fk_kanton { get; set; }
         public string Bezeichnung0 { get; set; }
@@ -55,8 +78,18 @@ namespace SM2.BIZ.Model
         public string Typ1 { get; set; }
         public string Typ2 { get; set; }
         public string Typ3 { get; set; }
+        public string NoneReason0 { get; set; }
+        public string NoneReason1 { get; set; }
+        public string NoneReason2 { get; set; }
+        public string NoneReason3 { get; set; }
 
         public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public void SetBezeichnung(string bezeichnung) => I18nUtils.SetBezeichnung(this, bezeichnung);
+
+        public string GetTyp() => I18nUtils.GetTyp(this);
+
+        public void SetTyp(string typ) => I18nUtils.SetTyp(this, typ);
 
         /// <summary>
         /// Stores the notes in the field of the current language.

@@ -9,7 +9,6 @@ using Commons;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Model;
 using SM2.Properties;
-using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.Dialogs.MandBasisTabelle
 {

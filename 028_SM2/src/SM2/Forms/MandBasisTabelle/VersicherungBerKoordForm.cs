@@ -24,13 +24,13 @@ namespace SM2.Forms.MandBasisTabelle
             _registry = new Dictionary<LohncodePerson, VersicherungControlBase>
             {
                 { LohncodePerson.AHV, new AhvForm() },
-                { LohncodePerson.NBUV, new UVGZKTGForm() },
-                { LohncodePerson.SUVA, new UVGZKTGForm() },
-                { LohncodePerson.ALV, new UVGZKTGForm() },
-                { LohncodePerson.AHV_Uebergeordnet, new UVGZKTGForm() },
-                { LohncodePerson.UVG, new UVGForm() },
+                { LohncodePerson.KTG1, new UVGZKTGForm() },
+                { LohncodePerson.UVGZ1, new UVGZKTGForm() },
+                { LohncodePerson.UVGZ2, new UVGZKTGForm() },
+                { LohncodePerson.KTG2, new UVGZKTGForm() },
+                { LohncodePerson.SUVA, new UVGForm() },
                 { LohncodePerson.BVG, new BVGForm() },
-                { LohncodePerson.Mitglied_PK, new PKForm() },
+                { LohncodePerson.PK, new PKForm() },
                 { LohncodePerson.FAK, new FakForm() },
                 { LohncodePerson.QST, new QstForm() },
             };

@@ -36,16 +36,16 @@ namespace SM2.Forms.Versicherungen
             InitializeComponent();
             _registry = new Dictionary<Commons.LohncodePerson, VersicherungControlBase>
             {
-                {Commons.LohncodePerson.SOCIAL_INSURANCE_AHV, new AhvForm()},
-                {Commons.LohncodePerson.SOCIAL_INSURANCE_SUVA, new UVGZKTGForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_OTHERS, new UVGZKTGForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_EKZ, new UVGZKTGForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_CAPSA, new UVGZKTGForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_ELVIA, new UVGForm()},
-                {Commons.LohncodePerson.SOCIAL_INSURANCE_VALUE_BVG, new BVGForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_PK, new PKForm()},
-                {Commons.LohncodePerson.FAMIL_KINDERZULAGENKASSE, new FakForm()},
-                {Commons.LohncodePerson.INSURANCE_OTHERS_QST, new QstForm()}
+                {Commons.LohncodePerson.AHV, new AhvForm()},
+                {Commons.LohncodePerson.KTG1, new UVGZKTGForm()},
+                {Commons.LohncodePerson.UVGZ1, new UVGZKTGForm()},
+                {Commons.LohncodePerson.UVGZ2, new UVGZKTGForm()},
+                {Commons.LohncodePerson.KTG2, new UVGZKTGForm()},
+                {Commons.LohncodePerson.SUVA, new UVGForm()},
+                {Commons.LohncodePerson.BVG, new BVGForm()},
+                {Commons.LohncodePerson.PK, new PKForm()},
+                {Commons.LohncodePerson.FAK, new FakForm()},
+                {Commons.LohncodePerson.QST, new QstForm()}
             };
         }
 

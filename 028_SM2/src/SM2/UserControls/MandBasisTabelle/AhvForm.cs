@@ -1,4 +1,3 @@
-using PayrollAdminBIZ.BIZ.Model;
 namespace SM2.UserControls.MandBasisTabelle
 {
     using System;
@@ -469,7 +468,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            if (_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.BV9_BVG_LOHN, data, versHistory))
+            if (_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.AHV, data, versHistory))
             {
                 return false;
             }
@@ -486,7 +485,7 @@ namespace SM2.UserControls.MandBasisTabelle
             }
             int listIndex = list.IndexOf(data);
             return isLatestTimeline && !data.Archived && !_writeProtectedRows.Contains(listIndex) &&
-                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.BV9_BVG_LOHN, data, versHistory);
+                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.AHV, data, versHistory);
         }
 
         private bool IsDynValueEditable(bool isLatestTimeline, VersHistory versHistory, DynAhv data, Func<DynAhv, double> func)
@@ -496,7 +495,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.BV9_BVG_LOHN, data, versHistory) ||
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.AHV, data, versHistory) ||
                    func(data).Equals(0d);
         }
 

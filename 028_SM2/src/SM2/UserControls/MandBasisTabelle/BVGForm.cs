@@ -16,7 +16,6 @@ using SM2.Dialogs.MandBasisTabelle;
 using SM2.Properties;
 using DevExpress.XtraEditors.Controls;
 using CommonsUI.Decorators;
-using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.UserControls.MandBasisTabelle
 {

@@ -25,7 +25,6 @@ using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
 using SM2.Properties;
-using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.UserControls.MandBasisTabelle
 {

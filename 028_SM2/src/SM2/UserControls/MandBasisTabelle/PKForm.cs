@@ -419,7 +419,7 @@ namespace SM2.UserControls.MandBasisTabelle
             if (isLatestTimeline && list.All(x => !x.Archived))
             {
                 return
-                    !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.PerGeneric_Year_Qst, data, hist).Any();
+                    !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.PK, data, hist).Any();
             }
 
             return false;
@@ -442,7 +442,7 @@ namespace SM2.UserControls.MandBasisTabelle
             bool isGroupRow = gridViewDynPk.IsGroupRow(gridViewDynPk.GetRowHandle(rowHandle));
 
             return isLatestTimeline && !data.Archived && !isGroupRow &&
-                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.PerGeneric_Year_Qst, data, versHistory);
+                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.PK, data, versHistory);
         }
 
         private bool IsDynValueEditable(bool isLatestTimeline, VersHistory versHistory, DynPk data,
@@ -454,7 +454,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.PerGeneric_Year, data, versHistory) ||
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.PK, data, versHistory) ||
                    func(data).Equals(0D);
         }
 
@@ -504,7 +504,7 @@ namespace SM2.UserControls.MandBasisTabelle
                                       barButtonItemDeleteDynData.Enabled = focusedRowHandelExists && !data.Archived &&
                                                                            histIsLatestTimeline &&
                                                                            !_versicherungInfoHelper.IsCodeInCalculation(
-                                                                               LohncodePerson.PerGeneric_Year_Qst, data, hist) &&
+                                                                               LohncodePerson.PK, data, hist) &&
                                                                            !isGroupRow;
                                       barButtonItemEditDynData.Enabled = focusedRowHandelExists &&
                                                                          histIsLatestTimeline &&

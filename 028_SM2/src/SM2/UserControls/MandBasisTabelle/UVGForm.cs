@@ -354,17 +354,17 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
             //Code wird in Berechnung verwendet und Wert auf 0 vergleichen --> nicht editierbar! Ansonsten schon!
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.SUVA_CODE_UVG, data, versHistory) || func(data).Equals(0);
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.SUVA, data, versHistory) || func(data).Equals(0);
         }
 
         bool IsArchiveEditable(bool isLatestTimeline, VersHistory versHistory, DynUvg data)
         {
-            return !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.SUVA_CODE_UVG, data, versHistory).Any();
+            return !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.SUVA, data, versHistory).Any();
         }
 
         bool IsCodeEditable(bool isLatestTimeline, VersHistory versHistory, DynUvg data)
         {
-            return isLatestTimeline && !data.Archived && _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA_CODE_UVG, data, versHistory) == false;
+            return isLatestTimeline && !data.Archived && _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, data, versHistory) == false;
         }
 
         private void AhvForm_Load(object sender, EventArgs e)
@@ -404,7 +404,7 @@ namespace SM2.UserControls.MandBasisTabelle
                     bool isLatestTimeline = hist.IsLatestTimeLine();
                     barButtonItemDeleteDynData.Enabled = isValid && isLatestTimeline
                         && !data.Archived
-                        && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA_CODE_UVG, data, hist);
+                        && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, data, hist);
                     barButtonItemEditDynData.Enabled = isValid && isLatestTimeline;
                     barButtonItemAddDynData.Enabled = isLatestTimeline;
                 })

@@ -11,7 +11,6 @@ using SM2.Properties;
 using CommonsUI.Controllers.Grid;
 using Commons;
 using Commons.Exceptions;
-using PayrollAdminBIZ.BIZ.Model;
 
 namespace SM2.UserControls.MandBasisTabelle
 {
@@ -456,7 +455,7 @@ namespace SM2.UserControls.MandBasisTabelle
             }
 
             // not in use for calculation or is 0
-            return !_versicherungInfoHelper.IsCodeInCalculation((LohncodePerson) LohncodePerson.LohnartenPersonenuvgzSal, data, versHistory) || func(data).Equals((double) 0);
+            return !_versicherungInfoHelper.IsCodeInCalculation((LohncodePerson) LohncodePerson.UVGZ, data, versHistory) || func(data).Equals((double) 0);
         }
         
         private bool IsCodeEditable(bool isLatestTimeline, VersHistory versHistory, DynAhv data)

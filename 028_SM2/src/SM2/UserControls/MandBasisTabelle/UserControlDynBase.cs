@@ -149,12 +149,12 @@ namespace SM2.UserControls.MandBasisTabelle
             // false.
             switch (vers?.fk_versichhist?.fk_versicherung.VersTyp)
             {
-                case (int)LohncodePerson.Zuschlag_UVG:
-                case (int)LohncodePerson.Zuschlag_UVGZ:
-                case (int)LohncodePerson.Code_UVG:
-                case (int)LohncodePerson.Code_UVGZ:
-                case (int)LohncodePerson.Beitrag_KTG:
-                case (int)LohncodePerson.Zusatzbeitrag_Unfallversicherung_UVG:
+                case (int)LohncodePerson.SUVA:
+                case (int)LohncodePerson.NBU:
+                case (int)LohncodePerson.UVGZ1:
+                case (int)LohncodePerson.UVGZ2:
+                case (int)LohncodePerson.KTG1:
+                case (int)LohncodePerson.KTG2:
                     return true;
                 default:
                     return false;

@@ -37,7 +37,7 @@ namespace SM2.UserControls.MandBasisTabelle {
         public XtraUserControlDynAHV() {
             InitializeComponent();
 
-            Setup(gridView1, Commons.LohncodePerson.Versich, new List<int> { 0, 1, 2, 3 });
+            Setup(gridView1, Commons.LohncodePerson.AHV, new List<int> { 0, 1, 2, 3 });
 
             var disableCells = new Dictionary<GridColumn, List<int>> {
                 {colLohn_ab, new List<int>{ 0, 1 } },

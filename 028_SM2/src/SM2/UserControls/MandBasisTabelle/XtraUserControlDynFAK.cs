@@ -29,7 +29,7 @@ namespace SM2.UserControls.MandBasisTabelle
         public XtraUserControlDynFAK()
         {
             InitializeComponent();
-            Setup(gridView1, LohncodePerson.FamAK, new System.Collections.Generic.List<int>());
+            Setup(gridView1, LohncodePerson.FAK, new System.Collections.Generic.List<int>());
             // Six columns are editable only when no version is set or the set version is the
             // latest; all other columns keep their designer settings.
             new GridViewCellEditDecorator<sal_dynfak>(gridView1)

@@ -79,14 +79,14 @@ namespace SM2.UserControls.MandBasisTabelle
         public XtraUserControlDynKTG()
         {
             InitializeComponent();
-            Setup((GridView)gridView1, LohncodePerson.KTG_KantonZusatzVers, new List<int>()); //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
+            Setup((GridView)gridView1, LohncodePerson.KTG1, new List<int>()); //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
             // For a period that is not the latest timeline, every lambda returns false, which
             // makes the whole grid read-only. Code is editable only while the row is not archived
             // and IstCodeVerwendet reports the code as unused. Archived rows get a translucent
             // gray background.
             new GridViewCellEditDecorator<sal_dynahv>(gridView1).ColumnEditable(colBezeichnung, (fVers, _) => VersHist == null || VersHist.IsLatestTimeLine() ? !fVers.Archived : false)
                 .ColumnEditable(colCode,
-                    (fVers, _) => VersHist == null || VersHist.IsLatestTimeLine() ? !fVers.Archived && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.KTG_KantonZusatzVers, fVers) : false) //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
+                    (fVers, _) => VersHist == null || VersHist.IsLatestTimeLine() ? !fVers.Archived && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.KTG1, fVers) : false) //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
                 .ColumnEditable(colBemerkung, IsValueEditable)
                 .ColumnEditable(colLohn_ab, (fVers, rowHandle) => VersHist == null || VersHist.IsLatestTimeLine() ? IsValueEditable(fVers, rowHandle) || IsValueNotSet(fVers.Lohn_ab) : false) // sobald ein Wert vorhanden ist, darf er nie wieder auf leer gesetzt werden (xml-überschreiben)
                 .ColumnEditable(colLohn_bis, (fVers, rowHandle) => VersHist == null || VersHist.IsLatestTimeLine() ? IsValueEditable(fVers, rowHandle) || IsValueNotSet(fVers.Lohn_bis) : false) // sobald ein Wert vorhanden ist, darf er nie wieder auf leer gesetzt werden (xml-überschreiben)
@@ -105,7 +105,7 @@ namespace SM2.UserControls.MandBasisTabelle
             // latest (or none is set), the row is not archived and its code is unused. Every other
             // case returns true.
             _gridViewAllowNavigationDecorator = new GridViewAllowNavigationDecorator<sal_dynahv>(gridView1, true, true, true)
-                .DisableRemove((fVers, _) => VersHist == null || VersHist.IsLatestTimeLine() ? !fVers.Archived && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.KTG_KantonZusatzVers, fVers) ? false : true : true); //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
+                .DisableRemove((fVers, _) => VersHist == null || VersHist.IsLatestTimeLine() ? !fVers.Archived && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.KTG1, fVers) ? false : true : true); //für Lohncodes Validierung und ReferenzKTG-Tabelle: LohncodePerson.Mand_KTG_Kanton ist keine Versicherung
             gridView1.OptionsView.ShowFilterPanelMode = ShowFilterPanelMode.Never;
             // The initial criteria show only rows where Archived equals true. ApplyArchivedFilter
             // later replaces them, and the filter panel stays hidden so users cannot see or change

@@ -55,7 +55,7 @@ namespace SM2.UserControls.MandBasisTabelle
             // already used code stays locked unless the row is customer-specific and not matched
             // by IsKtgOrUVGZOrUVG. Rate cells also open when IsValueEditable holds or the cell has
             // no value yet. Deletion is blocked for past periods, archived rows and codes in use.
-            Setup(gridView1, LohncodePerson.Lohncode_VersichPerson_Pvers_GenerierteSUVA, new List<int>());
+            Setup(gridView1, LohncodePerson.SUVA, new List<int>());
 
             // Spalten spezifische Controls enablen/disablen bzw. darauf reagieren
             new GridViewCellEditDecorator<sal_dynsuva>(gridView1)
@@ -65,7 +65,7 @@ namespace SM2.UserControls.MandBasisTabelle
                         (VersHist == null || VersHist.IsLatestTimeLine()) &&
                         !fVers.Archived 
                         && (!(IsKtgOrUVGZOrUVG(fVers) || !IsCustomerSpecific(fVers, rowHandle))
-                            || !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.Lohncode_VersichPerson_Pvers_GenerierteSUVA, fVers)))
+                            || !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, fVers)))
                 .ColumnEditable(colBemerkung, (fVers, rowHandle) => !fVers.Archived)
                 .ColumnEditable(colBUAG_m, (fVers, rowHandle) => (VersHist == null || VersHist.IsLatestTimeLine()) && (IsValueEditable(fVers, rowHandle) || IsValueNotSet(fVers.BUAG_m)))
                 .ColumnEditable(colBUAG_w, (fVers, rowHandle) => (VersHist == null || VersHist.IsLatestTimeLine()) && (IsValueEditable(fVers, rowHandle) || IsValueNotSet(fVers.BUAG_w)))
@@ -89,7 +89,7 @@ namespace SM2.UserControls.MandBasisTabelle
             // Navigation erlauben
             _gridViewAllowNavigationDecorator = new GridViewAllowNavigationDecorator<sal_dynsuva>(gridView1, true, true, true)
                 // nur im Stack unten darf man die Datensätze löschen
-                .DisableRemove((fVers, i) => (VersHist != null && !VersHist.IsLatestTimeLine()) || fVers.Archived || _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.Lohncode_VersichPerson_Pvers_GenerierteSUVA, fVers));
+                .DisableRemove((fVers, i) => (VersHist != null && !VersHist.IsLatestTimeLine()) || fVers.Archived || _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, fVers));
 
             // Dynamische Menus im Kontext Menu für die Archivierung
             var menus = MenuFactory.UnArchiveMenus<sal_dynsuva>

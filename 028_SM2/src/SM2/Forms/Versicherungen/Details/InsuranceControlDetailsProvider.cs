@@ -19,16 +19,16 @@ namespace SM2.Forms.Versicherungen.Details
                 case LohncodePerson.AHV:
                     return new AhvDetailsControl().SetModel(model);
                 case LohncodePerson.UVG:
-                case LohncodePerson.nBU:
+                case LohncodePerson.NBU:
                     return new UvgDetailsControl().SetModel(model);
                 case LohncodePerson.UVGZ:
-                case LohncodePerson.nBUZ:
+                case LohncodePerson.UVGZ2:
                     return new UvgzDetailsControl().SetModel(model);
                 case LohncodePerson.KTG:
-                case LohncodePerson.TaggeldKollektiv:
+                case LohncodePerson.KTG2:
                     return new KtgDetailsControl().SetModel(model);
                 case LohncodePerson.BVG:
-                case LohncodePerson.BVGZwei:
+                case LohncodePerson.BVG2:
                     return new BvgDetailsControl().SetModel(model);
                 case LohncodePerson.PK:
                     return new PkDetailsControl().SetModel(model);
@@ -36,7 +36,7 @@ namespace SM2.Forms.Versicherungen.Details
                     return new KkDetailsControl().SetModel(model);
                 case LohncodePerson.FAK:
                     return new FakDetailsControl().SetModel(model);
-                case LohncodePerson.FAKVerband:
+                case LohncodePerson.FAKVERB:
                     return new FakVerbandDetailsControl().SetModel(model);
                 case LohncodePerson.QST:
                     return new QstDetailsControl().SetModel(model);
