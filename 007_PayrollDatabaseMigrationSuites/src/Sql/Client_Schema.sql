@@ -389,6 +389,7 @@ CREATE TABLE [dbo].[sal_kostenstellen] (
     [insertmachine] nvarchar(255) NULL,
     [ObbenixID] int NULL,
     [PelriDorD] uniqueidentifier NULL,
+    [FK_Firma] int NULL,
     CONSTRAINT [PK_sal_kostenstellen] PRIMARY KEY ([key_kst], [fk_lohnlauf])
 );
 GO
@@ -398,7 +399,8 @@ CREATE TABLE [dbo].[sal_kstverteilung] (
     [fk_kst] int NOT NULL,
     [stammkst] bit NOT NULL DEFAULT 0,
     [prozent] float NOT NULL DEFAULT 0,
-    CONSTRAINT [PK_sal_kstverteilung] PRIMARY KEY ([fk_lohnlauf], [fk_stelle], [fk_kst])
+    [fk_kostentraeger] int NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_kstverteilung] PRIMARY KEY ([fk_lohnlauf], [fk_stelle], [fk_kst], [fk_kostentraeger])
 );
 GO
 CREATE TABLE [dbo].[sal_lauweis_loa] (
@@ -1225,6 +1227,218 @@ GO
 
 
 -- ==== Tables and views of the accounting, import, export (acc) ====
+-- Accounting (ReWe/FiBu): each salary run has its own chart of accounts (sal_fibukonto), cost centres (sal_kostenstellen),
+-- views 3/4 (sal_kstsichtweisen) and account assignment configuration (sal_fibuconfigbasis + the wage-type rows
+-- sal_fibuconfigloa); the assignment run writes its bookings to sal_jahrfibu.
+CREATE TABLE [dbo].[sal_fibukonto] (
+    [key_konto] int NOT NULL,
+    [fk_lohnlauf] int NOT NULL,
+    [fk_firma] int NULL,
+    [fibukontonr] nvarchar(50) NULL,
+    [bezeichnung0] nvarchar(255) NULL,
+    [bezeichnung1] nvarchar(255) NULL,
+    [bezeichnung2] nvarchar(255) NULL,
+    [bezeichnung3] nvarchar(255) NULL,
+    [fk_parent] int NOT NULL DEFAULT 0,
+    [endstufe] int NULL,
+    [kontotyp] int NULL,
+    [kontoart] int NULL,
+    [fk_waehrung] int NULL,
+    [fk_mwst] int NULL,
+    [kstaktiv] int NULL,
+    [bemerkungen] nvarchar(255) NULL,
+    [s3aktiv] int NULL,
+    [s4aktiv] int NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [insertmachine] nvarchar(255) NULL,
+    [bemerkung] nvarchar(255) NULL,
+    [ObbenixID] int NULL,
+    [PelriDorD] uniqueidentifier NULL,
+    CONSTRAINT [PK_sal_fibukonto] PRIMARY KEY ([key_konto], [fk_lohnlauf])
+);
+GO
+CREATE TABLE [dbo].[sal_fibuconfigbasis] (
+    [key_config] int NOT NULL CONSTRAINT [PK_sal_fibuconfigbasis] PRIMARY KEY,
+    [fk_firma] int NULL,
+    [Bezeichnung] nvarchar(255) NULL,
+    [lohncode_org] int NULL,
+    [Von] datetime NULL,
+    [Bis] datetime NULL,
+    [fk_lohnlauf] int NULL,
+    [organisationdef_visible] int NULL,
+    [stellendef_visible] int NULL,
+    [fk_lohndurchlaufkto] int NULL,
+    [fk_minusnettokto] int NULL,
+    [stammkst_zwingend] int NULL,
+    [techverteilschluessel] int NULL,
+    [sicht3_aktiv] int NULL,
+    [sicht3_wahl] int NULL,
+    [sicht3_formel] nvarchar(255) NULL,
+    [sicht4_aktiv] int NULL,
+    [sicht4_wahl] int NULL,
+    [sicht4_formel] nvarchar(255) NULL,
+    [fixiert] int NOT NULL DEFAULT 0,
+    [exportiert] int NOT NULL DEFAULT 0,
+    [fk_gueltigablohnlauf] int NULL,
+    [kstverteilung_100] int NULL,
+    [exportdatum] datetime NULL,
+    [RundungGenauigkeit] float NOT NULL DEFAULT 0.01,
+    [buchungskreis] int NULL,
+    [ObbenixBelegKey] int NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fibuconfigloa] (
+    [fk_config] int NOT NULL,
+    [fk_loa] int NOT NULL,
+    [fk_loafirma] int NOT NULL DEFAULT 1,
+    [kontierung] int NOT NULL DEFAULT 0,
+    [fk_fibusoll] int NULL,
+    [fk_fibuhaben] int NULL,
+    [verteil_typ] int NOT NULL DEFAULT 0,
+    [fix_auf_kst] int NOT NULL DEFAULT 0,
+    [mutiertvon] int NULL,
+    [mutiertam] datetime NULL,
+    [FibuSoll] nvarchar(50) NULL,
+    [FibuHaben] nvarchar(50) NULL,
+    [Kostenstelle] nvarchar(50) NULL,
+    [MWSTCode] nvarchar(20) NULL,
+    [MWSTCodeKey] int NOT NULL DEFAULT 0,
+    [MWSTInkl] int NOT NULL DEFAULT 0,
+    [MWSTSoll] int NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_fibuconfigloa] PRIMARY KEY ([fk_config], [fk_loa], [fk_loafirma])
+);
+GO
+CREATE TABLE [dbo].[sal_fibuconfigstelle] (
+    [fk_config] int NOT NULL,
+    [fk_stelle] int NOT NULL,
+    [fk_loa] int NOT NULL,
+    [fk_fibusoll] int NULL,
+    [fk_fibuhaben] int NULL,
+    [fk_kst] int NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_fibuconfigstelle] PRIMARY KEY ([fk_config], [fk_stelle], [fk_loa])
+);
+GO
+CREATE TABLE [dbo].[sal_fibuconfigorganisation] (
+    [fk_config] int NOT NULL,
+    [fk_orgcode] int NOT NULL,
+    [fk_loa] int NOT NULL,
+    [fk_fibusoll] int NULL,
+    [fk_fibuhaben] int NULL,
+    [fk_kst] int NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_fibuconfigorganisation] PRIMARY KEY ([fk_config], [fk_orgcode], [fk_loa])
+);
+GO
+CREATE TABLE [dbo].[sal_kstsichtweisen] (
+    [key_kst] int NOT NULL,
+    [fk_lohnlauf] int NOT NULL,
+    [sichtweise] int NOT NULL DEFAULT 3,
+    [FK_Firma] int NULL,
+    [endstufe] int NULL,
+    [kstnr] nvarchar(50) NULL,
+    [bezeichnung0] nvarchar(255) NULL,
+    [bezeichnung1] nvarchar(255) NULL,
+    [bezeichnung2] nvarchar(255) NULL,
+    [bezeichnung3] nvarchar(255) NULL,
+    [fk_parent] int NOT NULL DEFAULT 0,
+    [bemerkungen] nvarchar(255) NULL,
+    [Startdatum] datetime NULL,
+    [Enddatum] datetime NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [insertmachine] nvarchar(255) NULL,
+    [ObbenixID] int NULL,
+    [PelriDorD] uniqueidentifier NULL,
+    CONSTRAINT [PK_sal_kstsichtweisen] PRIMARY KEY ([key_kst], [fk_lohnlauf])
+);
+GO
+CREATE TABLE [dbo].[sal_jahrfibu] (
+    [Key_JahrFibu] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrfibu] PRIMARY KEY,
+    [FK_Config] int NOT NULL,
+    [FK_LohnLauf] int NOT NULL,
+    [FK_Firma] int NOT NULL DEFAULT 0,
+    [FK_Pers] int NOT NULL DEFAULT 0,
+    [FK_PersStelle] int NOT NULL DEFAULT 0,
+    [FK_Lohnart] int NOT NULL DEFAULT 0,
+    [FK_Jahr] int NOT NULL DEFAULT 0,
+    [FK_FibuSoll] int NOT NULL DEFAULT 0,
+    [FK_FibuHaben] int NOT NULL DEFAULT 0,
+    [FK_KstSoll] int NOT NULL DEFAULT 0,
+    [FK_KstHaben] int NOT NULL DEFAULT 0,
+    [FK_Sicht3] int NOT NULL DEFAULT 0,
+    [FK_Sicht4] int NOT NULL DEFAULT 0,
+    [Prozent] float NOT NULL DEFAULT 100,
+    [Betrag] float NOT NULL DEFAULT 0,
+    [Datum] datetime NOT NULL DEFAULT '1900-01-01',
+    [Buchungstext] nvarchar(255) NULL,
+    [Fixiert] int NOT NULL DEFAULT 0,
+    [Exportiert] int NOT NULL DEFAULT 0
+);
+GO
+-- Pre-entered data (Vorerfassung), its account distribution, the company's payment accounts, the import log.
+CREATE TABLE [dbo].[sal_vorerfassung] (
+    [key_vorerfassung] int NOT NULL CONSTRAINT [PK_sal_vorerfassung] PRIMARY KEY,
+    [FK_Firma] int NULL,
+    [fk_lohnart] int NOT NULL DEFAULT 0,
+    [kuerzel] nvarchar(20) NULL,
+    [einheit_korr] nchar(1) NOT NULL DEFAULT '0',
+    [ansatz_korr] nchar(1) NOT NULL DEFAULT '0',
+    [fk_mastelle] int NULL,
+    [FK_LohnLauf] int NULL,
+    [einheit] float NULL,
+    [ansatz] float NULL,
+    [Bezeichnung] nvarchar(255) NULL,
+    [gueltig_von] datetime NULL,
+    [gueltig_bis] datetime NULL,
+    [vortragen_bis] datetime NULL,
+    [einheitnull] int NOT NULL DEFAULT 0,
+    [ansatznull] int NOT NULL DEFAULT 0,
+    [Zusatzzeile] nvarchar(255) NULL,
+    [FibuFreeText] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fibuvorerfassung] (
+    [key_fibuvorerfassung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fibuvorerfassung] PRIMARY KEY,
+    [fk_vorerfassung] int NOT NULL DEFAULT 0,
+    [stamm] int NOT NULL DEFAULT 0,
+    [fk_fibusoll] int NULL,
+    [fk_fibuhaben] int NULL,
+    [fk_kst] int NULL,
+    [fk_sicht3] int NULL,
+    [fk_sicht4] int NULL,
+    [verteiltyp] int NULL,
+    [ansatz] float NULL,
+    [einheit] float NULL,
+    [betrag] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmakonto] (
+    [kontoid] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_firmakonto] PRIMARY KEY,
+    [fk_clearing] int NULL,
+    [kontonr] nvarchar(50) NULL,
+    [auszahlungstyp] int NULL,
+    [fk_fibu] int NULL,
+    [fk_waehrung] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_importlog] (
+    [key_importlog] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_importlog] PRIMARY KEY,
+    [Datum] datetime NOT NULL DEFAULT '1900-01-01',
+    [Data] varbinary(max) NULL,
+    [Filename] nvarchar(255) NULL,
+    [Typ] nvarchar(255) NULL,
+    [Errors] nvarchar(max) NULL,
+    [Source] nvarchar(255) NULL
+);
+GO
 
 -- ==== end of acc ====
 

@@ -106,48 +106,6 @@ namespace SM2.BIZ
         public bool? deleted { get; set; }
     }
 
-    /// <summary>Eine Kostenstelle eines Lohnlaufs (Tabelle sal_kostenstellen).</summary>
-    [Persistent("sal_kostenstellen")]
-    public class sal_kostenstellen : XPLiteObject
-    {
-        public struct KstKey
-        {
-            [Persistent("key_kst")]
-            public int key_kst { get; set; }
-            [Persistent("fk_lohnlauf")]
-            public int fk_lohnlauf { get; set; }
-        }
-
-        public sal_kostenstellen(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public KstKey key { get; set; }
-        [Size(50)]
-        public string kstnr { get; set; }
-        public string bezeichnung0 { get; set; }
-    }
-
-    /// <summary>Ein Fibu-Konto eines Lohnlaufs (Tabelle sal_fibukonto).</summary>
-    [Persistent("sal_fibukonto")]
-    public class sal_fibukonto : XPLiteObject
-    {
-        public struct KontoKey
-        {
-            [Persistent("key_konto")]
-            public int key_konto { get; set; }
-            [Persistent("fk_lohnlauf")]
-            public int fk_lohnlauf { get; set; }
-        }
-
-        public sal_fibukonto(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public KontoKey key { get; set; }
-        [Size(50)]
-        public string fibukontonr { get; set; }
-        public string bezeichnung0 { get; set; }
-    }
-
     /// <summary>Ein Zahlungskonto der Firma (Tabelle sal_firmakonto).</summary>
     [Persistent("sal_firmakonto")]
     public class sal_firmakonto : XPLiteObject

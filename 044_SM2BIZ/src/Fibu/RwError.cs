@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SM2.BIZ
+{
+    /// <summary>
+    /// Ein Fehler eines Kontierungslaufs: welche Stelle (Mitarbeiter) und Lohnart nicht kontiert werden konnte und warum.
+    /// Die Fehler des letzten Laufs je Kontenplan bleiben abrufbar (<see cref="Data"/>).
+    /// </summary>
+    public class RwError
+    {
+        private static readonly Dictionary<int, List<RwError>> LetzteFehler = new Dictionary<int, List<RwError>>();
+
+        public int FK_Config { get; set; }
+        public int FK_Lohnlauf { get; set; }
+        public int FK_PersStelle { get; set; }
+        public int FK_Loa { get; set; }
+        /// <summary>Personalnummer und Name des Mitarbeiters.</summary>
+        public string Mitarbeiter { get; set; }
+        /// <summary>Nummer und Bezeichnung der Lohnart.</summary>
+        public string Lohnart { get; set; }
+        public string Error { get; set; }
+        public string ErrorStandardText => Error;
+        public int Anzahl { get; set; } = 1;
+        public DateTime Zeit { get; set; } = DateTime.Now;
+
+        /// <summary>Die Fehler des letzten Kontierungslaufs des Kontenplans (<paramref name="lohnlauf"/> -1 = alle Läufe).</summary>
+        public List<RwError> Data(int lohnlauf, int keyConfig)
+        {
+            lock (LetzteFehler)
+                return LetzteFehler.TryGetValue(keyConfig, out var list)
+                    ? list.Where(x => lohnlauf == -1 || x.FK_Lohnlauf == lohnlauf).ToList()
+                    : new List<RwError>();
+        }
+
+        internal static void Merke(int keyConfig, List<RwError> fehler)
+        {
+            lock (LetzteFehler)
+                LetzteFehler[keyConfig] = fehler.ToList();
+        }
+
+        public override string ToString() => $"{Mitarbeiter} {Lohnart}: {Error}";
+    }
+
+    /// <summary>Die Prüfungen vor einem Kontierungslauf (in jeder Version der Oberfläche unter anderem Namen).</summary>
+    public enum RWWizardPruefung
+    {
+        /// <summary>Berechnete Personen/Stellen im Lohnlauf vorhanden.</summary>
+        VerfuegbarkeitKontierung = 0,
+        SalaryCalculated = VerfuegbarkeitKontierung,
+        PersBerechnet = VerfuegbarkeitKontierung,
+        /// <summary>Lohnarten in der Kontierungstabelle vorhanden.</summary>
+        KonteinharltVorhanden = 1,
+        LohnartVorhanden = KonteinharltVorhanden,
+        LohnartenVorhanden = KonteinharltVorhanden,
+        /// <summary>Jede berechnete, zu kontierende Lohnart hat ihre Konten im Kontenplan.</summary>
+        KontierungenDefiniert = 2,
+        GueltigerZahlungslaufVorhanden = KontierungenDefiniert,
+        /// <summary>Die Auszahlungslohnart ist im Haben kontiert.</summary>
+        AuszahlungsKontoImHaben = 3,
+        AuszahlungsLohnartVorhanden = AuszahlungsKontoImHaben,
+        Auszahlung = AuszahlungsKontoImHaben
+    }
+
+    /// <summary>Was von einem Kontenplan auf einen anderen kopiert oder darin gelöscht wird.</summary>
+    public enum RWKontierungsArten
+    {
+        /// <summary>Die Einstellungen des Kontenplans (Durchlaufkonto, Rundung, Sichten).</summary>
+        KONTENPLAN,
+        /// <summary>Die Kontierung der Lohnarten.</summary>
+        KIPKtoLoa,
+        /// <summary>Die Kontierung je Organisationscode (individuelle Buchungskreise).</summary>
+        KIPKtoIndiv,
+        /// <summary>Die Kontierung je Stelle.</summary>
+        KIPKostenstelle,
+        /// <summary>Stammdaten: die Konten.</summary>
+        KA,
+        /// <summary>Stammdaten: die Kostenstellen.</summary>
+        KIP,
+        /// <summary>Stammdaten: die Kostenträger (Sicht 3).</summary>
+        KIPKonto,
+        /// <summary>Stammdaten: die Elemente der Sicht 4.</summary>
+        KIPIndiv,
+        /// <summary>Stammdaten: die Kostenverteilung der Stellen.</summary>
+        KIPKst,
+        /// <summary>Stammdaten: die Kontierungen je Stelle und je Organisationscode zusammen (Buchungskreise).</summary>
+        KIPBuchKreis
+    }
+}

@@ -1,0 +1,77 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using DevExpress.Xpo;
+using SM2.BIZ.Model;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Accounting
+{
+    // Account assignment (Kontierung) of a calculated month: the chart of accounts and cost centres of the run, the
+    // wage-type assignment table, the assignment run over the calculated salary positions (sal_jahr) and its checks.
+    public class KontierungTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ClientDatabase _db;
+        private readonly int _ll;
+
+        public KontierungTests(ClientDatabase db)
+        {
+            _db = db;
+            _ll = Convert.ToInt32(db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0, kuerzel0) " +
+                                             "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-01-31', '2026-01-31', 1, 'Januar', 'JAN')"));
+            db.Execute("DELETE FROM sal_lohnarten");
+            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, b_netto) VALUES (1000, 1, '1000', 'Monatslohn', 0), (5010, 1, '5010', 'AHV', 0), (6500, 1, '6500', 'Auszahlung', 1)");
+        }
+
+        private void Berechnet(int pers, int stelle, int loa, double betrag) =>
+            _db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Betrag, FK_LohnLauf) VALUES (@a, 1, @b, @c, @d, @e)",
+                new SqlParameter("@a", pers), new SqlParameter("@b", stelle), new SqlParameter("@c", loa), new SqlParameter("@d", betrag), new SqlParameter("@e", _ll));
+
+        private int Konto(string nr) => new FibuKonto().DataList(_ll).Single(x => x.fibukontonr == nr).key_konto;
+
+        [Fact]
+        public void KontierungslaufVerteiltDenBerechnetenMonatAufKontenUndKostenstellenUndGleichtDasDurchlaufkontoAus()
+        {
+            // Two employees calculated: 5000 / 4000 salary, AHV deduction, net payout.
+            Berechnet(1, 11, 1000, 5000); Berechnet(1, 11, 5010, -265); Berechnet(1, 11, 6500, 4735);
+            Berechnet(2, 12, 1000, 4000); Berechnet(2, 12, 5010, -212); Berechnet(2, 12, 6500, 3788);
+
+            var config = new FibuConfigBasis().GetByLL(_ll);
+            new FibuKonto().ImportStandardKontoplan(_ll);
+            var kst = new Kostenstelle();
+            int verkauf = kst.GetUniqueKey(), lager = verkauf + 1;
+            foreach (var (key, nr) in new[] { (verkauf, "100"), (lager, "200") })
+                new sal_kostenstellen(XpoDefault.Session) { key = new sal_kostenstellen.KstKey { key_kst = key, fk_lohnlauf = _ll }, kstnr = nr, endstufe = 1 }.Save();
+            // Employee 1's position is split 60/40 on two cost centres; employee 2 has no distribution.
+            _db.Execute($"INSERT INTO sal_kstverteilung (fk_lohnlauf, fk_stelle, fk_kst, stammkst, prozent) VALUES ({_ll}, 11, {verkauf}, 1, 60), ({_ll}, 11, {lager}, 0, 40)");
+            config.fk_lohndurchlaufkto = Konto("2200");
+            config.Save();
+            var loas = new FibuConfigLoa();
+            loas.Save(config.key_config, 1000, 1, Konto("5000"), Konto("2200"), 0, 0);
+            loas.Save(config.key_config, 5010, 1, Konto("2270"), Konto("2200"), 0, 0);
+            loas.Save(config.key_config, 6500, 1, Konto("2200"), Konto("1020"), 0, 0);
+
+            var rw = new RWManager();
+            foreach (RWWizardPruefung p in new[] { RWWizardPruefung.VerfuegbarkeitKontierung, RWWizardPruefung.KonteinharltVorhanden, RWWizardPruefung.KontierungenDefiniert, RWWizardPruefung.AuszahlungsKontoImHaben })
+                Assert.True(rw.IsKontierungPossible(config.key_config, _ll, p), p.ToString());
+
+            var fehler = rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm);
+
+            Assert.Empty(fehler);
+            var buchungen = new JahrFibu().Data(config.key_config);
+            // Salary of employee 1 on the expense account is split 3000 / 2000 onto the two cost centres.
+            var lohn1 = buchungen.Where(x => x.FK_PersStelle == 11 && x.FK_Lohnart == 1000).OrderBy(x => x.FK_KstSoll).ToList();
+            Assert.Equal(new[] { 3000.0, 2000.0 }, lohn1.Select(x => x.Betrag));
+            Assert.Equal(new[] { verkauf, lager }, lohn1.Select(x => x.FK_KstSoll));
+            Assert.All(lohn1, x => Assert.Equal(0, x.FK_KstHaben));
+            Assert.Equal(0, RWManager.IstDurchlaufKontoAusgelichen(_ll, Konto("2200")), 6);
+            Assert.True(new JahrFibu().HatFibuDaten(config.key_config));
+            Assert.True(new FibuConfigBasis().IstLLKontiert(_ll));
+            Assert.DoesNotContain(new FibuConfigBasis().GetFibuRelevanteLohnlaeufe(2), x => x.key_config == config.key_config);
+
+            rw.FixiereKontierungslauf(null, config.key_config, -1, 1);
+            Assert.True(new JahrFibu().IstFixiert(config.key_config));
+            Assert.Throws<InvalidOperationException>(() => rw.StartLaufUI(config.key_config, DateTime.Today, null, null, Lohnlauf.LohnlaufTyp.Perm));
+        }
+    }
+}
