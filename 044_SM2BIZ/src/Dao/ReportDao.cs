@@ -12,6 +12,9 @@ namespace SM2.BIZ.Dao
     /// </summary>
     public class ReportDao
     {
+        /// <summary>First value of the List &amp; Label report kinds (ReportDataTypeV2).</summary>
+        private const int FirstV2DataSource = 200000;
+
         public ReportModel GetReport(int keyReport)
         {
             return GetReport(keyReport, XpoDefault.Session);
@@ -29,6 +32,61 @@ namespace SM2.BIZ.Dao
         {
             return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource == (int)reportDataType).ToList()
                 .OrderBy(x => x.sortorder).Select(ToModel).ToList();
+        }
+
+        /// <summary>
+        /// The reports of the report search page, each once: a report stored in several languages (one row per
+        /// language, same name) in the row of the given language, else its first one. Without showDeprecated only
+        /// the enabled reports.
+        /// </summary>
+        public List<ReportModel> GetReports(ISupportedIndexedCulture ci, bool showDeprecated)
+        {
+            var language = (int)(ci?.Language ?? CultureInfoProvider.GetCurrent().Language);
+            return XpoDefault.Session.Query<sal_report>().ToList()
+                .Where(x => showDeprecated || x.Enabled)
+                .GroupBy(x => x.name ?? x.key_report.ToString())
+                .Select(g => g.FirstOrDefault(x => x.fk_sprache == language) ?? g.OrderBy(x => x.fk_sprache).First())
+                .OrderBy(x => x.sortorder).ThenBy(x => x.key_report)
+                .Select(ToModel).ToList();
+        }
+
+        /// <summary>The List &amp; Label reports (data kinds of ReportDataTypeV2) of the given kinds, by sort order.</summary>
+        public List<ReportModel> GetV2Reports(List<ReportDataType> reportDataTypes)
+        {
+            var kinds = reportDataTypes.ConvertAll(x => (int)x);
+            return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource >= FirstV2DataSource).ToList()
+                .Where(x => kinds.Contains(x.reportDataSource))
+                .OrderBy(x => x.sortorder).ThenBy(x => x.key_report)
+                .Select(ToModel).ToList();
+        }
+
+        /// <summary>The delivered List &amp; Label reports with their layouts: the package of standard reports.</summary>
+        public List<ReportModel> GetV2ReportsToExport()
+        {
+            return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource >= FirstV2DataSource && x.originalreport != 0).ToList()
+                .OrderBy(x => x.key_report).Select(ToModel).ToList();
+        }
+
+        /// <summary>
+        /// Takes over a package of standard reports: a standard report of the same name (and language) is replaced,
+        /// one that is not there yet is added; the user's own reports stay as they are.
+        /// </summary>
+        public void ImportOriginalModels(List<ReportModel> models)
+        {
+            using (var uow = new UnitOfWork())
+            {
+                foreach (var model in models)
+                {
+                    var row = uow.Query<sal_report>().FirstOrDefault(x => x.name == model.Id && x.fk_sprache == model.FkSprache && x.originalreport != 0)
+                              ?? new sal_report(uow) { key_report = NextKey(uow) };
+                    model.KeyReport = row.key_report;
+                    model.Orginalreport = 1;
+                    FromModel(model, row);
+                    row.Save();
+                }
+
+                uow.CommitChanges();
+            }
         }
 
         /// <summary>The same report (name) in all languages.</summary>
@@ -65,11 +123,23 @@ namespace SM2.BIZ.Dao
             row.Save();
         }
 
-        /// <summary>Stores the model as a new report (copy or import).</summary>
+        /// <summary>
+        /// Stores the model as a report of its own (a new report, a copy or an imported one) under a new key. When a
+        /// report of another key already has its name, the model gets a new name, so that it is no language version
+        /// of that report, and is the user's own report.
+        /// </summary>
         public void ImportModel(ReportModel model)
         {
+            var session = XpoDefault.Session;
+            if (session.Query<sal_report>().Any(x => x.name == model.Id))
+            {
+                model.Id = Guid.NewGuid().ToString();
+                model.Orginalreport = 0;
+            }
+
             model.KeyReport = 0;
-            Save(model, XpoDefault.Session);
+            model.Modified = DateTime.Now;
+            Save(model, session);
         }
 
         public void Delete(ReportModel model)

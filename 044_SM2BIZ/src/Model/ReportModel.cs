@@ -67,6 +67,12 @@ namespace SM2.BIZ.Model
         public string Comment3 { get; set; }
         public byte[] ReportFileSM2 { get; set; }
 
+        /// <summary>The name of the report's subcategory (the group it is shown in), filled by the report search page.</summary>
+        public string SubCategory { get; set; }
+
+        /// <summary>What a favourite points at: the report's name, the same in all its languages.</summary>
+        public string FavoritId => Id;
+
         /// <summary>A List &amp; Label report (the ReportDataTypeV2 kinds).</summary>
         public bool IsListAndLabelReport() => (int)ReportDataSource >= FirstListAndLabelType;
 
