@@ -1354,6 +1354,92 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (67, 6, 9, 1, N'std_elm_ahvausweis', N'std_elm_ahvausweis', '2026-01-01', NULL, 100011, 67, 1, 1, N'AHV-Versicherungsausweis');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (68, 6, 9, 1, N'std_elm_qstuebersicht', N'std_elm_qstuebersicht', '2026-01-01', NULL, 100012, 68, 1, 1, N'Quellensteuer-Übersicht (ELM)');
 GO
+-- Salary-run journal (020 LohnlaufJournal; the salary sheet and its rekap read it too): one row per calculated
+-- salary position of sal_jahr, with its salary type (names and salary-sheet settings in four languages), run,
+-- employee (pay-slip address), position, the position's newest workplace (BUR) and the company. The salary-sheet
+-- memos, which no table of the code holds, are empty.
+CREATE VIEW [dbo].[sal_vReportLohnlaufJournal] AS
+SELECT j.FK_PersStelle AS JobKey, j.FK_Firma, j.Einheit AS SalaryStatementUnit, j.Ansatz AS SalaryStatementRate, j.Betrag AS SalaryStatementAmount,
+    j.datum AS SalaryStatementInvoiceDate, j.Key_Jahr AS SalaryStatementKey,
+    l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo,
+    l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
+    l.loblaeinheitbezeichnung0 AS SalCodeSalStatUnitL1, l.loblaeinheitbezeichnung1 AS SalCodeSalStatUnitL2, l.loblaeinheitbezeichnung2 AS SalCodeSalStatUnitL3, l.loblaeinheitbezeichnung3 AS SalCodeSalStatUnitL4,
+    l.loblaeinheitblank AS SalCodeSalStatUnitEmpty, l.loblaeinheitfaktor AS SalCodeSalStatUnitFactor, l.loblaeinheitanzkomma AS SalCodeSalStatUnitComma,
+    l.loblaansatzbezeichnung0 AS SalCodeSalStatRateL1, l.loblaansatzbezeichnung1 AS SalCodeSalStatRateL2, l.loblaansatzbezeichnung2 AS SalCodeSalStatRateL3, l.loblaansatzbezeichnung3 AS SalCodeSalStatRateL4,
+    l.loblaansatzblank AS SalCodeSalStatRateEmpty, l.loblaansatzfaktor AS SalCodeSalStatRateFactor, l.loblaansatzanzkomma AS SalCodeSalStatRateComma,
+    l.loblabetragbezeichnung0 AS SalCodeSalStatAmountL1, l.loblabetragbezeichnung1 AS SalCodeSalStatAmountL2, l.loblabetragbezeichnung2 AS SalCodeSalStatAmountL3, l.loblabetragbezeichnung3 AS SalCodeSalStatAmountL4,
+    l.loblabetragblank AS SalCodeSalStatAmountEmpty, l.loblabetragfaktor AS SalCodeSalStatAmountFactor, l.loblabetraganzkomma AS SalCodeSalStatAmountComma,
+    ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2,
+    o.plz AS EmplZIP, o.ort AS EmplCity, o.land AS EmplCountry,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, s.Stelle_Pensum AS EmplWorkload,
+    0 AS SalaryStatementMemoJobFix, 0 AS SalaryStatementMemoEmplFix, 0 AS SalaryStatementMemoClientFix,
+    CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoClient, CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoEmpl, CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoJob,
+    CAST(NULL AS nvarchar(255)) AS Zusatzzeile,
+    bs.BURStell_ID, ISNULL(bu.PLZOrt_ID, 0) AS BurPlzId, bo.plz AS WorkingPlaceZIP, bo.ort AS WorkingplaceCity,
+    s.FK_Abteilung, s.FK_Lohnstatus, s.FK_Stelle, s.FK_FFunktion,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_burstelle bs ON bs.BURStell_ID = (SELECT TOP 1 b.BURStell_ID FROM sal_burstelle b WHERE b.fk_Stelle_Key = j.FK_PersStelle ORDER BY b.Von DESC)
+LEFT JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Rekap of the salary-run journal: its rows with the few columns the rekap sums per salary type.
+CREATE VIEW [dbo].[sal_vReportLohnlaufJournalRekap] AS
+SELECT ParRunKey, SalCodeKey, SalCodeCaptionL1, SalCodeCaptionL2, SalCodeCaptionL3, SalCodeCaptionL4, SalCodeInvisible,
+    SalaryStatementUnit, SalaryStatementRate, SalaryStatementAmount, EmplKey
+FROM sal_vReportLohnlaufJournal
+GO
+-- Salary sheet (020 LohnblattPerson): the salary-run journal's rows, texts in the employee's language.
+CREATE VIEW [dbo].[sal_vReportLohnblattPerson] AS
+SELECT v.JobKey, v.FK_Firma, v.SalaryStatementUnit, v.SalaryStatementRate, v.SalaryStatementAmount, v.SalaryStatementInvoiceDate,
+    v.SalCodeKey, v.SalCodeNo,
+    CASE v.EmplLanguageKey WHEN 2 THEN ISNULL(v.SalCodeCaptionL2, v.SalCodeCaptionL1) WHEN 3 THEN ISNULL(v.SalCodeCaptionL3, v.SalCodeCaptionL1) WHEN 4 THEN ISNULL(v.SalCodeCaptionL4, v.SalCodeCaptionL1) ELSE v.SalCodeCaptionL1 END AS SalCodeCaption,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatUnitL2 WHEN 3 THEN v.SalCodeSalStatUnitL3 WHEN 4 THEN v.SalCodeSalStatUnitL4 ELSE v.SalCodeSalStatUnitL1 END AS SalCodeSalStatUnit,
+    v.SalCodeSalStatUnitEmpty, v.SalCodeSalStatUnitFactor, v.SalCodeSalStatUnitComma,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatRateL2 WHEN 3 THEN v.SalCodeSalStatRateL3 WHEN 4 THEN v.SalCodeSalStatRateL4 ELSE v.SalCodeSalStatRateL1 END AS SalCodeSalStatRate,
+    v.SalCodeSalStatRateEmpty, v.SalCodeSalStatRateFactor, v.SalCodeSalStatRateComma,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatAmountL2 WHEN 3 THEN v.SalCodeSalStatAmountL3 WHEN 4 THEN v.SalCodeSalStatAmountL4 ELSE v.SalCodeSalStatAmountL1 END AS SalCodeSalStatAmount,
+    v.SalCodeSalStatAmountEmpty, v.SalCodeSalStatAmountFactor, v.SalCodeSalStatAmountComma,
+    v.ParRunKey, v.ParRunDate, v.ParRunChargeDate, v.EmplKey, v.EmplNo,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.EmplTitleL2 WHEN 3 THEN v.EmplTitleL3 WHEN 4 THEN v.EmplTitleL4 ELSE v.EmplTitleL1 END AS EmplTitle,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.EmplSalutationL2 WHEN 3 THEN v.EmplSalutationL3 WHEN 4 THEN v.EmplSalutationL4 ELSE v.EmplSalutationL1 END AS EmplSalutation,
+    v.EmplName, v.EmplFirstName, v.EmplShortName, v.EmplBirthdate, v.EmplNationalID, v.EmplLanguageKey,
+    v.EmplAddress, v.EmplAddressLine2, v.EmplZIP, v.EmplCity, v.EmplCountry, v.SalCodeInvisible, v.EmplEntranceDate, v.EmplLeaveDate,
+    v.SalaryStatementMemoJobFix, v.SalaryStatementMemoEmplFix, v.SalaryStatementMemoClientFix, v.SalaryStatementMemoClient,
+    v.SalaryStatementMemoEmpl, v.SalaryStatementMemoJob, v.SalaryStatementKey, v.Zusatzzeile, v.BURStell_ID, v.BurPlzId, v.FK_Abteilung, v.FK_Lohnstatus,
+    v.ClientCaption, v.ClientStreet, v.ClientZip, v.ClientCity,
+    CASE v.EmplLanguageKey WHEN 2 THEN st.bezeichnung1 WHEN 3 THEN st.bezeichnung2 WHEN 4 THEN st.bezeichnung3 ELSE st.bezeichnung0 END AS JobPosition,
+    CASE v.EmplLanguageKey WHEN 2 THEN ff.bezeichnung1 WHEN 3 THEN ff.bezeichnung2 WHEN 4 THEN ff.bezeichnung3 ELSE ff.bezeichnung0 END AS JobHeadPosition,
+    CASE v.EmplLanguageKey WHEN 2 THEN ab.bezeichnung1 WHEN 3 THEN ab.bezeichnung2 WHEN 4 THEN ab.bezeichnung3 ELSE ab.bezeichnung0 END AS JobDepartment,
+    CAST(NULL AS nvarchar(255)) AS CostCenter,
+    v.EmplEntranceDate AS EmplEntryDate, v.EmplWorkload, v.WorkingplaceCity, v.WorkingPlaceZIP, v.EmplCountry AS CountryName,
+    CAST(NULL AS nvarchar(255)) AS SalarySheetNote
+FROM sal_vReportLohnlaufJournal v
+LEFT JOIN sal_Stellen st ON st.Key_Stelle = v.FK_Stelle
+LEFT JOIN sal_fuehrungsfunktionen ff ON ff.Key_FFunktion = v.FK_FFunktion
+LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = v.FK_Abteilung
+GO
+-- The salary sheets of the year-end run (LohnlaufTyp Aktiv): the same rows.
+CREATE VIEW [dbo].[sal_vReportLohnblattPersonJahresAbschluss] AS
+SELECT * FROM sal_vReportLohnblattPerson
+GO
 -- ==== end of rep ====
 
 

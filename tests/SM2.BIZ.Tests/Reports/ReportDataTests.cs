@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+using System.Linq;
+using Commons;
+using DevExpress.XtraReports.Parameters;
+using Payroll.DataAccess.Reports.DataProviders.AdressListe;
+using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Reports
+{
+    // The data of the reports whose dialogs hand over report parameters (old inputs), for a calculated month.
+    public class ReportDataTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ReportDaten _reportDaten;
+
+        public ReportDataTests(ClientDatabase db)
+        {
+            if (db.Execute("SELECT COUNT(*) FROM sal_mitarbeiter").Equals(0))
+            {
+                SalaryRunData.Insert(db);
+            }
+
+            _reportDaten = new ReportDaten(SalaryRunData.Connections(db));
+        }
+
+        private static ParameterCollection Parameters(params (string Name, object Value)[] values)
+        {
+            var collection = new ParameterCollection();
+            collection.AddRange(values.Select(x => new Parameter { Name = x.Name, Value = x.Value, Type = x.Value?.GetType() }));
+            return collection;
+        }
+
+        [Fact]
+        public void AddressList_OfTheSelectedEmployees_WithTheirPaySlipAddressAndWorkplace()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", new List<int> { SalaryRunData.Huber, SalaryRunData.Meier }), ("Language", Language.DE)),
+                ReportDataType.AdressListeV2).Cast<AdressModel>().ToList();
+
+            Assert.Equal(new[] { "Huber", "Meier" }, rows.Select(x => x.EmplName).ToArray());
+            Assert.Equal("Marktgasse 7", rows[0].EmplAddress);
+            Assert.Equal("Bern", rows[0].EmplCity);
+            Assert.Equal("Zürich", rows[1].WorkingplaceCity);
+        }
+
+        [Fact]
+        public void SalaryRunJournal_OfTheRun_ShowsEachEmployeesCalculatedPositions()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.FR)),
+                ReportDataType.LohnlaufJournal).Cast<LohnlaufJournalModel>().ToList();
+
+            Assert.Equal(8, rows.Count);
+            Assert.Equal(new[] { 1000, 5000, 5100, 6500 }, rows.Where(x => x.EmplKey == SalaryRunData.Meier).Select(x => x.SalCodeKey).ToArray());
+            Assert.Equal(-318, rows.Single(x => x.EmplKey == SalaryRunData.Meier && x.SalCodeKey == 5100).SalaryStatementAmount);
+            Assert.Equal(4735, rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 6500).SalaryStatementAmount);
+            Assert.Equal("Cotisation AVS", rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 5100).SalCodeCaption);
+        }
+    }
+}

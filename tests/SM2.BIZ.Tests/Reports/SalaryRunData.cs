@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using Commons.API.Service;
+using Commons.DAL;
+
+namespace SM2.BIZ.Tests.Reports
+{
+    // A client with two employees and a calculated month: January 2026 (salary run 1) as the calculation leaves it in
+    // sal_jahr (gross salary, AHV contribution, net salary per employee), with their positions, workplace, pay-slip
+    // addresses and payout accounts.
+    internal static class SalaryRunData
+    {
+        internal const int Run = 1, Meier = 1, Huber = 2;
+        internal static readonly List<int> Employees = new List<int> { Meier, Huber };
+
+        internal static void Insert(ClientDatabase db)
+        {
+            db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land) VALUES (N'8000', N'Zürich', N'ZH', N'CH'), (N'3000', N'Bern', N'BE', N'CH')");
+            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, GebDatum, AHVNr, FK_Sprache, template) VALUES " +
+                       "(1, N'100', N'Meier', N'Anna', '1980-05-20', N'756.1234.5678.97', 1, 0), (1, N'200', N'Huber', N'Beat', '1975-03-02', N'756.9876.5432.10', 2, 0)");
+            db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) VALUES " +
+                       "(1, 1, N'Seestrasse', N'1', 1, 1), (2, 1, N'Marktgasse', N'7', 2, 1)");
+            db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum, FK_Lohnstatus) VALUES " +
+                       "(1, 1, '2020-01-01', 100, 1), (2, 1, '2021-04-01', 80, 1)");
+            db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID) VALUES (N'1', N'Hauptsitz', 1)");
+            db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) VALUES ('2020-01-01', 1, 1), ('2021-04-01', 2, 1)");
+            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, TypJahresAuswertung) VALUES " +
+                       "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 3), " +
+                       "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, NULL)");
+            db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
+                       "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', 2026)");
+            Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
+            Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
+            db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
+                       "(1, 1, 1, 1, N'CH9300762011623852957', N'CH9300762011623852957', '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', N'CH5604835012345678009', '2021-04-01')");
+
+            void Salary(int employee, int position, int salaryType, double amount) =>
+                db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
+                           "(@p, 1, @s, @l, 1, @b, @b, '2026-01-25', 1, N'0')",
+                    new SqlParameter("@p", employee), new SqlParameter("@s", position), new SqlParameter("@l", salaryType), new SqlParameter("@b", amount));
+        }
+
+        /// <summary>The program's connection provider with this client as its client database.</summary>
+        internal static ConnectionProvider Connections(ClientDatabase db)
+        {
+            var provider = new ConnectionProvider();
+            var builder = new SqlConnectionStringBuilder { DataSource = ClientDatabase.Server, InitialCatalog = db.Catalog, UserID = "sa", Password = "Payroll.Sa1" };
+            provider.AddConnection(new ConnectionConfig { Database = Database.CLIENT, ConnectionString = builder.ConnectionString });
+            return provider;
+        }
+    }
+}
