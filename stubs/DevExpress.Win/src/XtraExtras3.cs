@@ -340,7 +340,6 @@ namespace DevExpress.XtraReports.Extensions
         /// <summary>Stores a report layout (the project's subclass writes it).</summary>
         public virtual void SetData(DevExpress.XtraReports.UI.XtraReport report, System.IO.Stream stream) { }
     }
-    public partial class DataProviderCollection : List<object> { }
     public partial class FilterComponentPropertiesEventArgs : EventArgs { public object Component { get; set; } public IDictionary Properties { get; } = new Hashtable(); }
     public delegate void FilterComponentPropertiesEventHandler(object sender, FilterComponentPropertiesEventArgs e);
     public partial class DocumentCancelEventArgs : CancelEventArgs { }

@@ -26,73 +26,72 @@ namespace SM2.Dialogs.Report
                 switch (model.ReportDataSource)
                 {
                     //Stammdaten
-                    case ReportDataType.AdressenListe:
+                    case ReportDataType.AdressListe:
                         landscapeDialog = new AdressenListeDialog(model);
                         break;
 
-                    case ReportDataType.Lohnblatt:
+                    case ReportDataType.LohnblattPerson:
                         landscapeDialog = new LohnblattDialog(model);
                         break;
 
-                    case ReportDataType.AuszahlungsListe:
+                    case ReportDataType.Auszahlungsliste:
                         landscapeDialog = new AuszahlungsListeDialog(model);
                         break;
 
-                    case ReportDataType.Kontostand:
+                    case ReportDataType.LohnkontoPerson:
                         landscapeDialog = new LohnkontoReportDialog(model);
                         break;
 
-                    case ReportDataType.LohnkontoRekap:
-                    case ReportDataType.LohnkontoRekapKst:
+                    case ReportDataType.LohnkontoPersonRekap:
                         landscapeDialog = new LohnkontoRekapReportDialog(model);
                         break;
 
-                    case ReportDataType.LohnbausteinSeLo:
+                    case ReportDataType.LSE:
                         landscapeDialog = new LseDialog(model);
                         break;
 
-                    case ReportDataType.Personalstamm:
+                    case ReportDataType.PersonalStamm:
                         landscapeDialog = new PersonalstammDialog(model);
                         break;
 
-                    case ReportDataType.Jubilaeum:
+                    case ReportDataType.JubilaeumsListe:
                         landscapeDialog = new JubilaeumDialog(model);
                         break;
 
-                    case ReportDataType.Geburtstage:
+                    case ReportDataType.GeburtstagsListe:
                         landscapeDialog = new GeburtstageDialog(model);
                         break;
 
-                    case ReportDataType.Lohnarten:
+                    case ReportDataType.LohnartenListe:
                         landscapeDialog = new LohnartenDialog(model);
                         break;
 
-                    case ReportDataType.LoArtenKst:
+                    case ReportDataType.FIBUKstLoa:
                         landscapeDialog = new KstLoaDialog(model);
                         break;
 
-                    case ReportDataType.VorArt:
+                    case ReportDataType.VorerfassungLohnarten:
                         landscapeDialog = new VorerfassungLohnartendDialog(model);
                         break;
 
                     //Buchungsjournale
-                    case ReportDataType.VerbuchungsListeLohnarten:
+                    case ReportDataType.LohnartenRekap:
                         landscapeDialog = new VerbuchungslisteDialog(model);
                         break;
 
-                    case ReportDataType.FibuJournalOhneKst:
+                    case ReportDataType.FIBUDetailohneKST:
                         landscapeDialog = new FibuJournalOhneKstDialog(model);
                         break;
 
-                    case ReportDataType.FibuJournalLA:
+                    case ReportDataType.FIBUDetail:
                         landscapeDialog = new FibuJournalNachLohnartenDialog(model);
                         break;
 
-                    case ReportDataType.FibuJournalMitKst:
+                    case ReportDataType.FIBUDetailmitKST_S3S4:
                         landscapeDialog = new FibuJournalMitKstDialog(model);
                         break;
 
-                    case ReportDataType.FibuSaldo:
+                    case ReportDataType.FIBUSaldo:
                         landscapeDialog = new FibuSaldoDialog(model);
                         break;
 
@@ -101,10 +100,10 @@ namespace SM2.Dialogs.Report
                         break;
 
                     //Mutationen
-                    case ReportDataType.MABeurteilung:
+                    case ReportDataType.LohnlaufJournal:
                         landscapeDialog = new LohnlaufJournalDialog(model);
                         break;
-                    case ReportDataType.MAAustritte:
+                    case ReportDataType.LohnlaufJournalRekap:
                         landscapeDialog = new LohnlaufJournalRekapDialog(model);
                         break;
 
@@ -116,110 +115,108 @@ namespace SM2.Dialogs.Report
                         landscapeDialog = new VorerfassungDialog(model);
                         break;
 
-                    case ReportDataType.QstAbrechnung:
-                    case ReportDataType.QstBestätigung:
+                    case ReportDataType.QSTAbrechnungRekap:
                         landscapeDialog = new QstAbrechnungDialog(model);
                         break;
 
-                    case ReportDataType.PkAbrechnung:
-                    case ReportDataType.BvgAbrechnung:
+                    case ReportDataType.PKAbrechnung:
+                    case ReportDataType.BVGAbrechnung:
                         landscapeDialog = new PkBvgAbrechnungDialog(model);
                         break;
 
                     //Listen
-                    case ReportDataType.MaKontrollListeLoA:
+                    case ReportDataType.KontrollisteLohnausweis:
                         landscapeDialog = new KontrolListeLohnausweisDialog(model);
                         break;
-                    case ReportDataType.QStBestaetigung:
+                    case ReportDataType.QSTBestätigung:
                         landscapeDialog = new V2.QstBestätigungDialog(model);
                         break;
 
                     //V2
                     //AdressenListe
-                    case ReportDataType.AdressenListeV2:
+                    case ReportDataType.AdressListeV2:
                         landscapeDialog = new AdressenListeDialogV2(model);
                         break;
 
                     //ben. Lohnausweis
-                    case ReportDataType.MaKontrollListeLoAV2:
+                    case ReportDataType.KontrollisteLohnausweisV2:
                         landscapeDialog = new KontrolListeLohnausweisDialogV2(model);
                         break;
 
                     //Lohnblatt
-                    case ReportDataType.LohnblattV2:
+                    case ReportDataType.LohnblattPersonV2:
                         landscapeDialog = new LohnblattDialogV2(model);
                         break;
 
                     //Auzahlungsliste
-                    case ReportDataType.AuszahlungsListeV2:
+                    case ReportDataType.AuszahlungslisteV2:
                         landscapeDialog = new AuszahlungsListeDialogV2(model);
                         break;
 
                     //Lohnkonto
-                    case ReportDataType.KontostandV2:
+                    case ReportDataType.LohnkontoPersonV2:
                         landscapeDialog = new LohnkontoReportDialogV2(model);
                         break;
 
                     //Lohnkonto Rekap
-                    case ReportDataType.LohnkontoRekapV2:
-                    case ReportDataType.LohnkontoRekapKstV2:
+                    case ReportDataType.LohnkontoPersonRekapV2:
                         landscapeDialog = new LohnkontoRekapReportDialogV2(model);
                         break;
 
-                    case ReportDataType.LohnbausteinSeLoV2:
+                    case ReportDataType.LSEV2:
                         landscapeDialog = new LseDialogV2(model);
                         break;
 
-                    case ReportDataType.PersonalstammV2:
+                    case ReportDataType.PersonalStammV2:
                         landscapeDialog = new PersonalstammDialogV2(model);
                         break;
 
-                    case ReportDataType.JubilaeumV2:
+                    case ReportDataType.JubilaeumsListeV2:
                         landscapeDialog = new JubilaeumDialogV2(model);
                         break;
 
-                    case ReportDataType.GeburtstageV2:
+                    case ReportDataType.GeburtstagsListeV2:
                         landscapeDialog = new GeburtstageDialogV2(model);
                         break;
 
-                    case ReportDataType.LohnartenV2:
+                    case ReportDataType.LohnartenListeV2:
                         landscapeDialog = new LohnartenDialogV2(model);
                         break;
 
-                    case ReportDataType.LoArtenKstV2:
-                    case ReportDataType.LoArtenKstMaV2:
-                    case ReportDataType.LoArtenKstRekapV2:
+                    case ReportDataType.FIBUKostenProKstLoaV2:
+                    case ReportDataType.FIBUKostenProPersV2:
+                    case ReportDataType.FIBUKostenProKstKstV2:
                         landscapeDialog = new KstLoaDialogV2(model);
                         break;
 
                     //Buchungsjournale
-                    case ReportDataType.VerbuchungsListeLohnartenV2:
+                    case ReportDataType.LohnartenRekapV2:
                         landscapeDialog = new VerbuchungslisteDialogV2(model);
                         break;
 
-                    case ReportDataType.FibuJournalOhneKstV2:
+                    case ReportDataType.FIBUDetailohneKSTV2:
                         landscapeDialog = new FibuJournalOhneKstDialogV2(model);
                         break;
 
-                    case ReportDataType.FibuJournalLAV2:
-                    case ReportDataType.FibuJournalLAPeriodeV2:
+                    case ReportDataType.FIBUJournalNachLoaV2:
+                    case ReportDataType.FIBUBebuDetailV2:
                         landscapeDialog = new FibuJournalNachLohnartenDialogV2(model);
                         break;
 
-                    case ReportDataType.FibuJournalMitKstV2:
-                    case ReportDataType.FibuJournalMitKstPeriodeV2:
+                    case ReportDataType.FIBUDetailmitKST_V2:
+                    case ReportDataType.FIBUDetailmitKST_KSTR_V2:
                         landscapeDialog = new FibuJournalMitKstDialogV2(model);
                         break;
 
-                    case ReportDataType.FibuSaldoV2:
+                    case ReportDataType.FIBUSaldoV2:
                         landscapeDialog = new FibuSaldoDialogV2(model);
                         break;
 
                     //Mutationen
-                    case ReportDataType.MABeurteilungV2:
+                    case ReportDataType.LohnlaufJournalV2:
                         landscapeDialog = new LohnlaufJournalDialogV2(model);
                         break;
-                    case ReportDataType.MAAustritteV2:
+                    case ReportDataType.LohnlaufJournalRekapV2:
                         landscapeDialog = new LohnlaufJournalRekapDialogV2(model);
                         break;
 
@@ -231,24 +228,20 @@ namespace SM2.Dialogs.Report
                         landscapeDialog = new VorerfassungDialogV2(model);
                         break;
 
-                    case ReportDataType.QstAbrechnungV2:
+                    case ReportDataType.QSTAbrechnungRekapV2:
                         landscapeDialog = new QstAbrechnungDialogV2(model);
                         break;
 
-                    case ReportDataType.PkAbrechnungV2:
-                    case ReportDataType.BvgAbrechnungV2:
+                    case ReportDataType.PKAbrechnungV2:
+                    case ReportDataType.BVGAbrechnungV2:
                         landscapeDialog = new PkBvgAbrechnungDialogV2(model);
                         break;
 
-                    case ReportDataType.QstBestätigungV2:
-                        landscapeDialog = new QstAbrechnungDialogV2(model);
-                        break;
-
                     //Brirelio
-                    case ReportDataType.BrireLioQSTUebersicht:
+                    case ReportDataType.Brirelio_QSTELMUebersicht:
                         landscapeDialog = new BrirelioQSTUbersichtDialog(model);
                         break;
-                    case ReportDataType.BrireLioAHVAusweis:
+                    case ReportDataType.Brirelio_AHVVersicherungsAusweis:
                         landscapeDialog = new SwissdedAHVAusweisDialog(model);
                         break;
                     case ReportDataType.Brirelio_FAK:
@@ -257,17 +250,12 @@ namespace SM2.Dialogs.Report
                     case ReportDataType.Brirelio_NLA:
                         landscapeDialog = new BrirelioNLADialog(model);
                         break;
-                    case ReportDataType.BrireLioCommon:
-                    case ReportDataType.Brirelio_AHV:
-                    case ReportDataType.Brirelio_ALV:
+                    case ReportDataType.Brirelio_AHVLohnbescheinigung:
+                    case ReportDataType.Brirelio_AHVLohnbescheinigungFreie:
                     case ReportDataType.Brirelio_UVG:
                     case ReportDataType.Brirelio_UVGZ:
                     case ReportDataType.Brirelio_KTG:
-                    case ReportDataType.Brirelio_BVG:
-                    case ReportDataType.Brirelio_QST:
-                    case ReportDataType.Brirelio_BFS:
                     case ReportDataType.Brirelio_Statistik:
-                    case ReportDataType.Brirelio_Kontrollliste:
                         landscapeDialog = new BrirelioCommonDialog(model);
                         break;
                     case ReportDataType.VorerfassungLohnartenV2:
@@ -279,7 +267,7 @@ namespace SM2.Dialogs.Report
                     case ReportDataType.KurzarbeitEntschädigungV2:
                         landscapeDialog = new KurzarbeitEntschädigungDialogV2(model);
                         break;
-                    case ReportDataType.None:
+                    case ReportDataType.Keine:
                         break;
                     default:
                         XtraMessageBox.Show(Resources.ReportTreeModel_ReportTreeModel_Es_wurde_keine_Information_über_die_Datenquelle_gefunden,"Info",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);

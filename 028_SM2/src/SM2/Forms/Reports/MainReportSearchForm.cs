@@ -79,10 +79,10 @@ namespace SM2.Forms.Reports
         private const string MenuReportTemplateBrirelio = "menu_report_brirelio";
         private static readonly List<ReportDataType> BrireLioReportDataTypes = new()
         {
-            ReportDataType.BrirelioSALARY_STATEMENT, ReportDataType.BrirelioKTG_STATEMENT, ReportDataType.BrirelioUVG_SUVA, ReportDataType.BrirelioUVG_STATEMENT,
-            ReportDataType.BrirelioUVGZ_STATEMENT, ReportDataType.BrirelioQST, ReportDataType.BrirelioGNP, ReportDataType.BrirelioFAK, ReportDataType.BrirelioFAK_DETAILED,
-            ReportDataType.BrirelioAHV_LVGMV, ReportDataType.BrirelioAHV_EALOHNMV, ReportDataType.BrirelioAHV_LVGINV, ReportDataType.BrirelioAHV_NEALOHNDETAILIERT,
-            ReportDataType.BrirelioAHV_EALOHNDETAILIERT
+            ReportDataType.Brirelio_AHVLohnbescheinigung, ReportDataType.Brirelio_AHVLohnbescheinigungFreie, ReportDataType.Brirelio_UVG, ReportDataType.Brirelio_UVGZ,
+            ReportDataType.Brirelio_NLA, ReportDataType.Brirelio_KTG, ReportDataType.Brirelio_FAK, ReportDataType.Brirelio_Statistik, ReportDataType.Brirelio_XML,
+            ReportDataType.Brirelio_AHVVersicherungsAusweis, ReportDataType.Brirelio_QSTELMUebersicht, ReportDataType.Brirelio_TaxCrossborder,
+            ReportDataType.Brirelio_FakDetailed, ReportDataType.Brirelio_QstResult, ReportDataType.Brirelio_OwnershipRightDetail
         };
 
         private enum ReportTypeImage
@@ -318,10 +318,10 @@ namespace SM2.Forms.Reports
                 switch (reportCategory)
                 {
                     case ReportCategory.Personal:
-                    case ReportCategory.Monatsauswertungen:
-                    case ReportCategory.Monatsarbeiten:
-                    case ReportCategory.Jahresabschluss:
-                    case ReportCategory.Jahresauswertung:
+                    case ReportCategory.Lohnartenstamm:
+                    case ReportCategory.Lohnerstellung:
+                    case ReportCategory.Rechnungswesen:
+                    case ReportCategory.Jahresauswertungen:
                     case ReportCategory.Favoriten:
                         pageTitleControl1.Title(GetReportCategory(_page)?.GetDescription())
                             .ContextTitle(Resources.MainReportSearchForm_MainReportSearchForm_Auswertungen)
@@ -357,13 +357,13 @@ namespace SM2.Forms.Reports
                 case MainFormPageController.MDIPages.ReportSearchFormPersonal:
                     return ReportCategory.Personal;
                 case MainFormPageController.MDIPages.ReportSearchFormLohnartenstamm:
-                    return ReportCategory.Monatsauswertungen;
+                    return ReportCategory.Lohnartenstamm;
                 case MainFormPageController.MDIPages.ReportSearchFormLohnerstellung:
-                    return ReportCategory.Monatsarbeiten;
+                    return ReportCategory.Lohnerstellung;
                 case MainFormPageController.MDIPages.ReportSearchFormRW:
-                    return ReportCategory.Jahresabschluss;
+                    return ReportCategory.Rechnungswesen;
                 case MainFormPageController.MDIPages.ReportSearchFormJahresauswertung:
-                    return ReportCategory.Jahresauswertung;
+                    return ReportCategory.Jahresauswertungen;
                 case MainFormPageController.MDIPages.ReportSearchFormFavorites:
                     return ReportCategory.Favoriten;
 
@@ -379,10 +379,10 @@ namespace SM2.Forms.Reports
             switch (category)
             {
                 case ReportCategory.Personal:
-                case ReportCategory.Monatsauswertungen:
-                case ReportCategory.Monatsarbeiten:
-                case ReportCategory.Jahresabschluss:
-                case ReportCategory.Jahresauswertung:
+                case ReportCategory.Lohnartenstamm:
+                case ReportCategory.Lohnerstellung:
+                case ReportCategory.Rechnungswesen:
+                case ReportCategory.Jahresauswertungen:
                     var catId = _reportCategories.FirstOrDefault(x => x.Type == (int)category.Value);
                     if (catId != null)
                         reports = reports.Where(x => x.FkReportCategory == catId.Id).ToList();
@@ -510,7 +510,6 @@ namespace SM2.Forms.Reports
             if (form.ShowDialog(FormUtils.MainForm) != DialogResult.OK)
                 return;
             var destination = form.ReportModel;
-            _reportDao.ImportModel(copy);
             _gridController.Refresh();
             _gridController.SetSelected(new ReportView(destination));
         }

@@ -57,7 +57,7 @@ namespace SM2.Dialogs.Report.V2
                         return valid;
                     });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.FilterAuswertungen;
+            reportFilterStorageControl1.ReportType = ReportDataType.AuszahlungslisteV2;
         }
 
         #endregion

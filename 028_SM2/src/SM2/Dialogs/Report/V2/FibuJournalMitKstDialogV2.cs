@@ -50,7 +50,7 @@ namespace SM2.Dialogs.Report.V2
                     }
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = ReportDataType.Persönlich1002;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUDetailmitKST_V2;
         }
 
         public bool IsPdfReport => true;

@@ -75,7 +75,7 @@ namespace SM2.Dialogs.Report.V2
                                 return btOK;
                             });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.FibuNachLohnarten;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUJournalNachLoaV2;
         }
 
         #endregion

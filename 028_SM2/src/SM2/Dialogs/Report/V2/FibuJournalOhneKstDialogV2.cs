@@ -58,7 +58,7 @@ namespace SM2.Dialogs.Report.V2
 
 
             }), () => true);
-            reportFilterStorageControl1.ReportType = ReportDataType.REPORT_OLD_V1_FIBU_JOURNAL_OHNE_KST;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUDetailohneKSTV2;
         }
 
 

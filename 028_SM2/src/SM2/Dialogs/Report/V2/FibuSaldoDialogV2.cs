@@ -69,7 +69,7 @@ namespace SM2.Dialogs.Report.V2
 
 
             // Diverses
-            reportFilterStorageControl1.ReportType = ReportDataType.FibuSaldo;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUSaldoV2;
         }
 
         public bool IsPdfReport => true;

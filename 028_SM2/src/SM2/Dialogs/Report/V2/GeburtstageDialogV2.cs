@@ -53,7 +53,7 @@ namespace SM2.Dialogs.Report.V2
                 }
                 return true;
             });
-            reportFilterStorageControl1.ReportType = Commons.ReportDataType.Geburtstage;
+            reportFilterStorageControl1.ReportType = Commons.ReportDataType.GeburtstagsListeV2;
         }
         #endregion
 

@@ -73,7 +73,7 @@ namespace SM2.Dialogs.Report.V2
                            return false;
                        }
                    });
-            reportFilterStorageControl1.ReportType = ReportDataType.AnmeldungBVG;
+            reportFilterStorageControl1.ReportType = ReportDataType.JubilaeumsListeV2;
         }
 
         public bool IsPdfReport { get { return true; } }

@@ -54,7 +54,7 @@ namespace SM2.Dialogs.Report.V2 {
                 Language = languageSelector1.GetSelected().Language
             }, () => validationProvider.IsValid());
 
-            this.reportFilterStorageControl1.ReportType = ReportDataType.KontrolllisteLohnausweis;
+            this.reportFilterStorageControl1.ReportType = ReportDataType.KontrollisteLohnausweisV2;
 
             mitarbeiterSelectorMulti1.ShowAll();
         }

@@ -50,7 +50,7 @@ namespace SM2.Dialogs.Report.V2 {
                 }
             );
 
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoReport;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUKostenProKstLoaV2;
         }
         
         public bool IsPdfReport => true;

@@ -62,7 +62,7 @@ namespace SM2.Dialogs.Report.V2
                     Language = languageSelector1.GetSelected().Language
                 },
                 () => true);
-            reportFilterStorageControl1.ReportType = ReportDataType.KURZARBEIT_MATERIERUNG_PDF;
+            reportFilterStorageControl1.ReportType = ReportDataType.KurzarbeitEntschädigungV2;
         }
 
         public bool IsPdfReport => true;

@@ -51,7 +51,7 @@ namespace SM2.Dialogs.Report.V2
                     Language = languageSelector1.GetSelected().Language
                 },
                 () => true);
-            reportFilterStorageControl1.ReportType = ReportDataType.LOHNARTEN_PDF;
+            reportFilterStorageControl1.ReportType = ReportDataType.LohnartenListeV2;
         }
 
         public bool IsPdfReport => true;

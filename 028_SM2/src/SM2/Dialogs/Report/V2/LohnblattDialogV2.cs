@@ -84,7 +84,7 @@ namespace SM2.Dialogs.Report.V2
         this.dateEditTo.ErrorText = Properties.Resources.Allgemein_BitteAuswählen;
         return false;
       }));
-      this.reportFilterStorageControl1.ReportType = new Commons.ReportDataType?(Commons.ReportDataType.LohnblattReport);
+      this.reportFilterStorageControl1.ReportType = new Commons.ReportDataType?(Commons.ReportDataType.LohnblattPersonV2);
     }
 
     public bool IsPdfReport => true;

@@ -80,7 +80,7 @@ namespace SM2.Dialogs.Report.V2
 					return _validationProvider.IsValid();
 				});
 
-			reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnkontoRekap;
+			reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnkontoPersonRekapV2;
 		}
 
 		public bool IsPdfReport => true;

@@ -97,7 +97,7 @@ namespace SM2.Dialogs.Report.V2 {
                 }
             );
 
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoSM2;
+            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoPersonV2;
         }
 
         public bool IsPdfReport { get { return true; } }

@@ -44,7 +44,7 @@ namespace SM2.Dialogs.Report.V2
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnkontoJournal;
+            reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnlaufJournalV2;
         }
         public bool IsPdfReport => true;
 

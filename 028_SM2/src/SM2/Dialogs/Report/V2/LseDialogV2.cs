@@ -71,7 +71,7 @@ namespace SM2.Dialogs.Report.V2
                     return true;
                 }
                 );
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnSteuerzertifikat;
+            reportFilterStorageControl1.ReportType = ReportDataType.LSEV2;
         }
 
         public bool IsPdfReport => true;

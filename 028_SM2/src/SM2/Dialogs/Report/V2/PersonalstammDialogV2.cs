@@ -50,7 +50,7 @@ namespace SM2.Dialogs.Report.V2
 
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = ReportDataType.PersonalstammReport;
+            reportFilterStorageControl1.ReportType = ReportDataType.PersonalStammV2;
         }
 
         /// <inheritdoc />

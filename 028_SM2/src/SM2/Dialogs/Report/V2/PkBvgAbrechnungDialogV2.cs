@@ -48,7 +48,7 @@ namespace SM2.Dialogs.Report.V2
 
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoReport;
+            reportFilterStorageControl1.ReportType = ReportDataType.PKAbrechnungV2;
         }
 
         /// <inheritdoc />

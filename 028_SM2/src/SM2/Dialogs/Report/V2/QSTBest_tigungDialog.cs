@@ -49,7 +49,7 @@ namespace SM2.Dialogs.Report.V2 {
                                                                               });
 
 
-      reportFilterStorageControl1.ReportType = ReportDataType.QSTBestaetigungDialog;
+      reportFilterStorageControl1.ReportType = ReportDataType.QSTBestätigung;
     }
 
     #region Properties

@@ -58,7 +58,7 @@ namespace SM2.Dialogs.Report.V2
                 return true;
             });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.QstAbrechnung;
+            reportFilterStorageControl1.ReportType = ReportDataType.QSTAbrechnungRekapV2;
 
 		}
 

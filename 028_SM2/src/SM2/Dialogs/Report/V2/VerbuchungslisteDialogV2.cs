@@ -36,7 +36,7 @@ public partial class VerbuchungslisteDialogV2 : XtraForm, IReportDialog
                 };
             },
             () => true);
-        reportFilterStorageControl1.ReportType = ReportDataType.Verbuchungsliste_v2;
+        reportFilterStorageControl1.ReportType = ReportDataType.LohnartenRekapV2;
     }
 
     public bool IsPdfReport => true;

@@ -33,7 +33,7 @@ public partial class VorerfassungDialogV2 : XtraForm, IReportDialog
 
                 return true;
             });
-        reportFilterStorageControl1.ReportType = ReportDataType.Vorerfassung_v2;
+        reportFilterStorageControl1.ReportType = ReportDataType.VorerfassungV2;
     }
 
     private OldReportInputParams MainFormReporting(MainForm mainForm)

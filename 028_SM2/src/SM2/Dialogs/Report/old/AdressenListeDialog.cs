@@ -53,7 +53,7 @@ namespace SM2.Dialogs.Report.old
                                  }
                                  return true;
                              });
-            reportFilterStorageControl1.ReportType = ReportDataType.Adressenliste;
+            reportFilterStorageControl1.ReportType = ReportDataType.AdressListe;
         }
 
         #endregion

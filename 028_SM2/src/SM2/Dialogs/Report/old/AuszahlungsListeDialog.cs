@@ -59,7 +59,7 @@ namespace SM2.Dialogs.Report.old
 
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = ReportDataType.AuszahlungsListe;
+            reportFilterStorageControl1.ReportType = ReportDataType.Auszahlungsliste;
         }
 
         #region BaseClass

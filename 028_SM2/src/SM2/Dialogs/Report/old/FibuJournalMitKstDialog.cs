@@ -45,7 +45,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
  
-            reportFilterStorageControl1.ReportType = ReportDataType.BudgetX;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUDetailmitKST_S3S4;
         }
         public bool IsPdfReport { get { return false; } }
         public IPdfControl LLPreviewControl { get; set; }

@@ -117,7 +117,7 @@ namespace SM2.Dialogs.Report.old
 				VonKst = textEditVonKst.Text,
 				BisKst = textEditBisKst.Text
 			}, () => true);
-			reportFilterStorageControl1.ReportType = Commons.ReportDataType.Unknown_1001;
+			reportFilterStorageControl1.ReportType = Commons.ReportDataType.FIBUDetailohneKST;
 		}
 
 		public void UpdateParameters(Commons.API.IReportParams parameters)

@@ -57,7 +57,7 @@ namespace SM2.Dialogs.Report.old
                 }
             );
 
-            reportFilterStorageControl1.ReportType = ReportDataType.FibuSaldoReport;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUSaldo;
         }
 
         public IPdfControl LLPreviewControl { get; set; }

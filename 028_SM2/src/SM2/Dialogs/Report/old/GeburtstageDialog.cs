@@ -47,7 +47,7 @@ namespace SM2.Dialogs.Report.old
                     }
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = Commons.ReportDataType.GeburtstagJubilare;
+            reportFilterStorageControl1.ReportType = Commons.ReportDataType.GeburtstagsListe;
         }
 
         public bool IsPdfReport => false;

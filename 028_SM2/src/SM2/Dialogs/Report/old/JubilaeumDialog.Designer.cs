@@ -311,7 +311,7 @@ namespace SM2.Dialogs.Report.old
                     }
                     return true;
                 });
-            reportFilterStorageControl1.ReportType = Commons.ReportDataType.Mitarbeiterliste;
+            reportFilterStorageControl1.ReportType = Commons.ReportDataType.JubilaeumsListe;
         }
         #endregion
 

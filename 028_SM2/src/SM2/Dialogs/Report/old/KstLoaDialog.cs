@@ -55,7 +55,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 }
             );
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoAktuell;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUKstLoa;
         }
 
         #region IReportDialog

@@ -18,7 +18,7 @@ namespace SM2.Dialogs.Report.old
 {
     public partial class KurzarbeitEntschädigungDialog : XtraForm, IReportDialog
     {
-        private readonly ReportDialogDelegate<Biz.Reports.Parameters.KurzarbeitReportParams> _delegate;
+        private readonly ReportDialogDelegate<KurzarbeitReportParams> _delegate;
         private readonly Stelle _stelleDao = Bootstrapper.GetInstance<Stelle>();
         private readonly MouseScrollController _mouseController;
 

@@ -34,7 +34,7 @@ namespace SM2.Dialogs.Report.old
               () => true
               );
 
-            reportFilterStorageControl1.ReportType = Commons.ReportDataType.Lohnarten;
+            reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnartenListe;
         }
    
 

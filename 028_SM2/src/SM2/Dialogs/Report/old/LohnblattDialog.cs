@@ -68,7 +68,7 @@ namespace SM2.Dialogs.Report.old
                                  }
                                  return true;
                              });
-            reportFilterStorageControl1.ReportType = ReportDataType.Lohnblatt;
+            reportFilterStorageControl1.ReportType = ReportDataType.LohnblattPerson;
         }
 
         #endregion

@@ -91,7 +91,7 @@ namespace SM2.Dialogs.Report.old
                         return _validationProvider.IsValid();
                     });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.ReportingSelectNS;
+            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoPersonRekap;
         }
 
         public void UpdateParameters(IReportParams parameters)

@@ -122,7 +122,7 @@ public class LohnkontoReportDialog :
             }
         );
 
-        reportFilterStorageControl1.ReportType = ReportDataType.Lohnkonto;
+        reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoPerson;
     }
     
     public bool IsPdfReport => false;

@@ -53,7 +53,7 @@ public partial class LohnlaufJournalDialog : XtraForm, IReportDialog
             });
 
         //Report-filter initializing
-        reportFilterStorageControl1.ReportType = Commons.ReportDataType.Lohnjournal;
+        reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnlaufJournal;
     }
 
 

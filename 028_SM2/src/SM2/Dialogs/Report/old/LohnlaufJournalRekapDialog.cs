@@ -54,7 +54,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.LOHNJOURNAL;
+            this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.LohnlaufJournalRekap;
         }
 
         public bool IsPdfReport => false;

@@ -87,7 +87,7 @@ public class LseDialog : XtraForm, IReportDialog {
             }
         );
 
-        reportFilterStorageControl1.ReportType = ReportDataType.Lohnkonto;
+        reportFilterStorageControl1.ReportType = ReportDataType.LSE;
     }
 
     public bool IsPdfReport => false;

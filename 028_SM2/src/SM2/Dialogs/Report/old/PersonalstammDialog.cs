@@ -55,7 +55,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Personalstammdaten;
+            reportFilterStorageControl1.ReportType = ReportDataType.PersonalStamm;
         }
         #region IReportDialog
         public bool IsPdfReport => false;

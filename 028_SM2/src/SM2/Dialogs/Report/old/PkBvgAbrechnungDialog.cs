@@ -52,7 +52,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Lohnkonto;
+            reportFilterStorageControl1.ReportType = ReportDataType.PKAbrechnung;
         }
         #region IReportDialog
         public bool IsPdfReport => false;

@@ -71,7 +71,7 @@ namespace SM2.Dialogs.Report.old
                 }
             );
 
-            this.reportFilterStorageControl1.ReportType = ReportDataType.QstAbrechnung;
+            this.reportFilterStorageControl1.ReportType = ReportDataType.QSTAbrechnungRekap;
         }
     
         private void ReportInputBaseForm_Load(object sender, EventArgs e)

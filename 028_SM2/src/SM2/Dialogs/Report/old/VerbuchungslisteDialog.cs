@@ -37,7 +37,7 @@ namespace SM2.Dialogs.Report.old
                     };
                 }, ()=>true);
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Verbuchungsliste;
+            reportFilterStorageControl1.ReportType = ReportDataType.LohnartenRekap;
         }
 
         public bool IsPdfReport => false;

@@ -59,7 +59,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Lohnblatt;
+            reportFilterStorageControl1.ReportType = ReportDataType.Vorerfassung;
         }
 
         public bool IsPdfReport => false;

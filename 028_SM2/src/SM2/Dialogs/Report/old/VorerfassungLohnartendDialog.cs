@@ -68,7 +68,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Lohnkonto_Lohnartenlauf;
+            reportFilterStorageControl1.ReportType = ReportDataType.VorerfassungLohnarten;
         }
 
         public bool IsPdfReport => false;

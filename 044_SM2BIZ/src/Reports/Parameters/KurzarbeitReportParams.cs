@@ -6,12 +6,12 @@
 using System.Collections.Generic;
 using Commons;
 
-namespace SM2.Reports.InputParams
+namespace SM2.BIZ.Reports.Parameters
 {
     public class KurzarbeitReportParams : IStoreableParams, Commons.API.IReportParams
     {
         public int LohnlaufKey { get; set; }
-        int Commons.API.IReportParams.Lohnlauf { get => LohnlaufKey; set => LohnlaufKey = value; }
+        public int Lohnlauf { get => LohnlaufKey; set => LohnlaufKey = value; }
         public int? LohnstatusNr { get; set; }
         public int? PlzOrtKey { get; set; }
         public int? AbteilungKey { get; set; }

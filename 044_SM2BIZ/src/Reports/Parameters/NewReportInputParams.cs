@@ -6,7 +6,7 @@
 using System.Collections.Generic;
 using Commons;
 
-namespace SM2.Reports.InputParams {
+namespace SM2.BIZ.Reports.Parameters {
     
     public class NewReportInputParams : IStoreableParams, Commons.API.IReportParams {
         public int Jahr { get; set; }
