@@ -1230,6 +1230,20 @@ GO
 
 
 -- ==== Tables and views of the reports (rep) ====
+-- The insurance coordination of a calculated salary position (sal_jahr): which insurance (fk_vers, VersTyp), code
+-- (Lohncode, with its history row fk_lchist) and whether it is the part above the ceiling (IsUeberschuss). The
+-- calculation writes it; the payroll account and the salary declaration read it.
+CREATE TABLE [dbo].[sal_jahrberkoord] (
+    [key_jahrberkoor] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrberkoord] PRIMARY KEY,
+    [fk_jahr] int NOT NULL DEFAULT 0,
+    [fk_vers] int NULL,
+    [VersTyp] int NULL,
+    [VersCtrl] int NULL,
+    [IsUeberschuss] bit NULL,
+    [Lohncode] nvarchar(50) NULL,
+    [fk_lchist] int NULL
+);
+GO
 -- Report categories (Type: the Commons.ReportCategory a search page selects by) and subcategories (the groups
 -- of the search page).
 CREATE TABLE [dbo].[sal_repcategory] (

@@ -161,17 +161,18 @@ namespace SM2.BIZ
         }
 
         /// <summary>Makes a data provider of 020 with this connection provider (its other parts are plain DAOs, made the same way).</summary>
-        private T Create<T>() => (T)Create(typeof(T));
+        private T Create<T>() => (T)Create(typeof(T), _connectionProvider);
 
-        private object Create(Type type)
+        /// <summary>A part of 020 (data provider, model builder or DAO) with the given connection provider.</summary>
+        internal static object Create(Type type, IConnectionProvider connectionProvider)
         {
             if (typeof(IConnectionProvider).IsAssignableFrom(type))
             {
-                return _connectionProvider;
+                return connectionProvider;
             }
 
             var constructor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
-            return constructor.Invoke(constructor.GetParameters().Select(x => Create(x.ParameterType)).ToArray());
+            return constructor.Invoke(constructor.GetParameters().Select(x => Create(x.ParameterType, connectionProvider)).ToArray());
         }
 
         private int Firma()

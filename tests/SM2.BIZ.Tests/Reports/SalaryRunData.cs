@@ -24,9 +24,9 @@ namespace SM2.BIZ.Tests.Reports
                        "(1, 1, '2020-01-01', 100, 1), (2, 1, '2021-04-01', 80, 1)");
             db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID) VALUES (N'1', N'Hauptsitz', 1)");
             db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) VALUES ('2020-01-01', 1, 1), ('2021-04-01', 2, 1)");
-            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, TypJahresAuswertung) VALUES " +
-                       "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 3), " +
-                       "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, NULL)");
+            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, TypJahresAuswertung) VALUES " +
+                       "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 0, 3), " +
+                       "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, 0, NULL)");
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', 2026)");
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);

@@ -1,0 +1,10 @@
+namespace Commons.API.i18n
+{
+    /// <summary>The name of a record in a language (null for no record), as the report builders call it.</summary>
+    public static class I18nExtensions
+    {
+        public static string GetBezeichnung(this I18nBezeichnung item, Language language) => item == null ? null : I18nUtils.GetBezeichnung(item, language);
+
+        public static string GetBezeichnung(this I18nBezeichnungLowerCase item, Language language) => item == null ? null : I18nUtils.GetBezeichnung(item, language);
+    }
+}
