@@ -1529,7 +1529,230 @@ GO
 
 
 -- ==== Tables and views of the reports (rep) ====
-
+-- The insurance coordination of a calculated salary position (sal_jahr): which insurance (fk_vers, VersTyp), code
+-- (Lohncode, with its history row fk_lchist) and whether it is the part above the ceiling (IsUeberschuss). The
+-- calculation writes it; the payroll account and the salary declaration read it.
+CREATE TABLE [dbo].[sal_jahrberkoord] (
+    [key_jahrberkoor] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrberkoord] PRIMARY KEY,
+    [fk_jahr] int NOT NULL DEFAULT 0,
+    [fk_vers] int NULL,
+    [VersTyp] int NULL,
+    [VersCtrl] int NULL,
+    [IsUeberschuss] bit NULL,
+    [Lohncode] nvarchar(50) NULL,
+    [fk_lchist] int NULL
+);
+GO
+-- Report categories (Type: the Commons.ReportCategory a search page selects by) and subcategories (the groups
+-- of the search page).
+CREATE TABLE [dbo].[sal_repcategory] (
+    [Id] int NOT NULL CONSTRAINT [PK_sal_repcategory] PRIMARY KEY,
+    [Type] int NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_repsubcategory] (
+    [Id] int NOT NULL CONSTRAINT [PK_sal_repsubcategory] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Sortorder] int NULL
+);
+GO
+-- The users' favourite reports (by the report's name, the same in each of its languages).
+CREATE TABLE [dbo].[sal_reportfavorit] (
+    [key_reportfavorit] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_reportfavorit] PRIMARY KEY,
+    [fk_user] int NOT NULL DEFAULT 0,
+    [report_name] nvarchar(255) NULL
+);
+GO
+-- Subreport layouts the report designer stores with their master report.
+CREATE TABLE [dbo].[sal_subreport] (
+    [key_subreport] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_subreport] PRIMARY KEY,
+    [fk_masterreport] int NOT NULL DEFAULT 0,
+    [report_name] nvarchar(255) NULL,
+    [report_file] varbinary(max) NULL
+);
+GO
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (1, 0, N'Firma', N'Entreprise', N'Ditta', N'Company');
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (2, 1, N'Personal', N'Personnel', N'Personale', N'Staff');
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (3, 2, N'Lohnartenstamm', N'Genres de salaire', N'Genere di salario', N'Salary types');
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (4, 3, N'Lohnerstellung', N'Calcul des salaires', N'Calcolo dei salari', N'Payroll');
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5, 4, N'Rechnungswesen', N'Comptabilité', N'Contabilità', N'Accounting');
+INSERT INTO [dbo].[sal_repcategory] ([Id], [Type], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (6, 5, N'Jahresauswertungen', N'Evaluations annuelles', N'Valutazioni annuali', N'Yearly reports');
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (1, N'Personallisten', N'Listes du personnel', N'Elenchi del personale', N'Staff lists', 1);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (2, N'Lohnabrechnung', N'Décompte de salaire', N'Conteggio del salario', N'Payslips', 2);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (3, N'Lohnlauf', N'Période de paie', N'Periodo di paga', N'Salary run', 3);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (4, N'Vorerfassung', N'Saisie préalable', N'Registrazione preliminare', N'Pre-entered data', 4);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (5, N'Lohnarten', N'Genres de salaire', N'Generi di salario', N'Salary types', 5);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (6, N'Finanzbuchhaltung', N'Comptabilité financière', N'Contabilità finanziaria', N'Financial accounting', 6);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (7, N'Sozialversicherungen', N'Assurances sociales', N'Assicurazioni sociali', N'Social insurances', 7);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (8, N'Quellensteuer', N'Impôt à la source', N'Imposta alla fonte', N'Withholding tax', 8);
+INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (9, N'Lohnmeldungen (ELM)', N'Déclarations de salaire (ELM)', N'Dichiarazioni salari (ELM)', N'Salary declarations (ELM)', 9);
+GO
+-- The standard reports (originalreport 1), German names. Old reports (XtraReports, layout in report_fileSM2, none
+-- delivered) are disabled: the search page shows them with "show deprecated". List & Label reports (data sources
+-- from 200000) carry their project file in report_fileSM2 (for the List & Label stand-in: the report's title as
+-- UTF-8 text). ELM reports (100000-199999) are made from the salary declaration.
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (1, 2, 1, 1, N'std_adressliste', N'std_adressliste', '2026-01-01', NULL, 21, 1, 1, 0, N'Adressliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (2, 2, 1, 1, N'std_geburtstagsliste', N'std_geburtstagsliste', '2026-01-01', NULL, 22, 2, 1, 0, N'Geburtstagsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (3, 2, 1, 1, N'std_jubilaeumsliste', N'std_jubilaeumsliste', '2026-01-01', NULL, 23, 3, 1, 0, N'Jubiläumsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (4, 2, 1, 1, N'std_personalstamm', N'std_personalstamm', '2026-01-01', NULL, 28, 4, 1, 0, N'Personalstammblatt');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (5, 4, 2, 1, N'std_lohnblatt', N'std_lohnblatt', '2026-01-01', NULL, 1, 5, 1, 0, N'Lohnblatt');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (6, 4, 3, 1, N'std_auszahlungsliste', N'std_auszahlungsliste', '2026-01-01', NULL, 7, 6, 1, 0, N'Auszahlungsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (7, 4, 3, 1, N'std_lohnlaufjournal', N'std_lohnlaufjournal', '2026-01-01', NULL, 17, 7, 1, 0, N'Lohnlaufjournal');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (8, 4, 3, 1, N'std_lohnlaufjournalrekap', N'std_lohnlaufjournalrekap', '2026-01-01', NULL, 18, 8, 1, 0, N'Lohnlaufjournal Rekapitulation');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (9, 4, 3, 1, N'std_differenzenliste', N'std_differenzenliste', '2026-01-01', NULL, 24, 9, 1, 0, N'Differenzenliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 0, N'Verarbeitungsprotokoll');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (11, 4, 4, 1, N'std_vorerfassung', N'std_vorerfassung', '2026-01-01', NULL, 11, 11, 1, 0, N'Vorerfassung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (12, 4, 4, 1, N'std_vorerfassunglohnarten', N'std_vorerfassunglohnarten', '2026-01-01', NULL, 12, 12, 1, 0, N'Vorerfassung nach Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (13, 4, 7, 1, N'std_kurzarbeit', N'std_kurzarbeit', '2026-01-01', NULL, 1010, 13, 1, 0, N'Kurzarbeitsentschädigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (14, 3, 5, 1, N'std_lohnartenliste', N'std_lohnartenliste', '2026-01-01', NULL, 20, 14, 1, 0, N'Lohnartenliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (15, 6, 2, 1, N'std_lohnkonto', N'std_lohnkonto', '2026-01-01', NULL, 3, 15, 1, 0, N'Lohnkonto');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (16, 6, 2, 1, N'std_lohnkontorekap', N'std_lohnkontorekap', '2026-01-01', NULL, 4, 16, 1, 0, N'Lohnkonto Rekapitulation');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (17, 6, 7, 1, N'std_pkabrechnung', N'std_pkabrechnung', '2026-01-01', NULL, 5, 17, 1, 0, N'PK-Abrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (18, 6, 7, 1, N'std_bvgabrechnung', N'std_bvgabrechnung', '2026-01-01', NULL, 6, 18, 1, 0, N'BVG-Abrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (19, 6, 8, 1, N'std_qstabrechnung', N'std_qstabrechnung', '2026-01-01', NULL, 10, 19, 1, 0, N'Quellensteuerabrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (20, 6, 1, 1, N'std_lse', N'std_lse', '2026-01-01', NULL, 27, 20, 1, 0, N'Lohnstrukturerhebung (LSE)');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (21, 6, 2, 1, N'std_kontrollistelohnausweis', N'std_kontrollistelohnausweis', '2026-01-01', NULL, 31, 21, 1, 0, N'Kontrollliste Lohnausweis');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (22, 5, 6, 1, N'std_verbuchungsliste', N'std_verbuchungsliste', '2026-01-01', NULL, 30, 22, 1, 0, N'Verbuchungsliste Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (23, 5, 6, 1, N'std_fibujournallohnarten', N'std_fibujournallohnarten', '2026-01-01', NULL, 1000, 23, 1, 0, N'Fibu-Journal nach Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (24, 5, 6, 1, N'std_fibujournalohnekst', N'std_fibujournalohnekst', '2026-01-01', NULL, 1001, 24, 1, 0, N'Fibu-Journal ohne Kostenstellen');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (25, 5, 6, 1, N'std_fibujournalmitkst', N'std_fibujournalmitkst', '2026-01-01', NULL, 1002, 25, 1, 0, N'Fibu-Journal mit Kostenstellen');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (26, 5, 6, 1, N'std_fibusaldo', N'std_fibusaldo', '2026-01-01', NULL, 1003, 26, 1, 0, N'Fibu-Saldoliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (27, 5, 6, 1, N'std_fibukstloa', N'std_fibukstloa', '2026-01-01', NULL, 1008, 27, 1, 0, N'Kosten pro Kostenstelle und Lohnart');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (28, 2, 1, 1, N'std_v2_adressliste', N'std_v2_adressliste', '2026-01-01', 0x4164726573736C69737465, 200021, 28, 1, 1, N'Adressliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (29, 2, 1, 1, N'std_v2_geburtstagsliste', N'std_v2_geburtstagsliste', '2026-01-01', 0x47656275727473746167736C69737465, 200022, 29, 1, 1, N'Geburtstagsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (30, 2, 1, 1, N'std_v2_jubilaeumsliste', N'std_v2_jubilaeumsliste', '2026-01-01', 0x4A7562696CC3A4756D736C69737465, 200023, 30, 1, 1, N'Jubiläumsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (31, 2, 1, 1, N'std_v2_personalstamm', N'std_v2_personalstamm', '2026-01-01', 0x506572736F6E616C7374616D6D626C617474, 200028, 31, 1, 1, N'Personalstammblatt');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (32, 4, 2, 1, N'std_v2_lohnblatt', N'std_v2_lohnblatt', '2026-01-01', 0x4C6F686E626C617474, 200001, 32, 1, 1, N'Lohnblatt');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (33, 4, 3, 1, N'std_v2_auszahlungsliste', N'std_v2_auszahlungsliste', '2026-01-01', 0x4175737A61686C756E67736C69737465, 200007, 33, 1, 1, N'Auszahlungsliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (34, 4, 3, 1, N'std_v2_lohnlaufjournal', N'std_v2_lohnlaufjournal', '2026-01-01', 0x4C6F686E6C6175666A6F75726E616C, 200017, 34, 1, 1, N'Lohnlaufjournal');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (35, 4, 3, 1, N'std_v2_lohnlaufjournalrekap', N'std_v2_lohnlaufjournalrekap', '2026-01-01', 0x4C6F686E6C6175666A6F75726E616C2052656B61706974756C6174696F6E, 200018, 35, 1, 1, N'Lohnlaufjournal Rekapitulation');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (36, 4, 3, 1, N'std_v2_differenzenliste', N'std_v2_differenzenliste', '2026-01-01', 0x446966666572656E7A656E6C69737465, 200024, 36, 1, 1, N'Differenzenliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (37, 4, 4, 1, N'std_v2_vorerfassung', N'std_v2_vorerfassung', '2026-01-01', 0x566F72657266617373756E67, 200011, 37, 1, 1, N'Vorerfassung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (38, 4, 4, 1, N'std_v2_vorerfassunglohnarten', N'std_v2_vorerfassunglohnarten', '2026-01-01', 0x566F72657266617373756E67206E616368204C6F686E617274656E, 200012, 38, 1, 1, N'Vorerfassung nach Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (39, 4, 7, 1, N'std_v2_kurzarbeit', N'std_v2_kurzarbeit', '2026-01-01', 0x4B75727A61726265697473656E74736368C3A4646967756E67, 201010, 39, 1, 1, N'Kurzarbeitsentschädigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (40, 3, 5, 1, N'std_v2_lohnartenliste', N'std_v2_lohnartenliste', '2026-01-01', 0x4C6F686E617274656E6C69737465, 200020, 40, 1, 1, N'Lohnartenliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (41, 6, 2, 1, N'std_v2_lohnkonto', N'std_v2_lohnkonto', '2026-01-01', 0x4C6F686E6B6F6E746F, 200003, 41, 1, 1, N'Lohnkonto');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (42, 6, 2, 1, N'std_v2_lohnkontorekap', N'std_v2_lohnkontorekap', '2026-01-01', 0x4C6F686E6B6F6E746F2052656B61706974756C6174696F6E, 200004, 42, 1, 1, N'Lohnkonto Rekapitulation');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (43, 6, 7, 1, N'std_v2_pkabrechnung', N'std_v2_pkabrechnung', '2026-01-01', 0x504B2D4162726563686E756E67, 200005, 43, 1, 1, N'PK-Abrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (44, 6, 7, 1, N'std_v2_bvgabrechnung', N'std_v2_bvgabrechnung', '2026-01-01', 0x4256472D4162726563686E756E67, 200006, 44, 1, 1, N'BVG-Abrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (45, 6, 8, 1, N'std_v2_qstabrechnung', N'std_v2_qstabrechnung', '2026-01-01', 0x5175656C6C656E7374657565726162726563686E756E67, 200010, 45, 1, 1, N'Quellensteuerabrechnung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (46, 6, 8, 1, N'std_v2_qstbestaetigung', N'std_v2_qstbestaetigung', '2026-01-01', 0x5175656C6C656E73746575657262657374C3A4746967756E67, 202000, 46, 1, 1, N'Quellensteuerbestätigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (47, 6, 1, 1, N'std_v2_lse', N'std_v2_lse', '2026-01-01', 0x4C6F686E737472756B7475726572686562756E6720284C534529, 200027, 47, 1, 1, N'Lohnstrukturerhebung (LSE)');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (48, 6, 2, 1, N'std_v2_kontrollistelohnausweis', N'std_v2_kontrollistelohnausweis', '2026-01-01', 0x4B6F6E74726F6C6C6C69737465204C6F686E61757377656973, 200031, 48, 1, 1, N'Kontrollliste Lohnausweis');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (49, 5, 6, 1, N'std_v2_verbuchungsliste', N'std_v2_verbuchungsliste', '2026-01-01', 0x56657262756368756E67736C69737465204C6F686E617274656E, 200030, 49, 1, 1, N'Verbuchungsliste Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (50, 5, 6, 1, N'std_v2_fibujournallohnarten', N'std_v2_fibujournallohnarten', '2026-01-01', 0x466962752D4A6F75726E616C206E616368204C6F686E617274656E, 201000, 50, 1, 1, N'Fibu-Journal nach Lohnarten');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (51, 5, 6, 1, N'std_v2_fibubebudetail', N'std_v2_fibubebudetail', '2026-01-01', 0x466962752D4A6F75726E616C206E616368204C6F686E617274656E2070726F20506572696F6465, 201020, 51, 1, 1, N'Fibu-Journal nach Lohnarten pro Periode');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (52, 5, 6, 1, N'std_v2_fibujournalohnekst', N'std_v2_fibujournalohnekst', '2026-01-01', 0x466962752D4A6F75726E616C206F686E65204B6F7374656E7374656C6C656E, 201001, 52, 1, 1, N'Fibu-Journal ohne Kostenstellen');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (53, 5, 6, 1, N'std_v2_fibujournalmitkst', N'std_v2_fibujournalmitkst', '2026-01-01', 0x466962752D4A6F75726E616C206D6974204B6F7374656E7374656C6C656E, 201002, 53, 1, 1, N'Fibu-Journal mit Kostenstellen');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (54, 5, 6, 1, N'std_v2_fibujournalmitkstkstr', N'std_v2_fibujournalmitkstkstr', '2026-01-01', 0x466962752D4A6F75726E616C206D6974204B6F7374656E7374656C6C656E20756E64204B6F7374656E7472C3A46765726E, 201022, 54, 1, 1, N'Fibu-Journal mit Kostenstellen und Kostenträgern');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (55, 5, 6, 1, N'std_v2_fibusaldo', N'std_v2_fibusaldo', '2026-01-01', 0x466962752D53616C646F6C69737465, 201003, 55, 1, 1, N'Fibu-Saldoliste');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (56, 5, 6, 1, N'std_v2_fibukostenpers', N'std_v2_fibukostenpers', '2026-01-01', 0x4B6F7374656E2070726F20506572736F6E, 201008, 56, 1, 1, N'Kosten pro Person');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (57, 5, 6, 1, N'std_v2_fibukostenkstloa', N'std_v2_fibukostenkstloa', '2026-01-01', 0x4B6F7374656E2070726F204B6F7374656E7374656C6C6520756E64204C6F686E617274, 201011, 57, 1, 1, N'Kosten pro Kostenstelle und Lohnart');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (58, 5, 6, 1, N'std_v2_fibukostenkstkst', N'std_v2_fibukostenkstkst', '2026-01-01', 0x4B6F7374656E2070726F204B6F7374656E7374656C6C65, 201012, 58, 1, 1, N'Kosten pro Kostenstelle');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (59, 6, 9, 1, N'std_elm_ahv', N'std_elm_ahv', '2026-01-01', NULL, 100000, 59, 1, 1, N'AHV-Lohnbescheinigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (60, 6, 9, 1, N'std_elm_ahvfreie', N'std_elm_ahvfreie', '2026-01-01', NULL, 100001, 60, 1, 1, N'AHV-Lohnbescheinigung Freibeträge');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (61, 6, 9, 1, N'std_elm_uvg', N'std_elm_uvg', '2026-01-01', NULL, 100002, 61, 1, 1, N'UVG-Lohnbescheinigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (62, 6, 9, 1, N'std_elm_uvgz', N'std_elm_uvgz', '2026-01-01', NULL, 100003, 62, 1, 1, N'UVGZ-Lohnbescheinigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (63, 6, 9, 1, N'std_elm_nla', N'std_elm_nla', '2026-01-01', NULL, 100004, 63, 1, 1, N'Lohnausweise');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (64, 6, 9, 1, N'std_elm_ktg', N'std_elm_ktg', '2026-01-01', NULL, 100005, 64, 1, 1, N'KTG-Lohnbescheinigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (65, 6, 9, 1, N'std_elm_fak', N'std_elm_fak', '2026-01-01', NULL, 100008, 65, 1, 1, N'FAK-Lohnbescheinigung');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (66, 6, 9, 1, N'std_elm_statistik', N'std_elm_statistik', '2026-01-01', NULL, 100009, 66, 1, 1, N'Statistik (BFS)');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (67, 6, 9, 1, N'std_elm_ahvausweis', N'std_elm_ahvausweis', '2026-01-01', NULL, 100011, 67, 1, 1, N'AHV-Versicherungsausweis');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (68, 6, 9, 1, N'std_elm_qstuebersicht', N'std_elm_qstuebersicht', '2026-01-01', NULL, 100012, 68, 1, 1, N'Quellensteuer-Übersicht (ELM)');
+GO
+-- Salary-run journal (020 LohnlaufJournal; the salary sheet and its rekap read it too): one row per calculated
+-- salary position of sal_jahr, with its salary type (names and salary-sheet settings in four languages), run,
+-- employee (pay-slip address), position, the position's newest workplace (BUR) and the company. The salary-sheet
+-- memos, which no table of the code holds, are empty.
+CREATE VIEW [dbo].[sal_vReportLohnlaufJournal] AS
+SELECT j.FK_PersStelle AS JobKey, j.FK_Firma, j.Einheit AS SalaryStatementUnit, j.Ansatz AS SalaryStatementRate, j.Betrag AS SalaryStatementAmount,
+    j.datum AS SalaryStatementInvoiceDate, j.Key_Jahr AS SalaryStatementKey,
+    l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo,
+    l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
+    l.loblaeinheitbezeichnung0 AS SalCodeSalStatUnitL1, l.loblaeinheitbezeichnung1 AS SalCodeSalStatUnitL2, l.loblaeinheitbezeichnung2 AS SalCodeSalStatUnitL3, l.loblaeinheitbezeichnung3 AS SalCodeSalStatUnitL4,
+    l.loblaeinheitblank AS SalCodeSalStatUnitEmpty, l.loblaeinheitfaktor AS SalCodeSalStatUnitFactor, l.loblaeinheitanzkomma AS SalCodeSalStatUnitComma,
+    l.loblaansatzbezeichnung0 AS SalCodeSalStatRateL1, l.loblaansatzbezeichnung1 AS SalCodeSalStatRateL2, l.loblaansatzbezeichnung2 AS SalCodeSalStatRateL3, l.loblaansatzbezeichnung3 AS SalCodeSalStatRateL4,
+    l.loblaansatzblank AS SalCodeSalStatRateEmpty, l.loblaansatzfaktor AS SalCodeSalStatRateFactor, l.loblaansatzanzkomma AS SalCodeSalStatRateComma,
+    l.loblabetragbezeichnung0 AS SalCodeSalStatAmountL1, l.loblabetragbezeichnung1 AS SalCodeSalStatAmountL2, l.loblabetragbezeichnung2 AS SalCodeSalStatAmountL3, l.loblabetragbezeichnung3 AS SalCodeSalStatAmountL4,
+    l.loblabetragblank AS SalCodeSalStatAmountEmpty, l.loblabetragfaktor AS SalCodeSalStatAmountFactor, l.loblabetraganzkomma AS SalCodeSalStatAmountComma,
+    ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2,
+    o.plz AS EmplZIP, o.ort AS EmplCity, o.land AS EmplCountry,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, s.Stelle_Pensum AS EmplWorkload,
+    0 AS SalaryStatementMemoJobFix, 0 AS SalaryStatementMemoEmplFix, 0 AS SalaryStatementMemoClientFix,
+    CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoClient, CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoEmpl, CAST(NULL AS nvarchar(255)) AS SalaryStatementMemoJob,
+    CAST(NULL AS nvarchar(255)) AS Zusatzzeile,
+    bs.BURStell_ID, ISNULL(bu.PLZOrt_ID, 0) AS BurPlzId, bo.plz AS WorkingPlaceZIP, bo.ort AS WorkingplaceCity,
+    s.FK_Abteilung, s.FK_Lohnstatus, s.FK_Stelle, s.FK_FFunktion,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_burstelle bs ON bs.BURStell_ID = (SELECT TOP 1 b.BURStell_ID FROM sal_burstelle b WHERE b.fk_Stelle_Key = j.FK_PersStelle ORDER BY b.Von DESC)
+LEFT JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Rekap of the salary-run journal: its rows with the few columns the rekap sums per salary type.
+CREATE VIEW [dbo].[sal_vReportLohnlaufJournalRekap] AS
+SELECT ParRunKey, SalCodeKey, SalCodeCaptionL1, SalCodeCaptionL2, SalCodeCaptionL3, SalCodeCaptionL4, SalCodeInvisible,
+    SalaryStatementUnit, SalaryStatementRate, SalaryStatementAmount, EmplKey
+FROM sal_vReportLohnlaufJournal
+GO
+-- Salary sheet (020 LohnblattPerson): the salary-run journal's rows, texts in the employee's language.
+CREATE VIEW [dbo].[sal_vReportLohnblattPerson] AS
+SELECT v.JobKey, v.FK_Firma, v.SalaryStatementUnit, v.SalaryStatementRate, v.SalaryStatementAmount, v.SalaryStatementInvoiceDate,
+    v.SalCodeKey, v.SalCodeNo,
+    CASE v.EmplLanguageKey WHEN 2 THEN ISNULL(v.SalCodeCaptionL2, v.SalCodeCaptionL1) WHEN 3 THEN ISNULL(v.SalCodeCaptionL3, v.SalCodeCaptionL1) WHEN 4 THEN ISNULL(v.SalCodeCaptionL4, v.SalCodeCaptionL1) ELSE v.SalCodeCaptionL1 END AS SalCodeCaption,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatUnitL2 WHEN 3 THEN v.SalCodeSalStatUnitL3 WHEN 4 THEN v.SalCodeSalStatUnitL4 ELSE v.SalCodeSalStatUnitL1 END AS SalCodeSalStatUnit,
+    v.SalCodeSalStatUnitEmpty, v.SalCodeSalStatUnitFactor, v.SalCodeSalStatUnitComma,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatRateL2 WHEN 3 THEN v.SalCodeSalStatRateL3 WHEN 4 THEN v.SalCodeSalStatRateL4 ELSE v.SalCodeSalStatRateL1 END AS SalCodeSalStatRate,
+    v.SalCodeSalStatRateEmpty, v.SalCodeSalStatRateFactor, v.SalCodeSalStatRateComma,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.SalCodeSalStatAmountL2 WHEN 3 THEN v.SalCodeSalStatAmountL3 WHEN 4 THEN v.SalCodeSalStatAmountL4 ELSE v.SalCodeSalStatAmountL1 END AS SalCodeSalStatAmount,
+    v.SalCodeSalStatAmountEmpty, v.SalCodeSalStatAmountFactor, v.SalCodeSalStatAmountComma,
+    v.ParRunKey, v.ParRunDate, v.ParRunChargeDate, v.EmplKey, v.EmplNo,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.EmplTitleL2 WHEN 3 THEN v.EmplTitleL3 WHEN 4 THEN v.EmplTitleL4 ELSE v.EmplTitleL1 END AS EmplTitle,
+    CASE v.EmplLanguageKey WHEN 2 THEN v.EmplSalutationL2 WHEN 3 THEN v.EmplSalutationL3 WHEN 4 THEN v.EmplSalutationL4 ELSE v.EmplSalutationL1 END AS EmplSalutation,
+    v.EmplName, v.EmplFirstName, v.EmplShortName, v.EmplBirthdate, v.EmplNationalID, v.EmplLanguageKey,
+    v.EmplAddress, v.EmplAddressLine2, v.EmplZIP, v.EmplCity, v.EmplCountry, v.SalCodeInvisible, v.EmplEntranceDate, v.EmplLeaveDate,
+    v.SalaryStatementMemoJobFix, v.SalaryStatementMemoEmplFix, v.SalaryStatementMemoClientFix, v.SalaryStatementMemoClient,
+    v.SalaryStatementMemoEmpl, v.SalaryStatementMemoJob, v.SalaryStatementKey, v.Zusatzzeile, v.BURStell_ID, v.BurPlzId, v.FK_Abteilung, v.FK_Lohnstatus,
+    v.ClientCaption, v.ClientStreet, v.ClientZip, v.ClientCity,
+    CASE v.EmplLanguageKey WHEN 2 THEN st.bezeichnung1 WHEN 3 THEN st.bezeichnung2 WHEN 4 THEN st.bezeichnung3 ELSE st.bezeichnung0 END AS JobPosition,
+    CASE v.EmplLanguageKey WHEN 2 THEN ff.bezeichnung1 WHEN 3 THEN ff.bezeichnung2 WHEN 4 THEN ff.bezeichnung3 ELSE ff.bezeichnung0 END AS JobHeadPosition,
+    CASE v.EmplLanguageKey WHEN 2 THEN ab.bezeichnung1 WHEN 3 THEN ab.bezeichnung2 WHEN 4 THEN ab.bezeichnung3 ELSE ab.bezeichnung0 END AS JobDepartment,
+    CAST(NULL AS nvarchar(255)) AS CostCenter,
+    v.EmplEntranceDate AS EmplEntryDate, v.EmplWorkload, v.WorkingplaceCity, v.WorkingPlaceZIP, v.EmplCountry AS CountryName,
+    CAST(NULL AS nvarchar(255)) AS SalarySheetNote
+FROM sal_vReportLohnlaufJournal v
+LEFT JOIN sal_Stellen st ON st.Key_Stelle = v.FK_Stelle
+LEFT JOIN sal_fuehrungsfunktionen ff ON ff.Key_FFunktion = v.FK_FFunktion
+LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = v.FK_Abteilung
+GO
+-- The salary sheets of the year-end run (LohnlaufTyp Aktiv): the same rows.
+CREATE VIEW [dbo].[sal_vReportLohnblattPersonJahresAbschluss] AS
+SELECT * FROM sal_vReportLohnblattPerson
+GO
 -- ==== end of rep ====
 
 
