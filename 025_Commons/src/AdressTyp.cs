@@ -9,6 +9,9 @@ namespace Commons {
         [LocalizedDescription("AdressTyp_Heimadresse", typeof(Resources))]
         Heimadresse = 1,
         [LocalizedDescription("AdressTyp_Arbeitswohnsitz", typeof(Resources))]
-        Arbeitswohnsitz = 2
+        Arbeitswohnsitz = 2,
+
+        // Other names callers use for the same values.
+        Adresse = Heimadresse, PRIMARY = Heimadresse
     }
 }

@@ -11,6 +11,9 @@ namespace Commons
         PauschalNachFkBerufsGruppe = 2,
 
         [LocalizedDescription("AnteilAussenDienstTyp_Pauschal_VorabbescheidKt",typeof(Resources))]
-        Pauschal_VorabbescheidKt = 3
+        Pauschal_VorabbescheidKt = 3,
+
+        // Other names callers use for the same values.
+        Effective = Effektiv, LumpSumFromJobTitle = PauschalNachFkBerufsGruppe, LumpSumWithApprovalFromCantonalTaxOffice = Pauschal_VorabbescheidKt
     }
 }

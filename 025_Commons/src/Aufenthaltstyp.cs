@@ -8,6 +8,9 @@ namespace Commons
         Tagesaufenthalter = 0,
 
         [LocalizedDescription("Aufenthaltstyp_Wochenaufenthalter",typeof(Resources))]
-        Wochenaufenthalter = 1
+        Wochenaufenthalter = 1,
+
+        // Other names callers use for the same values.
+        TAG = Tagesaufenthalter, WOCHE = Wochenaufenthalter
     }
 }

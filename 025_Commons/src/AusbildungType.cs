@@ -27,6 +27,34 @@ namespace Commons
         [LocalizedDescription("AusbildungType_enterpriseEducation", typeof(Commons.Properties.Resources))]  
         enterpriseEducation=10,
         [LocalizedDescription("AusbildungType_mandatorySchoolOnly", typeof(Commons.Properties.Resources))]  
-        mandatorySchoolOnly=11
+        mandatorySchoolOnly=11,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("AusbildungType_A", typeof(Commons.Properties.Resources))]
+        A = 14,
+        [LocalizedDescription("AusbildungType_F", typeof(Commons.Properties.Resources))]
+        F = 15,
+        [LocalizedDescription("AusbildungType_P", typeof(Commons.Properties.Resources))]
+        P = 16,
+        [LocalizedDescription("AusbildungType_L", typeof(Commons.Properties.Resources))]
+        L = 17,
+        [LocalizedDescription("AusbildungType_G", typeof(Commons.Properties.Resources))]
+        G = 18,
+        [LocalizedDescription("AusbildungType_E", typeof(Commons.Properties.Resources))]
+        E = 19,
+        [LocalizedDescription("AusbildungType_S", typeof(Commons.Properties.Resources))]
+        S = 20,
+        [LocalizedDescription("AusbildungType_H", typeof(Commons.Properties.Resources))]
+        H = 21,
+        [LocalizedDescription("AusbildungType_B", typeof(Commons.Properties.Resources))]
+        B = 22,
+        [LocalizedDescription("AusbildungType_T", typeof(Commons.Properties.Resources))]
+        T = 23,
+        [LocalizedDescription("AusbildungType_O", typeof(Commons.Properties.Resources))]
+        O = 24,
+        [LocalizedDescription("AusbildungType_V", typeof(Commons.Properties.Resources))]
+        V = 25,
+        [LocalizedDescription("AusbildungType_N", typeof(Commons.Properties.Resources))]
+        N = 26
     }
 }

@@ -17,7 +17,15 @@ namespace Commons
         [LocalizedDescription("BVGEntryType_InterruptionOfEmployment", typeof(Commons.Properties.Resources))]
         InterruptionOfEmployment = 1,
         [LocalizedDescription("BVGEntryType_Others", typeof(Commons.Properties.Resources))]
-        Others = 2
+        Others = 2,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("BVGEntryType_ReasonNotGiven", typeof(Commons.Properties.Resources))]
+        ReasonNotGiven = 3,
+        [LocalizedDescription("BVGEntryType_EntryWithBuyback", typeof(Commons.Properties.Resources))]
+        EntryWithBuyback = 4,
+        [LocalizedDescription("BVGEntryType_EntryWithoutBuyback", typeof(Commons.Properties.Resources))]
+        EntryWithoutBuyback = 5
     }
 
     public enum BVGMutationType
@@ -31,7 +39,20 @@ namespace Commons
         [LocalizedDescription("BVGMutationType_Residence", typeof(Commons.Properties.Resources))]
         Residence = 3,
         [LocalizedDescription("BVGMutationType_Others", typeof(Commons.Properties.Resources))]
-        Others = 4
+        Others = 4,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("BVGMutationType_ReasonNotGiven", typeof(Commons.Properties.Resources))]
+        ReasonNotGiven = 5,
+        [LocalizedDescription("BVGMutationType_Error", typeof(Commons.Properties.Resources))]
+        Error = 6,
+        [LocalizedDescription("BVGMutationType_FundChange", typeof(Commons.Properties.Resources))]
+        FundChange = 7,
+        [LocalizedDescription("BVGMutationType_Retirement", typeof(Commons.Properties.Resources))]
+        Retirement = 8,
+
+        // Other names callers use for the same values.
+        EmployeeProgressSalary = ChangeSalary
     }
 
     public enum BVGWithdrawalType
@@ -43,6 +64,15 @@ namespace Commons
         [LocalizedDescription("BVGWithdrawalType_Retirement", typeof(Commons.Properties.Resources))]
         Retirement = 2,
         [LocalizedDescription("BVGWithdrawalType_Others", typeof(Commons.Properties.Resources))]
-        Others = 3
+        Others = 3,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("BVGWithdrawalType_ReasonNotGiven", typeof(Commons.Properties.Resources))]
+        ReasonNotGiven = 4,
+        [LocalizedDescription("BVGWithdrawalType_Discretion", typeof(Commons.Properties.Resources))]
+        Discretion = 5,
+
+        // Other names callers use for the same values.
+        Withdrawal = WithdrawalCompany
     }
 }

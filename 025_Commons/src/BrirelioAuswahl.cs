@@ -35,6 +35,9 @@ namespace Commons
         GRENZGÄNGER = 0x800,
 
         [LocalizedDescription(nameof(Resources.BrirelioAuswahl_EA), typeof(Resources))]
-        EA = 0x2000
+        EA = 0x2000,
+
+        // Other names callers use for the same values.
+        StatistikExport = STATISTIK, Steuer = STEUER, QSTGR = GRENZGÄNGER
     }
 }

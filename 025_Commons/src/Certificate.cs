@@ -23,6 +23,27 @@ namespace Commons
         [LocalizedDescription("Certificate_ProvisionallyAdmittedForeignersF", typeof(Commons.Properties.Resources))]
         ProvisionallyAdmittedForeignersF = 14,
         [LocalizedDescription("Certificate_ResidentForeignNationalWithGainfulEmploymentCi", typeof(Commons.Properties.Resources))]
-        ResidentForeignNationalWithGainfulEmploymentCi = 15
+        ResidentForeignNationalWithGainfulEmploymentCi = 15,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("Certificate_CHNO", typeof(Commons.Properties.Resources))]
+        CHNO = 16,
+        [LocalizedDescription("Certificate_CHSC", typeof(Commons.Properties.Resources))]
+        CHSC = 17,
+        [LocalizedDescription("Certificate_CHWD", typeof(Commons.Properties.Resources))]
+        CHWD = 18,
+        [LocalizedDescription("Certificate_FLING", typeof(Commons.Properties.Resources))]
+        FLING = 19,
+        [LocalizedDescription("Certificate_GRENZE", typeof(Commons.Properties.Resources))]
+        GRENZE = 20,
+        [LocalizedDescription("Certificate_NLING", typeof(Commons.Properties.Resources))]
+        NLING = 21,
+        [LocalizedDescription("Certificate_NOECHT", typeof(Commons.Properties.Resources))]
+        NOECHT = 22,
+        [LocalizedDescription("Certificate_XVDE", typeof(Commons.Properties.Resources))]
+        XVDE = 23,
+
+        // Other names callers use for the same values.
+        F = ProvisionallyAdmittedForeignersF
     } 
 }

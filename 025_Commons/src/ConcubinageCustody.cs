@@ -7,6 +7,9 @@ namespace Commons
         [LocalizedDescription("KonkubinatCustody_ShareCustodyAndHigherIncome", typeof(Commons.Properties.Resources))]
         ShareCustodyAndHigherIncome = 1,
         [LocalizedDescription("KonkubinatCustody_AdultChildAndHigherIncome", typeof(Commons.Properties.Resources))]
-        AdultChildAndHigherIncome = 2
+        AdultChildAndHigherIncome = 2,
+
+        // Other names callers use for the same values.
+        Custody = SoleCustody, Both = ShareCustodyAndHigherIncome, Child = AdultChildAndHigherIncome
     }
 }

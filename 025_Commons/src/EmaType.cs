@@ -9,7 +9,10 @@ namespace Commons
         [LocalizedDescription("EmaType_FAK", typeof(Commons.Properties.Resources))]
         FAK = 1,
         [LocalizedDescription("EmaType_BVG", typeof(Commons.Properties.Resources))]
-        BVG = 2
+        BVG = 2,
+
+        // Other names callers use for the same values.
+        Ahv = AHV, Fak = FAK, Bvg = BVG
     }
     
 }

@@ -12,6 +12,13 @@ namespace Commons
         [LocalizedDescription("Konfession_jewishCommunity", typeof(Commons.Properties.Resources))]
         jewishCommunity=20,
         [LocalizedDescription("Konfession_otherOrNone", typeof(Commons.Properties.Resources))]
-        otherOrNone=30
+        otherOrNone=30,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("Konfession_Catholic", typeof(Commons.Properties.Resources))]
+        Catholic = 31,
+
+        // Other names callers use for the same values.
+        Evangelical = reformedEvangelical, Roman = romanCatholic, Christian = christianCatholic
     }
 }

@@ -7,6 +7,9 @@ namespace Commons
         [LocalizedDescription("LohnausweisTyp_A_Lohnausweis", typeof(Commons.Properties.Resources))]
         A_Lohnausweis = 0,
         [LocalizedDescription("LohnausweisTyp_B_Rentenbescheinigung", typeof(Commons.Properties.Resources))]
-        B_Rentenbescheinigung = 1
+        B_Rentenbescheinigung = 1,
+
+        // Other names callers use for the same values.
+        Salary = A_Lohnausweis, Annuity = B_Rentenbescheinigung
     }
 }

@@ -56,6 +56,9 @@ namespace Commons
         ANSTELLUNGSSTATUS = 7003, 
 
         [LocalizedDescription("LohncodePerson_NETTOAUFRECHNUNG", typeof(Commons.Properties.Resources))]
-        NETTOAUFRECHNUNG = 7004
+        NETTOAUFRECHNUNG = 7004,
+
+        // Other names callers use for the same values.
+        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UVG = NBU, UV = SUVA
     }
 }

@@ -9,6 +9,9 @@ namespace Commons
         Hourly = 1,
 
         [LocalizedDescription("LohnzahlungStatisticType_NoTimeConstraint", typeof(Properties.Resources))]
-        NoTimeConstraint = 2
+        NoTimeConstraint = 2,
+
+        // Other names callers use for the same values.
+        MonatlicheLohnzahlung = Monthly, StundenOderLektionenlohnzahlung = Hourly, LohnzahlungOhneBegrenzung = NoTimeConstraint
     }
 }

@@ -12,6 +12,16 @@ namespace Commons
         NichtBewertbareOptionen,
 
         [LocalizedDescription("MitBeteiligungOhneStEinkommen_NichtBörsenkotiertOderGesperrt", typeof(Properties.Resources))]
-        NichtBörsenkotiertOderGesperrt
+        NichtBörsenkotiertOderGesperrt,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("MitBeteiligungOhneStEinkommen_OptionsWithoutVestingPeriod", typeof(Properties.Resources))]
+        OptionsWithoutVestingPeriod = 1,
+        [LocalizedDescription("MitBeteiligungOhneStEinkommen_DeferredBonus", typeof(Properties.Resources))]
+        DeferredBonus = 2,
+        [LocalizedDescription("MitBeteiligungOhneStEinkommen_FictitiousParticipation", typeof(Properties.Resources))]
+        FictitiousParticipation = 3,
+        [LocalizedDescription("MitBeteiligungOhneStEinkommen_UnquotedOptions", typeof(Properties.Resources))]
+        UnquotedOptions = 4
     }
 }

@@ -15,6 +15,9 @@ namespace Commons
         apprentice,
 
         [LocalizedDescription("MonthlyContractType_internshipContract", typeof(Properties.Resources))]
-        internshipContract
+        internshipContract,
+
+        // Other names callers use for the same values.
+        Standard = indefiniteSalaryMth, Variable = indefiniteSalaryMthAWT, LabourisTheFee = fixedSalaryMth, LabourisTheFeeTotal = apprentice, TotalAvgDay = internshipContract
     }
 }

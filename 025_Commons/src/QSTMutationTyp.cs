@@ -23,6 +23,7 @@ namespace Commons
         // Other names callers use for the same values.
         Eintritt = eintritt, EINTRITT = eintritt,
         Austritt = austritt, AUSTRITT = austritt,
-        Mutation = mutation, MUTATION = mutation
+        Mutation = mutation, MUTATION = mutation,
+        Anmeldung = eintritt, Abmeldung = austritt
     }
 }

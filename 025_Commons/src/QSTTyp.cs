@@ -9,6 +9,9 @@ namespace Commons
         Periodisch,
 
         [LocalizedDescription("QSTTyp_Aperiodisch", typeof(Properties.Resources))]
-        Aperiodisch
+        Aperiodisch,
+
+        // Other names callers use for the same values.
+        Monatlich_tatsächlich = Periodisch, SonstigeBezuege = Aperiodisch
     }
 }

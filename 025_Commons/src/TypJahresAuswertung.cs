@@ -104,6 +104,95 @@ namespace Commons
         QST_Korr = 35,
 
         [LocalizedDescription(nameof(Resources.TypJahresAuswertung_BVG_Lohn), typeof(Resources))]
-        BVG_Lohn = 40
+        BVG_Lohn = 40,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("TypJahresAuswertung_AHV_ohne_Minimaljahreslohn", typeof(Resources))]
+        AHV_ohne_Minimaljahreslohn = 41,
+        [LocalizedDescription("TypJahresAuswertung_AHV_nicht_abgerechnetes_Vorjahr", typeof(Resources))]
+        AHV_nicht_abgerechnetes_Vorjahr = 42,
+        [LocalizedDescription("TypJahresAuswertung_Kapitalleistung", typeof(Resources))]
+        Kapitalleistung = 43,
+        [LocalizedDescription("TypJahresAuswertung_AHV_Korrektur", typeof(Resources))]
+        AHV_Korrektur = 44,
+        [LocalizedDescription("TypJahresAuswertung_AHV_Korrektur_nicht_abgerechnetes_Vorjahr", typeof(Resources))]
+        AHV_Korrektur_nicht_abgerechnetes_Vorjahr = 45,
+        [LocalizedDescription("TypJahresAuswertung_AHV_RentnerJahresmeldung_erfasst", typeof(Resources))]
+        AHV_RentnerJahresmeldung_erfasst = 46,
+        [LocalizedDescription("TypJahresAuswertung_AHV_No_UVG", typeof(Resources))]
+        AHV_No_UVG = 47,
+        [LocalizedDescription("TypJahresAuswertung_AHV_RentnerJahresmeldung_nicht_erfasst", typeof(Resources))]
+        AHV_RentnerJahresmeldung_nicht_erfasst = 48,
+        [LocalizedDescription("TypJahresAuswertung_NotBestimmtAHV", typeof(Resources))]
+        NotBestimmtAHV = 49,
+        [LocalizedDescription("TypJahresAuswertung_AMC_Taggeld", typeof(Resources))]
+        AMC_Taggeld = 50,
+        [LocalizedDescription("TypJahresAuswertung_AMC_Lohnfortzahlung", typeof(Resources))]
+        AMC_Lohnfortzahlung = 51,
+        [LocalizedDescription("TypJahresAuswertung_AMC_Korrektur", typeof(Resources))]
+        AMC_Korrektur = 52,
+        [LocalizedDescription("TypJahresAuswertung_KtgArbeitgeber", typeof(Resources))]
+        KtgArbeitgeber = 53,
+        [LocalizedDescription("TypJahresAuswertung_KtgArbeitnehmer", typeof(Resources))]
+        KtgArbeitnehmer = 54,
+        [LocalizedDescription("TypJahresAuswertung_UVG_nicht_abgerechnetes_Vorjahr", typeof(Resources))]
+        UVG_nicht_abgerechnetes_Vorjahr = 55,
+        [LocalizedDescription("TypJahresAuswertung_UVG_Korrektur", typeof(Resources))]
+        UVG_Korrektur = 56,
+        [LocalizedDescription("TypJahresAuswertung_UVG_Jahresupdate", typeof(Resources))]
+        UVG_Jahresupdate = 57,
+        [LocalizedDescription("TypJahresAuswertung_Koordinationsabzug_Zeit", typeof(Resources))]
+        Koordinationsabzug_Zeit = 58,
+        [LocalizedDescription("TypJahresAuswertung_UVGZ_nicht_abgerechnetes_Vorjahr", typeof(Resources))]
+        UVGZ_nicht_abgerechnetes_Vorjahr = 59,
+        [LocalizedDescription("TypJahresAuswertung_UVGZ_Korrektur", typeof(Resources))]
+        UVGZ_Korrektur = 60,
+        [LocalizedDescription("TypJahresAuswertung_UVGZ_Freiwillig", typeof(Resources))]
+        UVGZ_Freiwillig = 61,
+        [LocalizedDescription("TypJahresAuswertung_UVGZ_Pflichtig_Zeit", typeof(Resources))]
+        UVGZ_Pflichtig_Zeit = 62,
+        [LocalizedDescription("TypJahresAuswertung_UVGZ_Koordination_Zeit", typeof(Resources))]
+        UVGZ_Koordination_Zeit = 63,
+        [LocalizedDescription("TypJahresAuswertung_BVG_TeilweiseVolljaehrig", typeof(Resources))]
+        BVG_TeilweiseVolljaehrig = 64,
+        [LocalizedDescription("TypJahresAuswertung_BVG_FreiwilligVersichert", typeof(Resources))]
+        BVG_FreiwilligVersichert = 65,
+        [LocalizedDescription("TypJahresAuswertung_FAK", typeof(Resources))]
+        FAK = 66,
+        [LocalizedDescription("TypJahresAuswertung_FakZulage", typeof(Resources))]
+        FakZulage = 67,
+        [LocalizedDescription("TypJahresAuswertung_QST", typeof(Resources))]
+        QST = 68,
+        [LocalizedDescription("TypJahresAuswertung_QST_mit_Monatslohn", typeof(Resources))]
+        QST_mit_Monatslohn = 69,
+        [LocalizedDescription("TypJahresAuswertung_QST_mit_Wochengeld", typeof(Resources))]
+        QST_mit_Wochengeld = 70,
+        [LocalizedDescription("TypJahresAuswertung_QST_Abzug", typeof(Resources))]
+        QST_Abzug = 71,
+        [LocalizedDescription("TypJahresAuswertung_QST_MonatslohnVorhergehend", typeof(Resources))]
+        QST_MonatslohnVorhergehend = 72,
+        [LocalizedDescription("TypJahresAuswertung_QST_MonatslohnVorhergehendMitKorrektur", typeof(Resources))]
+        QST_MonatslohnVorhergehendMitKorrektur = 73,
+        [LocalizedDescription("TypJahresAuswertung_QST_Fabs", typeof(Resources))]
+        QST_Fabs = 74,
+        [LocalizedDescription("TypJahresAuswertung_QstCrossborderTaxableIncomeEmployee", typeof(Resources))]
+        QstCrossborderTaxableIncomeEmployee = 75,
+        [LocalizedDescription("TypJahresAuswertung_PermitFeeDeduction", typeof(Resources))]
+        PermitFeeDeduction = 76,
+        [LocalizedDescription("TypJahresAuswertung_PermitFeeDeductionLob", typeof(Resources))]
+        PermitFeeDeductionLob = 77,
+        [LocalizedDescription("TypJahresAuswertung_ContribAVS", typeof(Resources))]
+        ContribAVS = 78,
+        [LocalizedDescription("TypJahresAuswertung_ContribALV", typeof(Resources))]
+        ContribALV = 79,
+        [LocalizedDescription("TypJahresAuswertung_ContribAAGI", typeof(Resources))]
+        ContribAAGI = 80,
+        [LocalizedDescription("TypJahresAuswertung_ContribAAGIwoFT", typeof(Resources))]
+        ContribAAGIwoFT = 81,
+        [LocalizedDescription("TypJahresAuswertung_ContribPension", typeof(Resources))]
+        ContribPension = 82,
+
+        // Other names callers use for the same values.
+        AHV = AHV_Lohn, Bruttolohn_AHV_AVS_UV = AHV_Lohn, Bruttolohn_AHV_AVS = AHV_Basis, Bruttolohn_ALVZ = ALVZ_Lohn, Bruttolohn_UVG_ALV_KTG = ALV_Lohn, Nachzahlung_BVG_AHV = AHV_Frei, Nachzahlung_AHV_ALV_UV = ALV_Frei, UVG = UVG_Lohn, UVG_Zeit = UVG_Lohn, UVGZ = UVGZ_Lohn, UVGZ_Pflichtig = UVGZ_Lohn, KTG = KTG_Lohn, Ktg = KTG_Lohn, BVG = BVG_Lohn, Fak = FAK, QSTSteuerbarerLohn = QST_Lohn, SteuerbetragQST_QSKanton = QST_Beitrag, Quellensteuer = QST_Beitrag, JahresTotal = QST_SatzBest
     }
 }

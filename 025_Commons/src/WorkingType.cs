@@ -8,6 +8,9 @@ namespace Commons
         Steady = 0,
 
         [LocalizedDescription(nameof(Resources.WorkingType_Unsteady), typeof(Resources))]
-        Unsteady = 1
+        Unsteady = 1,
+
+        // Other names callers use for the same values.
+        Fixed = Steady, Variabel = Unsteady, Variable = Unsteady, Stunden = Steady, Lohn = Unsteady, FixedSalary = Steady, UnsteadySalary = Unsteady
     }
 }

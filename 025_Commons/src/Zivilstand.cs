@@ -34,6 +34,12 @@ namespace Commons
         [LocalizedDescription(nameof(Resources.Zivilstand_GerAufgPartnerschaft), typeof(Resources))]
         Gerge = 11,
 
+        [LocalizedDescription("Zivilstand_Getrennt", typeof(Resources))]
+        Getrennt = 12,
+
+        [LocalizedDescription("Zivilstand_GetrennteKonkubinatspartner", typeof(Resources))]
+        GetrennteKonkubinatspartner = 13,
+
         // Other names callers use for the same values.
         Ledig = Ledg, LEDIG = Ledg,
         Verheiratet = Verh, VERHEIRATET = Verh,
@@ -42,6 +48,7 @@ namespace Commons
         Verwitwet = Verw, VERWITWET = Verw,
         Unbekannt = Unb,
         Eingetragene_Partnerschaft = Ep, EINGETRAGENE_PARTNERSCHAFT = Ep, EingetragenPartnerschaft = Ep, IngetragenePartnerschaft = Ep,
-        Eingetragene_Partnerschaft_aufgelöst = Gerge, GELÖSTE_PARTNERSCHAFT = Gerge
+        Eingetragene_Partnerschaft_aufgelöst = Gerge, GELÖSTE_PARTNERSCHAFT = Gerge,
+        GleichgeschlechtlichePartnerschaft = Ep, IN_ELIPARTNERSCHAFT = Ep, AufgelosteGleichgeschlechtlichePartnerschaft = Gerge
     }
 }

@@ -7,7 +7,12 @@ namespace Payroll.Model.API
             Monthly = 0,
             Hourly = 1,
             Daily = 2,
-            Yearly = 3
+            Yearly = 3,
+
+            // Members of another version of this enum, numbered after the existing ones.
+            HourlyMonthly = 4,
+            DayMonthly = 5,
+            FixedContract = 6
         }
     }
 }
