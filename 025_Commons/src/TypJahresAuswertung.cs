@@ -191,8 +191,38 @@ namespace Commons
         ContribAAGIwoFT = 81,
         [LocalizedDescription("TypJahresAuswertung_ContribPension", typeof(Resources))]
         ContribPension = 82,
+        [LocalizedDescription("TypJahresAuswertung_ALV_KA", typeof(Resources))]
+        ALV_KA = 83,
+        [LocalizedDescription("TypJahresAuswertung_KK_Versichert", typeof(Resources))]
+        KK_Versichert = 84,
+        [LocalizedDescription("TypJahresAuswertung_KTG_INCL", typeof(Resources))]
+        KTG_INCL = 85,
+        [LocalizedDescription("TypJahresAuswertung_UVK", typeof(Resources))]
+        UVK = 86,
+        [LocalizedDescription("TypJahresAuswertung_UVK_BETRAG", typeof(Resources))]
+        UVK_BETRAG = 87,
+        [LocalizedDescription("TypJahresAuswertung_QST_TARIFCODE_ANSAETZE", typeof(Resources))]
+        QST_TARIFCODE_ANSAETZE = 88,
+        [LocalizedDescription("TypJahresAuswertung_QST_TARIFCODE_BETRAG", typeof(Resources))]
+        QST_TARIFCODE_BETRAG = 89,
+        [LocalizedDescription("TypJahresAuswertung_QST_TARIFCODE_BRUTTO", typeof(Resources))]
+        QST_TARIFCODE_BRUTTO = 90,
+        [LocalizedDescription("TypJahresAuswertung_PayPeriod", typeof(Resources))]
+        PayPeriod = 91,
+        [LocalizedDescription("TypJahresAuswertung_BundessteuerNeuberechnung", typeof(Resources))]
+        BundessteuerNeuberechnung = 92,
+        [LocalizedDescription("TypJahresAuswertung_QSTBESTÄTIGUNG", typeof(Resources))]
+        QSTBESTÄTIGUNG = 93,
+        [LocalizedDescription("TypJahresAuswertung_PersonalKreditoren30Tage", typeof(Resources))]
+        PersonalKreditoren30Tage = 94,
+        [LocalizedDescription("TypJahresAuswertung_kurzarbeitEntschaedigung", typeof(Resources))]
+        kurzarbeitEntschaedigung = 95,
+        [LocalizedDescription("TypJahresAuswertung_kurzarbeitNebenkosten", typeof(Resources))]
+        kurzarbeitNebenkosten = 96,
+        [LocalizedDescription("TypJahresAuswertung_kurzarbeitMinustage", typeof(Resources))]
+        kurzarbeitMinustage = 97,
 
         // Other names callers use for the same values.
-        AHV = AHV_Lohn, Bruttolohn_AHV_AVS_UV = AHV_Lohn, Bruttolohn_AHV_AVS = AHV_Basis, Bruttolohn_ALVZ = ALVZ_Lohn, Bruttolohn_UVG_ALV_KTG = ALV_Lohn, Nachzahlung_BVG_AHV = AHV_Frei, Nachzahlung_AHV_ALV_UV = ALV_Frei, UVG = UVG_Lohn, UVG_Zeit = UVG_Lohn, UVGZ = UVGZ_Lohn, UVGZ_Pflichtig = UVGZ_Lohn, KTG = KTG_Lohn, Ktg = KTG_Lohn, BVG = BVG_Lohn, Fak = FAK, QSTSteuerbarerLohn = QST_Lohn, SteuerbetragQST_QSKanton = QST_Beitrag, Quellensteuer = QST_Beitrag, JahresTotal = QST_SatzBest
+        AHV = AHV_Lohn, Bruttolohn_AHV_AVS_UV = AHV_Lohn, Bruttolohn_AHV_AVS = AHV_Basis, Bruttolohn_ALVZ = ALVZ_Lohn, Bruttolohn_UVG_ALV_KTG = ALV_Lohn, Nachzahlung_BVG_AHV = AHV_Frei, Nachzahlung_AHV_ALV_UV = ALV_Frei, UVG = UVG_Lohn, UVG_Zeit = UVG_Lohn, UVGZ = UVGZ_Lohn, UVGZ_Pflichtig = UVGZ_Lohn, KTG = KTG_Lohn, Ktg = KTG_Lohn, BVG = BVG_Lohn, Fak = FAK, QSTSteuerbarerLohn = QST_Lohn, SteuerbetragQST_QSKanton = QST_Beitrag, Quellensteuer = QST_Beitrag, JahresTotal = QST_SatzBest, _31QSTSB = QST_SatzBest, KTG_BETRAG = KTG_Beitrag, UVZ = UVGZ_Lohn, UVZ_BETRAG = UVGZ_Beitrag, QstTrans = QST_Lohn, QstEven = QST_SatzBest
     }
 }
