@@ -72,6 +72,8 @@ namespace Commons
         [LocalizedDescription("LohncodePerson_KTG2", typeof(Commons.Properties.Resources))]
         SVEBETR = KTG2,
         [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
-        BVGBETR = BVG2
+        BVGBETR = BVG2,
+        // Other names callers use for the same values.
+        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UV = NBU
     }
 }
