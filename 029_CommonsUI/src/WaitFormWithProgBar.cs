@@ -30,6 +30,9 @@ namespace CommonsUI
 			SetCaption = SetLabel, SetDescription = SetLabel, SetProgressText = SetLabel, Text = SetLabel,
 			SetProgressPosition = SetProgress, Progress = SetProgress, SetValue = SetProgress,
 			SetProgressMax = SetMax, ProgressMax = SetMax, SetTotalCount = SetMax,
+			// the names of the publishing and year-end screens
+			SetText = SetLabel, SetStatus = SetLabel, ChangeDescription = SetLabel, Step = SetProgress, SetPos = SetProgress, SetProgBarValue = SetProgress,
+			SetMaxValue = SetMax, SetMaximum = SetMax, SetProgBarMax = SetMax,
 		}
 
 		private IContainer components = null;

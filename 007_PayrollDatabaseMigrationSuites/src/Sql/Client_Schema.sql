@@ -1240,6 +1240,63 @@ GO
 
 
 -- ==== Tables and views of the publishing, year end, options (pub) ====
+-- Publishing of salary sheets (per salary run) and salary certificates (per year): the generated PDF or its error
+-- per employee, the result per channel (Commons.LinkServiceType), the channel profiles per report type, the mail texts.
+CREATE TABLE [dbo].[sal_publishing] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_publishing] PRIMARY KEY,
+    [ReportType] int NOT NULL DEFAULT 0,
+    [FkLohnlauf] int NULL,
+    [Year] int NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
+CREATE TABLE [dbo].[sal_publishingdata] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_publishingdata] PRIMARY KEY,
+    [FkPublishing] int NOT NULL,
+    [FkMitarbeiter] int NOT NULL,
+    [ReportData] varbinary(max) NULL,
+    [Errors] nvarchar(max) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_publishingstatus] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_publishingstatus] PRIMARY KEY,
+    [FkPublishingData] int NOT NULL,
+    [PublishingType] int NOT NULL DEFAULT 0,
+    [Published] bit NOT NULL DEFAULT 0,
+    [EPostId] nvarchar(255) NULL,
+    [Errors] nvarchar(max) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_publishingprofile] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_publishingprofile] PRIMARY KEY,
+    [ReportType] int NOT NULL DEFAULT 0,
+    [PublishingType] int NOT NULL DEFAULT 0,
+    [RootDir] nvarchar(255) NULL,
+    [Dir] nvarchar(255) NULL,
+    [FileName] nvarchar(255) NULL,
+    [Printer] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mailtexte] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mailtexte] PRIMARY KEY,
+    [Language] int NOT NULL DEFAULT 0,
+    [ReportDataType] int NOT NULL DEFAULT 0,
+    [Subject] nvarchar(255) NULL,
+    [Body] nvarchar(max) NULL
+);
+GO
 
 -- ==== end of pub ====
 

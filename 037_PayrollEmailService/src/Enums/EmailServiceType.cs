@@ -31,6 +31,9 @@ namespace Payroll.EmailService.Enums
         /// Genutzter SMTP Service ist der von Brief Butler App, um Briefe auf den Empfänger ins System des Empfängers zu senden.
         /// </summary>
         [LocalizedDescription("EmailServiceType_BriefButlerSMTP", typeof(Resources))]
-        BriefButlerSMTP
+        BriefButlerSMTP,
+
+        // the names the mail option page uses for the same four services
+        Basic = ClassicSMTP, OAuth2Google = GoogleOAuthSMTP, OAuth2Microsoft = MicrosoftOAuthSMTP, BriefButlerMailService = BriefButlerSMTP
     }
 }

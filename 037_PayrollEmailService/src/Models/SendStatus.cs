@@ -14,5 +14,7 @@ namespace Payroll.EmailService.Models
         [LocalizedDescription("Mail_SendStatus_ERROR", typeof(Resources))]
         ERROR,
 
+        // the names the publishing screens and the mail wizard use for the same three states
+        None = NOT_PROCESSED, NotSend = NOT_PROCESSED, Ok = SUCCESSFUL, Send = SUCCESSFUL, Success = SUCCESSFUL, Error = ERROR, Failed = ERROR,
     }
 }

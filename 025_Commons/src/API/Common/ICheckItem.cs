@@ -4,7 +4,10 @@ namespace Commons.API.Common
     {
         NOT_PROCESSED = -1,
         OK = 0,
-        NOK = 1
+        NOK = 1,
+
+        // the names the year-end posting step uses for the same results
+        Success = OK, Error = NOK
     }
 
     public interface ICheckItem

@@ -356,7 +356,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
             // otherwise it is shown with its defaults.
             if (_controller.GetSelectedReport() != null)
             {
-                _selectedPanel.ToUI(ReportLinkedServiceType.Salary, selected.Value);
+                _selectedPanel.ToUI(ReportLinkedServiceType.SalaryCertificate, selected.Value);
             }
 
             _selectedPanel.Control.Dock = DockStyle.Fill;
@@ -591,7 +591,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
             // Every selected row's Id is used, including rows without data; status entries for the
             // Salary service type are removed before the report data.
             var list = _gridWithMultiSelectionController.GetSelectedItems().Select(x => x.Id).ToList();
-            _publishingStatusDao.DeleteAllStatus(list, ReportLinkedServiceType.Salary);
+            _publishingStatusDao.DeleteAllStatus(list, ReportLinkedServiceType.SalaryCertificate);
             _publishedReportDataDao.DeleteReportData(list);
             _gridWithMultiSelectionController.Refresh();
         }

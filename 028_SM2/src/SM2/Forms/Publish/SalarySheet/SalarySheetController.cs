@@ -267,7 +267,7 @@ namespace SM2.Forms.Publish.SalarySheet
                             LLDateResolver = LohnlaufDateResolver(),
                             LinkServiceType = serviceType.Value
                         }).ProgressNotificationAction(_view.ProgressNotificationAction).UIRefreshAction(_view.RefreshAction);
-                    case LinkServiceType.Email:
+                    case LinkServiceType.Mail:
                         return new MailReportService(new LinkServiceConfiguration<MailConfiguration>()
                         {
                             ReportLinkConfiguration = (MailConfiguration)_view.Configuration,
@@ -318,7 +318,7 @@ namespace SM2.Forms.Publish.SalarySheet
                 case LinkServiceType.Print:
                     list = GetEmployeeForPrint();
                     break;
-                case LinkServiceType.Email:
+                case LinkServiceType.Mail:
                     list = GetEmployeeForEmail();
                     break;
                 case LinkServiceType.EPost:

@@ -397,7 +397,7 @@ namespace SM2.Forms.Publish.SalarySheet
             var selectedReport = _controller.GetSelectedReport();
             if (selectedReport != null)
             {
-                _selectedPanel.ToUI(ReportLinkedServiceType.Lohnblatt, selected.Value);
+                _selectedPanel.ToUI(ReportLinkedServiceType.SalarySheet, selected.Value);
             }
 
             _selectedPanel.Control.Dock = DockStyle.Fill;
@@ -651,7 +651,7 @@ namespace SM2.Forms.Publish.SalarySheet
         private void barButtonItemDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
             var idEmployees = _gridWithMultiSelectionController.GetSelectedItems().Select(x => x.Id).ToList();
-            _publishingStatusDao.DeleteAllStatus(idEmployees, ReportLinkedServiceType.Lohnblatt);
+            _publishingStatusDao.DeleteAllStatus(idEmployees, ReportLinkedServiceType.SalarySheet);
             _publishedReportDataDao.DeleteReportData(idEmployees);
             _gridWithMultiSelectionController.Refresh();
         }
