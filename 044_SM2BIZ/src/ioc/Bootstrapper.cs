@@ -20,9 +20,30 @@ namespace SM2.BIZ.ioc
             {
                 c.For<IConfigDao>().Use<ConfigDao>();
                 c.For<Parser.IParser>().Use<Parser.Parser>();
+                c.For<IOptionenDao>().Use<Optionen>();
+                c.For<IVersicherungDao>().Use<VersicherungDao>();
+                // The main program's own connections (master DB at login, the client DB when it is loaded).
+                c.For<Commons.API.Service.IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());
+                c.For<LicenseCache>().Singleton();
+                // Update check and notifications as the admin layer (024) provides them.
+                c.For<UpdateService.API.IUpdateService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<UpdateService.API.IUpdateService>());
+                c.For<Commons.API.Service.INotificationsService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.INotificationsService>());
+                // Publishing: mail and e-post options, report state store, mail service over the client's mail options,
+                // report passwords with the company owner password kept encrypted in sal_config.
+                c.For<Mail.ISMTPConfig>().Use<Mail.SMTPConfig>();
+                c.For<Service.IEPostConfig>().Use<Service.EPostConfig>();
+                c.For<Commons.API.Service.IReportStateStoreService>().Use<Service.ReportStateStoreService>();
+                c.For<Payroll.EPostService.API.IEPostService>().Use<Payroll.EPostService.API.EPostService>();
+                c.IncludeRegistry(new Payroll.EmailService.IOC.EmailServiceRegistry(ctx => ctx.GetInstance<Mail.ISMTPConfig>()));
+                c.For<Commons.API.Service.IFilePwdService>().Use(ctx => NewFilePwdService(ctx));
+                c.For<Payroll.ReportGenerator.Impl.FilePwdService>().Use(ctx => NewFilePwdService(ctx));
             });
             Logger.Info("IOC configuration finished");
         }
+
+        private static Payroll.ReportGenerator.Impl.FilePwdService NewFilePwdService(IContext ctx) =>
+            new Payroll.ReportGenerator.Impl.FilePwdService(() => ctx.GetInstance<IConfigDao>().GetValue(ConfigKeys.FirmaLohnblattPwdKey),
+                pwd => ctx.GetInstance<IConfigDao>().SetValue(ConfigKeys.FirmaLohnblattPwdKey, pwd, DevExpress.Xpo.XpoDefault.Session));
 
         public static T GetInstance<T>()
         {
