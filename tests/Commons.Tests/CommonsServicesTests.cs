@@ -38,7 +38,7 @@ namespace Commons.Tests
         public void EnumListsShowEachValueOnceUnderItsOwnText()
         {
             Assert.Equal("Ledig", Zivilstand.Ledig.GetDescription());
-            Assert.Equal(10, Utils.GetDisplayValues(typeof(Zivilstand)).Count);
+            Assert.Equal(12, Utils.GetDisplayValues(typeof(Zivilstand)).Count);
         }
 
         [Fact]
