@@ -12,8 +12,10 @@ namespace Commons
         Check = 4,
         [LocalizedDescription("KontoArt_Iso20022", typeof(Commons.Properties.Resources))]
         Iso20022 = 5,
+        [LocalizedDescription("KontoArt_Separatkonto", typeof(Commons.Properties.Resources))]
+        Separatkonto = 6,
 
         // Other names callers use for the same values.
-        BAR = Bar, Bankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022
+        BAR = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022
     }
 }

@@ -2205,6 +2205,15 @@ namespace Commons.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Separatkonto.
+        /// </summary>
+        public static string KontoArt_Separatkonto {
+            get {
+                return ResourceManager.GetString("KontoArt_Separatkonto", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Post.
         /// </summary>
         public static string KontoArt_Post {
