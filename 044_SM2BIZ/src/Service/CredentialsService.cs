@@ -29,6 +29,16 @@ namespace SM2.BIZ.Service
                 return (List<Credentials>)new XmlSerializer(typeof(List<Credentials>)).Deserialize(stream);
         }
 
+        /// <summary>
+        /// Die Master-Datenbank-Server dieses Arbeitsplatzes: die Serverliste, die das Admin-Programm führt (Datei MasterDB im
+        /// Anwendungsdaten-Ordner, ein Server je Zeile, der zuletzt gewählte zuerst), sonst keine.
+        /// </summary>
+        public List<string> GetMasterServers()
+        {
+            var file = Path.Combine(new AppInfoService().AppDataDir, "MasterDB");
+            return File.Exists(file) ? File.ReadAllLines(file).Select(x => x.Trim()).Where(x => x.Length > 0).Distinct().ToList() : new List<string>();
+        }
+
         /// <summary>Die zuletzt verwendete Anmeldung, null wenn keine gespeichert ist.</summary>
         public Credentials GetLastUsed()
         {

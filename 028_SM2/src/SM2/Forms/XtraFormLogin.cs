@@ -63,9 +63,11 @@ namespace SM2.Forms
             _credentialList = _credentialsService.GetCredentials();
             lookUpEditMdb.Properties.DataSource = null;
 
-            if (_credentialList.IsNotNullOrEmpty())
+            // The master-DB servers of the saved logins and those the admin program knows on this machine.
+            var masterServers = _credentialList.Select(x => x.MasterDatabase).Union(_credentialsService.GetMasterServers()).Distinct().ToList();
+            if (masterServers.IsNotNullOrEmpty())
             {
-                lookUpEditMdb.Properties.DataSource = _credentialList.Select(x => x.MasterDatabase).Distinct().ToList();
+                lookUpEditMdb.Properties.DataSource = masterServers;
             }
 
             // A login given on the command line (restart with another client) stays in the fields.
