@@ -18,6 +18,7 @@ using SM2.BIZ.Model;
 using SM2.Forms.Optionen.MailConfig;
 using SM2.Properties;
 using SM2.UserControls;
+using SM2.BIZ.ioc;
 
 namespace SM2.Forms.Optionen;
 

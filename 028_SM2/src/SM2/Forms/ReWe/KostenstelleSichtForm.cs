@@ -14,6 +14,7 @@ using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Properties;
 using SM2.UIModel;
+using OptionenStru = SM2.BIZ.Optionen.OptionenStru;
 
 namespace SM2.Forms.ReWe
 {
