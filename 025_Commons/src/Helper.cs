@@ -365,5 +365,47 @@ namespace Commons
                 return false;
             }
         }
+
+        // Settings of this computer (e.g. a wizard's last choice), kept as key=value lines in
+        // MachineSettings.txt in the application data folder.
+        private static string MachineSettingsFile =>
+            Path.Combine(new Commons.Service.AppInfoService().AppDataDir, "MachineSettings.txt");
+
+        private static Dictionary<string, string> ReadMachineSettings()
+        {
+            var settings = new Dictionary<string, string>();
+            if (!File.Exists(MachineSettingsFile))
+                return settings;
+            foreach (var line in File.ReadAllLines(MachineSettingsFile, Encoding.UTF8))
+            {
+                int i = line.IndexOf('=');
+                if (i > 0)
+                    settings[line.Substring(0, i)] = line.Substring(i + 1);
+            }
+            return settings;
+        }
+
+        /// <summary>The stored value of key on this computer, or defaultValue when none is stored.</summary>
+        public static string GetMachineSetting(string key, string defaultValue)
+        {
+            try
+            {
+                return ReadMachineSettings().TryGetValue(key, out var value) ? value : defaultValue;
+            }
+            catch (Exception ex)
+            {
+                logger.Error(ex, "Machine setting {0} could not be read", key);
+                return defaultValue;
+            }
+        }
+
+        /// <summary>Stores value (as text; null as empty) under key on this computer.</summary>
+        public static void SaveMachineSetting(string key, object value)
+        {
+            var settings = ReadMachineSettings();
+            settings[key] = (value?.ToString() ?? "").Replace("\r", " ").Replace("\n", " ");
+            Directory.CreateDirectory(Path.GetDirectoryName(MachineSettingsFile));
+            File.WriteAllLines(MachineSettingsFile, settings.Select(kv => kv.Key + "=" + kv.Value), Encoding.UTF8);
+        }
     }
 }
