@@ -7,6 +7,7 @@ using DevExpress.XtraGrid;
 using PayrollAdminBIZ.API.Model;
 using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
+using PayrollAdminUI.Dialogs;
 using PayrollAdminUI.Forms;
 using PayrollAdminUI.Forms.User;
 using PayrollAdminUI.Model;
@@ -145,6 +146,56 @@ namespace PayrollAdminUI.Tests
             var company = Rows(page).Cast<CompanyListViewModel>().Single(c => c.IsDefault);
             Assert.Null(company.RawLicense);
             Assert.Equal(0, company.LicensePersonNumber);
+        }
+
+        [Fact]
+        public void EditedUsersDialogIsTitledWithTheirLogin()
+        {
+            var list = Open<UserListForm>(PageType.Users);
+            var user = Rows(list).Cast<object>().Select(r => (Commons.API.Model.IUser)r.GetType().GetProperty("User").GetValue(r)).Single(u => u.Login == AdminFixture.Login);
+            string title = null;
+            WhenShown<UserEditForm>(edit => { title = edit.Text; edit.Close(); });
+            list.GetType().GetMethod("ShowEditForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(list, new object[] { user });
+            Assert.Equal("Benutzerprofil " + AdminFixture.Login, title);
+        }
+
+        [Fact]
+        public void FirstFakPeriodOfACantonIsSavedForItAndItsRatesAreEdited()
+        {
+            var page = Open<Forms.Stammdaten.FakForm>(PageType.Fak);
+            var cantons = Find<ListBoxControl>(page, "listBoxControlCantons");
+            var history = Bootstrapper.GetInstance<IVersHistService>();
+            var canton = cantons.Items.Cast<object>().Select(c => c.ToString())
+                .First(c => history.GetHistory(Enums.VersicherungTyp.ErsatzOrdnung, c).Count == 0);
+            cantons.SelectedItem = canton;
+
+            // Periods: New -> the period dialog (OK with its proposed date) -> Close.
+            WhenShown<VersHistoryListEditDialog>(list =>
+            {
+                WhenShown<VersHistEditDialog>(edit => AdminFixture.Click(edit, "simpleButtonOK_Click"));
+                Find<SimpleButton>(list, "simpleButtonNew").PerformClick();
+                Find<SimpleButton>(list, "simpleButtonClose").PerformClick();
+            });
+            AdminFixture.Click(page, "simpleButtonEdit_Click");
+
+            var period = Assert.Single(history.GetHistory(Enums.VersicherungTyp.ErsatzOrdnung, canton));
+            Assert.Equal(canton, period.Kanton);
+
+            // A first allowance rate of the new period.
+            WhenShown<DynFakEditDialog>(edit =>
+            {
+                Find<SpinEdit>(edit, "spinEditKinderBis").Value = 9;
+                Find<SpinEdit>(edit, "spinEditAlterBis").Value = 16;
+                Find<SpinEdit>(edit, "spinEditMonatsansatz").Value = 215;
+                Find<ComboBoxEdit>(edit, "comboBoxEditZulagenArt").SelectedIndex = 1;
+                AdminFixture.Click(edit, "simpleButtonOK_Click");
+            });
+            ((DevExpress.XtraBars.BarButtonItem)page.GetType().GetField("barButtonItemFakAdd", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(page)).PerformClick();
+
+            var rate = Assert.Single(Bootstrapper.GetInstance<IDynFakService>().GetByHistory(period));
+            Assert.Equal(215, rate.MonatsAnsatz);
+            Assert.Equal(1, rate.Zeile);
+            Assert.Equal((int)Commons.ZulagenArt.KiZu, rate.ZulagenArt);
         }
 
         public void Dispose()

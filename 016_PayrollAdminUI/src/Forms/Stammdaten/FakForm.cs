@@ -257,7 +257,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
             {
                 VersicherungHistory = GetSelectedVersHistory().Id.Value,
                 CreatedOn = DateTime.Now,
-                Zeile = list.Max(x => x.Zeile) + 1 //default value
+                Zeile = list.Select(x => x.Zeile).DefaultIfEmpty(0).Max() + 1 //default value (1 for a new period)
             };
 
             return DoEditDynFak(fak);
