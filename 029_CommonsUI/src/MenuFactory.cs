@@ -57,6 +57,21 @@ namespace CommonsUI
                 return _menuAction.MenuProcessor;
             }
         }
+
+        /// <summary>
+        /// The context menu items Archivieren and Dearchivieren of a grid: each runs its action's click handler, and its
+        /// processor decides per row whether the item shows (the row travels in the item's Tag).
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<DXMenuItem, Action<T, DXMenuItem>> UnArchiveMenus<T>(IMenuAction<T> archive, IMenuAction<T> unarchive)
+        {
+            var archiveItem = new MenuActionItem<T>(archive).Caption(Properties.Resources.MenuFactory_Archivieren);
+            var unarchiveItem = new MenuActionItem<T>(unarchive).Caption(Properties.Resources.MenuFactory_Dearchivieren);
+            return new System.Collections.Generic.Dictionary<DXMenuItem, Action<T, DXMenuItem>>
+            {
+                { archiveItem.GetMenu(), archiveItem.GetProcessor() },
+                { unarchiveItem.GetMenu(), unarchiveItem.GetProcessor() }
+            };
+        }
     }
 
     public class MenuAction<T> : IMenuAction<T>

@@ -256,9 +256,15 @@ namespace CommonsUI
             }
         }
 
-        public static Color TranslateFromSkin(Color color)
+        public static Color TranslateFromSkin(this Color color)
         {
             return CommonSkins.GetSkin(UserLookAndFeel.Default).TranslateColor(color);
+        }
+
+        /// <summary>The same font in the given style.</summary>
+        public static Font SetStyle(this Font font, FontStyle style)
+        {
+            return new Font(font, style);
         }
 
         public static Func<T, int, bool> AlwaysFalse<T>()

@@ -118,3 +118,11 @@ namespace SM2.BIZ.Model
         public override string ToString() => GetBezeichnung();
     }
 }
+
+namespace SM2.BIZ.Model
+{
+    /// <summary>A heading row of an insurance list (a group, no insurance of its own).</summary>
+    public class VersicherungsModelTitle : VersicherungModel
+    {
+    }
+}

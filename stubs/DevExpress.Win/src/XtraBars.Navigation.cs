@@ -117,7 +117,7 @@ namespace DevExpress.XtraBars.Navigation
         public ScrollBarMode ScrollBarMode { get; set; }
         public bool ShowGroupExpandButtons { get; set; } = true;
         public bool ShowItemExpandButtons { get; set; } = true;
-        public bool ShowFilterControl { get; set; }
+        public ShowFilterControl ShowFilterControl { get; set; }
         public AccordionOptionsFooter OptionsFooter { get; } = new AccordionOptionsFooter();
         public AccordionOptionsMinimizing OptionsMinimizing { get; } = new AccordionOptionsMinimizing();
         public AccordionOptionsHamburgerMenu OptionsHamburgerMenu { get; } = new AccordionOptionsHamburgerMenu();
@@ -325,6 +325,8 @@ namespace DevExpress.XtraBars.FluentDesignSystem
         public FluentDesignFormContainer FluentDesignFormContainer { get; set; }
         /// <summary>The container the form's content pages are shown in.</summary>
         public Control ControlContainer { get; set; }
+        /// <summary>The navigation (accordion) of the form.</summary>
+        public DevExpress.XtraBars.Navigation.AccordionControl NavigationControl { get; set; }
         public NavigationControlLayoutMode NavigationControlLayoutMode { get; set; }
     }
     public enum NavigationControlLayoutMode { Default, StretchToTop, Inline }

@@ -8,7 +8,7 @@ using DevExpress.Utils;
 namespace DevExpress.Utils
 {
     public enum GroupElementLocation { Default, BeforeText, AfterText }
-    public partial class ContextItemClickEventArgs : EventArgs { public ContextItemClickEventArgs(object item, object dataItem) { Item = item; DataItem = dataItem; } public object Item { get; } public object DataItem { get; } public Rectangle ScreenBounds { get; set; } }
+    public partial class ContextItemClickEventArgs : EventArgs { public ContextItemClickEventArgs(object item, object dataItem) { Item = item as DevExpress.Utils.ContextItem; DataItem = dataItem; } public DevExpress.Utils.ContextItem Item { get; } public object DataItem { get; } public Rectangle ScreenBounds { get; set; } }
     public delegate void ContextItemClickEventHandler(object sender, ContextItemClickEventArgs e);
 }
 namespace DevExpress.XtraEditors

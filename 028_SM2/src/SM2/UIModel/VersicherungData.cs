@@ -56,6 +56,14 @@ namespace SM2.UIModel
         public string PG { get; set; }
         public bool Archived { get; set; }
 
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public void SetBezeichnung(string bezeichnung) => I18nUtils.SetBezeichnung(this, bezeichnung);
+
+        public string GetKommentar() => I18nUtils.GetKommentar(this);
+
+        public void SetKommentar(string kommentar) => I18nUtils.SetKommentar(this, kommentar);
+
         public override string ToString()
         {
             return string.Format("VersicherungData[Codenummer:{0}, Id:{1}, FkVersicherungHistory:{2}]", Codenummer, Id, FkVersicherungHistory);

@@ -91,7 +91,7 @@ internal class FirmaAuszahlungForm : ModelControlBase<global::Payroll.Model.Firm
         winExplorerView1.OptionsViewStyles.SetHorizontalIndent(20);
         winExplorerView1.OptionsViewStyles.SetVerticalIndent(20);
 
-        _gridController = new GridWithActionsController<CompanyAccountView>(gridControlKonto,
+        _gridController = (GridWithActionsController<CompanyAccountView>) new GridWithActionsController<CompanyAccountView>(gridControlKonto,
             SessionManager.Current.LoggedInUser.Loginname)
             .InsertAction(barButtonItemAdd, DoInsert)
             .EditAction(barButtonItemEdit, DoEdit)

@@ -98,7 +98,7 @@ namespace SM2.Forms.Firma
 
             // Initialize is called last, after every action, control and callback is registered.
             // The insert action yields the new card, or null when the dialog is cancelled.
-            _gridWithActionsController = new GridWithActionsController<CompanyBerView>(gridControlBur, SessionManager.Current.LoggedInUser.Loginname).InsertAction(barButtonItemAdd, () => DoInsert()).EditAction(barButtonItemEdit, DoEdit).DeleteAction(barButtonItemDelete, DoDelete, null).SearchControl(searchControl).RowCountControl(gridRowCountControl1).DataSourceAction(LoadData).AfterLoadingDataAction(() =>
+            _gridWithActionsController = (GridWithActionsController<CompanyBerView>) new GridWithActionsController<CompanyBerView>(gridControlBur, SessionManager.Current.LoggedInUser.Loginname).InsertAction(barButtonItemAdd, () => DoInsert()).EditAction(barButtonItemEdit, DoEdit).DeleteAction(barButtonItemDelete, DoDelete, null).SearchControl(searchControl).RowCountControl(gridRowCountControl1).DataSourceAction(LoadData).AfterLoadingDataAction(() =>
             {
                 // int.MinValue is the grid's invalid row handle, so no card is focused after each
                 // load.

@@ -60,7 +60,7 @@ namespace SM2.Forms.Versicherungen
 
         void InitDecorators()
         {
-            _gridController = new GridWithActionsController<VersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<VersicherungData>) new GridWithActionsController<VersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, DoInsert)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .DeleteAction(barButtonItemDelete, DoDelete)

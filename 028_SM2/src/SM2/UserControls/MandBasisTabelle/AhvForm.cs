@@ -26,6 +26,7 @@ namespace SM2.UserControls.MandBasisTabelle
     using SM2.BIZ.Model;
     using SM2.Dialogs;
     using SM2.Dialogs.MandBasisTabelle;
+    using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
     using SM2.Properties;
 
     internal class AhvForm : VersicherungControlBase
@@ -522,7 +523,7 @@ namespace SM2.UserControls.MandBasisTabelle
             }
 
             _gridControllerVersData =
-                new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+                (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                     .InsertAction(barButtonItemAddVersData, DoInsertVersData)
                     .EditAction(barButtonItemEditVersData, DoEditVersData)
                     .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -543,7 +544,7 @@ namespace SM2.UserControls.MandBasisTabelle
                     .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                     .Initialize();
 
-            _gridControllerDynData = new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynAhv>) new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddDynData, DoInsertDynData)
                 .EditAction(barButtonItemEditDynData, DoEditDynData)
                 .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)

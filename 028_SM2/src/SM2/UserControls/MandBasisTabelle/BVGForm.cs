@@ -13,6 +13,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 using DevExpress.XtraEditors.Controls;
 using CommonsUI.Decorators;
@@ -347,7 +348,7 @@ namespace SM2.UserControls.MandBasisTabelle
         private void AhvForm_Load(object sender, EventArgs arg)
         {
             if (DesignMode) return;
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
 	.InsertAction(barButtonItemAddVersData, DoInsertVersData)
 	.EditAction(barButtonItemEditVersData, DoEditVersData)
 	.DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -365,7 +366,7 @@ namespace SM2.UserControls.MandBasisTabelle
 		})
 		.UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar()).Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynAhv>) new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
 	.InsertAction(barButtonItemAddDynData, DoInsertDynData)
 	.EditAction(barButtonItemEditDynData, DoEditDynData)
 	.DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)

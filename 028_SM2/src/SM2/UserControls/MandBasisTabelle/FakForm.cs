@@ -24,6 +24,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 
 namespace SM2.UserControls.MandBasisTabelle
@@ -423,7 +424,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return;
             }
 
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddVersData, DoInsertVersData)
                 .EditAction(barButtonItemEditVersData, DoEditVersData)
                 .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -442,7 +443,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                 .Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynFak>(gridControlDynFak, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynFak>) new GridWithActionsController<DynFak>(gridControlDynFak, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddDynData, DoInsertDynData)
                 .EditAction(barButtonItemEditDynData, DoEditDynData)
                 .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)

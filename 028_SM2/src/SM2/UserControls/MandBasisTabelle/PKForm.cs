@@ -19,6 +19,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 
 namespace SM2.UserControls.MandBasisTabelle
@@ -469,7 +470,7 @@ namespace SM2.UserControls.MandBasisTabelle
             {
                 return;
             }
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                                    .InsertAction(barButtonItemAddVersData, () => DoInsertVersData())
                                    .EditAction(barButtonItemEditVersData, data => DoEditVersData(data))
                                    .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -488,7 +489,7 @@ namespace SM2.UserControls.MandBasisTabelle
                                    .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                                    .Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynPk>(gridControlDynPk, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynPk>) new GridWithActionsController<DynPk>(gridControlDynPk, SessionManager.Current.LoggedInUser.Loginname)
                                   .InsertAction(barButtonItemAddDynData, () => DoInsertDynData())
                                   .EditAction(barButtonItemEditDynData, data => DoEditDynData(data))
                                   .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)

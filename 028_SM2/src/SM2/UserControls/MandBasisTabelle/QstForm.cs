@@ -19,6 +19,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Properties;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Dialogs;
 using Extensions = SM2.BIZ.Extensions;
 
@@ -244,7 +245,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return;
             }
 
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
             .InsertAction(barButtonItemAddVersData, DoInsertVersData)
             .EditAction(barButtonItemEditVersData, DoEditVersData)
             .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)

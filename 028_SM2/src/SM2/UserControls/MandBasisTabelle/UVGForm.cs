@@ -13,6 +13,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 using System;
 using System.Collections.Generic;
@@ -371,7 +372,7 @@ namespace SM2.UserControls.MandBasisTabelle
         {
             if (DesignMode) return;
 
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddVersData, () => DoInsertVersData())
                 .EditAction(barButtonItemEditVersData, (data) => DoEditVersData(data))
                 .DeleteAction(barButtonItemDeleteVersData, (data) => DoDeleteVersData(data), null)
@@ -391,7 +392,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                 .Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynUvg>(gridControlDynUvg, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynUvg>) new GridWithActionsController<DynUvg>(gridControlDynUvg, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddDynData, () => DoInsertDynData())
                 .EditAction(barButtonItemEditDynData, (data) => DoEditDynData(data))
                 .DeleteAction(barButtonItemDeleteDynData, (data) => DoDeleteDynData(data), null)

@@ -44,7 +44,7 @@ namespace SM2.Forms.Versicherungen.Details {
 
             // The name editor is the only mandatory field, and ValidateUI reports on this rule.
             _validationProvider = new ValidationProvider(this).Register(labelControlBezeichnung, textEditBezeichnung, new MandatoryValidationRule<BaseEdit, BaseControl>());
-            _gridController = new GridWithActionsController<TaxAtSourceBranch>(gridControlFiliale, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<TaxAtSourceBranch>) new GridWithActionsController<TaxAtSourceBranch>(gridControlFiliale, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, DoInsert)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .DeleteAction(barButtonItemDelete, DoDelete)
