@@ -10,6 +10,19 @@ namespace Commons
 
         IstNettoHabenKontiert = 3,
 
-        DuchlaufAufNull = 4
+        DuchlaufAufNull = 4,
+
+        // The same checks under the names the accounting screens of other versions use.
+        VerfuegbarkeitKontierung = SindBerechPStellVorhanden,
+        SalaryCalculated = SindBerechPStellVorhanden,
+        PersBerechnet = SindBerechPStellVorhanden,
+        KonteinharltVorhanden = SindLoaVorhanden,
+        LohnartVorhanden = SindLoaVorhanden,
+        LohnartenVorhanden = SindLoaVorhanden,
+        KontierungenDefiniert = SindVoraussOptionen,
+        GueltigerZahlungslaufVorhanden = SindVoraussOptionen,
+        AuszahlungsKontoImHaben = IstNettoHabenKontiert,
+        AuszahlungsLohnartVorhanden = IstNettoHabenKontiert,
+        Auszahlung = IstNettoHabenKontiert
     }
 }

@@ -13,6 +13,7 @@ using SM2.BIZ;
 using SM2.BIZ.Fibu;
 using SM2.BIZ.Fibu.API;
 using SM2.BIZ.Fibu.Com;
+using SM2.BIZ.Types;
 
 using CommonsUI.Properties;
 
@@ -23,15 +24,6 @@ namespace CommonsUI
     /// </summary>
     public class FibuSchnittstelleChecker
     {
-        public enum FibuStatus
-        {
-            INACTIVE,
-            COM_ACTIVE,
-            REST_ACTIVE,
-            WARN,
-            ERROR
-        }
-
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
         private readonly FibuUtils _fibuUtils = new FibuUtils();
 
@@ -42,12 +34,12 @@ namespace CommonsUI
 
             Logger.Debug($"**** Obbenix Fibu Active: {optionen.ObbenixAktiv}");
             if (!optionen.ObbenixAktiv)
-                return (FibuStatus.INACTIVE, string.Empty);
+                return (FibuStatus.Hide, string.Empty);
 
             if (optionen.ObbenixConnType != (int)Optionen.FibuVerbindungTyp.COM_Client)
             {
                 Logger.Debug("**** Obbenix Fibu REST Active");
-                return (FibuStatus.REST_ACTIVE, string.Empty);
+                return (FibuStatus.ActiveREST, string.Empty);
             }
 
             Logger.Debug("**** Obbenix Fibu COM Active");
@@ -61,11 +53,11 @@ namespace CommonsUI
                 switch (fibudirekt.Error.Value)
                 {
                     case ConnectionError.FibuNichtInstalliert:
-                        return (FibuStatus.ERROR, Resources.FibuSchnittstelleChecker_FibuClientFehler + ":" + fibudirekt.ErrorMessage);
+                        return (FibuStatus.ProcessError, Resources.FibuSchnittstelleChecker_FibuClientFehler + ":" + fibudirekt.ErrorMessage);
                     case ConnectionError.VersionsKonflikt:
-                        return (FibuStatus.WARN, Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Fibu_Client_Versionsfehler + ":" + fibudirekt.ErrorMessage);
+                        return (FibuStatus.ColumnNotFound, Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Fibu_Client_Versionsfehler + ":" + fibudirekt.ErrorMessage);
                     case ConnectionError.FehlerInDerVerbindung:
-                        return (FibuStatus.ERROR, Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Verbindungsfehler + ":" + fibudirekt.ErrorMessage);
+                        return (FibuStatus.ProcessError, Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Verbindungsfehler + ":" + fibudirekt.ErrorMessage);
                 }
             }
 
@@ -81,20 +73,18 @@ namespace CommonsUI
             try
             {
                 var clients = fibuService.GetClients(false);
-                // Clients without a GUID are skipped. The match compares the GUID's default string
-                // form exactly with the stored value, so any difference in case or format gives no
-                // match.
-                var foundClient = clients.FirstOrDefault(x => x.GUID.HasValue && x.GUID.Value.ToString().Equals(optionen.PelriDorD));
+                // Clients without a GUID are skipped; the stored GUID must match exactly.
+                var foundClient = clients.FirstOrDefault(x => x.GUID.HasValue && x.GUID.Value.Equals(optionen.PelriDorD));
 
                 return foundClient == null
-                    ? (FibuStatus.WARN, string.Format(Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Fibu_Client_mit_GUID__0__nicht_gefunden, optionen.PelriDorD))
-                    : (FibuStatus.COM_ACTIVE, string.Empty);
+                    ? (FibuStatus.ColumnNotFound, string.Format(Resources.FibuSchnittstelleChecker_CheckFibuSchnittstelleAndDoGuidMigration_Fibu_Client_mit_GUID__0__nicht_gefunden, optionen.PelriDorD))
+                    : (FibuStatus.ActiveCOM, string.Empty);
             }
             catch (Exception e)
             {
                 // Failures while listing clients become an ERROR status that carries the exception
                 // message and the inner exception message.
-                return (FibuStatus.ERROR, e.Message + " " + e.InnerException?.Message);
+                return (FibuStatus.ProcessError, e.Message + " " + e.InnerException?.Message);
             }
         }
     }

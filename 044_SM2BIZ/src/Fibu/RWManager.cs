@@ -212,6 +212,11 @@ namespace SM2.BIZ
                     var auszahlung = AuszahlungsLohnarten(s);
                     return auszahlung.Any() && auszahlung.All(loa => loas.Any(x => x.key.fk_loa == loa && x.fk_fibuhaben != null));
                 }
+                case RWWizardPruefung.DuchlaufAufNull:
+                {
+                    var konto = FibuConfigBasis.GetDurchlaufsKontoKey(lohnlauf);
+                    return konto != -1 && Math.Abs(IstDurchlaufKontoAusgelichen(lohnlauf, konto)) <= 0.1;
+                }
                 default:
                     return false;
             }

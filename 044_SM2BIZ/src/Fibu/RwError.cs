@@ -43,26 +43,6 @@ namespace SM2.BIZ
         public override string ToString() => $"{Mitarbeiter} {Lohnart}: {Error}";
     }
 
-    /// <summary>Die Prüfungen vor einem Kontierungslauf (in jeder Version der Oberfläche unter anderem Namen).</summary>
-    public enum RWWizardPruefung
-    {
-        /// <summary>Berechnete Personen/Stellen im Lohnlauf vorhanden.</summary>
-        VerfuegbarkeitKontierung = 0,
-        SalaryCalculated = VerfuegbarkeitKontierung,
-        PersBerechnet = VerfuegbarkeitKontierung,
-        /// <summary>Lohnarten in der Kontierungstabelle vorhanden.</summary>
-        KonteinharltVorhanden = 1,
-        LohnartVorhanden = KonteinharltVorhanden,
-        LohnartenVorhanden = KonteinharltVorhanden,
-        /// <summary>Jede berechnete, zu kontierende Lohnart hat ihre Konten im Kontenplan.</summary>
-        KontierungenDefiniert = 2,
-        GueltigerZahlungslaufVorhanden = KontierungenDefiniert,
-        /// <summary>Die Auszahlungslohnart ist im Haben kontiert.</summary>
-        AuszahlungsKontoImHaben = 3,
-        AuszahlungsLohnartVorhanden = AuszahlungsKontoImHaben,
-        Auszahlung = AuszahlungsKontoImHaben
-    }
-
     /// <summary>Was von einem Kontenplan auf einen anderen kopiert oder darin gelöscht wird.</summary>
     public enum RWKontierungsArten
     {

@@ -16,6 +16,16 @@ namespace SM2.BIZ
             return (session ?? Session).Query<sal_mitarbeitersalaer>().Where(x => x.key.FK_MaStelle == keyMaStelle).ToList();
         }
 
+        /// <summary>Die Salärfeld-Nummer der Ferientage pro Jahr.</summary>
+        public const int FerienFeld = 2539;
+
+        /// <summary>Die Ferientage pro Jahr je Stelle (Salärfeld <see cref="FerienFeld"/>), Schlüssel = Stelle.</summary>
+        public Dictionary<int, double> NrHolidaysByStellen()
+        {
+            return Session.Query<sal_mitarbeitersalaer>().ToList().Where(x => x.key.Sortkey == FerienFeld)
+                .GroupBy(x => x.key.FK_MaStelle).ToDictionary(g => g.Key, g => g.First().Wert);
+        }
+
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
         public void Save(int keyMaStelle, int sortKey, double wert)
         {
@@ -88,6 +98,14 @@ namespace SM2.BIZ
     public class LohncodeHistory
     {
         private static Session Session => XpoDefault.Session;
+
+        /// <summary>Der Zeitraum der Lohncode-Historie des Mitarbeiters, der am Datum gilt (der späteste, der begonnen hat); null, wenn keiner.</summary>
+        public static sal_lohncodeHist GetActualData(int keyMitarbeiter, DateTime datum)
+        {
+            return Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList()
+                .Where(x => x.Von.Date <= datum.Date && (x.Bis == null || x.Bis.Value.Date >= datum.Date))
+                .OrderByDescending(x => x.Von).FirstOrDefault();
+        }
 
         public void DeleteAllHistory(int keyMitarbeiter)
         {
@@ -168,6 +186,16 @@ namespace SM2.BIZ
     public class BUR
     {
         /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
+        public List<sal_bur> GetAll(Session session)
+        {
+            return (session ?? XpoDefault.Session).Query<sal_bur>().ToList().OrderBy(x => x.BUR_ID).ToList();
+        }
+
+        public sal_bur ById(int id)
+        {
+            return XpoDefault.Session.GetObjectByKey<sal_bur>(id);
+        }
+
         public static sal_bur FirstBur(Session session)
         {
             return (session ?? XpoDefault.Session).Query<sal_bur>().ToList().OrderBy(x => x.BUR_ID).FirstOrDefault();

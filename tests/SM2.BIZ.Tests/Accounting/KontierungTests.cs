@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using Commons;
 using DevExpress.Xpo;
 using SM2.BIZ.Model;
 using Xunit;
@@ -17,6 +18,7 @@ namespace SM2.BIZ.Tests.Accounting
         public KontierungTests(ClientDatabase db)
         {
             _db = db;
+            db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = 0");
             _ll = Convert.ToInt32(db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0, kuerzel0) " +
                                              "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-01-31', '2026-01-31', 1, 'Januar', 'JAN')"));
             db.Execute("DELETE FROM sal_lohnarten");
@@ -29,8 +31,8 @@ namespace SM2.BIZ.Tests.Accounting
 
         private int Konto(string nr) => new FibuKonto().DataList(_ll).Single(x => x.fibukontonr == nr).key_konto;
 
-        [Fact]
-        public void KontierungslaufVerteiltDenBerechnetenMonatAufKontenUndKostenstellenUndGleichtDasDurchlaufkontoAus()
+        // A calculated month of two employees with the chart of accounts, cost centres and wage-type assignment set up.
+        private sal_fibuconfigbasis KontierbarerMonat(out int verkauf, out int lager)
         {
             // Two employees calculated: 5000 / 4000 salary, AHV deduction, net payout.
             Berechnet(1, 11, 1000, 5000); Berechnet(1, 11, 5010, -265); Berechnet(1, 11, 6500, 4735);
@@ -39,7 +41,8 @@ namespace SM2.BIZ.Tests.Accounting
             var config = new FibuConfigBasis().GetByLL(_ll);
             new FibuKonto().ImportStandardKontoplan(_ll);
             var kst = new Kostenstelle();
-            int verkauf = kst.GetUniqueKey(), lager = verkauf + 1;
+            verkauf = kst.GetUniqueKey();
+            lager = verkauf + 1;
             foreach (var (key, nr) in new[] { (verkauf, "100"), (lager, "200") })
                 new sal_kostenstellen(XpoDefault.Session) { key = new sal_kostenstellen.KstKey { key_kst = key, fk_lohnlauf = _ll }, kstnr = nr, endstufe = 1 }.Save();
             // Employee 1's position is split 60/40 on two cost centres; employee 2 has no distribution.
@@ -50,7 +53,13 @@ namespace SM2.BIZ.Tests.Accounting
             loas.Save(config.key_config, 1000, 1, Konto("5000"), Konto("2200"), 0, 0);
             loas.Save(config.key_config, 5010, 1, Konto("2270"), Konto("2200"), 0, 0);
             loas.Save(config.key_config, 6500, 1, Konto("2200"), Konto("1020"), 0, 0);
+            return config;
+        }
 
+        [Fact]
+        public void KontierungslaufVerteiltDenBerechnetenMonatAufKontenUndKostenstellenUndGleichtDasDurchlaufkontoAus()
+        {
+            var config = KontierbarerMonat(out var verkauf, out var lager);
             var rw = new RWManager();
             foreach (RWWizardPruefung p in new[] { RWWizardPruefung.VerfuegbarkeitKontierung, RWWizardPruefung.KonteinharltVorhanden, RWWizardPruefung.KontierungenDefiniert, RWWizardPruefung.AuszahlungsKontoImHaben })
                 Assert.True(rw.IsKontierungPossible(config.key_config, _ll, p), p.ToString());
@@ -72,6 +81,55 @@ namespace SM2.BIZ.Tests.Accounting
             rw.FixiereKontierungslauf(null, config.key_config, -1, 1);
             Assert.True(new JahrFibu().IstFixiert(config.key_config));
             Assert.Throws<InvalidOperationException>(() => rw.StartLaufUI(config.key_config, DateTime.Today, null, null, Lohnlauf.LohnlaufTyp.Perm));
+        }
+    
+        [Fact]
+        public void VerbuchenSchicktDenKontierungslaufAlsAusgeglichenenBelegAnDieFinanzbuchhaltung()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            var rw = new RWManager();
+            Assert.Empty(rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm));
+
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fibu_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            var mandant = Guid.NewGuid();
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "fibu.json"), new Newtonsoft.Json.Linq.JObject
+            {
+                ["Users"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { Login = "lohn", Password = "geheim" } }),
+                ["Clients"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { ID = 1, GUID = mandant, Name = "Muster AG", FiscalYears = new[] { new
+                {
+                    Year = 2026, NumRanges = new[] { new { ID = 7, Name = "Lohnbuchungen" } },
+                    Accounts = new[] { "1020", "2200", "2270", "5000" }.Select(nr => new { Number = nr, Name = nr })
+                } } } })
+            }.ToString());
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            var nr = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            _db.Execute("DELETE FROM sal_optionen");
+            _db.Execute("INSERT INTO sal_optionen (ObbenixAktiv, ObbenixConnType, ObbenixIP, ObbenixLogin, ObbenixPW, ObbenixNumKreisID, ObbenixBelegGrp, PelriDorD) " +
+                        "VALUES (1, 1, @ip, 'lohn', 'geheim', 7, 'LO', @guid)", new SqlParameter("@ip", $"http://127.0.0.1:{nr}"), new SqlParameter("@guid", mandant));
+
+            using (var fibu = new FibuServer.FibuServer(nr, dir))
+            {
+                fibu.Start();
+                rw.VerbucheInObbenix(_ll, 7, "LO", null);
+                rw.FixiereKontierungslauf(null, config.key_config, -1, 1);
+
+                var beleg = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"].Single();
+                var zeilen = beleg["Lines"].ToList();
+                Assert.Equal(7, (int)beleg["NumRangeID"]);
+                // Salaries 9000 on the expense account; the clearing account gets the AHV deductions (reversed, 477) and the
+                // payouts (8523) in debit and the salaries in credit.
+                Assert.Equal(18000m, zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
+                Assert.Equal(9000m, zeilen.Where(z => (string)z["Account"] == "2200" && (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
+                Assert.Equal(zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]), zeilen.Where(z => (string)z["Side"] == "H").Sum(z => (decimal)z["Amount"]));
+                Assert.Equal(8523m, zeilen.Where(z => (string)z["Account"] == "1020").Sum(z => (decimal)z["Amount"]));
+                Assert.NotNull(new FibuConfigBasis().Data(config.key_config).ObbenixBelegKey);
+
+                rw.DeleteBelegObbenix(_ll);
+                Assert.Empty(Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"]);
+            }
         }
     }
 }
