@@ -33,6 +33,9 @@ namespace CommonsUI
 			// the names of the publishing and year-end screens
 			SetText = SetLabel, SetStatus = SetLabel, ChangeDescription = SetLabel, Step = SetProgress, SetPos = SetProgress, SetProgBarValue = SetProgress,
 			SetMaxValue = SetMax, SetMaximum = SetMax, SetProgBarMax = SetMax,
+			// the names of the accounting screens
+			Message = SetLabel, Caption = SetLabel, UpdateLabel = SetLabel, ProgressValue = SetProgress, UpdateBarValue = SetProgress,
+			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax,
 		}
 
 		private IContainer components = null;

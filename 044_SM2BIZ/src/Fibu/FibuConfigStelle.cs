@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Data.Filtering;
@@ -19,6 +20,27 @@ namespace SM2.BIZ
         public bool HatDaten(int keyConfig) => Data(keyConfig).Any();
 
         public void Delete(int keyConfig) => XpoDefault.Session.Delete(Data(keyConfig));
+
+        /// <summary>Die aktiven Stellen mit Personalnummer und Name des Mitarbeiters, zur Auswahl.</summary>
+        public List<StelleItem> Stellen()
+        {
+            return XpoDefault.Session.ExecuteQuery(
+                    "SELECT s.Key_MaStelle, m.PersNr, m.Name, m.Vorname FROM sal_xxmitarbeiterstelle s " +
+                    "JOIN sal_mitarbeiter m ON m.key_mitarbeiter = s.fk_mitarbeiter WHERE s.Stelle_Aktiv = 1 ORDER BY m.Name, m.Vorname")
+                .ResultSet[0].Rows.Select(r => new StelleItem
+                {
+                    Key_MaStelle = Convert.ToInt32(r.Values[0]),
+                    Name = $"{r.Values[1]} {r.Values[2]} {r.Values[3]}".Trim()
+                }).ToList();
+        }
+
+        /// <summary>Eine Stelle zur Auswahl: Schlüssel und "Personalnummer Name Vorname".</summary>
+        public class StelleItem
+        {
+            public int Key_MaStelle { get; set; }
+            public string Name { get; set; }
+            public override string ToString() => Name;
+        }
 
         /// <summary>Speichert die Kontierung der Lohnart für die Stelle (legt sie an, wenn sie fehlt).</summary>
         public sal_fibuconfigstelle Save(int keyConfig, int stelle, int lohnart, int? fibuSoll, int? fibuHaben, int kst)

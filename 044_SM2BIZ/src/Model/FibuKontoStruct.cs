@@ -6,7 +6,7 @@ namespace SM2.BIZ.Model
     /// <summary>
     /// Ein Konto des Kontenplans eines Lohnlaufs für Listen und Dialoge (flache Kopie von <see cref="sal_fibukonto"/>).
     /// </summary>
-    public class FibuKontoStruct : I18nBezeichnung
+    public class FibuKontoStruct : I18nBezeichnung, Payroll.Model.IModel<int>
     {
         public FibuKontoStruct() { }
 
@@ -39,6 +39,8 @@ namespace SM2.BIZ.Model
         }
 
         public int key_konto { get; set; }
+        /// <summary>Der Schlüssel des Kontos (key_konto).</summary>
+        public int Id { get => key_konto; set => key_konto = value; }
         public int fk_lohnlauf { get; set; }
         public string fibukontonr { get; set; }
         public string Bezeichnung0 { get; set; }
@@ -73,6 +75,8 @@ namespace SM2.BIZ.Model
             get => endstufe == 1;
             set => endstufe = value ? 1 : 0;
         }
+
+        public FibuKontoStruct Copy() => (FibuKontoStruct)MemberwiseClone();
 
         public override string ToString() => $"{fibukontonr} {Bezeichnung0}";
     }

@@ -186,6 +186,7 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
         public CheckedListBoxItem(object value, bool isChecked) : this(value) { CheckState = isChecked ? CheckState.Checked : CheckState.Unchecked; }
+        public CheckedListBoxItem(object value, CheckState state) : this(value) { CheckState = state; }
         public CheckedListBoxItem(object value, string description) : this(value) { Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState state) : this(value, description) { CheckState = state; }
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) : this(value, description, state) { Enabled = enabled; }
@@ -208,6 +209,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Add(object value, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, null, state, enabled));
         public void Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state, enabled));
         public void AddRange(IEnumerable<CheckedListBoxItem> items) { _updating++; foreach (var i in items) List.Add(i); _updating--; Changed?.Invoke(); }
+        public void AddRange(CheckedListBoxItem[] items) => AddRange((IEnumerable<CheckedListBoxItem>)items);
         public void AddRange(object[] items) { _updating++; foreach (var i in items) Add(i); _updating--; Changed?.Invoke(); }
         public void Remove(CheckedListBoxItem item) => List.Remove(item);
         public int IndexOf(CheckedListBoxItem item) => List.IndexOf(item);

@@ -126,7 +126,7 @@ namespace SM2.Dialogs {
         private bool ValidateUI() {
             textEditFibuKstNr.ErrorText = null;
 
-            if (KstSichten.CheckHatDuplicateKuerzel(Lohnlauf, textEditFibuKstNr.Text, Model.Key.key_kst, Sichten.Obbenix)) {
+            if (KstSichten.CheckHatDuplicateKuerzel(Lohnlauf, textEditFibuKstNr.Text, Model.Key.key_kst, Sichten.KostenträgerSicht)) {
                 textEditFibuKstNr.ErrorText = Resources.FibuKostenstelleEditDialog_ValidateUI_Kostenstelle_Nummer_ist_schon_vorhanden;
                 return false;
             }

@@ -8,6 +8,7 @@
  */
 using SM2.BIZ;
 using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 using SM2.Properties;
 using CommonsUI;
 using CommonsUI.Decorators;
@@ -63,7 +64,7 @@ namespace SM2.Forms
 
             // The currency editor is wired in code because its inner popup raises Modified; the
             // designer connects the other editors to the same handler.
-            xtraUserControlWaehrung1.popupContainerEdit1.Modified += textEditFibuKontoNr_Modified;
+            xtraUserControlWaehrung1.Control.Modified += textEditFibuKontoNr_Modified;
         }
         #endregion
 
@@ -163,7 +164,7 @@ namespace SM2.Forms
         {
             if (LLKey != -1)
             {
-                List<FibuKonto.FibuKontoStruct> data = _fibuKOntoDao.DataList(LLKey);
+                List<FibuKontoStruct> data = _fibuKOntoDao.DataList(LLKey);
                 // The standard-chart import is offered only when the run has at most one account
                 // entry, for example only the root.
                 barButtonItemStandardanlegen.Enabled = data.Count <= 1;
@@ -182,7 +183,7 @@ namespace SM2.Forms
                         textEditBez1.Text =
                             textEditBez2.Text =
                                 memoEditBemerkung.Text = string.Empty;
-            xtraUserControlWaehrung1.SetValue(null);
+            xtraUserControlWaehrung1.Selected = null;
             checkEdit2Sicht.Checked = checkEdit3Sicht.Checked = false;
 
             #region CheckValue
@@ -221,7 +222,7 @@ namespace SM2.Forms
             // to false and any other value to true.
             if (val != null && val.GetType() == typeof(int))
             {
-                xtraUserControlWaehrung1.SetValue((int)val);
+                xtraUserControlWaehrung1.Selected = (int)val;
             }
 
             val = e.Node.GetValue(colkstaktiv);
@@ -252,7 +253,7 @@ namespace SM2.Forms
         {
             try
             {
-                FibuKonto.FibuKontoStruct fk = new FibuKonto.FibuKontoStruct();
+                FibuKontoStruct fk = new FibuKontoStruct();
                 TreeListNode aktuellenode = treeListFibu.FocusedNode;
                 object val = treeListFibu.FocusedNode.GetValue(treeListColumnKey_fibu);
                 // A node without an int key cannot be saved; the exception goes to the catch below
@@ -271,7 +272,7 @@ namespace SM2.Forms
                 fk.bezeichnung1 = textEditBez1.Text;
                 fk.bezeichnung2 = textEditBez2.Text;
                 fk.bezeichnung3 = textEditBez3.Text;
-                fk.fk_waehrung = xtraUserControlWaehrung1.GetValue();
+                fk.fk_waehrung = xtraUserControlWaehrung1.Selected;
                 fk.kstaktiv = checkEdit2Sicht.Checked ? 1 : 0;
                 fk.s3aktiv = checkEdit3Sicht.Checked ? 1 : 0;
                 fk.bemerkung = memoEditBemerkung.Text;

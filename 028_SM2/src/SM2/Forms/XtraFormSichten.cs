@@ -53,26 +53,27 @@ namespace SM2.Forms
             _transfer = showtransferbutton;
             // The option is read only once. Button and column state is not recomputed if it
             // changes while the form is open.
-            var fibuAktiv = Optionen.Data(-1).ObbenixAktiv;
+            var fibuAktiv = SM2.BIZ.Optionen.Data(-1).ObbenixAktiv;
             barButtonItemUebertragen.Visibility = !showtransferbutton ? BarItemVisibility.Never : BarItemVisibility.Always;
 
-            if (sicht == Sichten.Velauskont)
+            if (sicht == Sichten.sicht4)
             {
-                // Velauskont always allows adding and shows endstufe, whatever the option says.
+                // View 4 is kept in the payroll only (the accounting program has no view 4 to import): it always
+                // allows adding and shows endstufe, whatever the option says.
                 // Edit and delete keep their designer state.
                 barButtonItemAdd.Enabled = colendstufe.Visible = true;
                 barButtonItemObbenix.Visibility = BarItemVisibility.Never;
             }
             else
             {
-                // Example: a view other than Velauskont, with the option active and no transfer
+                // Example: a view other than view 4, with the option active and no transfer
                 // flag, shows the import button, disables add, edit and delete, and hides
                 // endstufe.
                 barButtonItemObbenix.Visibility = fibuAktiv && !showtransferbutton ? BarItemVisibility.Always : BarItemVisibility.Never;
                 barButtonItemEdit.Enabled = barButtonItemDelete.Enabled = barButtonItemAdd.Enabled = !fibuAktiv;
                 colendstufe.Visible = !fibuAktiv;
             }
-            // This runs for every view, including Velauskont, so the option alone decides whether
+            // This runs for every view, including view 4, so the option alone decides whether
             // the value columns and drag are editable.
             ToggleColumnEditing(fibuAktiv);
 

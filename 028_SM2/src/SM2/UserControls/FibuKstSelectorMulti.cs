@@ -134,7 +134,7 @@ namespace SM2.UserControls
             }
             else if (_range != null)
             {
-                retVal = _kostenstelleDao.GetCostCentersBetween(_range.Start, _range.End);
+                retVal = _kostenstelleDao.GetCostCentersBetween(_range.Start, _range.End).ConvertAll(x => new KostenstelleModel(x));
             }
             return retVal;
         }

@@ -60,7 +60,7 @@ namespace SM2.UserControls
         /// <summary>
         /// Expects an account key; null clears the selection.
         /// </summary>
-        public void SetValue(int? key)
+        public void SetValue(int? key = null)
         {
             searchLookUpEditFibu.EditValue = key;
         }

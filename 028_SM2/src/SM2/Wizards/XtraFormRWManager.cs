@@ -15,6 +15,8 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraWizard;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
+using Pruefungen = SM2.Wizards.XtraFormLohnLaufFixieren.Pruefungen;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -217,7 +219,7 @@ namespace SM2.Wizards {
                         // case the date fields keep their previous values.
                         int lllauf = FibuConfigBasis.GetLLfromConfig(ConfigKey);
                         if (lllauf != -1) {
-                            Lohnlauf.LohnLaufStruct lstruct = Lohnlauf.Data(lllauf);
+                            LohnLaufStruct lstruct = Lohnlauf.Data(lllauf);
                             if (lstruct != null) {
                                 // The run's ledger date fills both the read-only ledger date and
                                 // the editable free date, and the free date is what StartLaufUI
@@ -286,11 +288,11 @@ namespace SM2.Wizards {
             // Shows the padlock image (index 9) when the configuration already has ledger data.
             // Otherwise Art 0, 1, 2 or 9 picks the image at that index, so Art 1 shows image 1,
             // and any other Art leaves the cell empty.
-            if (new SM2.BIZ.JahrFibu().HatFibuDaten(((FibuConfigBasis.LLConfigStruct) e.Row).key_config)) {
+            if (new SM2.BIZ.JahrFibu().HatFibuDaten(((LLConfigStruct) e.Row).key_config)) {
                 e.Value = imageList1.Images[9];
             } else
-                if ((((FibuConfigBasis.LLConfigStruct) e.Row).Art < 3) || (((FibuConfigBasis.LLConfigStruct) e.Row).Art == 9))
-                e.Value = imageList1.Images[((FibuConfigBasis.LLConfigStruct) e.Row).Art];
+                if ((((LLConfigStruct) e.Row).Art < 3) || (((LLConfigStruct) e.Row).Art == 9))
+                e.Value = imageList1.Images[((LLConfigStruct) e.Row).Art];
         }
 
         /// <summary>
@@ -300,10 +302,10 @@ namespace SM2.Wizards {
         public List<Pruefungen> DataPruef() {
             List<Pruefungen> ldLst = new List<Pruefungen>();
 
-            ldLst.Add(new Pruefungen(RWWizardPruefung.SalaryCalculated, Properties.Resources.XtraFormRWManager_DataPruef_Sind_berechnete_Personen_Stellen_vorhanden_));
-            ldLst.Add(new Pruefungen(RWWizardPruefung.LohnartVorhanden, Properties.Resources.XtraFormRWManager_DataPruef_Sind_für_den_gewählten_Lohnlauf_Lohnarten_in_der_Kontierungstabelle_vorhanden_));
-            ldLst.Add(new Pruefungen(RWWizardPruefung.GueltigerZahlungslaufVorhanden, Properties.Resources.XtraFormRWManager_DataPruef_Sind_die_Voraussetzungen_gemäss_Extras_Optionen_Lohnläufe____Zahlungslauf__Zahlungslauf_wird_ignoriert__erfüllt_));
-            ldLst.Add(new Pruefungen(RWWizardPruefung.AuszahlungsLohnartVorhanden, string.Format(Properties.Resources.XtraFormRWManager_DataPruef_Ist_die_Auszahlungslohnart___0___im_Haben_kontiert_, AUSZAHLUNGSLOHNART)));
+            ldLst.Add(new Pruefungen((int)RWWizardPruefung.SalaryCalculated, Properties.Resources.XtraFormRWManager_DataPruef_Sind_berechnete_Personen_Stellen_vorhanden_));
+            ldLst.Add(new Pruefungen((int)RWWizardPruefung.LohnartVorhanden, Properties.Resources.XtraFormRWManager_DataPruef_Sind_für_den_gewählten_Lohnlauf_Lohnarten_in_der_Kontierungstabelle_vorhanden_));
+            ldLst.Add(new Pruefungen((int)RWWizardPruefung.GueltigerZahlungslaufVorhanden, Properties.Resources.XtraFormRWManager_DataPruef_Sind_die_Voraussetzungen_gemäss_Extras_Optionen_Lohnläufe____Zahlungslauf__Zahlungslauf_wird_ignoriert__erfüllt_));
+            ldLst.Add(new Pruefungen((int)RWWizardPruefung.AuszahlungsLohnartVorhanden, string.Format(Properties.Resources.XtraFormRWManager_DataPruef_Ist_die_Auszahlungslohnart___0___im_Haben_kontiert_, AUSZAHLUNGSLOHNART)));
 
             return ldLst;
         }

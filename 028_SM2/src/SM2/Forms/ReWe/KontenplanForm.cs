@@ -87,7 +87,7 @@ namespace SM2.Forms.ReWe
                         return;
                     dataObject.key_config = Current.key_config;
                     dataObject.SetBezeichnung(textEditBezeichnung.Text);
-                    dataObject.fk_lohnlauf = model.LohnlaufId;
+                    dataObject.fk_lohnlauf = session.GetObjectByKey<sal_firmaLohnlaeufe>(model.LohnlaufId);
                     dataObject.RundungGenauigkeit = Convert.ToDouble(spinEditRundung.EditValue, CultureInfo.InvariantCulture);
                     dataObject.fk_lohndurchlaufkto = xtraUserControlFibuKonto1.GetValue();
                     dataObject.sicht3_aktiv = checkEditDef3Sicht.Checked ? 1 : 0;

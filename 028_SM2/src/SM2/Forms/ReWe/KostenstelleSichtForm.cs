@@ -14,6 +14,7 @@ using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Properties;
 using SM2.UIModel;
+using KstKey = SM2.BIZ.sal_kostenstellen.KstKey;
 
 namespace SM2.Forms.ReWe
 {
@@ -40,7 +41,7 @@ namespace SM2.Forms.ReWe
         {
             InitializeComponent();
 
-            _treeListController = new CommonsUI.Controllers.TreeList.TreeListWithActionsController<KostenstelleModel>(
+            _treeListController = (CommonsUI.Controllers.TreeList.TreeListWithActionsController<KostenstelleModel>)new CommonsUI.Controllers.TreeList.TreeListWithActionsController<KostenstelleModel>(
                 treeList1, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, AddKostenstelle)
                 .EditAction(barButtonItemEdit, DoEdit)
@@ -105,7 +106,7 @@ namespace SM2.Forms.ReWe
 
         public override void ToUI(ReWeModel model)
         {
-            OptionenStru optionen = _optionenDao.DataStru();
+            Optionen.OptionenStru optionen = _optionenDao.DataStru();
             _fibuService = FibuServiceProvider.GetFibuService(optionen);
             _llKey = Lohnlauf.AktuellerKey;
             _fibuAktiv = optionen.ObbenixAktiv;
@@ -250,7 +251,7 @@ namespace SM2.Forms.ReWe
                         bezeichnung1 = dlg.Model.Bezeichnung1,
                         bezeichnung2 = dlg.Model.Bezeichnung2,
                         bezeichnung3 = dlg.Model.Bezeichnung3,
-                        FK_Firma = Firma.StandardFirmaData(session),
+                        FK_Firma = SM2.BIZ.Firma.StandardFirmaData(session),
                         insertdate = DateTime.Now,
                         insertuser = SessionManager.Current.LoggedInUser.Loginname,
                         fk_parent = parentModel?.Id ?? 0

@@ -20,6 +20,7 @@ using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Properties;
 using SM2.UIModel;
+using KstKey = SM2.BIZ.sal_kostenstellen.KstKey;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -290,7 +291,7 @@ namespace SM2.Forms.ReWe
                                                                   bezeichnung3 = dlg.Model.Bezeichnung3,
                                                                   Startdatum = dlg.Model.Startdatum,
                                                                   Enddatum = dlg.Model.Enddatum,
-                                                                  FK_Firma = Firma.StandardFirmaData(session),
+                                                                  FK_Firma = SM2.BIZ.Firma.StandardFirmaData(session),
                                                                   insertdate = DateTime.Now,
                                                                   insertuser =
                                                                       SessionManager.Current.LoggedInUser.Loginname,

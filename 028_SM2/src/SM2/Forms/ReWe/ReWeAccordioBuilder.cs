@@ -12,6 +12,7 @@ using DevExpress.XtraBars.Navigation;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
+using Commons;
 using SM2.Properties;
 using System;
 using System.Collections.Generic;
