@@ -34,6 +34,18 @@ namespace SM2.BIZ
                 .OrderBy(x => x.fibukontonr.SecureTrim(), StringComparer.OrdinalIgnoreCase).ToList();
         }
 
+        /// <summary>
+        /// Die Konten (Endstufen) der Lohnläufe mit Abrechnungsdatum im Zeitraum, je Kontonummer das des letzten Laufs.
+        /// </summary>
+        public List<FibuKontoStruct> GetAccountsBetween(DateTime von, DateTime bis)
+        {
+            var s = XpoDefault.Session;
+            return FibuLohnlaeufe.Alle(s).Where(x => x.abrechnungsdatum >= von && x.abrechnungsdatum <= bis)
+                .SelectMany(ll => Konten(s, ll.key_Lohnlauf)).Where(x => x.endstufe == 1)
+                .GroupBy(x => x.fibukontonr.SecureTrim()).Select(g => new FibuKontoStruct(g.Last()))
+                .OrderBy(x => x.fibukontonr, StringComparer.OrdinalIgnoreCase).ToList();
+        }
+
         public List<FibuKontoStruct> DataList(int lohnlauf)
         {
             return Konten(null, lohnlauf).ConvertAll(x => new FibuKontoStruct(x));
