@@ -95,9 +95,10 @@ namespace SM2.BIZ.Dao
             return XpoDefault.Session.Query<sal_report>().Where(x => x.name == model.Id).ToList().ConvertAll(ToModel);
         }
 
-        public void SaveReportFile(int keyReport, byte[] reportFile)
+        /// <summary>Stores the layout of the report (nothing for a report without key).</summary>
+        public void SaveReportFile(int? keyReport, byte[] reportFile)
         {
-            var row = XpoDefault.Session.GetObjectByKey<sal_report>(keyReport);
+            var row = keyReport == null ? null : XpoDefault.Session.GetObjectByKey<sal_report>(keyReport.Value);
             if (row == null)
             {
                 return;

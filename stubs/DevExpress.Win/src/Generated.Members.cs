@@ -612,7 +612,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 {
     public partial class WinExplorerViewHitInfo
     {
-        public object HitTest { get; set; }
+        public DevExpress.XtraGrid.Views.WinExplorer.ViewInfo.WinExplorerViewHitTest HitTest { get; set; }
         public WinExplorerViewHitInfoItemInfo ItemInfo { get; } = new WinExplorerViewHitInfoItemInfo();
     }
     public partial class WinExplorerView
@@ -639,6 +639,8 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     public partial class WinExplorerViewHitInfoItemInfoTemplateElement
     {
         public object RootElement { get; set; }
+        public DevExpress.Utils.Html.DxHtmlElement FindElementById(string id) => (RootElement as DevExpress.Utils.Html.DxHtmlElement)?.FindElementById(id);
+        public DevExpress.Utils.Html.DxHtmlHitInfo CalcHitInfo(System.Drawing.Point point) => new DevExpress.Utils.Html.DxHtmlHitInfo(RootElement as DevExpress.Utils.Html.DxHtmlElement, point);
     }
     public partial class WinExplorerViewOptionsHtmlTemplate
     {

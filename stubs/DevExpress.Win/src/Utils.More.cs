@@ -252,7 +252,7 @@ namespace DevExpress.Utils.Html
         public void SetAttribute(string name, string value) => Attributes[name] = value;
         public bool HasClass(string name) => (ClassName ?? "").Split(' ').Contains(name);
         public List<DxHtmlElement> Children { get; } = new List<DxHtmlElement>();
-        public object ViewInfo { get; set; }
+        public DxHtmlElementViewInfo ViewInfo { get; } = new DxHtmlElementViewInfo();
         public DxHtmlElement FindElementById(string id) { foreach (var c in Children) { if (c.Id == id) return c; var f = c.FindElementById(id); if (f != null) return f; } return null; }
     }
     public partial class DxHtmlElementMouseEventArgs : EventArgs

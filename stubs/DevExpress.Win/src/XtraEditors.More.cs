@@ -85,13 +85,13 @@ namespace DevExpress.XtraEditors
         protected override void Dispose(bool disposing) { if (disposing) _d.Dispose(); base.Dispose(disposing); }
     }
     /// <summary>File-save dialog: hands on to SaveFileDialog.</summary>
-    public partial class XtraSaveFileDialog : CommonDialog
+    public partial class XtraSaveFileDialog : FileDialogBase
     {
         private readonly SaveFileDialog _d = new SaveFileDialog();
         public XtraSaveFileDialog() { }
         public XtraSaveFileDialog(IContainer c) : this() { c?.Add(this); }
         public System.IO.Stream OpenFile() => _d is FileDialog fd ? (fd is SaveFileDialog sd ? sd.OpenFile() : ((OpenFileDialog)fd).OpenFile()) : null;
-        public string FileName { get => _d.FileName; set => _d.FileName = value; }
+        public override string FileName { get => _d.FileName; set => _d.FileName = value; }
         public string Filter { get => _d.Filter; set => _d.Filter = value; }
         public int FilterIndex { get => _d.FilterIndex; set => _d.FilterIndex = value; }
         public string Title { get => _d.Title; set => _d.Title = value; }

@@ -279,7 +279,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public override BaseEdit CreateEditor() => new RadioGroup();
     }
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
     public partial class RepositoryItemBaseProgressBar : RepositoryItem
     {
         public Color StartColor { get; set; }
@@ -371,6 +370,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors
 {
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
     /// <summary>Reads rows and member values of a data source (list, list source, binding source, DataTable).</summary>
     public static partial class ListBinding
     {

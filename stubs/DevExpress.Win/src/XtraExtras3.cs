@@ -189,6 +189,7 @@ namespace DevExpress.XtraEditors
             _drop.Show(screenPoint);
         }
         public void Hide() => _drop?.Close();
+        public void Close() => Hide();
     }
 }
 namespace DevExpress.XtraEditors.Controls

@@ -265,7 +265,7 @@ namespace DevExpress.XtraReports.UI
         public string DataMember { get; set; }
         public object DataAdapter { get; set; }
         public string FilterString { get; set; }
-        public string ReportPrintOptions { get; set; }
+        public ReportPrintOptions ReportPrintOptions { get; } = new ReportPrintOptions();
         public object CurrentRow { get; private set; }
         public int CurrentRowIndex { get; private set; }
         public int RowCount => GetRows().Count;
@@ -280,7 +280,7 @@ namespace DevExpress.XtraReports.UI
         public object GetCurrentColumnValue(string member) => GetFieldValue(CurrentRow, member);
         public T GetCurrentColumnValue<T>(string member) { var v = GetCurrentColumnValue(member); return v == null ? default : (T)DevExpress.XtraEditors.ListBinding.ChangeType(v, typeof(T)); }
         public object GetCurrentRow() => CurrentRow;
-        internal IList GetRows()
+        internal virtual IList GetRows()
         {
             var src = DataSource;
             if (src is System.Data.DataSet ds) src = string.IsNullOrEmpty(DataMember) ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : ds.Tables[DataMember];
@@ -295,6 +295,13 @@ namespace DevExpress.XtraReports.UI
             var rows = GetRows();
             Add(Bands[BandKind.TopMargin], null); Add(Bands[BandKind.ReportHeader], rows.Count > 0 ? rows[0] : null); Add(Bands[BandKind.PageHeader], rows.Count > 0 ? rows[0] : null);
             var detail = Bands[BandKind.Detail];
+            if (detail == null && !Bands.OfType<DetailReportBand>().Any() && rows.Count > 0 && !(rows[0] is string) && !rows[0].GetType().IsPrimitive)
+            {
+                // no layout: each row's simple properties, under a line of their names
+                var columns = rows[0].GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType.IsValueType || p.PropertyType == typeof(string))).ToList();
+                lines.Add(string.Join("  |  ", columns.Select(p => p.Name)));
+                foreach (var row in rows) lines.Add(string.Join("  |  ", columns.Select(p => Convert.ToString(p.GetValue(row, null), System.Globalization.CultureInfo.InvariantCulture))));
+            }
             for (int i = 0; i < rows.Count; i++)
             {
                 CurrentRow = rows[i]; CurrentRowIndex = i;
@@ -314,6 +321,13 @@ namespace DevExpress.XtraReports.UI
         public override BandKind BandKind => BandKind.DetailReport;
         internal object ParentRow;
         public new int Level { get; set; }
+        /// <summary>Master-detail: the rows are the list the DataMember's last part names on the master's current row.</summary>
+        internal override IList GetRows()
+        {
+            if (ParentRow == null || string.IsNullOrEmpty(DataMember)) return base.GetRows();
+            var member = DataMember.Substring(DataMember.LastIndexOf('.') + 1);
+            return DevExpress.XtraEditors.ListBinding.ToList(DevExpress.XtraEditors.ListBinding.GetValue(ParentRow, member));
+        }
         internal override object GetFieldValue(object row, string member) => base.GetFieldValue(row, member) ?? (ParentRow == null ? null : base.GetFieldValue(ParentRow, member));
     }
     /// <summary>A report: parameters, calculated fields, bands; CreateDocument renders its lines, ExportTo* writes them.</summary>
@@ -346,7 +360,11 @@ namespace DevExpress.XtraReports.UI
         public List<object> ExtensionsStorage { get; } = new List<object>();
         public XRControlScripts ReportScripts => Scripts;
         public event SaveComponentsEventHandler SaveComponents;
-        public event EventHandler ParametersRequestBeforeShow;
+        public event ParametersRequestEventHandler ParametersRequestBeforeShow;
+        public event DevExpress.XtraReports.Extensions.FilterComponentPropertiesEventHandler FilterComponentProperties;
+        public Dictionary<string, string> Extensions { get; } = new Dictionary<string, string>();
+        public float SnapGridSize { get; set; }
+        public string ScriptReferencesString { get; set; }
         public event EventHandler ParametersRequestSubmit;
         /// <summary>Renders the report's lines from its data source and parameters.</summary>
         public void CreateDocument() { RaiseDataSourceDemanded(); _document = RenderLines(); PrintingSystem.Lines.Clear(); PrintingSystem.Lines.AddRange(_document); }
@@ -375,6 +393,7 @@ namespace DevExpress.XtraReports.UI
         public void LoadLayout(Stream s) { }
         public void LoadLayoutFromXml(string path) { }
         public void LoadLayoutFromXml(Stream s) { }
+        public void LoadLayoutFromXml(Stream s, bool loadState) { }
         public static XtraReport FromFile(string path) => new XtraReport();
         public static XtraReport FromFile(string path, bool loadState) => new XtraReport();
         public static XtraReport FromStream(Stream s) => new XtraReport();

@@ -41,7 +41,7 @@ namespace SM2.Controllers
             var culture = CultureInfoProvider.ByLanguage((Language)_ma.FK_Sprache.Key_Sprache);
             switch (report.ReportDataSource)
             {
-                case ReportDataType.Lohnblatt:
+                case ReportDataType.LohnblattPerson:
                     Logger.Debug(string.Format("Creating Lohnblatt for {0} {1} [{2}] and Lohnlauf {3}", _ma.Name.SecureTrim(), _ma.Vorname.SecureTrim(), _ma.PersNr.SecureTrim(), options.Period.SalaryCycle));
                     // The input is limited to this one employee; payment type and payment group
                     // are 0 in both salary-sheet variants.
@@ -57,7 +57,7 @@ namespace SM2.Controllers
                     };
 
                     return (new LohnblattReportHandler()).CreateReport(report, culture, input);
-                case ReportDataType.LohnblattV2:
+                case ReportDataType.LohnblattPersonV2:
                     Logger.Debug(string.Format("Creating Lohnblatt V2 for {0} {1} [{2}] and Lohnlauf {3}", _ma.Name.SecureTrim(), _ma.Vorname.SecureTrim(), _ma.PersNr.SecureTrim(), options.Period.SalaryCycle));
                     // Same input as above plus the employee's language, which only the V2 handler
                     // receives.
@@ -74,7 +74,7 @@ namespace SM2.Controllers
                     };
 
                     return (new LohnblattReportHandlerV2()).CreateReport(report, culture, inputV2);
-                case ReportDataType.Lohnausweis:
+                case ReportDataType.Brirelio_NLA:
                     Logger.Debug(
                         $"Creating Lohnausweis for {_ma.Name.SecureTrim()} {_ma.Vorname.SecureTrim()}  [ {_ma.PersNr.SecureTrim()}] and year {options.Period.SalaryCycle}");
                     try
@@ -113,7 +113,7 @@ namespace SM2.Controllers
             return new BrirelioXmlInputParams(new DateTime(options.Period.Year!.Value, 1, 1), new DateTime(options.Period.Year!.Value, 12, 1).LastDayOfMonth())
             {
                 Uart = uart,
-                ReportDataType = ReportDataType.BrirelioXmlLohnausweis,
+                ReportDataType = ReportDataType.Brirelio_NLA,
                 ProPerson = options.SalaryCertificateOptions.ProPerson,
                 Language = BIZ.Optionen.ReportLanguage.Language,
                 MitarbeiterSelection = _modelConverter.Convert(_ma).AsList(),

@@ -27,13 +27,6 @@ namespace SM2.Reports
             ReportModel = model;
             _stream = stream;
             Name = model.FileName;
-
-
-            if (ReportModel.ReportDataSource == ReportDataType.SalaryTaxAccounting)
-                ReportType = ReportLinkedServiceType.ELM;
-            else if (ReportModel.ReportDataSource == ReportDataType.ManualResource
-                     || ReportModel.ReportDataSource == ReportDataType.ServiceResource)
-                ReportType = ReportLinkedServiceType.Nothing;
         }
 
         public ReportModel ReportModel { get; }

@@ -126,7 +126,7 @@ namespace SM2.Reports
             #pragma warning disable 618
             if (ReportModel.ReportDataSource == (ReportDataType)31 || (int) ReportModel.ReportDataSource == 200031)
             {
-                ReportType = ReportLinkedServiceType.Tax;
+                ReportType = ReportLinkedServiceType.SalaryCertificate;
                 return;
             }
 
@@ -134,7 +134,7 @@ namespace SM2.Reports
             #pragma warning disable 618
             if (ReportModel.ReportDataSource == (ReportDataType)1 || (int) ReportModel.ReportDataSource == 200001)
             {
-                ReportType = ReportLinkedServiceType.AccountingSheet;
+                ReportType = ReportLinkedServiceType.SalarySheet;
             }
         }
 

@@ -9,7 +9,6 @@ using System;
 using System.Linq;
 using CommonsUI;
 using SM2.BIZ;
-using SM2.BIZ.Alarms;
 using SM2.BIZ.ioc;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Base;

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using PayrollAdminBIZ.API.Model;
 using SM2.BIZ;
-using SM2.BIZ.API;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;

@@ -18,7 +18,6 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Service;
-using SM2.BIZ.Service.ShapingService;
 using SM2.Forms;
 using SM2.Properties;
 
@@ -47,7 +46,7 @@ namespace SM2.Dialogs.Report
         {
             if (DesignMode) return;
 
-            _multiSelectionController = new GridWithMultiSelectionController<ReportLabel>(gridControlBezeichnungen, SessionManager.Current.LoggedInUser.Loginname)
+            _multiSelectionController = (GridWithMultiSelectionController<ReportLabel>)new GridWithMultiSelectionController<ReportLabel>(gridControlBezeichnungen, SessionManager.Current.LoggedInUser.Loginname)
                                        .DataSourceAction(GetLabels)
                                        .CustomColumnDisplayText((item, a) =>
                                                                 {

@@ -77,7 +77,7 @@ namespace SM2.Dialogs.Report
                 new LohnkontoReportHandler(), model,
                 mainForm => new OldReportInputParams
                                 {
-                                    MitarbeiterList = mitarbeiterSelectorMulti1.Selected?.Select(x => x.key_mitarbeiter).ToList(),
+                                    MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
                                     VonLoa = xtraUserControlLohnartVon.GetValue(),
                                     BisLoa = xtraUserControlLohnartBis.GetValue(),
                                     VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
@@ -109,7 +109,7 @@ namespace SM2.Dialogs.Report
 
             // The designer leaves ReportType null, so the storage control gets this report's type
             // only here.
-            reportFilterStorageControl1.ReportType = ReportDataType.FibuNachLoaVonBisGruppenuebergreifend;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUDetail;
         }
 
         public SplitGroupPanel SplitGroupPanel { get; set; }

@@ -1,7 +1,6 @@
 using System;
 using Commons;
 using DevExpress.XtraEditors;
-using SM2.BIZ.Reports.PdfReports;
 using SM2.BIZ.Model;
 using SM2.Dialogs.Report.old;
 using SM2.Dialogs.Report.brirelio;

@@ -236,7 +236,6 @@ namespace SM2.Forms.ReportLabels
             // 
             // clientListDataSourceBindingSource
             // 
-            clientListDataSourceBindingSource.DataSource = typeof(PayrollAdminUI.ViewModels.Company.ClientSelectionListDataSource);
             // 
             // checkEditStd
             // 

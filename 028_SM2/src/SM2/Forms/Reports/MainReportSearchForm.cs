@@ -30,7 +30,6 @@ using PayrollAdminBIZ.API.Model;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
-using SM2.BIZ.Mdo;
 using SM2.BIZ.Model;
 using SM2.BIZ.Service;
 using SM2.Dialogs.Report;

@@ -4,9 +4,6 @@ using NLog;
 using Payroll.DataAccess.Reports;
 using Payroll.DataAccess.Reports.DataProviders.Lohnkonto.Model;
 using Payroll.Model;
-using SM2.BIZ.@interface.Model;
-using SM2.BIZ.export;
-using SM2.BIZ.export.Pdf;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Reports.Parameters;
 using SM2.BoundReports.Reports;
@@ -17,8 +14,6 @@ using System.Collections.Generic;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
-using SM2.BIZ.Reports.Keys;
-using SM2.BIZ.Tasks;
 using SM2.Reports.InputParams;
 using SM2.BIZ.Reports.Lohnkonto;
 

@@ -14,32 +14,26 @@ using Payroll.DataAccess.Dao;
 using Payroll.DataAccess.Entities;
 using Payroll.DataAccess.Reports.DataProviders;
 using SinKien.IBAN4Net;
-using Capacity = Payroll.DataAccess.Entities.Capacity;
 using combit.Reporting;
 using combit.Reporting.DataProviders;
 using LL = combit.Reporting.ListLabel;
 using LlProject = combit.Reporting.LlProject;
 using ExportConfiguration = combit.Reporting.ExportConfiguration;
 using LlExportTarget = combit.Reporting.LlExportTarget;
-using CountryProxy = Payroll.DataAccess.Proxies.CountryProxy;
-using Label = Payroll.DataAccess.Entities.Label;
 using Payroll.DataAccess.Proxies;
 using SM2.BIZ.Model;
 using DevExpress.XtraReports.UI;
 using SM2.Reports.Extensions;
 using SM2.Reports.InputParams;
 using SM2.Reports.ListAndLabels;
-using Document = Payroll.DataAccess.Entities.Document;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Parameters;
 using DevExpress.XtraReports.Templates;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.Office.Utils;
-using SM2.BIZ.Lohnlaufe;
 using SM2.BIZ;
 using Payroll.Model;
-using SM2.BIZ.Helper.Items;
 using Commons.API.Service;
 using SM2.BIZ.Reports.Parameters;
 using DevExpress.XtraReports.Extensions;
@@ -74,13 +68,13 @@ internal class ListAndLabelReport<T> : IBasisReport, Commons.API.Model.Reports.I
         _salFirmaLohnlaeufeDaoV2 = Bootstrapper.GetInstance<FirmaLohnlaeufeDaoV2>();
         _listAndLabelsReportsDataProvider = Bootstrapper.GetInstance<ListAndLabelsReportsDataProvider>();
         _dataSourceConfigurer = new ListAndLabelsDataSourceConfigurer();
-        if (ReportModel.ReportDataSource == ReportDataType.Query || (int)ReportModel.ReportDataSource == 200031)
+        if (ReportModel.ReportDataSource == ReportDataType.KontrollisteLohnausweis || (int)ReportModel.ReportDataSource == 200031)
         {
-            ReportType = ReportLinkedServiceType.Query;
+            ReportType = ReportLinkedServiceType.SalaryCertificate;
         }
-        else if (ReportModel.ReportDataSource == ReportDataType.Sql || (int)ReportModel.ReportDataSource == 200001)
+        else if (ReportModel.ReportDataSource == ReportDataType.LohnblattPerson || (int)ReportModel.ReportDataSource == 200001)
         {
-            ReportType = ReportLinkedServiceType.Sql;
+            ReportType = ReportLinkedServiceType.SalarySheet;
         }
     }
 

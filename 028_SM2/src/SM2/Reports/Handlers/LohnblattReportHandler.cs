@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using SM2.BIZ;
-using SM2.BIZ.@interface.Model;
-using SM2.BIZ.export;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using DevExpress.XtraReports.Parameters;

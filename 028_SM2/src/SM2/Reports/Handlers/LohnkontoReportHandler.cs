@@ -3,8 +3,6 @@ using DevExpress.Office;
 using NLog;
 using Payroll.DataAccess.Reports;
 using SM2.BIZ;
-using SM2.BIZ.@interface.Model;
-using SM2.BIZ.export;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using DevExpress.XtraReports.Parameters;

@@ -96,9 +96,9 @@ namespace SM2.Reports.Handlers
         {
             switch (model.ReportDataSource)
             {
-                case ReportDataType.Employee:
+                case ReportDataType.LohnkontoPersonRekap:
                     return new LohnkontoPersonRekap(model);
-                case ReportDataType.Lohnarten:
+                case ReportDataType.LohnartenRekap:
                     return new LohnartenRekap(model);
                 default:
                     return new UnboundReportPersLayer(model);

@@ -3,8 +3,6 @@ using Commons;
 using NLog;
 using Payroll.DataAccess.Reports;
 using Payroll.Model;
-using SM2.BIZ.@interface.Model;
-using SM2.BIZ.export;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Reports.Parameters;
 using SM2.BoundReports.Reports;

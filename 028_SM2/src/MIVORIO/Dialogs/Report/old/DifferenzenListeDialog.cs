@@ -64,7 +64,7 @@ namespace SM2.Dialogs.Report.old
                      return true;
                  });
 
-            this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.Lohnkonto; 
+            this.reportFilterStorageControl1.ReportType = Commons.ReportDataType.DifferenzenListe; 
         }
 
         public void UpdateParameters(IReportParams parameters)

@@ -57,7 +57,7 @@ namespace SM2.Dialogs.Report.old
                 () => validationProvider.IsValid());
             
 
-            reportFilterStorageControl1.ReportType = ReportDataType.KontrollliteLohnausweis;
+            reportFilterStorageControl1.ReportType = ReportDataType.KontrollisteLohnausweis;
             mitarbeiterSelectorMulti1.ShowAll();
         }
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace SM2.Dialogs.Report.V2
 {
-    public class GeburtstageDialogV2 : DevExpress.XtraEditors.XtraForm, CommonsUI.IReportDialog
+    public class GeburtstageDialogV2 : DevExpress.XtraEditors.XtraForm, IReportDialog
     {
         private readonly ReportDialogDelegate<Reports.InputParams.OldReportInputParams> _delegate;
         private readonly CommonsUI.Controllers.MouseScrollController _mouseController;

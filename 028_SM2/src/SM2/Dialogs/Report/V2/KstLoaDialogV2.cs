@@ -6,7 +6,6 @@ using CommonsUI.API;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
-using SM2.BIZ.API;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Forms.Main;

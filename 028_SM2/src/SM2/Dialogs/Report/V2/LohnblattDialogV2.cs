@@ -45,7 +45,7 @@ namespace SM2.Dialogs.Report.V2
     {
       this.InitializeComponent();
       this._mouseController = new MouseScrollController((System.Windows.Forms.Control) this);
-      this._delegate = (ReportDialogDelegate<OldBaseReportInput>) new ReportDialogDelegateListAndLabels<OldBaseReportInput>((IReportHandler<OldBaseReportInput>) new LohnblattReportHandler(), model, (Func<MainForm, OldBaseReportInput>) (mainForm => new OldBaseReportInput()
+      this._delegate = (ReportDialogDelegate<OldBaseReportInput>) new ReportDialogDelegateListAndLabels<OldBaseReportInput>(new LohnblattReportHandler(), model, (Func<MainForm, OldBaseReportInput>) (mainForm => new OldBaseReportInput()
       {
         Lohnlauf = (PeriodType) this.radioGroup1.EditValue == PeriodType.Lohnlauf ? this.xtraUserControlLL1.GetValue() : -1,
         LohnlaufDate = this.xtraUserControlLL1.GetLL()?.abrechnungsdatum,
@@ -261,15 +261,15 @@ namespace SM2.Dialogs.Report.V2
       resources.ApplyResources((object) this.ortschaftSelector1, "ortschaftSelector1");
       this.ortschaftSelector1.Name = "ortschaftSelector1";
       this.ortschaftSelector1.NotifyEnabled = true;
-      this.ortschaftSelector1.Selected = (BIZ.Model.Ortschaft) null;
+      this.ortschaftSelector1.Selected = null;
       resources.ApplyResources((object) this.lohnstatusSelector1, "lohnstatusSelector1");
       this.lohnstatusSelector1.Name = "lohnstatusSelector1";
       this.lohnstatusSelector1.NotifyEnabled = true;
-      this.lohnstatusSelector1.Selected = (BIZ.Model.Lohncode) null;
+      this.lohnstatusSelector1.Selected = null;
       resources.ApplyResources((object) this.abteilungSelector1, "abteilungSelector1");
       this.abteilungSelector1.Name = "abteilungSelector1";
       this.abteilungSelector1.NotifyEnabled = true;
-      this.abteilungSelector1.Selected = (BIZ.Model.Abteilung) null;
+      this.abteilungSelector1.Selected = null;
       resources.ApplyResources((object) this.labelControlLohnstatus, "labelControlLohnstatus");
       this.labelControlLohnstatus.Name = "labelControlLohnstatus";
       resources.ApplyResources((object) this.labelControlOrt, "labelControlOrt");

@@ -129,7 +129,7 @@ namespace SM2.Dialogs.Report.brirelio
             return new BrirelioXmlInputParams(Lohnlauf.Abrechnungsdatum.FirstDayOfYear(), Lohnlauf.Abrechnungsdatum.LastDayOfYear())
             {
                 Uart = uart, 
-                ReportDataType = ReportDataType.AHVEA, 
+                ReportDataType = ReportDataType.Brirelio_AHVVersicherungsAusweis, 
                 ProPerson = false, 
                 Language = languageSelector1.GetSelected().Language, 
                 LohnstatusNr = lohnstatusSelector1.Selected?.lohncodenr, 

@@ -292,7 +292,7 @@ namespace SM2.Dialogs.Report.old
             _delegate = new ReportDialogDelegate<Reports.InputParams.OldReportInputParams>(
                 new Reports.Handlers.LohnkontoReportHandler(),
                 model,
-                getReportInputs: mainForm => new Reports.InputParams.OldReportInputParams()
+                getParams: mainForm => new Reports.InputParams.OldReportInputParams()
                 {                   
                     MitarbeiterList = this.mitarbeiterSelectorMulti1.Selected,
                     VonMonat = Convert.ToInt32(this.spinEditVonMonat.Value),
@@ -301,7 +301,7 @@ namespace SM2.Dialogs.Report.old
                     Intervall = Convert.ToInt32(this.spinEditJubiIntervall.Value),
                     Language = this.languageSelector1.GetSelected().Language
                 },
-                doValidation: () =>
+                validate: () =>
                 {
                     this.mitarbeiterSelectorMulti1.ErrorText = null;
                     if (this.mitarbeiterSelectorMulti1.Selected.Count == 0)

@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
-using SM2.BIZ.Interfaces;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Parameters;
 using SM2.Reports.Handlers;

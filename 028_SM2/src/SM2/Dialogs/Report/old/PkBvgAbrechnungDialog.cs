@@ -6,7 +6,6 @@ using CommonsUI.API;
 using CommonsUI.Controllers;
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.BIZ.TreeViewNodes;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.Reports.InputParams;
