@@ -30,7 +30,14 @@ namespace SM2.BIZ.Dao
         /// <summary>The reports of the data kind, all languages.</summary>
         public List<ReportModel> GetReports(ReportDataType reportDataType)
         {
-            return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource == (int)reportDataType).ToList()
+            return GetReports(new List<ReportDataType> { reportDataType });
+        }
+
+        /// <summary>The reports of the data kinds, all languages.</summary>
+        public List<ReportModel> GetReports(List<ReportDataType> reportDataTypes)
+        {
+            var kinds = reportDataTypes.ConvertAll(x => (int)x);
+            return XpoDefault.Session.Query<sal_report>().ToList().Where(x => kinds.Contains(x.reportDataSource))
                 .OrderBy(x => x.sortorder).Select(ToModel).ToList();
         }
 
