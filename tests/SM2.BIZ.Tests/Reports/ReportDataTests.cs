@@ -4,6 +4,10 @@ using Commons;
 using DevExpress.XtraReports.Parameters;
 using Payroll.DataAccess.Reports.DataProviders.AdressListe;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
+using SM2.BIZ.Model;
+using SM2.BIZ.Reports;
+using SM2.BIZ.Reports.Parameters;
+using LohnkontoCompany = Payroll.DataAccess.Reports.DataProviders.Lohnkonto.Model.Company;
 using Xunit;
 
 namespace SM2.BIZ.Tests.Reports
@@ -12,6 +16,7 @@ namespace SM2.BIZ.Tests.Reports
     public class ReportDataTests : IClassFixture<ClientDatabase>
     {
         private readonly ReportDaten _reportDaten;
+        private readonly ListAndLabelsReportsDataProvider _listAndLabels;
 
         public ReportDataTests(ClientDatabase db)
         {
@@ -20,7 +25,9 @@ namespace SM2.BIZ.Tests.Reports
                 SalaryRunData.Insert(db);
             }
 
-            _reportDaten = new ReportDaten(SalaryRunData.Connections(db));
+            var connections = SalaryRunData.Connections(db);
+            _reportDaten = new ReportDaten(connections);
+            _listAndLabels = new ListAndLabelsReportsDataProvider(_reportDaten, new ReportDataProvider(connections));
         }
 
         private static ParameterCollection Parameters(params (string Name, object Value)[] values)
@@ -53,6 +60,22 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(-318, rows.Single(x => x.EmplKey == SalaryRunData.Meier && x.SalCodeKey == 5100).SalaryStatementAmount);
             Assert.Equal(4735, rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 6500).SalaryStatementAmount);
             Assert.Equal("Cotisation AVS", rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 5100).SalCodeCaption);
+        }
+
+        [Fact]
+        public void PayrollAccount_OfTheYear_MonthlyAmountsPerEmployeeAndRecapitulation()
+        {
+            var model = new ReportModel { ReportDataSource = ReportDataType.LohnkontoPersonV2 };
+            var input = new NewReportInputParams { Jahr = 2026, VonMonat = 1, BisMonat = 12, MitarbeiterSelection = SalaryRunData.Employees, MitRekap = true, Language = Language.DE };
+            var (tables, _) = _listAndLabels.GetDataProviderAsync(model, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
+
+            var company = tables.Single().Rows.Cast<LohnkontoCompany>().Single();
+            Assert.Equal("LohnkontoPersonV2", tables.Single().RootTableName);
+            Assert.Equal(new[] { SalaryRunData.Meier, SalaryRunData.Huber }, company.Employees.Select(x => x.Id).ToArray());
+            var meier = company.Employees[0];
+            Assert.Equal(-318, meier.SalaryCodes.Single(x => x.Code == "5100").January.Amount);
+            Assert.Null(meier.SalaryCodes.Single(x => x.Code == "5100").February);
+            Assert.Equal(-583, company.Recapitulation.Single(x => x.Code == "5100").January.Amount);
         }
     }
 }
