@@ -1753,6 +1753,139 @@ GO
 CREATE VIEW [dbo].[sal_vReportLohnblattPersonJahresAbschluss] AS
 SELECT * FROM sal_vReportLohnblattPerson
 GO
+-- Accounting journals (020 FibuDetail, FibuDetailohneKST, FibuDetailmitKST_S3S4, FibuKst): one row per booking of the
+-- account assignment run (sal_jahrfibu), with its debit/credit accounts, cost centres and views 3/4 of the run, the
+-- employee, position, salary type and run. Columns no table of the code holds stay empty.
+CREATE VIEW [dbo].[sal_vReportFibuDetail] AS
+SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
+    b.FK_FibuSoll AS FibuSollKey, ks.fibukontonr AS FibuSollNo, ks.bezeichnung0 AS FibuSollL1, ks.bezeichnung1 AS FibuSollL2, ks.bezeichnung2 AS FibuSollL3, ks.bezeichnung3 AS FibuSollL4,
+    ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
+    b.FK_FibuHaben AS FibuHabenKey, kh.fibukontonr AS FibuHabenNo, kh.bezeichnung0 AS FibuHabenL1, kh.bezeichnung1 AS FibuHabenL2, kh.bezeichnung2 AS FibuHabenL3, kh.bezeichnung3 AS FibuHabenL4,
+    ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
+    b.FK_KstSoll AS KstSollKey, cs.kstnr AS KstSollNo, cs.bezeichnung0 AS KstSollL1, cs.bezeichnung1 AS KstSollL2, cs.bezeichnung2 AS KstSollL3, cs.bezeichnung3 AS KstSollL4,
+    b.FK_KstHaben AS KstHabenKey, ch.kstnr AS KstHabenNo, ch.bezeichnung0 AS KstHabenL1, ch.bezeichnung1 AS KstHabenL2, ch.bezeichnung2 AS KstHabenL3, ch.bezeichnung3 AS KstHabenL4,
+    b.FK_Sicht3 AS View3SollKey, v3.kstnr AS View3SollNo, v3.bezeichnung0 AS View3SollL1, v3.bezeichnung1 AS View3SollL2, v3.bezeichnung2 AS View3SollL3, v3.bezeichnung3 AS View3SollL4, b.Betrag AS View3SollValue,
+    b.FK_Sicht3 AS View3HabenKey, v3.kstnr AS View3HabenNo, v3.bezeichnung0 AS View3HabenL1, v3.bezeichnung1 AS View3HabenL2, v3.bezeichnung2 AS View3HabenL3, v3.bezeichnung3 AS View3HabenL4, b.Betrag AS View3HabenValue,
+    b.FK_Sicht4 AS View4SollKey, v4.kstnr AS View4SollNo, v4.bezeichnung0 AS View4SollL1, v4.bezeichnung1 AS View4SollL2, v4.bezeichnung2 AS View4SollL3, v4.bezeichnung3 AS View4SollL4, b.Betrag AS View4SollValue,
+    b.FK_Sicht4 AS View4HabenKey, v4.kstnr AS View4HabenNo, v4.bezeichnung0 AS View4HabenL1, v4.bezeichnung1 AS View4HabenL2, v4.bezeichnung2 AS View4HabenL3, v4.bezeichnung3 AS View4HabenL4, b.Betrag AS View4HabenValue,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName,
+    m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID, ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
+    o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry,
+    s.Key_MaStelle AS JobKey, st.bezeichnung0 AS JobL1, st.bezeichnung1 AS JobL2, st.bezeichnung2 AS JobL3, st.bezeichnung3 AS JobL4, s.Stelle_Aktiv AS JobActive,
+    s.FK_Abteilung AS JobDepartmentKey, ab.bezeichnung0 AS JobDepartmentL1, ab.bezeichnung1 AS JobDepartmentL2, ab.bezeichnung2 AS JobDepartmentL3, ab.bezeichnung3 AS JobDepartmentL4,
+    s.Stelle_Eintritt AS JobEntranceDate, s.Stelle_Austritt AS JobLeaveDate, s.Stelle_Pensum AS JobWorkload, s.StelleSortierung AS JobSort, s.Jahreslohn AS JobYearSalary,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate, r.fibudatum AS ParRunAccountingDate, r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked,
+    l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo, l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
+    ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    b.Datum AS AccDate, b.Fixiert AS AccFixed, b.Exportiert AS AccExported, b.Buchungstext AS AccDescription,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahrfibu b
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = b.FK_Pers
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = b.FK_Lohnart AND l.FK_Firma = b.FK_Firma
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben
+LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll
+LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = b.FK_PersStelle
+LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
+LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = s.FK_Abteilung
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_firma f ON f.key_firma = b.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+CREATE VIEW [dbo].[sal_vReportFibuDetailohneKST] AS SELECT * FROM sal_vReportFibuDetail
+GO
+CREATE VIEW [dbo].[sal_vReportFibuDetailmitKST_S3S4] AS SELECT * FROM sal_vReportFibuDetail
+GO
+CREATE VIEW [dbo].[sal_vReportFibuKstLoa] AS SELECT * FROM sal_vReportFibuDetail
+GO
+-- Account balances (020 FibuSaldo): each booking once on its debit account (SHTyp S) and once on its credit account
+-- (SHTyp H, SHFaktor -1).
+CREATE VIEW [dbo].[sal_vReportFibuSaldo] AS
+SELECT FK_Firma, FibuSollKey AS FibuKey, FibuSollNo AS FibuNo, FibuSollL1 AS FibuL1, FibuSollL2 AS FibuL2, FibuSollL3 AS FibuL3, FibuSollL4 AS FibuL4, Amount,
+    KstSollKey AS KstKey, KstSollNo AS KstNo, KstSollL1 AS KstL1, KstSollL2 AS KstL2, KstSollL3 AS KstL3, KstSollL4 AS KstL4,
+    View3SollKey AS View3Key, View3SollNo AS View3No, View3SollL1 AS View3L1, View3SollL2 AS View3L2, View3SollL3 AS View3L3, View3SollL4 AS View3L4, View3SollValue AS View3Value,
+    View4SollKey AS View4Key, View4SollNo AS View4No, View4SollL1 AS View4L1, View4SollL2 AS View4L2, View4SollL3 AS View4L3, View4SollL4 AS View4L4, View4SollValue AS View4Value,
+    FibuSollView3Active AS FibuView3Active, FibuSollView4Active AS FibuView4Active, 1 AS SHFaktor, 'S' AS SHTyp,
+    EmplKey, EmplNo, EmplName, EmplFirstName, EmplBirthdate, JobKey, ParRunKey, ParRunDate, SalCodeKey, SalCodeNo,
+    SalCodeCaptionL1, SalCodeCaptionL2, SalCodeCaptionL3, SalCodeCaptionL4, AccDate, AccFixed, AccExported, AccDescription,
+    ClientCaption, ClientStreet, ClientZip, ClientCity
+FROM sal_vReportFibuDetail WHERE FibuSollKey <> 0
+UNION ALL
+SELECT FK_Firma, FibuHabenKey, FibuHabenNo, FibuHabenL1, FibuHabenL2, FibuHabenL3, FibuHabenL4, Amount,
+    KstHabenKey, KstHabenNo, KstHabenL1, KstHabenL2, KstHabenL3, KstHabenL4,
+    View3HabenKey, View3HabenNo, View3HabenL1, View3HabenL2, View3HabenL3, View3HabenL4, View3HabenValue,
+    View4HabenKey, View4HabenNo, View4HabenL1, View4HabenL2, View4HabenL3, View4HabenL4, View4HabenValue,
+    FibuHabenView3Active, FibuHabenView4Active, -1, 'H',
+    EmplKey, EmplNo, EmplName, EmplFirstName, EmplBirthdate, JobKey, ParRunKey, ParRunDate, SalCodeKey, SalCodeNo,
+    SalCodeCaptionL1, SalCodeCaptionL2, SalCodeCaptionL3, SalCodeCaptionL4, AccDate, AccFixed, AccExported, AccDescription,
+    ClientCaption, ClientStreet, ClientZip, ClientCity
+FROM sal_vReportFibuDetail WHERE FibuHabenKey <> 0
+GO
+-- Pre-entered data (020 Vorerfassung, VorerfassungLohnart): the pre-entered salary positions of a run (sal_vorerfassung)
+-- with their account distribution (sal_fibuvorerfassung), salary type, employee, position and the company.
+CREATE VIEW [dbo].[sal_vReportVorerfassung] AS
+SELECT v.FK_Firma, v.key_vorerfassung AS BeforeCollectionKey, l.Key_Lohnart AS BeforeCollectionPayCodeKey, l.Loa_Nr AS BeforeCollectionPayCodeNo,
+    ISNULL(v.Bezeichnung, l.bezeichnung0) AS BeforeCollectionPayCodeCaption, v.einheit AS BeforeCollectionUnit, v.ansatz AS BeforeCollectionRate,
+    v.einheitnull AS BeforeCollectionUnitNull, v.ansatznull AS BeforeCollectionRateNull, v.vortragen_bis AS BeforeCollectionForwardTo,
+    v.gueltig_von AS BeforeCollectionProcessedAt,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    st.bezeichnung0 AS JobL1, st.bezeichnung1 AS JobL2, st.bezeichnung2 AS JobL3, st.bezeichnung3 AS JobL4, s.StelleSortierung AS JobSort,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    fv.verteiltyp AS FinBCDistributeType, fv.betrag AS FinBCAmount, ks.fibukontonr AS FinBCFinDebitNo, kh.fibukontonr AS FinBCFinCreditNo,
+    c.kstnr AS FinBCCostCentreNo, c.bezeichnung0 AS FinBCCostCentreL1,
+    v3.kstnr AS FinBCAspect3No, v3.bezeichnung0 AS FinBCAspect3L1, v3.bezeichnung1 AS FinBCAspect3L2, v3.bezeichnung2 AS FinBCAspect3L3, v3.bezeichnung3 AS FinBCAspect3L4,
+    v4.key_kst AS FinBCAspect4Key, v4.kstnr AS FinBCAspect4No, v4.bezeichnung0 AS FinBCAspect4L1, v4.bezeichnung1 AS FinBCAspect4L2, v4.bezeichnung2 AS FinBCAspect4L3, v4.bezeichnung3 AS FinBCAspect4L4,
+    c.kstnr AS Kstnr, c.bezeichnung0 AS Bezeichnung,
+    l.bezeichnung0 AS SalaryPositionCaption0, l.bezeichnung1 AS SalaryPositionCaption1, l.bezeichnung2 AS SalaryPositionCaption2, l.bezeichnung3 AS SalaryPositionCaption3,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_vorerfassung v
+JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = v.fk_mastelle
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = s.fk_mitarbeiter
+LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = v.fk_lohnart AND l.FK_Firma = v.FK_Firma
+LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_fibuvorerfassung fv ON fv.fk_vorerfassung = v.key_vorerfassung
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben
+LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4
+LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+CREATE VIEW [dbo].[sal_vReportVorerfassungLohnart] AS SELECT * FROM sal_vReportVorerfassung
+GO
+-- Differences between two salary runs (020 Differenzen): per employee and salary type the amounts of run A and run B
+-- (every pair of runs; the report picks A and B) and their difference.
+CREATE VIEW [dbo].[sal_vReportDifferenzen] AS
+SELECT x.FK_Firma, x.ParRunKey_A, x.ParRunKey_B, ra.abrechnungsdatum AS ParRunDate_A, rb.abrechnungsdatum AS ParRunDate_B,
+    ISNULL((SELECT SUM(j.Betrag) FROM sal_jahr j WHERE j.FK_LohnLauf = x.ParRunKey_A AND j.FK_Pers = x.EmplKey AND j.FK_Lohnart = x.SalCodeKey), 0) AS JobAmount_A,
+    ISNULL((SELECT SUM(j.Betrag) FROM sal_jahr j WHERE j.FK_LohnLauf = x.ParRunKey_B AND j.FK_Pers = x.EmplKey AND j.FK_Lohnart = x.SalCodeKey), 0) AS JobAmount_B,
+    ISNULL((SELECT SUM(j.Betrag) FROM sal_jahr j WHERE j.FK_LohnLauf = x.ParRunKey_B AND j.FK_Pers = x.EmplKey AND j.FK_Lohnart = x.SalCodeKey), 0)
+      - ISNULL((SELECT SUM(j.Betrag) FROM sal_jahr j WHERE j.FK_LohnLauf = x.ParRunKey_A AND j.FK_Pers = x.EmplKey AND j.FK_Lohnart = x.SalCodeKey), 0) AS JobAmount_Diff,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo, l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM (SELECT DISTINCT j.FK_Firma, ra.key_Lohnlauf AS ParRunKey_A, rb.key_Lohnlauf AS ParRunKey_B, j.FK_Pers AS EmplKey, j.FK_Lohnart AS SalCodeKey
+      FROM sal_jahr j, sal_firmaLohnlaeufe ra, sal_firmaLohnlaeufe rb
+      WHERE ra.key_Lohnlauf <> rb.key_Lohnlauf AND (j.FK_LohnLauf = ra.key_Lohnlauf OR j.FK_LohnLauf = rb.key_Lohnlauf)) x
+JOIN sal_firmaLohnlaeufe ra ON ra.key_Lohnlauf = x.ParRunKey_A
+JOIN sal_firmaLohnlaeufe rb ON rb.key_Lohnlauf = x.ParRunKey_B
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.EmplKey
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_Firma
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
 -- ==== end of rep ====
 
 

@@ -3,6 +3,8 @@ using System.Linq;
 using Commons;
 using DevExpress.XtraReports.Parameters;
 using Payroll.DataAccess.Reports.DataProviders.AdressListe;
+using Payroll.DataAccess.Reports.DataProviders.Differenzen;
+using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
@@ -76,6 +78,29 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(-318, meier.SalaryCodes.Single(x => x.Code == "5100").January.Amount);
             Assert.Null(meier.SalaryCodes.Single(x => x.Code == "5100").February);
             Assert.Equal(-583, company.Recapitulation.Single(x => x.Code == "5100").January.Amount);
+        }
+
+        [Fact]
+        public void DifferenceList_BetweenTwoRuns_ShowsTheChangedSalaryTypes()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("LohnLauf2", 2),
+                ("Language", Language.DE)), ReportDataType.DifferenzenListeV2).Cast<DifferenzenModel>().ToList();
+
+            var salary = rows.Single(x => x.EmplKey == SalaryRunData.Meier && x.SalCodeKey == 1000);
+            Assert.Equal(200, salary.JobAmount_Diff);
+            Assert.Equal(-5000, rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 1000).JobAmount_Diff);
+        }
+
+        [Fact]
+        public void AccountingJournal_OfTheRun_ShowsTheBookingWithItsAccounts()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)),
+                ReportDataType.FIBUJournalNachLoaV2).Cast<FibuDetailModel>().ToList();
+
+            var booking = rows.Single();
+            Assert.Equal("5000", booking.FibuSollNo);
+            Assert.Equal("1020", booking.FibuHabenNo);
+            Assert.Equal(6000, booking.Amount);
         }
     }
 }
