@@ -58,7 +58,7 @@ namespace SM2.Reports
                 if (notificationAction != null)
                     notificationAction(Resources.BrirelioReport_CreateReport_Report_data_vorbereiten__);
 
-                if (reportType == ReportDataType.SalaryTaxAccounting)
+                if (reportType == ReportDataType.Brirelio_NLA)
                     xmlResult = CreateAndSignTaxSalaryReport(xmlResult);
 
                 using (var stream = xmlResult.ToStream(new UTF8Encoding()))
@@ -143,34 +143,25 @@ namespace SM2.Reports
 
             switch (reportType)
             {
-                case ReportDataType.IncomeStatementCertificate:
+                case ReportDataType.Brirelio_NLA:
                     result = Convert.ToUInt32(BrirelioAuswahl.Lohnausweis);
                     break;
-                case ReportDataType.IncomeStatementCertificateSpecimen:
-                    result = Convert.ToUInt32(BrirelioAuswahl.Lohnausweis);
-                    break;
-                case ReportDataType.IncomeStatementListing:
-                    result = Convert.ToUInt32(BrirelioAuswahl.KollektivLohnausweis);
-                    break;
-                case ReportDataType.SalaryDeductionTaxListing:
+                case ReportDataType.Brirelio_QSTELMUebersicht:
                     result = Convert.ToUInt32(BrirelioAuswahl.Quellensteuer);
                     break;
-                case ReportDataType.SalaryTaxAccounting:
-                    result = Convert.ToUInt32(BrirelioAuswahl.ELMAbrechnungssteuern);
-                    break;
-                case ReportDataType.SocialSecurityListing:
+                case ReportDataType.Brirelio_AHVLohnbescheinigung:
                     result = Convert.ToUInt32(BrirelioAuswahl.AHV);
                     break;
-                case ReportDataType.AccidentInsuranceListing:
+                case ReportDataType.Brirelio_UVG:
                     result = Convert.ToUInt32(BrirelioAuswahl.UVG);
                     break;
-                case ReportDataType.AccidentSupplementaryInsuranceListing:
+                case ReportDataType.Brirelio_UVGZ:
                     result = Convert.ToUInt32(BrirelioAuswahl.UVGZ);
                     break;
-                case ReportDataType.SicknessAndMaterniyListing:
+                case ReportDataType.Brirelio_KTG:
                     result = Convert.ToUInt32(BrirelioAuswahl.Krankentaggeld);
                     break;
-                case ReportDataType.FamilyAllowanceListing:
+                case ReportDataType.Brirelio_FAK:
                     result = Convert.ToUInt32(BrirelioAuswahl.Familienausgleich);
                     break;
                 default:

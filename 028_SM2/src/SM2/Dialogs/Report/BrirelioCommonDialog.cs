@@ -247,7 +247,7 @@ namespace SM2.Dialogs.Report
             var model = new BrirelioXmlInputParams(new DateTime(selectedJahr, selectedMonatVon, 1), new DateTime(selectedJahr, selectedMonatBis, 1).LastDayOfMonth())
             {
                 Uart = uart,
-                ReportDataType = ReportDataType.ELM50_QST_EXPORT,
+                ReportDataType = ReportDataType.Brirelio_XML,
                 ProPerson = false,
                 RequestID = ELMConfig.GetReqID().ToString(),
                 Language = languageSelector1.GetSelected().Language,
@@ -274,7 +274,7 @@ namespace SM2.Dialogs.Report
             // Clears the cached place data so that the factory reads current values.
             LoerCache.DeleteStelleCache();
             // Statistic reports are refused before any XML is built.
-            if (_model.ReportDataSource == ReportDataType.STATISTIC)
+            if (_model.ReportDataSource == ReportDataType.Brirelio_Statistik)
             {
                 XtraMessageBox.Show(Resources.BrirelioReport_CreateReport_Dieser_Report_ist_nur_für_interne_Zwecke_, "Info", MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
@@ -457,31 +457,31 @@ namespace SM2.Dialogs.Report
             uint result = 0;
             switch (reportType)
             {
-                case ReportDataType.AHV:
+                case ReportDataType.Brirelio_AHVLohnbescheinigung:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_AHV);
                     break;
-                case ReportDataType.AHV_FREE:
+                case ReportDataType.Brirelio_AHVLohnbescheinigungFreie:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_AHV);
                     break;
-                case ReportDataType.UVG:
+                case ReportDataType.Brirelio_UVG:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_UVG);
                     break;
-                case ReportDataType.UVGZ:
+                case ReportDataType.Brirelio_UVGZ:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_UVGZ);
                     break;
-                case ReportDataType.ELM50_TAX_ACCOUNTING_DATA:
+                case ReportDataType.Brirelio_NLA:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_TAXACCOUNTINGDATA);
                     break;
-                case ReportDataType.ELM50_KTG:
+                case ReportDataType.Brirelio_KTG:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_KTG);
                     break;
-                case ReportDataType.ELM50_FAK:
+                case ReportDataType.Brirelio_FAK:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_FAK);
                     break;
-                case ReportDataType.STATISTIC:
+                case ReportDataType.Brirelio_Statistik:
                     result = Convert.ToUInt32(BrirelioAuswahl.STATISTIC);
                     break;
-                case ReportDataType.ELM50_QST:
+                case ReportDataType.Brirelio_QSTELMUebersicht:
                     result = Convert.ToUInt32(BrirelioAuswahl.ELM50_QST);
                     break;
             }
@@ -502,34 +502,34 @@ namespace SM2.Dialogs.Report
             AbstractReport result = null;
             switch (reportType)
             {
-                case ReportDataType.ALV:
+                case ReportDataType.Brirelio_AHVVersicherungsAusweis:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514.AhvProofOfInsuranceReport();
                     break;
-                case ReportDataType.ELM50_QST:
+                case ReportDataType.Brirelio_QSTELMUebersicht:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Qst.sd20130514.QstReport();
                     break;
-                case ReportDataType.AHV:
+                case ReportDataType.Brirelio_AHVLohnbescheinigung:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514.AhvReport();
                     break;
-                case ReportDataType.AHV_FREE:
+                case ReportDataType.Brirelio_AHVLohnbescheinigungFreie:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514.AhvFreeReport();
                     break;
-                case ReportDataType.UVG:
+                case ReportDataType.Brirelio_UVG:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Uvg.sd20130514.UvgReport();
                     break;
-                case ReportDataType.UVGZ:
+                case ReportDataType.Brirelio_UVGZ:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Uvgz.sd20130514.UvgzReport();
                     break;
-                case ReportDataType.ELM50_TAX_ACCOUNTING_DATA:
+                case ReportDataType.Brirelio_NLA:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Tax.sd20130514.TaxAccountingReport();
                     break;
-                case ReportDataType.ELM50_KTG:
+                case ReportDataType.Brirelio_KTG:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Ktg.sd20130514.KtgReport();
                     break;
-                case ReportDataType.ELM50_FAK:
+                case ReportDataType.Brirelio_FAK:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Fak.sd20130514.FakReport();
                     break;
-                case ReportDataType.STATISTIC:
+                case ReportDataType.Brirelio_Statistik:
                     result = new Brirelio.Elm.Viewgen.Plugin.Report.Statistic.sd20130514.StatisticReport();
                     break;
             }

@@ -160,7 +160,7 @@ namespace SM2.Dialogs.Report.brirelio
             var inputParams = new BrirelioXmlInputParams(new DateTime(year, von, 1), new DateTime(year, bis, 1).LastDayOfMonth())
             {
                 Uart = uart,
-                ReportDataType = ReportDataType.BrirelioCreateFAK,
+                ReportDataType = ReportDataType.Brirelio_FAK,
                 ProPerson = false,
                 Language = languageSelector1.GetSelected().Language,
                 AdressLeft = checkEditAdressLeft.Checked,
@@ -194,7 +194,7 @@ namespace SM2.Dialogs.Report.brirelio
 
 	        LoerCache.DeleteStelleCache();
 
-			if (_model.ReportDataSource == ReportDataType.BrirelioCreateESL)
+			if (_model.ReportDataSource == ReportDataType.Brirelio_XML)
 			{
 				XtraMessageBox.Show(Resources.BrirelioReport_CreateReport_Dieser_Report_ist_nur_für_interne_Zwecke_, @"Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 	            return;

@@ -66,7 +66,7 @@ namespace SM2.Dialogs.Report.brirelio
 
         public BrirelioXmlInputParams GetInputParameters()
         {
-            return CreateInputParams(_model.ReportDataSource.ConvertUart());
+            return CreateInputParams(SdReportUtils.ConvertUart(_model.ReportDataSource));
         }
 
         public ReportModel GetModel()
@@ -168,7 +168,7 @@ namespace SM2.Dialogs.Report.brirelio
             var assemblerInputParams = new BrirelioXmlInputParams(new DateTime(year, vonMonat, 1), new DateTime(year, bisMonat, 1).LastDayOfMonth())
             {
                     Uart = uart,
-                    ReportDataType = ReportDataType.brirelioQuellensteuerNLA,
+                    ReportDataType = ReportDataType.Brirelio_NLA,
                     ProPerson = false,
                     Language = Optionen.ReportLanguage.Language,
                     MitarbeiterSelection = mitarbeiterSelection,
@@ -193,7 +193,7 @@ namespace SM2.Dialogs.Report.brirelio
 
             LoerCache.DeleteStelleCache();
 
-            var uart = _model.ReportDataSource.ConvertUart();
+            var uart = SdReportUtils.ConvertUart(_model.ReportDataSource);
             BrirelioXmlInputParams assemblerInputParams = CreateInputParams(uart);
             bool isDemoLicense = _licenseCache.License?.IsDemo ?? true;
 

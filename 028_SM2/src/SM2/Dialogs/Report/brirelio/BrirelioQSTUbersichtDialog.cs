@@ -240,7 +240,7 @@ namespace SM2.Dialogs.Report.brirelio
             return new BrirelioXmlInputParams(ll.abrechnungsdatum.FirstDayOfMonth(), ll.abrechnungsdatum.LastDayOfMonth())
             {
                 Uart = uart,
-                ReportDataType = Commons.ReportDataType.QUOTESTEUERUNG,
+                ReportDataType = Commons.ReportDataType.Brirelio_QSTELMUebersicht,
                 ProPerson = false,
                 Language = this.languageSelector1.GetSelected().Language,
                 LohnstatusNr = this.lohnstatusSelector1.Selected?.lohncodenr,
@@ -259,7 +259,7 @@ namespace SM2.Dialogs.Report.brirelio
         {
             LoerCache.DeleteStelleCache();
 
-            if (this._model.ReportDataSource == Commons.ReportDataType.BULLETIN_EDIT_INTERN)
+            if (this._model.ReportDataSource == Commons.ReportDataType.Brirelio_XML)
             {
                 XtraMessageBox.Show(Resources.BrirelioReport_CreateReport_Dieser_Report_ist_nur_für_interne_Zwecke_, "Info", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
