@@ -36,6 +36,8 @@ namespace CommonsUI
 			// the names of the accounting screens
 			Message = SetLabel, Caption = SetLabel, UpdateLabel = SetLabel, ProgressValue = SetProgress, UpdateBarValue = SetProgress,
 			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax,
+			// the names of the admin program's importers
+			Title = SetLabel, Max = SetMax, SetMaxCount = SetMax,
 		}
 
 		private IContainer components = null;

@@ -2267,5 +2267,185 @@ namespace PayrollAdminUI.Properties {
                 return ResourceManager.GetString("VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen", resourceCulture);
             }
         }
+            
+        /// <summary>
+        ///   Looks up a localized string similar to Es werden jetzt {0} Mitarbeiter in Payroll Mandant {1} importiert.
+        /// </summary>
+        internal static string EmployeeImportDialog_EmployeeImportDialogOptions_Es_werden_jetzt__0__Mitarbeiter_in_Payroll_Mandant__1__importiert {
+            get {
+                return ResourceManager.GetString("EmployeeImportDialog_EmployeeImportDialogOptions_Es_werden_jetzt__0__Mitarbeiter_in_Payroll_Mandant__1__importiert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Es wird jetzt {0} Mitarbeiter in Payroll Mandant {1} importiert.
+        /// </summary>
+        internal static string EmployeeImportDialog_EmployeeImportDialogOptions_Es_wird_jetzt__0__Mitarbeiter_in_Payroll_Mandant__1__importiert {
+            get {
+                return ResourceManager.GetString("EmployeeImportDialog_EmployeeImportDialogOptions_Es_wird_jetzt__0__Mitarbeiter_in_Payroll_Mandant__1__importiert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Daten wurden erfolgreich exportiert.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportJson_ItemClick_Daten_wurden_erfolgreich_exportiert {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportJson_ItemClick_Daten_wurden_erfolgreich_exportiert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to JSON-Datei (*.json)|*.json.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportJson_ItemClick_JSON_Datei___json____json {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportJson_ItemClick_JSON_Datei___json____json", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ObbenixLohn_{0}_PersonData_Export.json.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportJson_ItemClick_ObbenixLohn__0__PersonData_Export_json {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportJson_ItemClick_ObbenixLohn__0__PersonData_Export_json", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Daten werden exportiert.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportXml_ItemClick_Daten_werden_exportiert {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportXml_ItemClick_Daten_werden_exportiert", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ObbenixLohn_{0}_PersonData_Export.xml.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportXml_ItemClick_ObbenixLohn__0__PersonData_Export_xml {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportXml_ItemClick_ObbenixLohn__0__PersonData_Export_xml", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to XML-Datei (*.xml)|*.xml.
+        /// </summary>
+        internal static string MainForm_barButtonItemExportXml_ItemClick_XML_Datei___xml____xml {
+            get {
+                return ResourceManager.GetString("MainForm_barButtonItemExportXml_ItemClick_XML_Datei___xml____xml", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Payroll-Login wird überprüft.
+        /// </summary>
+        internal static string ObbenixLohnImporter_ConnectAndLoad_Payroll_Login_wird_überprüft {
+            get {
+                return ResourceManager.GetString("ObbenixLohnImporter_ConnectAndLoad_Payroll_Login_wird_überprüft", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to XLSX-Datei (*.xlsx)|*.xlsx.
+        /// </summary>
+        internal static string ObbenixLohnImporter_barButtonItemTabelleExportieren_ItemClick_XLSX_Datei____xlsx____xlsx {
+            get {
+                return ResourceManager.GetString("ObbenixLohnImporter_barButtonItemTabelleExportieren_ItemClick_XLSX_Datei____xlsx____xlsx", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter (JSON).
+        /// </summary>
+        internal static string ObbenixLohnImporter_simpleButtonImport_Click_Mitarbeiter__JSON_ {
+            get {
+                return ResourceManager.GetString("ObbenixLohnImporter_simpleButtonImport_Click_Mitarbeiter__JSON_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler beim Schreiben der Datei {0}.
+        /// </summary>
+        internal static string ObbenixLohnImporter_simpleButtonTableExport_Click_Fehler_beim_Schreiben_der_Datei__0_ {
+            get {
+                return ResourceManager.GetString("ObbenixLohnImporter_simpleButtonTableExport_Click_Fehler_beim_Schreiben_der_Datei__0_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Obbenix-Lohn-Login wird überprüft.
+        /// </summary>
+        internal static string ObbenixLohnImporter_simpleButtonVerbinden_Click_Obbenix_Lohn_Login_wird_überprüft {
+            get {
+                return ResourceManager.GetString("ObbenixLohnImporter_simpleButtonVerbinden_Click_Obbenix_Lohn_Login_wird_überprüft", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Datenbankserver vom Mandant {0} nicht gefunden.
+        /// </summary>
+        internal static string SageImporter_CheckPayrollLogin_DatenbankServer_vom_Mandant__0__nicht_gefunden {
+            get {
+                return ResourceManager.GetString("SageImporter_CheckPayrollLogin_DatenbankServer_vom_Mandant__0__nicht_gefunden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Sage-OLE-Komponente wird überprüft.
+        /// </summary>
+        internal static string SageImporter_ConnectAndLoad_Sage_OLE_Komponente_wird_überprüft {
+            get {
+                return ResourceManager.GetString("SageImporter_ConnectAndLoad_Sage_OLE_Komponente_wird_überprüft", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Verbinden.
+        /// </summary>
+        internal static string SageImporter_ConnectAndLoad_Verbinden {
+            get {
+                return ResourceManager.GetString("SageImporter_ConnectAndLoad_Verbinden", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Personen importieren.
+        /// </summary>
+        internal static string SageImporter_barButtonItemImport_ItemClick_Personen_importieren {
+            get {
+                return ResourceManager.GetString("SageImporter_barButtonItemImport_ItemClick_Personen_importieren", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to wlm-Datei (*.wlm)|*.wlm|All files (*.*)|*.*.
+        /// </summary>
+        internal static string SageImporter_buttonEditWLPfad_ButtonClick_wlm_Datei____wlm____wlm_All_files__________ {
+            get {
+                return ResourceManager.GetString("SageImporter_buttonEditWLPfad_ButtonClick_wlm_Datei____wlm____wlm_All_files__________", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Benutzer {0}.
+        /// </summary>
+        internal static string SageImporter_simpleButtonImport_Click_Benutzer__0_ {
+            get {
+                return ResourceManager.GetString("SageImporter_simpleButtonImport_Click_Benutzer__0_", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter (Sage).
+        /// </summary>
+        internal static string SageImporter_simpleButtonImport_Click_Mitarbeiter__Sage_ {
+            get {
+                return ResourceManager.GetString("SageImporter_simpleButtonImport_Click_Mitarbeiter__Sage_", resourceCulture);
+            }
+        }
     }
 }

@@ -10,9 +10,7 @@ using PayrollAdminUI.Forms.License;
 using PayrollAdminUI.Forms.Options;
 using PayrollAdminUI.Forms.Params;
 using PayrollAdminUI.Forms.Server;
-#if IMPORTERS
 using PayrollAdminUI.Forms.Services;
-#endif
 using PayrollAdminUI.Forms.Stammdaten;
 using PayrollAdminUI.Forms.Tools;
 using PayrollAdminUI.Forms.User;
@@ -50,14 +48,10 @@ namespace PayrollAdminUI.Forms
                     return new FakForm();
                 case PageType.Parameters:
                     return new ParamListForm();
-#if IMPORTERS
-                // The importers come with their own issue (see README); until then these two
-                // values reach the default branch.
                 case PageType.SageImporter:
                     return new SageImporter();
                 case PageType.ObbenixLohnImporter:
                     return new ObbenixLohnImporter();
-#endif
                 case PageType.DatabaseUsage:
                     return new DatabaseUsageForm();
                 case PageType.SystemInfo:

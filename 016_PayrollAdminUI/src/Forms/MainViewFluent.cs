@@ -215,14 +215,8 @@ namespace PayrollAdminUI.Forms
             accordionControlElementParams.Visible = IsAdmin(_currentRole);
             accordionControlElementPensions.Visible = IsAdmin(_currentRole);
             accordionControlElementChildAllowances.Visible = IsAdmin(_currentRole);
-#if IMPORTERS
             accordionControlElementImportCytarel.Visible = IsSysAdmin(_currentRole);
             accordionControlElementProffixImport.Visible = IsSysAdmin(_currentRole);
-#else
-            // The importers are not in this build (see README), so MainPageProvider has no page for them.
-            accordionControlElementImportCytarel.Visible = false;
-            accordionControlElementProffixImport.Visible = false;
-#endif
             accordionControlElementDBMemoryUsage.Visible = IsSysAdmin(_currentRole);
             accordionControlElementSystemInfo.Visible = IsSysAdmin(_currentRole);
             // Group headers are recomputed from their children here, which overrides the value

@@ -35,7 +35,6 @@ using PayrollAdminBIZ.API.Service;
 using PayrollAdminBIZ.IOC;
 using PayrollAdminUI.Dialogs;
 using PayrollAdminUI.Forms;
-using PayrollAdminUI.Forms.Masterdata.Entry;
 using PayrollAdminUI.Properties;
 using PayrollAdminUI.Session;
 using PayrollAdminUI.UserControls;
@@ -293,11 +292,11 @@ namespace PayrollAdminUI.Forms.Services
                     return false;
                 }
 
-                var payrollClient = new Client
+                var payrollClient = new SM2.BIZ.Model.Xml.Client
                 {
                     Catalog = selectedClient.Catalog,
                     Name = selectedClient.Name,
-                    DBServer = new Server
+                    DBServer = new SM2.BIZ.Model.Xml.Server
                     {
                         Name = dbServer.Name,
                         DBPassword = dbServer.DBPassword,
@@ -529,11 +528,11 @@ namespace PayrollAdminUI.Forms.Services
             var item = clientSelector1.Selected;
             if (!_dbServers.TryGetValue(clientSelector1.Selected.DbServer, out var dbServer))
                 return;
-            var selectedClient = new Client
+            var selectedClient = new SM2.BIZ.Model.Xml.Client
             {
                 Catalog = item.Catalog,
                 Name = item.Name,
-                DBServer = new Server
+                DBServer = new SM2.BIZ.Model.Xml.Server
                 {
                     Name = dbServer.Name,
                     DBPassword = dbServer.DBPassword,

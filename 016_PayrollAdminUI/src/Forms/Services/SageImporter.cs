@@ -1,7 +1,6 @@
 using Commons;
 using Commons.API.Model;
 using CommonsUI;
-using CommonsUI.AccordionHelper;
 using CommonsUI.API;
 using CommonsUI.Controllers;
 using CommonsUI.Forms;
@@ -181,12 +180,13 @@ namespace PayrollAdminUI.Forms.Services
             messages = new List<string>();
             try
             {
-                if (_sageOle != null)
+                if (_sageOle != null && Marshal.IsComObject(_sageOle))
                 {
                     Marshal.ReleaseComObject(_sageOle);
                 }
-                var objectClsidType = Marshal.GetTypeFromCLSID(new Guid("26F48316-3F1F-11D1-AB8F-0040051994AD"));
-                _sageOle = (WL32.Login)Activator.CreateInstance(objectClsidType);
+                // The login class of the WL32 interop assembly is the COM class of that CLSID; created through it, the
+                // component is found without a COM type lookup by CLSID (which Mono does not have).
+                _sageOle = new WL32.LoginClass();
                 messages.Add(Resources.SageImporterMain_CheckSageOle_Sage_OLE_Komponente__OK);
                 return true;
             }
@@ -232,8 +232,8 @@ namespace PayrollAdminUI.Forms.Services
                     messages.Add(string.Format(Resources.SageImporter_CheckPayrollLogin_DatenbankServer_vom_Mandant__0__nicht_gefunden, client.Name));
                     return false;
                 }
-                var selectedclient = new Client { Catalog = client.Catalog, Name = client.Name, DBServer = new Server { Name = dbserver.Name, DBPassword = dbserver.DBPassword, DBUser = dbserver.DBUser, IntegratedSecurity = dbserver.IntegratedSecurity } };
-                _migrationService.Initialize(SessionManager.Current.Server.Name, new List<Client> { selectedclient });
+                var selectedclient = new SM2.BIZ.Model.Xml.Client { Catalog = client.Catalog, Name = client.Name, DBServer = new SM2.BIZ.Model.Xml.Server { Name = dbserver.Name, DBPassword = dbserver.DBPassword, DBUser = dbserver.DBUser, IntegratedSecurity = dbserver.IntegratedSecurity } };
+                _migrationService.Initialize(SessionManager.Current.Server.Name, new List<SM2.BIZ.Model.Xml.Client> { selectedclient });
                 if (!_migrationService.Run(out var errors))
                 {
                     new MigrationErrorsDialog(errors).ShowDialog(this);
