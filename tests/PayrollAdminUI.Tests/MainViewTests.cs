@@ -26,6 +26,8 @@ namespace PayrollAdminUI.Tests
         [InlineData((int)PageType.Parameters, typeof(Forms.Params.ParamListForm))]
         [InlineData((int)PageType.DatabaseUsage, typeof(Forms.Tools.DatabaseUsageForm))]
         [InlineData((int)PageType.SystemInfo, typeof(Forms.Tools.SystemInfoFrom))]
+        [InlineData((int)PageType.SageImporter, typeof(Forms.Services.SageImporter))]
+        [InlineData((int)PageType.ObbenixLohnImporter, typeof(Forms.Services.ObbenixLohnImporter))]
         public void MenuEntryOpensItsPage(int page, System.Type expected)
         {
             using (var login = LoginTests.LogIn(AdminFixture.Login, AdminFixture.Password))
