@@ -56,6 +56,13 @@ namespace Commons
         ANSTELLUNGSSTATUS = 7003, 
 
         [LocalizedDescription("LohncodePerson_NETTOAUFRECHNUNG", typeof(Commons.Properties.Resources))]
-        NETTOAUFRECHNUNG = 7004
+        NETTOAUFRECHNUNG = 7004,
+
+        // Names the main program's designer code uses for the same code groups.
+        [LocalizedDescription("LohncodePerson_LOHNSTATUS", typeof(Commons.Properties.Resources))]
+        Lohnstatus = LOHNSTATUS,
+
+        [LocalizedDescription("LohncodePerson_QST", typeof(Commons.Properties.Resources))]
+        QSTCode = QST
     }
 }

@@ -35,6 +35,7 @@ namespace Payroll.Mutations.Tests
                 Execute(Catalog, batch);
             _zurich = Place("8000", "Zürich", 261);
             _bern = Place("3000", "Bern", 351);
+            Execute(Catalog, "SET IDENTITY_INSERT sal_mitarbeiter ON; INSERT INTO sal_mitarbeiter (key_mitarbeiter, PersNr, Name) VALUES (7, N'7', N'Muster'); SET IDENTITY_INSERT sal_mitarbeiter OFF");
             Execute(Catalog, "INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) VALUES (7, 1, N'Limmatquai', N'1', @z, 1), (7, 2, N'Alte Gasse', N'9', @z, 0)",
                 new SqlParameter("@z", _zurich));
             ConnectionFactory.Build(new Client

@@ -681,7 +681,12 @@ CREATE TABLE [dbo].[sal_mitarbeiter] (
     [KonkubinatsCustody] int NULL,
     [lohnblatt_pwd] nvarchar(255) NULL,
     [template] int NOT NULL DEFAULT 0,
-    [AHVFreiGrenzeTyp] int NULL
+    [AHVFreiGrenzeTyp] int NULL,
+    [MitarbeiterBild] varbinary(max) NULL,
+    [Partner_RenteVon] datetime NULL,
+    [Partner_RenteBis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [CHTage] int NULL
 );
 GO
 CREATE TABLE [dbo].[sal_mitarbeiteradressen] (
@@ -1004,8 +1009,8 @@ CREATE TABLE [dbo].[sal_verwandtschaftsgrad] (
 GO
 CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [Key_MaStelle] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle] PRIMARY KEY,
-    [FK_EinAustritt] int NOT NULL DEFAULT 0,
-    [FK_Stelle] int NOT NULL DEFAULT 0,
+    [FK_EinAustritt] int NULL,
+    [FK_Stelle] int NULL,
     [Vorgabe_Stelle] int NULL,
     [Stelle_Aktiv] int NULL,
     [FK_Funktion] int NULL,
@@ -1055,7 +1060,12 @@ CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [VonNLAAusschliessen] int NULL,
     [VonStatistikAusschliessen] bit NOT NULL DEFAULT 0,
     [Wochenstunden] float NULL,
-    [AnzahlLektionen] float NULL
+    [AnzahlLektionen] float NULL,
+    [nettolohnart] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [FibuFreeText] nvarchar(max) NULL,
+    [AhvFreeAmountRenounced] bit NULL,
+    [AHVGemeldet] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_mutation] (
@@ -1210,6 +1220,50 @@ GO
 
 
 -- ==== Tables and views of the employees, global mutations (emp) ====
+CREATE TABLE [dbo].[sal_mitarbeitereinaustritt] (
+    [key_eintritt] int NOT NULL CONSTRAINT [PK_sal_mitarbeitereinaustritt] PRIMARY KEY,
+    [eintritt] datetime NULL,
+    [austritt] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_xxmitarbeiterstelle_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [Key_MaStelle] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NULL,
+    [FK_Stelle] int NULL,
+    [Stelle_Aktiv] int NULL,
+    [Stelle_Eintritt] datetime NULL,
+    [Stelle_Austritt] datetime NULL,
+    [Stelle_Pensum] float NULL,
+    [FK_Lohnstatus] int NULL,
+    [FK_Funktion] int NULL,
+    [FK_Abteilung] int NULL,
+    [austrittaufheben] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [Wochenstunden] float NULL,
+    [AnzahlLektionen] float NULL,
+    [insertdate] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbeiter_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbeiter_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_mitarbeiter] int NOT NULL DEFAULT 0,
+    [template] int NOT NULL DEFAULT 0,
+    [Name] nvarchar(255) NULL,
+    [Vorname] nvarchar(255) NULL,
+    [FK_Zivilstand] int NULL,
+    [ZivilStandGueltigAb] datetime NULL,
+    [FK_Ausweis] int NULL,
+    [Ausweis_von] datetime NULL,
+    [Ausweis_bis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [fk_qst] int NULL,
+    [FK_Nationalitaet] int NULL,
+    [insertdate] datetime NULL
+);
+GO
 
 -- ==== end of emp ====
 

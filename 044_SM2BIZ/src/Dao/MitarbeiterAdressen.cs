@@ -19,13 +19,13 @@ namespace SM2.BIZ
         public sal_mitarbeiteradressen Data(int emplId, int addrNr, Session session)
         {
             return session.Query<sal_mitarbeiteradressen>()
-                .FirstOrDefault(x => x.Key.fk_mitarbeiter == emplId && x.Key.adressnr == addrNr);
+                .FirstOrDefault(x => x.key.fk_mitarbeiter.key_mitarbeiter == emplId && x.key.adressnr == addrNr);
         }
 
         /// <summary>Alle Adressen des Mitarbeiters.</summary>
         public List<sal_mitarbeiteradressen> GetAdressen(Session session, int emplId)
         {
-            return session.Query<sal_mitarbeiteradressen>().Where(x => x.Key.fk_mitarbeiter == emplId).ToList();
+            return session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == emplId).ToList();
         }
     }
 }

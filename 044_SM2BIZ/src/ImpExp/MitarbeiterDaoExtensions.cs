@@ -16,17 +16,17 @@ namespace SM2.BIZ
 
         public static void Delete(this MitarbeiterAdressen dao, int keyMitarbeiter)
         {
-            Session.Delete(Session.Query<sal_mitarbeiteradressen>().Where(x => x.Key.fk_mitarbeiter == keyMitarbeiter).ToList());
+            Session.Delete(Session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList());
         }
 
         public static List<MitarbeiterAdressenStruct> Data(this MitarbeiterAdressen dao, int keyMitarbeiter)
         {
-            return Session.Query<sal_mitarbeiteradressen>().Where(x => x.Key.fk_mitarbeiter == keyMitarbeiter).ToList()
+            return Session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
                 .OrderBy(x => x.sortorder)
                 .Select(x => new MitarbeiterAdressenStruct
                 {
-                    fk_mitarbeiter = x.Key.fk_mitarbeiter,
-                    adressnr = x.Key.adressnr,
+                    fk_mitarbeiter = x.key.fk_mitarbeiter.key_mitarbeiter,
+                    adressnr = x.key.adressnr,
                     fk_adresstyp = x.fk_adresstyp,
                     fk_plzort = x.fk_plzort?.key_plzortnr ?? -1,
                     strasse = x.strasse,
@@ -50,7 +50,7 @@ namespace SM2.BIZ
             {
                 new sal_mitarbeiteradressen(Session)
                 {
-                    Key = new sal_mitarbeiteradressen.AdressKey { fk_mitarbeiter = keyMitarbeiter, adressnr = a.adressnr },
+                    key = new MitarbeiteradressenKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter), adressnr = a.adressnr },
                     fk_adresstyp = a.fk_adresstyp,
                     fk_plzort = a.fk_plzort == -1 ? null : Session.GetObjectByKey<sal_ortschaften>(a.fk_plzort),
                     strasse = a.strasse,
@@ -72,7 +72,7 @@ namespace SM2.BIZ
         public static Dictionary<int, List<sal_mitarbeiteradressen>> BulkLoadAddressen(this MitarbeiterAdressen dao, Session session)
         {
             return (session ?? Session).Query<sal_mitarbeiteradressen>().ToList()
-                .GroupBy(x => x.Key.fk_mitarbeiter)
+                .GroupBy(x => x.key.fk_mitarbeiter.key_mitarbeiter)
                 .ToDictionary(g => g.Key, g => g.OrderBy(x => x.sortorder).ToList());
         }
 
@@ -106,7 +106,7 @@ namespace SM2.BIZ
                 a.auszahlungsid = ids.Count == 0 ? 1 : ids.Max() + 1;
                 new sal_mitarbeiterauszahlung(Session)
                 {
-                    key = new sal_mitarbeiterauszahlung.AuszahlungKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(a.fk_mitarbeiter), auszahlungsid = a.auszahlungsid },
+                    key = new MitarbeiterauszahlungKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(a.fk_mitarbeiter), auszahlungsid = a.auszahlungsid },
                     prioritaet = a.prioritaet,
                     auszahlungsart = a.auszahlungsart,
                     auszahlungstyp = a.auszahlungstyp,

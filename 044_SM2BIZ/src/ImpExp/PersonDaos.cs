@@ -174,15 +174,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Stellen der Firma (sal_stellen).</summary>
-    public class Stelle
-    {
-        public static sal_stellen FirstStelle(Session session)
-        {
-            return (session ?? XpoDefault.Session).Query<sal_stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
-        }
-    }
-
     /// <summary>Die Firma (sal_firma).</summary>
     public partial class Firma
     {

@@ -3,24 +3,26 @@ using DevExpress.Xpo;
 
 namespace SM2.BIZ
 {
+    /// <summary>Schlüssel einer Adresse: der Mitarbeiter und die Adressnummer.</summary>
+    public struct MitarbeiteradressenKey
+    {
+        [Persistent("fk_mitarbeiter")]
+        public sal_mitarbeiter fk_mitarbeiter { get; set; }
+        [Persistent("adressnr")]
+        public int adressnr { get; set; }
+    }
+
     /// <summary>
     /// Eine Adresse eines Mitarbeiters (Tabelle sal_mitarbeiteradressen, Schlüssel Mitarbeiter + Adressnummer).
     /// </summary>
     [Persistent("sal_mitarbeiteradressen")]
     public partial class sal_mitarbeiteradressen : XPLiteObject
     {
-        public struct AdressKey
-        {
-            [Persistent("fk_mitarbeiter")]
-            public int fk_mitarbeiter { get; set; }
-            [Persistent("adressnr")]
-            public int adressnr { get; set; }
-        }
-
+        public sal_mitarbeiteradressen() : base() { }
         public sal_mitarbeiteradressen(Session session) : base(session) { }
 
         [Key, Persistent]
-        public AdressKey Key { get; set; }
+        public MitarbeiteradressenKey key { get; set; }
         [Size(100)]
         public string zusatzbezeichnung { get; set; }
         [Size(100)]

@@ -3,24 +3,26 @@ using DevExpress.Xpo;
 
 namespace SM2.BIZ
 {
+    /// <summary>Schlüssel einer Auszahlung: der Mitarbeiter und die Auszahlungs-Id.</summary>
+    public struct MitarbeiterauszahlungKey
+    {
+        [Persistent("fk_mitarbeiter")]
+        public sal_mitarbeiter fk_mitarbeiter { get; set; }
+        [Persistent("auszahlungsid")]
+        public int auszahlungsid { get; set; }
+    }
+
     /// <summary>
     /// Eine Auszahlung (Zahlungsverbindung) eines Mitarbeiters (Tabelle sal_mitarbeiterauszahlung, Schlüssel Mitarbeiter + Auszahlungs-Id).
     /// </summary>
     [Persistent("sal_mitarbeiterauszahlung")]
     public partial class sal_mitarbeiterauszahlung : XPLiteObject
     {
-        public struct AuszahlungKey
-        {
-            [Persistent("fk_mitarbeiter")]
-            public sal_mitarbeiter fk_mitarbeiter { get; set; }
-            [Persistent("auszahlungsid")]
-            public int auszahlungsid { get; set; }
-        }
-
+        public sal_mitarbeiterauszahlung() : base() { }
         public sal_mitarbeiterauszahlung(Session session) : base(session) { }
 
         [Key, Persistent]
-        public AuszahlungKey key { get; set; }
+        public MitarbeiterauszahlungKey key { get; set; }
         public int prioritaet { get; set; }
         public int? auszahlungstyp { get; set; }
         public int? dta_art { get; set; }
