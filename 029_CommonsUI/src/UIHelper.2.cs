@@ -206,7 +206,7 @@ namespace CommonsUI
             }
         }
 
-        public static Font SetStyle(Font oldFont, FontStyle style)
+        public static Font SetStyle(this Font oldFont, FontStyle style)
         {
             return new Font(oldFont.FontFamily.Name, oldFont.Size, style);
         }
@@ -256,7 +256,7 @@ namespace CommonsUI
             }
         }
 
-        public static Color TranslateFromSkin(Color color)
+        public static Color TranslateFromSkin(this Color color)
         {
             return CommonSkins.GetSkin(UserLookAndFeel.Default).TranslateColor(color);
         }

@@ -279,7 +279,9 @@ namespace PayrollAdminUI.Forms
                 fluentDesignFormContainer1.Visible = false;
                 fluentDesignFormContainer1.BackColor = item == null ? Color.White : Color.FromArgb(0, 0, 0, 0);
                 // The container is hidden while its content is swapped and shown again after the
-                // new page is shown.
+                // new page is shown; the page it held is closed once the current event is done.
+                foreach (var previous in fluentDesignFormContainer1.Controls.OfType<Control>().ToList())
+                    BeginInvoke(new Action(previous.Dispose));
                 fluentDesignFormContainer1.Controls.Clear();
                 var form = _mainPageProvider.GetPage(type);
                 // A Form has to be non-top-level before WinForms lets it be added to another
@@ -376,9 +378,13 @@ namespace PayrollAdminUI.Forms
             var psi = Process.GetCurrentProcess().StartInfo;
             psi.FileName = Application.ExecutablePath;
             // Looks up a non-public static method of Application by name and calls it only if
-            // found, before the new process is started.
-            typeof(Application).GetMethod("ExitInternal", BindingFlags.NonPublic | BindingFlags.Static)?.Invoke(null, null);
+            // found, before the new process is started; where it is missing (Mono), this process
+            // ends once the new one is started.
+            var exitInternal = typeof(Application).GetMethod("ExitInternal", BindingFlags.NonPublic | BindingFlags.Static);
+            exitInternal?.Invoke(null, null);
             Process.Start(psi);
+            if (exitInternal == null)
+                Environment.Exit(0);
         }
 
         /// <summary>

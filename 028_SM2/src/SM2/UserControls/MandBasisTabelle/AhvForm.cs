@@ -1,4 +1,3 @@
-using PayrollAdminBIZ.BIZ.Model;
 namespace SM2.UserControls.MandBasisTabelle
 {
     using System;
@@ -27,6 +26,7 @@ namespace SM2.UserControls.MandBasisTabelle
     using SM2.BIZ.Model;
     using SM2.Dialogs;
     using SM2.Dialogs.MandBasisTabelle;
+    using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
     using SM2.Properties;
 
     internal class AhvForm : VersicherungControlBase
@@ -469,7 +469,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            if (_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.BV9_BVG_LOHN, data, versHistory))
+            if (_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.AHV, data, versHistory))
             {
                 return false;
             }
@@ -486,7 +486,7 @@ namespace SM2.UserControls.MandBasisTabelle
             }
             int listIndex = list.IndexOf(data);
             return isLatestTimeline && !data.Archived && !_writeProtectedRows.Contains(listIndex) &&
-                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.BV9_BVG_LOHN, data, versHistory);
+                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.AHV, data, versHistory);
         }
 
         private bool IsDynValueEditable(bool isLatestTimeline, VersHistory versHistory, DynAhv data, Func<DynAhv, double> func)
@@ -496,7 +496,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.BV9_BVG_LOHN, data, versHistory) ||
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.AHV, data, versHistory) ||
                    func(data).Equals(0d);
         }
 
@@ -523,7 +523,7 @@ namespace SM2.UserControls.MandBasisTabelle
             }
 
             _gridControllerVersData =
-                new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+                (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                     .InsertAction(barButtonItemAddVersData, DoInsertVersData)
                     .EditAction(barButtonItemEditVersData, DoEditVersData)
                     .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -544,7 +544,7 @@ namespace SM2.UserControls.MandBasisTabelle
                     .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                     .Initialize();
 
-            _gridControllerDynData = new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynAhv>) new GridWithActionsController<DynAhv>(gridControlDynAhv, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddDynData, DoInsertDynData)
                 .EditAction(barButtonItemEditDynData, DoEditDynData)
                 .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)

@@ -19,6 +19,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 
 namespace SM2.UserControls.MandBasisTabelle
@@ -419,7 +420,7 @@ namespace SM2.UserControls.MandBasisTabelle
             if (isLatestTimeline && list.All(x => !x.Archived))
             {
                 return
-                    !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.PerGeneric_Year_Qst, data, hist).Any();
+                    !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.PK, data, hist).Any();
             }
 
             return false;
@@ -442,7 +443,7 @@ namespace SM2.UserControls.MandBasisTabelle
             bool isGroupRow = gridViewDynPk.IsGroupRow(gridViewDynPk.GetRowHandle(rowHandle));
 
             return isLatestTimeline && !data.Archived && !isGroupRow &&
-                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.PerGeneric_Year_Qst, data, versHistory);
+                   !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.PK, data, versHistory);
         }
 
         private bool IsDynValueEditable(bool isLatestTimeline, VersHistory versHistory, DynPk data,
@@ -454,7 +455,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
 
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.PerGeneric_Year, data, versHistory) ||
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.PK, data, versHistory) ||
                    func(data).Equals(0D);
         }
 
@@ -469,7 +470,7 @@ namespace SM2.UserControls.MandBasisTabelle
             {
                 return;
             }
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                                    .InsertAction(barButtonItemAddVersData, () => DoInsertVersData())
                                    .EditAction(barButtonItemEditVersData, data => DoEditVersData(data))
                                    .DeleteAction(barButtonItemDeleteVersData, DoDeleteVersData)
@@ -488,7 +489,7 @@ namespace SM2.UserControls.MandBasisTabelle
                                    .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                                    .Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynPk>(gridControlDynPk, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynPk>) new GridWithActionsController<DynPk>(gridControlDynPk, SessionManager.Current.LoggedInUser.Loginname)
                                   .InsertAction(barButtonItemAddDynData, () => DoInsertDynData())
                                   .EditAction(barButtonItemEditDynData, data => DoEditDynData(data))
                                   .DeleteAction(barButtonItemDeleteDynData, DoDeleteDynData)
@@ -504,7 +505,7 @@ namespace SM2.UserControls.MandBasisTabelle
                                       barButtonItemDeleteDynData.Enabled = focusedRowHandelExists && !data.Archived &&
                                                                            histIsLatestTimeline &&
                                                                            !_versicherungInfoHelper.IsCodeInCalculation(
-                                                                               LohncodePerson.PerGeneric_Year_Qst, data, hist) &&
+                                                                               LohncodePerson.PK, data, hist) &&
                                                                            !isGroupRow;
                                       barButtonItemEditDynData.Enabled = focusedRowHandelExists &&
                                                                          histIsLatestTimeline &&

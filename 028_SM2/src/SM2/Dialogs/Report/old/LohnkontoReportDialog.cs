@@ -13,13 +13,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.Model.FilterModel;
-using SM2.BIZ.Monatsabschluss;
-using SM2.BIZ.Reports.Facade;
 using SM2.BIZ.Reports.Parameters;
-using SM2.BIZ.Reports.Search;
 using SM2.BIZ.Service;
-using SM2.BIZ.Setup.Stammdaten;
 using SM2.Forms.Main;
 using SM2.Properties;
 using SM2.Reports.Handlers;
@@ -122,7 +117,7 @@ public class LohnkontoReportDialog :
             }
         );
 
-        reportFilterStorageControl1.ReportType = ReportDataType.Lohnkonto;
+        reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoPerson;
     }
     
     public bool IsPdfReport => false;

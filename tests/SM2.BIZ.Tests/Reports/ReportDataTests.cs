@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.Linq;
+using Commons;
+using DevExpress.XtraReports.Parameters;
+using Payroll.DataAccess.Reports.DataProviders.AdressListe;
+using Payroll.DataAccess.Reports.DataProviders.Differenzen;
+using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
+using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
+using SM2.BIZ.Model;
+using SM2.BIZ.Reports;
+using SM2.BIZ.Reports.Parameters;
+using LohnkontoCompany = Payroll.DataAccess.Reports.DataProviders.Lohnkonto.Model.Company;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Reports
+{
+    // The data of the reports whose dialogs hand over report parameters (old inputs), for a calculated month.
+    public class ReportDataTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ReportDaten _reportDaten;
+        private readonly ListAndLabelsReportsDataProvider _listAndLabels;
+
+        public ReportDataTests(ClientDatabase db)
+        {
+            if (db.Execute("SELECT COUNT(*) FROM sal_mitarbeiter").Equals(0))
+            {
+                SalaryRunData.Insert(db);
+            }
+
+            var connections = SalaryRunData.Connections(db);
+            _reportDaten = new ReportDaten(connections);
+            _listAndLabels = new ListAndLabelsReportsDataProvider(_reportDaten, new ReportDataProvider(connections));
+        }
+
+        private static ParameterCollection Parameters(params (string Name, object Value)[] values)
+        {
+            var collection = new ParameterCollection();
+            collection.AddRange(values.Select(x => new Parameter { Name = x.Name, Value = x.Value, Type = x.Value?.GetType() }));
+            return collection;
+        }
+
+        [Fact]
+        public void AddressList_OfTheSelectedEmployees_WithTheirPaySlipAddressAndWorkplace()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", new List<int> { SalaryRunData.Huber, SalaryRunData.Meier }), ("Language", Language.DE)),
+                ReportDataType.AdressListeV2).Cast<AdressModel>().ToList();
+
+            Assert.Equal(new[] { "Huber", "Meier" }, rows.Select(x => x.EmplName).ToArray());
+            Assert.Equal("Marktgasse 7", rows[0].EmplAddress);
+            Assert.Equal("Bern", rows[0].EmplCity);
+            Assert.Equal("Zürich", rows[1].WorkingplaceCity);
+        }
+
+        [Fact]
+        public void SalaryRunJournal_OfTheRun_ShowsEachEmployeesCalculatedPositions()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.FR)),
+                ReportDataType.LohnlaufJournal).Cast<LohnlaufJournalModel>().ToList();
+
+            Assert.Equal(8, rows.Count);
+            Assert.Equal(new[] { 1000, 5000, 5100, 6500 }, rows.Where(x => x.EmplKey == SalaryRunData.Meier).Select(x => x.SalCodeKey).ToArray());
+            Assert.Equal(-318, rows.Single(x => x.EmplKey == SalaryRunData.Meier && x.SalCodeKey == 5100).SalaryStatementAmount);
+            Assert.Equal(4735, rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 6500).SalaryStatementAmount);
+            Assert.Equal("Cotisation AVS", rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 5100).SalCodeCaption);
+        }
+
+        [Fact]
+        public void PayrollAccount_OfTheYear_MonthlyAmountsPerEmployeeAndRecapitulation()
+        {
+            var model = new ReportModel { ReportDataSource = ReportDataType.LohnkontoPersonV2 };
+            var input = new NewReportInputParams { Jahr = 2026, VonMonat = 1, BisMonat = 12, MitarbeiterSelection = SalaryRunData.Employees, MitRekap = true, Language = Language.DE };
+            var (tables, _) = _listAndLabels.GetDataProviderAsync(model, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
+
+            var company = tables.Single().Rows.Cast<LohnkontoCompany>().Single();
+            Assert.Equal("LohnkontoPersonV2", tables.Single().RootTableName);
+            Assert.Equal(new[] { SalaryRunData.Meier, SalaryRunData.Huber }, company.Employees.Select(x => x.Id).ToArray());
+            var meier = company.Employees[0];
+            Assert.Equal(-318, meier.SalaryCodes.Single(x => x.Code == "5100").January.Amount);
+            Assert.Null(meier.SalaryCodes.Single(x => x.Code == "5100").February);
+            Assert.Equal(-583, company.Recapitulation.Single(x => x.Code == "5100").January.Amount);
+        }
+
+        [Fact]
+        public void DifferenceList_BetweenTwoRuns_ShowsTheChangedSalaryTypes()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("LohnLauf2", 2),
+                ("Language", Language.DE)), ReportDataType.DifferenzenListeV2).Cast<DifferenzenModel>().ToList();
+
+            var salary = rows.Single(x => x.EmplKey == SalaryRunData.Meier && x.SalCodeKey == 1000);
+            Assert.Equal(200, salary.JobAmount_Diff);
+            Assert.Equal(-5000, rows.Single(x => x.EmplKey == SalaryRunData.Huber && x.SalCodeKey == 1000).JobAmount_Diff);
+        }
+
+        [Fact]
+        public void AccountingJournal_OfTheRun_ShowsTheBookingWithItsAccounts()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)),
+                ReportDataType.FIBUJournalNachLoaV2).Cast<FibuDetailModel>().ToList();
+
+            var booking = rows.Single();
+            Assert.Equal("5000", booking.FibuSollNo);
+            Assert.Equal("1020", booking.FibuHabenNo);
+            Assert.Equal(6000, booking.Amount);
+        }
+    }
+}
