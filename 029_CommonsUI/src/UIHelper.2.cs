@@ -206,7 +206,7 @@ namespace CommonsUI
             }
         }
 
-        public static Font SetStyle(Font oldFont, FontStyle style)
+        public static Font SetStyle(this Font oldFont, FontStyle style)
         {
             return new Font(oldFont.FontFamily.Name, oldFont.Size, style);
         }
@@ -259,12 +259,6 @@ namespace CommonsUI
         public static Color TranslateFromSkin(this Color color)
         {
             return CommonSkins.GetSkin(UserLookAndFeel.Default).TranslateColor(color);
-        }
-
-        /// <summary>The same font in the given style.</summary>
-        public static Font SetStyle(this Font font, FontStyle style)
-        {
-            return new Font(font, style);
         }
 
         public static Func<T, int, bool> AlwaysFalse<T>()

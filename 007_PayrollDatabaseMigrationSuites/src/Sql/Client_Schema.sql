@@ -227,7 +227,7 @@ CREATE TABLE [dbo].[sal_firma] (
     [finanzverantvorname] nvarchar(255) NULL,
     [finanzveranttelefon] nvarchar(255) NULL,
     [fk_finanzverantabteilung] int NOT NULL DEFAULT 0,
-    [notizen] nvarchar(255) NULL,
+    [notizen] nvarchar(max) NULL,
     [strassezusatz] nvarchar(255) NULL,
     [reserve1] nvarchar(255) NULL,
     [fk_finanzverantabtnr] int NULL,
@@ -240,10 +240,10 @@ CREATE TABLE [dbo].[sal_firma] (
     [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
-    [loblattbemerkstatischDE] nvarchar(255) NULL,
-    [loblattbemerkstatischFRA] nvarchar(255) NULL,
-    [loblattbemerkstatischITA] nvarchar(255) NULL,
-    [loblattbemerkstatischENG] nvarchar(255) NULL,
+    [loblattbemerkstatischDE] nvarchar(max) NULL,
+    [loblattbemerkstatischFRA] nvarchar(max) NULL,
+    [loblattbemerkstatischITA] nvarchar(max) NULL,
+    [loblattbemerkstatischENG] nvarchar(max) NULL,
     [UID] nvarchar(255) NULL,
     [HRNR] nvarchar(255) NULL,
     [Arbeitszeit] float NOT NULL DEFAULT 0,
@@ -797,9 +797,9 @@ CREATE TABLE [dbo].[sal_nationalitaeten] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [isocode] nvarchar(255) NULL,
@@ -812,9 +812,9 @@ CREATE TABLE [dbo].[sal_ortschaften] (
     [ort] nvarchar(255) NULL,
     [kt] nvarchar(255) NULL,
     [land] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [GDENr] int NOT NULL DEFAULT 0,
@@ -898,11 +898,12 @@ CREATE TABLE [dbo].[sal_Stellen] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
-    [insertmachine] nvarchar(255) NULL
+    [insertmachine] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_stellestat] (
@@ -1223,7 +1224,9 @@ GO
 CREATE TABLE [dbo].[sal_bvgtabellen] (
     [key_bvg] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgtabellen] PRIMARY KEY,
     [code] nvarchar(255) NULL,
-    [bezeichnung] nvarchar(255) NULL
+    [bezeichnung] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL
 );
 GO
 CREATE TABLE [dbo].[sal_dynpk] (
@@ -1273,6 +1276,247 @@ CREATE TABLE [dbo].[sal_dynfak] (
 );
 GO
 
+CREATE TABLE [dbo].[sal_ausbildung] (
+    [Key_Ausbildung] int NOT NULL CONSTRAINT [PK_sal_ausbildung] PRIMARY KEY,
+    [FK_Firma] int NULL,
+    [FK_Parent] int NULL,
+    [AusbildungsNr] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Zusatzinfo] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_austrittsgruende] (
+    [key_austrittsgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_austrittsgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_gesperrtgruende] (
+    [key_gesperrtgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_gesperrtgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_orgcodes] (
+    [key_orgcode] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_orgcodes] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_waehrung] (
+    [key_waehrung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_waehrung] PRIMARY KEY,
+    [kuerzel] nvarchar(255) NULL,
+    [isocode] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kurs] float NOT NULL DEFAULT 0,
+    [einheit] float NOT NULL DEFAULT 0,
+    [vorgabe] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mwst] (
+    [Key_mwst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mwst] PRIMARY KEY,
+    [Code] nvarchar(255) NULL,
+    [Beschreibung] nvarchar(255) NULL,
+    [Konto] nvarchar(255) NULL,
+    [Inklusive] bit NOT NULL DEFAULT 0,
+    [Vorsteuer] bit NOT NULL DEFAULT 0,
+    [Satz] float NOT NULL DEFAULT 0,
+    [Quote] float NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_kantone] (
+    [key_kanton] int NOT NULL CONSTRAINT [PK_sal_kantone] PRIMARY KEY,
+    [Kanton_kurz] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncode] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncode] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncodepers] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncodepers] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmazusatzfelder] (
+    [zusatzfeldnr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL,
+    [wert] float NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmazusatzfelder] PRIMARY KEY ([zusatzfeldnr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_individualtabellen] (
+    [key_individual] int NOT NULL CONSTRAINT [PK_sal_individualtabellen] PRIMARY KEY,
+    [fk_firma] int NULL,
+    [fk_versicherung] int NULL,
+    [bezeichnung] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [todate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmaindividualtabellen] (
+    [zeile] int NOT NULL,
+    [fk_individual] int NOT NULL,
+    [vondatum] datetime NULL,
+    [bisdatum] datetime NULL,
+    [vonwert] float NULL,
+    [biswert] float NULL,
+    [wert] float NULL,
+    [zusatzwert1] nvarchar(255) NULL,
+    [zusatzwert2] nvarchar(255) NULL,
+    [kommentar] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_firmaindividualtabellen] PRIMARY KEY ([zeile], [fk_individual])
+);
+GO
+CREATE TABLE [dbo].[sal_firmalse] (
+    [LSE_ID] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_firmalse] PRIMARY KEY,
+    [Art] int NOT NULL DEFAULT 0,
+    [Sort] int NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL
+);
+GO
+-- Lookup values a new client starts with: the cantons, the four languages, the usual currencies.
+INSERT INTO [dbo].[sal_kantone] ([key_kanton], [Kanton_kurz], [Bezeichnung0]) VALUES (1, N'AG', N'Aargau'), (2, N'AI', N'Appenzell I.Rh.'), (3, N'AR', N'Appenzell A.Rh.'), (4, N'BE', N'Bern'), (5, N'BL', N'Basel-Landschaft'), (6, N'BS', N'Basel-Stadt'), (7, N'FR', N'Freiburg'), (8, N'GE', N'Genf'), (9, N'GL', N'Glarus'), (10, N'GR', N'Graubünden'), (11, N'JU', N'Jura'), (12, N'LU', N'Luzern'), (13, N'NE', N'Neuenburg'), (14, N'NW', N'Nidwalden'), (15, N'OW', N'Obwalden'), (16, N'SG', N'St. Gallen'), (17, N'SH', N'Schaffhausen'), (18, N'SO', N'Solothurn'), (19, N'SZ', N'Schwyz'), (20, N'TG', N'Thurgau'), (21, N'TI', N'Tessin'), (22, N'UR', N'Uri'), (23, N'VD', N'Waadt'), (24, N'VS', N'Wallis'), (25, N'ZG', N'Zug'), (26, N'ZH', N'Zürich');
+GO
+INSERT INTO [dbo].[sal_Sprachen] ([Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kuerzel], [Vorgabe]) VALUES
+    (N'Deutsch', N'Allemand', N'Tedesco', N'German', N'D', 1), (N'Französisch', N'Français', N'Francese', N'French', N'F', 0),
+    (N'Italienisch', N'Italien', N'Italiano', N'Italian', N'I', 0), (N'Englisch', N'Anglais', N'Inglese', N'English', N'E', 0);
+GO
+INSERT INTO [dbo].[sal_waehrung] ([kuerzel], [isocode], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kurs], [einheit], [vorgabe]) VALUES
+    (N'CHF', N'CHF', N'Schweizer Franken', N'Franc suisse', N'Franco svizzero', N'Swiss franc', 1, 1, 1),
+    (N'EUR', N'EUR', N'Euro', N'Euro', N'Euro', N'Euro', 0, 1, 0),
+    (N'USD', N'USD', N'US-Dollar', N'Dollar américain', N'Dollaro statunitense', N'US dollar', 0, 1, 0),
+    (N'GBP', N'GBP', N'Britisches Pfund', N'Livre sterling', N'Sterlina britannica', N'Pound sterling', 0, 1, 0);
+GO
+-- The company's reserve wage codes (employees and positions) and extra fields: free, to be named by the client.
+INSERT INTO [dbo].[sal_firmareslohncodepers] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmareslohncode] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmazusatzfelder] ([zusatzfeldnr], [fk_firma], [wert]) VALUES (1, 1, 0), (2, 1, 0), (3, 1, 0), (4, 1, 0), (5, 1, 0), (6, 1, 0), (7, 1, 0), (8, 1, 0), (9, 1, 0), (10, 1, 0), (11, 1, 0), (12, 1, 0), (13, 1, 0), (14, 1, 0), (15, 1, 0), (16, 1, 0), (17, 1, 0), (18, 1, 0), (19, 1, 0), (20, 1, 0);
+GO
+-- The insurances a new client starts with, each with a first time line: AHV (standard codes AHV, VK, ALV, ALVZ), the
+-- accident insurance, supplementary accident and daily sickness allowance insurance, BVG, pension fund, health insurance,
+-- the family compensation funds (group FAKAG____ with the association and one fund per canton) and the withholding tax
+-- (group STE, fk_kanton 0, with one insurance per canton).
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
+    (1, N'AHV', 1, 5001, 0, 1, 1, N'AHV/IV/EO/ALV', N'AVS/AI/APG/AC', N'AVS/AI/IPG/AD', N'OASI/DI/IC/UI'),
+    (1, N'UVG', 1, 5018, 0, 1, 2, N'Unfallversicherung UVG', N'Assurance-accidents LAA', N'Assicurazione infortuni LAINF', N'Accident insurance'),
+    (1, N'UVGZ', 1, 5014, 0, 1, 3, N'UVG-Zusatzversicherung', N'Assurance complémentaire LAA', N'Assicurazione complementare LAINF', N'Supplementary accident insurance'),
+    (1, N'KTG', 1, 5005, 0, 1, 4, N'Krankentaggeld', N'Indemnités journalières maladie', N'Indennità giornaliera di malattia', N'Daily sickness allowance'),
+    (1, N'BVG', 1, 5003, 0, 1, 5, N'Berufliche Vorsorge BVG', N'Prévoyance professionnelle LPP', N'Previdenza professionale LPP', N'Occupational pension'),
+    (1, N'PK', 1, 5004, 0, 1, 6, N'Pensionskasse', N'Caisse de pension', N'Cassa pensioni', N'Pension fund'),
+    (1, N'KK', 1, 5006, 0, 1, 7, N'Krankenkasse', N'Caisse maladie', N'Cassa malati', N'Health insurance'),
+    (1, N'FAKAG____', 0, 5011, 0, 1, 8, N'Familienausgleichskassen', N'Caisses d''allocations familiales', N'Casse di compensazione per assegni familiari', N'Family compensation funds'),
+    (1, N'STE', 0, 5010, 0, 1, 9, N'Quellensteuer', N'Impôt à la source', N'Imposta alla fonte', N'Withholding tax');
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAKVERB', 1, 5020, 0, key_versicherung, 1, 0, N'FAK-Verband', N'Association CAF', N'Associazione CAF', N'FAK association' FROM [dbo].[sal_versicherungen] WHERE kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAK' + k.Kanton_kurz, 1, 5011, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'FAK ' + k.Bezeichnung0, N'CAF ' + k.Kanton_kurz, N'CAF ' + k.Kanton_kurz, N'FAK ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'QST' + k.Kanton_kurz, 1, 5010, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'Quellensteuer ' + k.Bezeichnung0, N'Impôt à la source ' + k.Kanton_kurz, N'Imposta alla fonte ' + k.Kanton_kurz, N'Withholding tax ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'STE';
+GO
+INSERT INTO [dbo].[sal_versicherungenHist] ([fk_versicherung], [Von], [Bemerkung]) SELECT key_versicherung, '2025-01-01', NULL FROM [dbo].[sal_versicherungen];
+GO
+INSERT INTO [dbo].[sal_dynahv] ([fk_versichhist], [Zeile], [Code], [Lohn_ab], [Lohn_bis], [AN_m], [AN_w], [AG_m], [AG_w], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT h.key_versicherungshist, r.Zeile, r.Code, r.LohnAb, r.LohnBis, r.AN, r.AN, r.AG, r.AG, r.B0, r.B1, r.B2, r.B3
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    CROSS JOIN (SELECT 1 AS Zeile, N'AHV' AS Code, 0 AS LohnAb, 0 AS LohnBis, 5.3 AS AN, 5.3 AS AG, N'AHV/IV/EO' AS B0, N'AVS/AI/APG' AS B1, N'AVS/AI/IPG' AS B2, N'OASI/DI/IC' AS B3
+                UNION ALL SELECT 2, N'ALV', 0, 148200, 1.1, 1.1, N'ALV', N'AC', N'AD', N'UI'
+                UNION ALL SELECT 3, N'ALVZ', 148200, 0, 0, 0, N'ALV-Zusatzbeitrag', N'AC supplémentaire', N'AD supplementare', N'Supplementary UI'
+                UNION ALL SELECT 4, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
+    WHERE v.kuerzel = N'AHV';
+GO
 -- ==== end of ins ====
 
 

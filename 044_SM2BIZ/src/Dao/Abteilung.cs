@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Reads the departments (sal_abteilungen).
     /// </summary>
-    public class Abteilung
+    public partial class Abteilung
     {
         /// <summary>All departments, inactive ones included, by abbreviation.</summary>
         public List<sal_abteilungen> GetAll(Session session)

@@ -7,7 +7,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Reads the hierarchical positions / management functions (sal_fuehrungsfunktionen).
     /// </summary>
-    public class FFunktion : Basis
+    public partial class FFunktion : Basis
     {
         /// <summary>The functions that are not inactive, by abbreviation.</summary>
         public List<sal_fuehrungsfunktionen> GetAllActive(Session session)

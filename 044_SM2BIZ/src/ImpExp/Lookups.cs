@@ -35,24 +35,9 @@ namespace SM2.BIZ
         public bool Deleted { get; set; }
     }
 
-    /// <summary>Eine Sprache (Tabelle sal_sprachen).</summary>
-    [Persistent("sal_sprachen")]
-    public class sal_sprachen : XPLiteObject
-    {
-        public sal_sprachen(Session session) : base(session) { }
-
-        [Key(true)]
-        public int Key_Sprache { get; set; }
-        public string bezeichnung0 { get; set; }
-        public string bezeichnung1 { get; set; }
-        public string bezeichnung2 { get; set; }
-        public string bezeichnung3 { get; set; }
-        public string kuerzel { get; set; }
-    }
-
     /// <summary>Eine Nationalität (Tabelle sal_nationalitaeten, ISO-Code des Landes).</summary>
     [Persistent("sal_nationalitaeten")]
-    public class sal_nationalitaeten : XPLiteObject
+    public class sal_nationalitaeten : XPLiteObject, Commons.API.i18n.I18nBezeichnungLowerCase
     {
         public sal_nationalitaeten(Session session) : base(session) { }
 
@@ -65,6 +50,14 @@ namespace SM2.BIZ
         public string kuerzel { get; set; }
         public string isocode { get; set; }
         public bool? deleted { get; set; }
+        public DateTime? fromdate { get; set; }
+        public DateTime? todate { get; set; }
+        public DateTime? insertdate { get; set; }
+        public string insertuser { get; set; }
+
+        public string GetBezeichnung() => Commons.API.i18n.I18nUtils.GetBezeichnung(this);
+
+        public override string ToString() => GetBezeichnung();
     }
 
     /// <summary>Eine Familienausgleichskasse (Tabelle sal_familienak) mit ihrer Versicherung.</summary>
@@ -99,6 +92,14 @@ namespace SM2.BIZ
         public int? fk_kanton { get; set; }
         public bool? deleted { get; set; }
         public bool? Manuell { get; set; }
+        public int GDENr { get; set; }
+        [Size(255)]
+        public string gemeinde { get; set; }
+        public int? zusatzZiffer { get; set; }
+        public DateTime? insertdate { get; set; }
+        public string insertuser { get; set; }
+
+        public override string ToString() => (plz + " " + ort).Trim();
     }
 
     /// <summary>Eine Bank (Tabelle sal_bankenstamm) mit BC-Nummer (Clearing) und SWIFT.</summary>
@@ -122,5 +123,17 @@ namespace SM2.BIZ
         [Size(10)]
         public string ISOCode { get; set; }
         public bool isdeleted { get; set; }
+        [Size(255)]
+        public string sicnummer { get; set; }
+        [Size(255)]
+        public string eurosicteilnahme { get; set; }
+        [Size(255)]
+        public string sicteilnahme { get; set; }
+        [Size(255)]
+        public string kurzbezeichnung { get; set; }
+        public DateTime insertdate { get; set; }
+        public string insertuser { get; set; }
+
+        public override string ToString() => (bcnummer + " " + Bank_Institut).Trim();
     }
 }

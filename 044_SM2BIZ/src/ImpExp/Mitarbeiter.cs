@@ -103,8 +103,8 @@ namespace SM2.BIZ
             m.AHVNr = pers.SozVersNr;
             m.FK_Anrede = Lookup<sal_anreden>(pers.FK_Anrede);
             m.FK_Titel = Lookup<sal_Titel>(pers.FK_Titel);
-            m.FK_Sprache = Lookup<sal_sprachen>(pers.FK_Sprache);
-            m.fk_muttersprache = Lookup<sal_sprachen>(pers.fk_muttersprache);
+            m.FK_Sprache = Lookup<sal_Sprachen>(pers.FK_Sprache);
+            m.fk_muttersprache = Lookup<sal_Sprachen>(pers.fk_muttersprache);
             m.FK_Nationalitaet = Lookup<sal_nationalitaeten>(pers.Fk_nationalitaet);
             m.FK_FAK = Lookup<sal_familienak>(pers.FK_FAK);
             m.FK_Zivilstand = pers.FK_Zivilstand;

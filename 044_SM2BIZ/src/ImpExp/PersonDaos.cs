@@ -114,7 +114,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Zahlungskonten der Firma (sal_firmakonto).</summary>
-    public class FirmaKonto
+    public partial class FirmaKonto
     {
         public List<FirmakontoStruct> DataList()
         {
@@ -131,7 +131,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Banken (sal_bankenstamm).</summary>
-    public class Clearing
+    public partial class Clearing
     {
         public static sal_bankenstamm Data(int keyBank, Session session)
         {
@@ -146,7 +146,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Ortschaften (sal_ortschaften).</summary>
-    public class PLZOrt
+    public partial class PLZOrt
     {
         public int GetUniqueKey()
         {
@@ -156,7 +156,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Titel (sal_Titel).</summary>
-    public class Titel
+    public partial class Titel
     {
         public static sal_Titel Data(int? key)
         {
@@ -165,7 +165,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die BUR-Betriebe (sal_bur).</summary>
-    public class BUR
+    public partial class BUR
     {
         /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
         public static sal_bur FirstBur(Session session)
@@ -174,12 +174,12 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Stellen der Firma (sal_stellen).</summary>
+    /// <summary>Die Stellen der Firma (sal_Stellen).</summary>
     public class Stelle
     {
-        public static sal_stellen FirstStelle(Session session)
+        public static sal_Stellen FirstStelle(Session session)
         {
-            return (session ?? XpoDefault.Session).Query<sal_stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
+            return (session ?? XpoDefault.Session).Query<sal_Stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
         }
     }
 

@@ -31,7 +31,7 @@ namespace SM2.BIZ
         [Size(50)]
         public string AHVNr { get; set; }
         [Persistent("FK_Sprache")]
-        public sal_sprachen FK_Sprache { get; set; }
+        public sal_Sprachen FK_Sprache { get; set; }
         [Persistent("FK_FAK")]
         public sal_familienak FK_FAK { get; set; }
         public int? FK_Zivilstand { get; set; }
@@ -52,7 +52,7 @@ namespace SM2.BIZ
         [Size(50)]
         public string Natel { get; set; }
         [Persistent("fk_muttersprache")]
-        public sal_sprachen fk_muttersprache { get; set; }
+        public sal_Sprachen fk_muttersprache { get; set; }
         [Size(255)]
         public string persinfo1 { get; set; }
         [Size(255)]

@@ -67,7 +67,7 @@ namespace SM2.BIZ
 
     /// <summary>Die Firma (Tabelle sal_firma).</summary>
     [Persistent("sal_firma")]
-    public class sal_firma : XPLiteObject
+    public partial class sal_firma : XPLiteObject
     {
         public sal_firma(Session session) : base(session) { }
 

@@ -16,7 +16,7 @@ namespace SM2.BIZ
         [Persistent("FK_EinAustritt")]
         public sal_mitarbeitereinaustritt FK_EinAustritt { get; set; }
         [Persistent("FK_Stelle")]
-        public sal_stellen FK_Stelle { get; set; }
+        public sal_Stellen FK_Stelle { get; set; }
         public int? Stelle_Aktiv { get; set; }
         public DateTime? Stelle_Eintritt { get; set; }
         public DateTime? Stelle_Austritt { get; set; }
@@ -49,20 +49,6 @@ namespace SM2.BIZ
 
         [Key]
         public int key_eintritt { get; set; }
-    }
-
-    /// <summary>Eine Stelle der Firma (Tabelle sal_stellen).</summary>
-    [Persistent("sal_stellen")]
-    public class sal_stellen : XPLiteObject
-    {
-        public sal_stellen(Session session) : base(session) { }
-
-        [Key(true)]
-        public int Key_Stelle { get; set; }
-        public string Bezeichnung0 { get; set; }
-        public string Bezeichnung1 { get; set; }
-        public string Bezeichnung2 { get; set; }
-        public string Bezeichnung3 { get; set; }
     }
 
     /// <summary>Ein Salärfeld einer Stelle (Tabelle sal_mitarbeitersalaer, Schlüssel Stelle + Sortkey).</summary>
@@ -136,7 +122,7 @@ namespace SM2.BIZ
 
     /// <summary>Ein Betrieb im Betriebs- und Unternehmensregister (Tabelle sal_bur) mit seiner Normalarbeitszeit.</summary>
     [Persistent("sal_bur")]
-    public class sal_bur : XPLiteObject
+    public partial class sal_bur : XPLiteObject
     {
         public sal_bur(Session session) : base(session) { }
 
