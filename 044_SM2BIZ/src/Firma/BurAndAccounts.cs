@@ -44,11 +44,6 @@ namespace SM2.BIZ
             return XpoDefault.Session.GetObjectByKey<sal_bur>(id)?.ToString() ?? string.Empty;
         }
 
-        public List<sal_bur> GetAll(Session session)
-        {
-            return new XPCollection<sal_bur>(session ?? XpoDefault.Session).ToList().OrderBy(x => x.BUR_ID).ToList();
-        }
-
         public List<Burstruct> DataList()
         {
             return GetAll(XpoDefault.Session).ConvertAll(ToStruct);

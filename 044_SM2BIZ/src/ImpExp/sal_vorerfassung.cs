@@ -65,18 +65,6 @@ namespace SM2.BIZ
         public double? betrag { get; set; }
     }
 
-    /// <summary>Die Firma (Tabelle sal_firma).</summary>
-    [Persistent("sal_firma")]
-    public partial class sal_firma : XPLiteObject
-    {
-        public sal_firma(Session session) : base(session) { }
-
-        [Key(true)]
-        public int key_firma { get; set; }
-        public string bezeichnung { get; set; }
-        public string kuerzel { get; set; }
-    }
-
     /// <summary>Eine Lohnart der Firma (Tabelle sal_lohnarten) mit den Formeln für Einheit und Ansatz.</summary>
     [Persistent("sal_lohnarten")]
     public class sal_lohnarten : XPLiteObject
@@ -104,48 +92,6 @@ namespace SM2.BIZ
         public string einheit { get; set; }
         public string ansatz { get; set; }
         public bool? deleted { get; set; }
-    }
-
-    /// <summary>Eine Kostenstelle eines Lohnlaufs (Tabelle sal_kostenstellen).</summary>
-    [Persistent("sal_kostenstellen")]
-    public class sal_kostenstellen : XPLiteObject
-    {
-        public struct KstKey
-        {
-            [Persistent("key_kst")]
-            public int key_kst { get; set; }
-            [Persistent("fk_lohnlauf")]
-            public int fk_lohnlauf { get; set; }
-        }
-
-        public sal_kostenstellen(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public KstKey key { get; set; }
-        [Size(50)]
-        public string kstnr { get; set; }
-        public string bezeichnung0 { get; set; }
-    }
-
-    /// <summary>Ein Fibu-Konto eines Lohnlaufs (Tabelle sal_fibukonto).</summary>
-    [Persistent("sal_fibukonto")]
-    public class sal_fibukonto : XPLiteObject
-    {
-        public struct KontoKey
-        {
-            [Persistent("key_konto")]
-            public int key_konto { get; set; }
-            [Persistent("fk_lohnlauf")]
-            public int fk_lohnlauf { get; set; }
-        }
-
-        public sal_fibukonto(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public KontoKey key { get; set; }
-        [Size(50)]
-        public string fibukontonr { get; set; }
-        public string bezeichnung0 { get; set; }
     }
 
     /// <summary>Ein Zahlungskonto der Firma (Tabelle sal_firmakonto).</summary>

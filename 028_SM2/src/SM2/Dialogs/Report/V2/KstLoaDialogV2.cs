@@ -6,7 +6,6 @@ using CommonsUI.API;
 using CommonsUI.UserControls;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
-using SM2.BIZ.API;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Forms.Main;
@@ -50,7 +49,7 @@ namespace SM2.Dialogs.Report.V2 {
                 }
             );
 
-            reportFilterStorageControl1.ReportType = ReportDataType.LohnkontoReport;
+            reportFilterStorageControl1.ReportType = ReportDataType.FIBUKostenProKstLoaV2;
         }
         
         public bool IsPdfReport => true;

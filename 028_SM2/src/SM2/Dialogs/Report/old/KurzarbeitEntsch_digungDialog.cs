@@ -1,7 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
-using SM2.BIZ.Interfaces;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Parameters;
 using SM2.Reports.Handlers;
@@ -18,7 +17,7 @@ namespace SM2.Dialogs.Report.old
 {
     public partial class KurzarbeitEntschädigungDialog : XtraForm, IReportDialog
     {
-        private readonly ReportDialogDelegate<Biz.Reports.Parameters.KurzarbeitReportParams> _delegate;
+        private readonly ReportDialogDelegate<KurzarbeitReportParams> _delegate;
         private readonly Stelle _stelleDao = Bootstrapper.GetInstance<Stelle>();
         private readonly MouseScrollController _mouseController;
 

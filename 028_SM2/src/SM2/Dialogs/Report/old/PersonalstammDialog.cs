@@ -5,9 +5,7 @@ using CommonsUI.Controllers;
 using CommonsUI.UserControls;
 using SM2.BIZ;
 using SM2.BIZ.Model;
-using SM2.BIZ.Reports.Mitarbeiterstammdaten;
 using SM2.BIZ.Reports.Parameters;
-using SM2.BIZ.TreeViewNodes;
 using SM2.Forms.Main;
 using SM2.Reports.Handlers;
 using SM2.UserControls;
@@ -55,7 +53,7 @@ namespace SM2.Dialogs.Report.old
                     return true;
                 });
 
-            reportFilterStorageControl1.ReportType = ReportDataType.Personalstammdaten;
+            reportFilterStorageControl1.ReportType = ReportDataType.PersonalStamm;
         }
         #region IReportDialog
         public bool IsPdfReport => false;
