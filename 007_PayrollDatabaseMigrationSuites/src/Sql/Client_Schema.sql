@@ -111,7 +111,8 @@ CREATE TABLE [dbo].[sal_bankenstamm] (
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [ISOCode] nvarchar(255) NULL,
-    [isdeleted] bit NOT NULL DEFAULT 0
+    [isdeleted] bit NOT NULL DEFAULT 0,
+    [BuildingNumber] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_bur] (
@@ -1491,6 +1492,23 @@ CREATE TABLE [dbo].[sal_firmalse] (
     [Kommentar3] nvarchar(255) NULL
 );
 GO
+CREATE TABLE [dbo].[sal_fakverband] (
+    [key_fakverband] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverband] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [aktiv] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fakverbanddetails] (
+    [key_fakverbanddetails] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverbanddetails] PRIMARY KEY,
+    [kanton] int NOT NULL DEFAULT 0,
+    [nummer] nvarchar(255) NULL,
+    [subnummer] nvarchar(255) NULL,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [updatedate] datetime NULL
+);
+GO
 -- Lookup values a new client starts with: the cantons, the four languages, the usual currencies.
 INSERT INTO [dbo].[sal_kantone] ([key_kanton], [Kanton_kurz], [Bezeichnung0]) VALUES (1, N'AG', N'Aargau'), (2, N'AI', N'Appenzell I.Rh.'), (3, N'AR', N'Appenzell A.Rh.'), (4, N'BE', N'Bern'), (5, N'BL', N'Basel-Landschaft'), (6, N'BS', N'Basel-Stadt'), (7, N'FR', N'Freiburg'), (8, N'GE', N'Genf'), (9, N'GL', N'Glarus'), (10, N'GR', N'Graubünden'), (11, N'JU', N'Jura'), (12, N'LU', N'Luzern'), (13, N'NE', N'Neuenburg'), (14, N'NW', N'Nidwalden'), (15, N'OW', N'Obwalden'), (16, N'SG', N'St. Gallen'), (17, N'SH', N'Schaffhausen'), (18, N'SO', N'Solothurn'), (19, N'SZ', N'Schwyz'), (20, N'TG', N'Thurgau'), (21, N'TI', N'Tessin'), (22, N'UR', N'Uri'), (23, N'VD', N'Waadt'), (24, N'VS', N'Wallis'), (25, N'ZG', N'Zug'), (26, N'ZH', N'Zürich');
 GO
@@ -1536,6 +1554,8 @@ GO
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
     SELECT 1, N'QST' + k.Kanton_kurz, 1, 5010, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'Quellensteuer ' + k.Bezeichnung0, N'Impôt à la source ' + k.Kanton_kurz, N'Imposta alla fonte ' + k.Kanton_kurz, N'Withholding tax ' + k.Kanton_kurz
     FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'STE';
+GO
+INSERT INTO [dbo].[sal_familienak] ([bezeichnung], [fk_versicherung]) SELECT Bezeichnung0, key_versicherung FROM [dbo].[sal_versicherungen] WHERE VersTyp = 5011 AND endstufe = 1;
 GO
 INSERT INTO [dbo].[sal_versicherungenHist] ([fk_versicherung], [Von], [Bemerkung]) SELECT key_versicherung, '2025-01-01', NULL FROM [dbo].[sal_versicherungen];
 GO

@@ -128,6 +128,24 @@ namespace SM2.BIZ
                 .OrderByDescending(x => x.Von).ToList();
         }
 
+        /// <summary>Alle Zuordnungen.</summary>
+        public List<sal_burstelle> GetAll(Session session)
+        {
+            return new XPCollection<sal_burstelle>(session ?? Session).ToList().OrderBy(x => x.Von).ToList();
+        }
+
+        /// <summary>Die letzte Zuordnung der Stelle, die spätestens im Jahr beginnt, null ohne.</summary>
+        public static sal_burstelle GetLetzteBurStelle(int keyMaStelle, int jahr)
+        {
+            return ByStelle(Session, keyMaStelle).FirstOrDefault(x => x.Von.Year <= jahr);
+        }
+
+        /// <summary>Die Zuordnungen der Stelle, die spätestens am Datum beginnen, die neueste zuerst.</summary>
+        public static IEnumerable<sal_burstelle> FindBurStellen(int keyMaStelle, DateTime datum)
+        {
+            return ByStelle(Session, keyMaStelle).Where(x => x.Von <= datum);
+        }
+
         /// <summary>Die heute gültige Zuordnung der Stelle (sonst die früheste), null ohne Zuordnung.</summary>
         public static sal_burstelle DataClass(int keyMaStelle)
         {

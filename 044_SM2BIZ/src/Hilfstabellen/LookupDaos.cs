@@ -193,6 +193,16 @@ namespace SM2.BIZ
         {
             return new XPCollection<sal_mwst>(XpoDefault.Session, null, new SortProperty("Code", DevExpress.Xpo.DB.SortingDirection.Ascending));
         }
+
+        /// <summary>Legt den Code an oder führt Beschreibung und Satz nach (Import aus der Buchhaltung).</summary>
+        public static sal_mwst UpdateOrInsert(string code, string beschreibung, double satz)
+        {
+            var row = Data().FirstOrDefault(x => x.Code.SecureTrim() == code.SecureTrim()) ?? new sal_mwst(XpoDefault.Session) { Code = code.SecureTrim() };
+            row.Beschreibung = beschreibung;
+            row.Satz = satz;
+            row.Save();
+            return row;
+        }
     }
 
     /// <summary>Die Kantone (sal_kantone).</summary>

@@ -104,7 +104,7 @@ namespace SM2.BIZ
 
     /// <summary>Eine Bank (Tabelle sal_bankenstamm) mit BC-Nummer (Clearing) und SWIFT.</summary>
     [Persistent("sal_bankenstamm")]
-    public class sal_bankenstamm : XPLiteObject
+    public partial class sal_bankenstamm : XPLiteObject
     {
         public sal_bankenstamm(Session session) : base(session) { }
 

@@ -54,12 +54,13 @@ namespace SM2.BIZ.Model
         public string versNr2 { get; set; }
         public string versNr3 { get; set; }
         public string versNr4 { get; set; }
-        public bool? Enabled { get; set; }
+        /// <summary>Eingeschaltet; eine ausgeschaltete Versicherung gilt als gelöscht (beim FAK-Verband: nicht aktiv).</summary>
+        public bool Enabled { get; set; } = true;
 
         /// <summary>Gelöscht: die Versicherung ist ausgeschaltet (Enabled = false) und wird nicht mehr angeboten.</summary>
         public bool Deleted
         {
-            get => Enabled == false;
+            get => !Enabled;
             set => Enabled = !value;
         }
 

@@ -31,6 +31,11 @@ namespace SM2.BIZ.Dao
         void Save(VersicherungModel model);
         void Save(Session session, VersicherungModel model, sal_versicherungen parent = null);
         VersicherungModel ToModel(sal_versicherungen versicherung);
+        sal_versicherungen ByPk(Session session, int id);
+        List<sal_versicherungen> ByPKs(List<int> ids);
+        List<sal_versicherungen> GetList(Session session);
+        sal_versicherungen GetAhvVersicherung();
+        bool IsFakVerbandActive();
     }
 
     /// <inheritdoc cref="IVersicherungDao"/>
@@ -43,6 +48,35 @@ namespace SM2.BIZ.Dao
         public sal_versicherungen ByPk(int id)
         {
             return Session.GetObjectByKey<sal_versicherungen>(id);
+        }
+
+        public sal_versicherungen ByPk(Session session, int id)
+        {
+            return (session ?? Session).GetObjectByKey<sal_versicherungen>(id);
+        }
+
+        public List<sal_versicherungen> ByPKs(List<int> ids)
+        {
+            return ids.Distinct().Select(x => ByPk(x)).Where(x => x != null).ToList();
+        }
+
+        /// <summary>Alle nicht gelöschten Versicherungen.</summary>
+        public List<sal_versicherungen> GetList(Session session)
+        {
+            return new XPCollection<sal_versicherungen>(session ?? Session).ToList()
+                .Where(x => x.Enabled != false).OrderBy(x => x.sortkey).ThenBy(x => x.key_versicherung).ToList();
+        }
+
+        /// <summary>Die AHV-Versicherung (VersTyp 5001).</summary>
+        public sal_versicherungen GetAhvVersicherung()
+        {
+            return GetVersicherungen(LohncodePerson.AHV).FirstOrDefault();
+        }
+
+        /// <summary>Ob der FAK-Verband (VersTyp 5020) eingeschaltet ist.</summary>
+        public bool IsFakVerbandActive()
+        {
+            return GetVersicherungen(LohncodePerson.FAKVERB).Any();
         }
 
         /// <summary>Die nicht gelöschten Versicherungen des Typs.</summary>
@@ -213,7 +247,7 @@ namespace SM2.BIZ.Dao
             to.versNr2 = from.versNr2;
             to.versNr3 = from.versNr3;
             to.versNr4 = from.versNr4;
-            to.Enabled = from.Enabled;
+            to.Enabled = from.Enabled ?? true;
             to.VersTyp = from.VersTyp;
             to.fk_kanton = from.fk_kanton;
             to.UID = from.UID;

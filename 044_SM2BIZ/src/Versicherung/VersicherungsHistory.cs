@@ -145,6 +145,18 @@ namespace SM2.BIZ
             hist.Delete();
         }
 
+        /// <summary>Der Beginn der ersten Zeitachse der Versicherung, null ohne Zeitachse.</summary>
+        public DateTime? GetFirstTimeLine(int versicherungId)
+        {
+            return Data(versicherungId).Select(x => x.Von).OrderBy(x => x).Cast<DateTime?>().FirstOrDefault();
+        }
+
+        /// <summary>Die neueste Zeitachse der Versicherung, die spätestens am Datum beginnt (ohne Datum: die neueste).</summary>
+        public sal_versicherungenHist LetztesHistoryEntry(int versicherungId, DateTime? datum)
+        {
+            return Data(versicherungId).Where(x => datum == null || x.Von <= datum.Value).OrderByDescending(x => x.Von).FirstOrDefault();
+        }
+
         /// <summary>Die Zeitachsen der Versicherung als Modelle, die neueste zuerst.</summary>
         public List<VersHistory> GetData(int versicherungId)
         {

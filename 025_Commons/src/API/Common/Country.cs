@@ -24,6 +24,7 @@ namespace Commons.API.Common {
         public string Name { get; }
         public string ThreeLetterISOCode { get; }
         public string TwoLetterISOCode { get; }
+        public string ISOCode => TwoLetterISOCode;
 
         /// <summary>
         /// Compares Name and ThreeLetterISOCode only, so de-CH, fr-CH and it-CH collapse into one

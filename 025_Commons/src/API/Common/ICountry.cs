@@ -7,5 +7,8 @@ namespace Commons.API.Common
         string ThreeLetterISOCode { get; }
 
         string TwoLetterISOCode { get; }
+
+        /// <summary>The two-letter code (the one addresses, banks and nationalities store).</summary>
+        string ISOCode { get; }
     }
 }

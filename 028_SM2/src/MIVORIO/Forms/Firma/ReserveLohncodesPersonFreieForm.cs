@@ -82,7 +82,7 @@ namespace SM2.Forms.Firma
                     new FirmareslohncodeKey
                     {
                         lohncodenr = toDelete.Id,
-                        fk_firma = Firma.StandardFirmaData(session)
+                        fk_firma = BIZ.Firma.StandardFirmaData(session)
                     });
                 model.SetBezeichnung(string.Format(Resources.ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_, toDelete.Id - 5500));
                 model.insertdate = DateTime.Now;

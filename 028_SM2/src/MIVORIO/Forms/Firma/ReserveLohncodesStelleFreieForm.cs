@@ -122,7 +122,7 @@ namespace SM2.Forms.Firma
 
             BizHelper.ExecuteInOneSeparateTransaction(session =>
             {
-                var obj = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey {lohncodenr = selected.Id, fk_firma = Firma.StandardFirmaData(session)});
+                var obj = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey {lohncodenr = selected.Id, fk_firma = BIZ.Firma.StandardFirmaData(session)});
                 I18nUtils.SetBezeichnung(obj,
                     string.Format(Properties.Resources.ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_,
                                   selected.Id - 5500));

@@ -82,7 +82,7 @@ namespace SM2.Forms.HilfsTabellen
                     var func = new sal_fuehrungsfunktionen(session)
                     {
                         Key_FFunktion = ((Basis)_funktionDao).GetUniqueKey(session),
-                        FK_Firma = Firma.StandardFirmaData(session),
+                        FK_Firma = BIZ.Firma.StandardFirmaData(session),
                         kuerzel = dlg.HierStellungModel.Kürzel,
                         Bezeichnung0 = dlg.HierStellungModel.Bezeichnung0,
                         Bezeichnung1 = dlg.HierStellungModel.Bezeichnung1,

@@ -219,7 +219,7 @@ namespace SM2.Forms.Personal
 
                 var qst = new IdMappingContainerEntry(qstVers.Id, LohncodePerson.Lohncode_QUELLENSTEUER,
                     Current.Person.Qstcode,
-                    qstVers.VersTyp, new LohncodesKey {fk_firma = Firma.StandardFirmaData(), fk_lohncode = 5010});
+                    qstVers.VersTyp, new LohncodesKey {fk_firma = BIZ.Firma.StandardFirmaData(), fk_lohncode = 5010});
 
                 mappingContainer.AddEntry(qst);
             }

@@ -121,13 +121,13 @@ namespace SM2.Dialogs.MandBasisTabelle
             multiLanguageInputControlBemerkung.Readonly = !data.IsBemerkungEditable;
 
             this.multiLanguageInputControlBezeichnung.MultiLanguageItem = new CommonsUI.UIModel.MultiLanguageItem("Description")
-                .Add(Commons.Language.zh, data.Data.Bezeichnung0)
+                .Add(Commons.Language.de, data.Data.Bezeichnung0)
                 .Add(Commons.Language.fr, data.Data.Bezeichnung1)
                 .Add(Commons.Language.it, data.Data.Bezeichnung2)
                 .Add(Commons.Language.en, data.Data.Bezeichnung3);
 
             this.multiLanguageInputControlBemerkung.MultiLanguageItem = new CommonsUI.UIModel.MultiLanguageItem("Comment")
-                .Add(Commons.Language.zh, data.Data.Bemerkung0)
+                .Add(Commons.Language.de, data.Data.Bemerkung0)
                 .Add(Commons.Language.fr, data.Data.Bemerkung1)
                 .Add(Commons.Language.it, data.Data.Bemerkung2)
                 .Add(Commons.Language.en, data.Data.Bemerkung3);
@@ -143,12 +143,12 @@ namespace SM2.Dialogs.MandBasisTabelle
         {
             Data.Data.Code = textEditCode.Text;
 
-            Data.Data.Bezeichnung0 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.zh);
+            Data.Data.Bezeichnung0 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.de);
             Data.Data.Bezeichnung1 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.fr);
             Data.Data.Bezeichnung2 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.it);
             Data.Data.Bezeichnung3 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.en);
 
-            Data.Data.Bemerkung0 = multiLanguageInputControlBemerkung.MultiLanguageItem.Get(Commons.Language.zh);
+            Data.Data.Bemerkung0 = multiLanguageInputControlBemerkung.MultiLanguageItem.Get(Commons.Language.de);
             Data.Data.Bemerkung1 = multiLanguageInputControlBemerkung.MultiLanguageItem.Get(Commons.Language.fr);
             Data.Data.Bemerkung2 = multiLanguageInputControlBemerkung.MultiLanguageItem.Get(Commons.Language.it);
             Data.Data.Bemerkung3 = multiLanguageInputControlBemerkung.MultiLanguageItem.Get(Commons.Language.en);

@@ -205,7 +205,7 @@ namespace SM2.Forms.ELM
                         // The suggested name is the trimmed company designation, " EIV ", the
                         // billing date as dd.MM.yyyy, a space and ".xml". The date comes from the
                         // static Lohnlauf.Abrechnungsdatum, not from the input parameters.
-                        dlg.FileName = Helper.SecureTrim(Firma.StandardFirmaData().bezeichnung) + " EIV " +
+                        dlg.FileName = Helper.SecureTrim(BIZ.Firma.StandardFirmaData().bezeichnung) + " EIV " +
                                        $"{Lohnlauf.Abrechnungsdatum:dd'.'MM'.'yyyy} " + ".xml";
 
                         // On cancel nothing is written; the generated eiv.xml stays in the app
@@ -241,7 +241,7 @@ namespace SM2.Forms.ELM
                         else
                             abrechnungsTyp = " ";
 
-                        dlg.FileName = Helper.SecureTrim(Firma.StandardFirmaData().bezeichnung) + abrechnungsTyp + $"{Lohnlauf.Abrechnungsdatum:dd'.'MM'.'yyyy} " + ".xml";
+                        dlg.FileName = Helper.SecureTrim(BIZ.Firma.StandardFirmaData().bezeichnung) + abrechnungsTyp + $"{Lohnlauf.Abrechnungsdatum:dd'.'MM'.'yyyy} " + ".xml";
 
                         if (dlg.ShowDialog() != DialogResult.OK)
                         {

@@ -7,6 +7,7 @@
 namespace SM2.Forms.Firma
 {
     using CommonsUI.Controllers.PageProvider;
+    using SM2.Forms.MandBasisTabelle;
 
     internal class FirmaPageProvider : ModControlPageProvider<Payroll.Model.FirmaStruct, FirmaPageProvider.FirmaPages>
     {

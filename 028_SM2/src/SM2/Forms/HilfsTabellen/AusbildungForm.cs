@@ -145,7 +145,7 @@ namespace SM2.Forms.HilfsTabellen
 						// The key is drawn through the same session that saves the new row, and
 						// the company is always the standard one.
 						Key_Ausbildung = _ausbildungDao.GetUniqueKey(session),
-						FK_Firma = Firma.StandardFirmaData(session),
+						FK_Firma = BIZ.Firma.StandardFirmaData(session),
 						AusbildungsNr = dlg.Ausbildung.AusbildungNr,
 						Bezeichnung0 = dlg.Ausbildung.Bezeichnung0,
 						Bezeichnung1 = dlg.Ausbildung.Bezeichnung1,

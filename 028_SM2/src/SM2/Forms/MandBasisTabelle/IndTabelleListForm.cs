@@ -31,7 +31,7 @@ namespace SM2.Forms.MandBasisTabelle
     /// Both grids are filled through ToUI and the focus handlers, not from the model passed to
     /// ToUI.
     /// </summary>
-    internal class IndTabelleListForm : ModelControlBase<MandBasisTabelleModel>
+    internal class IndTabelleListForm : ModelControlBase<Payroll.Model.FirmaStruct>
     {
 
         #region ServiceLayer
@@ -80,7 +80,7 @@ namespace SM2.Forms.MandBasisTabelle
             gridControlIndTabelle.Focus();
         }
 
-        public override void ToUI(MandBasisTabelleModel model)
+        public override void ToUI(Payroll.Model.FirmaStruct model)
         {
             LoadIndTabellen();
         }

@@ -119,7 +119,7 @@ namespace SM2.Forms.MandBasisTabelle
                     var objKey = new FirmareslohncodeKey
                     {
                         lohncodenr = selected.Id,
-                        fk_firma = Firma.StandardFirmaData(session)
+                        fk_firma = BIZ.Firma.StandardFirmaData(session)
                     };
 
                     var l = session.GetObjectByKey<sal_firmareslohncodepers>(objKey);

@@ -122,7 +122,7 @@ namespace SM2.Forms.MandBasisTabelle
             // callback. If the error callback runs, its exception skips the reload below.
             BizHelper.ExecuteInOneSeparateTransaction(session =>
             {
-                var flc = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey { lohncodenr = selected.Id, fk_firma = Firma.StandardFirmaData(session) });
+                var flc = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey { lohncodenr = selected.Id, fk_firma = BIZ.Firma.StandardFirmaData(session) });
                 // The placeholder receives Id minus 5500, so Id 5503 gives 3.
                 flc.SetBezeichnung(string.Format(Resources.ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_, selected.Id - 5500));
                 flc.insertdate = DateTime.Now;

@@ -28,7 +28,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace SM2.Forms.MandBasisTabelle
 {
-    internal class ZusatzfelderFreieForm : ModelControlBase<MandBasisTabelleModel>
+    internal class ZusatzfelderFreieForm : ModelControlBase<Payroll.Model.FirmaStruct>
     {
         private IContainer components;
         private TreeListColumn colbezeichnung;
@@ -92,7 +92,7 @@ namespace SM2.Forms.MandBasisTabelle
             {
                 // Looks the record up by field number plus the standard company. It then blanks
                 // the name, comment and value, and stamps the current time and login name.
-                var obj = session.GetObjectByKey<sal_firmazusatzfelder>(new FirmazusatzfelderKey() { zusatzfeldnr = selected.Id, fk_firma = Firma.StandardFirmaData(session) });
+                var obj = session.GetObjectByKey<sal_firmazusatzfelder>(new FirmazusatzfelderKey() { zusatzfeldnr = selected.Id, fk_firma = BIZ.Firma.StandardFirmaData(session) });
                 obj.SetBezeichnung(null);
                 obj.SetKommentar(null);
                 obj.wert = 0.0d;

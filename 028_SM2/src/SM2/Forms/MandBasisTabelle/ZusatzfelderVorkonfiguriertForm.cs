@@ -20,7 +20,7 @@ using System.Windows.Forms;
 
 namespace SM2.Forms.MandBasisTabelle
 {
-    internal partial class ZusatzfelderVorkonfiguriertForm : ModelControlBase<MandBasisTabelleModel>
+    internal partial class ZusatzfelderVorkonfiguriertForm : ModelControlBase<Payroll.Model.FirmaStruct>
     {
         /// <summary>
         /// Resolved once from the container and reused by every reload.
@@ -90,7 +90,7 @@ namespace SM2.Forms.MandBasisTabelle
                 var zusatzFeld = session.GetObjectByKey<sal_firmazusatzfelder>(new FirmazusatzfelderKey()
                 {
                     zusatzfeldnr = selected.Id,
-                    fk_firma = Firma.StandardFirmaData(session)
+                    fk_firma = BIZ.Firma.StandardFirmaData(session)
                 });
                 // A reset sets the value to zero and stamps the current time and login name before
                 // saving.

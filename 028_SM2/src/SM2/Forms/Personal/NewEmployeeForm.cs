@@ -571,7 +571,7 @@ namespace SM2.Forms.Personal
                 FK_Zivilstand = (Int32)xtraUserControlZivilstand1.Selected,
                 ZivilStandGueltigAb = dateEditZivilStandGueltigAb.DateTime,
                 FK_Nationalitaet = Nationalitaet.Data(xtraUserControlNationalitaet1.Value),
-                FK_Firma = Firma.StandardFirmaData(),
+                FK_Firma = BIZ.Firma.StandardFirmaData(),
                 ErfasstAm = DateTime.Now,
                 ErfasstVon = SessionManager.Current.LoggedInUser.Loginname,
                 FK_Sprache = XpoDefault.Session.GetObjectByKey<sal_Sprachen>((Int32)languageSelectorKorrespondenz.GetSelected().Language),

@@ -73,7 +73,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
       this._view = view;
       this._mailTemplates = this._mailtexteDao.GetModels((DevExpress.Data.Filtering.CriteriaOperator) null);
       this._smtpConfig = (SM2.BIZ.Mail.ISMTPConfig) new SM2.BIZ.Mail.SMTPConfig(this._configDao);
-      this._company = (Payroll.Model.API.ICompany) this._converter.Convert(Firma.StandardFirmaData());
+      this._company = (Payroll.Model.API.ICompany) this._converter.Convert(BIZ.Firma.StandardFirmaData());
       this.ReportGenerator = (IReportGenerator) new Payroll.ReportGenerator.Impl.ReportGenerator(this._filePwdService, this._reportStateStoreService, this.ReportResolver()).ProgressNotificationAction(this._view.ProgressNotificationAction);
       this.PopulateComboReports();
       this.PopulateComboServices();
@@ -250,7 +250,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
 
     private IAddress GetCompanyAddress()
     {
-      SM2.BIZ.sal_firma firma = Firma.StandardFirmaData();
+      SM2.BIZ.sal_firma firma = BIZ.Firma.StandardFirmaData();
       return (IAddress) new Address()
       {
         Street = firma.strasse,

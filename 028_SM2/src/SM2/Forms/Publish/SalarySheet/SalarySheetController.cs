@@ -81,7 +81,7 @@ namespace SM2.Forms.Publish.SalarySheet
             _view = view;
             _mailTemplates = _mailtexteDao.GetModels(null);
             _smtpConfig = new SMTPConfig(_configDao);
-            _company = _converter.Convert(Firma.StandardFirmaData());
+            _company = _converter.Convert(BIZ.Firma.StandardFirmaData());
 
             ReportGenerator = new ReportGenerator(_filePwdService, _reportStateStoreService, ReportResolver())
                 .ProgressNotificationAction(_view.ProgressNotificationAction);
@@ -296,7 +296,7 @@ namespace SM2.Forms.Publish.SalarySheet
 
         private Payroll.Model.API.IAddress GetCompanyAddress()
         {
-            sal_firma firma = Firma.StandardFirmaData();
+            sal_firma firma = BIZ.Firma.StandardFirmaData();
             return new AddressImpl()
             {
                 Street = firma.strasse,
