@@ -1492,6 +1492,15 @@ CREATE TABLE [dbo].[sal_firmalse] (
     [Kommentar3] nvarchar(255) NULL
 );
 GO
+-- Captions the client renames (salary fields 2601.. of a position, read as SalaerFeldN).
+CREATE TABLE [dbo].[sal_feldbez] (
+    [FeldNr] int NOT NULL CONSTRAINT [PK_sal_feldbez] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
 CREATE TABLE [dbo].[sal_fakverband] (
     [key_fakverband] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverband] PRIMARY KEY,
     [fk_lohnlauf] int NOT NULL DEFAULT 0,

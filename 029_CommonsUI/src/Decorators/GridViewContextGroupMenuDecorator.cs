@@ -1,26 +1,24 @@
 /*
  * Adds caller-supplied items to the context menu of a grid whose rows are grouped: the items act on
- * all rows of the clicked group (on a data row: on that row alone). The rows travel as a list of type
- * T in each item's Tag, and each item's optional action decides, for example, whether it shows.
+ * all rows of the clicked group (on a data row: on that row alone). The rows travel as a List<T> in
+ * each item's Tag, and each item's optional action decides, for example, whether it shows.
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace CommonsUI.Decorators
 {
-    public class GridViewContextGroupMenuDecorator<T> : GridViewContexMenuDecoratorBase<Dictionary<DXMenuItem, Action<T, DXMenuItem>>>
-        where T : IList, new()
+    public class GridViewContextGroupMenuDecorator<T> : GridViewContexMenuDecoratorBase<Dictionary<DXMenuItem, Action<List<T>, DXMenuItem>>>
     {
-        private Dictionary<DXMenuItem, Action<T, DXMenuItem>> _menuItemsAndDecorators = new Dictionary<DXMenuItem, Action<T, DXMenuItem>>();
+        private Dictionary<DXMenuItem, Action<List<T>, DXMenuItem>> _menuItemsAndDecorators = new Dictionary<DXMenuItem, Action<List<T>, DXMenuItem>>();
 
         public GridViewContextGroupMenuDecorator(GridView view, bool enabled = true) : base(view, enabled)
         {
         }
 
-        public override void Decorate(Dictionary<DXMenuItem, Action<T, DXMenuItem>> menuItems)
+        public override void Decorate(Dictionary<DXMenuItem, Action<List<T>, DXMenuItem>> menuItems)
         {
             _menuItemsAndDecorators = menuItems;
         }
@@ -31,15 +29,16 @@ namespace CommonsUI.Decorators
                 return;
 
             var rowHandle = e.HitInfo.RowHandle;
-            var rows = new T();
+            var rows = new List<T>();
             if (_view.IsGroupRow(rowHandle))
             {
                 for (var i = 0; i < _view.GetChildRowCount(rowHandle); i++)
-                    rows.Add(_view.GetRow(_view.GetChildRowHandle(rowHandle, i)));
+                    if (_view.GetRow(_view.GetChildRowHandle(rowHandle, i)) is T row)
+                        rows.Add(row);
             }
-            else if (_view.GetRow(rowHandle) != null)
+            else if (_view.GetRow(rowHandle) is T row)
             {
-                rows.Add(_view.GetRow(rowHandle));
+                rows.Add(row);
             }
 
             if (rows.Count == 0)

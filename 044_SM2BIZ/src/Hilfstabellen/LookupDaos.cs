@@ -83,8 +83,14 @@ namespace SM2.BIZ
         /// <summary>Die nicht gelöschten Nationalitäten, nach Bezeichnung.</summary>
         public XPCollection<sal_nationalitaeten> Data(Session session = null)
         {
-            return new XPCollection<sal_nationalitaeten>(session ?? XpoDefault.Session, CriteriaOperator.Parse("deleted Is Null Or deleted = False"),
+            return new XPCollection<sal_nationalitaeten>(session ?? XpoDefault.Session, CriteriaOperator.Parse("deleted = False"),
                 new SortProperty("bezeichnung0", DevExpress.Xpo.DB.SortingDirection.Ascending));
+        }
+
+        /// <summary>Ob eine andere (nicht gelöschte) Nationalität das Kürzel schon hat.</summary>
+        public bool KürzelAlreadyExists(int id, string kuerzel)
+        {
+            return Data().Any(x => x.key_nationalitaet != id && string.Equals(x.kuerzel.SecureTrim(), kuerzel.SecureTrim(), StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>Ob eine andere (nicht gelöschte) Nationalität den ISO-Code schon hat.</summary>

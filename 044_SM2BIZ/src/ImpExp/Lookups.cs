@@ -49,15 +49,13 @@ namespace SM2.BIZ
         public string bezeichnung3 { get; set; }
         public string kuerzel { get; set; }
         public string isocode { get; set; }
-        public bool? deleted { get; set; }
+        public bool deleted { get; set; }
         public DateTime? fromdate { get; set; }
         public DateTime? todate { get; set; }
         public DateTime? insertdate { get; set; }
         public string insertuser { get; set; }
 
-        public string GetBezeichnung() => Commons.API.i18n.I18nUtils.GetBezeichnung(this);
-
-        public override string ToString() => GetBezeichnung();
+        public override string ToString() => Commons.API.i18n.I18nUtils.GetBezeichnung(this);
     }
 
     /// <summary>Eine Familienausgleichskasse (Tabelle sal_familienak) mit ihrer Versicherung.</summary>

@@ -1,3 +1,4 @@
+using System;
 using Commons.API.i18n;
 using DevExpress.Xpo;
 
@@ -53,6 +54,8 @@ namespace SM2.BIZ
         public int key_bvg { get; set; }
         public string code { get; set; }
         public string bezeichnung { get; set; }
+        public DateTime? fromdate { get; set; }
+        public DateTime? todate { get; set; }
 
         public override string ToString() => bezeichnung;
     }

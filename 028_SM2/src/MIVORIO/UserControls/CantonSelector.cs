@@ -21,7 +21,7 @@ namespace SM2.UserControls
     private GridView gridLookUpEdit1View;
     private GridColumn gridColumn1;
 
-    public CantonSelector() : base(typeof(Canton), SortBy.EnumValue, validate: true)
+    public CantonSelector() : base(typeof(Canton), SortBy.EnumValue, true)
     {
     }
 

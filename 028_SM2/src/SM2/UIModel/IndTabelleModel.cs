@@ -54,5 +54,7 @@ namespace SM2.UIModel
         public string Bezeichnung3 { get; set; }
 
         public string InsertBy { get; set; }
+
+        public void SetBezeichnung(string bezeichnung) => I18nUtils.SetBezeichnung(this, bezeichnung);
     }
 }

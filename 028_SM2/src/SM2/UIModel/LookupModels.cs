@@ -10,7 +10,7 @@ using SM2.BIZ;
 namespace SM2.UIModel
 {
     /// <summary>An education (sal_ausbildung): a node of a tree; RootNode asks for a new top-level entry.</summary>
-    public class AusbildungModel : I18nBezeichnung
+    public class AusbildungModel : I18nBezeichnung, Payroll.Model.IModel<int>
     {
         public AusbildungModel()
         {
@@ -306,6 +306,8 @@ namespace SM2.UIModel
         public string Code18 { get; set; }
         public string Code19 { get; set; }
         public string Code20 { get; set; }
+
+        public void SetBezeichnung(string bezeichnung) => I18nUtils.SetBezeichnung(this, bezeichnung);
 
         /// <summary>The names of the values as the reserve-code DAO saves them.</summary>
         public ResLohncodeDynBezDao.CodeValues ToCodeValues()

@@ -26,7 +26,7 @@ namespace SM2.UIModel
             Kt = source.kt.SecureTrim();
             Land = source.land.SecureTrim();
             Zusatzziffer = source.zusatzZiffer;
-            FK_Kanton = source.fk_kanton?.Id;
+            FK_Kanton = source.fk_kanton;
         }
 
         public int Id { get; set; }
