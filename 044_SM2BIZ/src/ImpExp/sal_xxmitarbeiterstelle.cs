@@ -104,30 +104,6 @@ namespace SM2.BIZ
         public DateTime? austritt { get; set; }
     }
 
-    /// <summary>Eine Stellenbezeichnung der Firma (Tabelle sal_Stellen).</summary>
-    [Persistent("sal_Stellen")]
-    public class sal_Stellen : XPLiteObject, I18nBezeichnung
-    {
-        public sal_Stellen() : base() { }
-        public sal_Stellen(Session session) : base(session) { }
-
-        [Key(true)]
-        public int Key_Stelle { get; set; }
-        public int FK_Firma { get; set; }
-        public string Bezeichnung0 { get; set; }
-        public string Bezeichnung1 { get; set; }
-        public string Bezeichnung2 { get; set; }
-        public string Bezeichnung3 { get; set; }
-        public string kuerzel { get; set; }
-        public DateTime? insertdate { get; set; }
-        [Size(50)]
-        public string insertuser { get; set; }
-
-        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
-
-        public override string ToString() => GetBezeichnung();
-    }
-
     /// <summary>Ein Salärfeld einer Stelle (Tabelle sal_mitarbeitersalaer, Schlüssel Stelle + Sortkey).</summary>
     [Persistent("sal_mitarbeitersalaer")]
     public class sal_mitarbeitersalaer : XPLiteObject
@@ -204,7 +180,7 @@ namespace SM2.BIZ
 
     /// <summary>Ein Betrieb im Betriebs- und Unternehmensregister (Tabelle sal_bur) mit seiner Normalarbeitszeit.</summary>
     [Persistent("sal_bur")]
-    public class sal_bur : XPLiteObject
+    public partial class sal_bur : XPLiteObject
     {
         public sal_bur() : base() { }
         public sal_bur(Session session) : base(session) { }
@@ -213,8 +189,6 @@ namespace SM2.BIZ
         public int BUR_ID { get; set; }
         public string Nr { get; set; }
         public string Name { get; set; }
-        public string Strasse { get; set; }
-        public int PLZOrt_ID { get; set; }
         public double Stunden { get; set; }
         public double Lektionen { get; set; }
     }
