@@ -85,5 +85,10 @@ namespace Commons
         PK_Not_defined                            = 1030,
         [LocalizedDescription("BerechnungErrors_MissingAustrittsdatum", typeof(Commons.Properties.Resources))]                     // 1031
         MissingAustrittsdatum                     = 1031,
+        // Members of the main program's version of this enum (after the existing ones).
+        Ok                                        = 1032,
+        PersonLohnlauf_Differenz                  = 1033,
+        NachfolgeberechnungEinzel                 = 1034,
+        PersonmitAustrittUndAlsoSpaeterenNachfolgendenBerechnung = 1035,
        }
 }

@@ -543,6 +543,7 @@ CREATE TABLE [dbo].[sal_lohnarten] (
     [QSTKorr] int NOT NULL DEFAULT 0,
     [TypJahresAuswertung] int NULL,
     [QSTTyp] int NULL,
+    [QSTDetail] nvarchar(255) NULL,
     [deleted] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_sal_lohnarten] PRIMARY KEY ([Key_Lohnart], [FK_Firma])
 );
@@ -1220,6 +1221,34 @@ GO
 
 
 -- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+CREATE TABLE [dbo].[sal_lohnlauferrors] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnlauferrors] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [fk_pers] int NULL,
+    [fk_persstelle] int NULL,
+    [ErrorTyp] int NOT NULL DEFAULT 0,
+    [Details] nvarchar(max) NULL,
+    [Datum] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
+CREATE TABLE [dbo].[sal_firmaLohnperioden] (
+    [key_Lohnperiode] int NOT NULL CONSTRAINT [PK_sal_firmaLohnperioden] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [Von] datetime NOT NULL DEFAULT '1900-01-01',
+    [Bis] datetime NOT NULL DEFAULT '1900-01-01',
+    [kuerzel] nvarchar(255) NULL,
+    [lohncodewert] int NOT NULL DEFAULT 0,
+    [schedulefarbe] int NOT NULL DEFAULT 0,
+    [sortkey] int NOT NULL DEFAULT 0,
+    [visible] int NOT NULL DEFAULT 0,
+    [erfasstAm] datetime NOT NULL DEFAULT '1900-01-01',
+    [erfasstVon] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
 
 -- ==== end of wage ====
 

@@ -77,35 +77,6 @@ namespace SM2.BIZ
         public string kuerzel { get; set; }
     }
 
-    /// <summary>Eine Lohnart der Firma (Tabelle sal_lohnarten) mit den Formeln für Einheit und Ansatz.</summary>
-    [Persistent("sal_lohnarten")]
-    public class sal_lohnarten : XPLiteObject
-    {
-        public struct LohnartKey
-        {
-            [Persistent("Key_Lohnart")]
-            public int Key_Lohnart { get; set; }
-            [Persistent("FK_Firma")]
-            public int FK_Firma { get; set; }
-        }
-
-        public sal_lohnarten(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public LohnartKey key { get; set; }
-        [Size(20)]
-        public string Loa_Nr { get; set; }
-        public string bezeichnung0 { get; set; }
-        public string bezeichnung1 { get; set; }
-        public string bezeichnung2 { get; set; }
-        public string bezeichnung3 { get; set; }
-        public int? b_einheitenable { get; set; }
-        public int? b_ansatzenable { get; set; }
-        public string einheit { get; set; }
-        public string ansatz { get; set; }
-        public bool? deleted { get; set; }
-    }
-
     /// <summary>Eine Kostenstelle eines Lohnlaufs (Tabelle sal_kostenstellen).</summary>
     [Persistent("sal_kostenstellen")]
     public class sal_kostenstellen : XPLiteObject

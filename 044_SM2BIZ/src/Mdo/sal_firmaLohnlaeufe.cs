@@ -41,6 +41,17 @@ namespace SM2.BIZ
 
         public sal_firmaLohnlaeufe(Session session) : base(session) { }
 
+        public sal_firmaLohnlaeufe() : base(XpoDefault.Session) { }
+
+        [NonPersistent]
+        public int Id => key_Lohnlauf;
+
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public string GetKuerzel() => I18nUtils.GetKuerzel(this);
+
+        public override string ToString() => $"{abrechnungsdatum:dd.MM.yyyy} {GetBezeichnung()}".Trim();
+
         [Key(true)]
         public int key_Lohnlauf { get => fkey_Lohnlauf; set => SetPropertyValue(nameof(key_Lohnlauf), ref fkey_Lohnlauf, value); }
         public int? FK_lohnlauf_template { get => fFK_lohnlauf_template; set => SetPropertyValue(nameof(FK_lohnlauf_template), ref fFK_lohnlauf_template, value); }

@@ -9,13 +9,15 @@ namespace SM2.BIZ.Parser
         bool CheckSyntax(string formula, out FormulaError error);
     }
 
-    /// <summary>Fehler einer Formel: Meldung und Stelle (Zeichen) in der Formel.</summary>
+    /// <summary>Fehler einer Formel: Meldung und Stelle (Zeichen, 0-basiert) in der Formel; Column ist die Spalte (1-basiert).</summary>
     public class FormulaError
     {
         public string Message { get; set; }
 
         public int Position { get; set; }
 
-        public override string ToString() => $"{Message} ({Position})";
+        public int Column => Position + 1;
+
+        public override string ToString() => $"{Message} ({Column})";
     }
 }

@@ -11,14 +11,14 @@ using Commons.API.i18n;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 
-namespace SM2.UIModel {
+namespace SM2.BIZ.Model {
     using System;
     
     /// <summary>
     /// The parameterless constructor leaves every string null, every Nullable value null, every int
     /// and double 0 and every bool false; the other two constructors fill every property.
     /// </summary>
-    public class LohnartModel : I18nBezeichnung
+    public class LohnartModel : I18nBezeichnung, I18nMemo, I18nMemoIntern
     {
 
         /// <summary>
@@ -99,6 +99,8 @@ namespace SM2.UIModel {
             // ints and are copied untouched.
             this.memo =  Commons.Helper.SecureTrim(source.memo);
             this.memoIntern =  Commons.Helper.SecureTrim(source.memoIntern);
+            this.memo1 = source.memo1; this.memo2 = source.memo2; this.memo3 = source.memo3;
+            this.memoIntern1 = source.memoIntern1; this.memoIntern2 = source.memoIntern2; this.memoIntern3 = source.memoIntern3;
             this.verbuchungsformel =  Commons.Helper.SecureTrim(source.verbuchungsformel);
             this.einheit =  Commons.Helper.SecureTrim(source.einheit);
             this.ansatz =  Commons.Helper.SecureTrim(source.ansatz);
@@ -179,7 +181,7 @@ namespace SM2.UIModel {
         /// SecureTrim again, so the copy holds exactly what the source holds. Because the
         /// constructor is internal, only code in this assembly can make such a copy.
         /// </summary>
-        internal LohnartModel(LohnartModel source)
+        public LohnartModel(LohnartModel source)
         {
             this.Key_Lohnart = source.Key_Lohnart;
             // OriginalKey is taken from source.Key_Lohnart, not from source.OriginalKey, so a copy
@@ -229,6 +231,8 @@ namespace SM2.UIModel {
             this.b_ansatzenable = source.b_ansatzenable;
             this.memo = source.memo;
             this.memoIntern = source.memoIntern;
+            this.memo1 = source.memo1; this.memo2 = source.memo2; this.memo3 = source.memo3;
+            this.memoIntern1 = source.memoIntern1; this.memoIntern2 = source.memoIntern2; this.memoIntern3 = source.memoIntern3;
             this.verbuchungsformel = source.verbuchungsformel;
             this.einheit = source.einheit;
             this.ansatz = source.ansatz;
@@ -363,6 +367,15 @@ namespace SM2.UIModel {
 		/// </summary>
 		public string memo { get; set; }
 		public string memoIntern { get; set; }
+		// The notes in the four languages (the notes page); memo/memoIntern are the German ones.
+		public string memo0 { get => memo; set => memo = value; }
+		public string memo1 { get; set; }
+		public string memo2 { get; set; }
+		public string memo3 { get; set; }
+		public string memoIntern0 { get => memoIntern; set => memoIntern = value; }
+		public string memoIntern1 { get; set; }
+		public string memoIntern2 { get; set; }
+		public string memoIntern3 { get; set; }
 		public string verbuchungsformel { get; set; }
 		public string einheit { get; set; }
 		public string ansatz { get; set; }
@@ -503,6 +516,8 @@ namespace SM2.UIModel {
                 b_ansatzenable = this.b_ansatzenable,
                 memo = this.memo,
                 memoIntern = this.memoIntern,
+                memo1 = this.memo1, memo2 = this.memo2, memo3 = this.memo3,
+                memoIntern1 = this.memoIntern1, memoIntern2 = this.memoIntern2, memoIntern3 = this.memoIntern3,
                 verbuchungsformel = this.verbuchungsformel,
                 einheit = this.einheit,
                 ansatz = this.ansatz,
