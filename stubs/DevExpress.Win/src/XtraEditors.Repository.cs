@@ -279,7 +279,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public override BaseEdit CreateEditor() => new RadioGroup();
     }
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
     public partial class RepositoryItemBaseProgressBar : RepositoryItem
     {
         public Color StartColor { get; set; }
@@ -310,14 +309,13 @@ namespace DevExpress.XtraEditors.Repository
     }
     public partial class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
+        public DevExpress.XtraEditors.Controls.PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public ImageLayout PictureStoreMode { get; set; }
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public partial class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } public bool SingleClick { get; set; } public event DevExpress.XtraEditors.Controls.OpenLinkEventHandler OpenLink; }
     public partial class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
@@ -371,6 +369,7 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors
 {
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
     /// <summary>Reads rows and member values of a data source (list, list source, binding source, DataTable).</summary>
     public static partial class ListBinding
     {

@@ -257,7 +257,7 @@ namespace PayrollAdminUI.Forms.Stammdaten
             {
                 VersicherungHistory = GetSelectedVersHistory().Id.Value,
                 CreatedOn = DateTime.Now,
-                Zeile = list.Max(x => x.Zeile) + 1 //default value
+                Zeile = list.Select(x => x.Zeile).DefaultIfEmpty(0).Max() + 1 //default value (1 for a new period)
             };
 
             return DoEditDynFak(fak);
@@ -309,13 +309,15 @@ namespace PayrollAdminUI.Forms.Stammdaten
 
         private void simpleButtonEdit_Click(object sender, EventArgs e)
         {
+            var canton = listBoxControlCantons.SelectedItem?.ToString();
             if (new VersHistoryListEditDialog
                 {
                     VersTyp = VersicherungTyp.ErsatzOrdnung,
-                    SelectedHistory = GetSelectedVersHistory()
+                    SelectedHistory = GetSelectedVersHistory(),
+                    Kanton = canton
                 }.ShowDialog(this) == DialogResult.OK)
             {
-                LoadDataFromCanton(GetSelectedVersHistory().Kanton);
+                LoadDataFromCanton(canton);
             }
         }
         #endregion

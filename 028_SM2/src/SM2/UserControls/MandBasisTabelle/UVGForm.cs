@@ -13,6 +13,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
 using SM2.Dialogs.MandBasisTabelle;
+using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Properties;
 using System;
 using System.Collections.Generic;
@@ -354,24 +355,24 @@ namespace SM2.UserControls.MandBasisTabelle
                 return false;
             }
             //Code wird in Berechnung verwendet und Wert auf 0 vergleichen --> nicht editierbar! Ansonsten schon!
-            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.SUVA_CODE_UVG, data, versHistory) || func(data).Equals(0);
+            return !_versicherungInfoHelper.IsCodeInCalculation(LohncodePerson.SUVA, data, versHistory) || func(data).Equals(0);
         }
 
         bool IsArchiveEditable(bool isLatestTimeline, VersHistory versHistory, DynUvg data)
         {
-            return !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.SUVA_CODE_UVG, data, versHistory).Any();
+            return !_versicherungInfoHelper.FindWhoIsUsingCodeFromCurrentTimeline(LohncodePerson.SUVA, data, versHistory).Any();
         }
 
         bool IsCodeEditable(bool isLatestTimeline, VersHistory versHistory, DynUvg data)
         {
-            return isLatestTimeline && !data.Archived && _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA_CODE_UVG, data, versHistory) == false;
+            return isLatestTimeline && !data.Archived && _versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, data, versHistory) == false;
         }
 
         private void AhvForm_Load(object sender, EventArgs e)
         {
             if (DesignMode) return;
 
-            _gridControllerVersData = new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerVersData = (GridWithActionsController<FirmaVersicherungData>) new GridWithActionsController<FirmaVersicherungData>(gridControlVersData, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddVersData, () => DoInsertVersData())
                 .EditAction(barButtonItemEditVersData, (data) => DoEditVersData(data))
                 .DeleteAction(barButtonItemDeleteVersData, (data) => DoDeleteVersData(data), null)
@@ -391,7 +392,7 @@ namespace SM2.UserControls.MandBasisTabelle
                 .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKommentar())
                 .Initialize(true);
 
-            _gridControllerDynData = new GridWithActionsController<DynUvg>(gridControlDynUvg, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerDynData = (GridWithActionsController<DynUvg>) new GridWithActionsController<DynUvg>(gridControlDynUvg, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAddDynData, () => DoInsertDynData())
                 .EditAction(barButtonItemEditDynData, (data) => DoEditDynData(data))
                 .DeleteAction(barButtonItemDeleteDynData, (data) => DoDeleteDynData(data), null)
@@ -404,7 +405,7 @@ namespace SM2.UserControls.MandBasisTabelle
                     bool isLatestTimeline = hist.IsLatestTimeLine();
                     barButtonItemDeleteDynData.Enabled = isValid && isLatestTimeline
                         && !data.Archived
-                        && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA_CODE_UVG, data, hist);
+                        && !_versicherungInfoHelper.IstCodeVerwendet(LohncodePerson.SUVA, data, hist);
                     barButtonItemEditDynData.Enabled = isValid && isLatestTimeline;
                     barButtonItemAddDynData.Enabled = isLatestTimeline;
                 })
