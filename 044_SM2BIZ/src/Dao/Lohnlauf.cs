@@ -343,24 +343,26 @@ namespace SM2.BIZ
             target.CopyFrom(ll);
         }
 
+        private static DateTime D(DateTime d) => d.Year < 1900 ? new DateTime(1900, 1, 1) : d;
+
         private static void ModelToMdo(LohnLaufStruct s, sal_firmaLohnlaeufe ll)
         {
             ll.FK_lohnlauf_template = s.fk_template;
-            ll.betrifftdatum = s.betrifftdatum == DateTime.MinValue ? s.abrechnungsdatum : s.betrifftdatum;
-            ll.abrechnungsdatum = s.abrechnungsdatum;
-            ll.unterschriftsdatum = s.unterschriftsdatum;
-            ll.valutadatum = s.valutadatum;
+            ll.betrifftdatum = D(s.betrifftdatum == DateTime.MinValue ? s.abrechnungsdatum : s.betrifftdatum);
+            ll.abrechnungsdatum = D(s.abrechnungsdatum);
+            ll.unterschriftsdatum = D(s.unterschriftsdatum);
+            ll.valutadatum = D(s.valutadatum);
             ll.berechnet_von = s.berechnet_von;
-            ll.berechnet_am = s.berechnet_am;
+            ll.berechnet_am = D(s.berechnet_am);
             ll.erfasstVon = s.erfasstVon;
-            ll.erfasstAm = s.erfasstAm;
-            ll.fibudatum = s.fibudatum;
+            ll.erfasstAm = D(s.erfasstAm);
+            ll.fibudatum = D(s.fibudatum);
             ll.aktiv = s.aktiv;
             ll.gesperrt = s.gesperrt;
             ll.visible = s.visible;
             ll.sortkey = s.sortkey;
             ll.lohncode = s.lohncode;
-            ll.fixdatum = s.fixdatum;
+            ll.fixdatum = D(s.fixdatum);
             ll.fk_eigenelohnlaeufe = s.fk_eigenelohnlaeufe;
             ll.lohnlauftyp = (int)s.lohnlauftyp;
             ll.Bezeichnung0 = s.Bezeichnung0;

@@ -119,7 +119,7 @@ namespace SM2.BIZ
         public LLConfigStruct GetActive()
         {
             var s = XpoDefault.Session;
-            var ll = Lohnlauf.AktuellerLL();
+            var ll = Lohnlauf.AktuellerLL;
             return ll == null ? null : ToStruct(s, EnsureConfig(s, ll), ll);
         }
 
@@ -137,7 +137,7 @@ namespace SM2.BIZ
 
         private static LLConfigStruct ToStruct(Session s, sal_fibuconfigbasis config, sal_firmaLohnlaeufe ll)
         {
-            var aktuell = Lohnlauf.AktuellerLL();
+            var aktuell = Lohnlauf.AktuellerLL;
             int art;
             if (config.fixiert == 1)
                 art = 9;

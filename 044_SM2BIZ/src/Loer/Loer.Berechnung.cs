@@ -342,10 +342,10 @@ namespace SM2.BIZ
         {
             var hist = Session.Query<sal_versicherungenHist>().ToList().Where(h => h.Von.Date <= Datum.Date)
                 .OrderByDescending(h => h.Von).Select(h => h.key_versicherungshist).ToList();
-            var zeilen = Session.Query<sal_dynahv>().ToList().Where(z => !z.Archived && z.fk_versichhist != null && hist.Contains(z.fk_versichhist.Value)).ToList();
-            var neuste = hist.FirstOrDefault(h => zeilen.Any(z => z.fk_versichhist == h));
+            var zeilen = Session.Query<sal_dynahv>().ToList().Where(z => !z.Archived && z.fk_versichhist != null && hist.Contains(z.fk_versichhist.key_versicherungshist)).ToList();
+            var neuste = hist.FirstOrDefault(h => zeilen.Any(z => z.fk_versichhist.key_versicherungshist == h));
             var code = AhvCode();
-            var kandidaten = zeilen.Where(z => z.fk_versichhist == neuste).ToList();
+            var kandidaten = zeilen.Where(z => z.fk_versichhist.key_versicherungshist == neuste).ToList();
             if (code != null && kandidaten.Any(z => z.Code == code))
                 kandidaten = kandidaten.Where(z => z.Code == code).ToList();
             return kandidaten.OrderBy(z => z.Zeile).Skip(zeile - 1).FirstOrDefault();

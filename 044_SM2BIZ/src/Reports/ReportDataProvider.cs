@@ -64,7 +64,7 @@ namespace SM2.BIZ.Reports
         public List<Payroll.DataAccess.Reports.DataProviders.Personalstamm.Model.Company> GetPersonalStammData(ReportDataType reportDataType, Language language,
             List<int> mitarbeiterSelection)
         {
-            var run = Lohnlauf.AktuellerLL();
+            var run = Lohnlauf.AktuellerLL;
             var billingDate = run?.abrechnungsdatum ?? DateTime.Today;
             int firma;
             using (var connection = _connectionProvider.GetDbConnection(Database.Payroll))

@@ -1,0 +1,178 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using Commons;
+using DevExpress.Xpo;
+using Payroll.Model;
+using SM2.BIZ.Parser;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Salary
+{
+    // The wage types, a salary run and the calculation of one month (January 2026) for two employees through the
+    // business layer, on a client database of the SQL Server stand-in. Rates: AHV 5.3 %, ALV 1.1 % up to 148'200 a year.
+    public class SalaryCalculationTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ClientDatabase _db;
+        private readonly Lohnart _lohnart = new Lohnart();
+        private readonly Lohnlauf _lohnlauf = new Lohnlauf();
+
+        public SalaryCalculationTests(ClientDatabase db)
+        {
+            _db = db;
+            if (_lohnart.Data(true).Any())
+                return;
+            Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
+            Loa(1100, "Stundenlohn", "", "SALAER(2)", aufrech: 5000, pflicht: true, vorgabe: true);
+            Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
+            Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
+            Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+            Loa(6500, "Nettolohn", "", "");
+            _db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) VALUES (1, 'AK')");
+            var vers = Convert.ToInt32(_db.Execute("SELECT MAX(key_versicherung) FROM sal_versicherungen"));
+            _db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (@v, '2026-01-20')", new SqlParameter("@v", vers));
+            var hist = Convert.ToInt32(_db.Execute("SELECT MAX(key_versicherungshist) FROM sal_versicherungenHist"));
+            _db.Execute("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Lohn_ab, Lohn_bis, AN_m, AN_w, AG_m, AG_w) VALUES "
+                        + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
+        }
+
+        private void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false)
+        {
+            _lohnart.Save(new LoaStruct
+            {
+                Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
+                einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0,
+                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_vorgabe = vorgabe ? 1 : 0
+            }, true);
+        }
+
+        private int Run(DateTime datum)
+        {
+            var existing = _lohnlauf.GetList().FirstOrDefault(x => x.abrechnungsdatum.Date == datum.Date);
+            return existing?.key_Lohnlauf ?? _lohnlauf.AddSalaryCycle(_lohnlauf.CreateLL(datum));
+        }
+
+        private int Employee(string persNr, double monatslohn, double stundenlohn, DateTime eintritt, DateTime? austritt = null)
+        {
+            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, @p, @p, 'Test')", new SqlParameter("@p", persNr));
+            var ma = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+            _db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Austritt, Stelle_Pensum) VALUES (@m, 1, @e, @a, 100)",
+                new SqlParameter("@m", ma), new SqlParameter("@e", eintritt), new SqlParameter("@a", (object)austritt ?? DBNull.Value));
+            var stelle = Convert.ToInt32(_db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
+            _db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w1), (@s, 5002, @w2)",
+                new SqlParameter("@s", stelle), new SqlParameter("@w1", monatslohn), new SqlParameter("@w2", stundenlohn));
+            XpoDefault.Session.DropIdentityMap();
+            return stelle;
+        }
+
+        private void Stunden(int stelle, int lohnlauf, double stunden)
+        {
+            var key = Convert.ToInt32(_db.Execute("SELECT COALESCE(MAX(key_vorerfassung), 0) + 1 FROM sal_vorerfassung"));
+            _db.Execute("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit) VALUES (@k, 1, 1100, @s, @l, @h)",
+                new SqlParameter("@k", key), new SqlParameter("@s", stelle), new SqlParameter("@l", lohnlauf), new SqlParameter("@h", stunden));
+            XpoDefault.Session.DropIdentityMap();
+        }
+
+        private double Betrag(int stelle, int lohnlauf, int lohnart)
+        {
+            var v = _db.Execute("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_PersStelle = @s AND FK_LohnLauf = @l AND FK_Lohnart = @a",
+                new SqlParameter("@s", stelle), new SqlParameter("@l", lohnlauf), new SqlParameter("@a", lohnart));
+            return v is DBNull || v == null ? 0 : Convert.ToDouble(v);
+        }
+
+        [Fact]
+        public void OneMonthForTwoEmployees_MonthlyAndHourlyWage_GrossDeductionsNet()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            var monat = Employee("M1", 6000, 0, new DateTime(2020, 1, 1));
+            var stunde = Employee("S1", 0, 32.50, new DateTime(2024, 3, 1));
+            Stunden(stunde, ll, 80);
+            var loer = new Loer();
+            var personen = new[] { monat, stunde }.Select(s => new PersBrowserStruct
+            {
+                key_mitarbeiter = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(s).fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = s
+            }).ToList();
+
+            Assert.True(loer.BerechneLohnLaufUI(personen, ll));
+
+            // monthly: 6000; AHV 6000 x 5.3 % = 318.00; ALV 6000 x 1.1 % = 66.00; net 5616.00
+            Assert.Equal(6000, Betrag(monat, ll, 5000), 2);
+            Assert.Equal(-318.00, Betrag(monat, ll, 5100), 2);
+            Assert.Equal(-66.00, Betrag(monat, ll, 5200), 2);
+            Assert.Equal(5616.00, Betrag(monat, ll, 6500), 2);
+            // hourly: 80 h x 32.50 = 2600; AHV 137.80; ALV 28.60; net 2433.60
+            Assert.Equal(2600, Betrag(stunde, ll, 1100), 2);
+            Assert.Equal(-137.80, Betrag(stunde, ll, 5100), 2);
+            Assert.Equal(-28.60, Betrag(stunde, ll, 5200), 2);
+            Assert.Equal(2433.60, Betrag(stunde, ll, 6500), 2);
+            Assert.True(Lohnlauf.HatJahresDaten(ll));
+        }
+
+        [Fact]
+        public void Deductions_AreRoundedToFiveRappen_AndAlvStopsAtTheCeiling()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            // 13'333.33: AHV 706.666 -> 706.65; ALV only up to 148'200 / 12 = 12'350 -> 135.85
+            var stelle = Employee("R1", 13333.33, 0, new DateTime(2020, 1, 1));
+            var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter;
+
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, ll));
+
+            Assert.Equal(-706.65, Betrag(stelle, ll, 5100), 2);
+            Assert.Equal(-135.85, Betrag(stelle, ll, 5200), 2);
+        }
+
+        [Fact]
+        public void EntryAfterTheMonth_OrExitBeforeIt_IsNotCalculated()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            var spaeter = Employee("E1", 5000, 0, new DateTime(2026, 2, 1));
+            var frueher = Employee("A1", 5000, 0, new DateTime(2020, 1, 1), new DateTime(2025, 12, 31));
+            int Ma(int s) => XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(s).fk_mitarbeiter.key_mitarbeiter;
+
+            Assert.Equal(BerechnungErrors.Stelleneintritt_Zukunft, new Loer().Berechne(spaeter, Ma(spaeter), ll));
+            Assert.Equal(BerechnungErrors.Ausgetreten, new Loer().Berechne(frueher, Ma(frueher), ll));
+            Assert.Equal(0, Betrag(spaeter, ll, 6500));
+            Assert.Contains(new Dao.LohnLaufErrorDao().DataAll(ll), e => e.FkPersStelle.Key_MaStelle == frueher && e.ErrorTyp == (int)BerechnungErrors.Ausgetreten);
+        }
+
+        [Fact]
+        public void WageType_SavedAndReadBack()
+        {
+            var loa = _lohnart.DataStru(5100);
+            Assert.Equal("F_AHV()", loa.einheit);
+            Assert.Equal("-5.3/100", loa.ansatz);
+            Assert.Equal(1, loa.b_abzug);
+            Assert.Equal(6500, loa.fk_aufrechloa);
+            Assert.Equal(1101, Lohnart.GetNeueLoa(1100));
+        }
+
+        [Fact]
+        public void Formula_Evaluated_AndAWrongOneRejected()
+        {
+            var parser = new Parser.Parser();
+            Assert.Equal(7.5, parser.TryGetValue("IF(2 > 1, MAX(3, 7.5), 0)", null, out var error));
+            Assert.Null(error);
+            Assert.True(parser.CheckSyntax("SALAER(1) * 12 / 13", out _));
+            Assert.False(parser.CheckSyntax("SALAER(1) * UNBEKANNT()", out error));
+            Assert.Equal(13, error.Column);
+            Assert.False(parser.CheckSyntax("(1 + 2", out error));
+            Assert.False(parser.CheckSyntax("MAX()", out error));
+        }
+
+        [Fact]
+        public void SalaryRun_Planned_AndTheFirstBecomesActive()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            Assert.Equal(new DateTime(2026, 2, 28), _lohnlauf.GetNextLLDate());
+            var next = _lohnlauf.AddSalaryCycle(_lohnlauf.CreateLL(_lohnlauf.GetNextLLDate()));
+
+            Assert.Equal(ll, Lohnlauf.AktuellerKey);
+            Assert.Equal(next, _lohnlauf.NextLL(ll));
+            Assert.Equal("2026", Lohnlauf.Data(next).fk_JahrDate);
+            _lohnlauf.AktiviereLL(next);
+            Assert.Equal(next, Lohnlauf.AktuellerKey);
+            _lohnlauf.AktiviereLL(ll);
+        }
+    }
+}
