@@ -33,9 +33,10 @@ namespace CommonsUI
 			// the names of the publishing and year-end screens
 			SetText = SetLabel, SetStatus = SetLabel, ChangeDescription = SetLabel, Step = SetProgress, SetPos = SetProgress, SetProgBarValue = SetProgress,
 			SetMaxValue = SetMax, SetMaximum = SetMax, SetProgBarMax = SetMax,
-			// the names of the accounting screens
-			Message = SetLabel, Caption = SetLabel, UpdateLabel = SetLabel, ProgressValue = SetProgress, UpdateBarValue = SetProgress,
-			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax,
+			// the names of the accounting, import and export screens
+			Message = SetLabel, Caption = SetLabel, UpdateLabel = SetLabel, UpdateCaption = SetLabel, Label = SetLabel,
+			ProgressValue = SetProgress, UpdateBarValue = SetProgress,
+			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax, InitProgress = SetMax, Max = SetMax,
 		}
 
 		private IContainer components = null;

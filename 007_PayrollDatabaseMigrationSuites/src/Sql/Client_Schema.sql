@@ -1521,7 +1521,8 @@ CREATE TABLE [dbo].[sal_importlog] (
     [Filename] nvarchar(255) NULL,
     [Typ] nvarchar(255) NULL,
     [Errors] nvarchar(max) NULL,
-    [Source] nvarchar(255) NULL
+    [Source] nvarchar(255) NULL,
+    [CreatedBy] int NULL
 );
 GO
 

@@ -87,5 +87,8 @@ namespace SM2.BIZ.Model
         public string Typ { get; set; }
         public string Errors { get; set; }
         public string Source { get; set; }
+        public DateTime CreatedOn { get; set; }
+        /// <summary>Der Benutzer (Id) des Imports.</summary>
+        public int? CreatedBy { get; set; }
     }
 }

@@ -128,5 +128,6 @@ namespace SM2.BIZ
         public string Errors { get; set; }
         [Size(255)]
         public string Source { get; set; }
+        public int? CreatedBy { get; set; }
     }
 }

@@ -42,7 +42,7 @@ namespace SM2.Dialogs {
             InitializeComponent();
 
             _mouseController = new MouseScrollController(this);
-            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Short);
+            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Input);
         }
 
         #endregion Constructors
@@ -76,7 +76,7 @@ namespace SM2.Dialogs {
             _model.Bezeichnung0 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Language.Deutsch);
             _model.Bezeichnung1 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Language.Französisch);
             _model.Bezeichnung2 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Language.Italienisch);
-            _model.Bezeichnung3 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Language.Rätoromanisch);
+            _model.Bezeichnung3 = multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Language.English);
             _model.endstufe = checkEditEndStufe.Checked ? 1 : 0;
             if (Guid.TryParse(textEditFibuGuid.Text, out Guid resultGuid)) {
                 _model.PelriDorD = resultGuid;
@@ -105,7 +105,7 @@ namespace SM2.Dialogs {
                 .Add(Language.Deutsch, model?.Bezeichnung0)
                 .Add(Language.Französisch, model?.Bezeichnung1)
                 .Add(Language.Italienisch, model?.Bezeichnung2)
-                .Add(Language.Rätoromanisch, model?.Bezeichnung3);
+                .Add(Language.English, model?.Bezeichnung3);
             memoEditBemerkung.Text = model?.bemerkungen.SecureTrim();
             checkEditEndStufe.Checked = Convert.ToBoolean(model?.endstufe);
             textEditObbenixID.Text = model?.ObbenixID?.ToString();

@@ -105,7 +105,7 @@ namespace SM2.Forms.ImpExport
             // gridControlVorerfassung
             // 
             resources.ApplyResources(gridControlVorerfassung, "gridControlVorerfassung");
-            gridControlVorerfassung.DataSource = typeof(Payroll.ImportExportService.API.Model.Vorerfassung);
+            gridControlVorerfassung.DataSource = typeof(ImportExportService.API.Model.Vorerfassung);
             gridControlVorerfassung.EmbeddedNavigator.Margin = (System.Windows.Forms.Padding)resources.GetObject("gridControlVorerfassung.EmbeddedNavigator.Margin");
             gridControlVorerfassung.MainView = gridViewVorerfassung;
             gridControlVorerfassung.Name = "gridControlVorerfassung";

@@ -33,7 +33,7 @@ using SM2.Properties;
 namespace SM2.Forms.ImpExport
 {
     using Optionen = SM2.BIZ.Optionen;
-    using Vorerfassung = SM2.BIZ.Vorerfassung;
+    using Vorerfassung = ImportExportService.API.Model.Vorerfassung;
     public partial class ImportVorerfassung : XtraForm
     {
         private readonly IVorerfassungImportService _importService;
@@ -95,7 +95,7 @@ namespace SM2.Forms.ImpExport
                 FilterIndex = 1,
                 RestoreDirectory = true
             };
-            if (dlg.ShowDialog() == DialogResult.OK)
+            if (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 buttonEditImportDatei.Text = dlg.FileName;
         }
 
