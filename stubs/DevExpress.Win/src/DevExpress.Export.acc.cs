@@ -9,6 +9,7 @@ namespace DevExpress.Export
     {
         public CsvExportOptionsEx() { }
         public CultureInfo DocumentCulture { get; set; }
+        public ExportType ExportType { get; set; }
     }
 
     public class XlsxExportOptionsEx : XlsxExportOptions
@@ -16,5 +17,6 @@ namespace DevExpress.Export
         public XlsxExportOptionsEx() { }
         public XlsxExportOptionsEx(TextExportMode mode) : base(mode) { }
         public CultureInfo DocumentCulture { get; set; }
+        public ExportType ExportType { get; set; }
     }
 }

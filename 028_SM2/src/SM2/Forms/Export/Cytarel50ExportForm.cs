@@ -5,6 +5,7 @@ using CommonsUI.Dialogs;
 using CommonsUI.ExportOptionsOptionsStore;
 using CommonsUI.Forms;
 using CommonsUI.UserControls;
+using DevExpress.Export;
 using DevExpress.XtraEditors;
 using Payroll.DataAccess.Reports.DataProviders.FibuCytarel50;
 using Payroll.DataAccess.Reports.DataProviders.FibuCytarel50.Model;

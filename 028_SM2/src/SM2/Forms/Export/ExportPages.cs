@@ -17,5 +17,6 @@ namespace SM2.Forms.Export
         Personal,
         Rewe,
         Cytarel50,
+        PersonalHistory,
     }
 }

@@ -5,6 +5,7 @@ using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using CommonsUI.Dialogs;
 using CommonsUI.ExportOptionsOptionsStore;
+using DevExpress.Export;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

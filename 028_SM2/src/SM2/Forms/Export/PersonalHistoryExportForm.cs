@@ -15,6 +15,7 @@ using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using CommonsUI.Dialogs;
 using CommonsUI.ExportOptionsOptionsStore;
+using DevExpress.Export;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using NLog;

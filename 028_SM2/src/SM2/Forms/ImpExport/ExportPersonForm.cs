@@ -19,7 +19,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using NLog;
-using Payroll.Database.Common;
 using ImportExportService.API;
 using ImportExportService.API.Definitions;
 using ImportExportService.API.Service;
@@ -31,7 +30,6 @@ using CommonsUI;
 using DevExpress.XtraBars;
 using CommonsUI.Controllers;
 using DevExpress.XtraGrid.Views.Grid;
-using PropertyChanged;
 using Payroll.EmailService.API;
 
 namespace SM2.Forms.ImpExport

@@ -216,7 +216,7 @@ namespace SM2.Forms.ImpExport
             _importPath = _optionen.DataStru().pfad2;
             buttonEditImportDatei.SuperTip = TooltipBuilder.GetSuperToolTip(_importPath, 200);
 
-            _gridController = new GridWithMultiSelectionController<Vorerfassung>(gridControlVorerfassung, SessionManager.Current)
+            _gridController = (GridWithMultiSelectionController<Vorerfassung>)new GridWithMultiSelectionController<Vorerfassung>(gridControlVorerfassung, SessionManager.Current)
                 .SelectionChangedAction((selection, selectionChangedEventArgs) =>
                 {
                     // Import needs at least one selected row, and no selected row may lack a
