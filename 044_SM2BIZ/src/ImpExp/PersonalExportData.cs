@@ -14,7 +14,7 @@ namespace SM2.BIZ
  m.FK_Zivilstand, m.Ausweis_von AS AufenthaltsbewilligungFrom, m.Ausweis_bis AS AufenthaltsbewilligungTo, m.TechEintritt,
  m.persinfo1 AS TelIntern, m.persinfo2 AS EMailBetrieb, m.persinfo4 AS TelMobile, m.persinfo5 AS EMailPrivat,
  spr.kuerzel AS Korrespondenzsprache, an.geschlecht AS Geschlecht,
- s.Key_MaStelle, s.Stelle_Aktiv, s.Stelle_Eintritt, s.Stelle_Austritt, s.Stelle_Pensum,
+ s.Key_MaStelle, s.Stelle_Aktiv AS Aktiv, s.Stelle_Eintritt, s.Stelle_Austritt, s.Stelle_Pensum,
  adr.strasse AS WohnortStrasse, adr.houseNr AS WohnortHausNr, wo.plz AS WohnortPlz, wo.ort AS WohnortOrt,
  ab.bezeichnung0 AS AbteilungDE, ab.bezeichnung1 AS AbteilungFR, ab.bezeichnung2 AS AbteilungIT, ab.bezeichnung3 AS AbteilungEN,
  fu.bezeichnung0 AS FunktionDE, fu.bezeichnung1 AS FunktionFR, fu.bezeichnung2 AS FunktionIT, fu.bezeichnung3 AS FunktionEN,

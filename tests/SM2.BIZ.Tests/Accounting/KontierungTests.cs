@@ -131,5 +131,25 @@ namespace SM2.BIZ.Tests.Accounting
                 Assert.Empty(Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"]);
             }
         }
+
+        [Fact]
+        public void ReWeExportLiestDieBuchungenDesKontierungslaufsMitKontenUndKostenstellen()
+        {
+            var config = KontierbarerMonat(out var verkauf, out _);
+            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, '7', 'Muster', 'Anna')");
+            var pers = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+            _db.Execute($"UPDATE sal_jahr SET FK_Pers = {pers} WHERE FK_PersStelle = 11 AND FK_LohnLauf = {_ll}");
+            new RWManager().StartLaufUI(config.key_config, new DateTime(2026, 1, 31), "Lohn Januar", null, Lohnlauf.LohnlaufTyp.Perm);
+
+            var rows = new ReWeExportData().GetReWeExportData(_ll);
+
+            var lohn = rows.Single(x => x.EmplKey == pers && x.SalCodeKey == 1000 && x.KstSollNo == "100");
+            Assert.Equal(3000, lohn.Amount);
+            Assert.Equal(("5000", "2200", "Muster", "Monatslohn", "Lohn Januar"), (lohn.FibuSollNo, lohn.FibuHabenNo, lohn.EmplName, lohn.SalCodeCaptionDE, lohn.AccDescription));
+            Assert.Equal(9000 + 8523 - 477, rows.Sum(x => x.Amount), 2);
+            // Grouping by wage type and accounts (the export page's option) keeps the total.
+            var gruppe = new SM2.BIZ.Model.FibuDataExportModel(rows.Where(x => x.SalCodeKey == 1000).ToList());
+            Assert.Equal(9000, gruppe.Amount);
+        }
     }
 }
