@@ -30,7 +30,14 @@ namespace SM2.BIZ.Dao
         /// <summary>The reports of the data kind, all languages.</summary>
         public List<ReportModel> GetReports(ReportDataType reportDataType)
         {
-            return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource == (int)reportDataType).ToList()
+            return GetReports(new List<ReportDataType> { reportDataType });
+        }
+
+        /// <summary>The reports of the data kinds, all languages.</summary>
+        public List<ReportModel> GetReports(List<ReportDataType> reportDataTypes)
+        {
+            var kinds = reportDataTypes.ConvertAll(x => (int)x);
+            return XpoDefault.Session.Query<sal_report>().ToList().Where(x => kinds.Contains(x.reportDataSource))
                 .OrderBy(x => x.sortorder).Select(ToModel).ToList();
         }
 
@@ -95,9 +102,10 @@ namespace SM2.BIZ.Dao
             return XpoDefault.Session.Query<sal_report>().Where(x => x.name == model.Id).ToList().ConvertAll(ToModel);
         }
 
-        public void SaveReportFile(int keyReport, byte[] reportFile)
+        /// <summary>Stores the layout of the report (nothing for a report without key).</summary>
+        public void SaveReportFile(int? keyReport, byte[] reportFile)
         {
-            var row = XpoDefault.Session.GetObjectByKey<sal_report>(keyReport);
+            var row = keyReport == null ? null : XpoDefault.Session.GetObjectByKey<sal_report>(keyReport.Value);
             if (row == null)
             {
                 return;
