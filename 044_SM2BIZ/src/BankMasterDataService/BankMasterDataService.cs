@@ -41,8 +41,8 @@ namespace BankMasterDataService
         public string TownName { get; set; }
         public string Country { get; set; }
         public string Bic { get; set; }
-        public string SicParticipation { get; set; }
-        public string EuroSicParticipation { get; set; }
+        public bool? SicParticipation { get; set; }
+        public bool? EuroSicParticipation { get; set; }
     }
 }
 

@@ -151,5 +151,29 @@ namespace SM2.BIZ.Tests.Accounting
             var gruppe = new SM2.BIZ.Model.FibuDataExportModel(rows.Where(x => x.SalCodeKey == 1000).ToList());
             Assert.Equal(9000, gruppe.Amount);
         }
+
+        [Fact]
+        public void EinNeuerLohnlaufUebernimmtKontenplanKostenstellenUndLohnartKontierungDesVorigen()
+        {
+            var config = KontierbarerMonat(out var verkauf, out _);
+            var februar = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0) " +
+                                                     "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-02-28', '2026-02-28', 0, 'Februar')"));
+
+            var neu = new FibuConfigBasis().GetData(-1).Single(x => x.LohnlaufId == februar);
+
+            Assert.NotEqual(config.key_config, neu.key_config);
+            Assert.Equal(1, neu.Art);
+            Assert.Equal(new FibuKonto().DataList(_ll).Select(x => x.fibukontonr), new FibuKonto().DataList(februar).Select(x => x.fibukontonr));
+            Assert.NotNull(new Kostenstelle().ByKey(februar, verkauf));
+            Assert.Equal(3, new FibuConfigLoa().Data(neu.key_config).Count());
+            Assert.Equal(config.fk_lohndurchlaufkto, new FibuConfigBasis().Data(neu.key_config).fk_lohndurchlaufkto);
+
+            // A change of the chart of the earlier run reaches the later run while that one is not assigned.
+            var konto = new FibuKonto().DataList(_ll).Single(x => x.fibukontonr == "5000");
+            konto.Bezeichnung0 = "Löhne Verwaltung";
+            new FibuKonto().Save(_ll, konto);
+            FibuKonto.AufAlleUebertragen(_ll);
+            Assert.Equal("Löhne Verwaltung", new FibuKonto().ByPK(konto.key_konto, februar).bezeichnung0);
+        }
     }
 }
