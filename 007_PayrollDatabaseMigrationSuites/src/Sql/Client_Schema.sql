@@ -1759,9 +1759,9 @@ GO
 CREATE VIEW [dbo].[sal_vReportFibuDetail] AS
 SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     b.FK_FibuSoll AS FibuSollKey, ks.fibukontonr AS FibuSollNo, ks.bezeichnung0 AS FibuSollL1, ks.bezeichnung1 AS FibuSollL2, ks.bezeichnung2 AS FibuSollL3, ks.bezeichnung3 AS FibuSollL4,
-    ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
+    ISNULL(ks.kstaktiv, 0) AS FibuSollKstActive, ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
     b.FK_FibuHaben AS FibuHabenKey, kh.fibukontonr AS FibuHabenNo, kh.bezeichnung0 AS FibuHabenL1, kh.bezeichnung1 AS FibuHabenL2, kh.bezeichnung2 AS FibuHabenL3, kh.bezeichnung3 AS FibuHabenL4,
-    ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
+    ISNULL(kh.kstaktiv, 0) AS FibuHabenKstActive, ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
     b.FK_KstSoll AS KstSollKey, cs.kstnr AS KstSollNo, cs.bezeichnung0 AS KstSollL1, cs.bezeichnung1 AS KstSollL2, cs.bezeichnung2 AS KstSollL3, cs.bezeichnung3 AS KstSollL4,
     b.FK_KstHaben AS KstHabenKey, ch.kstnr AS KstHabenNo, ch.bezeichnung0 AS KstHabenL1, ch.bezeichnung1 AS KstHabenL2, ch.bezeichnung2 AS KstHabenL3, ch.bezeichnung3 AS KstHabenL4,
     b.FK_Sicht3 AS View3SollKey, v3.kstnr AS View3SollNo, v3.bezeichnung0 AS View3SollL1, v3.bezeichnung1 AS View3SollL2, v3.bezeichnung2 AS View3SollL3, v3.bezeichnung3 AS View3SollL4, b.Betrag AS View3SollValue,
@@ -1780,18 +1780,19 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate, r.fibudatum AS ParRunAccountingDate, r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked,
     l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo, l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
     ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    b.Key_JahrFibu AS AccKey, b.FK_Config AS AccConfigKey, b.FK_Jahr AS SalaryStatementKey,
     b.Datum AS AccDate, b.Fixiert AS AccFixed, b.Exportiert AS AccExported, b.Buchungstext AS AccDescription,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahrfibu b
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = b.FK_Pers
 JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = b.FK_Lohnart AND l.FK_Firma = b.FK_Firma
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben
-LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll
-LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll AND ks.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben AND kh.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll AND cs.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben AND ch.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3 AND v3.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4 AND v4.fk_lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = b.FK_PersStelle
 LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = s.FK_Abteilung
@@ -1855,11 +1856,11 @@ LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = v.fk_lohnart AND l.FK_Firma = v.FK_Firma
 LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_fibuvorerfassung fv ON fv.fk_vorerfassung = v.key_vorerfassung
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben
-LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll AND ks.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben AND kh.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst AND c.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3 AND v3.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4 AND v4.fk_lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
@@ -1885,6 +1886,200 @@ JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.EmplKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_Firma
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Canton numbers (Commons.Canton, as sal_ortschaften.fk_kanton and sal_versicherungen.fk_kanton hold them) and their
+-- short names.
+CREATE VIEW [dbo].[sal_vReportKanton] AS
+SELECT 1 AS KantonKey, N'AG' AS Kanton
+UNION ALL SELECT 2, N'AI'
+UNION ALL SELECT 3, N'AR'
+UNION ALL SELECT 4, N'BE'
+UNION ALL SELECT 5, N'BL'
+UNION ALL SELECT 6, N'BS'
+UNION ALL SELECT 7, N'FR'
+UNION ALL SELECT 8, N'GE'
+UNION ALL SELECT 9, N'GL'
+UNION ALL SELECT 10, N'GR'
+UNION ALL SELECT 11, N'JU'
+UNION ALL SELECT 12, N'LU'
+UNION ALL SELECT 13, N'NE'
+UNION ALL SELECT 14, N'NW'
+UNION ALL SELECT 15, N'OW'
+UNION ALL SELECT 16, N'SG'
+UNION ALL SELECT 17, N'SH'
+UNION ALL SELECT 18, N'SO'
+UNION ALL SELECT 19, N'SZ'
+UNION ALL SELECT 20, N'TG'
+UNION ALL SELECT 21, N'TI'
+UNION ALL SELECT 22, N'UR'
+UNION ALL SELECT 23, N'VD'
+UNION ALL SELECT 24, N'VS'
+UNION ALL SELECT 25, N'ZG'
+UNION ALL SELECT 26, N'ZH'
+GO
+-- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
+-- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
+-- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
+-- position the amount belongs to.
+CREATE VIEW [dbo].[sal_vReportBVGAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE j.FK_Lohnart IN (50600, 50610) OR l.TypJahresAuswertung IN (9, 10, 40, 64, 65)
+GO
+CREATE VIEW [dbo].[sal_vReportPKAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE l.TypJahresAuswertung = 94
+GO
+-- Paid child allowances (020 AusbezahlteKiZu): the salary positions of the salary types of annual evaluation type FakZulage
+-- per run, with the canton of the employee's family compensation fund (sal_familienak -> its insurance), else of the
+-- pay-slip address.
+CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
+SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton, o.kt) AS EmplChildBonusState,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_vReportKanton k ON k.KantonKey = fv.fk_kanton
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+WHERE l.TypJahresAuswertung = 67
+GO
+-- Withholding tax (020 QSTAbrechnungRekap, QstBestaetigung): the salary positions of the withholding-tax salary types
+-- (100000-100999, Commons.QstLohnarten) and of the salary types with a withholding-tax annual evaluation type, of the
+-- employees with a tax code in that run: tax code, children, special case, Swiss days and tax place of the run's entry in
+-- sal_mitarbQstCodeHist (else the employee's), the tax office of the canton (its QST insurance: number, commission = the
+-- first value of its latest history entry). TypJahresAuswertung: the deduction rows (QST, QST_Beitrag, QST_Abzug) as
+-- PayPeriod, the taxable wage (100300, 100400) as QST_Lohn, otherwise the salary type's own.
+CREATE VIEW [dbo].[sal_vReportQstJahr] AS
+SELECT j.Key_Jahr, j.FK_Firma, j.FK_Pers, j.FK_PersStelle, j.FK_Lohnart, j.Betrag, j.datum, r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    ISNULL(q.QstCode, m.qstcode) AS QstCode, ISNULL(q.Kinder, ISNULL(m.qstkinder, 0)) AS QstChildren, ISNULL(q.Sonderfall, 0) AS QstSonderfall,
+    ISNULL(q.CHTage, 0) AS CHTage, ISNULL(q.fk_qstort, m.fk_qstort) AS QstCityKey, NULLIF(ISNULL(q.FK_qst, 0), 0) AS QstInsuranceKey,
+    CASE WHEN l.TypJahresAuswertung IN (24, 68, 71) THEN 91 WHEN j.FK_Lohnart IN (100300, 100400) THEN 25 ELSE l.TypJahresAuswertung END AS TypJahresAuswertung
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_mitarbQstCodeHist q ON q.FK_Mitarbeiter = j.FK_Pers AND q.fk_lohnlauf = j.FK_LohnLauf
+WHERE (j.FK_Lohnart BETWEEN 100000 AND 100999 OR l.TypJahresAuswertung IN (24, 25, 30, 31, 32, 33, 34, 35, 68, 69, 70, 71, 72, 73, 74, 75, 88, 89, 90, 91, 93))
+  AND ISNULL(q.QstCode, m.qstcode) IS NOT NULL AND LTRIM(RTRIM(ISNULL(q.QstCode, m.qstcode))) <> ''
+GO
+CREATE VIEW [dbo].[sal_vReportQSTAbrechnungRekap] AS
+SELECT x.QstCode AS QstTarif, qo.key_plzortnr AS QstCityKey, qo.plz AS QstZip, qo.ort AS QstCity, qo.kt AS QstState, qo.land AS QstCountry,
+    x.QstChildren, x.FK_Lohnart AS SalCodeKey, x.Betrag AS Amount, x.ParRunDate, x.ParRunKey, x.FK_Firma,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3,
+    m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate,
+    ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
+    m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
+    m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
+    m.fk_muttersprache AS EmplNativeLanguageKey, ms.kuerzel AS EmplNativeLanguageShort, ms.Bezeichnung0 AS EmplNativeLanguageL1, ms.Bezeichnung1 AS EmplNativeLanguageL2, ms.Bezeichnung2 AS EmplNativeLanguageL3, ms.Bezeichnung3 AS EmplNativeLanguageL4,
+    m.persinfo1 AS EmplInfoField1, m.persinfo2 AS EmplInfoField2, m.persinfo3 AS EmplInfoField3, m.persinfo4 AS EmplInfoField4, m.persinfo5 AS EmplInfoField5, m.persinfo6 AS EmplInfoField6,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
+    o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry, m.TechEintritt AS EmplTechnicalEntrance,
+    v.versNr1 AS QstStatePoliceNo, x.QstSonderfall AS QstCodeHistSonderfall,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity, f.UID, f.HRNR,
+    f.lohnverantname AS Lohnverantname, f.lohnverantvorname AS Lohnverantvorname, f.lohnveranttelefon AS Lohnveranttelefon, f.telefon1 AS Telefon1, f.telefon2 AS Telefon2,
+    f.finanzverantname AS ClientFRPName, f.finanzverantvorname AS ClientFRPFirstName, f.finanzveranttelefon AS ClientFRPPhoneNo,
+    x.CHTage,
+    ISNULL((SELECT TOP 1 w.wert FROM sal_firmaversicherungen w
+            WHERE w.fk_versicherungenHist = (SELECT TOP 1 h.key_versicherungshist FROM sal_versicherungenHist h WHERE h.fk_versicherung = v.key_versicherung ORDER BY h.Von DESC)
+            ORDER BY w.codenummer), 0) AS Commission,
+    x.TypJahresAuswertung, m.FK_Konfession AS Religion
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_versicherungen v ON v.key_versicherung = ISNULL(x.QstInsuranceKey,
+    (SELECT TOP 1 vq.key_versicherung FROM sal_versicherungen vq WHERE vq.VersTyp = 5010 AND vq.fk_kanton = qo.fk_kanton ORDER BY vq.sortkey))
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_Sprachen sp ON sp.Key_Sprache = ISNULL(m.FK_Sprache, 1)
+LEFT JOIN sal_Sprachen ms ON ms.Key_Sprache = m.fk_muttersprache
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Withholding-tax confirmation per employee (020 QstBestaetigung): the same positions with the employee's address, the
+-- workplace of the position (BUR), the child-allowance fund's number and the tax canton.
+CREATE VIEW [dbo].[sal_vReportQstBestaetigung] AS
+SELECT m.key_mitarbeiter AS EmplId, x.ParRunKey AS SalaryCycleId, m.Name AS EmplLastname, m.Vorname AS EmplFirstname, m.AHVNr AS EmplSocialNr,
+    m.GebDatum AS EmplBirthDate, LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddrStreet, a.zusatzbezeichnung AS EmplAddrStreetAdditional,
+    o.plz AS EmplAddrPostalCode, o.ort AS EmplAddrLocation, o.land AS EmplAddrCountry, o.kt AS EmplAddrCanton,
+    x.ParRunDate AS CalculationDate, x.QstCode AS TasCode, qo.kt AS TasCanton, x.FK_Lohnart AS KeySalaryPosition, x.Betrag AS Amount,
+    ISNULL(x.TypJahresAuswertung, 0) AS YearlyType, f.bezeichnung AS SslBranch,
+    bo.plz AS EmploymentPlz, bo.kt AS EmploymentCanton, bu.Strasse AS EmploymentStreet, bo.ort AS EmploymentLocation,
+    ISNULL(s.Key_MaStelle, 0) AS EmploymentKey, s.Stelle_Eintritt AS EmploymentEntry, s.Stelle_Austritt AS EmploymentLeave,
+    fv.versNr1 AS ChildAllowancePoliceNr,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_burstelle bs ON bs.BURStell_ID = (SELECT TOP 1 b.BURStell_ID FROM sal_burstelle b WHERE b.fk_Stelle_Key = x.FK_PersStelle ORDER BY b.Von DESC)
+LEFT JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+GO
+-- Booking list per salary type (020 FibuLoaFibuKst, report LohnartenRekap): the bookings of sal_vReportFibuDetail with the
+-- salary position they book (positive / negative part), the run's totals of the salary type, and the salary type's
+-- account assignment (sal_fibuconfigloa of the booking's configuration: assigned, default debit/credit account, split,
+-- fixed cost centre). SalCodeDeparture: -1 for a deduction.
+CREATE VIEW [dbo].[sal_vReportFibuLoaFibuKst] AS
+SELECT d.FK_Firma, d.ParRunKey, ISNULL(j.FK_LohnPeriode, 0) AS ParPeriodeKey, d.JobKey, d.EmplKey, d.SalCodeKey, d.KstSollKey, d.KstHabenKey, d.FibuSollKey, d.FibuHabenKey,
+    CASE WHEN j.Betrag > 0 THEN j.Betrag ELSE 0 END AS AmountYearPositiv, CASE WHEN j.Betrag < 0 THEN j.Betrag ELSE 0 END AS AmountYearNegativ, d.Amount AS AmountAcc,
+    d.EmplName, d.EmplFirstName, d.EmplNo, ISNULL(d.JobSort, 0) AS JobSortKey,
+    d.KstSollNo AS EmplMasterKstNo, d.KstSollL1 AS EmplMasterKstL1, d.KstSollL2 AS EmplMasterKstL2, d.KstSollL3 AS EmplMasterKstL3, d.KstSollL4 AS EmplMasterKstL4,
+    d.SalCodeCaptionL1 AS SalCodeL1, d.SalCodeCaptionL2 AS SalCodeL2, d.SalCodeCaptionL3 AS SalCodeL3, d.SalCodeCaptionL4 AS SalCodeL4,
+    d.FibuSollNo, d.FibuSollL1, d.FibuSollL2, d.FibuSollL3, d.FibuSollL4, d.FibuHabenNo, d.FibuHabenL1, d.FibuHabenL2, d.FibuHabenL3, d.FibuHabenL4,
+    d.KstSollNo, d.KstSollL1, d.KstSollL2, d.KstSollL3, d.KstSollL4, d.JobL1 AS JobPositionL1, d.JobL2 AS JobPositionL2, d.JobL3 AS JobPositionL3, d.JobL4 AS JobPositionL4,
+    d.FibuSollKstActive, d.FibuHabenKstActive, d.KstHabenNo, d.KstHabenL1, d.KstHabenL2, d.KstHabenL3, d.KstHabenL4,
+    CASE WHEN ISNULL(l.b_abzug, 0) <> 0 THEN -1 ELSE 1 END AS SalCodeDeparture, ISNULL(c.kontierung, 1) AS SalCodeAccounted,
+    ISNULL(c.fk_fibusoll, 0) AS SalCodeDefaultSoll, ISNULL(c.fk_fibuhaben, 0) AS SalCodeDefaultHaben, ISNULL(c.verteil_typ, 0) AS SalCodeSplitType, ISNULL(c.fix_auf_kst, 0) AS SalCodeConstCostCenter,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag > 0), 0) AS AmountYearTotalPositiv,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag < 0), 0) AS AmountYearTotalNegativ,
+    d.AccDate, CAST(d.AccFixed AS nvarchar(10)) AS AccFixed, CAST(d.AccExported AS nvarchar(10)) AS AccExported, 0 AS AccErrorCode, d.AccDescription,
+    d.View3HabenKey, d.View3HabenNo, d.View3HabenL1, d.View3HabenL2, d.View3HabenL3, d.View3HabenL4,
+    d.View3SollKey, d.View3SollNo, d.View3SollL1, d.View3SollL2, d.View3SollL3, d.View3SollL4,
+    d.View4HabenKey, d.View4HabenNo, d.View4HabenL1, d.View4HabenL2, d.View4HabenL3, d.View4HabenL4,
+    d.View4SollKey, d.View4SollNo, d.View4SollL1, d.View4SollL2, d.View4SollL3, d.View4SollL4,
+    CAST(d.View3SollValue AS nvarchar(50)) AS View3SollValue, CAST(d.View3HabenValue AS nvarchar(50)) AS View3HabenValue,
+    CAST(d.View4SollValue AS nvarchar(50)) AS View4SollValue, CAST(d.View4HabenValue AS nvarchar(50)) AS View4HabenValue,
+    d.SHFaktor, d.FibuSollView3Active, d.FibuSollView4Active, d.FibuHabenView3Active, d.FibuHabenView4Active,
+    d.ClientCaption, d.ClientStreet, d.ClientZip, d.ClientCity
+FROM sal_vReportFibuDetail d
+LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
+LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
 GO
 -- ==== end of rep ====
 

@@ -1,10 +1,23 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using combit.Reporting;
 using combit.Reporting.DataProviders;
 using Commons;
 using DevExpress.XtraReports.Parameters;
+using Payroll.DataAccess.Reports.DataProviders.AusbezahlteKiZu;
+using Payroll.DataAccess.Reports.DataProviders.Differenzen;
+using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
+using Payroll.DataAccess.Reports.DataProviders.FibuDetailmitKST_S3S4;
+using Payroll.DataAccess.Reports.DataProviders.FibuDetailohneKST;
+using Payroll.DataAccess.Reports.DataProviders.FibuKst;
+using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst;
+using Payroll.DataAccess.Reports.DataProviders.FibuSaldo;
+using Payroll.DataAccess.Reports.DataProviders.LohnblattPerson;
+using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
+using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap;
+using Payroll.DataAccess.Reports.DataProviders.QstABestätigung;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports.Lohnkonto;
 using SM2.BIZ.Reports.Parameters;
@@ -35,7 +48,8 @@ namespace SM2.BIZ.Reports
             return Task.Run(() =>
             {
                 var (rows, filter) = _reportDaten.GetRowsAndFilter(parameters, model.ReportDataSource);
-                return Result(model, rows ?? new ArrayList(), filter);
+                var language = parameters?["Language"]?.Value is Language l ? l : CultureInfoProvider.GetCurrent().Language;
+                return Result(model, ReportRows(model.ReportDataSource, rows ?? new ArrayList(), language), filter);
             });
         }
 
@@ -70,6 +84,53 @@ namespace SM2.BIZ.Reports
                     p.LohnlaufKey, p.AbteilungKey, p.PlzOrtKey, p.LohnstatusNr);
                 return Result(model, entries, _reportDataProvider.FormattedParameters);
             });
+        }
+
+        /// <summary>
+        /// The rows a List &amp; Label report lists: for the kinds with a model of their own the data provider's rows
+        /// converted by 020's converter (per employee, per account, per canton, ...); otherwise the rows themselves.
+        /// </summary>
+        public static IEnumerable ReportRows(ReportDataType kind, IEnumerable rows, Language language)
+        {
+            List<T> Rows<T>() => rows.Cast<T>().ToList();
+            switch (kind)
+            {
+                case ReportDataType.AusbezahlteKiZuV2:
+                    return new AusbezahlteKiZuConverter().Get(Rows<AusbezahlteKiZuModel>());
+                case ReportDataType.DifferenzenListeV2:
+                    return new DifferenzenModelConverter().Get(Rows<DifferenzenModel>());
+                case ReportDataType.LohnblattPersonV2:
+                    return new LohnblattModelConverter().Get(Rows<LohnblattPersonModel>());
+                case ReportDataType.LohnlaufJournalV2:
+                    return new LohnlaufJournalModelConverter().Get(Rows<LohnlaufJournalModel>());
+                case ReportDataType.QSTAbrechnungRekapV2:
+                    return new QstAbrechnungModelConverter(language).Get(Rows<QSTAbrechnungRekapModel>());
+                case ReportDataType.QSTBestätigung:
+                    return new QstBestätigungModelConverter().Get(Rows<QstBestätigungModel>(), language);
+                case ReportDataType.FIBUJournalNachLoaV2:
+                    return new FibuDetailNachLoaConverter().Get(Rows<FibuDetailModel>());
+                case ReportDataType.FIBUBebuDetailV2:
+                    return new FibuDetailConverter().Get(Rows<FibuDetailModel>());
+                case ReportDataType.FIBUDetailohneKSTV2:
+                    return new FibuDetailOhneKstConverter().Get(Rows<FibuDetailohneKSTModel>());
+                case ReportDataType.FIBUDetailmitKST_V2:
+                    return new FibuDetailMitKstModelConverter().Get(Rows<FibuDetailmitKST_S3S4_Model>());
+                case ReportDataType.FIBUDetailmitKST_KSTR_V2:
+                    return new FibuDetailMitKstKstrModelConverter().Get(Rows<FibuDetailmitKST_S3S4_Model>());
+                case ReportDataType.FIBUSaldoV2:
+                    return new FibuSaldoModelConverter().Get(Rows<FibuSaldoModel>());
+                case ReportDataType.FIBULoaFibuKstV2:
+                case ReportDataType.LohnartenRekapV2:
+                    return new FibuLoaFibuKstModelConverter().Get(Rows<FibuLoaFibuKstModel>());
+                case ReportDataType.FIBUKostenProPersV2:
+                    return new FibuKostenProPersonConverter().Get(Rows<FibuKstModel>());
+                case ReportDataType.FIBUKostenProKstLoaV2:
+                    return new FibuKostenProKstLoaConverter().Get(Rows<FibuKstModel>());
+                case ReportDataType.FIBUKostenProKstKstV2:
+                    return new FibuKostenProKstKstConverter().Get(Rows<FibuKstModel>());
+                default:
+                    return rows;
+            }
         }
 
         private static (DataProviderCollection, Dictionary<string, object>) Result(ReportModel model, IEnumerable rows, Dictionary<string, object> variables)

@@ -19,6 +19,9 @@ using Payroll.DataAccess.Reports.DataProviders.FibuDetailmitKST_S3S4;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetailohneKST;
 using Payroll.DataAccess.Reports.DataProviders.FibuKst;
 using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst;
+using Payroll.DataAccess.Reports.DataProviders.PKAbrechnung;
+using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap;
+using Payroll.DataAccess.Reports.DataProviders.QstABestätigung;
 using Payroll.DataAccess.Reports.DataProviders.FibuSaldo;
 using Payroll.DataAccess.Reports.DataProviders.Geburtstag;
 using Payroll.DataAccess.Reports.DataProviders.Jubilaeum;
@@ -111,9 +114,16 @@ namespace SM2.BIZ
                 case (int)ReportDataType.LohnartenListe:
                     return Run(() => Create<LohnartenDapperDataProvider>().AddParameters(vonLoa, bisLoa, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.LohnartenRekap:
+                case (int)ReportDataType.FIBULoaFibuKst:
                     return Run(() => Create<FibuLoaFibuKstDapperDataProvider>().AddParameters(lohnlauf, vonLoa, bisLoa, Get(p, "NichtKontierteLoaAusblenden", false), Firma(), language).GetDataAsync());
                 case (int)ReportDataType.BVGAbrechnung:
                     return Run(() => Create<BVGAbrechnungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Firma(), mitarbeiter, language).GetDataAsync());
+                case (int)ReportDataType.PKAbrechnung:
+                    return Run(() => Create<PKAbrechnungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Firma(), mitarbeiter, language).GetDataAsync());
+                case (int)ReportDataType.QSTAbrechnungRekap:
+                    return Run(() => Create<QSTAbrechnungRekapDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Kanton(p), mitarbeiter, Firma(), language).GetDataAsync());
+                case (int)ReportDataType.QSTBestätigung:
+                    return Run(() => Create<QstBestätigungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, mitarbeiter, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.AusbezahlteKiZu:
                     return Run(() => Create<AusbezahlteKiZuDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Get<string>(p, "Kanton", null), mitarbeiter, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.LSE:
@@ -188,6 +198,13 @@ namespace SM2.BIZ
         {
             var (list, filter) = Task.Run(query).GetAwaiter().GetResult();
             return (list, filter);
+        }
+
+        /// <summary>The canton of the "Kanton" parameter: a canton's short name, null for all cantons (the dialogs' first entry).</summary>
+        private static string Kanton(ParameterCollection p)
+        {
+            var kanton = Get<string>(p, "Kanton", null)?.Trim();
+            return kanton != null && kanton.Length == 2 ? kanton.ToUpperInvariant() : null;
         }
 
         private static DateTime? NullIfOpen(DateTime value) => value.Year <= 1753 || value.Year >= 9999 ? (DateTime?)null : value;

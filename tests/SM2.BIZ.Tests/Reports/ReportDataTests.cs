@@ -1,11 +1,18 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Commons;
 using DevExpress.XtraReports.Parameters;
 using Payroll.DataAccess.Reports.DataProviders.AdressListe;
+using Payroll.DataAccess.Reports.DataProviders.AusbezahlteKiZu;
+using Payroll.DataAccess.Reports.DataProviders.BVGAbrechnung;
 using Payroll.DataAccess.Reports.DataProviders.Differenzen;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
+using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst;
+using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst.Model;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
+using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap.Model;
+using Payroll.DataAccess.Reports.DataProviders.QstABestätigung.Model;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Parameters;
@@ -101,6 +108,86 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal("5000", booking.FibuSollNo);
             Assert.Equal("1020", booking.FibuHabenNo);
             Assert.Equal(6000, booking.Amount);
+        }
+        private static (string, object)[] March(params (string Name, object Value)[] more) =>
+            new (string, object)[] { ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("VonMonat", SalaryRunData.March), ("BisMonat", SalaryRunData.March), ("Language", Language.DE) }
+                .Concat(more).ToArray();
+
+        private IList ListAndLabelRows(ReportDataType kind, params (string Name, object Value)[] values)
+        {
+            var (tables, _) = _listAndLabels.GetDataProviderAsync(new ReportModel { ReportDataSource = kind }, Parameters(values)).GetAwaiter().GetResult();
+            Assert.Equal(kind.ToString(), tables.Single().RootTableName);
+            return tables.Single().Rows.Cast<object>().ToList();
+        }
+
+        [Fact]
+        public void BvgStatement_OfTheMonth_ListsTheBvgLiableWageAndContributionOfTheInsured()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(March()), ReportDataType.BVGAbrechnungV2).Cast<BVGAbrechnungModel>().ToList();
+
+            Assert.All(rows, x => Assert.Equal(SalaryRunData.Meier, x.EmplKey));
+            Assert.Equal(6200, rows.Single(x => x.SalCodeKey == 50600).SalaryStatementAmount);
+            Assert.Equal(-310, rows.Single(x => x.SalCodeKey == 5200).SalaryStatementAmount);
+            Assert.Equal(new System.DateTime(2026, 3, 1), rows[0].From);
+            Assert.Equal(new System.DateTime(2026, 3, 31), rows[0].To);
+            Assert.Equal(Zivilstand.Verh.DescriptionInLanguage(Language.DE), rows[0].CivilState);
+        }
+
+        [Fact]
+        public void PaidChildAllowances_OfTheMonth_PerCantonOfTheFamilyCompensationFund()
+        {
+            var zurich = ListAndLabelRows(ReportDataType.AusbezahlteKiZuV2, March(("Kanton", "ZH"))).Cast<AusbezahlteKiZuModel>().Single();
+            Assert.Equal("Meier", zurich.EmplName);
+            Assert.Equal(215, zurich.Amount);
+            Assert.Equal("ZH", zurich.EmplChildBonusState);
+
+            Assert.Empty(_reportDaten.GetReportData(Parameters(March(("Kanton", "BE"))), ReportDataType.AusbezahlteKiZu).Cast<object>());
+        }
+
+        [Fact]
+        public void WithholdingTaxStatement_OfTheMonth_PerCantonWithTaxOfficeAndCommission()
+        {
+            var canton = ListAndLabelRows(ReportDataType.QSTAbrechnungRekapV2, March(("Kanton", "Alle Kantone"))).Cast<QstCanton>().Single();
+
+            Assert.Equal("BE", canton.Canton);
+            Assert.Equal("QST-BE-55", canton.TasPoliceNo);
+            Assert.Equal(3, canton.KommissionInPercent);
+            var huber = canton.TasItems.Single();
+            Assert.Equal("Huber", huber.Lastname);
+            Assert.Equal("A0N", huber.QstCode);
+            Assert.Equal(new System.DateTime(2026, 3, 1), huber.Date);
+            Assert.Equal(5000, huber.QstSalary);
+            Assert.Equal(400, huber.QstAmount);
+        }
+
+        [Fact]
+        public void WithholdingTaxConfirmation_OfTheYear_OnePerEmployeeWithRateAndTaxableWage()
+        {
+            var confirmation = ListAndLabelRows(ReportDataType.QSTBestätigung, ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("Language", Language.DE))
+                .Cast<QstBestätigungAggregatedModel>().Single();
+
+            Assert.Equal("Huber", confirmation.EmplLastname);
+            Assert.Equal("BE", confirmation.TasCanton);
+            Assert.Equal("A0N", confirmation.TasCode);
+            Assert.Equal(5000, confirmation.TasReferenceSalary);
+            Assert.Equal($"{8d:N2}%", confirmation.TasChfOrPerc);
+            Assert.Equal("Marktgasse 7", confirmation.EmplAddrStreet);
+            Assert.Equal("01.01.2026 - 31.12.2026", confirmation.Period);
+        }
+
+        [Fact]
+        public void BookingListPerSalaryType_OfTheRun_ComparesTheBookingsWithTheSalaryTypesTotal()
+        {
+            var detail = _reportDaten.GetReportData(Parameters(("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)), ReportDataType.LohnartenRekap)
+                .Cast<FibuLoaFibuKstModel>().Single();
+            Assert.Equal(1, detail.SalCodeAccounted);
+            Assert.Equal(6000, detail.AmountYearPositiv);
+            Assert.Equal(11000, detail.AmountYearTotalPositiv);
+
+            var salaryType = ListAndLabelRows(ReportDataType.LohnartenRekapV2, ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)).Cast<AggregatedLoaFibuKstModel>().Single();
+            Assert.Equal(1000, salaryType.SalCodeKey);
+            Assert.Equal(6000, salaryType.BetragSoll);
+            Assert.Equal(5000, salaryType.Difference); // Huber's salary is not booked
         }
     }
 }

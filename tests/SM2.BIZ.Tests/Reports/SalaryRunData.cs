@@ -37,14 +37,47 @@ namespace SM2.BIZ.Tests.Reports
             db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES (1, 1, 1, 1000, 1, 6200, 6200, '2026-02-25', 2, N'0')");
             // the account assignment of Meier's January salary: salary expense to the bank
             db.Execute("INSERT INTO sal_fibukonto (key_konto, fk_lohnlauf, fk_firma, fibukontonr, bezeichnung0) VALUES (1, 1, 1, N'5000', N'Lohnaufwand'), (2, 1, 1, N'1020', N'Bank')");
-            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_FibuSoll, FK_FibuHaben, Betrag, Datum, Buchungstext) VALUES " +
-                       "(1, 1, 1, 1, 1, 1000, 1, 2, 6000, '2026-01-25', N'Monatslohn Meier')");
+            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, Betrag, Datum, Buchungstext) VALUES " +
+                       "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 6000, '2026-01-25', N'Monatslohn Meier')");
+            db.Execute("INSERT INTO sal_fibuconfigloa (fk_config, fk_loa, fk_loafirma, kontierung, fk_fibusoll, fk_fibuhaben) VALUES (1, 1000, 1, 1, 1, 2)");
             db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
                        "(1, 1, 1, 1, N'CH9300762011623852957', N'CH9300762011623852957', '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', N'CH5604835012345678009', '2021-04-01')");
 
             void Salary(int employee, int position, int salaryType, double amount) =>
                 db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
                            "(@p, 1, @s, @l, 1, @b, @b, '2026-01-25', 1, N'0')",
+                    new SqlParameter("@p", employee), new SqlParameter("@s", position), new SqlParameter("@l", salaryType), new SqlParameter("@b", amount));
+
+            InsertMarch(db);
+        }
+
+        internal const int March = 3;
+
+        // March 2026 (salary run 3): Meier's BVG-liable wage and BVG contribution and the child allowance paid through her
+        // family compensation fund in Zurich; Huber taxed at source in Bern (tax code A0N, 8 % of 5000).
+        private static void InsertMarch(ClientDatabase db)
+        {
+            db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
+                       "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', 2026)");
+            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, b_abzug, TypJahresAuswertung) VALUES " +
+                       "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
+                       "(5300, 1, N'5300', N'Quellensteuer', N'Impôt à la source', 0, 0, 1, 24), (50600, 1, N'50600', N'BVG-pflichtiger Lohn', N'Salaire LPP', 0, 1, 0, 40), " +
+                       "(100300, 1, N'100300', N'QST-pflichtiger Lohn periodisch', N'Salaire soumis IS', 0, 1, 0, NULL), (100730, 1, N'100730', N'QST-Ansatz in %', N'Taux IS en %', 0, 1, 0, NULL)");
+            db.Execute("INSERT INTO sal_versicherungen (kuerzel, VersTyp, fk_kanton, versNr1, policeabrnr, Bezeichnung0, Bezeichnung1, Enabled) VALUES " +
+                       "(N'PK', 5003, NULL, N'PK-77', N'V-1', N'Pensionskasse Muster', N'Caisse de pension Muster', 1), " +
+                       "(N'QST BE', 5010, 4, N'QST-BE-55', NULL, N'Steuerverwaltung Bern', N'Intendance des impôts Berne', 1), " +
+                       "(N'FAK ZH', 5011, 26, N'FAK-ZH-9', NULL, N'Familienausgleichskasse Zürich', N'Caisse d''allocations familiales Zurich', 1)");
+            db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (1, '2020-01-01'), (2, '2020-01-01')");
+            db.Execute("INSERT INTO sal_firmaversicherungen (fk_versicherung, codenummer, wert, fk_versicherungenHist) VALUES (2, 1, 3, 2)");
+            db.Execute("INSERT INTO sal_familienak (bezeichnung, fk_versicherung) VALUES (N'FAK Zürich', 3)");
+            db.Execute("UPDATE sal_mitarbeiter SET FK_FAK = 1, FK_Zivilstand = 2 WHERE key_mitarbeiter = 1");
+            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) VALUES (3, 2, 2, N'A0N', 0, 0, 4, 20, 2)");
+            MarchSalary(Meier, 1, 1000, 6200); MarchSalary(Meier, 1, 50600, 6200); MarchSalary(Meier, 1, 5200, -310); MarchSalary(Meier, 1, 3000, 215);
+            MarchSalary(Huber, 2, 1000, 5000); MarchSalary(Huber, 2, 100300, 5000); MarchSalary(Huber, 2, 100730, 8); MarchSalary(Huber, 2, 5300, -400);
+
+            void MarchSalary(int employee, int position, int salaryType, double amount) =>
+                db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
+                           "(@p, 1, @s, @l, 1, @b, @b, '2026-03-25', 3, N'0')",
                     new SqlParameter("@p", employee), new SqlParameter("@s", position), new SqlParameter("@l", salaryType), new SqlParameter("@b", amount));
         }
 
