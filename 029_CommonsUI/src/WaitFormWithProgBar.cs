@@ -36,6 +36,8 @@ namespace CommonsUI
 			// the names of the accounting screens
 			Message = SetLabel, Caption = SetLabel, UpdateLabel = SetLabel, ProgressValue = SetProgress, UpdateBarValue = SetProgress,
 			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax,
+			// the names of the ELM report dialogs
+			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
 		}
 
 		private IContainer components = null;
