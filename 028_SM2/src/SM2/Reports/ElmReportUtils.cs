@@ -71,7 +71,7 @@ namespace SM2.Reports
                             Language = ConvertLanguage(language),
                             Viewer = false,
                             HasSpecimen = hasSpecimen,
-                            Alignment = inputParams.AdressLeft ? Alignment.Left : Alignment.Right
+                            Alignment = inputParams.AdressLeft ? Alignment.LEFT : Alignment.RIGHT
                         };
                     if (notificationAction != null)
                         notificationAction(Resources.BrirelioReport_CreateReport_Report_s__generieren__);
@@ -96,7 +96,7 @@ namespace SM2.Reports
             }
         }
 
-        private static Brirelio.Elm.Viewgen.Shared.Language ConvertLanguage(ISupportedIndexedCulture ci)
+        internal static Brirelio.Elm.Viewgen.Shared.Language ConvertLanguage(ISupportedIndexedCulture ci)
         {
             switch (ci.Language)
             {
@@ -122,7 +122,7 @@ namespace SM2.Reports
                     File.Delete(f);
         }
 
-        private static string CreateAndSignTaxSalaryReport(string reportData)
+        internal static string CreateAndSignTaxSalaryReport(string reportData)
         {
             try
             {

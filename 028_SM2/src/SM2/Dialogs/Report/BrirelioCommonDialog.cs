@@ -22,6 +22,7 @@ using SM2.BIZ.BrireLioXml;
 using SM2.Forms;
 using SM2.Properties;
 using SM2.Reports.InputParams;
+using SM2.Dialogs.Report.brirelio;
 using SM2.UserControls;
 using Payroll.LicenseService.API;
 using System;
@@ -337,7 +338,7 @@ namespace SM2.Dialogs.Report
                     // file is opened with the shell afterwards.
                     var reportInfo = new TaxReportInfo
                     {
-                        Alignment = Optionen.Data().LALinks ?  Alignment.Left : Alignment.Right,
+                        Alignment = Optionen.Data().LALinks ? Brirelio.Elm.Viewgen.Shared.Alignment.LEFT : Brirelio.Elm.Viewgen.Shared.Alignment.RIGHT,
                         OutputFilename = reportFile,
                         Language = ConvertLanguage(_ci),
                         Viewer = false,
@@ -371,10 +372,10 @@ namespace SM2.Dialogs.Report
         {
             switch (ci.Language)
             {
-                case Commons.Language.de: return Brirelio.Elm.Viewgen.Shared.Language.German;
-                case Commons.Language.fr: return Brirelio.Elm.Viewgen.Shared.Language.French;
-                case Commons.Language.it: return Brirelio.Elm.Viewgen.Shared.Language.Italian;
-                default: return Brirelio.Elm.Viewgen.Shared.Language.German;
+                case Commons.Language.de: return Brirelio.Elm.Viewgen.Shared.Language.DE;
+                case Commons.Language.fr: return Brirelio.Elm.Viewgen.Shared.Language.FR;
+                case Commons.Language.it: return Brirelio.Elm.Viewgen.Shared.Language.IT;
+                default: return Brirelio.Elm.Viewgen.Shared.Language.DE;
             }
         }
 
