@@ -22,6 +22,7 @@ namespace SM2.Reports
         void                          PreviewMDI            ( DevExpress.XtraEditors.SplitGroupPanel parent );
         void                          Edit                  ();
         void                          ExportToPdf           ( string fullpath );
+        void                          ExportToPdf           ( System.IO.Stream stream, DevExpress.XtraPrinting.PdfExportOptions options );
         void                          CreateReport          ();
         IBasisReport                  ChangeLanguage        ( Commons.ISupportedIndexedCulture ci );
         List<Commons.ISupportedIndexedCulture>     SupportedCultures     ();

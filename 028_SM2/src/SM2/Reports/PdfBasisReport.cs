@@ -57,6 +57,9 @@ namespace SM2.Reports
             _stream.CopyTo(stream);
         }
 
+        /// <summary>The stored PDF into the stream (it is already a PDF: export options do not apply).</summary>
+        public void ExportToPdf(Stream stream, DevExpress.XtraPrinting.PdfExportOptions options) => ExportToPdf(stream);
+
         public ReportLinkedServiceType ReportType { get; set; }
 
         #region not necessary anymore?

@@ -124,6 +124,9 @@ internal class ListAndLabelReport<T> : IBasisReport, Commons.API.Model.Reports.I
         exportMs.CopyTo(stream);
     }
 
+    /// <summary>The PDF into the stream (List &amp; Label has no DevExpress export options: they are ignored).</summary>
+    public void ExportToPdf(Stream? stream, DevExpress.XtraPrinting.PdfExportOptions? options) => ExportToPdf(stream);
+
     public ReportLinkedServiceType ReportType { get; set; }
 
     private (LL, MemoryStream) InitReport()
