@@ -39,6 +39,8 @@ namespace CommonsUI
 			MaxValue = SetMax, ProgressValueMax = SetMax, UpdateBarMax = SetMax, InitProgress = SetMax, Max = SetMax,
 			// the names of the admin program's importers
 			Title = SetLabel, SetMaxCount = SetMax,
+			// the names of the ELM report dialogs
+			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
 		}
 
 		private IContainer components = null;
