@@ -113,7 +113,7 @@ namespace ImportExportService.Tests
         {
             ImpExpServiceProvider.GetPersonenDataImportService(Format.JSON).Import(new List<ImportExportDataItem> { Employee("5", "CH9300762011623852957") }, out _);
             var session = XpoDefault.Session;
-            new sal_lohnarten(session) { key = new sal_lohnarten.LohnartKey { Key_Lohnart = 1000, FK_Firma = 1 }, Loa_Nr = "1000", bezeichnung0 = "Monatslohn", b_einheitenable = 1, b_ansatzenable = 1, ansatz = "2 * 50" }.Save();
+            new sal_lohnarten(session) { key = new LohnartenKey(1000, 1), Loa_Nr = "1000", bezeichnung0 = "Monatslohn", b_einheitenable = 1, b_ansatzenable = 1, ansatz = "2 * 50" }.Save();
             new sal_firma(session) { bezeichnung = "Firma" }.Save();
             var file = Path.Combine(_dir, "vox.csv");
             File.WriteAllLines(file, new[] { "Mitarbeiter;Lohnart;Einheit;Ansatz", "5;1000;2;", "9;1000;1;10" }, Encoding.UTF8);

@@ -24,8 +24,11 @@ CREATE TABLE [dbo].[adm_config] (
     [Bezeichnung2] [nvarchar](100) NULL,
     [Bezeichnung3] [nvarchar](100) NULL
 );
--- The configuration keys the programs read from it (the QST tariff import's download address: set on the Params page).
-INSERT INTO [dbo].[adm_config] ([Key], [Value], [Bezeichnung0]) VALUES (N'TaxAtSource_URL', N'', N'QST-Tarife: Download-Adresse');
+-- The configuration keys the programs read from it (download addresses of the QST tariffs, the bank master data and the
+-- municipalities, the salary certificate guide: set on the Params page).
+INSERT INTO [dbo].[adm_config] ([Key], [Value], [Bezeichnung0]) VALUES (N'TaxAtSource_URL', N'', N'QST-Tarife: Download-Adresse'),
+    (N'Bankenstamm_URL', N'', N'Bankenstamm: Download-Adresse'), (N'Municipalities_URL', N'', N'Gemeinden: Download-Adresse'),
+    (N'Lohnausweis_URL', N'', N'Wegleitung zum Lohnausweis');
 CREATE TABLE [dbo].[adm_vers_hist] (
     [key_vers_hist] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_adm_vers_hist] PRIMARY KEY,
     [von] [datetime] NOT NULL,
