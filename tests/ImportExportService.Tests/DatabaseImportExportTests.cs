@@ -36,8 +36,14 @@ namespace ImportExportService.Tests
             {
                 master.Open();
                 new SqlCommand($"CREATE DATABASE [{db}]", master).ExecuteNonQuery();
+                // the client database as the admin program makes it: the client schema script of the migration suites
+                master.ChangeDatabase(db);
+                using (var stream = typeof(global::Payroll.Database.Migration.MigrationService).Assembly.GetManifestResourceStream("Payroll.Database.Migration.Client_Schema.sql"))
+                using (var reader = new StreamReader(stream))
+                    foreach (var batch in System.Text.RegularExpressions.Regex.Split(reader.ReadToEnd(), @"^\s*GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline).Where(b => b.Trim().Length > 0))
+                        new SqlCommand(batch, master).ExecuteNonQuery();
             }
-            XpoDefault.DataLayer = XpoDefault.GetDataLayer(ConnectionString(db), AutoCreateOption.DatabaseAndSchema);
+            XpoDefault.DataLayer = XpoDefault.GetDataLayer(ConnectionString(db), AutoCreateOption.None);
             XpoDefault.Session = null;
             SessionManager.NewSession("tests", new Credentials { PayrollLogin = "tester" });
             new sal_bur(XpoDefault.Session) { Nr = "A1", Name = "Betrieb", Stunden = 42 }.Save();
@@ -114,7 +120,6 @@ namespace ImportExportService.Tests
             ImpExpServiceProvider.GetPersonenDataImportService(Format.JSON).Import(new List<ImportExportDataItem> { Employee("5", "CH9300762011623852957") }, out _);
             var session = XpoDefault.Session;
             new sal_lohnarten(session) { key = new LohnartenKey(1000, 1), Loa_Nr = "1000", bezeichnung0 = "Monatslohn", b_einheitenable = 1, b_ansatzenable = 1, ansatz = "2 * 50" }.Save();
-            new sal_firma(session) { bezeichnung = "Firma" }.Save();
             var file = Path.Combine(_dir, "vox.csv");
             File.WriteAllLines(file, new[] { "Mitarbeiter;Lohnart;Einheit;Ansatz", "5;1000;2;", "9;1000;1;10" }, Encoding.UTF8);
             var service = ImpExpServiceProvider.GetVorerfassungImportService();

@@ -43,7 +43,9 @@ namespace Payroll.Database.Migration.Tests
         {
             var client = _fixture.NewClient("Payroll_MigTest_Addr", 8.776);
             Client(client, "UPDATE sal_config SET Value = 'False' WHERE [Key] = 'MigrateStructuredAddressesKey'");
-            Client(client, "INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse) VALUES (1, 1, N'Bahnhofstrasse 12a')");
+            // an address of an employee (the address belongs to the employee record: its key refers to it)
+            var employee = Client(client, "INSERT INTO sal_mitarbeiter (Name, Vorname) VALUES (N'Muster', N'Anna'); SELECT SCOPE_IDENTITY()");
+            Client(client, $"INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse) VALUES ({Convert.ToInt32(employee)}, 1, N'Bahnhofstrasse 12a')");
             var service = new MigrationService();
             service.Initialize(DatabasesFixture.Server, new List<Client> { client });
 

@@ -104,7 +104,7 @@ namespace SM2.BIZ
     [Persistent("sal_bankenstamm")]
     public partial class sal_bankenstamm : XPLiteObject
     {
-        public sal_bankenstamm(Session session) : base(session) { }
+        public sal_bankenstamm(Session session) : base(session) { insertdate = DateTime.Now; }
 
         [Key]
         public int key_bank { get; set; }
