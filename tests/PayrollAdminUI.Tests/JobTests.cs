@@ -111,6 +111,16 @@ namespace PayrollAdminUI.Tests
         [Fact]
         public void NewClientFromTheEmptyTemplateIsListed()
         {
+            var list = Open<Forms.Client.ClientListForm>(PageType.Clients);
+            var catalog = NewClient();
+            list.RefreshData();
+            Assert.Contains(Rows(list).Cast<IClient>(), c => c.Catalog == catalog && c.Name == "Muster AG");
+            Assert.Equal(1, AdminFixture.Execute(AdminFixture.Sa(), "SELECT COUNT(*) FROM sys.databases WHERE name = @n", new System.Data.SqlClient.SqlParameter("@n", catalog)));
+        }
+
+        /// <summary>A new client (default "Muster AG") from the empty template, made through the new-client form; returns its catalog.</summary>
+        private static string NewClient(string name = "Muster AG")
+        {
             var servers = Bootstrapper.GetInstance<IDbServerService>();
             if (servers.Get(AdminFixture.Server) == null)
             {
@@ -118,15 +128,14 @@ namespace PayrollAdminUI.Tests
                 server.Name = AdminFixture.Server; server.DBUser = "sa"; server.DBPassword = "Payroll.Sa1";
                 servers.Save(server);
             }
-            var catalog = "Client_" + DateTime.Now.Ticks % 100000;
-            var list = Open<Forms.Client.ClientListForm>(PageType.Clients);
+            var catalog = "Client_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             using (var form = new Forms.Client.ClientNewForm())
             {
                 form.Show();
                 Application.DoEvents();
                 var serverSelector = Find<ServerSelector>(form, "serverSelector");
                 serverSelector.Selected = servers.Get(AdminFixture.Server);
-                Find<TextEdit>(form, "textEditMandantName").Text = "Muster AG";
+                Find<TextEdit>(form, "textEditMandantName").Text = name;
                 Find<TextEdit>(form, "textEditDBName").Text = catalog;
                 Find<GridLookUpEdit>(form, "gridLookUpEditVorlage").EditValue =
                     new Common.DatabaseTemplateProvider().GetTemplates(serverSelector.Selected.Id).First(t => t.Template == Common.Template.EmptyDatabase);
@@ -134,9 +143,81 @@ namespace PayrollAdminUI.Tests
                 AdminFixture.Click(form, "simpleButtonOk_Click");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
-            list.RefreshData();
-            Assert.Contains(Rows(list).Cast<IClient>(), c => c.Catalog == catalog && c.Name == "Muster AG");
-            Assert.Equal(1, AdminFixture.Execute(AdminFixture.Sa(), "SELECT COUNT(*) FROM sys.databases WHERE name = @n", new System.Data.SqlClient.SqlParameter("@n", catalog)));
+            return catalog;
+        }
+
+        private static object EmployeeCount(string catalog, string name) =>
+            AdminFixture.Execute(AdminFixture.Sa(catalog), "SELECT COUNT(*) FROM sal_mitarbeiter WHERE Name = @n", new System.Data.SqlClient.SqlParameter("@n", name));
+
+        /// <summary>Chooses the target client (the importer then connects and reads its source), selects the rows whose
+        /// name is given and imports them through the import dialog; returns the page's rows. The client has its workplace
+        /// (BUR) recorded, as the import requires.</summary>
+        private static System.Collections.Generic.List<ImportExportService.API.Model.ImportExportDataItem> ImportInto(XtraForm importer, string catalog, params string[] names)
+        {
+            AdminFixture.Execute(AdminFixture.Sa(catalog), "INSERT INTO sal_bur (Nr, Name) VALUES (N'1', N'Hauptsitz')");
+            Find<ClientSelector>(importer, "clientSelector1").Selected = Bootstrapper.GetInstance<IClientService>().ByCatalogName(catalog);
+            Application.DoEvents();
+            var grid = Find<DevExpress.XtraGrid.GridControl>(importer, "gridControlWLPers");
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            var rows = ((System.Collections.IEnumerable)grid.DataSource).Cast<ImportExportService.API.Model.ImportExportDataItem>().ToList();
+            view.ClearSelection();
+            for (var i = 0; i < rows.Count; i++)
+                if (names.Contains(rows[i].Person.Name)) view.SelectRow(view.GetRowHandle(i));
+            WhenShown<EmployeeImportDialog>(dialog => AdminFixture.Click(dialog, "simpleButtonOK_Click"));
+            ((DevExpress.XtraBars.BarButtonItem)importer.GetType().GetField("barButtonItemImport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(importer)).PerformClick();
+            return rows;
+        }
+
+        [Fact]
+        public void OtherPayrollsEmployeesAreImportedAndARowWithoutNameIsReported()
+        {
+            var catalog = NewClient("Import AG");
+            var source = SolmeZa.Tests.ObbenixLohnSource.Create(AdminFixture.Server,
+                "INSERT INTO ADR_Adressen VALUES (2, NULL, N'Ohne', N'Herr', '1975-01-02', NULL, NULL, NULL, NULL, N'Gasse 1', N'Bern', N'3011', NULL, N'D', 0)",
+                "INSERT INTO PRO_Mitarbeiter VALUES (18, 2, N'ON', '2021-01-01', NULL)",
+                "INSERT INTO LOH_Mitarbeiter VALUES (18, N'756.9217.0769.85', 1, NULL, 1, 1, 0, 100, 1, 0, 0, 0, 42, 0, N'Bern', N'Bern')");
+            var importer = Open<Forms.Services.ObbenixLohnImporter>(PageType.ObbenixLohnImporter);
+            Find<TextEdit>(importer, "textEditServer").Text = AdminFixture.Server;
+            Find<TextEdit>(importer, "textEditDatenbank").Text = source;
+            Find<TextEdit>(importer, "textEditUserDB").Text = "sa";
+            Find<TextEdit>(importer, "textEditPassword").Text = "Payroll.Sa1";
+
+            var rows = ImportInto(importer, catalog, "Muster");
+
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(1, EmployeeCount(catalog, "Muster"));
+            // the row without a name is reported and cannot be imported
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(importer, "gridControlWLPers").MainView;
+            view.SelectAll();
+            Assert.False(((DevExpress.XtraBars.BarButtonItem)importer.GetType().GetField("barButtonItemImport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(importer)).Enabled);
+        }
+
+        [Fact]
+        public void SageEmployeesWithTheirChildAreImportedFromTheWl32Client()
+        {
+            var catalog = NewClient("Sage Import AG");
+            var file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, @"{ ""Mandant"": ""DEMO"", ""Name"": ""Demo AG"", ""User"": ""sage"", ""Password"": ""pw"",
+  ""Personen"": [
+    { ""T"": { ""1"": ""501"", ""2"": ""Keller"", ""3"": ""Eva"", ""94"": ""756.1234.5678.97"", ""5"": ""Seeweg 4"", ""9"": ""3011"", ""11"": ""Bern"" },
+      ""N"": { ""2"": 100, ""3"": 42, ""501"": 1, ""509"": 1 }, ""D"": { ""1"": ""1985-04-12"", ""5"": ""2022-01-01"" },
+      ""Kinder"": [ { ""T"": { ""1"": ""Mia"" }, ""D"": { ""1"": ""2016-07-03"" } } ] },
+    { ""T"": { ""1"": ""502"", ""2"": ""Frei"", ""3"": ""Urs"" }, ""N"": { ""2"": 50, ""501"": 1 }, ""D"": { ""1"": ""1990-10-01"", ""5"": ""2023-03-01"" } }
+  ] }");
+            var importer = Open<Forms.Services.SageImporter>(PageType.SageImporter);
+            Find<ButtonEdit>(importer, "buttonEditWLPfad").Text = file;
+            Find<TextEdit>(importer, "textEditWLUSER").Text = "sage";
+            Find<TextEdit>(importer, "textEditWLPW").Text = "pw";
+
+            var rows = ImportInto(importer, catalog, "Keller", "Frei");
+
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("Mia", Assert.Single(rows.Single(r => r.Person.Name == "Keller").Person.Kinder).Vorname);
+            Assert.Equal(1, EmployeeCount(catalog, "Keller"));
+            // Frei has no address: the importer reports it and does not import him
+            Assert.Equal(0, EmployeeCount(catalog, "Frei"));
+            var errors = (System.Collections.Generic.List<Commons.IErrorLog>)importer.GetType().GetField("_readingErrors", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(importer);
+            Assert.Contains(errors, e => e.Source == "502");
         }
 
         [Fact]
