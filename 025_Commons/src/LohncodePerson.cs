@@ -64,6 +64,39 @@ namespace Commons
 
         [LocalizedDescription("LohncodePerson_QST", typeof(Commons.Properties.Resources))]
         QSTCode = QST,
+        // The code groups as the personnel pages' insurance controls name them (VersCtrl of a wage-code history mapping).
+        [LocalizedDescription("LohncodePerson_AHV", typeof(Commons.Properties.Resources))]
+        Lohncode_AHV = AHV,
+        [LocalizedDescription("LohncodePerson_NBU", typeof(Commons.Properties.Resources))]
+        Lohncode_UVG = NBU,
+        [LocalizedDescription("LohncodePerson_SUVA", typeof(Commons.Properties.Resources))]
+        Lohncode_UVG_2 = SUVA,
+        [LocalizedDescription("LohncodePerson_UVGZ", typeof(Commons.Properties.Resources))]
+        Lohncode_UVGZ = UVGZ1,
+        [LocalizedDescription("LohncodePerson_UVGZ2", typeof(Commons.Properties.Resources))]
+        Lohncode_UVGZ_ZUS_MALADIE = UVGZ2,
+        [LocalizedDescription("LohncodePerson_KTG", typeof(Commons.Properties.Resources))]
+        Lohncode_KTG = KTG1,
+        [LocalizedDescription("LohncodePerson_KTG2", typeof(Commons.Properties.Resources))]
+        Lohncode_KTG_ZUS_MALADIE = KTG2,
+        [LocalizedDescription("LohncodePerson_BVG", typeof(Commons.Properties.Resources))]
+        Lohncode_BVG = BVG,
+        [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
+        Lohncode_BVG_ZUS_MALADIE = BVG2,
+        [LocalizedDescription("LohncodePerson_PK", typeof(Commons.Properties.Resources))]
+        Lohncode_PK = PK,
+        [LocalizedDescription("LohncodePerson_KK", typeof(Commons.Properties.Resources))]
+        Lohncode_KK = KK,
+        [LocalizedDescription("LohncodePerson_QST", typeof(Commons.Properties.Resources))]
+        Lohncode_QUELLENSTEUER = QST,
+        // Other names of the personnel pages, the global mutations and the position's wage-code page for the same groups.
+        Person_AHV = AHV, Mitarbeiter = AHV, Bvg = BVG, Bvg2 = BVG2, Ktg1 = KTG1, Ktg2 = KTG2, Uvgz1 = UVGZ1, Uvgz2 = UVGZ2,
+        _5005_KTG_Unfall = KTG1, _5017_KTG_Krankheit = KTG2, _5014_UVGZ_Normal = UVGZ1, _5016_UVGZ_KU = UVGZ2,
+        VERS_ANM_GEB = NBU, VERS_ABZUG_GEB = SUVA, EMPLOYEE_COMPANY = QST,
+        Lohntyp_7001 = LOHNSTATUS, PersLohncode7001 = LOHNSTATUS, LohnstatusMitarbeiter = LOHNSTATUS,
+        PersLohncode7002 = ANZAHLLOHNZAHLUNGEN, AnzahlLohnzahlungen = ANZAHLLOHNZAHLUNGEN, AnzahlLohnzahlungenMitarbeiter = ANZAHLLOHNZAHLUNGEN, LohnzahlungenProJahr = ANZAHLLOHNZAHLUNGEN,
+        PersLohncode7003 = ANSTELLUNGSSTATUS, Anstellungsstatus = ANSTELLUNGSSTATUS,
+        PersLohncode7004 = NETTOAUFRECHNUNG, NettoAnpassungJaNein = NETTOAUFRECHNUNG,
         // The insurance screens name the two kinds of each insurance group by these names too.
         [LocalizedDescription("LohncodePerson_SUVA", typeof(Commons.Properties.Resources))]
         UVG = SUVA,

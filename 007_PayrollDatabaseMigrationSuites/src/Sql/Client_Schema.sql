@@ -54,11 +54,18 @@ CREATE TABLE [dbo].[sal_LohncodeMAHistMapping] (
     [Key_LCMapping] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_LohncodeMAHistMapping] PRIMARY KEY,
     [fk_lchist] int NULL,
     [fk_lohncodes] int NULL,
+    [fk_lohncodenr] int NULL,
     [fk_firmaVersich] int NULL,
-    [fk_versich] int NOT NULL DEFAULT 0,
+    [fk_firmaVersichcodenummer] int NULL,
+    [fk_versich] int NULL,
     [VersCtrl] int NOT NULL DEFAULT 0,
     [VersCode] nvarchar(255) NULL,
-    [VersTyp] int NULL
+    [VersTyp] int NULL,
+    [fk_dynahv] int NULL,
+    [fk_dynsuva] int NULL,
+    [fk_dynpk] int NULL,
+    [fk_dynfak] int NULL,
+    [fk_bvgtabellen] int NULL
 );
 GO
 CREATE TABLE [dbo].[sal_abteilungen] (
@@ -573,7 +580,7 @@ CREATE TABLE [dbo].[sal_mitarbQstCodeHist] (
     [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstCodeHist] PRIMARY KEY,
     [fk_lohnlauf] int NOT NULL DEFAULT 0,
     [FK_Mitarbeiter] int NOT NULL DEFAULT 0,
-    [fk_qstort] int NOT NULL DEFAULT 0,
+    [fk_qstort] int NULL,
     [QstCode] nvarchar(255) NULL,
     [Kinder] int NOT NULL DEFAULT 0,
     [Sonderfall] int NOT NULL DEFAULT 0,
@@ -582,7 +589,7 @@ CREATE TABLE [dbo].[sal_mitarbQstCodeHist] (
     [NachzahlungAlsKorr] bit NOT NULL DEFAULT 0,
     [Nebenerwerb] bit NOT NULL DEFAULT 0,
     [FK_qst] int NOT NULL DEFAULT 0,
-    [FK_Filiale] int NOT NULL DEFAULT 0,
+    [FK_Filiale] int NULL,
     [PlaceOfBirth] nvarchar(255) NULL,
     [TaxID] nvarchar(255) NULL,
     [CrossborderValidAsOf] datetime NULL
@@ -1301,6 +1308,33 @@ CREATE TABLE [dbo].[sal_mitarbeiter_h] (
 );
 GO
 
+CREATE TABLE [dbo].[sal_mitarbeiterreslohncodepers] (
+    [fk_mitarbeiter] int NOT NULL,
+    [ResLohncodeNr] int NOT NULL,
+    [ResLohncodeWert] int NOT NULL DEFAULT 0,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_mitarbeiterreslohncodepers] PRIMARY KEY ([fk_mitarbeiter], [ResLohncodeNr])
+);
+GO
+CREATE TABLE [dbo].[sal_qstfiliale] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstfiliale] PRIMARY KEY,
+    [FkInsuranceId] int NOT NULL DEFAULT 0,
+    [SslNr] nvarchar(255) NULL,
+    [CompanyCode] nvarchar(255) NULL,
+    [Company] nvarchar(255) NULL,
+    [Street] nvarchar(255) NULL,
+    [AdditionalText] nvarchar(255) NULL,
+    [Zip] nvarchar(255) NULL,
+    [Location] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
 -- ==== end of emp ====
 
 

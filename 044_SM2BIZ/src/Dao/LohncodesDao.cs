@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using Commons;
+using Commons.API.i18n;
 using DevExpress.Xpo;
+using SM2.BIZ.Model;
 
 namespace SM2.BIZ.Dao
 {
@@ -18,15 +20,16 @@ namespace SM2.BIZ.Dao
                 return string.Empty;
             }
 
-            return new LohncodesDao().Data(lohncode).FirstOrDefault(x => x.key.lohncodenr == lohncodenr)?.GetBezeichnung() ?? string.Empty;
+            return new LohncodesDao().Data(lohncode).FirstOrDefault(x => x.lohncodenr == lohncodenr)?.GetBezeichnung() ?? string.Empty;
         }
 
         /// <summary>The codes of the code group, by code number.</summary>
-        public List<sal_lohncodes> Data(LohncodePerson lohncode)
+        public List<LohncodeModel> Data(LohncodePerson lohncode)
         {
             return XpoDefault.Session.Query<sal_lohncodes>().ToList()
                 .Where(x => x.key.fk_lohncode == (int)lohncode)
                 .OrderBy(x => x.key.lohncodenr)
+                .Select(x => new LohncodeModel(x))
                 .ToList();
         }
 
@@ -35,7 +38,39 @@ namespace SM2.BIZ.Dao
             return XpoDefault.Session.Query<sal_lohncodes>().ToList()
                 .FirstOrDefault(x => x.key.fk_lohncode == key.fk_lohncode
                                      && x.key.lohncodenr == key.lohncodenr
-                                     && x.key.fk_firma?.key_firma == key.fk_firma?.key_firma);
+                                     && (key.fk_firma == null || x.key.fk_firma?.key_firma == key.fk_firma.key_firma));
         }
+    }
+}
+
+namespace SM2.BIZ.Model
+{
+    /// <summary>A wage code of a code group as the selectors show it: group, number and name in four languages.</summary>
+    public class LohncodeModel : I18nBezeichnung
+    {
+        public LohncodeModel()
+        {
+        }
+
+        public LohncodeModel(sal_lohncodes source)
+        {
+            fk_lohncode = source.key.fk_lohncode;
+            lohncodenr = source.key.lohncodenr;
+            Bezeichnung0 = source.Bezeichnung0;
+            Bezeichnung1 = source.Bezeichnung1;
+            Bezeichnung2 = source.Bezeichnung2;
+            Bezeichnung3 = source.Bezeichnung3;
+        }
+
+        public int fk_lohncode { get; set; }
+        public int lohncodenr { get; set; }
+        public string Bezeichnung0 { get; set; }
+        public string Bezeichnung1 { get; set; }
+        public string Bezeichnung2 { get; set; }
+        public string Bezeichnung3 { get; set; }
+
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public override string ToString() => GetBezeichnung();
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
@@ -11,44 +12,115 @@ namespace SM2.BIZ.Dao
     /// </summary>
     public class MitarbQstCodeHistDao
     {
+        private static List<sal_mitarbQstCodeHist> Rows(int mitarbeiter, Session session = null)
+        {
+            return (session ?? XpoDefault.Session).Query<sal_mitarbQstCodeHist>().ToList()
+                .Where(x => x.FK_Mitarbeiter?.key_mitarbeiter == mitarbeiter).ToList();
+        }
+
+        private static DateTime RunDate(sal_mitarbQstCodeHist row) => row.fk_lohnlauf?.abrechnungsdatum ?? DateTime.MinValue;
+
         /// <summary>
         /// The row that holds in the payroll run: the row of that run, else the row of the latest earlier
         /// run (by accounting date). Null when the employee has none.
         /// </summary>
         public MitQstCodeHistoryModel GetCurrent(int mitarbeiter, int lohnlauf)
         {
-            var session = XpoDefault.Session;
-            var runDates = session.Query<sal_firmaLohnlaeufe>().ToList().ToDictionary(x => x.key_Lohnlauf, x => x.abrechnungsdatum);
-            if (!runDates.TryGetValue(lohnlauf, out var runDate))
+            var run = XpoDefault.Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf);
+            if (run == null)
             {
                 return null;
             }
 
-            var row = session.Query<sal_mitarbQstCodeHist>().Where(x => x.FK_Mitarbeiter == mitarbeiter).ToList()
-                .Where(x => x.fk_lohnlauf == lohnlauf || (runDates.TryGetValue(x.fk_lohnlauf, out var date) && date <= runDate))
-                .OrderByDescending(x => runDates.TryGetValue(x.fk_lohnlauf, out var date) ? date : runDate)
+            var row = Rows(mitarbeiter)
+                .Where(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf || RunDate(x) <= run.abrechnungsdatum)
+                .OrderByDescending(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf)
+                .ThenByDescending(RunDate)
                 .ThenByDescending(x => x.Key_mitarbQst)
                 .FirstOrDefault();
             return row == null ? null : ToModel(row);
         }
 
+        /// <summary>The row of the current run, else the employee's latest row; null when there is none.</summary>
+        public sal_mitarbQstCodeHist GetCurrentOrLastKnown(int mitarbeiter)
+        {
+            var rows = Rows(mitarbeiter);
+            return rows.FirstOrDefault(x => x.fk_lohnlauf?.key_Lohnlauf == Lohnlauf.AktuellerKey)
+                   ?? rows.OrderByDescending(RunDate).ThenByDescending(x => x.Key_mitarbQst).FirstOrDefault();
+        }
+
+        /// <summary>The employee's row of the payroll run; null when there is none.</summary>
+        public sal_mitarbQstCodeHist ByLL(int mitarbeiter, int lohnlauf, Session session = null)
+        {
+            return Rows(mitarbeiter, session).FirstOrDefault(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf);
+        }
+
+        /// <summary>The row that holds at the date: the one of the latest run up to that date.</summary>
+        public sal_mitarbQstCodeHist ByPersonAndDate(int mitarbeiter, DateTime datum)
+        {
+            return Rows(mitarbeiter).Where(x => RunDate(x) <= datum).OrderByDescending(RunDate).ThenByDescending(x => x.Key_mitarbQst).FirstOrDefault();
+        }
+
         /// <summary>The employee's rows, newest first, at most count.</summary>
         public List<sal_mitarbQstCodeHist> ByEmployee(int mitarbeiter, int count)
         {
-            return XpoDefault.Session.Query<sal_mitarbQstCodeHist>().Where(x => x.FK_Mitarbeiter == mitarbeiter).ToList()
-                .OrderByDescending(x => x.Key_mitarbQst)
-                .Take(count)
-                .ToList();
+            return Rows(mitarbeiter).OrderByDescending(RunDate).ThenByDescending(x => x.Key_mitarbQst).Take(count).ToList();
         }
+
+        /// <summary>The employee's rows of the runs in the year.</summary>
+        public static List<sal_mitarbQstCodeHist> Data(int mitarbeiter, int jahr)
+        {
+            return Rows(mitarbeiter).Where(x => RunDate(x).Year == jahr).OrderBy(RunDate).ToList();
+        }
+
+        /// <summary>All the employee's rows, newest first.</summary>
+        public static List<sal_mitarbQstCodeHist> Data(int mitarbeiter, Session session)
+        {
+            return Rows(mitarbeiter, session).OrderByDescending(RunDate).ThenByDescending(x => x.Key_mitarbQst).ToList();
+        }
+
+        /// <summary>The rows of all employees whose run lies in the period.</summary>
+        public List<sal_mitarbQstCodeHist> GetInRange(DateTime from, DateTime to)
+        {
+            return XpoDefault.Session.Query<sal_mitarbQstCodeHist>().ToList().Where(x => RunDate(x) >= from && RunDate(x) <= to).ToList();
+        }
+
+        /// <summary>
+        /// Writes the employee's withholding-tax data (from the personalien) as the row of the payroll run: a new
+        /// employee gets his first row, a later change replaces the row of that run.
+        /// </summary>
+        public void AddQstCodeHistory(int mitarbeiter, int lohnlauf)
+        {
+            var session = XpoDefault.Session;
+            var m = session.GetObjectByKey<sal_mitarbeiter>(mitarbeiter);
+            var run = session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf);
+            if (m == null || run == null)
+            {
+                return;
+            }
+
+            var row = ByLL(mitarbeiter, lohnlauf, session) ?? new sal_mitarbQstCodeHist(session) { FK_Mitarbeiter = m, fk_lohnlauf = run };
+            row.FK_qst = m.fk_qst ?? 0;
+            row.QstCode = m.qstcode;
+            row.fk_qstort = m.fk_qstort;
+            row.fk_kanton = m.fk_qstort?.fk_kanton ?? m.fk_qstkanton;
+            row.Kinder = m.qstkinder ?? 0;
+            row.Nebenerwerb = m.Nebenerwerb == 1;
+            row.CHTage = m.CHTage;
+            row.Save();
+        }
+
+        /// <summary>The same as <see cref="AddQstCodeHistory"/>.</summary>
+        public void Add(int mitarbeiter, int lohnlauf) => AddQstCodeHistory(mitarbeiter, lohnlauf);
 
         public MitQstCodeHistoryModel ToModel(sal_mitarbQstCodeHist row)
         {
             return new MitQstCodeHistoryModel
             {
                 Id = row.Key_mitarbQst,
-                Fklohnlauf = row.fk_lohnlauf,
-                FkMitarbeiter = row.FK_Mitarbeiter,
-                FkQstort = row.fk_qstort,
+                Fklohnlauf = row.fk_lohnlauf?.key_Lohnlauf ?? 0,
+                FkMitarbeiter = row.FK_Mitarbeiter?.key_mitarbeiter ?? 0,
+                FkQstort = row.fk_qstort?.key_plzortnr,
                 QstCode = row.QstCode,
                 Kinder = row.Kinder,
                 Sonderfall = row.Sonderfall,
@@ -57,7 +129,7 @@ namespace SM2.BIZ.Dao
                 NachzahlungAlsKorr = row.NachzahlungAlsKorr,
                 Nebenerwerb = row.Nebenerwerb,
                 FK_qst = row.FK_qst,
-                FkFiliale = row.FK_Filiale,
+                FkFiliale = row.FK_Filiale?.Id,
                 PlaceOfBirth = row.PlaceOfBirth,
                 TaxID = row.TaxID,
                 CrossborderValidAsOf = row.CrossborderValidAsOf
@@ -71,14 +143,17 @@ namespace SM2.BIZ.Dao
         {
             session = session ?? XpoDefault.Session;
             var row = model.Id > 0 ? session.GetObjectByKey<sal_mitarbQstCodeHist>(model.Id) : null;
-            if (row == null || row.fk_lohnlauf != model.Fklohnlauf)
+            if (row == null || row.fk_lohnlauf?.key_Lohnlauf != model.Fklohnlauf)
             {
-                row = session.Query<sal_mitarbQstCodeHist>()
-                          .FirstOrDefault(x => x.FK_Mitarbeiter == model.FkMitarbeiter && x.fk_lohnlauf == model.Fklohnlauf)
-                      ?? new sal_mitarbQstCodeHist(session) { FK_Mitarbeiter = model.FkMitarbeiter, fk_lohnlauf = model.Fklohnlauf };
+                row = ByLL(model.FkMitarbeiter, model.Fklohnlauf, session)
+                      ?? new sal_mitarbQstCodeHist(session)
+                      {
+                          FK_Mitarbeiter = session.GetObjectByKey<sal_mitarbeiter>(model.FkMitarbeiter),
+                          fk_lohnlauf = session.GetObjectByKey<sal_firmaLohnlaeufe>(model.Fklohnlauf)
+                      };
             }
 
-            row.fk_qstort = model.FkQstort;
+            row.fk_qstort = model.FkQstort > 0 ? session.GetObjectByKey<sal_ortschaften>(model.FkQstort.Value) : null;
             row.QstCode = model.QstCode;
             row.Kinder = model.Kinder;
             row.Sonderfall = model.Sonderfall;
@@ -87,7 +162,7 @@ namespace SM2.BIZ.Dao
             row.NachzahlungAlsKorr = model.NachzahlungAlsKorr;
             row.Nebenerwerb = model.Nebenerwerb;
             row.FK_qst = model.FK_qst;
-            row.FK_Filiale = model.FkFiliale;
+            row.FK_Filiale = model.FkFiliale > 0 ? session.GetObjectByKey<sal_qstfiliale>(model.FkFiliale.Value) : null;
             row.PlaceOfBirth = model.PlaceOfBirth;
             row.TaxID = model.TaxID;
             row.CrossborderValidAsOf = model.CrossborderValidAsOf;

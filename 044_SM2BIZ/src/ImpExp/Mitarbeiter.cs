@@ -221,7 +221,7 @@ namespace SM2.BIZ
                 new MitarbeiterStelle().Delete(stelle.Key_MaStelle);
             foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung", "sal_mitarbQstCodeHist" })
                 Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });
-            Session.Delete(Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == key).ToList());
+            new LohncodeHistory().DeleteAllHistory(key);
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);
             if (m != null)
                 Session.Delete(m);

@@ -94,33 +94,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Lohncode-Historie der Mitarbeiter (sal_lohncodeHist).</summary>
-    public class LohncodeHistory
-    {
-        private static Session Session => XpoDefault.Session;
-
-        /// <summary>Der Zeitraum der Lohncode-Historie des Mitarbeiters, der am Datum gilt (der späteste, der begonnen hat); null, wenn keiner.</summary>
-        public static sal_lohncodeHist GetActualData(int keyMitarbeiter, DateTime datum)
-        {
-            return Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList()
-                .Where(x => x.Von.Date <= datum.Date && (x.Bis == null || x.Bis.Value.Date >= datum.Date))
-                .OrderByDescending(x => x.Von).FirstOrDefault();
-        }
-
-        public void DeleteAllHistory(int keyMitarbeiter)
-        {
-            Session.Delete(Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList());
-        }
-
-        /// <summary>Legt den ersten, offenen Zeitraum ab <paramref name="von"/> an, wenn der Mitarbeiter noch keinen hat.</summary>
-        public void CreateFirstHistoryIfNeeded(sal_mitarbeiter mitarbeiter, DateTime von)
-        {
-            if (Session.Query<sal_lohncodeHist>().Any(x => x.fk_mitarbeiter == mitarbeiter.key_mitarbeiter))
-                return;
-            new sal_lohncodeHist(Session) { fk_mitarbeiter = mitarbeiter.key_mitarbeiter, Von = von }.Save();
-        }
-    }
-
     /// <summary>Die Ein-/Austritte (sal_mitarbeitereinaustritt).</summary>
     public class MitarbeiterEinAustritt
     {

@@ -194,7 +194,8 @@ namespace SM2.BIZ
 
         [Key(true)]
         public int key_lohncodeHist { get; set; }
-        public int fk_mitarbeiter { get; set; }
+        [Persistent("fk_mitarbeiter")]
+        public sal_mitarbeiter fk_mitarbeiter { get; set; }
         public DateTime Von { get; set; }
         public DateTime? Bis { get; set; }
         public string Bemerkung { get; set; }

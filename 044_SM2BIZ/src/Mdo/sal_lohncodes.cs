@@ -6,7 +6,7 @@ namespace SM2.BIZ
     /// <summary>
     /// Key of a wage code: the company, the code group (fk_lohncode, a LohncodePerson value) and the code number.
     /// </summary>
-    public struct LohncodesKey
+    public struct LohncodesKey : Commons.API.Data.ILohnCodeKey
     {
         [Persistent("fk_firma")]
         public sal_firma fk_firma { get; set; }

@@ -15,7 +15,7 @@ namespace SM2.BIZ.Model
         public LcHistory(sal_lohncodeHist source)
         {
             Id = source.key_lohncodeHist;
-            FkMitarbeiter = source.fk_mitarbeiter;
+            FkMitarbeiter = source.fk_mitarbeiter?.key_mitarbeiter ?? 0;
             Von = source.Von;
             Bis = source.Bis;
             Bemerkung = source.Bemerkung;
