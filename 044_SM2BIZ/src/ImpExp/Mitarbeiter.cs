@@ -286,8 +286,8 @@ namespace SM2.BIZ
             m.AHVNr = p.SozVersNr;
             m.FK_Anrede = Lookup<sal_anreden>(session, p.FK_Anrede);
             m.FK_Titel = Lookup<sal_Titel>(session, p.FK_Titel);
-            m.FK_Sprache = Lookup<sal_sprachen>(session, p.FK_Sprache);
-            m.fk_muttersprache = Lookup<sal_sprachen>(session, p.fk_muttersprache);
+            m.FK_Sprache = Lookup<sal_Sprachen>(session, p.FK_Sprache);
+            m.fk_muttersprache = Lookup<sal_Sprachen>(session, p.fk_muttersprache);
             m.FK_Nationalitaet = Lookup<sal_nationalitaeten>(session, p.Fk_nationalitaet);
             m.FK_FAK = Lookup<sal_familienak>(session, p.FK_FAK);
             m.FK_Heimatort = Lookup<sal_ortschaften>(session, p.FK_Heimatort > 0 ? p.FK_Heimatort : (int?)null);

@@ -105,7 +105,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Zahlungskonten der Firma (sal_firmakonto).</summary>
-    public class FirmaKonto
+    public partial class FirmaKonto
     {
         public List<FirmakontoStruct> DataList()
         {
@@ -122,7 +122,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Banken (sal_bankenstamm).</summary>
-    public class Clearing
+    public partial class Clearing
     {
         public static sal_bankenstamm Data(int keyBank, Session session)
         {
@@ -137,7 +137,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Ortschaften (sal_ortschaften).</summary>
-    public class PLZOrt
+    public partial class PLZOrt
     {
         public int GetUniqueKey()
         {
@@ -147,7 +147,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Titel (sal_Titel).</summary>
-    public class Titel
+    public partial class Titel
     {
         public static sal_Titel Data(int? key)
         {
@@ -156,7 +156,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die BUR-Betriebe (sal_bur).</summary>
-    public class BUR
+    public partial class BUR
     {
         /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
         public List<sal_bur> GetAll(Session session)

@@ -40,7 +40,7 @@ namespace SM2.BIZ
         [Size(50)]
         public string AHVNr { get; set; }
         [Persistent("FK_Sprache")]
-        public sal_sprachen FK_Sprache { get; set; }
+        public sal_Sprachen FK_Sprache { get; set; }
         [Persistent("FK_FAK")]
         public sal_familienak FK_FAK { get; set; }
         public int? FK_Zivilstand { get; set; }
@@ -80,7 +80,7 @@ namespace SM2.BIZ
         public int? FK_NotfallOrt { get; set; }
         public int? fk_verwandtschaftsgrad { get; set; }
         [Persistent("fk_muttersprache")]
-        public sal_sprachen fk_muttersprache { get; set; }
+        public sal_Sprachen fk_muttersprache { get; set; }
         public string partnertelefon { get; set; }
         public string notfalltelefon { get; set; }
         public byte[] MitarbeiterBild { get; set; }
