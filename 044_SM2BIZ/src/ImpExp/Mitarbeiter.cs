@@ -219,7 +219,8 @@ namespace SM2.BIZ
             var stellen = Session.Query<sal_xxmitarbeiterstelle>().Where(x => x.fk_mitarbeiter != null && x.fk_mitarbeiter.key_mitarbeiter == key).ToList();
             foreach (var stelle in stellen)
                 new MitarbeiterStelle().Delete(stelle.Key_MaStelle);
-            foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung", "sal_mitarbQstCodeHist" })
+            Session.Delete(Session.Query<sal_mitarbQstCodeHist>().ToList().Where(x => x.FK_Mitarbeiter?.key_mitarbeiter == key).ToList());
+            foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung" })
                 Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });
             new LohncodeHistory().DeleteAllHistory(key);
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);

@@ -190,7 +190,7 @@ namespace SM2.BIZ
             }
             else if (saveOldStates)
             {
-                new MitarbeiterStelleHistoryDao().SaveState(entity, Lohnlauf.AktuellerKey, session);
+                new Dao.MitarbeiterStelleHistoryDao().SaveState(entity, Lohnlauf.AktuellerKey, session);
             }
             StelleStructMapper.Map(stelle, entity, session);
             if (entity.FK_EinAustritt == null)
@@ -210,12 +210,12 @@ namespace SM2.BIZ
         /// <summary>Löscht die Stelle mit ihren Salärfeldern, BUR-Zuordnungen, Reserve-Lohncodes, Statistik, Kostenverteilung und Historie.</summary>
         public void Delete(int key)
         {
-            foreach (var (table, column) in new[]
-                     {
-                         ("sal_mitarbeitersalaer", "FK_MaStelle"), ("sal_burstelle", "fk_Stelle_Key"), ("sal_mitarbeiterreslohncode", "fk_Mastelle"),
-                         ("sal_stellestat", "fk_Stelle_Key"), ("sal_kstverteilung", "fk_stelle"), ("sal_xxmitarbeiterstelle_h", "Key_MaStelle")
-                     })
-                Session.ExecuteNonQuery($"DELETE FROM {table} WHERE {column} = @p0", new[] { "@p0" }, new object[] { key });
+            Session.Delete(Session.Query<sal_mitarbeitersalaer>().Where(x => x.key.FK_MaStelle == key).ToList());
+            Session.Delete(Session.Query<sal_burstelle>().ToList().Where(x => x.fk_Stelle_Key?.Key_MaStelle == key).ToList());
+            Session.Delete(Session.Query<sal_mitarbeiterreslohncode>().Where(x => x.key.fk_Mastelle == key).ToList());
+            Session.Delete(Session.Query<sal_kstverteilung>().Where(x => x.key.fk_stelle == key).ToList());
+            Session.Delete(Session.Query<sal_xxmitarbeiterstelle_h>().Where(x => x.Key_MaStelle == key).ToList());
+            Session.Delete(Session.Query<sal_stellestat>().Where(x => x.fk_Stelle_Key == key).ToList());
             var stelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(key);
             if (stelle != null)
                 Session.Delete(stelle);

@@ -125,7 +125,7 @@ namespace SM2.BIZ.Dao
         /// <summary>Die aktiven Mitarbeiter (ohne Vorlagen) mit ihrem aktuellen Lohncode-Zeitraum und der Zuordnung der Art.</summary>
         private List<MitarbeiterMitLc> MitarbeiterMitLc(LohncodePerson art)
         {
-            var datum = Lohnlauf.AktuellerLL()?.abrechnungsdatum ?? DateTime.Today;
+            var datum = Lohnlauf.AktuellerLL?.abrechnungsdatum ?? DateTime.Today;
             var result = new List<MitarbeiterMitLc>();
             foreach (var p in _mitarbeiterDao.AllePersonenData(true))
             {

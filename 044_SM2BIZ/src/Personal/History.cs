@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Commons.API.i18n;
 using DevExpress.Xpo;
-using SM2.BIZ.Dao;
 
 namespace SM2.BIZ
 {
@@ -68,7 +67,10 @@ namespace SM2.BIZ
         public int? FK_Nationalitaet { get; set; }
         public DateTime insertdate { get; set; }
     }
+}
 
+namespace SM2.BIZ.Dao
+{
     /// <summary>Der Stand einer Stelle in einem Lohnlauf, wie ihn die Historie der Personalseiten zeigt.</summary>
     public class StelleHistoryModel
     {

@@ -75,7 +75,7 @@ namespace SM2.BIZ
         public static DateTime NextDatum(int idOfLatest)
         {
             var latest = Session.GetObjectByKey<sal_lohncodeHist>(idOfLatest);
-            var aktuell = Lohnlauf.AktuellerLL()?.abrechnungsdatum.FirstDayOfMonth() ?? DateTime.Today.FirstDayOfMonth();
+            var aktuell = Lohnlauf.AktuellerLL?.abrechnungsdatum.FirstDayOfMonth() ?? DateTime.Today.FirstDayOfMonth();
             if (latest == null)
                 return aktuell;
             var next = latest.Von.FirstDayOfMonth().AddMonths(1);

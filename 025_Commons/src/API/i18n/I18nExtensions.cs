@@ -11,5 +11,32 @@ namespace Commons.API.i18n
         public static string GetBezeichnung(this I18nBezeichnung item) => item == null ? null : I18nUtils.GetBezeichnung(item);
 
         public static string GetBezeichnung(this I18nBezeichnungLowerCase item) => item == null ? null : I18nUtils.GetBezeichnung(item);
+    
+        /// <summary>The profile text in the user's language, as the position's statistics page shows it.</summary>
+        public static string GetProfiling(this I18nProfiling item) => item == null ? null : I18nUtils.GetProfiling(item);
+
+        /// <summary>Sets the name in the user's language (the other languages stay).</summary>
+        public static void SetBezeichnung(this I18nBezeichnung item, string text)
+        {
+            switch (CultureInfoProvider.GetCurrent().Language)
+            {
+                case Language.FR: item.Bezeichnung1 = text.SecureTrim(); break;
+                case Language.IT: item.Bezeichnung2 = text.SecureTrim(); break;
+                case Language.EN: item.Bezeichnung3 = text.SecureTrim(); break;
+                default: item.Bezeichnung0 = text.SecureTrim(); break;
+            }
+        }
+
+        /// <summary>Sets the profile text in the user's language (the other languages stay).</summary>
+        public static void SetProfiling(this I18nProfiling item, string text)
+        {
+            switch (CultureInfoProvider.GetCurrent().Language)
+            {
+                case Language.FR: item.Profiling1 = text.SecureTrim(); break;
+                case Language.IT: item.Profiling2 = text.SecureTrim(); break;
+                case Language.EN: item.Profiling3 = text.SecureTrim(); break;
+                default: item.Profiling0 = text.SecureTrim(); break;
+            }
+        }
     }
 }
