@@ -1492,6 +1492,49 @@ CREATE TABLE [dbo].[sal_firmalse] (
     [Kommentar3] nvarchar(255) NULL
 );
 GO
+-- Salary-certificate settings (Lohnausweis): FK_Stelle -1 = the company's defaults, else a position that overrides them.
+CREATE TABLE [dbo].[sal_NLA2] (
+    [FK_Stelle] int NOT NULL CONSTRAINT [PK_sal_NLA2] PRIMARY KEY,
+    [LohnausweisTyp] int NOT NULL DEFAULT 0,
+    [F_UnentBefoerderung] bit NOT NULL DEFAULT 0,
+    [G_Kantinenverpflegung] bit NOT NULL DEFAULT 0,
+    [Rz52eingehalten] bit NOT NULL DEFAULT 0,
+    [GehaltNebenleistungen0] nvarchar(max) NULL,
+    [GehaltNebenleistungen1] nvarchar(max) NULL,
+    [GehaltNebenleistungen2] nvarchar(max) NULL,
+    [GehaltNebenleistungen3] nvarchar(max) NULL,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [SpesenKanton] int NULL,
+    [SpesenDatum] datetime NULL,
+    [ExpatKanton] int NULL,
+    [ExpatDatum] datetime NULL,
+    [MitBeteiligungKanton] int NULL,
+    [MitBeteiligungDatum] datetime NULL,
+    [MitBeteiligungListe] nvarchar(100) NULL,
+    [UmzugsKostenDurchAG] float NULL,
+    [KiZuKostenDurchAusgleichkasse] float NULL,
+    [PrivatAnteilGeschAutoBezahlt] bit NOT NULL DEFAULT 0,
+    [PrivatAnteilGeschAutoAbzuklaeren] bit NOT NULL DEFAULT 0,
+    [AussendienstAnteil] float NULL,
+    [AussendienstTyp] int NULL,
+    [AussendienstKanton] int NULL,
+    [AussendienstDatum] datetime NULL,
+    [ContinuedProvisionOfSalary] bit NOT NULL DEFAULT 0,
+    [cpslastname] nvarchar(255) NULL,
+    [cpsfirstname] nvarchar(255) NULL,
+    [cpsstreet] nvarchar(255) NULL,
+    [cpspostalcode] nvarchar(50) NULL,
+    [cpscity] nvarchar(255) NULL,
+    [cpscountry] nvarchar(10) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+INSERT INTO [dbo].[sal_NLA2] ([FK_Stelle], [LohnausweisTyp]) VALUES (-1, 0);
+GO
 -- Captions the client renames (salary fields 2601.. of a position, read as SalaerFeldN).
 CREATE TABLE [dbo].[sal_feldbez] (
     [FeldNr] int NOT NULL CONSTRAINT [PK_sal_feldbez] PRIMARY KEY,

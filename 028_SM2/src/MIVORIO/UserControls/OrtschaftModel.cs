@@ -12,7 +12,7 @@ namespace SM2.UserControls
     /// <summary>
     /// Model representing a municipality (Ortschaft) from PLZ list
     /// </summary>
-    internal class OrtschaftModel
+    public class OrtschaftModel
     {
         /// <summary>
         /// constructor converting database object to model

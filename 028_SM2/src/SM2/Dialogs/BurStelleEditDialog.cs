@@ -76,7 +76,7 @@ namespace SM2.Dialogs
                 isValid = false;
             }
 
-            var stelle = _stelleDao.ByPk(_model.FkStelleKey);
+            var stelle = _stelleDao.ByPks(new List<int> { _model.FkStelleKey }).FirstOrDefault();
             DateTime? eintritt = stelle?.Stelle_Eintritt;
             // A date on the 1st always passes. Any other day passes only if it equals the
             // position's entry date, or if there is no position or entry date. Example: entry on

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using SM2.Properties;
 using SM2.UIModel;
 using CommonsUI;
-using SM2.BIZ.Data.Dao;
 using Commons.API.i18n;
 using Commons;
 

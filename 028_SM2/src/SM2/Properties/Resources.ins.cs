@@ -95,5 +95,77 @@ namespace SM2.Properties
 
         /// <summary>Looks up a localized string similar to Bis.</summary>
         public static string Hilfstabelle_Bis => ResourceManager.GetString("Hilfstabelle_Bis", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to OK.</summary>
+        public static string Allgemein_OK => ResourceManager.GetString("Allgemein_OK", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Abbrechen.</summary>
+        public static string Allgemein_Abbrechen => ResourceManager.GetString("Allgemein_Abbrechen", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to BUR-Betrieb.</summary>
+        public static string BurEditDialog_Titel => ResourceManager.GetString("BurEditDialog_Titel", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to BUR-Nummer.</summary>
+        public static string BurEditDialog_Nr => ResourceManager.GetString("BurEditDialog_Nr", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Name.</summary>
+        public static string BurEditDialog_Name => ResourceManager.GetString("BurEditDialog_Name", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Strasse.</summary>
+        public static string BurEditDialog_Strasse => ResourceManager.GetString("BurEditDialog_Strasse", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to PLZ / Ort.</summary>
+        public static string BurEditDialog_PlzOrt => ResourceManager.GetString("BurEditDialog_PlzOrt", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Stunden pro Woche.</summary>
+        public static string BurEditDialog_Stunden => ResourceManager.GetString("BurEditDialog_Stunden", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Lektionen pro Woche.</summary>
+        public static string BurEditDialog_Lektionen => ResourceManager.GetString("BurEditDialog_Lektionen", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Lohnverantwortliche Person.</summary>
+        public static string BurEditDialog_Lohnverantwortlich => ResourceManager.GetString("BurEditDialog_Lohnverantwortlich", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Anrede.</summary>
+        public static string BurEditDialog_Anrede => ResourceManager.GetString("BurEditDialog_Anrede", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Vorname.</summary>
+        public static string BurEditDialog_Vorname => ResourceManager.GetString("BurEditDialog_Vorname", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Telefon.</summary>
+        public static string BurEditDialog_Telefon => ResourceManager.GetString("BurEditDialog_Telefon", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to E-Mail.</summary>
+        public static string BurEditDialog_Email => ResourceManager.GetString("BurEditDialog_Email", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Tabellenzeile.</summary>
+        public static string IndTabelleItemEditDialog_Titel => ResourceManager.GetString("IndTabelleItemEditDialog_Titel", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Von Datum.</summary>
+        public static string IndTabelleItemEditDialog_VonDatum => ResourceManager.GetString("IndTabelleItemEditDialog_VonDatum", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Bis Datum.</summary>
+        public static string IndTabelleItemEditDialog_BisDatum => ResourceManager.GetString("IndTabelleItemEditDialog_BisDatum", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Von Wert.</summary>
+        public static string IndTabelleItemEditDialog_VonWert => ResourceManager.GetString("IndTabelleItemEditDialog_VonWert", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Bis Wert.</summary>
+        public static string IndTabelleItemEditDialog_BisWert => ResourceManager.GetString("IndTabelleItemEditDialog_BisWert", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Wert.</summary>
+        public static string IndTabelleItemEditDialog_Wert => ResourceManager.GetString("IndTabelleItemEditDialog_Wert", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Zusatzwert 1.</summary>
+        public static string IndTabelleItemEditDialog_Zusatzwert1 => ResourceManager.GetString("IndTabelleItemEditDialog_Zusatzwert1", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Zusatzwert 2.</summary>
+        public static string IndTabelleItemEditDialog_Zusatzwert2 => ResourceManager.GetString("IndTabelleItemEditDialog_Zusatzwert2", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Kommentar.</summary>
+        public static string IndTabelleItemEditDialog_Kommentar => ResourceManager.GetString("IndTabelleItemEditDialog_Kommentar", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Der Bis-Wert darf nicht kleiner als der Von-Wert sein.</summary>
+        public static string IndTabelleItemEditDialog_Bis_vor_Von => ResourceManager.GetString("IndTabelleItemEditDialog_Bis_vor_Von", resourceCulture);
     }
 }

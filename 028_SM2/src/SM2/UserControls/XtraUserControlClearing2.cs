@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Commons;
 using CommonsUI.Controllers;
 using CommonsUI.UserControls;
 using DevExpress.Xpo;

@@ -10,6 +10,7 @@ namespace SM2.UserControls
     using System.Linq;
     using System.Collections.Generic;
     using Commons.API.i18n;
+    using BIZ;
     using BIZ.Dao;
     using BIZ.ioc;
     using CommonsUI.Controllers;

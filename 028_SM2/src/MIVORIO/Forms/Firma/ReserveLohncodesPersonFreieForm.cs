@@ -1,3 +1,4 @@
+using DevExpress.Xpo;
 using CommonsUI.Controllers.Grid;
 using CommonsUI.Decorators;
 using CommonsUI.Extensions;
@@ -31,7 +32,7 @@ namespace SM2.Forms.Firma
         {
             InitializeComponent();
 
-            _gridWithActionsController = new GridWithActionsController<FirmaReserveLcPerson>(myGridControlLCPerson,
+            _gridWithActionsController = (GridWithActionsController<FirmaReserveLcPerson>)new GridWithActionsController<FirmaReserveLcPerson>(myGridControlLCPerson,
                 SessionManager.Current.LoggedInUser.Loginname)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .DeleteAction(barButtonItemDelete, DoDelete)

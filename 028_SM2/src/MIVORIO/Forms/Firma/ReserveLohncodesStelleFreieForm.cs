@@ -72,7 +72,7 @@ namespace SM2.Forms.Firma
         {
             InitializeComponent();
 
-            _gridWithActionsController = new GridWithActionsController<FirmaReserveLcStelle>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
+            _gridWithActionsController = (GridWithActionsController<FirmaReserveLcStelle>)new GridWithActionsController<FirmaReserveLcStelle>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .DeleteAction(barButtonItemDelete, DoDelete)
                 .DataSourceAction(LoadData)

@@ -42,7 +42,7 @@ namespace SM2.Dialogs.Hilfstabellen
             _mouseController = new MouseScrollController(this);
 
             // Must follow InitializeComponent, which creates the description control.
-            this.multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.HtmlText);
+            this.multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SINGLE_LINE);
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace SM2.Dialogs.Hilfstabellen
             InitializeComponent();
             _mouseController = new MouseScrollController(this);
 
-            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Text50);
+            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SINGLE_LINE);
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace SM2.Dialogs.Hilfstabellen
         {
             InitializeComponent();
             _mouseController = new MouseScrollController(this);
-            this.multiLanguageInputControlBezeichnung.Type(MultiLanguageInputControl.InputType.RANGE_ONE_LINE);
+            this.multiLanguageInputControlBezeichnung.Type(MultiLanguageInputControl.InputType.SINGLE_LINE);
         }
 
         public VerwandschaftsGradModel Model

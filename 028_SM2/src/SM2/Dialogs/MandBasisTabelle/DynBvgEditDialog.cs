@@ -40,7 +40,7 @@ namespace SM2.Dialogs.MandBasisTabelle
 
             _mouseController = new CommonsUI.Controllers.MouseScrollController(this);
 
-            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Description);
+            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SINGLE_LINE);
             multiLanguageInputControlBemerkung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Comment);
         }
 

@@ -15,7 +15,7 @@ namespace SM2.Dialogs.MandBasisTabelle
     {
         private DynFakOptions _data;
         private readonly CommonsUI.Controllers.MouseScrollController _mouseController;
-        private readonly Dictionary<Enum, string> _zulagenArtItems = GetDisplayValues(typeof(Commons.ZulagenArt));
+        private readonly Dictionary<Enum, string> _zulagenArtItems = Commons.Utils.GetDisplayValues(typeof(Commons.ZulagenArt));
 
         private IContainer components;
         private SimpleButton simpleButtonCancel;
@@ -40,8 +40,8 @@ namespace SM2.Dialogs.MandBasisTabelle
 
             comboBoxEditZulagenArt.Properties.Items.Clear();
             comboBoxEditZulagenArt.EditValue = null;
-            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.KinderZulage]);
-            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.FamilienZulage]);
+            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.AuZu]);
+            comboBoxEditZulagenArt.Properties.Items.Add(_zulagenArtItems[Commons.ZulagenArt.KiZu]);
         }
 
         public DynFakOptions Data

@@ -42,7 +42,7 @@ namespace SM2.Dialogs.MandBasisTabelle
         {
             InitializeComponent();
             _mouseController = new MouseScrollController(this);
-            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Description);
+            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SINGLE_LINE);
             multiLanguageInputControlBemerkung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Comment);
         }
 

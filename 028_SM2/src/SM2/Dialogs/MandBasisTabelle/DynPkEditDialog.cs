@@ -1,3 +1,4 @@
+using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using System.Linq;

@@ -25,10 +25,10 @@ namespace SM2.Forms.Firma
         private readonly List<MitBeteiligungOhneStEinkommenItem> _mitarbeiterBeteiligungItems =
             new List<MitBeteiligungOhneStEinkommenItem>
             {
-                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.MV1_Mitarb_Beteiligung_ohne_SteuerEink),
-                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.MV2_MV_ohne_SteuerEink_ausserhalb_FirmenBeteil),
-                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.MV3_MV_ohne_SteuerEink_innerhalb_FirmenBeteil),
-                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.MV4_MV_ohne_SteuerEink_wegen_PersonalFirmenBeteil)
+                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.AnwartschaftlicheRechte),
+                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.Veräusserungssperre),
+                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.NichtBewertbareOptionen),
+                new MitBeteiligungOhneStEinkommenItem(MitBeteiligungOhneStEinkommen.NichtBörsenkotiertOderGesperrt)
             };
 
         private LohnausweisModel _lohnausweisModel;
@@ -43,7 +43,7 @@ namespace SM2.Forms.Firma
             hyperlinkLabelControl1.ToolTip = Properties.Resources.Wegleitung_zum_Lohnausweis;
 
             multiLanguageBemerkungen.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Memo);
-            multiLanguagetextEditWeitGehalt14.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Input);
+            multiLanguagetextEditWeitGehalt14.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SINGLE_LINE);
 
             //werte bind
             comboBoxEditMABetohneSteEink.Properties.DataSource = _mitarbeiterBeteiligungItems;

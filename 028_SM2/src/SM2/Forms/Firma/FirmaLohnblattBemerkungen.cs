@@ -97,7 +97,7 @@ namespace SM2.Forms.Firma
 
         public override void ToUI(FirmaStruct model)
         {
-            _lohnblattbemerkungen = _lohnblattBemerkungenDao.Get(model.key_firma, LohnblattBemerkung.Lohnblatt);
+            _lohnblattbemerkungen = _lohnblattBemerkungenDao.Get(model.key_firma, LohnblattBemerkung.Firma);
             checkEditImmerAnzeigen.Checked = _lohnblattbemerkungen?.immeranzeigen != null && _lohnblattbemerkungen.immeranzeigen != 0;
             dateEditVortragenbis.EditValue = _lohnblattbemerkungen?.vortragenbis;
             languageSelector1.SetSelected(CultureInfoProvider.ByLanguage((Language)SessionManager.Current.LoggedInUser.Language));
@@ -112,7 +112,7 @@ namespace SM2.Forms.Firma
 
         public override void SaveModel(FirmaStruct model)
         {
-            _lohnblattBemerkungenDao.Set(SessionManager.Current.Firma, LohnblattBemerkung.Lohnblatt, _lohnblattbemerkungen);
+            _lohnblattBemerkungenDao.Set(SessionManager.Current.Firma, LohnblattBemerkung.Firma, _lohnblattbemerkungen);
             _firmaDao.Save(model);
         }
 
@@ -120,7 +120,7 @@ namespace SM2.Forms.Firma
         {
             if (DesignMode)
                 return;
-            _lohnblattbemerkungen = _lohnblattBemerkungenDao.Get(SessionManager.Current.Firma, LohnblattBemerkung.Lohnblatt);
+            _lohnblattbemerkungen = _lohnblattBemerkungenDao.Get(SessionManager.Current.Firma, LohnblattBemerkung.Firma);
         }
 
         protected override void Dispose(bool disposing)

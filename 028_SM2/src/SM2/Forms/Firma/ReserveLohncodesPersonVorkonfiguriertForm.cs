@@ -24,7 +24,7 @@ namespace SM2.Forms.Firma
         {
             InitializeComponent();
 
-            _gridWithActionsController = new GridWithActionsController<FirmaReserveLcPerson>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
+            _gridWithActionsController = (GridWithActionsController<FirmaReserveLcPerson>)new GridWithActionsController<FirmaReserveLcPerson>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
                 .DataSourceAction(LoadData)
                 .SearchControl(searchControl1)
                 .RowCountControl(gridRowCountControl1)

@@ -68,7 +68,7 @@ namespace SM2.Forms.Firma
         {
             InitializeComponent();
 
-            _gridWithActionsController = new GridWithActionsController<FirmaReserveLcStelle>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
+            _gridWithActionsController = (GridWithActionsController<FirmaReserveLcStelle>)new GridWithActionsController<FirmaReserveLcStelle>(myGridControlLCPerson, SessionManager.Current.LoggedInUser.Loginname)
                 .DataSourceAction(LoadData)
                 .SearchControl(searchControl1)
                 .RowCountControl(gridRowCountControl1)

@@ -74,7 +74,7 @@ namespace SM2.Forms.HilfsTabellen
             comboBoxEditJahr.Properties.Items.AddRange(years);
             // With no stored years, the payroll run year is preselected so a load still has a
             // year; with years [2023, 2022], 2023 is chosen.
-            comboBoxEditJahr.EditValue = years.Any() ? years.First() : Lohnlauf.Jahr;
+            comboBoxEditJahr.EditValue = years.Any() ? years.First() : Lohnlauf.Abrechnungsdatum.Year;
             // The handler ignores both arguments, so it is called directly to load the chosen year
             // whether or not the EditValue assignment raised SelectedValueChanged.
             comboBoxEditJahr_SelectedValueChanged(null, null);
@@ -132,7 +132,7 @@ namespace SM2.Forms.HilfsTabellen
                 // A null EditValue converts to 0, which falls back to the payroll run year before
                 // the date is built.
                 if (meldeJahr <= 0)
-                    meldeJahr = Lohnlauf.Jahr;
+                    meldeJahr = Lohnlauf.Abrechnungsdatum.Year;
                 
                 Dictionary<PersBrowserStruct, IAhvSplit> ahvSplits = _ahvSplitService.GetAllAhvSplits(meldeJahr);
 

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.UserManagment;
 using SM2.BIZ.Validation.FkChecker;
 using SM2.Dialogs.Hilfstabellen;
 using SM2.Properties;

@@ -30,7 +30,7 @@ namespace SM2.Forms.HilfsTabellen
     {
         public LseArbVertragForm()
         {
-            Lse = LSE.ArbVertrag;
+            Lse = LSE.ArbeitsVertrag;
         }
     }
 
@@ -38,7 +38,7 @@ namespace SM2.Forms.HilfsTabellen
     {
         public LseAusbildungForm()
         {
-            Lse = LSE.Ausbildung;
+            Lse = LSE.AusbildungdesArbeitnehmers;
         }
     }
 
@@ -46,7 +46,7 @@ namespace SM2.Forms.HilfsTabellen
     {
         public LseBerStellungForm()
         {
-            Lse = LSE.BerStell;
+            Lse = LSE.BeruflicheStellungdesArbeitnehmers;
         }
     }
 

@@ -155,9 +155,9 @@ namespace SM2.Forms.HilfsTabellen
             // The group is shown when at least one of its three items passed the checks above, so
             // this line must run after those calls. Example: a user who may view only currencies
             // still sees the group with a single item in it.
-            accordionControlElementFA.Visible = accordionControlElementMwSt.IsVisible ||
-                                                accordionControlElementBankenstamm.IsVisible ||
-                                                accordionControlElementWährungen.IsVisible;
+            accordionControlElementFA.Visible = accordionControlElementMwSt.Visible ||
+                                                accordionControlElementBankenstamm.Visible ||
+                                                accordionControlElementWährungen.Visible;
         }
 
         /// <summary>

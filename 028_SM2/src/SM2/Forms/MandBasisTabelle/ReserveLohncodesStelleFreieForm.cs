@@ -14,7 +14,6 @@ using Commons.Exceptions;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Dao;
 using SM2.BIZ;
-using SM2.BIZ.Main;
 using SM2.UIModel;
 using SM2.Dialogs;
 using SM2.Properties;

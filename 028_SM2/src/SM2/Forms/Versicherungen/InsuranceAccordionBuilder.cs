@@ -569,7 +569,7 @@ namespace SM2.Forms.Versicherungen
                 List<sal_mitarbeiter> allActiveMitarbeiter = _mitarbeiterDao.GetAllAkiveMitarbeiter(session);
                 List<int> allActiveMaLcHists =
                     allActiveMitarbeiter.Select(employee =>
-                        LohncodeHistory.GetActualData(employee.key_mitarbeiter, Lohnlauf.GetAbrechnungsDatum(), session).key_lohncodeHist).ToList();
+                        LohncodeHistory.GetActualData(employee.key_mitarbeiter, Lohnlauf.Abrechnungsdatum, session).key_lohncodeHist).ToList();
                 activeVersIds.AddRange(_lohncodeMaHistMappingDao.GetVersicherungenByLCHistory(session, allActiveMaLcHists));
 
                 //Qst

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using Payroll.QstTarifService.API.Model;
+using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.Properties;
 using SM2.UIModel;
@@ -102,7 +103,7 @@ namespace SM2.Forms.Versicherungen
         {
             // Only the year of the cycle date is used, so any cycle date within one year loads
             // that same year's tariffs.
-            var year = Lohnlauf.GetAbrechnungsDatum().Year;
+            var year = Lohnlauf.Abrechnungsdatum.Year;
             // The service call runs before the wait cursor appears; sorting by Qstcode gives the
             // bound list the same leading order as the grid's sort.
             var items = _qstTarifService.GetTarifeByKanton(year, _kanton).OrderBy(x => x.Qstcode).ToList();

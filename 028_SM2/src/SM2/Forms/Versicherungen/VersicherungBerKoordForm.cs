@@ -14,7 +14,6 @@ using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
-using SM2.BIZ.Reports.Versicherungen;
 using SM2.UIModel;
 using SM2.UserControls.MandBasisTabelle;
 

@@ -17,7 +17,6 @@ using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.Util;
 using SM2.Dialogs;
 using Commons;
 using Commons.API.i18n;
