@@ -26,6 +26,7 @@ namespace SM2.BIZ
     [Persistent("sal_Stellen")]
     public class sal_Stellen : XPLiteObject, I18nBezeichnung
     {
+        public sal_Stellen() : base() { }
         public sal_Stellen(Session session) : base(session) { }
 
         [Key(true)]
@@ -42,7 +43,9 @@ namespace SM2.BIZ
         public string insertuser { get; set; }
         public bool deleted { get; set; }
 
-        public override string ToString() => I18nUtils.GetBezeichnung(this);
+        public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
+
+        public override string ToString() => GetBezeichnung();
     }
 
     /// <summary>Ein Verwandtschaftsgrad (Tabelle sal_verwandtschaftsgrad).</summary>

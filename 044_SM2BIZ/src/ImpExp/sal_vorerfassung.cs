@@ -65,35 +65,6 @@ namespace SM2.BIZ
         public double? betrag { get; set; }
     }
 
-    /// <summary>Eine Lohnart der Firma (Tabelle sal_lohnarten) mit den Formeln für Einheit und Ansatz.</summary>
-    [Persistent("sal_lohnarten")]
-    public class sal_lohnarten : XPLiteObject
-    {
-        public struct LohnartKey
-        {
-            [Persistent("Key_Lohnart")]
-            public int Key_Lohnart { get; set; }
-            [Persistent("FK_Firma")]
-            public int FK_Firma { get; set; }
-        }
-
-        public sal_lohnarten(Session session) : base(session) { }
-
-        [Key, Persistent]
-        public LohnartKey key { get; set; }
-        [Size(20)]
-        public string Loa_Nr { get; set; }
-        public string bezeichnung0 { get; set; }
-        public string bezeichnung1 { get; set; }
-        public string bezeichnung2 { get; set; }
-        public string bezeichnung3 { get; set; }
-        public int? b_einheitenable { get; set; }
-        public int? b_ansatzenable { get; set; }
-        public string einheit { get; set; }
-        public string ansatz { get; set; }
-        public bool? deleted { get; set; }
-    }
-
     /// <summary>Ein Zahlungskonto der Firma (Tabelle sal_firmakonto).</summary>
     [Persistent("sal_firmakonto")]
     public class sal_firmakonto : XPLiteObject
@@ -128,5 +99,6 @@ namespace SM2.BIZ
         public string Errors { get; set; }
         [Size(255)]
         public string Source { get; set; }
+        public int? CreatedBy { get; set; }
     }
 }
