@@ -103,7 +103,13 @@ namespace SM2.BIZ
     /// <summary>Die Sprachen (sal_Sprachen).</summary>
     public class SpracheDao
     {
-        public List<sal_Sprachen> GetAll()
+        /// <summary>The languages as models (key, names in the four languages, short name), by key.</summary>
+        public List<Payroll.Model.SpracheModel> GetAll()
+        {
+            return GetRows().ConvertAll(x => new Payroll.Model.SpracheModel(x.Key_Sprache, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3, x.kuerzel));
+        }
+
+        public List<sal_Sprachen> GetRows()
         {
             return XpoDefault.Session.Query<sal_Sprachen>().ToList().OrderBy(x => x.Key_Sprache).ToList();
         }

@@ -73,16 +73,10 @@ namespace DevExpress.XtraBars.Navigation
     public enum ShowFilterControl { Never, Always, Auto }
 }
 
-namespace DevExpress.XtraEditors.ButtonPanel
-{
-    /// <summary>A header button of a group control as the designers name it (the button panel of this stand-in keeps them in a list).</summary>
-    public interface IBaseButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton { }
-}
-
 namespace DevExpress.XtraEditors.ButtonsPanelControl
 {
     /// <summary>A custom header button of a GroupControl: caption, tag and the visible/enabled state (not drawn by the stand-in).</summary>
-    public partial class GroupBoxButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
+    public partial class GroupBoxButton : IBaseButton
     {
         public GroupBoxButton() { }
         public GroupBoxButton(string caption, bool isChecked, ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, DevExpress.Utils.SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex)

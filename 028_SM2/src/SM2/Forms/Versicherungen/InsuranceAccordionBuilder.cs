@@ -569,7 +569,8 @@ namespace SM2.Forms.Versicherungen
                 List<sal_mitarbeiter> allActiveMitarbeiter = _mitarbeiterDao.GetAllAkiveMitarbeiter(session);
                 List<int> allActiveMaLcHists =
                     allActiveMitarbeiter.Select(employee =>
-                        LohncodeHistory.GetActualData(employee.key_mitarbeiter, Lohnlauf.Abrechnungsdatum, session).key_lohncodeHist).ToList();
+                        LohncodeHistory.GetActualData(employee.key_mitarbeiter, Lohnlauf.Abrechnungsdatum)?.key_lohncodeHist)
+                        .Where(x => x.HasValue).Select(x => x.Value).ToList();
                 activeVersIds.AddRange(_lohncodeMaHistMappingDao.GetVersicherungenByLCHistory(session, allActiveMaLcHists));
 
                 //Qst

@@ -21,7 +21,6 @@ using SM2.Properties;
 using SM2.Dialogs.MandBasisTabelle;
 using VersDataEditDialog = SM2.Dialogs.MandBasisTabelle.VersDataEditDialog;
 using SM2.Dialogs;
-using Extensions = SM2.BIZ.Extensions;
 
 
 namespace SM2.UserControls.MandBasisTabelle
