@@ -138,10 +138,23 @@ namespace SM2.BIZ
         public string Bezeichnung1 { get; set; }
         public string Bezeichnung2 { get; set; }
         public string Bezeichnung3 { get; set; }
+        /// <summary>Validity; the columns are NOT NULL, 1900-01-01 (their default) stands for "not set".</summary>
         public DateTime fromdate { get; set; }
         public DateTime todate { get; set; }
         public DateTime insertdate { get; set; }
         public string insertuser { get; set; }
+
+        /// <summary>The value the columns hold for an unset date.</summary>
+        public static readonly DateTime NotSet = new DateTime(1900, 1, 1);
+
+        protected override void OnSaving()
+        {
+            // An unset date of the UI (DateTime.MinValue) is stored as the columns' default.
+            if (fromdate < NotSet) fromdate = NotSet;
+            if (todate < NotSet) todate = NotSet;
+            if (insertdate < NotSet) insertdate = NotSet;
+            base.OnSaving();
+        }
 
         public override string ToString() => I18nUtils.GetBezeichnung(this);
     }

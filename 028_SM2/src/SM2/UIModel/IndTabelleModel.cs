@@ -24,8 +24,8 @@ namespace SM2.UIModel
             Bezeichnung1 = source.Bezeichnung1.SecureTrim();
             Bezeichnung2 = source.Bezeichnung2.SecureTrim();
             Bezeichnung3 = source.Bezeichnung3.SecureTrim();
-            From = source.fromdate;
-            To = source.todate;
+            From = source.fromdate <= BIZ.sal_individualtabellen.NotSet ? DateTime.MinValue : source.fromdate;
+            To = source.todate <= BIZ.sal_individualtabellen.NotSet ? DateTime.MinValue : source.todate;
             InsertBy = source.insertuser;
             InsertAt = source.insertdate;
 
