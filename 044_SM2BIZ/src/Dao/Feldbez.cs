@@ -31,6 +31,23 @@ namespace SM2.BIZ
             feldbez.Save();
         }
 
+        /// <summary>Saves the captions of the editor's copy into the field's row (made when the field has none).</summary>
+        public void Save(FelbezStru feldbez)
+        {
+            var row = Get(feldbez.FeldNr) ?? new sal_feldbez(XpoDefault.Session) { FeldNr = feldbez.FeldNr };
+            row.Bezeichnung0 = feldbez.Bezeichnung0;
+            row.Bezeichnung1 = feldbez.Bezeichnung1;
+            row.Bezeichnung2 = feldbez.Bezeichnung2;
+            row.Bezeichnung3 = feldbez.Bezeichnung3;
+            row.Save();
+        }
+
+        /// <summary>The field's captions as an editable copy; an empty copy for a field without captions.</summary>
+        public FelbezStru GetStru(int feldNr)
+        {
+            return (FelbezStru)Get(feldNr) ?? new FelbezStru { FeldNr = feldNr };
+        }
+
         /// <summary>The captions of the salary fields of a position, by field number.</summary>
         public List<sal_feldbez> GetCustomSalaryLabels()
         {
@@ -44,6 +61,28 @@ namespace SM2.BIZ
         public Dictionary<string, sal_feldbez> GetSalaryLabelMappings()
         {
             return GetCustomSalaryLabels().ToDictionary(x => "SalaerFeld" + (x.FeldNr - SalaryFieldBase), x => x);
+        }
+    }
+
+    /// <summary>A copy of a field's captions (sal_feldbez) for an editor; saved back with Feldbez.Save.</summary>
+    public class FelbezStru : Commons.API.i18n.I18nBezeichnung
+    {
+        public int FeldNr { get; set; }
+        public string Bezeichnung0 { get; set; }
+        public string Bezeichnung1 { get; set; }
+        public string Bezeichnung2 { get; set; }
+        public string Bezeichnung3 { get; set; }
+
+        public static implicit operator FelbezStru(sal_feldbez row)
+        {
+            return row == null ? null : new FelbezStru
+            {
+                FeldNr = row.FeldNr,
+                Bezeichnung0 = row.Bezeichnung0,
+                Bezeichnung1 = row.Bezeichnung1,
+                Bezeichnung2 = row.Bezeichnung2,
+                Bezeichnung3 = row.Bezeichnung3
+            };
         }
     }
 }

@@ -256,6 +256,75 @@ namespace SM2.BIZ
         {
             XpoDefault.Session.GetObjectByKey<sal_firmakonto>(kontoid)?.Delete();
         }
+
+        /// <summary>The account (key = its priority in the payout lists), null if there is none.</summary>
+        public static sal_firmakonto Konto(int kontoid)
+        {
+            return XpoDefault.Session.GetObjectByKey<sal_firmakonto>(kontoid);
+        }
+
+        /// <summary>The first account (the default payout account of a new employee), null without accounts.</summary>
+        public static int? FirstKontoNr
+        {
+            get
+            {
+                var keys = XpoDefault.Session.Query<sal_firmakonto>().Select(x => x.kontoid).ToList();
+                return keys.Count == 0 ? (int?)null : keys.Min();
+            }
+        }
+
+        /// <summary>The ISO code of the account's currency (CHF when it has none).</summary>
+        public static string GetKontoWaehrung(sal_firmakonto konto)
+        {
+            var waehrung = konto?.fk_waehrung == null ? null : XpoDefault.Session.GetObjectByKey<sal_waehrung>(konto.fk_waehrung.Value);
+            var iso = waehrung?.isocode.SecureTrim();
+            return string.IsNullOrEmpty(iso) ? "CHF" : iso;
+        }
+
+        public static string GetKontoWaehrung(int kontoid) => GetKontoWaehrung(Konto(kontoid));
+
+        /// <summary>"Bank, account number" of the account; empty if there is none.</summary>
+        public static string Bezeichnung(int kontoid)
+        {
+            var konto = Konto(kontoid);
+            if (konto == null)
+            {
+                return string.Empty;
+            }
+            var bank = konto.fk_clearing == null ? null : XpoDefault.Session.GetObjectByKey<sal_bankenstamm>(konto.fk_clearing.Value);
+            var name = bank?.Bank_Institut.SecureTrim();
+            return string.IsNullOrEmpty(name) ? konto.kontonr.SecureTrim() : name + ", " + konto.kontonr.SecureTrim();
+        }
+
+        /// <summary>The accounts for the account lookups of the payout pages (value member key.kontoid, columns kontonr and fk_clearing.Bank_Institut).</summary>
+        public List<FirmaKontoItem> Data()
+        {
+            return DataList().ConvertAll(x => new FirmaKontoItem
+            {
+                key = new FirmaKontoItem.KontoKey { kontoid = x.kontoid },
+                kontonr = x.kontonr,
+                fk_clearing = x.fk_clearing == null ? null : XpoDefault.Session.GetObjectByKey<sal_bankenstamm>(x.fk_clearing.Value),
+                Waehrung = GetKontoWaehrung(Konto(x.kontoid))
+            });
+        }
+    }
+
+    /// <summary>A company account as the payout lookups show it.</summary>
+    public class FirmaKontoItem
+    {
+        public class KontoKey
+        {
+            public int kontoid { get; set; }
+            public override string ToString() => kontoid.ToString();
+        }
+
+        public KontoKey key { get; set; }
+        public int kontoid => key?.kontoid ?? 0;
+        public string kontonr { get; set; }
+        public sal_bankenstamm fk_clearing { get; set; }
+        public string Waehrung { get; set; }
+
+        public override string ToString() => kontonr;
     }
 
     /// <summary>Die Ortschaften (sal_ortschaften): lesen, suchen und aus dem Gemeindeverzeichnis nachführen.</summary>

@@ -147,6 +147,12 @@ namespace SM2.BIZ
             return _dynBezDao.ByLohncodeAndCode(lohncodenr, wert + 1);
         }
 
+        /// <summary>The name of the reserve wage code (in the user's language), empty if there is none.</summary>
+        public static string Data(int lohncodenr)
+        {
+            return All(null).FirstOrDefault(x => x.key.lohncodenr == lohncodenr) is { } row ? Commons.API.i18n.I18nUtils.GetBezeichnung(row) : string.Empty;
+        }
+
         private static List<sal_firmareslohncode> All(Session session)
         {
             return new XPCollection<sal_firmareslohncode>(session ?? XpoDefault.Session).ToList().OrderBy(x => x.key.lohncodenr).ToList();
@@ -176,6 +182,12 @@ namespace SM2.BIZ
         public string GetWertText(int lohncodenr, int wert)
         {
             return _dynBezDao.ByLohncodeAndCode(lohncodenr, wert + 1);
+        }
+
+        /// <summary>The name of the reserve wage code (in the user's language), empty if there is none.</summary>
+        public static string Data(int lohncodenr)
+        {
+            return All(null).FirstOrDefault(x => x.key.lohncodenr == lohncodenr) is { } row ? Commons.API.i18n.I18nUtils.GetBezeichnung(row) : string.Empty;
         }
 
         private static List<sal_firmareslohncodepers> All(Session session)

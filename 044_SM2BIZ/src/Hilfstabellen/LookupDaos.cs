@@ -115,6 +115,48 @@ namespace SM2.BIZ
         }
     }
 
+    /// <summary>
+    /// The salutation of a person (FK_Anrede = Commons.Anrede: 0 Frau, 2 Herr) with its gender. A class named
+    /// SM2.BIZ.Anrede would clash with Commons.Anrede in every file that uses both namespaces, hence this name.
+    /// </summary>
+    public static class AnredeDao
+    {
+        public class AnredeInfo
+        {
+            public int Id { get; set; }
+            /// <summary>"M" or "W".</summary>
+            public string Geschlecht { get; set; }
+            public string Bezeichnung { get; set; }
+        }
+
+        public static AnredeInfo GetAnrede(int key)
+        {
+            // The person pages store Commons.Anrede (AnredeControl); other keys are rows of sal_anreden.
+            if (Enum.IsDefined(typeof(Commons.Anrede), key))
+            {
+                var anrede = (Commons.Anrede)key;
+                return new AnredeInfo { Id = key, Geschlecht = anrede == Commons.Anrede.Herr ? "M" : "W", Bezeichnung = anrede.GetDescription() };
+            }
+            var row = XpoDefault.Session.GetObjectByKey<sal_anreden>(key);
+            var geschlecht = row?.geschlecht.SecureTrim() ?? string.Empty;
+            return new AnredeInfo { Id = key, Geschlecht = geschlecht.ToUpperInvariant().StartsWith("M") ? "M" : "W", Bezeichnung = row?.bezeichnung0.SecureTrim() };
+        }
+    }
+
+    /// <summary>The default language of the client (sal_Sprachen.Vorgabe; German when none is marked).</summary>
+    public static class Sprache
+    {
+        public static Payroll.Model.SpracheModel GetVorgabe()
+        {
+            var rows = new SpracheDao().GetRows();
+            var row = rows.FirstOrDefault(x => x.Vorgabe == true) ?? rows.FirstOrDefault(x => x.Key_Sprache == (int)Commons.Language.DE) ?? rows.FirstOrDefault();
+            return row == null ? null : new Payroll.Model.SpracheModel(row.Key_Sprache, row.Bezeichnung0, row.Bezeichnung1, row.Bezeichnung2, row.Bezeichnung3, row.kuerzel);
+        }
+
+        /// <summary>The key of the default language, null without languages.</summary>
+        public static int? GetVorgabePk() => GetVorgabe()?.Id;
+    }
+
     /// <summary>Die Titel (sal_Titel).</summary>
     public partial class Titel
     {

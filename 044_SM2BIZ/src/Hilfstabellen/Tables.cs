@@ -18,6 +18,8 @@ namespace SM2.BIZ
         public string Bezeichnung3 { get; set; }
         public string kuerzel { get; set; }
         public bool? Vorgabe { get; set; }
+        [NonPersistent]
+        public int Id => Key_Sprache;
 
         public override string ToString() => I18nUtils.GetBezeichnung(this);
     }

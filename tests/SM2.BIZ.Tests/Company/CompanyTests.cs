@@ -48,6 +48,11 @@ namespace SM2.BIZ.Tests.Company
             Assert.Equal("700", new Clearing().FindByClearing("700").bcnummer.Trim());
             Assert.Null(new Clearing().FindByClearing("99999"));
 
+            Assert.Equal(konto.kontoid, FirmaKonto.FirstKontoNr);
+            Assert.Equal("CHF", FirmaKonto.GetKontoWaehrung(konto.kontoid));
+            Assert.Equal("Zürcher Kantonalbank, CH4400700110000123456", FirmaKonto.Bezeichnung(konto.kontoid));
+            Assert.Equal("Zürcher Kantonalbank", kontoDao.Data().Single(x => x.key.kontoid == konto.kontoid).fk_clearing.Bank_Institut.Trim());
+
             kontoDao.Delete(konto.kontoid);
             XpoDefault.Session = null;
             Assert.DoesNotContain(kontoDao.DataList(), x => x.kontoid == konto.kontoid);
@@ -95,6 +100,18 @@ namespace SM2.BIZ.Tests.Company
             XpoDefault.Session = null;
             Assert.Equal("Teilzeit", texts.ByLohncodeAndCode(5503, 2));
             Assert.Equal("Vollzeit", texts.ByLohncode(5503)[1]);
+        }
+
+        [Fact]
+        public void WithholdingTaxChildrenCountAtTheDate()
+        {
+            var person = Convert.ToInt32(_db.Execute("INSERT INTO sal_mitarbeiter (PersNr, Name, Vorname) VALUES ('51', 'Rossi', 'Marco'); SELECT SCOPE_IDENTITY()"));
+            _db.Execute("INSERT INTO sal_mitarbeiterkinder (kindnr, fk_mitarbeiter, vorname, gebdatum, qst, qst_von, qst_bis) VALUES " +
+                        "(1, @p, 'Lia', '2010-03-01', 1, '2010-03-01', NULL), (2, @p, 'Nino', '2001-05-01', 1, '2001-05-01', '2024-12-31'), (3, @p, 'Ada', '2020-01-01', 0, NULL, NULL)",
+                new SqlParameter("@p", person));
+
+            Assert.Equal(1, Qst.GetAnzahlQSTPflichtigeKinder(person, new DateTime(2025, 6, 1)));
+            Assert.Equal(2, Qst.GetAnzahlQSTPflichtigeKinder(person, new DateTime(2024, 6, 1)));
         }
 
         [Fact]

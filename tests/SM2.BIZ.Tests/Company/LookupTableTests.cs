@@ -107,5 +107,22 @@ namespace SM2.BIZ.Tests.Company
 
             Waehrung.SetVorgabe("CHF");
         }
+
+        [Fact]
+        public void FieldCaptionRenamedAndDefaultLanguageAndSalutation()
+        {
+            var dao = new Feldbez();
+            Assert.Equal("Ferien", Feldbez.FeldBezText(2639));
+            FelbezStru caption = dao.Get(3001);
+            caption.Bezeichnung0 = "Kostenstelle";
+            dao.Save(caption);
+
+            XpoDefault.Session = null;
+            Assert.Equal("Kostenstelle", dao.Get(3001).Bezeichnung0);
+            Assert.Equal(2, dao.GetSalaryLabelMappings()["SalaerFeld2"].FeldNr - 2600);
+            Assert.Equal((int)Commons.Language.DE, Sprache.GetVorgabePk());
+            Assert.Equal("M", AnredeDao.GetAnrede((int)Commons.Anrede.Herr).Geschlecht);
+            Assert.Equal("W", AnredeDao.GetAnrede((int)Commons.Anrede.Frau).Geschlecht);
+        }
     }
 }
