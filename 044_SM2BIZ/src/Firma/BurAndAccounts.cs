@@ -398,6 +398,14 @@ namespace SM2.BIZ
 
 namespace SM2.BIZ.Model
 {
+    public partial class FirmakontoStruct
+    {
+        /// <summary>The name of the account's bank (clearing), empty without one.</summary>
+        public string Institut => SM2.BIZ.Clearing.Data(fk_clearing)?.Bank_Institut.SecureTrim() ?? string.Empty;
+
+        public override string ToString() => (Institut + " " + kontonr).Trim();
+    }
+
     /// <summary>Ein BUR-Betrieb zum Bearbeiten (sal_bur).</summary>
     public class Burstruct
     {

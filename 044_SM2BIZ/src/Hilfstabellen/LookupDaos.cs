@@ -100,21 +100,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Sprachen (sal_Sprachen).</summary>
-    public class SpracheDao
-    {
-        /// <summary>The languages as models (key, names in the four languages, short name), by key.</summary>
-        public List<Payroll.Model.SpracheModel> GetAll()
-        {
-            return GetRows().ConvertAll(x => new Payroll.Model.SpracheModel(x.Key_Sprache, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3, x.kuerzel));
-        }
-
-        public List<sal_Sprachen> GetRows()
-        {
-            return XpoDefault.Session.Query<sal_Sprachen>().ToList().OrderBy(x => x.Key_Sprache).ToList();
-        }
-    }
-
     /// <summary>
     /// The salutation of a person (FK_Anrede = Commons.Anrede: 0 Frau, 2 Herr) with its gender. A class named
     /// SM2.BIZ.Anrede would clash with Commons.Anrede in every file that uses both namespaces, hence this name.
@@ -148,7 +133,7 @@ namespace SM2.BIZ
     {
         public static Payroll.Model.SpracheModel GetVorgabe()
         {
-            var rows = new SpracheDao().GetRows();
+            var rows = new Dao.SpracheDao().GetRows();
             var row = rows.FirstOrDefault(x => x.Vorgabe == true) ?? rows.FirstOrDefault(x => x.Key_Sprache == (int)Commons.Language.DE) ?? rows.FirstOrDefault();
             return row == null ? null : new Payroll.Model.SpracheModel(row.Key_Sprache, row.Bezeichnung0, row.Bezeichnung1, row.Bezeichnung2, row.Bezeichnung3, row.kuerzel);
         }
@@ -283,5 +268,28 @@ namespace SM2.BIZ
         {
             return GetAll().ToDictionary(x => x.key_kanton, x => x.Kanton_kurz.SecureTrim() + " - " + I18nUtils.GetBezeichnung(x));
         }
+    }
+}
+
+namespace SM2.BIZ.Dao
+{
+    /// <summary>Die Sprachen (sal_Sprachen).</summary>
+    public class SpracheDao
+    {
+        /// <summary>The languages as models (key, names in the four languages, short name), by key.</summary>
+        public List<Payroll.Model.SpracheModel> GetAll()
+        {
+            return GetRows().ConvertAll(x => new Payroll.Model.SpracheModel(x.Key_Sprache, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3, x.kuerzel));
+        }
+
+        public List<sal_Sprachen> GetRows()
+        {
+            return XpoDefault.Session.Query<sal_Sprachen>().ToList().OrderBy(x => x.Key_Sprache).ToList();
+        }
+
+        /// <summary>The client's default language (see SM2.BIZ.Sprache).</summary>
+        public static Payroll.Model.SpracheModel GetVorgabe() => Sprache.GetVorgabe();
+
+        public static int? GetVorgabePk() => Sprache.GetVorgabePk();
     }
 }

@@ -3,7 +3,7 @@ using System;
 namespace SM2.BIZ.Model
 {
     /// <summary>Ein Zahlungskonto der Firma.</summary>
-    public class FirmakontoStruct
+    public partial class FirmakontoStruct
     {
         public int kontoid { get; set; }
         public int? fk_clearing { get; set; }

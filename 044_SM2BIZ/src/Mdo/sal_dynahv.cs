@@ -15,6 +15,8 @@ namespace SM2.BIZ
 
         [Key(true)]
         public int Key_dynahv { get; set; }
+        [NonPersistent]
+        public int Id => Key_dynahv;
         [Persistent("fk_versichhist"), Association("hist-dynahv")]
         public sal_versicherungenHist fk_versichhist { get; set; }
         public int Zeile { get; set; }

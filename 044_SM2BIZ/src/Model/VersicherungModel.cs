@@ -8,7 +8,7 @@ namespace SM2.BIZ.Model
     /// An insurance of the company (table sal_versicherungen): address, contact, policy numbers,
     /// type (VersTyp: the LohncodePerson number) and multi-language name and notes.
     /// </summary>
-    public class VersicherungModel : I18nBezeichnung, I18nNotizen, I18nTyp, I18nNoneReason
+    public class VersicherungModel : Payroll.Model.ModelBase<int>, I18nBezeichnung, I18nNotizen, I18nTyp, I18nNoneReason
     {
         public VersicherungModel()
         {
@@ -20,7 +20,11 @@ namespace SM2.BIZ.Model
         }
 
         public int key_versicherung { get; set; }
-        public int Id => key_versicherung;
+        public override int Id
+        {
+            get => key_versicherung;
+            set => key_versicherung = value;
+        }
         public int fk_firma { get; set; }
         public string kuerzel { get; set; }
         public string Kuerzel

@@ -25,7 +25,7 @@ namespace SM2.BIZ.Tests.Company
         {
             Assert.Equal(26, new KantonDao().GetAll().Count);
             Assert.Equal("ZH", new KantonDao().GetKantonKuerzelMap()["ZH"].Kanton_kurz.Trim());
-            Assert.Equal(4, new SpracheDao().GetAll().Count);
+            Assert.Equal(4, new SM2.BIZ.Dao.SpracheDao().GetAll().Count);
             Assert.Contains(new Waehrung().GetList(null), x => x.isocode == "CHF");
             Assert.Equal("CHF", Waehrung.Bezeichnung(Waehrung.GetVorgabe(), w => w.isocode));
         }

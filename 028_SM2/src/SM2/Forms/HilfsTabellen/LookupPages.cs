@@ -601,7 +601,7 @@ namespace SM2.Forms.HilfsTabellen
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Sprache;
 
-        protected override List<SpracheModel> LoadRows() => new SpracheDao().GetAll().ConvertAll(x => new SpracheModel(x));
+        protected override List<SpracheModel> LoadRows() => new BIZ.Dao.SpracheDao().GetRows().ConvertAll(x => new SpracheModel(x));
 
         protected override SpracheModel NewRow() => new SpracheModel();
 
