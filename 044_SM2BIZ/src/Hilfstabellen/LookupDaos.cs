@@ -100,13 +100,46 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Sprachen (sal_Sprachen).</summary>
-    public class SpracheDao
+    /// <summary>
+    /// The salutation of a person (FK_Anrede = Commons.Anrede: 0 Frau, 2 Herr) with its gender. A class named
+    /// SM2.BIZ.Anrede would clash with Commons.Anrede in every file that uses both namespaces, hence this name.
+    /// </summary>
+    public static class AnredeDao
     {
-        public List<sal_Sprachen> GetAll()
+        public class AnredeInfo
         {
-            return XpoDefault.Session.Query<sal_Sprachen>().ToList().OrderBy(x => x.Key_Sprache).ToList();
+            public int Id { get; set; }
+            /// <summary>"M" or "W".</summary>
+            public string Geschlecht { get; set; }
+            public string Bezeichnung { get; set; }
         }
+
+        public static AnredeInfo GetAnrede(int key)
+        {
+            // The person pages store Commons.Anrede (AnredeControl); other keys are rows of sal_anreden.
+            if (Enum.IsDefined(typeof(Commons.Anrede), key))
+            {
+                var anrede = (Commons.Anrede)key;
+                return new AnredeInfo { Id = key, Geschlecht = anrede == Commons.Anrede.Herr ? "M" : "W", Bezeichnung = anrede.GetDescription() };
+            }
+            var row = XpoDefault.Session.GetObjectByKey<sal_anreden>(key);
+            var geschlecht = row?.geschlecht.SecureTrim() ?? string.Empty;
+            return new AnredeInfo { Id = key, Geschlecht = geschlecht.ToUpperInvariant().StartsWith("M") ? "M" : "W", Bezeichnung = row?.bezeichnung0.SecureTrim() };
+        }
+    }
+
+    /// <summary>The default language of the client (sal_Sprachen.Vorgabe; German when none is marked).</summary>
+    public static class Sprache
+    {
+        public static Payroll.Model.SpracheModel GetVorgabe()
+        {
+            var rows = new Dao.SpracheDao().GetRows();
+            var row = rows.FirstOrDefault(x => x.Vorgabe == true) ?? rows.FirstOrDefault(x => x.Key_Sprache == (int)Commons.Language.DE) ?? rows.FirstOrDefault();
+            return row == null ? null : new Payroll.Model.SpracheModel(row.Key_Sprache, row.Bezeichnung0, row.Bezeichnung1, row.Bezeichnung2, row.Bezeichnung3, row.kuerzel);
+        }
+
+        /// <summary>The key of the default language, null without languages.</summary>
+        public static int? GetVorgabePk() => GetVorgabe()?.Id;
     }
 
     /// <summary>Die Titel (sal_Titel).</summary>
@@ -235,5 +268,28 @@ namespace SM2.BIZ
         {
             return GetAll().ToDictionary(x => x.key_kanton, x => x.Kanton_kurz.SecureTrim() + " - " + I18nUtils.GetBezeichnung(x));
         }
+    }
+}
+
+namespace SM2.BIZ.Dao
+{
+    /// <summary>Die Sprachen (sal_Sprachen).</summary>
+    public class SpracheDao
+    {
+        /// <summary>The languages as models (key, names in the four languages, short name), by key.</summary>
+        public List<Payroll.Model.SpracheModel> GetAll()
+        {
+            return GetRows().ConvertAll(x => new Payroll.Model.SpracheModel(x.Key_Sprache, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3, x.kuerzel));
+        }
+
+        public List<sal_Sprachen> GetRows()
+        {
+            return XpoDefault.Session.Query<sal_Sprachen>().ToList().OrderBy(x => x.Key_Sprache).ToList();
+        }
+
+        /// <summary>The client's default language (see SM2.BIZ.Sprache).</summary>
+        public static Payroll.Model.SpracheModel GetVorgabe() => Sprache.GetVorgabe();
+
+        public static int? GetVorgabePk() => Sprache.GetVorgabePk();
     }
 }
