@@ -1309,6 +1309,27 @@ GO
 
 
 -- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+CREATE TABLE [dbo].[sal_spezlohnlauftemplate] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauftemplate] PRIMARY KEY,
+    [Name0] nvarchar(255) NULL,
+    [Name1] nvarchar(255) NULL,
+    [Name2] nvarchar(255) NULL,
+    [Name3] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_spezlohnlauflohnartmapping] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauflohnartmapping] PRIMARY KEY,
+    [FKLohnlaufTemplate] int NOT NULL DEFAULT 0,
+    [FKLohnart] int NOT NULL DEFAULT 0,
+    [Insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [Insertuser] nvarchar(255) NULL
+);
+GO
 CREATE TABLE [dbo].[sal_lohnlauferrors] (
     [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnlauferrors] PRIMARY KEY,
     [fk_lohnlauf] int NULL,

@@ -222,7 +222,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Vorerfassungen (sal_vorerfassung).</summary>
-    public class Vorerfassung
+    public partial class Vorerfassung
     {
         public int GetUniqueKey()
         {

@@ -184,6 +184,8 @@ namespace SM2.BIZ
             var monatsende = monatsanfang.AddMonths(1).AddDays(-1);
             if (ll.gesperrt == 1)
                 return BerechnungErrors.Lohnabrechnung_Gesperrt;
+            if (ll.fixdatum.Year > 1900)
+                return BerechnungErrors.Fixierte_Berechnung_in_LL;
             if (stelle.gesperrt == 1 || stelle.Stelle_Aktiv == 0)
                 return BerechnungErrors.Stelle_Gesperrt_Inaktiv;
             if (stelle.Stelle_Eintritt == null || stelle.Stelle_Eintritt.Value.Date > monatsende)

@@ -11,13 +11,13 @@ namespace SM2.BIZ.Tests.Salary
 {
     // The wage types, a salary run and the calculation of one month (January 2026) for two employees through the
     // business layer, on a client database of the SQL Server stand-in. Rates: AHV 5.3 %, ALV 1.1 % up to 148'200 a year.
-    public class SalaryCalculationTests : IClassFixture<ClientDatabase>
+    public abstract class SalaryTestBase
     {
-        private readonly ClientDatabase _db;
-        private readonly Lohnart _lohnart = new Lohnart();
-        private readonly Lohnlauf _lohnlauf = new Lohnlauf();
+        protected readonly ClientDatabase _db;
+        protected readonly Lohnart _lohnart = new Lohnart();
+        protected readonly Lohnlauf _lohnlauf = new Lohnlauf();
 
-        public SalaryCalculationTests(ClientDatabase db)
+        protected SalaryTestBase(ClientDatabase db)
         {
             _db = db;
             if (_lohnart.Data(true).Any())
@@ -36,7 +36,7 @@ namespace SM2.BIZ.Tests.Salary
                         + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
         }
 
-        private void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false)
+        protected void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false)
         {
             _lohnart.Save(new LoaStruct
             {
@@ -46,13 +46,13 @@ namespace SM2.BIZ.Tests.Salary
             }, true);
         }
 
-        private int Run(DateTime datum)
+        protected int Run(DateTime datum)
         {
             var existing = _lohnlauf.GetList().FirstOrDefault(x => x.abrechnungsdatum.Date == datum.Date);
             return existing?.key_Lohnlauf ?? _lohnlauf.AddSalaryCycle(_lohnlauf.CreateLL(datum));
         }
 
-        private int Employee(string persNr, double monatslohn, double stundenlohn, DateTime eintritt, DateTime? austritt = null)
+        protected int Employee(string persNr, double monatslohn, double stundenlohn, DateTime eintritt, DateTime? austritt = null)
         {
             _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, @p, @p, 'Test')", new SqlParameter("@p", persNr));
             var ma = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
@@ -65,7 +65,7 @@ namespace SM2.BIZ.Tests.Salary
             return stelle;
         }
 
-        private void Stunden(int stelle, int lohnlauf, double stunden)
+        protected void Stunden(int stelle, int lohnlauf, double stunden)
         {
             var key = Convert.ToInt32(_db.Execute("SELECT COALESCE(MAX(key_vorerfassung), 0) + 1 FROM sal_vorerfassung"));
             _db.Execute("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit) VALUES (@k, 1, 1100, @s, @l, @h)",
@@ -73,12 +73,17 @@ namespace SM2.BIZ.Tests.Salary
             XpoDefault.Session.DropIdentityMap();
         }
 
-        private double Betrag(int stelle, int lohnlauf, int lohnart)
+        protected double Betrag(int stelle, int lohnlauf, int lohnart)
         {
             var v = _db.Execute("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_PersStelle = @s AND FK_LohnLauf = @l AND FK_Lohnart = @a",
                 new SqlParameter("@s", stelle), new SqlParameter("@l", lohnlauf), new SqlParameter("@a", lohnart));
             return v is DBNull || v == null ? 0 : Convert.ToDouble(v);
         }
+    }
+
+    public class SalaryCalculationTests : SalaryTestBase, IClassFixture<ClientDatabase>
+    {
+        public SalaryCalculationTests(ClientDatabase db) : base(db) { }
 
         [Fact]
         public void OneMonthForTwoEmployees_MonthlyAndHourlyWage_GrossDeductionsNet()
@@ -173,6 +178,34 @@ namespace SM2.BIZ.Tests.Salary
             _lohnlauf.AktiviereLL(next);
             Assert.Equal(next, Lohnlauf.AktuellerKey);
             _lohnlauf.AktiviereLL(ll);
+        }
+    }
+
+    // Fixing a run (its own client database: the run stays fixed).
+    public class SalaryCycleFixTests : SalaryTestBase, IClassFixture<ClientDatabase>
+    {
+        public SalaryCycleFixTests(ClientDatabase db) : base(db) { }
+
+        [Fact]
+        public void FixingARun_BackupMade_RunFixed_ASecondCalculationRefused()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            var stelle = Employee("F1", 4000, 0, new DateTime(2020, 1, 1));
+            var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter;
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, ll));
+            var bak = System.IO.Path.Combine(System.IO.Path.GetTempPath(), _db.Catalog + ".bak");
+
+            new Service.DbBackupService().DoBackup(bak);
+            var run = Lohnlauf.DataClass(ll);
+            run.fixdatum = DateTime.Now;
+            run.Save();
+
+            Assert.True(System.IO.File.Exists(bak));
+            Assert.True(new Jahr().IstFixiert(ll));
+            Assert.Equal(BerechnungErrors.Fixierte_Berechnung_in_LL, new Loer().Berechne(stelle, ma, ll));
+            // 4000 - AHV 212.00 - ALV 44.00, kept
+            Assert.Equal(3744, Betrag(stelle, ll, 6500), 2);
+            System.IO.File.Delete(bak);
         }
     }
 }
