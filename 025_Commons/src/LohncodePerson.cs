@@ -58,6 +58,12 @@ namespace Commons
         [LocalizedDescription("LohncodePerson_NETTOAUFRECHNUNG", typeof(Commons.Properties.Resources))]
         NETTOAUFRECHNUNG = 7004,
 
+        // Names the main program's designer code uses for the same code groups.
+        [LocalizedDescription("LohncodePerson_LOHNSTATUS", typeof(Commons.Properties.Resources))]
+        Lohnstatus = LOHNSTATUS,
+
+        [LocalizedDescription("LohncodePerson_QST", typeof(Commons.Properties.Resources))]
+        QSTCode = QST,
         // The insurance screens name the two kinds of each insurance group by these names too.
         [LocalizedDescription("LohncodePerson_SUVA", typeof(Commons.Properties.Resources))]
         UVG = SUVA,

@@ -111,7 +111,8 @@ CREATE TABLE [dbo].[sal_bankenstamm] (
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [ISOCode] nvarchar(255) NULL,
-    [isdeleted] bit NOT NULL DEFAULT 0
+    [isdeleted] bit NOT NULL DEFAULT 0,
+    [BuildingNumber] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_bur] (
@@ -229,7 +230,7 @@ CREATE TABLE [dbo].[sal_firma] (
     [finanzverantvorname] nvarchar(255) NULL,
     [finanzveranttelefon] nvarchar(255) NULL,
     [fk_finanzverantabteilung] int NOT NULL DEFAULT 0,
-    [notizen] nvarchar(255) NULL,
+    [notizen] nvarchar(max) NULL,
     [strassezusatz] nvarchar(255) NULL,
     [reserve1] nvarchar(255) NULL,
     [fk_finanzverantabtnr] int NULL,
@@ -242,10 +243,10 @@ CREATE TABLE [dbo].[sal_firma] (
     [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
-    [loblattbemerkstatischDE] nvarchar(255) NULL,
-    [loblattbemerkstatischFRA] nvarchar(255) NULL,
-    [loblattbemerkstatischITA] nvarchar(255) NULL,
-    [loblattbemerkstatischENG] nvarchar(255) NULL,
+    [loblattbemerkstatischDE] nvarchar(max) NULL,
+    [loblattbemerkstatischFRA] nvarchar(max) NULL,
+    [loblattbemerkstatischITA] nvarchar(max) NULL,
+    [loblattbemerkstatischENG] nvarchar(max) NULL,
     [UID] nvarchar(255) NULL,
     [HRNR] nvarchar(255) NULL,
     [Arbeitszeit] float NOT NULL DEFAULT 0,
@@ -686,7 +687,12 @@ CREATE TABLE [dbo].[sal_mitarbeiter] (
     [KonkubinatsCustody] int NULL,
     [lohnblatt_pwd] nvarchar(255) NULL,
     [template] int NOT NULL DEFAULT 0,
-    [AHVFreiGrenzeTyp] int NULL
+    [AHVFreiGrenzeTyp] int NULL,
+    [MitarbeiterBild] varbinary(max) NULL,
+    [Partner_RenteVon] datetime NULL,
+    [Partner_RenteBis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [CHTage] int NULL
 );
 GO
 CREATE TABLE [dbo].[sal_mitarbeiteradressen] (
@@ -802,9 +808,9 @@ CREATE TABLE [dbo].[sal_nationalitaeten] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [isocode] nvarchar(255) NULL,
@@ -817,9 +823,9 @@ CREATE TABLE [dbo].[sal_ortschaften] (
     [ort] nvarchar(255) NULL,
     [kt] nvarchar(255) NULL,
     [land] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [GDENr] int NOT NULL DEFAULT 0,
@@ -903,11 +909,12 @@ CREATE TABLE [dbo].[sal_Stellen] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
-    [insertmachine] nvarchar(255) NULL
+    [insertmachine] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_stellestat] (
@@ -1014,8 +1021,8 @@ CREATE TABLE [dbo].[sal_verwandtschaftsgrad] (
 GO
 CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [Key_MaStelle] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle] PRIMARY KEY,
-    [FK_EinAustritt] int NOT NULL DEFAULT 0,
-    [FK_Stelle] int NOT NULL DEFAULT 0,
+    [FK_EinAustritt] int NULL,
+    [FK_Stelle] int NULL,
     [Vorgabe_Stelle] int NULL,
     [Stelle_Aktiv] int NULL,
     [FK_Funktion] int NULL,
@@ -1065,7 +1072,12 @@ CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [VonNLAAusschliessen] int NULL,
     [VonStatistikAusschliessen] bit NOT NULL DEFAULT 0,
     [Wochenstunden] float NULL,
-    [AnzahlLektionen] float NULL
+    [AnzahlLektionen] float NULL,
+    [nettolohnart] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [FibuFreeText] nvarchar(max) NULL,
+    [AhvFreeAmountRenounced] bit NULL,
+    [AHVGemeldet] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_mutation] (
@@ -1247,6 +1259,50 @@ GO
 
 
 -- ==== Tables and views of the employees, global mutations (emp) ====
+CREATE TABLE [dbo].[sal_mitarbeitereinaustritt] (
+    [key_eintritt] int NOT NULL CONSTRAINT [PK_sal_mitarbeitereinaustritt] PRIMARY KEY,
+    [eintritt] datetime NULL,
+    [austritt] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_xxmitarbeiterstelle_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [Key_MaStelle] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NULL,
+    [FK_Stelle] int NULL,
+    [Stelle_Aktiv] int NULL,
+    [Stelle_Eintritt] datetime NULL,
+    [Stelle_Austritt] datetime NULL,
+    [Stelle_Pensum] float NULL,
+    [FK_Lohnstatus] int NULL,
+    [FK_Funktion] int NULL,
+    [FK_Abteilung] int NULL,
+    [austrittaufheben] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [Wochenstunden] float NULL,
+    [AnzahlLektionen] float NULL,
+    [insertdate] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbeiter_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbeiter_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_mitarbeiter] int NOT NULL DEFAULT 0,
+    [template] int NOT NULL DEFAULT 0,
+    [Name] nvarchar(255) NULL,
+    [Vorname] nvarchar(255) NULL,
+    [FK_Zivilstand] int NULL,
+    [ZivilStandGueltigAb] datetime NULL,
+    [FK_Ausweis] int NULL,
+    [Ausweis_von] datetime NULL,
+    [Ausweis_bis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [fk_qst] int NULL,
+    [FK_Nationalitaet] int NULL,
+    [insertdate] datetime NULL
+);
+GO
 
 -- ==== end of emp ====
 
@@ -1255,7 +1311,9 @@ GO
 CREATE TABLE [dbo].[sal_bvgtabellen] (
     [key_bvg] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgtabellen] PRIMARY KEY,
     [code] nvarchar(255) NULL,
-    [bezeichnung] nvarchar(255) NULL
+    [bezeichnung] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL
 );
 GO
 CREATE TABLE [dbo].[sal_dynpk] (
@@ -1305,6 +1363,275 @@ CREATE TABLE [dbo].[sal_dynfak] (
 );
 GO
 
+CREATE TABLE [dbo].[sal_ausbildung] (
+    [Key_Ausbildung] int NOT NULL CONSTRAINT [PK_sal_ausbildung] PRIMARY KEY,
+    [FK_Firma] int NULL,
+    [FK_Parent] int NULL,
+    [AusbildungsNr] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Zusatzinfo] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_austrittsgruende] (
+    [key_austrittsgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_austrittsgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_gesperrtgruende] (
+    [key_gesperrtgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_gesperrtgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_orgcodes] (
+    [key_orgcode] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_orgcodes] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_waehrung] (
+    [key_waehrung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_waehrung] PRIMARY KEY,
+    [kuerzel] nvarchar(255) NULL,
+    [isocode] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kurs] float NOT NULL DEFAULT 0,
+    [einheit] float NOT NULL DEFAULT 0,
+    [vorgabe] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mwst] (
+    [Key_mwst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mwst] PRIMARY KEY,
+    [Code] nvarchar(255) NULL,
+    [Beschreibung] nvarchar(255) NULL,
+    [Konto] nvarchar(255) NULL,
+    [Inklusive] bit NOT NULL DEFAULT 0,
+    [Vorsteuer] bit NOT NULL DEFAULT 0,
+    [Satz] float NOT NULL DEFAULT 0,
+    [Quote] float NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_kantone] (
+    [key_kanton] int NOT NULL CONSTRAINT [PK_sal_kantone] PRIMARY KEY,
+    [Kanton_kurz] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncode] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncode] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncodepers] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncodepers] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmazusatzfelder] (
+    [zusatzfeldnr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL,
+    [wert] float NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmazusatzfelder] PRIMARY KEY ([zusatzfeldnr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_individualtabellen] (
+    [key_individual] int NOT NULL CONSTRAINT [PK_sal_individualtabellen] PRIMARY KEY,
+    [fk_firma] int NULL,
+    [fk_versicherung] int NULL,
+    [bezeichnung] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [todate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmaindividualtabellen] (
+    [zeile] int NOT NULL,
+    [fk_individual] int NOT NULL,
+    [vondatum] datetime NULL,
+    [bisdatum] datetime NULL,
+    [vonwert] float NULL,
+    [biswert] float NULL,
+    [wert] float NULL,
+    [zusatzwert1] nvarchar(255) NULL,
+    [zusatzwert2] nvarchar(255) NULL,
+    [kommentar] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_firmaindividualtabellen] PRIMARY KEY ([zeile], [fk_individual])
+);
+GO
+CREATE TABLE [dbo].[sal_firmalse] (
+    [LSE_ID] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_firmalse] PRIMARY KEY,
+    [Art] int NOT NULL DEFAULT 0,
+    [Sort] int NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL
+);
+GO
+-- Captions the client renames (salary fields 2601.. of a position, read as SalaerFeldN).
+CREATE TABLE [dbo].[sal_feldbez] (
+    [FeldNr] int NOT NULL CONSTRAINT [PK_sal_feldbez] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fakverband] (
+    [key_fakverband] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverband] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [aktiv] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fakverbanddetails] (
+    [key_fakverbanddetails] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverbanddetails] PRIMARY KEY,
+    [kanton] int NOT NULL DEFAULT 0,
+    [nummer] nvarchar(255) NULL,
+    [subnummer] nvarchar(255) NULL,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [updatedate] datetime NULL
+);
+GO
+-- Lookup values a new client starts with: the cantons, the four languages, the usual currencies.
+INSERT INTO [dbo].[sal_kantone] ([key_kanton], [Kanton_kurz], [Bezeichnung0]) VALUES (1, N'AG', N'Aargau'), (2, N'AI', N'Appenzell I.Rh.'), (3, N'AR', N'Appenzell A.Rh.'), (4, N'BE', N'Bern'), (5, N'BL', N'Basel-Landschaft'), (6, N'BS', N'Basel-Stadt'), (7, N'FR', N'Freiburg'), (8, N'GE', N'Genf'), (9, N'GL', N'Glarus'), (10, N'GR', N'Graubünden'), (11, N'JU', N'Jura'), (12, N'LU', N'Luzern'), (13, N'NE', N'Neuenburg'), (14, N'NW', N'Nidwalden'), (15, N'OW', N'Obwalden'), (16, N'SG', N'St. Gallen'), (17, N'SH', N'Schaffhausen'), (18, N'SO', N'Solothurn'), (19, N'SZ', N'Schwyz'), (20, N'TG', N'Thurgau'), (21, N'TI', N'Tessin'), (22, N'UR', N'Uri'), (23, N'VD', N'Waadt'), (24, N'VS', N'Wallis'), (25, N'ZG', N'Zug'), (26, N'ZH', N'Zürich');
+GO
+INSERT INTO [dbo].[sal_Sprachen] ([Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kuerzel], [Vorgabe]) VALUES
+    (N'Deutsch', N'Allemand', N'Tedesco', N'German', N'D', 1), (N'Französisch', N'Français', N'Francese', N'French', N'F', 0),
+    (N'Italienisch', N'Italien', N'Italiano', N'Italian', N'I', 0), (N'Englisch', N'Anglais', N'Inglese', N'English', N'E', 0);
+GO
+INSERT INTO [dbo].[sal_waehrung] ([kuerzel], [isocode], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kurs], [einheit], [vorgabe]) VALUES
+    (N'CHF', N'CHF', N'Schweizer Franken', N'Franc suisse', N'Franco svizzero', N'Swiss franc', 1, 1, 1),
+    (N'EUR', N'EUR', N'Euro', N'Euro', N'Euro', N'Euro', 0, 1, 0),
+    (N'USD', N'USD', N'US-Dollar', N'Dollar américain', N'Dollaro statunitense', N'US dollar', 0, 1, 0),
+    (N'GBP', N'GBP', N'Britisches Pfund', N'Livre sterling', N'Sterlina britannica', N'Pound sterling', 0, 1, 0);
+GO
+-- The company's reserve wage codes (employees and positions) and extra fields: free, to be named by the client.
+INSERT INTO [dbo].[sal_firmareslohncodepers] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmareslohncode] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmazusatzfelder] ([zusatzfeldnr], [fk_firma], [wert]) VALUES (1, 1, 0), (2, 1, 0), (3, 1, 0), (4, 1, 0), (5, 1, 0), (6, 1, 0), (7, 1, 0), (8, 1, 0), (9, 1, 0), (10, 1, 0), (11, 1, 0), (12, 1, 0), (13, 1, 0), (14, 1, 0), (15, 1, 0), (16, 1, 0), (17, 1, 0), (18, 1, 0), (19, 1, 0), (20, 1, 0);
+GO
+-- The insurances a new client starts with, each with a first time line: AHV (standard codes AHV, VK, ALV, ALVZ), the
+-- accident insurance, supplementary accident and daily sickness allowance insurance, BVG, pension fund, health insurance,
+-- the family compensation funds (group FAKAG____ with the association and one fund per canton) and the withholding tax
+-- (group STE, fk_kanton 0, with one insurance per canton).
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
+    (1, N'AHV', 1, 5001, 0, 1, 1, N'AHV/IV/EO/ALV', N'AVS/AI/APG/AC', N'AVS/AI/IPG/AD', N'OASI/DI/IC/UI'),
+    (1, N'UVG', 1, 5018, 0, 1, 2, N'Unfallversicherung UVG', N'Assurance-accidents LAA', N'Assicurazione infortuni LAINF', N'Accident insurance'),
+    (1, N'UVGZ', 1, 5014, 0, 1, 3, N'UVG-Zusatzversicherung', N'Assurance complémentaire LAA', N'Assicurazione complementare LAINF', N'Supplementary accident insurance'),
+    (1, N'KTG', 1, 5005, 0, 1, 4, N'Krankentaggeld', N'Indemnités journalières maladie', N'Indennità giornaliera di malattia', N'Daily sickness allowance'),
+    (1, N'BVG', 1, 5003, 0, 1, 5, N'Berufliche Vorsorge BVG', N'Prévoyance professionnelle LPP', N'Previdenza professionale LPP', N'Occupational pension'),
+    (1, N'PK', 1, 5004, 0, 1, 6, N'Pensionskasse', N'Caisse de pension', N'Cassa pensioni', N'Pension fund'),
+    (1, N'KK', 1, 5006, 0, 1, 7, N'Krankenkasse', N'Caisse maladie', N'Cassa malati', N'Health insurance'),
+    (1, N'FAKAG____', 0, 5011, 0, 1, 8, N'Familienausgleichskassen', N'Caisses d''allocations familiales', N'Casse di compensazione per assegni familiari', N'Family compensation funds'),
+    (1, N'STE', 0, 5010, 0, 1, 9, N'Quellensteuer', N'Impôt à la source', N'Imposta alla fonte', N'Withholding tax');
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAKVERB', 1, 5020, 0, key_versicherung, 1, 0, N'FAK-Verband', N'Association CAF', N'Associazione CAF', N'FAK association' FROM [dbo].[sal_versicherungen] WHERE kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAK' + k.Kanton_kurz, 1, 5011, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'FAK ' + k.Bezeichnung0, N'CAF ' + k.Kanton_kurz, N'CAF ' + k.Kanton_kurz, N'FAK ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'QST' + k.Kanton_kurz, 1, 5010, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'Quellensteuer ' + k.Bezeichnung0, N'Impôt à la source ' + k.Kanton_kurz, N'Imposta alla fonte ' + k.Kanton_kurz, N'Withholding tax ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'STE';
+GO
+INSERT INTO [dbo].[sal_familienak] ([bezeichnung], [fk_versicherung]) SELECT Bezeichnung0, key_versicherung FROM [dbo].[sal_versicherungen] WHERE VersTyp = 5011 AND endstufe = 1;
+GO
+INSERT INTO [dbo].[sal_versicherungenHist] ([fk_versicherung], [Von], [Bemerkung]) SELECT key_versicherung, '2025-01-01', NULL FROM [dbo].[sal_versicherungen];
+GO
+INSERT INTO [dbo].[sal_dynahv] ([fk_versichhist], [Zeile], [Code], [Lohn_ab], [Lohn_bis], [AN_m], [AN_w], [AG_m], [AG_w], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT h.key_versicherungshist, r.Zeile, r.Code, r.LohnAb, r.LohnBis, r.AN, r.AN, r.AG, r.AG, r.B0, r.B1, r.B2, r.B3
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    CROSS JOIN (SELECT 1 AS Zeile, N'AHV' AS Code, 0 AS LohnAb, 0 AS LohnBis, 5.3 AS AN, 5.3 AS AG, N'AHV/IV/EO' AS B0, N'AVS/AI/APG' AS B1, N'AVS/AI/IPG' AS B2, N'OASI/DI/IC' AS B3
+                UNION ALL SELECT 2, N'ALV', 0, 148200, 1.1, 1.1, N'ALV', N'AC', N'AD', N'UI'
+                UNION ALL SELECT 3, N'ALVZ', 148200, 0, 0, 0, N'ALV-Zusatzbeitrag', N'AC supplémentaire', N'AD supplementare', N'Supplementary UI'
+                UNION ALL SELECT 4, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
+    WHERE v.kuerzel = N'AHV';
+GO
 -- ==== end of ins ====
 
 
@@ -1572,7 +1899,8 @@ CREATE TABLE [dbo].[sal_importlog] (
     [Filename] nvarchar(255) NULL,
     [Typ] nvarchar(255) NULL,
     [Errors] nvarchar(max) NULL,
-    [Source] nvarchar(255) NULL
+    [Source] nvarchar(255) NULL,
+    [CreatedBy] int NULL
 );
 GO
 
@@ -1810,9 +2138,9 @@ GO
 CREATE VIEW [dbo].[sal_vReportFibuDetail] AS
 SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     b.FK_FibuSoll AS FibuSollKey, ks.fibukontonr AS FibuSollNo, ks.bezeichnung0 AS FibuSollL1, ks.bezeichnung1 AS FibuSollL2, ks.bezeichnung2 AS FibuSollL3, ks.bezeichnung3 AS FibuSollL4,
-    ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
+    ISNULL(ks.kstaktiv, 0) AS FibuSollKstActive, ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
     b.FK_FibuHaben AS FibuHabenKey, kh.fibukontonr AS FibuHabenNo, kh.bezeichnung0 AS FibuHabenL1, kh.bezeichnung1 AS FibuHabenL2, kh.bezeichnung2 AS FibuHabenL3, kh.bezeichnung3 AS FibuHabenL4,
-    ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
+    ISNULL(kh.kstaktiv, 0) AS FibuHabenKstActive, ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
     b.FK_KstSoll AS KstSollKey, cs.kstnr AS KstSollNo, cs.bezeichnung0 AS KstSollL1, cs.bezeichnung1 AS KstSollL2, cs.bezeichnung2 AS KstSollL3, cs.bezeichnung3 AS KstSollL4,
     b.FK_KstHaben AS KstHabenKey, ch.kstnr AS KstHabenNo, ch.bezeichnung0 AS KstHabenL1, ch.bezeichnung1 AS KstHabenL2, ch.bezeichnung2 AS KstHabenL3, ch.bezeichnung3 AS KstHabenL4,
     b.FK_Sicht3 AS View3SollKey, v3.kstnr AS View3SollNo, v3.bezeichnung0 AS View3SollL1, v3.bezeichnung1 AS View3SollL2, v3.bezeichnung2 AS View3SollL3, v3.bezeichnung3 AS View3SollL4, b.Betrag AS View3SollValue,
@@ -1831,18 +2159,19 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate, r.fibudatum AS ParRunAccountingDate, r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked,
     l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo, l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
     ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    b.Key_JahrFibu AS AccKey, b.FK_Config AS AccConfigKey, b.FK_Jahr AS SalaryStatementKey,
     b.Datum AS AccDate, b.Fixiert AS AccFixed, b.Exportiert AS AccExported, b.Buchungstext AS AccDescription,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahrfibu b
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = b.FK_Pers
 JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = b.FK_Lohnart AND l.FK_Firma = b.FK_Firma
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben
-LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll
-LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll AND ks.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben AND kh.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll AND cs.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben AND ch.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3 AND v3.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4 AND v4.fk_lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = b.FK_PersStelle
 LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = s.FK_Abteilung
@@ -1906,11 +2235,11 @@ LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = v.fk_lohnart AND l.FK_Firma = v.FK_Firma
 LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_fibuvorerfassung fv ON fv.fk_vorerfassung = v.key_vorerfassung
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben
-LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll AND ks.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben AND kh.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst AND c.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3 AND v3.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4 AND v4.fk_lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
@@ -1936,6 +2265,200 @@ JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.EmplKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_Firma
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Canton numbers (Commons.Canton, as sal_ortschaften.fk_kanton and sal_versicherungen.fk_kanton hold them) and their
+-- short names.
+CREATE VIEW [dbo].[sal_vReportKanton] AS
+SELECT 1 AS KantonKey, N'AG' AS Kanton
+UNION ALL SELECT 2, N'AI'
+UNION ALL SELECT 3, N'AR'
+UNION ALL SELECT 4, N'BE'
+UNION ALL SELECT 5, N'BL'
+UNION ALL SELECT 6, N'BS'
+UNION ALL SELECT 7, N'FR'
+UNION ALL SELECT 8, N'GE'
+UNION ALL SELECT 9, N'GL'
+UNION ALL SELECT 10, N'GR'
+UNION ALL SELECT 11, N'JU'
+UNION ALL SELECT 12, N'LU'
+UNION ALL SELECT 13, N'NE'
+UNION ALL SELECT 14, N'NW'
+UNION ALL SELECT 15, N'OW'
+UNION ALL SELECT 16, N'SG'
+UNION ALL SELECT 17, N'SH'
+UNION ALL SELECT 18, N'SO'
+UNION ALL SELECT 19, N'SZ'
+UNION ALL SELECT 20, N'TG'
+UNION ALL SELECT 21, N'TI'
+UNION ALL SELECT 22, N'UR'
+UNION ALL SELECT 23, N'VD'
+UNION ALL SELECT 24, N'VS'
+UNION ALL SELECT 25, N'ZG'
+UNION ALL SELECT 26, N'ZH'
+GO
+-- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
+-- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
+-- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
+-- position the amount belongs to.
+CREATE VIEW [dbo].[sal_vReportBVGAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE j.FK_Lohnart IN (50600, 50610) OR l.TypJahresAuswertung IN (9, 10, 40, 64, 65)
+GO
+CREATE VIEW [dbo].[sal_vReportPKAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE l.TypJahresAuswertung = 94
+GO
+-- Paid child allowances (020 AusbezahlteKiZu): the salary positions of the salary types of annual evaluation type FakZulage
+-- per run, with the canton of the employee's family compensation fund (sal_familienak -> its insurance), else of the
+-- pay-slip address.
+CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
+SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton, o.kt) AS EmplChildBonusState,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_vReportKanton k ON k.KantonKey = fv.fk_kanton
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+WHERE l.TypJahresAuswertung = 67
+GO
+-- Withholding tax (020 QSTAbrechnungRekap, QstBestaetigung): the salary positions of the withholding-tax salary types
+-- (100000-100999, Commons.QstLohnarten) and of the salary types with a withholding-tax annual evaluation type, of the
+-- employees with a tax code in that run: tax code, children, special case, Swiss days and tax place of the run's entry in
+-- sal_mitarbQstCodeHist (else the employee's), the tax office of the canton (its QST insurance: number, commission = the
+-- first value of its latest history entry). TypJahresAuswertung: the deduction rows (QST, QST_Beitrag, QST_Abzug) as
+-- PayPeriod, the taxable wage (100300, 100400) as QST_Lohn, otherwise the salary type's own.
+CREATE VIEW [dbo].[sal_vReportQstJahr] AS
+SELECT j.Key_Jahr, j.FK_Firma, j.FK_Pers, j.FK_PersStelle, j.FK_Lohnart, j.Betrag, j.datum, r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    ISNULL(q.QstCode, m.qstcode) AS QstCode, ISNULL(q.Kinder, ISNULL(m.qstkinder, 0)) AS QstChildren, ISNULL(q.Sonderfall, 0) AS QstSonderfall,
+    ISNULL(q.CHTage, 0) AS CHTage, ISNULL(q.fk_qstort, m.fk_qstort) AS QstCityKey, NULLIF(ISNULL(q.FK_qst, 0), 0) AS QstInsuranceKey,
+    CASE WHEN l.TypJahresAuswertung IN (24, 68, 71) THEN 91 WHEN j.FK_Lohnart IN (100300, 100400) THEN 25 ELSE l.TypJahresAuswertung END AS TypJahresAuswertung
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_mitarbQstCodeHist q ON q.FK_Mitarbeiter = j.FK_Pers AND q.fk_lohnlauf = j.FK_LohnLauf
+WHERE (j.FK_Lohnart BETWEEN 100000 AND 100999 OR l.TypJahresAuswertung IN (24, 25, 30, 31, 32, 33, 34, 35, 68, 69, 70, 71, 72, 73, 74, 75, 88, 89, 90, 91, 93))
+  AND ISNULL(q.QstCode, m.qstcode) IS NOT NULL AND LTRIM(RTRIM(ISNULL(q.QstCode, m.qstcode))) <> ''
+GO
+CREATE VIEW [dbo].[sal_vReportQSTAbrechnungRekap] AS
+SELECT x.QstCode AS QstTarif, qo.key_plzortnr AS QstCityKey, qo.plz AS QstZip, qo.ort AS QstCity, qo.kt AS QstState, qo.land AS QstCountry,
+    x.QstChildren, x.FK_Lohnart AS SalCodeKey, x.Betrag AS Amount, x.ParRunDate, x.ParRunKey, x.FK_Firma,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3,
+    m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate,
+    ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
+    m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
+    m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
+    m.fk_muttersprache AS EmplNativeLanguageKey, ms.kuerzel AS EmplNativeLanguageShort, ms.Bezeichnung0 AS EmplNativeLanguageL1, ms.Bezeichnung1 AS EmplNativeLanguageL2, ms.Bezeichnung2 AS EmplNativeLanguageL3, ms.Bezeichnung3 AS EmplNativeLanguageL4,
+    m.persinfo1 AS EmplInfoField1, m.persinfo2 AS EmplInfoField2, m.persinfo3 AS EmplInfoField3, m.persinfo4 AS EmplInfoField4, m.persinfo5 AS EmplInfoField5, m.persinfo6 AS EmplInfoField6,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
+    o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry, m.TechEintritt AS EmplTechnicalEntrance,
+    v.versNr1 AS QstStatePoliceNo, x.QstSonderfall AS QstCodeHistSonderfall,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity, f.UID, f.HRNR,
+    f.lohnverantname AS Lohnverantname, f.lohnverantvorname AS Lohnverantvorname, f.lohnveranttelefon AS Lohnveranttelefon, f.telefon1 AS Telefon1, f.telefon2 AS Telefon2,
+    f.finanzverantname AS ClientFRPName, f.finanzverantvorname AS ClientFRPFirstName, f.finanzveranttelefon AS ClientFRPPhoneNo,
+    x.CHTage,
+    ISNULL((SELECT TOP 1 w.wert FROM sal_firmaversicherungen w
+            WHERE w.fk_versicherungenHist = (SELECT TOP 1 h.key_versicherungshist FROM sal_versicherungenHist h WHERE h.fk_versicherung = v.key_versicherung ORDER BY h.Von DESC)
+            ORDER BY w.codenummer), 0) AS Commission,
+    x.TypJahresAuswertung, m.FK_Konfession AS Religion
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_versicherungen v ON v.key_versicherung = ISNULL(x.QstInsuranceKey,
+    (SELECT TOP 1 vq.key_versicherung FROM sal_versicherungen vq WHERE vq.VersTyp = 5010 AND vq.fk_kanton = qo.fk_kanton ORDER BY vq.sortkey))
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_Sprachen sp ON sp.Key_Sprache = ISNULL(m.FK_Sprache, 1)
+LEFT JOIN sal_Sprachen ms ON ms.Key_Sprache = m.fk_muttersprache
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Withholding-tax confirmation per employee (020 QstBestaetigung): the same positions with the employee's address, the
+-- workplace of the position (BUR), the child-allowance fund's number and the tax canton.
+CREATE VIEW [dbo].[sal_vReportQstBestaetigung] AS
+SELECT m.key_mitarbeiter AS EmplId, x.ParRunKey AS SalaryCycleId, m.Name AS EmplLastname, m.Vorname AS EmplFirstname, m.AHVNr AS EmplSocialNr,
+    m.GebDatum AS EmplBirthDate, LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddrStreet, a.zusatzbezeichnung AS EmplAddrStreetAdditional,
+    o.plz AS EmplAddrPostalCode, o.ort AS EmplAddrLocation, o.land AS EmplAddrCountry, o.kt AS EmplAddrCanton,
+    x.ParRunDate AS CalculationDate, x.QstCode AS TasCode, qo.kt AS TasCanton, x.FK_Lohnart AS KeySalaryPosition, x.Betrag AS Amount,
+    ISNULL(x.TypJahresAuswertung, 0) AS YearlyType, f.bezeichnung AS SslBranch,
+    bo.plz AS EmploymentPlz, bo.kt AS EmploymentCanton, bu.Strasse AS EmploymentStreet, bo.ort AS EmploymentLocation,
+    ISNULL(s.Key_MaStelle, 0) AS EmploymentKey, s.Stelle_Eintritt AS EmploymentEntry, s.Stelle_Austritt AS EmploymentLeave,
+    fv.versNr1 AS ChildAllowancePoliceNr,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_burstelle bs ON bs.BURStell_ID = (SELECT TOP 1 b.BURStell_ID FROM sal_burstelle b WHERE b.fk_Stelle_Key = x.FK_PersStelle ORDER BY b.Von DESC)
+LEFT JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+GO
+-- Booking list per salary type (020 FibuLoaFibuKst, report LohnartenRekap): the bookings of sal_vReportFibuDetail with the
+-- salary position they book (positive / negative part), the run's totals of the salary type, and the salary type's
+-- account assignment (sal_fibuconfigloa of the booking's configuration: assigned, default debit/credit account, split,
+-- fixed cost centre). SalCodeDeparture: -1 for a deduction.
+CREATE VIEW [dbo].[sal_vReportFibuLoaFibuKst] AS
+SELECT d.FK_Firma, d.ParRunKey, ISNULL(j.FK_LohnPeriode, 0) AS ParPeriodeKey, d.JobKey, d.EmplKey, d.SalCodeKey, d.KstSollKey, d.KstHabenKey, d.FibuSollKey, d.FibuHabenKey,
+    CASE WHEN j.Betrag > 0 THEN j.Betrag ELSE 0 END AS AmountYearPositiv, CASE WHEN j.Betrag < 0 THEN j.Betrag ELSE 0 END AS AmountYearNegativ, d.Amount AS AmountAcc,
+    d.EmplName, d.EmplFirstName, d.EmplNo, ISNULL(d.JobSort, 0) AS JobSortKey,
+    d.KstSollNo AS EmplMasterKstNo, d.KstSollL1 AS EmplMasterKstL1, d.KstSollL2 AS EmplMasterKstL2, d.KstSollL3 AS EmplMasterKstL3, d.KstSollL4 AS EmplMasterKstL4,
+    d.SalCodeCaptionL1 AS SalCodeL1, d.SalCodeCaptionL2 AS SalCodeL2, d.SalCodeCaptionL3 AS SalCodeL3, d.SalCodeCaptionL4 AS SalCodeL4,
+    d.FibuSollNo, d.FibuSollL1, d.FibuSollL2, d.FibuSollL3, d.FibuSollL4, d.FibuHabenNo, d.FibuHabenL1, d.FibuHabenL2, d.FibuHabenL3, d.FibuHabenL4,
+    d.KstSollNo, d.KstSollL1, d.KstSollL2, d.KstSollL3, d.KstSollL4, d.JobL1 AS JobPositionL1, d.JobL2 AS JobPositionL2, d.JobL3 AS JobPositionL3, d.JobL4 AS JobPositionL4,
+    d.FibuSollKstActive, d.FibuHabenKstActive, d.KstHabenNo, d.KstHabenL1, d.KstHabenL2, d.KstHabenL3, d.KstHabenL4,
+    CASE WHEN ISNULL(l.b_abzug, 0) <> 0 THEN -1 ELSE 1 END AS SalCodeDeparture, ISNULL(c.kontierung, 1) AS SalCodeAccounted,
+    ISNULL(c.fk_fibusoll, 0) AS SalCodeDefaultSoll, ISNULL(c.fk_fibuhaben, 0) AS SalCodeDefaultHaben, ISNULL(c.verteil_typ, 0) AS SalCodeSplitType, ISNULL(c.fix_auf_kst, 0) AS SalCodeConstCostCenter,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag > 0), 0) AS AmountYearTotalPositiv,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag < 0), 0) AS AmountYearTotalNegativ,
+    d.AccDate, CAST(d.AccFixed AS nvarchar(10)) AS AccFixed, CAST(d.AccExported AS nvarchar(10)) AS AccExported, 0 AS AccErrorCode, d.AccDescription,
+    d.View3HabenKey, d.View3HabenNo, d.View3HabenL1, d.View3HabenL2, d.View3HabenL3, d.View3HabenL4,
+    d.View3SollKey, d.View3SollNo, d.View3SollL1, d.View3SollL2, d.View3SollL3, d.View3SollL4,
+    d.View4HabenKey, d.View4HabenNo, d.View4HabenL1, d.View4HabenL2, d.View4HabenL3, d.View4HabenL4,
+    d.View4SollKey, d.View4SollNo, d.View4SollL1, d.View4SollL2, d.View4SollL3, d.View4SollL4,
+    CAST(d.View3SollValue AS nvarchar(50)) AS View3SollValue, CAST(d.View3HabenValue AS nvarchar(50)) AS View3HabenValue,
+    CAST(d.View4SollValue AS nvarchar(50)) AS View4SollValue, CAST(d.View4HabenValue AS nvarchar(50)) AS View4HabenValue,
+    d.SHFaktor, d.FibuSollView3Active, d.FibuSollView4Active, d.FibuHabenView3Active, d.FibuHabenView4Active,
+    d.ClientCaption, d.ClientStreet, d.ClientZip, d.ClientCity
+FROM sal_vReportFibuDetail d
+LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
+LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
 GO
 -- ==== end of rep ====
 

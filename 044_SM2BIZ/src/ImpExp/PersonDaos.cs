@@ -132,7 +132,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Zahlungskonten der Firma (sal_firmakonto).</summary>
-    public class FirmaKonto
+    public partial class FirmaKonto
     {
         public List<FirmakontoStruct> DataList()
         {
@@ -149,7 +149,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Banken (sal_bankenstamm).</summary>
-    public class Clearing
+    public partial class Clearing
     {
         public static sal_bankenstamm Data(int keyBank, Session session)
         {
@@ -164,7 +164,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Ortschaften (sal_ortschaften).</summary>
-    public class PLZOrt
+    public partial class PLZOrt
     {
         public int GetUniqueKey()
         {
@@ -174,7 +174,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Titel (sal_Titel).</summary>
-    public class Titel
+    public partial class Titel
     {
         public static sal_Titel Data(int? key)
         {
@@ -183,7 +183,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die BUR-Betriebe (sal_bur).</summary>
-    public class BUR
+    public partial class BUR
     {
         /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
         public List<sal_bur> GetAll(Session session)
@@ -199,15 +199,6 @@ namespace SM2.BIZ
         public static sal_bur FirstBur(Session session)
         {
             return (session ?? XpoDefault.Session).Query<sal_bur>().ToList().OrderBy(x => x.BUR_ID).FirstOrDefault();
-        }
-    }
-
-    /// <summary>Die Stellen der Firma (sal_stellen).</summary>
-    public class Stelle
-    {
-        public static sal_stellen FirstStelle(Session session)
-        {
-            return (session ?? XpoDefault.Session).Query<sal_stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
         }
     }
 
