@@ -1636,6 +1636,29 @@ GO
 
 
 -- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+CREATE TABLE [dbo].[sal_jahrauszahlung] (
+    [key_zahlung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrauszahlung] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [mitarbeiter_persnr] nvarchar(255) NULL,
+    [mitarbeiter_name] nvarchar(255) NULL,
+    [mitarbeiter_vorname] nvarchar(255) NULL,
+    [auszahlungsprioritaet] int NOT NULL DEFAULT 0,
+    [auszahlungstyp] int NULL,
+    [auszahlungsart] int NULL,
+    [kontonr] nvarchar(255) NULL,
+    [clearingnr] nvarchar(255) NULL,
+    [betrag] float NULL,
+    [firma_prioritaet] int NULL,
+    [firma_auszahlungstyp] int NULL,
+    [firma_kontonr] nvarchar(255) NULL,
+    [valutadatum] datetime NULL,
+    [unterschriftsdatum] datetime NULL,
+    [bezahlt] int NOT NULL DEFAULT 0,
+    [markiert] int NULL,
+    [Errors] nvarchar(max) NULL
+);
+GO
 CREATE TABLE [dbo].[sal_spezlohnlauftemplate] (
     [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauftemplate] PRIMARY KEY,
     [Name0] nvarchar(255) NULL,

@@ -220,6 +220,39 @@ namespace SM2.BIZ
             return Data(LohnlaufTyp.Jahresabschluss).Any(x => x.abrechnungsdatum.Year == datum.Year);
         }
 
+        /// <summary>Der Lohnlauf der Session mit dem Schlüssel, null wenn es ihn nicht gibt.</summary>
+        public sal_firmaLohnlaeufe ByPk(Session session, int key) => (session ?? Session).GetObjectByKey<sal_firmaLohnlaeufe>(key);
+
+        public sal_firmaLohnlaeufe ByPk(int key) => DataClass(key);
+
+        /// <summary>
+        /// Setzt die Lohnverarbeitung auf den Lohnlauf <paramref name="ll"/> zurück: die Berechnungen, Auszahlungen und
+        /// Fehler dieses und aller späteren Lohnläufe werden gelöscht (mit <paramref name="vorerfassungLoeschen"/> auch
+        /// deren Vorerfassungen, sonst nur die der späteren), seine Fixierung aufgehoben und er wird der aktuelle.
+        /// </summary>
+        public void LohnlaufZurücksetzen(Session session, LohnLaufStruct ll, bool vorerfassungLoeschen)
+        {
+            session ??= Session;
+            var ziel = session.GetObjectByKey<sal_firmaLohnlaeufe>(ll.key_Lohnlauf);
+            if (ziel == null)
+                return;
+            var betroffen = Sorted(session.Query<sal_firmaLohnlaeufe>()).Where(x => x.abrechnungsdatum >= ziel.abrechnungsdatum).ToList();
+            var i = 0;
+            foreach (var x in betroffen)
+            {
+                OnProgress(x.GetBezeichnung(), ++i * 100 / betroffen.Count);
+                foreach (var sql in new[] { "DELETE FROM sal_jahr WHERE FK_LohnLauf = @p0", "DELETE FROM sal_jahrauszahlung WHERE fk_lohnlauf = @p0", "DELETE FROM sal_lohnlauferrors WHERE fk_lohnlauf = @p0" })
+                    session.ExecuteNonQuery(sql, new[] { "p0" }, new object[] { x.key_Lohnlauf });
+                if (vorerfassungLoeschen || x.key_Lohnlauf != ziel.key_Lohnlauf)
+                    new Vorerfassung().DeleteDataLohnlauf(x.key_Lohnlauf);
+                x.fixdatum = new DateTime(1900, 1, 1);
+                x.berechnet_am = new DateTime(1900, 1, 1);
+                x.Save();
+            }
+            AktiviereLL(ziel.key_Lohnlauf, session);
+            LoerCache.DeleteAllCache();
+        }
+
         /// <summary>Nächster freier Schlüssel.</summary>
         public int GetNextKey()
         {

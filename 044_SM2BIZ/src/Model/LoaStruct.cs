@@ -20,6 +20,8 @@ namespace SM2.BIZ
         public string memoIntern2 { get; set; }
         public string memoIntern3 { get; set; }
         public bool Deleted { get; set; }
+        /// <summary>Nicht auf dem Lohnblatt (b_unsichtbar = 1).</summary>
+        public bool Unsichtbar => b_unsichtbar == 1;
         public bool ConsiderCHTageJahr { get; set; }
         public bool Standard { get; set; }
         public bool Jahresabschluss { get; set; }

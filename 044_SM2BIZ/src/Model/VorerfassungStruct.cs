@@ -79,6 +79,8 @@ namespace SM2.BIZ.Model
         public string Vorname { get; set; }
         public string Kuerzel { get; set; }
         public int? Lohnstatus { get; set; }
+        /// <summary>Die Stelle, für die erfasst wird (null: keine gewählt).</summary>
+        public int? StelleKey { get; set; }
         public bool Aktiv { get; set; }
 
         public override string ToString() => $"{PersNr} {Name} {Vorname}".Trim();

@@ -27,7 +27,7 @@ namespace SM2.BIZ.Tests.Salary
             Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
             Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
             Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
-            Loa(6500, "Nettolohn", "", "");
+            Loa(6500, "Nettolohn", "", "", netto: true);
             _db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) VALUES (1, 'AK')");
             var vers = Convert.ToInt32(_db.Execute("SELECT MAX(key_versicherung) FROM sal_versicherungen"));
             _db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (@v, '2026-01-20')", new SqlParameter("@v", vers));
@@ -36,13 +36,13 @@ namespace SM2.BIZ.Tests.Salary
                         + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
         }
 
-        protected void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false)
+        protected void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false, bool netto = false)
         {
             _lohnart.Save(new LoaStruct
             {
                 Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
                 einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0,
-                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_vorgabe = vorgabe ? 1 : 0
+                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_vorgabe = vorgabe ? 1 : 0, b_netto = netto ? 1 : 0
             }, true);
         }
 
@@ -111,6 +111,15 @@ namespace SM2.BIZ.Tests.Salary
             Assert.Equal(-28.60, Betrag(stunde, ll, 5200), 2);
             Assert.Equal(2433.60, Betrag(stunde, ll, 6500), 2);
             Assert.True(Lohnlauf.HatJahresDaten(ll));
+
+            // payments: the net wage to the employee's account, the hourly-paid one without an account gets an error
+            _db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, kontonr) VALUES (@m, 1, 1, 'CH9300762011623852957')",
+                new SqlParameter("@m", personen[0].key_mitarbeiter));
+            var mitarbeiter = personen.Select(p => XpoDefault.Session.GetObjectByKey<sal_mitarbeiter>(p.key_mitarbeiter)).ToList();
+            Assert.Equal(2, new Jahrauszahlung().ZahlungAufbereiten(Lohnlauf.Data(ll), new DateTime(2026, 1, 25), new DateTime(2026, 1, 24), mitarbeiter));
+            var zahlungen = new Jahrauszahlung().GetAuszahlungen(ll);
+            Assert.Contains(zahlungen, z => z.fk_mitarbeiter == personen[0].key_mitarbeiter && z.betrag == 5616.00 && z.kontonr == "CH9300762011623852957" && z.Errors == null);
+            Assert.Contains(zahlungen, z => z.fk_mitarbeiter == personen[1].key_mitarbeiter && z.betrag == 2433.60 && z.Errors != null);
         }
 
         [Fact]
