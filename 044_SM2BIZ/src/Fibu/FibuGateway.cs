@@ -20,6 +20,8 @@ namespace SM2.BIZ
         void FibuKontoImport(Action<int> onWrongABJahr, Action<Exception> onException, int abdatumJahr, Action onAfterImport);
         /// <summary>Die Nummernkreise im Geschäftsjahr des aktuellen Lohnlaufs; leer (nach dem Rückruf), wenn das Jahr fehlt.</summary>
         List<INumRange> GetNumRangesInFiscalYear(Action<int> onWrongYear);
+        /// <summary>Übernimmt die MWST-Codes der Finanzbuchhaltung (neue werden angelegt, bestehende nachgeführt).</summary>
+        void ImportMwst(Action<int> onWrongYear, Action<Exception> onException, Action onAfterImport);
     }
 
     public class FibuGateway : IFibuGateway
@@ -61,6 +63,15 @@ namespace SM2.BIZ
         public void FibuKontoImport(Action<int> onWrongABJahr, Action<Exception> onException, int abdatumJahr, Action onAfterImport)
         {
             Run(() => Service().KontenImport(abdatumJahr), onWrongABJahr, onException, onAfterImport);
+        }
+
+        public void ImportMwst(Action<int> onWrongYear, Action<Exception> onException, Action onAfterImport)
+        {
+            Run(() =>
+            {
+                foreach (var mwst in Service().GetMwstCodes())
+                    Mwst.UpdateOrInsert(mwst.Code, mwst.Name, mwst.Rate);
+            }, onWrongYear, onException, onAfterImport);
         }
 
         public List<INumRange> GetNumRangesInFiscalYear(Action<int> onWrongYear)
