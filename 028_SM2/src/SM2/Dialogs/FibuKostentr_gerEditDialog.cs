@@ -42,7 +42,7 @@ namespace SM2.Dialogs {
             InitializeComponent();
 
             _mouseController = new MouseScrollController(this);
-            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.Input);
+            multiLanguageInputControlBezeichnung.Type(CommonsUI.UserControls.MultiLanguageInputControl.InputType.SingleLine);
         }
 
         #endregion Constructors
