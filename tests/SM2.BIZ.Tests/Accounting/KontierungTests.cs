@@ -2,6 +2,7 @@ using System;
 using System.Data.SqlClient;
 using System.Linq;
 using Commons;
+using SM2.BIZ.Fibu;
 using DevExpress.Xpo;
 using SM2.BIZ.Model;
 using Xunit;
@@ -83,6 +84,59 @@ namespace SM2.BIZ.Tests.Accounting
             Assert.Throws<InvalidOperationException>(() => rw.StartLaufUI(config.key_config, DateTime.Today, null, null, Lohnlauf.LohnlaufTyp.Perm));
         }
     
+        // The accounting program stand-in's data (one client, fiscal year 2026 with a number range and the accounts) and
+        // the options that reach it as online service on a free port.
+        private string FibuDaten(Guid mandant, out int nr)
+        {
+            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fibu_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "fibu.json"), new Newtonsoft.Json.Linq.JObject
+            {
+                ["Users"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { Login = "lohn", Password = "geheim" } }),
+                ["Clients"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { ID = 1, GUID = mandant, Name = "Muster AG", FiscalYears = new[] { new
+                {
+                    Year = 2026, NumRanges = new[] { new { ID = 7, Name = "Lohnbuchungen" } },
+                    Accounts = new[] { "1020", "2200", "2270", "5000" }.Select(a => new { ID = int.Parse(a), Number = a, Name = "Konto " + a, Parent = (string)null }),
+                    CostCenters = new[] { new { ID = 1, Number = "100", Name = "Verkauf", Parent = (string)null } }
+                } } } })
+            }.ToString());
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            nr = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            _db.Execute("DELETE FROM sal_optionen");
+            _db.Execute("INSERT INTO sal_optionen (ObbenixAktiv, ObbenixConnType, ObbenixIP, ObbenixLogin, ObbenixPW, ObbenixNumKreisID, ObbenixBelegGrp, PelriDorD) " +
+                        "VALUES (1, 1, @ip, 'lohn', 'geheim', 7, 'LO', @guid)", new SqlParameter("@ip", $"http://127.0.0.1:{nr}"), new SqlParameter("@guid", mandant));
+            return dir;
+        }
+
+        [Fact]
+        public void KontenplanUndKostenstellenKommenAusDerFinanzbuchhaltung()
+        {
+            var dir = FibuDaten(Guid.NewGuid(), out var nr);
+            using (var fibu = new FibuServer.FibuServer(nr, dir))
+            {
+                fibu.Start();
+                Exception fehler = null;
+                var jahrFehlt = 0;
+                new FibuGateway().FibuKontoImport(j => jahrFehlt = j, ex => fehler = ex, _ll, null);
+                Fibu.FibuServiceProvider.GetFibuService(new Optionen().DataStru()).KostenStelleImport(Lohnlauf.GetAktuellerLohnlauf(_ll));
+
+                Assert.Null(fehler);
+                Assert.Equal(0, jahrFehlt);
+                Assert.Equal(new[] { "1020", "2200", "2270", "5000" }, new FibuKonto().DataList(_ll).Select(x => x.fibukontonr));
+                Assert.Equal(5000, new FibuKonto().DataList(_ll).Single(x => x.fibukontonr == "5000").ObbenixID);
+                Assert.Equal("Verkauf", new Kostenstelle().Data(_ll, true).Single().bezeichnung0);
+                Assert.Equal(new[] { 7 }, new FibuGateway().GetNumRangesInFiscalYear(j => jahrFehlt = j).Select(x => x.ID));
+
+                // A run of a year the accounting program has no fiscal year for is reported, not imported.
+                var spaeter = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2027-01-31', 0)"));
+                new FibuGateway().FibuKontoImport(j => jahrFehlt = j, ex => fehler = ex, spaeter, null);
+                Assert.Equal(2027, jahrFehlt);
+                Assert.Empty(new FibuKonto().DataList(spaeter));
+            }
+        }
+
         [Fact]
         public void VerbuchenSchicktDenKontierungslaufAlsAusgeglichenenBelegAnDieFinanzbuchhaltung()
         {
@@ -90,26 +144,8 @@ namespace SM2.BIZ.Tests.Accounting
             var rw = new RWManager();
             Assert.Empty(rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm));
 
-            var dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "fibu_" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(dir);
             var mandant = Guid.NewGuid();
-            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "fibu.json"), new Newtonsoft.Json.Linq.JObject
-            {
-                ["Users"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { Login = "lohn", Password = "geheim" } }),
-                ["Clients"] = Newtonsoft.Json.Linq.JArray.FromObject(new[] { new { ID = 1, GUID = mandant, Name = "Muster AG", FiscalYears = new[] { new
-                {
-                    Year = 2026, NumRanges = new[] { new { ID = 7, Name = "Lohnbuchungen" } },
-                    Accounts = new[] { "1020", "2200", "2270", "5000" }.Select(nr => new { Number = nr, Name = nr })
-                } } } })
-            }.ToString());
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            var nr = ((System.Net.IPEndPoint)port.LocalEndpoint).Port;
-            port.Stop();
-            _db.Execute("DELETE FROM sal_optionen");
-            _db.Execute("INSERT INTO sal_optionen (ObbenixAktiv, ObbenixConnType, ObbenixIP, ObbenixLogin, ObbenixPW, ObbenixNumKreisID, ObbenixBelegGrp, PelriDorD) " +
-                        "VALUES (1, 1, @ip, 'lohn', 'geheim', 7, 'LO', @guid)", new SqlParameter("@ip", $"http://127.0.0.1:{nr}"), new SqlParameter("@guid", mandant));
-
+            var dir = FibuDaten(mandant, out var nr);
             using (var fibu = new FibuServer.FibuServer(nr, dir))
             {
                 fibu.Start();
