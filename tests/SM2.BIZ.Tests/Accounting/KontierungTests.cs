@@ -9,36 +9,75 @@ using Xunit;
 
 namespace SM2.BIZ.Tests.Accounting
 {
-    // Account assignment (Kontierung) of a calculated month: the chart of accounts and cost centres of the run, the
-    // wage-type assignment table, the assignment run over the calculated salary positions (sal_jahr) and its checks.
+    // Account assignment (Kontierung) of a month calculated by the salary calculation (Loer): the chart of accounts and
+    // cost centres of the run, the wage-type assignment table, the assignment run over the calculated salary positions
+    // (sal_jahr), its checks, the posting to the accounting program and the ReWe export.
     public class KontierungTests : IClassFixture<ClientDatabase>
     {
+        private static int _monat;
         private readonly ClientDatabase _db;
-        private readonly int _ll;
+        private readonly int _ll, _stelle1, _stelle2;
 
         public KontierungTests(ClientDatabase db)
         {
             _db = db;
-            db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = 0");
-            _ll = Convert.ToInt32(db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0, kuerzel0) " +
-                                             "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-01-31', '2026-01-31', 1, 'Januar', 'JAN')"));
-            db.Execute("DELETE FROM sal_lohnarten");
-            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, b_netto) VALUES (1000, 1, '1000', 'Monatslohn', 0), (5010, 1, '5010', 'AHV', 0), (6500, 1, '6500', 'Auszahlung', 1)");
+            var lohnart = new Lohnart();
+            if (!lohnart.Data(true).Any())
+            {
+                Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
+                Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
+                Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
+                Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+                Loa(6500, "Auszahlung", "", "", netto: true);
+                db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) VALUES (1, 'AK')");
+                var vers = Convert.ToInt32(db.Execute("SELECT MAX(key_versicherung) FROM sal_versicherungen"));
+                db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (@v, '2025-01-01')", new SqlParameter("@v", vers));
+                var hist = Convert.ToInt32(db.Execute("SELECT MAX(key_versicherungshist) FROM sal_versicherungenHist"));
+                db.Execute("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Lohn_ab, Lohn_bis, AN_m, AN_w, AG_m, AG_w) VALUES "
+                           + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
+                Mitarbeiter("A1", 6000);
+                Mitarbeiter("B2", 5000);
+            }
+            var stellen = XpoDefault.Session.Query<sal_xxmitarbeiterstelle>().ToList().OrderBy(x => x.Key_MaStelle).ToList();
+            _stelle1 = stellen[0].Key_MaStelle;
+            _stelle2 = stellen[1].Key_MaStelle;
+
+            // Every test calculates a month of its own (January, February, ... 2026) with both employees.
+            var lohnlauf = new Lohnlauf();
+            _ll = lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, ++_monat, 1).AddMonths(1).AddDays(-1)));
+            db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = CASE WHEN key_Lohnlauf = @l THEN 1 ELSE 0 END, fibudatum = abrechnungsdatum", new SqlParameter("@l", _ll));
+            XpoDefault.Session.DropIdentityMap();
+            var personen = stellen.Select(x => new Payroll.Model.PersBrowserStruct { key_mitarbeiter = x.fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = x.Key_MaStelle }).ToList();
+            Assert.True(new Loer().BerechneLohnLaufUI(personen, _ll));
         }
 
-        private void Berechnet(int pers, int stelle, int loa, double betrag) =>
-            _db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Betrag, FK_LohnLauf) VALUES (@a, 1, @b, @c, @d, @e)",
-                new SqlParameter("@a", pers), new SqlParameter("@b", stelle), new SqlParameter("@c", loa), new SqlParameter("@d", betrag), new SqlParameter("@e", _ll));
+        private static void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false)
+        {
+            new Lohnart().Save(new LoaStruct
+            {
+                Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
+                einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0,
+                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0
+            }, true);
+        }
+
+        private void Mitarbeiter(string persNr, double monatslohn)
+        {
+            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, @p, @p, 'Test')", new SqlParameter("@p", persNr));
+            var ma = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+            _db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+            var stelle = Convert.ToInt32(_db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
+            _db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w)", new SqlParameter("@s", stelle), new SqlParameter("@w", monatslohn));
+            XpoDefault.Session.DropIdentityMap();
+        }
 
         private int Konto(string nr) => new FibuKonto().DataList(_ll).Single(x => x.fibukontonr == nr).key_konto;
 
-        // A calculated month of two employees with the chart of accounts, cost centres and wage-type assignment set up.
+        // The calculated month with the standard chart of accounts, two cost centres (the first position split 60/40 on
+        // them) and the wage types assigned: salary to expense / clearing, deductions to social security / clearing,
+        // payout clearing / bank; the gross salary (a sum) is not assigned.
         private sal_fibuconfigbasis KontierbarerMonat(out int verkauf, out int lager)
         {
-            // Two employees calculated: 5000 / 4000 salary, AHV deduction, net payout.
-            Berechnet(1, 11, 1000, 5000); Berechnet(1, 11, 5010, -265); Berechnet(1, 11, 6500, 4735);
-            Berechnet(2, 12, 1000, 4000); Berechnet(2, 12, 5010, -212); Berechnet(2, 12, 6500, 3788);
-
             var config = new FibuConfigBasis().GetByLL(_ll);
             new FibuKonto().ImportStandardKontoplan(_ll);
             var kst = new Kostenstelle();
@@ -46,13 +85,13 @@ namespace SM2.BIZ.Tests.Accounting
             lager = verkauf + 1;
             foreach (var (key, nr) in new[] { (verkauf, "100"), (lager, "200") })
                 new sal_kostenstellen(XpoDefault.Session) { key = new sal_kostenstellen.KstKey { key_kst = key, fk_lohnlauf = _ll }, kstnr = nr, endstufe = 1 }.Save();
-            // Employee 1's position is split 60/40 on two cost centres; employee 2 has no distribution.
-            _db.Execute($"INSERT INTO sal_kstverteilung (fk_lohnlauf, fk_stelle, fk_kst, stammkst, prozent) VALUES ({_ll}, 11, {verkauf}, 1, 60), ({_ll}, 11, {lager}, 0, 40)");
+            _db.Execute($"INSERT INTO sal_kstverteilung (fk_lohnlauf, fk_stelle, fk_kst, stammkst, prozent) VALUES ({_ll}, {_stelle1}, {verkauf}, 1, 60), ({_ll}, {_stelle1}, {lager}, 0, 40)");
             config.fk_lohndurchlaufkto = Konto("2200");
             config.Save();
             var loas = new FibuConfigLoa();
             loas.Save(config.key_config, 1000, 1, Konto("5000"), Konto("2200"), 0, 0);
-            loas.Save(config.key_config, 5010, 1, Konto("2270"), Konto("2200"), 0, 0);
+            loas.Save(config.key_config, 5100, 1, Konto("2270"), Konto("2200"), 0, 0);
+            loas.Save(config.key_config, 5200, 1, Konto("2270"), Konto("2200"), 0, 0);
             loas.Save(config.key_config, 6500, 1, Konto("2200"), Konto("1020"), 0, 0);
             return config;
         }
@@ -69,9 +108,10 @@ namespace SM2.BIZ.Tests.Accounting
 
             Assert.Empty(fehler);
             var buchungen = new JahrFibu().Data(config.key_config);
-            // Salary of employee 1 on the expense account is split 3000 / 2000 onto the two cost centres.
-            var lohn1 = buchungen.Where(x => x.FK_PersStelle == 11 && x.FK_Lohnart == 1000).OrderBy(x => x.FK_KstSoll).ToList();
-            Assert.Equal(new[] { 3000.0, 2000.0 }, lohn1.Select(x => x.Betrag));
+            // The salary of the first position (6000) on the expense account is split 3600 / 2400 onto the two cost centres.
+            var lohn1 = buchungen.Where(x => x.FK_PersStelle == _stelle1 && x.FK_Lohnart == 1000).OrderBy(x => x.FK_KstSoll).ToList();
+            Assert.Equal(new[] { 3600.0, 2400.0 }, lohn1.Select(x => x.Betrag));
+            Assert.DoesNotContain(buchungen, x => x.FK_Lohnart == 5000);
             Assert.Equal(new[] { verkauf, lager }, lohn1.Select(x => x.FK_KstSoll));
             Assert.All(lohn1, x => Assert.Equal(0, x.FK_KstHaben));
             Assert.Equal(0, RWManager.IstDurchlaufKontoAusgelichen(_ll, Konto("2200")), 6);
@@ -155,12 +195,12 @@ namespace SM2.BIZ.Tests.Accounting
                 var beleg = Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"].Single();
                 var zeilen = beleg["Lines"].ToList();
                 Assert.Equal(7, (int)beleg["NumRangeID"]);
-                // Salaries 9000 on the expense account; the clearing account gets the AHV deductions (reversed, 477) and the
-                // payouts (8523) in debit and the salaries in credit.
-                Assert.Equal(18000m, zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
-                Assert.Equal(9000m, zeilen.Where(z => (string)z["Account"] == "2200" && (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
+                // Salaries 11000 on the expense account; the clearing account gets the AHV/ALV deductions (reversed: 318 + 66
+                // + 265 + 55 = 704) and the payouts (5616 + 4680 = 10296) in debit and the salaries in credit.
+                Assert.Equal(22000m, zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
+                Assert.Equal(11000m, zeilen.Where(z => (string)z["Account"] == "2200" && (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]));
                 Assert.Equal(zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]), zeilen.Where(z => (string)z["Side"] == "H").Sum(z => (decimal)z["Amount"]));
-                Assert.Equal(8523m, zeilen.Where(z => (string)z["Account"] == "1020").Sum(z => (decimal)z["Amount"]));
+                Assert.Equal(10296m, zeilen.Where(z => (string)z["Account"] == "1020").Sum(z => (decimal)z["Amount"]));
                 Assert.NotNull(new FibuConfigBasis().Data(config.key_config).ObbenixBelegKey);
 
                 rw.DeleteBelegObbenix(_ll);
@@ -172,20 +212,17 @@ namespace SM2.BIZ.Tests.Accounting
         public void ReWeExportLiestDieBuchungenDesKontierungslaufsMitKontenUndKostenstellen()
         {
             var config = KontierbarerMonat(out var verkauf, out _);
-            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, '7', 'Muster', 'Anna')");
-            var pers = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
-            _db.Execute($"UPDATE sal_jahr SET FK_Pers = {pers} WHERE FK_PersStelle = 11 AND FK_LohnLauf = {_ll}");
             new RWManager().StartLaufUI(config.key_config, new DateTime(2026, 1, 31), "Lohn Januar", null, Lohnlauf.LohnlaufTyp.Perm);
 
             var rows = new ReWeExportData().GetReWeExportData(_ll);
 
-            var lohn = rows.Single(x => x.EmplKey == pers && x.SalCodeKey == 1000 && x.KstSollNo == "100");
-            Assert.Equal(3000, lohn.Amount);
-            Assert.Equal(("5000", "2200", "Muster", "Monatslohn", "Lohn Januar"), (lohn.FibuSollNo, lohn.FibuHabenNo, lohn.EmplName, lohn.SalCodeCaptionDE, lohn.AccDescription));
-            Assert.Equal(9000 + 8523 - 477, rows.Sum(x => x.Amount), 2);
+            var lohn = rows.Single(x => x.EmplNo == "A1" && x.SalCodeKey == 1000 && x.KstSollNo == "100");
+            Assert.Equal(3600, lohn.Amount);
+            Assert.Equal(("5000", "2200", "A1", "Monatslohn", "Lohn Januar"), (lohn.FibuSollNo, lohn.FibuHabenNo, lohn.EmplName, lohn.SalCodeCaptionDE, lohn.AccDescription));
+            Assert.Equal(11000 + 10296 - 704, rows.Sum(x => x.Amount), 2);
             // Grouping by wage type and accounts (the export page's option) keeps the total.
             var gruppe = new SM2.BIZ.Model.FibuDataExportModel(rows.Where(x => x.SalCodeKey == 1000).ToList());
-            Assert.Equal(9000, gruppe.Amount);
+            Assert.Equal(11000, gruppe.Amount);
         }
 
         [Fact]
@@ -193,7 +230,7 @@ namespace SM2.BIZ.Tests.Accounting
         {
             var config = KontierbarerMonat(out var verkauf, out _);
             var februar = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0) " +
-                                                     "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-02-28', '2026-02-28', 0, 'Februar')"));
+                                                     "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-12-31', '2026-12-31', 0, 'Dezember')"));
 
             var neu = new FibuConfigBasis().GetData(-1).Single(x => x.LohnlaufId == februar);
 
@@ -201,7 +238,7 @@ namespace SM2.BIZ.Tests.Accounting
             Assert.Equal(1, neu.Art);
             Assert.Equal(new FibuKonto().DataList(_ll).Select(x => x.fibukontonr), new FibuKonto().DataList(februar).Select(x => x.fibukontonr));
             Assert.NotNull(new Kostenstelle().ByKey(februar, verkauf));
-            Assert.Equal(3, new FibuConfigLoa().Data(neu.key_config).Count());
+            Assert.Equal(4, new FibuConfigLoa().Data(neu.key_config).Count());
             Assert.Equal(config.fk_lohndurchlaufkto, new FibuConfigBasis().Data(neu.key_config).fk_lohndurchlaufkto);
 
             // A change of the chart of the earlier run reaches the later run while that one is not assigned.
