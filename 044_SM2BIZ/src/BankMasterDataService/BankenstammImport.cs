@@ -55,7 +55,10 @@ namespace SM2.BIZ
                 var model = models[i];
                 if (!banken.TryGetValue(model.Bcnummer.SecureTrim(), out var bank))
                 {
-                    bank = new sal_bankenstamm(s) { key_bank = next++ };
+                    bank = new sal_bankenstamm(s)
+                    {
+                        key_bank = next++, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser?.Loginname
+                    };
                     banken[model.Bcnummer.SecureTrim()] = bank;
                 }
                 model.CopyTo(bank);

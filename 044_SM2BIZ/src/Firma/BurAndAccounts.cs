@@ -310,7 +310,7 @@ namespace SM2.BIZ
                 var ort = all.FirstOrDefault(x => x.plz.SecureTrim() == plz && x.ort.SecureTrim() == m.Ortschaftsname.SecureTrim() && x.GDENr == m.BFSNr);
                 if (ort == null)
                 {
-                    ort = new sal_ortschaften(session) { plz = plz, ort = m.Ortschaftsname.SecureTrim(), GDENr = m.BFSNr, land = "CH" };
+                    ort = new sal_ortschaften(session) { key_plzortnr = GetUniqueKey(session), plz = plz, ort = m.Ortschaftsname.SecureTrim(), GDENr = m.BFSNr, land = "CH" };
                     all.Add(ort);
                 }
 
