@@ -226,6 +226,32 @@ namespace SM2.BIZ.Tests.Accounting
         }
 
         [Fact]
+        public void FibuExportCytarel50MachtAusDenBuchungenBelegeMitSollHabenUndKostenstellenzeilen()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            new RWManager().StartLaufUI(config.key_config, new DateTime(2026, 1, 31), "Lohn Januar", null, Lohnlauf.LohnlaufTyp.Perm);
+            var monatsende = Convert.ToDateTime(_db.Execute("SELECT fibudatum FROM sal_firmaLohnlaeufe WHERE key_Lohnlauf = @l", new SqlParameter("@l", _ll)));
+
+            // what the export page (Cytarel50ExportForm) reads and converts for the run
+            var provider = new Payroll.DataAccess.Reports.DataProviders.FibuCytarel50.FibuCytarel50ExportModelDataProvider(
+                Reports.SalaryRunData.Connections(_db), new Payroll.DataAccess.DaoV2.ReportsLabelDaoV2(), new Payroll.DataAccess.DaoV2.ConfigDaoV2());
+            var (daten, _) = provider.AddParameters(_ll, Language.DE).GetDataAsync().GetAwaiter().GetResult();
+            var zeilen = new Payroll.DataAccess.Reports.DataProviders.FibuCytarel50.FibuCytarel50ExportModelConverter().Get(daten.ToList());
+
+            // every document has its debit and its credit line for the same amount; the total is the run's total
+            Assert.Equal(11000 + 10296 - 704, zeilen.Where(x => x.Type == "S" && x.BType == 0).Sum(x => x.ValNt), 2);
+            Assert.Equal(11000 + 10296 - 704, zeilen.Where(x => x.Type == "H" && x.BType == 0).Sum(x => x.ValNt), 2);
+            Assert.All(zeilen, x => Assert.Equal(monatsende, x.Date));
+            // the salary on cost centre 100 (60 % of A1's 6000): salary expense to the clearing account, with its cost line
+            var soll = Assert.Single(zeilen, x => x.Type == "S" && x.BType == 0 && x.AccID == "5000" && x.ValNt == 3600);
+            Assert.Equal(("2200", 2.0), (soll.CAcc, soll.CIdx));
+            var kst = Assert.Single(zeilen, x => x.BlgNr == soll.BlgNr && x.BType == 1);
+            Assert.Equal(("100", "5000", 3600.0), (kst.AccID, kst.CAcc, kst.ValNt));
+            var haben = Assert.Single(zeilen, x => x.BlgNr == soll.BlgNr && x.Type == "H" && x.BType == 0);
+            Assert.Equal(("2200", "5000"), (haben.AccID, haben.CAcc));
+        }
+
+        [Fact]
         public void EinNeuerLohnlaufUebernimmtKontenplanKostenstellenUndLohnartKontierungDesVorigen()
         {
             var config = KontierbarerMonat(out var verkauf, out _);
