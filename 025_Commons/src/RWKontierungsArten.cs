@@ -33,6 +33,19 @@ namespace Commons
         Kst_Verteilung = 9,
 
         [LocalizedDescription("RWKontierungsArten_Organisationscodes_Zuweisung_Stelle", typeof(Properties.Resources))]
-        Organisationscodes_Zuweisung_Stelle = 10
+        Organisationscodes_Zuweisung_Stelle = 10,
+
+        // Names another version of the copy screen (XtraFormRWKopieren) uses for the same kinds; KONTENPLAN copies no
+        // assignment data, only the chart's settings when asked to.
+        KONTENPLAN = Keine,
+        KIPKtoLoa = Lohnart,
+        KIPKtoIndiv = Organisation,
+        KIPKostenstelle = Stelle,
+        KIP = Kostenstellen,
+        KA = Fibukonto,
+        KIPKonto = Sichtweise_3,
+        KIPIndiv = Sichtweise_4,
+        KIPKst = Kst_Verteilung,
+        KIPBuchKreis = Organisationscodes_Zuweisung_Stelle
     }
 }

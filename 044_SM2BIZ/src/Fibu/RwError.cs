@@ -42,29 +42,4 @@ namespace SM2.BIZ
 
         public override string ToString() => $"{Mitarbeiter} {Lohnart}: {Error}";
     }
-
-    /// <summary>Was von einem Kontenplan auf einen anderen kopiert oder darin gelöscht wird.</summary>
-    public enum RWKontierungsArten
-    {
-        /// <summary>Die Einstellungen des Kontenplans (Durchlaufkonto, Rundung, Sichten).</summary>
-        KONTENPLAN,
-        /// <summary>Die Kontierung der Lohnarten.</summary>
-        KIPKtoLoa,
-        /// <summary>Die Kontierung je Organisationscode (individuelle Buchungskreise).</summary>
-        KIPKtoIndiv,
-        /// <summary>Die Kontierung je Stelle.</summary>
-        KIPKostenstelle,
-        /// <summary>Stammdaten: die Konten.</summary>
-        KA,
-        /// <summary>Stammdaten: die Kostenstellen.</summary>
-        KIP,
-        /// <summary>Stammdaten: die Kostenträger (Sicht 3).</summary>
-        KIPKonto,
-        /// <summary>Stammdaten: die Elemente der Sicht 4.</summary>
-        KIPIndiv,
-        /// <summary>Stammdaten: die Kostenverteilung der Stellen.</summary>
-        KIPKst,
-        /// <summary>Stammdaten: die Kontierungen je Stelle und je Organisationscode zusammen (Buchungskreise).</summary>
-        KIPBuchKreis
-    }
 }
