@@ -2245,36 +2245,6 @@ LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
--- Canton numbers (Commons.Canton, as sal_ortschaften.fk_kanton and sal_versicherungen.fk_kanton hold them) and their
--- short names.
-CREATE VIEW [dbo].[sal_vReportKanton] AS
-SELECT 1 AS KantonKey, N'AG' AS Kanton
-UNION ALL SELECT 2, N'AI'
-UNION ALL SELECT 3, N'AR'
-UNION ALL SELECT 4, N'BE'
-UNION ALL SELECT 5, N'BL'
-UNION ALL SELECT 6, N'BS'
-UNION ALL SELECT 7, N'FR'
-UNION ALL SELECT 8, N'GE'
-UNION ALL SELECT 9, N'GL'
-UNION ALL SELECT 10, N'GR'
-UNION ALL SELECT 11, N'JU'
-UNION ALL SELECT 12, N'LU'
-UNION ALL SELECT 13, N'NE'
-UNION ALL SELECT 14, N'NW'
-UNION ALL SELECT 15, N'OW'
-UNION ALL SELECT 16, N'SG'
-UNION ALL SELECT 17, N'SH'
-UNION ALL SELECT 18, N'SO'
-UNION ALL SELECT 19, N'SZ'
-UNION ALL SELECT 20, N'TG'
-UNION ALL SELECT 21, N'TI'
-UNION ALL SELECT 22, N'UR'
-UNION ALL SELECT 23, N'VD'
-UNION ALL SELECT 24, N'VS'
-UNION ALL SELECT 25, N'ZG'
-UNION ALL SELECT 26, N'ZH'
-GO
 -- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
 -- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
 -- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
@@ -2306,7 +2276,7 @@ GO
 -- pay-slip address.
 CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
 SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
-    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton, o.kt) AS EmplChildBonusState,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton_kurz, o.kt) AS EmplChildBonusState,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahr j
@@ -2316,7 +2286,7 @@ JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
 LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
 LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
-LEFT JOIN sal_vReportKanton k ON k.KantonKey = fv.fk_kanton
+LEFT JOIN sal_kantone k ON k.key_kanton = fv.fk_kanton
 LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
 LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
 LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma

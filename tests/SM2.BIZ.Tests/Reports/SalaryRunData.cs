@@ -63,15 +63,14 @@ namespace SM2.BIZ.Tests.Reports
                        "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
                        "(5300, 1, N'5300', N'Quellensteuer', N'Impôt à la source', 0, 0, 1, 24), (50600, 1, N'50600', N'BVG-pflichtiger Lohn', N'Salaire LPP', 0, 1, 0, 40), " +
                        "(100300, 1, N'100300', N'QST-pflichtiger Lohn periodisch', N'Salaire soumis IS', 0, 1, 0, NULL), (100730, 1, N'100730', N'QST-Ansatz in %', N'Taux IS en %', 0, 1, 0, NULL)");
-            db.Execute("INSERT INTO sal_versicherungen (kuerzel, VersTyp, fk_kanton, versNr1, policeabrnr, Bezeichnung0, Bezeichnung1, Enabled) VALUES " +
-                       "(N'PK', 5003, NULL, N'PK-77', N'V-1', N'Pensionskasse Muster', N'Caisse de pension Muster', 1), " +
-                       "(N'QST BE', 5010, 4, N'QST-BE-55', NULL, N'Steuerverwaltung Bern', N'Intendance des impôts Berne', 1), " +
-                       "(N'FAK ZH', 5011, 26, N'FAK-ZH-9', NULL, N'Familienausgleichskasse Zürich', N'Caisse d''allocations familiales Zurich', 1)");
-            db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (1, '2020-01-01'), (2, '2020-01-01')");
-            db.Execute("INSERT INTO sal_firmaversicherungen (fk_versicherung, codenummer, wert, fk_versicherungenHist) VALUES (2, 1, 3, 2)");
-            db.Execute("INSERT INTO sal_familienak (bezeichnung, fk_versicherung) VALUES (N'FAK Zürich', 3)");
-            db.Execute("UPDATE sal_mitarbeiter SET FK_FAK = 1, FK_Zivilstand = 2 WHERE key_mitarbeiter = 1");
-            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) VALUES (3, 2, 2, N'A0N', 0, 0, 4, 20, 2)");
+            // the client's standard insurances: Bern's withholding-tax office with its number and a 3 % commission, Zurich's fund
+            db.Execute("UPDATE sal_versicherungen SET versNr1 = N'QST-BE-55' WHERE kuerzel = N'QSTBE'");
+            db.Execute("INSERT INTO sal_firmaversicherungen (fk_versicherung, codenummer, wert, fk_versicherungenHist) " +
+                       "SELECT v.key_versicherung, 1, 3, h.key_versicherungshist FROM sal_versicherungen v JOIN sal_versicherungenHist h ON h.fk_versicherung = v.key_versicherung WHERE v.kuerzel = N'QSTBE'");
+            db.Execute("UPDATE sal_mitarbeiter SET FK_Zivilstand = 2, FK_FAK = (SELECT f.key_familienak FROM sal_familienak f JOIN sal_versicherungen v ON v.key_versicherung = f.fk_versicherung " +
+                       "WHERE v.kuerzel = N'FAKZH') WHERE key_mitarbeiter = 1");
+            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) " +
+                       "SELECT 3, 2, 2, N'A0N', 0, 0, 4, 20, key_versicherung FROM sal_versicherungen WHERE kuerzel = N'QSTBE'");
             MarchSalary(Meier, 1, 1000, 6200); MarchSalary(Meier, 1, 50600, 6200); MarchSalary(Meier, 1, 5200, -310); MarchSalary(Meier, 1, 3000, 215);
             MarchSalary(Huber, 2, 1000, 5000); MarchSalary(Huber, 2, 100300, 5000); MarchSalary(Huber, 2, 100730, 8); MarchSalary(Huber, 2, 5300, -400);
 
