@@ -2409,6 +2409,22 @@ LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
 LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
 GO
+-- Processing log of a salary run (VerarbeitungsProtokoll, 020 VerarbeitungsProtokollEntity): the calculation's errors
+-- (sal_lohnlauferrors: Commons.BerechnungErrors and details) with the employee, the run and the company. The error's
+-- text per language comes from the enum (ReportDaten), the columns L1-L4 stay empty.
+CREATE VIEW [dbo].[sal_vReportVerarbeitungsProtokoll] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, e.Id AS ParRunErrorKey, e.ErrorTyp AS ParRunErrorType,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL1, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL2,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL3, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL4,
+    e.Details AS ParRunErrorAdditionText, ISNULL(e.fk_pers, 0) AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName,
+    ISNULL(e.fk_lohnlauf, 0) AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_lohnlauferrors e
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = e.fk_pers
+LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
 -- ==== end of rep ====
 
 

@@ -31,6 +31,7 @@ using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournalRekap;
 using Payroll.DataAccess.Reports.DataProviders.LSE;
 using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
+using Payroll.DataAccess.Reports.Entities;
 using Payroll.DataAccess.Reports.DataProviders.VorerfassungLohnart;
 
 namespace SM2.BIZ
@@ -124,6 +125,8 @@ namespace SM2.BIZ
                     return Run(() => Create<QSTAbrechnungRekapDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Kanton(p), mitarbeiter, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.QSTBestätigung:
                     return Run(() => Create<QstBestätigungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, mitarbeiter, Firma(), language).GetDataAsync());
+                case (int)ReportDataType.VerarbeitungsProtokoll:
+                    return (Verarbeitungsprotokoll(lohnlauf, mitarbeiter), new Dictionary<string, object>());
                 case (int)ReportDataType.AusbezahlteKiZu:
                     return Run(() => Create<AusbezahlteKiZuDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Get<string>(p, "Kanton", null), mitarbeiter, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.LSE:
@@ -146,6 +149,42 @@ namespace SM2.BIZ
                     return (null, new Dictionary<string, object>());
             }
         }
+
+        /// <summary>
+        /// The processing log of a salary run: the calculation's errors (of the selected employees, all when none is
+        /// selected), each with the error's text in the four languages.
+        /// </summary>
+        public List<VerarbeitungsProtokollEntity> Verarbeitungsprotokoll(int? lohnlauf, List<int> mitarbeiter)
+        {
+            using (var connection = _connectionProvider.GetDbConnection(Database.Payroll))
+            {
+                var sql = "SELECT * FROM sal_vReportVerarbeitungsProtokoll WHERE 1 = 1";
+                if (lohnlauf.HasValue)
+                {
+                    sql += " AND ParRunKey = @LohnLauf";
+                }
+
+                if (mitarbeiter != null && mitarbeiter.Count > 0)
+                {
+                    sql += " AND EmplKey IN @Mitarbeiter";
+                }
+
+                var rows = connection.Query<VerarbeitungsProtokollEntity>(sql + " ORDER BY EmplName, EmplFirstName, ParRunErrorKey",
+                    new { LohnLauf = lohnlauf ?? 0, Mitarbeiter = mitarbeiter ?? new List<int>() }).ToList();
+                foreach (var row in rows)
+                {
+                    row.ParRunErrorDescriptionL1 = ErrorText(row.ParRunErrorType, Language.DE);
+                    row.ParRunErrorDescriptionL2 = ErrorText(row.ParRunErrorType, Language.FR);
+                    row.ParRunErrorDescriptionL3 = ErrorText(row.ParRunErrorType, Language.IT);
+                    row.ParRunErrorDescriptionL4 = ErrorText(row.ParRunErrorType, Language.EN);
+                }
+
+                return rows;
+            }
+        }
+
+        private static string ErrorText(int errorType, Language language) =>
+            Enum.IsDefined(typeof(BerechnungErrors), errorType) ? ((BerechnungErrors)errorType).DescriptionInLanguage(language) : errorType.ToString();
 
         /// <summary>The children of an employee (for the personnel master sheet).</summary>
         public List<RecordvrPER01300> Kinder(int mitarbeiterKey)

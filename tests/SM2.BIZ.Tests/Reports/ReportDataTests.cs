@@ -13,6 +13,7 @@ using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst.Model;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
 using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap.Model;
 using Payroll.DataAccess.Reports.DataProviders.QstABestätigung.Model;
+using Payroll.DataAccess.Reports.Entities;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Parameters;
@@ -109,6 +110,20 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal("1020", booking.FibuHabenNo);
             Assert.Equal(6000, booking.Amount);
         }
+        [Fact]
+        public void ProcessingLog_OfTheRun_ListsTheCalculationErrorsInEachLanguage()
+        {
+            var error = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)),
+                ReportDataType.VerarbeitungsProtokoll).Cast<VerarbeitungsProtokollEntity>().Single();
+
+            Assert.Equal("Huber", error.EmplName);
+            Assert.Equal("Nettolohn weicht um 0.05 ab", error.ParRunErrorAdditionText);
+            Assert.Equal(BerechnungErrors.Netto_Berechnung_NOK.DescriptionInLanguage(Language.DE), error.ParRunErrorDescriptionL1);
+            Assert.Equal(BerechnungErrors.Netto_Berechnung_NOK.DescriptionInLanguage(Language.FR), error.ParRunErrorDescriptionL2);
+            Assert.Equal(new System.DateTime(2026, 1, 25), error.ParRunDate);
+            Assert.Empty(_reportDaten.GetReportData(Parameters(("LohnLauf", 2), ("Language", Language.DE)), ReportDataType.VerarbeitungsProtokoll).Cast<object>());
+        }
+
         private static (string, object)[] March(params (string Name, object Value)[] more) =>
             new (string, object)[] { ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("VonMonat", SalaryRunData.March), ("BisMonat", SalaryRunData.March), ("Language", Language.DE) }
                 .Concat(more).ToArray();

@@ -31,6 +31,8 @@ namespace SM2.BIZ.Tests.Reports
                        "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', 2026)");
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
             Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
+            // the calculation of January reported one error for Huber
+            db.Execute("INSERT INTO sal_lohnlauferrors (fk_lohnlauf, fk_pers, fk_persstelle, ErrorTyp, Details, Datum) VALUES (1, 2, 2, 10, N'Nettolohn weicht um 0.05 ab', '2026-01-25')");
             // February: Meier's monthly salary raised by 200
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', 2026)");
