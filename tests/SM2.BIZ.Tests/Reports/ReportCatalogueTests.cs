@@ -27,7 +27,8 @@ namespace SM2.BIZ.Tests.Reports
             var all = _reportDao.GetReports(german, true);
 
             Assert.Contains(reports, x => x.ReportDataSource == ReportDataType.AdressListeV2 && x.GetReportname(Language.DE) == "Adressliste");
-            Assert.DoesNotContain(reports, x => x.IsLegacyReport());
+            // of the old reports only the processing log (it has no List & Label version)
+            Assert.Equal(new[] { ReportDataType.VerarbeitungsProtokoll }, reports.Where(x => x.IsLegacyReport()).Select(x => x.ReportDataSource).ToArray());
             Assert.Contains(all, x => x.ReportDataSource == ReportDataType.LohnkontoPerson && x.IsLegacyReport());
             Assert.Equal(all.Count, all.Select(x => x.Id).Distinct().Count());
 
