@@ -16,6 +16,7 @@ using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.Reports.InputParams;
 using SM2.BIZ.Reports.Lohnkonto;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 
 namespace SM2.Reports.Handlers

@@ -15,6 +15,7 @@ using SM2.BIZ;
 using SM2.BIZ.Reports;
 using SM2.Reports.InputParams;
 using SM2.BIZ.Model;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Reports.Handlers
 {

@@ -14,6 +14,7 @@ using Commons.API;
 using DevExpress.XtraGrid.Columns;
 using SM2.Properties;
 using SM2.Reports.InputParams;
+using ProgressEventArgs = Commons.ProgressEventArgs;
 
 namespace SM2.Dialogs.Report.old
 {
