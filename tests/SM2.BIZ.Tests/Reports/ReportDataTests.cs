@@ -1,5 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using combit.Reporting;
 using System.Linq;
 using Commons;
 using DevExpress.XtraReports.Parameters;
@@ -28,8 +31,11 @@ namespace SM2.BIZ.Tests.Reports
         private readonly ReportDaten _reportDaten;
         private readonly ListAndLabelsReportsDataProvider _listAndLabels;
 
+        private readonly ClientDatabase _db;
+
         public ReportDataTests(ClientDatabase db)
         {
+            _db = db;
             if (db.Execute("SELECT COUNT(*) FROM sal_mitarbeiter").Equals(0))
             {
                 SalaryRunData.Insert(db);
@@ -122,6 +128,37 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(BerechnungErrors.Netto_Berechnung_NOK.DescriptionInLanguage(Language.FR), error.ParRunErrorDescriptionL2);
             Assert.Equal(new System.DateTime(2026, 1, 25), error.ParRunDate);
             Assert.Empty(_reportDaten.GetReportData(Parameters(("LohnLauf", 2), ("Language", Language.DE)), ReportDataType.VerarbeitungsProtokoll).Cast<object>());
+        }
+
+        [Fact]
+        public void WithholdingTaxStatement_PrintedByListAndLabel_ShowsTheTaxOfficeAndTheFigures()
+        {
+            // the standard report's project (report list of the client schema) and the report's data for March
+            var project = (byte[])_db.Execute("SELECT report_fileSM2 FROM sal_report WHERE reportDataSource = 200010 AND originalreport = 1");
+            var model = new ReportModel { ReportDataSource = ReportDataType.QSTAbrechnungRekapV2 };
+            var (tables, variables) = _listAndLabels.GetDataProviderAsync(model, Parameters(March(("Kanton", "BE")))).GetAwaiter().GetResult();
+
+            using (var ll = new ListLabel { DataSource = tables })
+            using (var pdf = new MemoryStream())
+            using (var text = new MemoryStream())
+            {
+                new ListAndLabelsDataSourceConfigurer().ConfigureDataSource(ll, model);
+                foreach (var variable in variables)
+                {
+                    ll.Variables.Add(variable.Key, variable.Value);
+                }
+
+                ll.Export(new ExportConfiguration(LlExportTarget.Pdf, pdf, new MemoryStream(project)));
+                ll.Export(new ExportConfiguration(LlExportTarget.Rtf, text, new MemoryStream(project)));
+
+                Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf.ToArray(), 0, 4));
+                var lines = Encoding.UTF8.GetString(text.ToArray());
+                Assert.StartsWith("Quellensteuerabrechnung", lines);
+                Assert.Contains("QST-BE-55", lines);
+                Assert.Contains("Huber", lines);
+                Assert.Contains("A0N", lines);
+                Assert.Contains("400.00", lines);
+            }
         }
 
         private static (string, object)[] March(params (string Name, object Value)[] more) =>
