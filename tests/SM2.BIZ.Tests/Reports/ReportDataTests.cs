@@ -161,6 +161,42 @@ namespace SM2.BIZ.Tests.Reports
             }
         }
 
+        [Theory]
+        [InlineData(ReportDataType.AdressListeV2, true)]
+        [InlineData(ReportDataType.GeburtstagsListeV2, true)]
+        [InlineData(ReportDataType.JubilaeumsListeV2, true)]
+        [InlineData(ReportDataType.LohnlaufJournalV2, true)]
+        [InlineData(ReportDataType.LohnlaufJournalRekapV2, true)]
+        [InlineData(ReportDataType.DifferenzenListeV2, true)]
+        [InlineData(ReportDataType.LohnblattPersonV2, true)]
+        [InlineData(ReportDataType.VorerfassungV2, false)]
+        [InlineData(ReportDataType.VorerfassungLohnartenV2, false)]
+        [InlineData(ReportDataType.LohnartenListeV2, true)]
+        [InlineData(ReportDataType.LohnartenRekapV2, true)]
+        [InlineData(ReportDataType.LSEV2, false)]
+        [InlineData(ReportDataType.BVGAbrechnungV2, true)]
+        [InlineData(ReportDataType.PKAbrechnungV2, false)]
+        [InlineData(ReportDataType.AusbezahlteKiZuV2, true)]
+        [InlineData(ReportDataType.QSTAbrechnungRekapV2, true)]
+        [InlineData(ReportDataType.QSTBestätigung, true)]
+        [InlineData(ReportDataType.FIBUJournalNachLoaV2, true)]
+        [InlineData(ReportDataType.FIBUBebuDetailV2, true)]
+        [InlineData(ReportDataType.FIBUDetailohneKSTV2, true)]
+        [InlineData(ReportDataType.FIBUDetailmitKST_V2, true)]
+        [InlineData(ReportDataType.FIBUDetailmitKST_KSTR_V2, true)]
+        [InlineData(ReportDataType.FIBUSaldoV2, true)]
+        [InlineData(ReportDataType.FIBULoaFibuKstV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProPersV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProKstLoaV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProKstKstV2, true)]
+        public void ListAndLabelReport_OfTheStandardList_GetsItsTable(ReportDataType kind, bool hasRows)
+        {
+            var rows = ListAndLabelRows(kind, ("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("LohnLauf2", 2), ("Jahr", 2026),
+                ("VonMonat", 1), ("BisMonat", 12), ("Language", Language.DE));
+
+            Assert.Equal(hasRows, rows.Count > 0);
+        }
+
         private static (string, object)[] March(params (string Name, object Value)[] more) =>
             new (string, object)[] { ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("VonMonat", SalaryRunData.March), ("BisMonat", SalaryRunData.March), ("Language", Language.DE) }
                 .Concat(more).ToArray();

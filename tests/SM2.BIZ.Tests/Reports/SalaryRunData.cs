@@ -37,10 +37,11 @@ namespace SM2.BIZ.Tests.Reports
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', 2026)");
             db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES (1, 1, 1, 1000, 1, 6200, 6200, '2026-02-25', 2, N'0')");
-            // the account assignment of Meier's January salary: salary expense to the bank
+            // the account assignment of Meier's January salary: salary expense (cost centre Verwaltung) to the bank
             db.Execute("INSERT INTO sal_fibukonto (key_konto, fk_lohnlauf, fk_firma, fibukontonr, bezeichnung0) VALUES (1, 1, 1, N'5000', N'Lohnaufwand'), (2, 1, 1, N'1020', N'Bank')");
-            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, Betrag, Datum, Buchungstext) VALUES " +
-                       "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 6000, '2026-01-25', N'Monatslohn Meier')");
+            db.Execute("INSERT INTO sal_kostenstellen (key_kst, fk_lohnlauf, kstnr, bezeichnung0, FK_Firma) VALUES (1, 1, N'100', N'Verwaltung', 1)");
+            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, FK_KstSoll, Betrag, Datum, Buchungstext) VALUES " +
+                       "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 1, 6000, '2026-01-25', N'Monatslohn Meier')");
             db.Execute("INSERT INTO sal_fibuconfigloa (fk_config, fk_loa, fk_loafirma, kontierung, fk_fibusoll, fk_fibuhaben) VALUES (1, 1000, 1, 1, 1, 2)");
             db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
                        "(1, 1, 1, 1, N'CH9300762011623852957', N'CH9300762011623852957', '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', N'CH5604835012345678009', '2021-04-01')");

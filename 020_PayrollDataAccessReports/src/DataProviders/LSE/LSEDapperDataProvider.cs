@@ -162,7 +162,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.LSE
                 "sal_xxmitarbeiterstelle.Stelle_Pensum AS JobWorkload, " +
                 "sal_xxmitarbeiterstelle.Wochenstunden as WeeklyHours," +
                 "sal_xxmitarbeiterstelle.AnzahlLektionen as NrLessons," +
-                "sal_stellestat.[13Monatslohn] as Salary13th," +
+                "sal_stellestat.P_13Monatslohn as Salary13th," +
                 "sal_stellestat.Ausbildung as Education," +
                 "sal_stellestat.BeruflicheStellung as Position," +
                 "sal_stellestat.Bezeichnung0 as StatDesc0," +
