@@ -2193,7 +2193,8 @@ INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [B
 INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (9, N'Lohnmeldungen (ELM)', N'Déclarations de salaire (ELM)', N'Dichiarazioni salari (ELM)', N'Salary declarations (ELM)', 9);
 GO
 -- The standard reports (originalreport 1), German names. Old reports (XtraReports, layout in report_fileSM2, none
--- delivered) are disabled: the search page shows them with "show deprecated". List & Label reports (data sources
+-- delivered) are disabled: the search page shows them with "show deprecated"; the processing log, which has no List &
+-- Label version, stays enabled (without a layout it prints its rows). List & Label reports (data sources
 -- from 200000) carry their project file in report_fileSM2 (for the List & Label stand-in: the report's title as
 -- UTF-8 text). ELM reports (100000-199999) are made from the salary declaration.
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (1, 2, 1, 1, N'std_adressliste', N'std_adressliste', '2026-01-01', NULL, 21, 1, 1, 0, N'Adressliste');
@@ -2205,7 +2206,7 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (7, 4, 3, 1, N'std_lohnlaufjournal', N'std_lohnlaufjournal', '2026-01-01', NULL, 17, 7, 1, 0, N'Lohnlaufjournal');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (8, 4, 3, 1, N'std_lohnlaufjournalrekap', N'std_lohnlaufjournalrekap', '2026-01-01', NULL, 18, 8, 1, 0, N'Lohnlaufjournal Rekapitulation');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (9, 4, 3, 1, N'std_differenzenliste', N'std_differenzenliste', '2026-01-01', NULL, 24, 9, 1, 0, N'Differenzenliste');
-INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 0, N'Verarbeitungsprotokoll');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 1, N'Verarbeitungsprotokoll');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (11, 4, 4, 1, N'std_vorerfassung', N'std_vorerfassung', '2026-01-01', NULL, 11, 11, 1, 0, N'Vorerfassung');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (12, 4, 4, 1, N'std_vorerfassunglohnarten', N'std_vorerfassunglohnarten', '2026-01-01', NULL, 12, 12, 1, 0, N'Vorerfassung nach Lohnarten');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (13, 4, 7, 1, N'std_kurzarbeit', N'std_kurzarbeit', '2026-01-01', NULL, 1010, 13, 1, 0, N'Kurzarbeitsentschädigung');
@@ -2485,36 +2486,6 @@ LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
--- Canton numbers (Commons.Canton, as sal_ortschaften.fk_kanton and sal_versicherungen.fk_kanton hold them) and their
--- short names.
-CREATE VIEW [dbo].[sal_vReportKanton] AS
-SELECT 1 AS KantonKey, N'AG' AS Kanton
-UNION ALL SELECT 2, N'AI'
-UNION ALL SELECT 3, N'AR'
-UNION ALL SELECT 4, N'BE'
-UNION ALL SELECT 5, N'BL'
-UNION ALL SELECT 6, N'BS'
-UNION ALL SELECT 7, N'FR'
-UNION ALL SELECT 8, N'GE'
-UNION ALL SELECT 9, N'GL'
-UNION ALL SELECT 10, N'GR'
-UNION ALL SELECT 11, N'JU'
-UNION ALL SELECT 12, N'LU'
-UNION ALL SELECT 13, N'NE'
-UNION ALL SELECT 14, N'NW'
-UNION ALL SELECT 15, N'OW'
-UNION ALL SELECT 16, N'SG'
-UNION ALL SELECT 17, N'SH'
-UNION ALL SELECT 18, N'SO'
-UNION ALL SELECT 19, N'SZ'
-UNION ALL SELECT 20, N'TG'
-UNION ALL SELECT 21, N'TI'
-UNION ALL SELECT 22, N'UR'
-UNION ALL SELECT 23, N'VD'
-UNION ALL SELECT 24, N'VS'
-UNION ALL SELECT 25, N'ZG'
-UNION ALL SELECT 26, N'ZH'
-GO
 -- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
 -- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
 -- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
@@ -2546,7 +2517,7 @@ GO
 -- pay-slip address.
 CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
 SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
-    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton, o.kt) AS EmplChildBonusState,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton_kurz, o.kt) AS EmplChildBonusState,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahr j
@@ -2556,7 +2527,7 @@ JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
 LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
 LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
-LEFT JOIN sal_vReportKanton k ON k.KantonKey = fv.fk_kanton
+LEFT JOIN sal_kantone k ON k.key_kanton = fv.fk_kanton
 LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
 LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
 LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
@@ -2678,6 +2649,22 @@ FROM sal_vReportFibuDetail d
 LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
 LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
+GO
+-- Processing log of a salary run (VerarbeitungsProtokoll, 020 VerarbeitungsProtokollEntity): the calculation's errors
+-- (sal_lohnlauferrors: Commons.BerechnungErrors and details) with the employee, the run and the company. The error's
+-- text per language comes from the enum (ReportDaten), the columns L1-L4 stay empty.
+CREATE VIEW [dbo].[sal_vReportVerarbeitungsProtokoll] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, e.Id AS ParRunErrorKey, e.ErrorTyp AS ParRunErrorType,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL1, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL2,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL3, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL4,
+    e.Details AS ParRunErrorAdditionText, ISNULL(e.fk_pers, 0) AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName,
+    ISNULL(e.fk_lohnlauf, 0) AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_lohnlauferrors e
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = e.fk_pers
+LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
 -- ==== end of rep ====
 

@@ -31,14 +31,17 @@ namespace SM2.BIZ.Tests.Reports
                        "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', 2026)");
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
             Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
+            // the calculation of January reported one error for Huber
+            db.Execute("INSERT INTO sal_lohnlauferrors (fk_lohnlauf, fk_pers, fk_persstelle, ErrorTyp, Details, Datum) VALUES (1, 2, 2, 10, N'Nettolohn weicht um 0.05 ab', '2026-01-25')");
             // February: Meier's monthly salary raised by 200
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', 2026)");
             db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES (1, 1, 1, 1000, 1, 6200, 6200, '2026-02-25', 2, N'0')");
-            // the account assignment of Meier's January salary: salary expense to the bank
+            // the account assignment of Meier's January salary: salary expense (cost centre Verwaltung) to the bank
             db.Execute("INSERT INTO sal_fibukonto (key_konto, fk_lohnlauf, fk_firma, fibukontonr, bezeichnung0) VALUES (1, 1, 1, N'5000', N'Lohnaufwand'), (2, 1, 1, N'1020', N'Bank')");
-            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, Betrag, Datum, Buchungstext) VALUES " +
-                       "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 6000, '2026-01-25', N'Monatslohn Meier')");
+            db.Execute("INSERT INTO sal_kostenstellen (key_kst, fk_lohnlauf, kstnr, bezeichnung0, FK_Firma) VALUES (1, 1, N'100', N'Verwaltung', 1)");
+            db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, FK_KstSoll, Betrag, Datum, Buchungstext) VALUES " +
+                       "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 1, 6000, '2026-01-25', N'Monatslohn Meier')");
             db.Execute("INSERT INTO sal_fibuconfigloa (fk_config, fk_loa, fk_loafirma, kontierung, fk_fibusoll, fk_fibuhaben) VALUES (1, 1000, 1, 1, 1, 2)");
             db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
                        "(1, 1, 1, 1, N'CH9300762011623852957', N'CH9300762011623852957', '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', N'CH5604835012345678009', '2021-04-01')");
@@ -64,15 +67,14 @@ namespace SM2.BIZ.Tests.Reports
                        "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
                        "(5300, 1, N'5300', N'Quellensteuer', N'Impôt à la source', 0, 0, 1, 24), (50600, 1, N'50600', N'BVG-pflichtiger Lohn', N'Salaire LPP', 0, 1, 0, 40), " +
                        "(100300, 1, N'100300', N'QST-pflichtiger Lohn periodisch', N'Salaire soumis IS', 0, 1, 0, NULL), (100730, 1, N'100730', N'QST-Ansatz in %', N'Taux IS en %', 0, 1, 0, NULL)");
-            db.Execute("INSERT INTO sal_versicherungen (kuerzel, VersTyp, fk_kanton, versNr1, policeabrnr, Bezeichnung0, Bezeichnung1, Enabled) VALUES " +
-                       "(N'PK', 5003, NULL, N'PK-77', N'V-1', N'Pensionskasse Muster', N'Caisse de pension Muster', 1), " +
-                       "(N'QST BE', 5010, 4, N'QST-BE-55', NULL, N'Steuerverwaltung Bern', N'Intendance des impôts Berne', 1), " +
-                       "(N'FAK ZH', 5011, 26, N'FAK-ZH-9', NULL, N'Familienausgleichskasse Zürich', N'Caisse d''allocations familiales Zurich', 1)");
-            db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (1, '2020-01-01'), (2, '2020-01-01')");
-            db.Execute("INSERT INTO sal_firmaversicherungen (fk_versicherung, codenummer, wert, fk_versicherungenHist) VALUES (2, 1, 3, 2)");
-            db.Execute("INSERT INTO sal_familienak (bezeichnung, fk_versicherung) VALUES (N'FAK Zürich', 3)");
-            db.Execute("UPDATE sal_mitarbeiter SET FK_FAK = 1, FK_Zivilstand = 2 WHERE key_mitarbeiter = 1");
-            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) VALUES (3, 2, 2, N'A0N', 0, 0, 4, 20, 2)");
+            // the client's standard insurances: Bern's withholding-tax office with its number and a 3 % commission, Zurich's fund
+            db.Execute("UPDATE sal_versicherungen SET versNr1 = N'QST-BE-55' WHERE kuerzel = N'QSTBE'");
+            db.Execute("INSERT INTO sal_firmaversicherungen (fk_versicherung, codenummer, wert, fk_versicherungenHist) " +
+                       "SELECT v.key_versicherung, 1, 3, h.key_versicherungshist FROM sal_versicherungen v JOIN sal_versicherungenHist h ON h.fk_versicherung = v.key_versicherung WHERE v.kuerzel = N'QSTBE'");
+            db.Execute("UPDATE sal_mitarbeiter SET FK_Zivilstand = 2, FK_FAK = (SELECT f.key_familienak FROM sal_familienak f JOIN sal_versicherungen v ON v.key_versicherung = f.fk_versicherung " +
+                       "WHERE v.kuerzel = N'FAKZH') WHERE key_mitarbeiter = 1");
+            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) " +
+                       "SELECT 3, 2, 2, N'A0N', 0, 0, 4, 20, key_versicherung FROM sal_versicherungen WHERE kuerzel = N'QSTBE'");
             MarchSalary(Meier, 1, 1000, 6200); MarchSalary(Meier, 1, 50600, 6200); MarchSalary(Meier, 1, 5200, -310); MarchSalary(Meier, 1, 3000, 215);
             MarchSalary(Huber, 2, 1000, 5000); MarchSalary(Huber, 2, 100300, 5000); MarchSalary(Huber, 2, 100730, 8); MarchSalary(Huber, 2, 5300, -400);
 
