@@ -21,6 +21,11 @@ namespace Payroll.Model.Impl
         public int? Subtype { get; set; }
         public DateTime? EntryValidAsOf { get; set; }
         public DateTime? LeaveValidAsOf { get; set; }
+        /// <summary>FAK canton change: the cantons (short names) left and entered and the periods before/after.</summary>
+        public string LeaveCanton { get; set; }
+        public string EntryCanton { get; set; }
+        public DateTime? LeaveFrom { get; set; }
+        public DateTime? EntryFrom { get; set; }
         public DateTime? ValidAsOf => Date;
         public bool Gemeldet { get; set; }
         public DateTime CreatedOn { get; set; }

@@ -1891,6 +1891,178 @@ GO
 
 
 -- ==== Tables and views of the ELM transmission (elm) ====
+-- ELM declarations sent (one row per declaration) and their results per domain/institution
+CREATE TABLE [dbo].[sal_ELMStatus] (
+    [Key_ELMStatus] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMStatus] PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Period] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [Warnungen] nvarchar(max) NULL,
+    [Declarations_ID] nvarchar(255) NULL,
+    [Request_ID] nvarchar(255) NULL,
+    [Response_ID] nvarchar(255) NULL,
+    [StatusReq_ID] nvarchar(255) NULL,
+    [StatusRes_ID] nvarchar(255) NULL,
+    [JobKey] nvarchar(255) NULL,
+    [TransmissionDate] datetime NULL,
+    [Gueltig_bis] datetime NULL,
+    [JobFinished] bit NOT NULL DEFAULT 0,
+    [Bestaetigt] bit NOT NULL DEFAULT 0,
+    [Abgeholt] bit NOT NULL DEFAULT 0,
+    [TestCase] bit NOT NULL DEFAULT 0,
+    [ErsatzMeldung] bit NOT NULL DEFAULT 0,
+    [VersicherungsTyp] int NOT NULL DEFAULT 0,
+    [ElmVersion] nvarchar(50) NULL,
+    [FKLohnLauf] int NULL,
+    [MAKeys] nvarchar(max) NULL,
+    [BVGDate] datetime NULL,
+    [OrgXML] nvarchar(max) NULL,
+    [SalaryRequestObj] nvarchar(max) NULL,
+    [SalaryResponseObj] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ELMResult] (
+    [Key_ELMResult] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMResult] PRIMARY KEY,
+    [ELMStatus] int NULL,
+    [Name] nvarchar(255) NULL,
+    [InstitutionIDRef] nvarchar(255) NULL,
+    [VersicherungsTyp] int NOT NULL DEFAULT 0,
+    [URL] nvarchar(1000) NULL,
+    [Key] nvarchar(255) NULL,
+    [Passwort] nvarchar(255) NULL,
+    [Status] nvarchar(1000) NULL,
+    [Gueltig_bis] datetime NULL,
+    [Warnungen] nvarchar(max) NULL,
+    [Meldung] nvarchar(max) NULL,
+    [Abgeholt] bit NOT NULL DEFAULT 0,
+    [SalaryResultObj] nvarchar(max) NULL,
+    [DialogRequest] nvarchar(max) NULL,
+    [DialogResponse] nvarchar(max) NULL,
+    [ReplyRequest] nvarchar(max) NULL,
+    [ReplyResponse] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ELMDialog] (
+    [Key_ELMDialog] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMDialog] PRIMARY KEY,
+    [RequestID] nvarchar(255) NULL,
+    [ResponseID] nvarchar(255) NULL,
+    [StoryID] nvarchar(255) NULL,
+    [XML] nvarchar(max) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
+-- entries, exits and mutations to report (EMA) for AHV, FAK and BVG
+CREATE TABLE [dbo].[sal_ema] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ema] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [FkEmploymentId] int NULL,
+    [Date] datetime NOT NULL,
+    [Ersatzmeldung] bit NOT NULL DEFAULT 0,
+    [Testdata] bit NOT NULL DEFAULT 0,
+    [InsuranceType] int NOT NULL,
+    [Type] int NOT NULL,
+    [Subtype] int NULL,
+    [EntryValidAsOf] datetime NULL,
+    [LeaveValidAsOf] datetime NULL,
+    [EntryCanton] nvarchar(10) NULL,
+    [LeaveCanton] nvarchar(10) NULL,
+    [EntryFrom] datetime NULL,
+    [LeaveFrom] datetime NULL,
+    [Gemeldet] bit NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- AHV income splits of negative AHV salaries per employee and year
+CREATE TABLE [dbo].[sal_ahvsplit] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvsplit] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [FkEmploymentId] int NOT NULL,
+    [Income] decimal(18,2) NOT NULL DEFAULT 0,
+    [Date] datetime NOT NULL,
+    [Additionaldeliverydate] datetime NULL,
+    [Bemerkung0] nvarchar(255) NULL,
+    [Bemerkung1] nvarchar(255) NULL,
+    [Bemerkung2] nvarchar(255) NULL,
+    [Bemerkung3] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ahvsplititem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvsplititem] PRIMARY KEY,
+    [FkAhvSplit] int NOT NULL,
+    [Date] datetime NOT NULL,
+    [Income] decimal(18,2) NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- BVG calculator: yearly BVG salary per employee and reference date
+CREATE TABLE [dbo].[sal_bvgdata] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgdata] PRIMARY KEY,
+    [FkMitarbeiterId] int NOT NULL,
+    [Date] datetime NOT NULL,
+    [Calcdate] datetime NULL,
+    [Forecast] float NULL,
+    [Value] float NULL,
+    [Sent] bit NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_bvgdataitem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgdataitem] PRIMARY KEY,
+    [FkBvgdata] int NOT NULL,
+    [FkLohnartId] int NOT NULL,
+    [Type] int NOT NULL DEFAULT 0,
+    [Monthlyamount] float NULL,
+    [Yearlyamount] float NULL,
+    [Bvgfactor] float NULL,
+    [Nrdays] int NULL,
+    [Periods] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- salary certificates replaced (rectified): the document id a new certificate refers to
+CREATE TABLE [dbo].[sal_rectificate] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_rectificate] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [Year] int NOT NULL,
+    [Inserted] datetime NOT NULL,
+    [DocId] nvarchar(36) NOT NULL
+);
+GO
+-- the AHV insurance's data (company, policy, numbers) as it was for a salary run
+CREATE TABLE [dbo].[sal_ahvHistory] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvHistory] PRIMARY KEY,
+    [FkLohnlauf] int NOT NULL,
+    [Gesellschaft] nvarchar(255) NULL,
+    [Policeabrnr] nvarchar(255) NULL,
+    [Policename] nvarchar(255) NULL,
+    [Policenr] nvarchar(255) NULL,
+    [Versnr1] nvarchar(255) NULL,
+    [Versnr2] nvarchar(255) NULL,
+    [Versnr3] nvarchar(255) NULL,
+    [Versnr4] nvarchar(255) NULL,
+    [Uid] nvarchar(255) NULL,
+    [Inserted] datetime NOT NULL DEFAULT '1900-01-01',
+    [InsertedBy] int NOT NULL DEFAULT 0,
+    [Modified] datetime NULL,
+    [ModifiedFrom] int NULL
+);
+GO
 
 -- ==== end of elm ====
 
