@@ -433,7 +433,7 @@ namespace DevExpress.Utils
     }
     public partial class FlyoutPanelButtonOptions { public bool ShowButtonPanel { get; set; } public int ButtonPanelHeight { get; set; } public DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection Buttons { get; } = new DevExpress.XtraEditors.ButtonsPanelControl.BaseButtonCollection(); public ContentAlignment ButtonPanelContentAlignment { get; set; } }
     public partial class FlyoutPanelBeakOptions { public Color BackColor { get; set; } public Color BorderColor { get; set; } public bool CloseOnOuterClick { get; set; } }
-    public partial class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton Button { get; } }
+    public partial class FlyoutPanelButtonClickEventArgs : EventArgs { public FlyoutPanelButtonClickEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; } }
     public delegate void FlyoutPanelButtonClickEventHandler(object sender, FlyoutPanelButtonClickEventArgs e);
     public partial class FlyoutPanelEventArgs : EventArgs { }
     public delegate void FlyoutPanelEventHandler(object sender, FlyoutPanelEventArgs e);

@@ -207,14 +207,14 @@ namespace DevExpress.XtraBars.Navigation
     public partial class NavigationFrame : Panel
     {
         public NavigationFrame() { }
-        public List<NavigationPage> Pages { get; } = new List<NavigationPage>();
+        public NavigationPageCollection Pages { get; } = new NavigationPageCollection();
         private NavigationPage _selected;
         public NavigationPage SelectedPage { get => _selected; set { _selected = value; foreach (Control c in Controls) c.Visible = c == value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); } }
         public int SelectedPageIndex { get => Pages.IndexOf(_selected); set => SelectedPage = value >= 0 && value < Pages.Count ? Pages[value] : null; }
         public event EventHandler SelectedPageChanged;
         public DevExpress.Utils.DefaultBoolean AllowTransitionAnimation { get; set; }
     }
-    public partial class NavigationPage : Panel { public NavigationPage() { Dock = DockStyle.Fill; } public string Caption { get; set; } public string PageText { get; set; } }
+    public partial class NavigationPage : NavigationPageBase { public NavigationPage() { Dock = DockStyle.Fill; } public string Caption { get; set; } public string PageText { get; set; } }
     public partial class TileBar : Control { }
 }
 
@@ -353,7 +353,7 @@ namespace DevExpress.XtraBars.FluentDesignSystem.FluentDesignFormControl_ { inte
 namespace DevExpress.XtraBars.Docking2010
 {
     public enum ButtonStyle { PushButton, CheckButton }
-    public partial class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(object button) { Button = button; } public object Button { get; } }
+    public partial class BaseButtonEventArgs : EventArgs { public BaseButtonEventArgs(DevExpress.XtraEditors.ButtonPanel.IBaseButton button) { Button = button; } public DevExpress.XtraEditors.ButtonPanel.IBaseButton Button { get; } }
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
     public partial class WindowsUIButton { public WindowsUIButton() { } public WindowsUIButton(string caption, object image, int imageIndex, ButtonStyle style, object tag) { Caption = caption; Style = style; Tag = tag; } public string Caption { get; set; } public ButtonStyle Style { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public bool Checked { get; set; } }
     /// <summary>Shows the MDI children of its MdiParent as tabs.</summary>

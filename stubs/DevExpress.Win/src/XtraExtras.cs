@@ -137,16 +137,19 @@ namespace DevExpress.XtraEditors.ViewInfo
     }
     public interface IHeightAdaptable { int CalcHeight(DevExpress.Utils.Drawing.GraphicsCache cache, int width); }
 }
+namespace DevExpress.XtraEditors.ButtonPanel
+{
+    public interface IBaseButton { object Tag { get; set; } string Caption { get; set; } bool Enabled { get; set; } bool Visible { get; set; } DevExpress.XtraEditors.ButtonsPanelControl.IButtonProperties Properties { get; } }
+}
 namespace DevExpress.XtraEditors.ButtonsPanelControl
 {
-    public interface IBaseButton { object Tag { get; set; } string Caption { get; set; } bool Enabled { get; set; } bool Visible { get; set; } IButtonProperties Properties { get; } }
     public interface IButtonProperties { bool Visible { get; set; } bool Enabled { get; set; } string Caption { get; set; } object Tag { get; set; } }
-    public partial class BaseButtonCollection : List<IBaseButton> { public new void AddRange(IEnumerable<IBaseButton> b) => base.AddRange(b); }
+    public partial class BaseButtonCollection : List<DevExpress.XtraEditors.ButtonPanel.IBaseButton> { public new void AddRange(IEnumerable<DevExpress.XtraEditors.ButtonPanel.IBaseButton> b) => base.AddRange(b); }
 }
 namespace DevExpress.Utils
 {
     /// <summary>A button of a flyout panel's button panel.</summary>
-    public partial class PeekFormButton : DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton
+    public partial class PeekFormButton : DevExpress.XtraEditors.ButtonPanel.IBaseButton
     {
         public PeekFormButton() { }
         public PeekFormButton(string caption, bool isChecked, DevExpress.XtraEditors.ButtonsPanelControl.ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex, bool useImage) { Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; ToolTip = toolTip; ImageOptions = imageOptions; }

@@ -147,12 +147,44 @@ namespace DevExpress.XtraEditors
         protected internal override void OnPropertiesChanged() { base.OnPropertiesChanged(); if (TextBox != null) TextBox.ReadOnly = true; }
         protected override void OnClick(EventArgs e) { base.OnClick(e); if (!IsPopupOpen) ShowPopup(); }
     }
-    /// <summary>Tokens typed into a text box, separated by the separator; EditValue is the joined text.</summary>
+    /// <summary>
+    /// Tokens typed into a text box (their descriptions, separated by the separator) or toggled in its context menu;
+    /// the selected items are the tokens of Properties.Tokens whose description (or value) the text names.
+    /// </summary>
     public partial class TokenEdit : TextEdit
     {
+        public TokenEdit()
+        {
+            var menu = new ContextMenuStrip();
+            menu.Opening += (s, e) =>
+            {
+                menu.Items.Clear();
+                var selected = SelectedItems;
+                foreach (var token in Properties.Tokens)
+                {
+                    var item = new ToolStripMenuItem(token.Description) { Checked = selected.Contains(token) };
+                    item.Click += (s2, e2) => { if (item.Checked) UnselectItem(token.Value); else SelectItem(token.Value); };
+                    menu.Items.Add(item);
+                }
+                e.Cancel = menu.Items.Count == 0;
+            };
+            ContextMenuStrip = menu;
+            TextChanged += (s, e) => SelectedItemsChanged?.Invoke(this, new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemTokenEdit();
         public new RepositoryItemTokenEdit Properties => (RepositoryItemTokenEdit)base.Properties;
-        public IList<string> SelectedItems => (Text ?? "").Split(new[] { Properties.EditValueSeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(t => t.Trim()).ToList();
+        public event ListChangedEventHandler SelectedItemsChanged;
+        public List<TokenEditToken> SelectedItems => (Text ?? "").Split(new[] { Properties.EditValueSeparatorChar }, StringSplitOptions.RemoveEmptyEntries)
+            .Select(t => t.Trim()).Select(t => Properties.Tokens.FirstOrDefault(k => string.Equals(k.Description, t, StringComparison.OrdinalIgnoreCase) || string.Equals(Convert.ToString(k.Value), t)))
+            .Where(k => k != null).Distinct().ToList();
+        public List<TokenEditToken> GetTokenList() => SelectedItems;
+        public void SelectItem(object value)
+        {
+            var token = Properties.Tokens.FirstOrDefault(k => Equals(k.Value, value) || Equals(Convert.ToString(k.Value), Convert.ToString(value)));
+            if (token == null || SelectedItems.Contains(token)) return;
+            Text = string.Join(Properties.EditValueSeparatorChar + " ", SelectedItems.Concat(new[] { token }).Select(k => k.Description));
+        }
+        private void UnselectItem(object value) => Text = string.Join(Properties.EditValueSeparatorChar + " ", SelectedItems.Where(k => !Equals(k.Value, value)).Select(k => k.Description));
     }
     public partial class DateTimeOffsetEdit : DateEdit { public DateTimeOffset DateTimeOffset2 => new DateTimeOffset(DateTime); }
     /// <summary>Shows an SVG image (blank here: no SVG renderer).</summary>
@@ -199,7 +231,7 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Repository
 {
     public partial class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase { private DevExpress.XtraEditors.PopupContainerControl _popupControl; public DevExpress.XtraEditors.PopupContainerControl PopupControl { get => _popupControl; set { _popupControl = value; if (value != null) value.PopupContainerProperties = this; } } public new string NullText { get; set; } public bool PopupSizeable { get; set; } public bool ShowPopupCloseButton { get; set; } public bool CloseOnLostFocus { get; set; } = true; }
-    public partial class RepositoryItemTokenEdit : RepositoryItemTextEdit { public char EditValueSeparatorChar { get; set; } = ','; public List<object> Tokens { get; } = new List<object>(); public object EditMode { get; set; } public object DropDownShowMode { get; set; } }
+    public partial class RepositoryItemTokenEdit : RepositoryItemTextEdit { public char EditValueSeparatorChar { get; set; } = ','; public List<DevExpress.XtraEditors.TokenEditToken> Tokens { get; } = new List<DevExpress.XtraEditors.TokenEditToken>(); public object EditMode { get; set; } public object DropDownShowMode { get; set; } public int DropDownRowCount { get; set; } public List<string> Separators { get; } = new List<string>(); }
     public partial class RepositoryItemTreeListLookUpEdit : RepositoryItemLookUpEditBase { public DevExpress.XtraTreeList.TreeList TreeList { get; } = new DevExpress.XtraTreeList.TreeList(); }
 }
 namespace DevExpress.XtraEditors.Drawing

@@ -132,8 +132,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void DefaultDraw() { }
     }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
-    public partial class RowObjectCustomDrawEventArgs : EventArgs { public RowObjectCustomDrawEventArgs(GraphicsCache cache, int rowHandle, ObjectInfoArgs info) { Cache = cache; RowHandle = rowHandle; Info = info; } public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public ObjectInfoArgs Info { get; } public bool Handled { get; set; } public Rectangle Bounds => Info.Bounds; public AppearanceObject Appearance { get; } = new AppearanceObject(); public void DefaultDraw() { } }
-    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
     public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public PopupMenuShowingEventArgs(GridMenuType type, GridViewMenu menu, GridHitInfo hitInfo) { MenuType = type; Menu = menu; HitInfo = hitInfo; Point = hitInfo?.HitPoint ?? Point.Empty; }
@@ -446,4 +444,9 @@ namespace DevExpress.XtraGrid.Menu
     }
     public partial class GridViewColumnMenu : GridViewMenu { public GridViewColumnMenu(GridView view) : base(view) { } public GridColumn Column => HitInfo?.Column; }
 
+}
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public partial class RowObjectCustomDrawEventArgs : EventArgs { public RowObjectCustomDrawEventArgs(GraphicsCache cache, int rowHandle, ObjectInfoArgs info) { Cache = cache; RowHandle = rowHandle; Info = info; } public GraphicsCache Cache { get; } public Graphics Graphics => Cache.Graphics; public int RowHandle { get; } public ObjectInfoArgs Info { get; } public bool Handled { get; set; } public Rectangle Bounds => Info.Bounds; public AppearanceObject Appearance { get; } = new AppearanceObject(); public void DefaultDraw() { } }
+    public delegate void RowObjectCustomDrawEventHandler(object sender, RowObjectCustomDrawEventArgs e);
 }

@@ -9,7 +9,6 @@ using Commons;
 using DevExpress.Xpo;
 using NLog;
 using SM2.BIZ;
-using SM2.BIZ.DAL.Report;
 using SM2.BIZ.ioc;
 using SM2.Reports;
 using SM2.Reports.Extensions;

@@ -1,21 +1,15 @@
 using Commons;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
-using SM2.BIZ.Mdo;
 using SM2.BIZ.Model;
-using SM2.BIZ.Source;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
 using Payroll.Model;
 using Payroll.Model.Impl;
-using FilesModel = Payroll.Model.Files;
 using Payroll.LinkedService.Impl;
 using Commons.API.Service;
-using SM2.BIZ.Errors;
 using SM2.BIZ.ioc;
-using SM2.BIZ.Services.DocumentServices;
-using SM2.BIZ.Services.DocumentServices.Loader;
 
 namespace SM2.Forms.Optionen
 {

@@ -13,10 +13,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
-using SM2.BIZ.Mapper;
 using SM2.BIZ.Model;
 using SM2.UserControls.LinkedServiceToken;
-using EnumExtension = Commons.EnumExtension;
 using SM2.Properties;
 
 namespace SM2.Forms.Optionen

@@ -7,7 +7,6 @@ using DevExpress.Xpo;
 using NLog;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using SM2.BIZ.BIZEnum;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
@@ -21,18 +20,16 @@ using SM2.Properties;
 using System.Diagnostics;
 using DevExpress.XtraBars;
 using Commons;
-using static SM2.BIZ.DataConverter;
-using SM2.BIZ.SalDAO;
 
 namespace SM2.Forms.Optionen
 {
-    internal partial class OptionenRestoreAccountinPlanForm : SM2.ModelControlBase<OptionConfigModel>
+    internal partial class OptionenRestoreAccountinPlanForm : ModelControlBase<OptionConfigModel>
     {
         private static readonly NLog.ILogger Logger = LogManager.GetCurrentClassLogger();
-        private readonly FibuConfigBasis _fibuConfigBasisDao = ioc.Bootstrapper.GetInstance<FibuConfigBasis>();
-        private readonly FibuKonto _fibuKontoDao = ioc.Bootstrapper.GetInstance<FibuKonto>();
-        private readonly FibuConfigLoa _fibuConfigLoaDao = ioc.Bootstrapper.GetInstance<FibuConfigLoa>();
-        private readonly Lohnlauf _lohnlaufDao = ioc.Bootstrapper.GetInstance<Lohnlauf>();
+        private readonly FibuConfigBasis _fibuConfigBasisDao = BIZ.ioc.Bootstrapper.GetInstance<FibuConfigBasis>();
+        private readonly FibuKonto _fibuKontoDao = BIZ.ioc.Bootstrapper.GetInstance<FibuKonto>();
+        private readonly FibuConfigLoa _fibuConfigLoaDao = BIZ.ioc.Bootstrapper.GetInstance<FibuConfigLoa>();
+        private readonly Lohnlauf _lohnlaufDao = BIZ.ioc.Bootstrapper.GetInstance<Lohnlauf>();
 
         private readonly GridWithMultiSelectionController <LohnLaufStruct> _gridController;
 
@@ -57,7 +54,7 @@ namespace SM2.Forms.Optionen
                .RefreshButton(simpleButtonRefresh)
                .SearchControl(searchControl1)
                .RowCountControl(this.gridRowCountControl1)
-               .Initialize(allowMultiSelection: false);
+               .Initialize(false);
         }
 
         public override void ClearFocus()

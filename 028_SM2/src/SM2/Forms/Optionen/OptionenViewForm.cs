@@ -9,7 +9,6 @@
  */
 using System;
 using System.ComponentModel;
-using System.CustomExtensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SM2.BIZ;

@@ -8,7 +8,6 @@ using Commons.API.i18n;
 using SM2.Forms.Jahresabschluss.Controls;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
-using SM2.BIZ.Manager;
 using Commons.Exceptions;
 using CommonsUI.Stepper;
 using SM2.Properties;

@@ -42,7 +42,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraBars.FluentDesignSystem;
-using Payroll.DocumentService;
 using Payroll.EmailService.Models;
 using Payroll.LinkedService.API;
 using Payroll.Model.API;
