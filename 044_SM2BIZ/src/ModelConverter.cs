@@ -302,7 +302,7 @@ namespace SM2.BIZ
                 ChildrenCount = h.Kinder,
                 SidelineBusiness = h.Nebenerwerb,
                 CHDays = h.CHTage,
-                TaxAtSourceBranch = h.FK_Filiale,
+                TaxAtSourceBranch = h.FK_Filiale?.Id,
                 PlaceOfBirth = Trim(h.PlaceOfBirth),
                 TaxID = Trim(h.TaxID),
                 CrossborderValidAsOf = h.CrossborderValidAsOf,

@@ -30,6 +30,8 @@ namespace SM2.BIZ.ioc
                 // Update check and notifications as the admin layer (024) provides them.
                 c.For<UpdateService.API.IUpdateService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<UpdateService.API.IUpdateService>());
                 c.For<Commons.API.Service.INotificationsService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.INotificationsService>());
+                // The withholding-tax tariffs live in the master database (024 registers the tariff service with its connection).
+                c.For<Payroll.QstTarifService.API.Service.IQstTarifService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Payroll.QstTarifService.API.Service.IQstTarifService>());
                 // Publishing: mail and e-post options, report state store, mail service over the client's mail options,
                 // report passwords with the company owner password kept encrypted in sal_config.
                 c.For<Mail.ISMTPConfig>().Use<Mail.SMTPConfig>();

@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors.ButtonsPanelControl
     {
         public GroupBoxButton() { }
         public GroupBoxButton(string caption, bool isChecked, ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip,
-            int width, bool enabled, SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, string tag, int groupIndex)
+            int width, bool enabled, SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex)
         {
             Caption = caption; Checked = isChecked; ImageOptions = imageOptions; Style = style; ToolTip = toolTip; Enabled = enabled;
             UseCaption = useCaption; Visible = visible; Tag = tag; GroupIndex = groupIndex;

@@ -73,31 +73,3 @@ namespace DevExpress.XtraBars.Navigation
     public enum ShowFilterControl { Never, Always, Auto }
 }
 
-namespace DevExpress.XtraEditors.ButtonsPanelControl
-{
-    /// <summary>A custom header button of a GroupControl: caption, tag and the visible/enabled state (not drawn by the stand-in).</summary>
-    public partial class GroupBoxButton : IBaseButton
-    {
-        public GroupBoxButton() { }
-        public GroupBoxButton(string caption, bool isChecked, ButtonImageOptions imageOptions, DevExpress.XtraBars.Docking2010.ButtonStyle style, string toolTip, int width, bool enabled, DevExpress.Utils.SuperToolTip superTip, bool useCaption, bool visible, bool isLeft, object tag, int groupIndex)
-        {
-            Caption = caption; Enabled = enabled; Visible = visible; Tag = tag; ToolTip = toolTip; ImageOptions = imageOptions;
-        }
-        public ButtonImageOptions ImageOptions { get; set; }
-        public object Tag { get; set; }
-        public string Caption { get; set; }
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public string ToolTip { get; set; }
-        public IButtonProperties Properties => new Props(this);
-        private class Props : IButtonProperties
-        {
-            private readonly GroupBoxButton _b;
-            public Props(GroupBoxButton b) { _b = b; }
-            public bool Visible { get => _b.Visible; set => _b.Visible = value; }
-            public bool Enabled { get => _b.Enabled; set => _b.Enabled = value; }
-            public string Caption { get => _b.Caption; set => _b.Caption = value; }
-            public object Tag { get => _b.Tag; set => _b.Tag = value; }
-        }
-    }
-}
