@@ -284,6 +284,9 @@ namespace SM2.BIZ
             };
         }
 
+        /// <summary>A branch of a QST tax office (as the QST page and the ELM declaration show it).</summary>
+        public TaxAtSourceBranch Convert(sal_qstfiliale filiale) => filiale == null ? null : SM2.BIZ.Dao.QstFilialeDao.ToModel(filiale);
+
         public IEmployeeTaxAtSourceHistory Convert(sal_mitarbQstCodeHist h)
         {
             if (h == null)
@@ -331,6 +334,28 @@ namespace SM2.BIZ
                 ChildAllowanceTill = k.kz_bis,
                 TasFrom = k.az_von,
                 TasTill = k.az_bis,
+            };
+        }
+
+        /// <summary>The insurance code assigned to an employee's wage-code period (e.g. the BVG code).</summary>
+        public ISalaryCodeInsuranceMapping Convert(LohncodeHistMappingModelEntry mapping)
+        {
+            if (mapping == null)
+                return null;
+            return new SalaryCodeInsuranceMapping { Code = Trim(mapping.VersCode), Ctrl = mapping.VersCtrl, Typ = mapping.VersTyp, Row = mapping.Zeile };
+        }
+
+        /// <summary>A reserve wage code of a position (value 0-19 = code 1-20).</summary>
+        public IEmployeeSalaryCode Convert(sal_mitarbeiterreslohncode code)
+        {
+            if (code == null)
+                return null;
+            return new EmployeeSalaryCode
+            {
+                EmploymentId = code.key.fk_Mastelle,
+                EmployeeId = code.Session?.GetObjectByKey<sal_xxmitarbeiterstelle>(code.key.fk_Mastelle)?.fk_mitarbeiter?.key_mitarbeiter ?? 0,
+                Number = code.key.ResLohncodeNr,
+                Value = code.ResLohncodeWert,
             };
         }
 
