@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using CommonsUI;
 using CommonsUI.Dialogs;
 using CommonsUI.ExportOptionsOptionsStore;
+using DevExpress.Export;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using SM2.BIZ;
