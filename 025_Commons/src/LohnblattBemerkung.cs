@@ -8,6 +8,7 @@ namespace Commons
         Firma = 0,
         [LocalizedDescription("LohnblattBemerkung_Mitarbeiter", typeof(Commons.Properties.Resources))]
         Mitarbeiter = 1,
+        Person = Mitarbeiter,
         [LocalizedDescription("LohnblattBemerkung_Stelle", typeof(Commons.Properties.Resources))]
         Stelle = 2
     }

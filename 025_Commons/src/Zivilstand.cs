@@ -46,7 +46,7 @@ namespace Commons
         GetrenntLebend = Gerg,
         Geschieden = Gesh, GESCHIEDEN = Gesh,
         Verwitwet = Verw, VERWITWET = Verw,
-        Unbekannt = Unb,
+        Unbekannt = Unb, Heimatlos = Unb,
         Eingetragene_Partnerschaft = Ep, EINGETRAGENE_PARTNERSCHAFT = Ep, EingetragenPartnerschaft = Ep, IngetragenePartnerschaft = Ep,
         Eingetragene_Partnerschaft_aufgelöst = Gerge, GELÖSTE_PARTNERSCHAFT = Gerge,
         GleichgeschlechtlichePartnerschaft = Ep, IN_ELIPARTNERSCHAFT = Ep, AufgelosteGleichgeschlechtlichePartnerschaft = Gerge

@@ -41,6 +41,8 @@ namespace CommonsUI
 			Title = SetLabel, SetMaxCount = SetMax,
 			// the names of the ELM report dialogs
 			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
+			// the names of the personnel and global-mutation screens
+			Notification = SetLabel, Notify = SetLabel, NotifyProgress = SetLabel, UpdateText = SetLabel, SetImageAndText = SetLabel,
 		}
 
 		private IContainer components = null;

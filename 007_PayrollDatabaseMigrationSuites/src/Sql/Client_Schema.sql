@@ -1338,6 +1338,51 @@ CREATE TABLE [dbo].[sal_qstfiliale] (
     [UpdatedBy] int NULL
 );
 GO
+CREATE TABLE [dbo].[sal_lohnblattbemerkungen] (
+    [key_bemerkung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnblattbemerkungen] PRIMARY KEY,
+    [typ] int NOT NULL DEFAULT 0,
+    [fk_key] int NOT NULL DEFAULT 0,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [immeranzeigen] int NULL,
+    [vortragenbis] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_zusatzfelderbezeichnung] (
+    [key_zusatzfeld] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [NumBez0] nvarchar(255) NULL,
+    [NumBez1] nvarchar(255) NULL,
+    [NumBez2] nvarchar(255) NULL,
+    [NumBez3] nvarchar(255) NULL,
+    [TextBez0] nvarchar(255) NULL,
+    [TextBez1] nvarchar(255) NULL,
+    [TextBez2] nvarchar(255) NULL,
+    [TextBez3] nvarchar(255) NULL,
+    [DatumBez0] nvarchar(255) NULL,
+    [DatumBez1] nvarchar(255) NULL,
+    [DatumBez2] nvarchar(255) NULL,
+    [DatumBez3] nvarchar(255) NULL,
+    [HiddenBez0] nvarchar(255) NULL,
+    [HiddenBez1] nvarchar(255) NULL,
+    [HiddenBez2] nvarchar(255) NULL,
+    [HiddenBez3] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_zusatzfelderbezeichnung] PRIMARY KEY ([key_zusatzfeld], [person])
+);
+GO
+CREATE TABLE [dbo].[sal_resfelder] (
+    [fk_key] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [perszusatzfeldnr] int NOT NULL,
+    [WertNumerisch] float NULL,
+    [WertText] nvarchar(255) NULL,
+    [WertDatum] datetime NULL,
+    [WertHidden] float NULL,
+    CONSTRAINT [PK_sal_resfelder] PRIMARY KEY ([fk_key], [person], [perszusatzfeldnr])
+);
+GO
 -- ==== end of emp ====
 
 

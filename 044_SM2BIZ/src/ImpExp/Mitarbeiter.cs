@@ -223,6 +223,9 @@ namespace SM2.BIZ
             foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung" })
                 Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });
             new LohncodeHistory().DeleteAllHistory(key);
+            Session.Delete(Session.Query<sal_resfelder>().ToList().Where(x => x.key.person && x.key.fk_key == key).ToList());
+            Session.Delete(Session.Query<sal_mitarbeiterreslohncodepers>().Where(x => x.key.fk_mitarbeiter == key).ToList());
+            Session.Delete(Session.Query<sal_lohnblattbemerkungen>().Where(x => x.typ == (int)LohnblattBemerkung.Mitarbeiter && x.fk_key == key).ToList());
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);
             if (m != null)
                 Session.Delete(m);

@@ -216,6 +216,7 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_kstverteilung>().Where(x => x.key.fk_stelle == key).ToList());
             Session.Delete(Session.Query<sal_xxmitarbeiterstelle_h>().Where(x => x.Key_MaStelle == key).ToList());
             Session.Delete(Session.Query<sal_stellestat>().Where(x => x.fk_Stelle_Key == key).ToList());
+            Session.Delete(Session.Query<sal_resfelder>().ToList().Where(x => !x.key.person && x.key.fk_key == key).ToList());
             var stelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(key);
             if (stelle != null)
                 Session.Delete(stelle);

@@ -26,6 +26,19 @@ namespace SM2.BIZ
                 .GroupBy(x => x.key.FK_MaStelle).ToDictionary(g => g.Key, g => g.First().Wert);
         }
 
+        /// <summary>Die Werte der Salärfelder 1-54 der Stelle (Sortkey 5000 + Nummer), Schlüssel = Sortkey.</summary>
+        public Dictionary<int, double> SalärData(int keyMaStelle, List<int> felder)
+        {
+            var keys = new HashSet<int>(felder.Select(x => x < 5000 ? x + 5000 : x));
+            return Data(keyMaStelle, null).Where(x => keys.Contains(x.key.Sortkey)).ToDictionary(x => x.key.Sortkey, x => x.Wert);
+        }
+
+        /// <summary>Setzt den Lohn (Salärfeld 1) der neuen Stelle.</summary>
+        public void InsertLohn(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5001, wert);
+
+        /// <summary>Setzt den Ferien-Saldo (Salärfeld 39) der neuen Stelle.</summary>
+        public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5039, wert);
+
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
         public void Save(int keyMaStelle, int sortKey, double wert)
         {

@@ -40,5 +40,14 @@ namespace SM2.BIZ.Properties
 
         /// <summary>AHV nicht zugewiesen.</summary>
         public static string PersonStelleValidator_ValidateLohncodes_AHV_nicht_zugewiesen => ResourceManager.GetString("PersonStelleValidator_ValidateLohncodes_AHV_nicht_zugewiesen", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Lohncodes übernehmen....</summary>
+        public static string MitarbeiterCopyHelper_Lohncodes => ResourceManager.GetString("MitarbeiterCopyHelper_Lohncodes", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Auszahlungen übernehmen....</summary>
+        public static string MitarbeiterCopyHelper_Auszahlungen => ResourceManager.GetString("MitarbeiterCopyHelper_Auszahlungen", resourceCulture);
+
+        /// <summary>Looks up a localized string similar to Stelle übernehmen....</summary>
+        public static string MitarbeiterCopyHelper_Stelle => ResourceManager.GetString("MitarbeiterCopyHelper_Stelle", resourceCulture);
     }
 }
