@@ -24,6 +24,7 @@ namespace Commons
         Eintritt = eintritt, EINTRITT = eintritt,
         Austritt = austritt, AUSTRITT = austritt,
         Mutation = mutation, MUTATION = mutation,
-        Anmeldung = eintritt, Abmeldung = austritt
+        Anmeldung = eintritt, Abmeldung = austritt,
+        Neueintritt = eintritt, Abgang = austritt, allg = mutation, Aenderung = mutation, Personen = mutation, Pers = mutation, Korrektur = mutation
     }
 }

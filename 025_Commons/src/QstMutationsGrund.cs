@@ -34,5 +34,35 @@ namespace Commons
         AustrittKantonswechsel = 15,    // austritt
         [LocalizedDescription("QSTMutation_AustrittAndere", typeof(Properties.Resources))]
         AustrittAndere = 16,            // austritt
+
+        // Reasons of the main program's QST mutation dialog.
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Erreichung_des_Rentenalters", typeof(Properties.Resources))]
+        Austritt_wegen_Erreichung_des_Rentenalters = 17,
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Todesfall", typeof(Properties.Resources))]
+        Austritt_wegen_Todesfall = 18,
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Ausweisung", typeof(Properties.Resources))]
+        Austritt_wegen_Ausweisung = 19,
+        [LocalizedDescription("QSTMutation_Austritt_nach_Tarifwechsel", typeof(Properties.Resources))]
+        Austritt_nach_Tarifwechsel = 20,
+        [LocalizedDescription("QSTMutation_Wechsel_von_A_auf_B", typeof(Properties.Resources))]
+        Wechsel_von_A_auf_B = 21,
+        [LocalizedDescription("QSTMutation_Wechsel_von_A_auf_C", typeof(Properties.Resources))]
+        Wechsel_von_A_auf_C = 22,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_A", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_A = 23,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_A_mit_Kinderabzigen", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_A_mit_Kinderabzigen = 24,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_C", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_C = 25,
+        [LocalizedDescription("QSTMutation_Wechsel_von_C_auf_A", typeof(Properties.Resources))]
+        Wechsel_von_C_auf_A = 26,
+        [LocalizedDescription("QSTMutation_Wechsel_von_C_auf_B", typeof(Properties.Resources))]
+        Wechsel_von_C_auf_B = 27,
+        // Other names the personnel pages use for the same reasons.
+        Eintritt_mit_Quellensteuer = Eintritt, Eintritt_Eintrittsmeldung = Eintritt, Eintritt_ohne_Quellensteuer = EintrittAndere,
+        Eintritt_kantonswechsel = EintrittKantonswechsel, Austritt_wegen_Kantonswechsel = AustrittKantonswechsel, Austritt_wegen_Arbeitgeberwechsel = Austritt,
+        Wohnsitzwechsel = Wohnadresse, ArbHeimOrt = Wohnadresse, ZivilStandChange = Zivilstand, QStriGehaelt = ArbeitDesPartners,
+        QST_Konfession = Kirchensteuer, KonfessionsChangeWohnkanton = Kirchensteuer, Aenderung_Kirchensteuerpflicht = Kirchensteuer,
+        Correction = MutationAndere, GueltigkeitAenderung = MutationAndere, Aenderung_Wechsel_KTGD = MutationAndere,
     }
 }

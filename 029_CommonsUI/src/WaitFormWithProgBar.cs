@@ -43,6 +43,7 @@ namespace CommonsUI
 			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
 			// the names of the personnel and global-mutation screens
 			Notification = SetLabel, Notify = SetLabel, NotifyProgress = SetLabel, UpdateText = SetLabel, SetImageAndText = SetLabel,
+			ProgressStep = SetProgress, ProgressMaxCount = SetMax,
 		}
 
 		private IContainer components = null;

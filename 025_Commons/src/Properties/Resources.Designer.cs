@@ -5431,5 +5431,104 @@ namespace Commons.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Austritt wegen Erreichung des Rentenalters.
+        /// </summary>
+        public static string QSTMutation_Austritt_wegen_Erreichung_des_Rentenalters {
+            get {
+                return ResourceManager.GetString("QSTMutation_Austritt_wegen_Erreichung_des_Rentenalters", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Austritt wegen Todesfall.
+        /// </summary>
+        public static string QSTMutation_Austritt_wegen_Todesfall {
+            get {
+                return ResourceManager.GetString("QSTMutation_Austritt_wegen_Todesfall", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Austritt wegen Ausweisung.
+        /// </summary>
+        public static string QSTMutation_Austritt_wegen_Ausweisung {
+            get {
+                return ResourceManager.GetString("QSTMutation_Austritt_wegen_Ausweisung", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Austritt nach Tarifwechsel.
+        /// </summary>
+        public static string QSTMutation_Austritt_nach_Tarifwechsel {
+            get {
+                return ResourceManager.GetString("QSTMutation_Austritt_nach_Tarifwechsel", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif A auf B.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_A_auf_B {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_A_auf_B", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif A auf C.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_A_auf_C {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_A_auf_C", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif B auf A.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_B_auf_A {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_B_auf_A", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif B auf A mit Kinderabzügen.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_B_auf_A_mit_Kinderabzigen {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_B_auf_A_mit_Kinderabzigen", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif B auf C.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_B_auf_C {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_B_auf_C", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif C auf A.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_C_auf_A {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_C_auf_A", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Wechsel von Tarif C auf B.
+        /// </summary>
+        public static string QSTMutation_Wechsel_von_C_auf_B {
+            get {
+                return ResourceManager.GetString("QSTMutation_Wechsel_von_C_auf_B", resourceCulture);
+            }
+        }
     }
 }

@@ -507,7 +507,7 @@ namespace SM2.Forms.Personal
             _salaerDao.InsertLohn(stelle, xtraUserControlSalaerLohn.Value);
         }
 
-        private void CreateBurStelle(Burstruct bur, sal_xxmitarbeiterstelle stelle)
+        private void CreateBurStelle(SM2.BIZ.Model.Burstruct bur, sal_xxmitarbeiterstelle stelle)
         {
             var sd = stelle.Stelle_Eintritt?.FirstDayOfMonth() ?? Lohnlauf.Abrechnungsdatum.FirstDayOfMonth();
 

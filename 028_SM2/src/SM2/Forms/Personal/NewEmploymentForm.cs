@@ -12,7 +12,6 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Manager;
 using SM2.BIZ.Model;
-using SM2.BIZ.Model.Tarif;
 using SM2.Properties;
 using DevExpress.LookAndFeel.Helpers;
 using DevExpress.Xpo;

@@ -801,7 +801,7 @@ namespace SM2.Forms.Personal
 
             // The canton code goes through `SecureTrim` before the lookup; a result of 0 or less
             // means no fund, and the person is left untouched.
-            int intFak = _familieAK.GetId(burStelle.Ort.kt.SecureTrim());
+            int intFak = _familieAK.GetId(burStelle.Ort.kt.SecureTrim()) ?? 0;
 
             if (intFak <= 0)
             {

@@ -47,7 +47,7 @@ namespace SM2.Forms.Personal
                 colTextBez3,
                 colHiddenBez3
             });
-            _gridController = new GridWithActionsController<ReserveFelderModel>(gridControlReserveFelder, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<ReserveFelderModel>)new GridWithActionsController<ReserveFelderModel>(gridControlReserveFelder, SessionManager.Current.LoggedInUser.Loginname)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .CustomizeColumnsButton(simpleButtonCustomizeColums)
                 .RefreshButton(simpleButtonRefresh)
