@@ -1626,6 +1626,49 @@ CREATE TABLE [dbo].[sal_firmalse] (
     [Kommentar3] nvarchar(255) NULL
 );
 GO
+-- Salary-certificate settings (Lohnausweis): FK_Stelle -1 = the company's defaults, else a position that overrides them.
+CREATE TABLE [dbo].[sal_NLA2] (
+    [FK_Stelle] int NOT NULL CONSTRAINT [PK_sal_NLA2] PRIMARY KEY,
+    [LohnausweisTyp] int NOT NULL DEFAULT 0,
+    [F_UnentBefoerderung] bit NOT NULL DEFAULT 0,
+    [G_Kantinenverpflegung] bit NOT NULL DEFAULT 0,
+    [Rz52eingehalten] bit NOT NULL DEFAULT 0,
+    [GehaltNebenleistungen0] nvarchar(max) NULL,
+    [GehaltNebenleistungen1] nvarchar(max) NULL,
+    [GehaltNebenleistungen2] nvarchar(max) NULL,
+    [GehaltNebenleistungen3] nvarchar(max) NULL,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [SpesenKanton] int NULL,
+    [SpesenDatum] datetime NULL,
+    [ExpatKanton] int NULL,
+    [ExpatDatum] datetime NULL,
+    [MitBeteiligungKanton] int NULL,
+    [MitBeteiligungDatum] datetime NULL,
+    [MitBeteiligungListe] nvarchar(100) NULL,
+    [UmzugsKostenDurchAG] float NULL,
+    [KiZuKostenDurchAusgleichkasse] float NULL,
+    [PrivatAnteilGeschAutoBezahlt] bit NOT NULL DEFAULT 0,
+    [PrivatAnteilGeschAutoAbzuklaeren] bit NOT NULL DEFAULT 0,
+    [AussendienstAnteil] float NULL,
+    [AussendienstTyp] int NULL,
+    [AussendienstKanton] int NULL,
+    [AussendienstDatum] datetime NULL,
+    [ContinuedProvisionOfSalary] bit NOT NULL DEFAULT 0,
+    [cpslastname] nvarchar(255) NULL,
+    [cpsfirstname] nvarchar(255) NULL,
+    [cpsstreet] nvarchar(255) NULL,
+    [cpspostalcode] nvarchar(50) NULL,
+    [cpscity] nvarchar(255) NULL,
+    [cpscountry] nvarchar(10) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+INSERT INTO [dbo].[sal_NLA2] ([FK_Stelle], [LohnausweisTyp]) VALUES (-1, 0);
+GO
 -- Captions the client renames (salary fields 2601.. of a position, read as SalaerFeldN).
 CREATE TABLE [dbo].[sal_feldbez] (
     [FeldNr] int NOT NULL CONSTRAINT [PK_sal_feldbez] PRIMARY KEY,
@@ -1711,10 +1754,173 @@ INSERT INTO [dbo].[sal_dynahv] ([fk_versichhist], [Zeile], [Code], [Lohn_ab], [L
                 UNION ALL SELECT 4, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
     WHERE v.kuerzel = N'AHV';
 GO
+-- Captions of the free fields a new client starts with (person 1101-1106/1201-1202, salary fields of a position 2601-2699,
+-- company 3001-3008); the client renames them in place.
+INSERT INTO [dbo].[sal_feldbez] ([FeldNr], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
+    (1101, N'Zusatzfeld 1', N'Champ suppl. 1', N'Campo suppl. 1', N'Extra field 1'),
+    (1102, N'Zusatzfeld 2', N'Champ suppl. 2', N'Campo suppl. 2', N'Extra field 2'),
+    (1103, N'Zusatzfeld 3', N'Champ suppl. 3', N'Campo suppl. 3', N'Extra field 3'),
+    (1104, N'Zusatzfeld 4', N'Champ suppl. 4', N'Campo suppl. 4', N'Extra field 4'),
+    (1105, N'Zusatzfeld 5', N'Champ suppl. 5', N'Campo suppl. 5', N'Extra field 5'),
+    (1106, N'Zusatzfeld 6', N'Champ suppl. 6', N'Campo suppl. 6', N'Extra field 6'),
+    (1201, N'Zusatzfeld 7', N'Champ suppl. 7', N'Campo suppl. 7', N'Extra field 7'),
+    (1202, N'Zusatzfeld 8', N'Champ suppl. 8', N'Campo suppl. 8', N'Extra field 8'),
+    (2601, N'Lohn', N'Salaire', N'Salario', N'Salary'),
+    (2602, N'Salärfeld 2', N'Champ salaire 2', N'Campo salario 2', N'Salary field 2'),
+    (2603, N'Salärfeld 3', N'Champ salaire 3', N'Campo salario 3', N'Salary field 3'),
+    (2604, N'Salärfeld 4', N'Champ salaire 4', N'Campo salario 4', N'Salary field 4'),
+    (2605, N'Salärfeld 5', N'Champ salaire 5', N'Campo salario 5', N'Salary field 5'),
+    (2606, N'Salärfeld 6', N'Champ salaire 6', N'Campo salario 6', N'Salary field 6'),
+    (2607, N'Salärfeld 7', N'Champ salaire 7', N'Campo salario 7', N'Salary field 7'),
+    (2608, N'Salärfeld 8', N'Champ salaire 8', N'Campo salario 8', N'Salary field 8'),
+    (2609, N'Salärfeld 9', N'Champ salaire 9', N'Campo salario 9', N'Salary field 9'),
+    (2610, N'Salärfeld 10', N'Champ salaire 10', N'Campo salario 10', N'Salary field 10'),
+    (2611, N'Salärfeld 11', N'Champ salaire 11', N'Campo salario 11', N'Salary field 11'),
+    (2612, N'Salärfeld 12', N'Champ salaire 12', N'Campo salario 12', N'Salary field 12'),
+    (2613, N'Salärfeld 13', N'Champ salaire 13', N'Campo salario 13', N'Salary field 13'),
+    (2614, N'Salärfeld 14', N'Champ salaire 14', N'Campo salario 14', N'Salary field 14'),
+    (2615, N'Salärfeld 15', N'Champ salaire 15', N'Campo salario 15', N'Salary field 15'),
+    (2616, N'Salärfeld 16', N'Champ salaire 16', N'Campo salario 16', N'Salary field 16'),
+    (2617, N'Salärfeld 17', N'Champ salaire 17', N'Campo salario 17', N'Salary field 17'),
+    (2618, N'Salärfeld 18', N'Champ salaire 18', N'Campo salario 18', N'Salary field 18'),
+    (2619, N'Salärfeld 19', N'Champ salaire 19', N'Campo salario 19', N'Salary field 19'),
+    (2620, N'Salärfeld 20', N'Champ salaire 20', N'Campo salario 20', N'Salary field 20'),
+    (2621, N'Salärfeld 21', N'Champ salaire 21', N'Campo salario 21', N'Salary field 21'),
+    (2622, N'Salärfeld 22', N'Champ salaire 22', N'Campo salario 22', N'Salary field 22'),
+    (2623, N'Salärfeld 23', N'Champ salaire 23', N'Campo salario 23', N'Salary field 23'),
+    (2624, N'Salärfeld 24', N'Champ salaire 24', N'Campo salario 24', N'Salary field 24'),
+    (2625, N'Salärfeld 25', N'Champ salaire 25', N'Campo salario 25', N'Salary field 25'),
+    (2626, N'Salärfeld 26', N'Champ salaire 26', N'Campo salario 26', N'Salary field 26'),
+    (2627, N'Salärfeld 27', N'Champ salaire 27', N'Campo salario 27', N'Salary field 27'),
+    (2628, N'Salärfeld 28', N'Champ salaire 28', N'Campo salario 28', N'Salary field 28'),
+    (2629, N'Salärfeld 29', N'Champ salaire 29', N'Campo salario 29', N'Salary field 29'),
+    (2630, N'Salärfeld 30', N'Champ salaire 30', N'Campo salario 30', N'Salary field 30'),
+    (2631, N'Salärfeld 31', N'Champ salaire 31', N'Campo salario 31', N'Salary field 31'),
+    (2632, N'Salärfeld 32', N'Champ salaire 32', N'Campo salario 32', N'Salary field 32'),
+    (2633, N'Salärfeld 33', N'Champ salaire 33', N'Campo salario 33', N'Salary field 33'),
+    (2634, N'Salärfeld 34', N'Champ salaire 34', N'Campo salario 34', N'Salary field 34'),
+    (2635, N'Salärfeld 35', N'Champ salaire 35', N'Campo salario 35', N'Salary field 35'),
+    (2636, N'Salärfeld 36', N'Champ salaire 36', N'Campo salario 36', N'Salary field 36'),
+    (2637, N'Salärfeld 37', N'Champ salaire 37', N'Campo salario 37', N'Salary field 37'),
+    (2638, N'Salärfeld 38', N'Champ salaire 38', N'Campo salario 38', N'Salary field 38'),
+    (2639, N'Ferien', N'Vacances', N'Vacanze', N'Holidays'),
+    (2640, N'Salärfeld 40', N'Champ salaire 40', N'Campo salario 40', N'Salary field 40'),
+    (2641, N'Salärfeld 41', N'Champ salaire 41', N'Campo salario 41', N'Salary field 41'),
+    (2642, N'Salärfeld 42', N'Champ salaire 42', N'Campo salario 42', N'Salary field 42'),
+    (2643, N'Salärfeld 43', N'Champ salaire 43', N'Campo salario 43', N'Salary field 43'),
+    (2644, N'Salärfeld 44', N'Champ salaire 44', N'Campo salario 44', N'Salary field 44'),
+    (2645, N'Salärfeld 45', N'Champ salaire 45', N'Campo salario 45', N'Salary field 45'),
+    (2646, N'Salärfeld 46', N'Champ salaire 46', N'Campo salario 46', N'Salary field 46'),
+    (2647, N'Salärfeld 47', N'Champ salaire 47', N'Campo salario 47', N'Salary field 47'),
+    (2648, N'Salärfeld 48', N'Champ salaire 48', N'Campo salario 48', N'Salary field 48'),
+    (2649, N'Salärfeld 49', N'Champ salaire 49', N'Campo salario 49', N'Salary field 49'),
+    (2650, N'Salärfeld 50', N'Champ salaire 50', N'Campo salario 50', N'Salary field 50'),
+    (2651, N'Salärfeld 51', N'Champ salaire 51', N'Campo salario 51', N'Salary field 51'),
+    (2652, N'Salärfeld 52', N'Champ salaire 52', N'Campo salario 52', N'Salary field 52'),
+    (2653, N'Salärfeld 53', N'Champ salaire 53', N'Campo salario 53', N'Salary field 53'),
+    (2654, N'Salärfeld 54', N'Champ salaire 54', N'Campo salario 54', N'Salary field 54'),
+    (2655, N'Salärfeld 55', N'Champ salaire 55', N'Campo salario 55', N'Salary field 55'),
+    (2656, N'Salärfeld 56', N'Champ salaire 56', N'Campo salario 56', N'Salary field 56'),
+    (2657, N'Salärfeld 57', N'Champ salaire 57', N'Campo salario 57', N'Salary field 57'),
+    (2658, N'Salärfeld 58', N'Champ salaire 58', N'Campo salario 58', N'Salary field 58'),
+    (2659, N'Salärfeld 59', N'Champ salaire 59', N'Campo salario 59', N'Salary field 59'),
+    (2660, N'Salärfeld 60', N'Champ salaire 60', N'Campo salario 60', N'Salary field 60'),
+    (2661, N'Salärfeld 61', N'Champ salaire 61', N'Campo salario 61', N'Salary field 61'),
+    (2662, N'Salärfeld 62', N'Champ salaire 62', N'Campo salario 62', N'Salary field 62'),
+    (2663, N'Salärfeld 63', N'Champ salaire 63', N'Campo salario 63', N'Salary field 63'),
+    (2664, N'Salärfeld 64', N'Champ salaire 64', N'Campo salario 64', N'Salary field 64'),
+    (2665, N'Salärfeld 65', N'Champ salaire 65', N'Campo salario 65', N'Salary field 65'),
+    (2666, N'Salärfeld 66', N'Champ salaire 66', N'Campo salario 66', N'Salary field 66'),
+    (2667, N'Salärfeld 67', N'Champ salaire 67', N'Campo salario 67', N'Salary field 67'),
+    (2668, N'Salärfeld 68', N'Champ salaire 68', N'Campo salario 68', N'Salary field 68'),
+    (2669, N'Salärfeld 69', N'Champ salaire 69', N'Campo salario 69', N'Salary field 69'),
+    (2670, N'Salärfeld 70', N'Champ salaire 70', N'Campo salario 70', N'Salary field 70'),
+    (2671, N'Salärfeld 71', N'Champ salaire 71', N'Campo salario 71', N'Salary field 71'),
+    (2672, N'Salärfeld 72', N'Champ salaire 72', N'Campo salario 72', N'Salary field 72'),
+    (2673, N'Salärfeld 73', N'Champ salaire 73', N'Campo salario 73', N'Salary field 73'),
+    (2674, N'Salärfeld 74', N'Champ salaire 74', N'Campo salario 74', N'Salary field 74'),
+    (2675, N'Salärfeld 75', N'Champ salaire 75', N'Campo salario 75', N'Salary field 75'),
+    (2676, N'Salärfeld 76', N'Champ salaire 76', N'Campo salario 76', N'Salary field 76'),
+    (2677, N'Salärfeld 77', N'Champ salaire 77', N'Campo salario 77', N'Salary field 77'),
+    (2678, N'Salärfeld 78', N'Champ salaire 78', N'Campo salario 78', N'Salary field 78'),
+    (2679, N'Salärfeld 79', N'Champ salaire 79', N'Campo salario 79', N'Salary field 79'),
+    (2680, N'Salärfeld 80', N'Champ salaire 80', N'Campo salario 80', N'Salary field 80'),
+    (2681, N'Salärfeld 81', N'Champ salaire 81', N'Campo salario 81', N'Salary field 81'),
+    (2682, N'Salärfeld 82', N'Champ salaire 82', N'Campo salario 82', N'Salary field 82'),
+    (2683, N'Salärfeld 83', N'Champ salaire 83', N'Campo salario 83', N'Salary field 83'),
+    (2684, N'Salärfeld 84', N'Champ salaire 84', N'Campo salario 84', N'Salary field 84'),
+    (2685, N'Salärfeld 85', N'Champ salaire 85', N'Campo salario 85', N'Salary field 85'),
+    (2686, N'Salärfeld 86', N'Champ salaire 86', N'Campo salario 86', N'Salary field 86'),
+    (2687, N'Salärfeld 87', N'Champ salaire 87', N'Campo salario 87', N'Salary field 87'),
+    (2688, N'Salärfeld 88', N'Champ salaire 88', N'Campo salario 88', N'Salary field 88'),
+    (2689, N'Salärfeld 89', N'Champ salaire 89', N'Campo salario 89', N'Salary field 89'),
+    (2690, N'Salärfeld 90', N'Champ salaire 90', N'Campo salario 90', N'Salary field 90'),
+    (2691, N'Salärfeld 91', N'Champ salaire 91', N'Campo salario 91', N'Salary field 91'),
+    (2692, N'Salärfeld 92', N'Champ salaire 92', N'Campo salario 92', N'Salary field 92'),
+    (2693, N'Salärfeld 93', N'Champ salaire 93', N'Campo salario 93', N'Salary field 93'),
+    (2694, N'Salärfeld 94', N'Champ salaire 94', N'Campo salario 94', N'Salary field 94'),
+    (2695, N'Salärfeld 95', N'Champ salaire 95', N'Campo salario 95', N'Salary field 95'),
+    (2696, N'Salärfeld 96', N'Champ salaire 96', N'Campo salario 96', N'Salary field 96'),
+    (2697, N'Salärfeld 97', N'Champ salaire 97', N'Campo salario 97', N'Salary field 97'),
+    (2698, N'Salärfeld 98', N'Champ salaire 98', N'Campo salario 98', N'Salary field 98'),
+    (2699, N'Salärfeld 99', N'Champ salaire 99', N'Campo salario 99', N'Salary field 99'),
+    (3001, N'Firmenfeld 1', N'Champ entreprise 1', N'Campo azienda 1', N'Company field 1'),
+    (3002, N'Firmenfeld 2', N'Champ entreprise 2', N'Campo azienda 2', N'Company field 2'),
+    (3003, N'Firmenfeld 3', N'Champ entreprise 3', N'Campo azienda 3', N'Company field 3'),
+    (3004, N'Firmenfeld 4', N'Champ entreprise 4', N'Campo azienda 4', N'Company field 4'),
+    (3005, N'Firmenfeld 5', N'Champ entreprise 5', N'Campo azienda 5', N'Company field 5'),
+    (3006, N'Firmenfeld 6', N'Champ entreprise 6', N'Campo azienda 6', N'Company field 6'),
+    (3007, N'Firmenfeld 7', N'Champ entreprise 7', N'Campo azienda 7', N'Company field 7'),
+    (3008, N'Firmenfeld 8', N'Champ entreprise 8', N'Campo azienda 8', N'Company field 8');
+GO
 -- ==== end of ins ====
 
 
 -- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+CREATE TABLE [dbo].[sal_jahrauszahlung] (
+    [key_zahlung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrauszahlung] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [mitarbeiter_persnr] nvarchar(255) NULL,
+    [mitarbeiter_name] nvarchar(255) NULL,
+    [mitarbeiter_vorname] nvarchar(255) NULL,
+    [auszahlungsprioritaet] int NOT NULL DEFAULT 0,
+    [auszahlungstyp] int NULL,
+    [auszahlungsart] int NULL,
+    [kontonr] nvarchar(255) NULL,
+    [clearingnr] nvarchar(255) NULL,
+    [betrag] float NULL,
+    [firma_prioritaet] int NULL,
+    [firma_auszahlungstyp] int NULL,
+    [firma_kontonr] nvarchar(255) NULL,
+    [valutadatum] datetime NULL,
+    [unterschriftsdatum] datetime NULL,
+    [bezahlt] int NOT NULL DEFAULT 0,
+    [markiert] int NULL,
+    [Errors] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_spezlohnlauftemplate] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauftemplate] PRIMARY KEY,
+    [Name0] nvarchar(255) NULL,
+    [Name1] nvarchar(255) NULL,
+    [Name2] nvarchar(255) NULL,
+    [Name3] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_spezlohnlauflohnartmapping] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauflohnartmapping] PRIMARY KEY,
+    [FKLohnlaufTemplate] int NOT NULL DEFAULT 0,
+    [FKLohnart] int NOT NULL DEFAULT 0,
+    [Insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [Insertuser] nvarchar(255) NULL
+);
+GO
 CREATE TABLE [dbo].[sal_lohnlauferrors] (
     [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnlauferrors] PRIMARY KEY,
     [fk_lohnlauf] int NULL,
@@ -2032,7 +2238,8 @@ INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [B
 INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (9, N'Lohnmeldungen (ELM)', N'Déclarations de salaire (ELM)', N'Dichiarazioni salari (ELM)', N'Salary declarations (ELM)', 9);
 GO
 -- The standard reports (originalreport 1), German names. Old reports (XtraReports, layout in report_fileSM2, none
--- delivered) are disabled: the search page shows them with "show deprecated". List & Label reports (data sources
+-- delivered) are disabled: the search page shows them with "show deprecated"; the processing log, which has no List &
+-- Label version, stays enabled (without a layout it prints its rows). List & Label reports (data sources
 -- from 200000) carry their project file in report_fileSM2 (for the List & Label stand-in: the report's title as
 -- UTF-8 text). ELM reports (100000-199999) are made from the salary declaration.
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (1, 2, 1, 1, N'std_adressliste', N'std_adressliste', '2026-01-01', NULL, 21, 1, 1, 0, N'Adressliste');
@@ -2044,7 +2251,7 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (7, 4, 3, 1, N'std_lohnlaufjournal', N'std_lohnlaufjournal', '2026-01-01', NULL, 17, 7, 1, 0, N'Lohnlaufjournal');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (8, 4, 3, 1, N'std_lohnlaufjournalrekap', N'std_lohnlaufjournalrekap', '2026-01-01', NULL, 18, 8, 1, 0, N'Lohnlaufjournal Rekapitulation');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (9, 4, 3, 1, N'std_differenzenliste', N'std_differenzenliste', '2026-01-01', NULL, 24, 9, 1, 0, N'Differenzenliste');
-INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 0, N'Verarbeitungsprotokoll');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 1, N'Verarbeitungsprotokoll');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (11, 4, 4, 1, N'std_vorerfassung', N'std_vorerfassung', '2026-01-01', NULL, 11, 11, 1, 0, N'Vorerfassung');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (12, 4, 4, 1, N'std_vorerfassunglohnarten', N'std_vorerfassunglohnarten', '2026-01-01', NULL, 12, 12, 1, 0, N'Vorerfassung nach Lohnarten');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (13, 4, 7, 1, N'std_kurzarbeit', N'std_kurzarbeit', '2026-01-01', NULL, 1010, 13, 1, 0, N'Kurzarbeitsentschädigung');
@@ -2324,36 +2531,6 @@ LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
--- Canton numbers (Commons.Canton, as sal_ortschaften.fk_kanton and sal_versicherungen.fk_kanton hold them) and their
--- short names.
-CREATE VIEW [dbo].[sal_vReportKanton] AS
-SELECT 1 AS KantonKey, N'AG' AS Kanton
-UNION ALL SELECT 2, N'AI'
-UNION ALL SELECT 3, N'AR'
-UNION ALL SELECT 4, N'BE'
-UNION ALL SELECT 5, N'BL'
-UNION ALL SELECT 6, N'BS'
-UNION ALL SELECT 7, N'FR'
-UNION ALL SELECT 8, N'GE'
-UNION ALL SELECT 9, N'GL'
-UNION ALL SELECT 10, N'GR'
-UNION ALL SELECT 11, N'JU'
-UNION ALL SELECT 12, N'LU'
-UNION ALL SELECT 13, N'NE'
-UNION ALL SELECT 14, N'NW'
-UNION ALL SELECT 15, N'OW'
-UNION ALL SELECT 16, N'SG'
-UNION ALL SELECT 17, N'SH'
-UNION ALL SELECT 18, N'SO'
-UNION ALL SELECT 19, N'SZ'
-UNION ALL SELECT 20, N'TG'
-UNION ALL SELECT 21, N'TI'
-UNION ALL SELECT 22, N'UR'
-UNION ALL SELECT 23, N'VD'
-UNION ALL SELECT 24, N'VS'
-UNION ALL SELECT 25, N'ZG'
-UNION ALL SELECT 26, N'ZH'
-GO
 -- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
 -- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
 -- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
@@ -2385,7 +2562,7 @@ GO
 -- pay-slip address.
 CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
 SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
-    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton, o.kt) AS EmplChildBonusState,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton_kurz, o.kt) AS EmplChildBonusState,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahr j
@@ -2395,7 +2572,7 @@ JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
 LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
 LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
-LEFT JOIN sal_vReportKanton k ON k.KantonKey = fv.fk_kanton
+LEFT JOIN sal_kantone k ON k.key_kanton = fv.fk_kanton
 LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
 LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
 LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
@@ -2518,10 +2695,198 @@ LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
 LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
 GO
+-- Processing log of a salary run (VerarbeitungsProtokoll, 020 VerarbeitungsProtokollEntity): the calculation's errors
+-- (sal_lohnlauferrors: Commons.BerechnungErrors and details) with the employee, the run and the company. The error's
+-- text per language comes from the enum (ReportDaten), the columns L1-L4 stay empty.
+CREATE VIEW [dbo].[sal_vReportVerarbeitungsProtokoll] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, e.Id AS ParRunErrorKey, e.ErrorTyp AS ParRunErrorType,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL1, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL2,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL3, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL4,
+    e.Details AS ParRunErrorAdditionText, ISNULL(e.fk_pers, 0) AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName,
+    ISNULL(e.fk_lohnlauf, 0) AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_lohnlauferrors e
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = e.fk_pers
+LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
 -- ==== end of rep ====
 
 
 -- ==== Tables and views of the ELM transmission (elm) ====
+-- ELM declarations sent (one row per declaration) and their results per domain/institution
+CREATE TABLE [dbo].[sal_ELMStatus] (
+    [Key_ELMStatus] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMStatus] PRIMARY KEY,
+    [Name] nvarchar(255) NULL,
+    [Period] nvarchar(255) NULL,
+    [Status] nvarchar(255) NULL,
+    [Warnungen] nvarchar(max) NULL,
+    [Declarations_ID] nvarchar(255) NULL,
+    [Request_ID] nvarchar(255) NULL,
+    [Response_ID] nvarchar(255) NULL,
+    [StatusReq_ID] nvarchar(255) NULL,
+    [StatusRes_ID] nvarchar(255) NULL,
+    [JobKey] nvarchar(255) NULL,
+    [TransmissionDate] datetime NULL,
+    [Gueltig_bis] datetime NULL,
+    [JobFinished] bit NOT NULL DEFAULT 0,
+    [Bestaetigt] bit NOT NULL DEFAULT 0,
+    [Abgeholt] bit NOT NULL DEFAULT 0,
+    [TestCase] bit NOT NULL DEFAULT 0,
+    [ErsatzMeldung] bit NOT NULL DEFAULT 0,
+    [VersicherungsTyp] int NOT NULL DEFAULT 0,
+    [ElmVersion] nvarchar(50) NULL,
+    [FKLohnLauf] int NULL,
+    [MAKeys] nvarchar(max) NULL,
+    [BVGDate] datetime NULL,
+    [OrgXML] nvarchar(max) NULL,
+    [SalaryRequestObj] nvarchar(max) NULL,
+    [SalaryResponseObj] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ELMResult] (
+    [Key_ELMResult] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMResult] PRIMARY KEY,
+    [ELMStatus] int NULL,
+    [Name] nvarchar(255) NULL,
+    [InstitutionIDRef] nvarchar(255) NULL,
+    [VersicherungsTyp] int NOT NULL DEFAULT 0,
+    [URL] nvarchar(1000) NULL,
+    [Key] nvarchar(255) NULL,
+    [Passwort] nvarchar(255) NULL,
+    [Status] nvarchar(1000) NULL,
+    [Gueltig_bis] datetime NULL,
+    [Warnungen] nvarchar(max) NULL,
+    [Meldung] nvarchar(max) NULL,
+    [Abgeholt] bit NOT NULL DEFAULT 0,
+    [SalaryResultObj] nvarchar(max) NULL,
+    [DialogRequest] nvarchar(max) NULL,
+    [DialogResponse] nvarchar(max) NULL,
+    [ReplyRequest] nvarchar(max) NULL,
+    [ReplyResponse] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ELMDialog] (
+    [Key_ELMDialog] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ELMDialog] PRIMARY KEY,
+    [RequestID] nvarchar(255) NULL,
+    [ResponseID] nvarchar(255) NULL,
+    [StoryID] nvarchar(255) NULL,
+    [XML] nvarchar(max) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
+-- entries, exits and mutations to report (EMA) for AHV, FAK and BVG
+CREATE TABLE [dbo].[sal_ema] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ema] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [FkEmploymentId] int NULL,
+    [Date] datetime NOT NULL,
+    [Ersatzmeldung] bit NOT NULL DEFAULT 0,
+    [Testdata] bit NOT NULL DEFAULT 0,
+    [InsuranceType] int NOT NULL,
+    [Type] int NOT NULL,
+    [Subtype] int NULL,
+    [EntryValidAsOf] datetime NULL,
+    [LeaveValidAsOf] datetime NULL,
+    [EntryCanton] nvarchar(10) NULL,
+    [LeaveCanton] nvarchar(10) NULL,
+    [EntryFrom] datetime NULL,
+    [LeaveFrom] datetime NULL,
+    [Gemeldet] bit NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- AHV income splits of negative AHV salaries per employee and year
+CREATE TABLE [dbo].[sal_ahvsplit] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvsplit] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [FkEmploymentId] int NOT NULL,
+    [Income] decimal(18,2) NOT NULL DEFAULT 0,
+    [Date] datetime NOT NULL,
+    [Additionaldeliverydate] datetime NULL,
+    [Bemerkung0] nvarchar(255) NULL,
+    [Bemerkung1] nvarchar(255) NULL,
+    [Bemerkung2] nvarchar(255) NULL,
+    [Bemerkung3] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_ahvsplititem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvsplititem] PRIMARY KEY,
+    [FkAhvSplit] int NOT NULL,
+    [Date] datetime NOT NULL,
+    [Income] decimal(18,2) NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- BVG calculator: yearly BVG salary per employee and reference date
+CREATE TABLE [dbo].[sal_bvgdata] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgdata] PRIMARY KEY,
+    [FkMitarbeiterId] int NOT NULL,
+    [Date] datetime NOT NULL,
+    [Calcdate] datetime NULL,
+    [Forecast] float NULL,
+    [Value] float NULL,
+    [Sent] bit NOT NULL DEFAULT 0,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_bvgdataitem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgdataitem] PRIMARY KEY,
+    [FkBvgdata] int NOT NULL,
+    [FkLohnartId] int NOT NULL,
+    [Type] int NOT NULL DEFAULT 0,
+    [Monthlyamount] float NULL,
+    [Yearlyamount] float NULL,
+    [Bvgfactor] float NULL,
+    [Nrdays] int NULL,
+    [Periods] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+-- salary certificates replaced (rectified): the document id a new certificate refers to
+CREATE TABLE [dbo].[sal_rectificate] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_rectificate] PRIMARY KEY,
+    [FkEmployeeId] int NOT NULL,
+    [Year] int NOT NULL,
+    [Inserted] datetime NOT NULL,
+    [DocId] nvarchar(36) NOT NULL
+);
+GO
+-- the AHV insurance's data (company, policy, numbers) as it was for a salary run
+CREATE TABLE [dbo].[sal_ahvHistory] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_ahvHistory] PRIMARY KEY,
+    [FkLohnlauf] int NOT NULL,
+    [Gesellschaft] nvarchar(255) NULL,
+    [Policeabrnr] nvarchar(255) NULL,
+    [Policename] nvarchar(255) NULL,
+    [Policenr] nvarchar(255) NULL,
+    [Versnr1] nvarchar(255) NULL,
+    [Versnr2] nvarchar(255) NULL,
+    [Versnr3] nvarchar(255) NULL,
+    [Versnr4] nvarchar(255) NULL,
+    [Uid] nvarchar(255) NULL,
+    [Inserted] datetime NOT NULL DEFAULT '1900-01-01',
+    [InsertedBy] int NOT NULL DEFAULT 0,
+    [Modified] datetime NULL,
+    [ModifiedFrom] int NULL
+);
+GO
 
 -- ==== end of elm ====
 

@@ -1,5 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using combit.Reporting;
 using System.Linq;
 using Commons;
 using DevExpress.XtraReports.Parameters;
@@ -13,6 +16,7 @@ using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst.Model;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
 using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap.Model;
 using Payroll.DataAccess.Reports.DataProviders.QstABestätigung.Model;
+using Payroll.DataAccess.Reports.Entities;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
 using SM2.BIZ.Reports.Parameters;
@@ -27,8 +31,11 @@ namespace SM2.BIZ.Tests.Reports
         private readonly ReportDaten _reportDaten;
         private readonly ListAndLabelsReportsDataProvider _listAndLabels;
 
+        private readonly ClientDatabase _db;
+
         public ReportDataTests(ClientDatabase db)
         {
+            _db = db;
             if (db.Execute("SELECT COUNT(*) FROM sal_mitarbeiter").Equals(0))
             {
                 SalaryRunData.Insert(db);
@@ -109,6 +116,87 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal("1020", booking.FibuHabenNo);
             Assert.Equal(6000, booking.Amount);
         }
+        [Fact]
+        public void ProcessingLog_OfTheRun_ListsTheCalculationErrorsInEachLanguage()
+        {
+            var error = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)),
+                ReportDataType.VerarbeitungsProtokoll).Cast<VerarbeitungsProtokollEntity>().Single();
+
+            Assert.Equal("Huber", error.EmplName);
+            Assert.Equal("Nettolohn weicht um 0.05 ab", error.ParRunErrorAdditionText);
+            Assert.Equal(BerechnungErrors.Netto_Berechnung_NOK.DescriptionInLanguage(Language.DE), error.ParRunErrorDescriptionL1);
+            Assert.Equal(BerechnungErrors.Netto_Berechnung_NOK.DescriptionInLanguage(Language.FR), error.ParRunErrorDescriptionL2);
+            Assert.Equal(new System.DateTime(2026, 1, 25), error.ParRunDate);
+            Assert.Empty(_reportDaten.GetReportData(Parameters(("LohnLauf", 2), ("Language", Language.DE)), ReportDataType.VerarbeitungsProtokoll).Cast<object>());
+        }
+
+        [Fact]
+        public void WithholdingTaxStatement_PrintedByListAndLabel_ShowsTheTaxOfficeAndTheFigures()
+        {
+            // the standard report's project (report list of the client schema) and the report's data for March
+            var project = (byte[])_db.Execute("SELECT report_fileSM2 FROM sal_report WHERE reportDataSource = 200010 AND originalreport = 1");
+            var model = new ReportModel { ReportDataSource = ReportDataType.QSTAbrechnungRekapV2 };
+            var (tables, variables) = _listAndLabels.GetDataProviderAsync(model, Parameters(March(("Kanton", "BE")))).GetAwaiter().GetResult();
+
+            using (var ll = new ListLabel { DataSource = tables })
+            using (var pdf = new MemoryStream())
+            using (var text = new MemoryStream())
+            {
+                new ListAndLabelsDataSourceConfigurer().ConfigureDataSource(ll, model);
+                foreach (var variable in variables)
+                {
+                    ll.Variables.Add(variable.Key, variable.Value);
+                }
+
+                ll.Export(new ExportConfiguration(LlExportTarget.Pdf, pdf, new MemoryStream(project)));
+                ll.Export(new ExportConfiguration(LlExportTarget.Rtf, text, new MemoryStream(project)));
+
+                Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf.ToArray(), 0, 4));
+                var lines = Encoding.UTF8.GetString(text.ToArray());
+                Assert.StartsWith("Quellensteuerabrechnung", lines);
+                Assert.Contains("QST-BE-55", lines);
+                Assert.Contains("Huber", lines);
+                Assert.Contains("A0N", lines);
+                Assert.Contains("400.00", lines);
+            }
+        }
+
+        [Theory]
+        [InlineData(ReportDataType.AdressListeV2, true)]
+        [InlineData(ReportDataType.GeburtstagsListeV2, true)]
+        [InlineData(ReportDataType.JubilaeumsListeV2, true)]
+        [InlineData(ReportDataType.LohnlaufJournalV2, true)]
+        [InlineData(ReportDataType.LohnlaufJournalRekapV2, true)]
+        [InlineData(ReportDataType.DifferenzenListeV2, true)]
+        [InlineData(ReportDataType.LohnblattPersonV2, true)]
+        [InlineData(ReportDataType.VorerfassungV2, false)]
+        [InlineData(ReportDataType.VorerfassungLohnartenV2, false)]
+        [InlineData(ReportDataType.LohnartenListeV2, true)]
+        [InlineData(ReportDataType.LohnartenRekapV2, true)]
+        [InlineData(ReportDataType.LSEV2, false)]
+        [InlineData(ReportDataType.BVGAbrechnungV2, true)]
+        [InlineData(ReportDataType.PKAbrechnungV2, false)]
+        [InlineData(ReportDataType.AusbezahlteKiZuV2, true)]
+        [InlineData(ReportDataType.QSTAbrechnungRekapV2, true)]
+        [InlineData(ReportDataType.QSTBestätigung, true)]
+        [InlineData(ReportDataType.FIBUJournalNachLoaV2, true)]
+        [InlineData(ReportDataType.FIBUBebuDetailV2, true)]
+        [InlineData(ReportDataType.FIBUDetailohneKSTV2, true)]
+        [InlineData(ReportDataType.FIBUDetailmitKST_V2, true)]
+        [InlineData(ReportDataType.FIBUDetailmitKST_KSTR_V2, true)]
+        [InlineData(ReportDataType.FIBUSaldoV2, true)]
+        [InlineData(ReportDataType.FIBULoaFibuKstV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProPersV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProKstLoaV2, true)]
+        [InlineData(ReportDataType.FIBUKostenProKstKstV2, true)]
+        public void ListAndLabelReport_OfTheStandardList_GetsItsTable(ReportDataType kind, bool hasRows)
+        {
+            var rows = ListAndLabelRows(kind, ("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("LohnLauf2", 2), ("Jahr", 2026),
+                ("VonMonat", 1), ("BisMonat", 12), ("Language", Language.DE));
+
+            Assert.Equal(hasRows, rows.Count > 0);
+        }
+
         private static (string, object)[] March(params (string Name, object Value)[] more) =>
             new (string, object)[] { ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("VonMonat", SalaryRunData.March), ("BisMonat", SalaryRunData.March), ("Language", Language.DE) }
                 .Concat(more).ToArray();
