@@ -22,6 +22,18 @@ namespace SM2.BIZ
                 .FirstOrDefault(x => x.key.fk_mitarbeiter.key_mitarbeiter == emplId && x.key.adressnr == addrNr);
         }
 
+        /// <summary>Die Lohnblatt-Adresse des Mitarbeiters; null, wenn er keine hat.</summary>
+        public Model.MitarbeiterAdressenStruct LohnblattAdresse(int emplId)
+        {
+            return this.Data(emplId).FirstOrDefault(x => x.lohnblattadresse == 1);
+        }
+
+        /// <summary>Die (erste) Adresse der Art; null, wenn der Mitarbeiter keine hat.</summary>
+        public Model.MitarbeiterAdressenStruct Adresse(int emplId, Commons.AdressTyp typ)
+        {
+            return this.Data(emplId).FirstOrDefault(x => x.fk_adresstyp == (int)typ);
+        }
+
         /// <summary>Alle Adressen des Mitarbeiters.</summary>
         public List<sal_mitarbeiteradressen> GetAdressen(Session session, int emplId)
         {

@@ -33,6 +33,7 @@ namespace SM2.BIZ
                     houseNr = x.HouseNr,
                     zusatzbezeichnung = x.zusatzbezeichnung,
                     telefon1 = x.telefon1,
+                    telefon2 = x.telefon2,
                     lohnblattadresse = x.lohnblattadresse,
                     qstadresse = x.qstadresse,
                     sortorder = x.sortorder,
@@ -51,12 +52,13 @@ namespace SM2.BIZ
                 new sal_mitarbeiteradressen(Session)
                 {
                     key = new MitarbeiteradressenKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter), adressnr = a.adressnr },
-                    fk_adresstyp = a.fk_adresstyp,
+                    fk_adresstyp = a.fk_adresstyp ?? 0,
                     fk_plzort = a.fk_plzort == -1 ? null : Session.GetObjectByKey<sal_ortschaften>(a.fk_plzort),
                     strasse = a.strasse,
                     HouseNr = a.houseNr,
                     zusatzbezeichnung = a.zusatzbezeichnung,
                     telefon1 = a.telefon1,
+                    telefon2 = a.telefon2,
                     lohnblattadresse = a.lohnblattadresse,
                     qstadresse = a.qstadresse,
                     sortorder = a.sortorder,
@@ -74,54 +76,6 @@ namespace SM2.BIZ
             return (session ?? Session).Query<sal_mitarbeiteradressen>().ToList()
                 .GroupBy(x => x.key.fk_mitarbeiter.key_mitarbeiter)
                 .ToDictionary(g => g.Key, g => g.OrderBy(x => x.sortorder).ToList());
-        }
-
-        public static List<MitarbeiterAuszahlungStruct> Data(this MitarbeiterAuszahlung dao, int keyMitarbeiter, Session session)
-        {
-            return (session ?? Session).Query<sal_mitarbeiterauszahlung>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
-                .OrderBy(x => x.prioritaet)
-                .Select(x => new MitarbeiterAuszahlungStruct
-                {
-                    fk_mitarbeiter = x.key.fk_mitarbeiter.key_mitarbeiter,
-                    auszahlungsid = x.key.auszahlungsid,
-                    prioritaet = x.prioritaet,
-                    auszahlungsart = x.auszahlungsart,
-                    auszahlungstyp = x.auszahlungstyp,
-                    dta_art = x.dta_art,
-                    fk_firmakontonr = x.fk_firmakontonr,
-                    fk_clearingnr = x.fk_clearingnr,
-                    kontonr = x.kontonr,
-                    Iban = x.Iban,
-                    Gutschriftsanzeige = x.Gutschriftsanzeige,
-                    betrag = x.betrag
-                }).ToList();
-        }
-
-        /// <summary>Speichert neue Auszahlungen; jede bekommt die nächste freie Auszahlungs-Id ihres Mitarbeiters.</summary>
-        public static void Save(this MitarbeiterAuszahlung dao, List<MitarbeiterAuszahlungStruct> auszahlungen)
-        {
-            foreach (var a in auszahlungen)
-            {
-                var ids = Session.Query<sal_mitarbeiterauszahlung>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == a.fk_mitarbeiter).Select(x => x.key.auszahlungsid).ToList();
-                a.auszahlungsid = ids.Count == 0 ? 1 : ids.Max() + 1;
-                new sal_mitarbeiterauszahlung(Session)
-                {
-                    key = new MitarbeiterauszahlungKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(a.fk_mitarbeiter), auszahlungsid = a.auszahlungsid },
-                    prioritaet = a.prioritaet,
-                    auszahlungsart = a.auszahlungsart,
-                    auszahlungstyp = a.auszahlungstyp,
-                    dta_art = a.dta_art,
-                    fk_firmakontonr = a.fk_firmakontonr,
-                    fk_clearingnr = a.fk_clearingnr,
-                    kontonr = a.kontonr,
-                    Iban = a.Iban,
-                    Gutschriftsanzeige = a.Gutschriftsanzeige,
-                    betrag = a.betrag,
-                    insertdate = DateTime.Now,
-                    insertuser = SessionManager.Current?.LoggedInUser.Loginname,
-                    insertmachine = Environment.MachineName
-                }.Save();
-            }
         }
     }
 }

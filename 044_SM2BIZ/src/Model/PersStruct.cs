@@ -122,7 +122,7 @@ namespace SM2.BIZ.Model
     {
         public int fk_mitarbeiter { get; set; }
         public int adressnr { get; set; }
-        public int fk_adresstyp { get; set; }
+        public int? fk_adresstyp { get; set; }
         public int fk_plzort { get; set; }
         public string strasse { get; set; }
         public string houseNr { get; set; }
