@@ -1383,6 +1383,60 @@ CREATE TABLE [dbo].[sal_resfelder] (
     CONSTRAINT [PK_sal_resfelder] PRIMARY KEY ([fk_key], [person], [perszusatzfeldnr])
 );
 GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigung] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigung] PRIMARY KEY,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [Typ] int NOT NULL DEFAULT 0,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigungitem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigungitem] PRIMARY KEY,
+    [fk_nebenbeschaeftigung] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [Bezeichnung] nvarchar(255) NULL,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstELM] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstELM] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Typ] int NULL,
+    [Grund] int NULL,
+    [Kanton] nvarchar(255) NULL,
+    [Gueltig_ab] datetime NULL,
+    [fk_qstort] int NULL,
+    [Now] datetime NULL,
+    [Gesendet] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstKorr] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstKorr] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [fk_betrifftlohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Kommentar] nvarchar(max) NULL,
+    [QSTCode] nvarchar(255) NULL,
+    [QSTCodeOld] nvarchar(255) NULL,
+    [QSTPsatzOld] float NOT NULL DEFAULT 0,
+    [QSTPsatzNew] float NOT NULL DEFAULT 0,
+    [QSTLohnOld] float NOT NULL DEFAULT 0,
+    [QSTLohnNew] float NOT NULL DEFAULT 0,
+    [QSTAbzugOld] float NOT NULL DEFAULT 0,
+    [QSTAbzugNew] float NOT NULL DEFAULT 0,
+    [Abgerechnet] bit NOT NULL DEFAULT 0,
+    [VonKSTV] bit NOT NULL DEFAULT 0,
+    [fk_kanton] int NULL,
+    [KorrekturTyp] int NULL,
+    [KinderOld] int NULL,
+    [KinderNew] int NULL,
+    [QSTLohnTyp] int NULL
+);
+GO
 -- ==== end of emp ====
 
 

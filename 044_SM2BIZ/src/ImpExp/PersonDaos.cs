@@ -51,7 +51,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Kinder der Mitarbeiter (sal_mitarbeiterkinder).</summary>
-    public class MitarbeiterKinderDao
+    public partial class MitarbeiterKinderDao
     {
         private static Session Session => XpoDefault.Session;
 

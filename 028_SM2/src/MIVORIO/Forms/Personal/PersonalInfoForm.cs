@@ -465,7 +465,7 @@ namespace SM2.Forms.Personal
         {
             var mina = Math.Truncate(this.GetCurrentDynAhvDataValue(102)).ToInt32().GetValueOrDefault();
             var minb = Math.Truncate(this.GetCurrentDynAhvDataValue(103)).ToInt32().GetValueOrDefault();
-            var geschlecht = BIZ.Anrede.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? Geschlecht.Männlich : Geschlecht.Weiblich;
+            var geschlecht = BIZ.AnredeDao.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? Geschlecht.Männlich : Geschlecht.Weiblich;
 
             return Utils.CalculatePensionDate(p.GebDatum.Value, geschlecht, mina, minb);
         }
@@ -491,7 +491,7 @@ namespace SM2.Forms.Personal
             var mina = Math.Truncate(this.GetCurrentDynAhvDataValue(102)).ToInt32().GetValueOrDefault();
             var minb = Math.Truncate(this.GetCurrentDynAhvDataValue(103)).ToInt32().GetValueOrDefault();
 
-            var geschlecht = BIZ.Anrede.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? Geschlecht.Männlich : Geschlecht.Weiblich;
+            var geschlecht = BIZ.AnredeDao.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? Geschlecht.Männlich : Geschlecht.Weiblich;
             var pensionierungsAlter = geschlecht == Geschlecht.Männlich ? mina : minb;
             if (pensionierungsAlter <= 0)
             {

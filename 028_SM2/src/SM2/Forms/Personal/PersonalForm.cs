@@ -566,7 +566,7 @@ internal partial class PersonalForm : ModelControlBase<PersonStelleModel>
 		// GebDatum must both have values.
 		int lohnAhvM = Math.Truncate(GetCurrentDynAhvDataValue(102)).ToInt32().GetValueOrDefault();
 		int lohnAhvF = Math.Truncate(GetCurrentDynAhvDataValue(103)).ToInt32().GetValueOrDefault();
-		Geschlecht geschlecht = SM2.BIZ.Anrede.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? (Geschlecht.Männlich) : (Geschlecht.Weiblich);
+		Geschlecht geschlecht = SM2.BIZ.AnredeDao.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? (Geschlecht.Männlich) : (Geschlecht.Weiblich);
 		return Utils.CalculatePensionDate(p.GebDatum.Value, geschlecht, lohnAhvM, lohnAhvF);
 	}
 
@@ -574,7 +574,7 @@ internal partial class PersonalForm : ModelControlBase<PersonStelleModel>
 	{
 		int lohnAhvM = Math.Truncate(GetCurrentDynAhvDataValue(102)).ToInt32().GetValueOrDefault();
 		int lohnAhvF = Math.Truncate(GetCurrentDynAhvDataValue(103)).ToInt32().GetValueOrDefault();
-		Geschlecht geschlecht = SM2.BIZ.Anrede.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? (Geschlecht.Männlich) : (Geschlecht.Weiblich);
+		Geschlecht geschlecht = SM2.BIZ.AnredeDao.GetAnrede(p.FK_Anrede.Value).Geschlecht == "M" ? (Geschlecht.Männlich) : (Geschlecht.Weiblich);
 		// A value of 0 or less for the person's gender means not pensioned. This happens, for
 		// example, when there is no AHV data for the pay-run date and the lookup returns 0.
 		if ((geschlecht == Geschlecht.Männlich ? lohnAhvM : lohnAhvF) <= 0)
