@@ -157,13 +157,47 @@ namespace SM2.BIZ.Tests.Company
             Assert.Equal(Canton.ZH, sal_NLA2.Genehmigung(stored.SpesenKanton, stored.SpesenDatum).Canton);
             Assert.Null(sal_NLA2.Genehmigung(stored.ExpatKanton, stored.ExpatDatum));
             Assert.Equal(new[] { MitBeteiligungOhneStEinkommen.AnwartschaftlicheRechte, MitBeteiligungOhneStEinkommen.NichtBewertbareOptionen }, stored.GetMitBeteiligungen().ToArray());
-            Assert.Equal(2, dao.GetList(null).Count);
+            Assert.Contains(dao.GetList(null), x => x.FK_Stelle == 42);
+            Assert.Single(dao.GetList(null), x => x.IsFirmaStandard);
 
             dao.Delete(dao.ByPk(42));
             dao.Delete(dao.ByPk(NLA2Dao.FIRMA_STD));
             XpoDefault.Session = null;
             Assert.Null(dao.ByPk(42));
             Assert.NotNull(dao.ByPk(NLA2Dao.FIRMA_STD));
+        }
+
+        [Fact]
+        public void SalaryCertificateOfAPositionSavedAsModelAndReadAsStatement()
+        {
+            var dao = new NLA2Dao();
+            var model = dao.GetByStelleOrDefault(77);
+            Assert.True(model.IsFirmaStandard);
+
+            model.MitarbeiterStelleKey = 77;
+            model.G_Kantinenverpflegung = true;
+            model.GehaltNebenleistungenFR = "Voiture de service";
+            model.ExpatriateGenehmigung = new KantonGenehmigung { KantonKey = (int)Canton.GE, Date = new DateTime(2024, 2, 1) };
+            model.AnteilAussendienst = new AnteilAussendienst { Anteil = 40, AnteilAussenDienstTyp = AnteilAussenDienstTyp.Effektiv };
+            model.ContinuedProvisionOfSalary = true;
+            model.cpscity = "Genève";
+            dao.Save(model, null);
+
+            XpoDefault.Session = null;
+            var stored = dao.GetByStelleOrDefault(77);
+            Assert.False(stored.IsFirmaStandard);
+            Assert.True(stored.G_Kantinenverpflegung);
+            Assert.Equal("Voiture de service", stored.GehaltNebenleistungenFR);
+            Assert.Equal(Canton.GE, stored.ExpatriateGenehmigung.Canton);
+            Assert.Equal(40, stored.AnteilAussendienst.Anteil);
+            Assert.Null(stored.AnteilAussendienst.KantonGenehmigung);
+
+            var statement = NLA2Dao.ToSalaryStatement(dao.ByPk(77));
+            Assert.Equal(77, statement.EmploymentId);
+            Assert.Equal(Canton.GE, statement.ExpatriateApproval.Canton);
+            Assert.Equal(40, statement.FieldServiceShare.Share);
+            Assert.Equal("Genève", statement.CpsCity);
+            Assert.Null(statement.ExpensesRegulationsApproval);
         }
     }
 }

@@ -24,7 +24,7 @@ namespace SM2.UserControls
             this.groupControl1.AppearanceCaption.Options.UseFont = true;
             resources.ApplyResources(buttonImageOptions1, "buttonImageOptions1");
             buttonImageOptions1.SvgImageSize = new System.Drawing.Size(15, 15);
-            this.groupControl1.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton[] {
+            this.groupControl1.CustomHeaderButtons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
             new DevExpress.XtraEditors.ButtonsPanelControl.GroupBoxButton(
                 resources.GetString("groupControl1.CustomHeaderButtons"),
                 ((bool)(resources.GetObject("groupControl1.CustomHeaderButtons1"))),

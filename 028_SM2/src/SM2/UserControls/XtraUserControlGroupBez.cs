@@ -61,7 +61,7 @@ namespace SM2.UserControls
         /// InvalidOperationException if no header button has that tag, and Convert.ToInt32 turns a
         /// null Tag into 0.
         /// </summary>
-        private DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton GetEditButton()
+        private DevExpress.XtraEditors.ButtonPanel.IBaseButton GetEditButton()
         {
             return groupControl1.CustomHeaderButtons.First(x => Convert.ToInt32(x.Properties.Tag) == 1);
         }
@@ -84,7 +84,7 @@ namespace SM2.UserControls
         private void groupControl1_CustomButtonClick(object sender, BaseButtonEventArgs e)
         {
             // Clicks on header buttons without Tag 1 are ignored.
-            if (e.Button is DevExpress.XtraEditors.ButtonsPanelControl.IBaseButton button && Convert.ToInt32(button.Properties.Tag) == 1)
+            if (e.Button is DevExpress.XtraEditors.ButtonPanel.IBaseButton button && Convert.ToInt32(button.Properties.Tag) == 1)
             {
                 var fibBez = _feldbezDao.Get(FeldbezNummer);
                 if (fibBez == null)
