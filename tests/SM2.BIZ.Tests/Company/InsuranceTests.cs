@@ -99,5 +99,28 @@ namespace SM2.BIZ.Tests.Company
             _db.Execute("INSERT INTO sal_jahr (FK_Pers, datum) VALUES (@p, '2025-02-28')", new SqlParameter("@p", person));
             Assert.True(helper.IsCodeInCalculation(LohncodePerson.SUVA, rows[0], hist));
         }
+
+        [Fact]
+        public void InsuranceCopiedWithItsTimeLinesAndTables()
+        {
+            var uvg = NewInsurance(LohncodePerson.SUVA, "UVG-Kopie");
+            var hist = _history.Save(new VersHistory { FkVersicherung = uvg.Id, Von = new DateTime(2025, 1, 1) });
+            new DynSUVA().Save(new DynUvg { VersicherungHistory = hist.Id, Zeile = 1, Code = "A" });
+            var companyData = new FirmaVersicherungDao();
+            var key = companyData.GetNextKey(hist);
+            companyData.Save(new FirmaVersicherungData { Id = key, FkVersicherungenHist = hist.Id, PG = "PG1", Wert = 1.5, Bezeichnung0 = "Personalgruppe 1" });
+            Assert.Equal(key.codenummer + 1, companyData.NextCodenummer(uvg.Id));
+
+            var copy = new Service.VersicherungsService().Copy(uvg);
+
+            XpoDefault.Session = null;
+            Assert.NotEqual(uvg.Id, copy.Id);
+            Assert.Equal("UVG-Kopie (Kopie)", copy.Bezeichnung0);
+            var copiedHist = _history.GetData(copy.Id).Single();
+            Assert.Equal(new DateTime(2025, 1, 1), copiedHist.Von);
+            Assert.Equal("A", new DynSUVA().GetByHistory(copiedHist).Single().Code);
+            Assert.Equal("PG1", companyData.GetData(copiedHist.Id).Single().PG);
+            Assert.Equal(1.5, companyData.GetData(hist.Id).Single().Wert);
+        }
     }
 }

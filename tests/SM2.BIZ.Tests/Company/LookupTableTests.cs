@@ -124,5 +124,15 @@ namespace SM2.BIZ.Tests.Company
             Assert.Equal("M", AnredeDao.GetAnrede((int)Commons.Anrede.Herr).Geschlecht);
             Assert.Equal("W", AnredeDao.GetAnrede((int)Commons.Anrede.Frau).Geschlecht);
         }
+
+        [Fact]
+        public void EveryReferenceCheckRunsOnTheClientSchema()
+        {
+            foreach (FkType type in Enum.GetValues(typeof(FkType)))
+            {
+                var (free, usedBy) = _fkChecker.GetValidator(type).CheckFk(987654);
+                Assert.True(free, type + ": " + string.Join(", ", usedBy));
+            }
+        }
     }
 }
