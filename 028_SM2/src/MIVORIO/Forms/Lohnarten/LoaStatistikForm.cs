@@ -1,3 +1,4 @@
+using SM2.BIZ.Model;
 using SM2.UIModel;
 namespace SM2.Forms.Lohnarten
 {
