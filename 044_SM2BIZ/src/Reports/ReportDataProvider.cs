@@ -1,4 +1,5 @@
 using System;
+using Dapper;
 using System.Collections.Generic;
 using System.Linq;
 using Commons;
@@ -64,18 +65,25 @@ namespace SM2.BIZ.Reports
         public List<Payroll.DataAccess.Reports.DataProviders.Personalstamm.Model.Company> GetPersonalStammData(ReportDataType reportDataType, Language language,
             List<int> mitarbeiterSelection)
         {
-            var run = Lohnlauf.AktuellerLL;
-            var billingDate = run?.abrechnungsdatum ?? DateTime.Today;
-            int firma;
+            // the client's current (active) salary run and company, read through the same connection as the sheets
+            int firma, runKey = 0;
+            var billingDate = DateTime.Today;
             using (var connection = _connectionProvider.GetDbConnection(Database.Payroll))
             {
                 firma = new FirmaDaoV2().GetStandardFirmaData(connection).key_firma;
+                var run = connection.QueryFirstOrDefault<(int Key, DateTime Date)>(
+                    "SELECT TOP 1 key_Lohnlauf, abrechnungsdatum FROM sal_firmaLohnlaeufe WHERE aktiv = 1 ORDER BY abrechnungsdatum DESC");
+                if (run.Key > 0)
+                {
+                    runKey = run.Key;
+                    billingDate = run.Date;
+                }
             }
 
             var builder = Create<PersonalstammDapperModelBuilder>();
             builder.ForwardEventHandlers(NotifyMaxCountHandler, NotifyProgressHandler, NotifyErrorHandler);
             builder.Init(language).Year(billingDate.Year).BillingDate(billingDate).MitarbeiterSelection(mitarbeiterSelection ?? new List<int>())
-                .LohnlaufCurrentKey(run?.key_Lohnlauf ?? 0).Firma(firma);
+                .LohnlaufCurrentKey(runKey).Firma(firma);
             var model = builder.Build();
             FormattedParameters = builder.FormattedParameters;
             return model.Data.AsList();

@@ -197,6 +197,34 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(hasRows, rows.Count > 0);
         }
 
+        [Theory]
+        [InlineData(ReportDataType.LohnkontoPersonRekapV2)]
+        [InlineData(ReportDataType.KontrollisteLohnausweisV2)]
+        [InlineData(ReportDataType.PersonalStammV2)]
+        public void ListAndLabelReport_OfTheYearOrStaff_GetsTheCompanyWithItsEmployees(ReportDataType kind)
+        {
+            var input = new NewReportInputParams { Jahr = 2026, VonMonat = 1, BisMonat = 12, MitarbeiterSelection = SalaryRunData.Employees, Language = Language.DE };
+            var (tables, _) = _listAndLabels.GetDataProviderAsync(new ReportModel { ReportDataSource = kind }, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
+
+            Assert.Equal(kind.ToString(), tables.Single().RootTableName);
+            var company = tables.Single().Rows.Cast<object>().Single();
+            var employees = kind == ReportDataType.PersonalStammV2
+                ? ((Payroll.DataAccess.Reports.DataProviders.Personalstamm.Model.Company)company).Employees.Count
+                : ((LohnkontoCompany)company).Employees.Count;
+            Assert.Equal(2, employees);
+        }
+
+        [Fact]
+        public void ShortTimeWorkReport_OfARunWithoutShortTimeWork_IsEmpty()
+        {
+            var model = new ReportModel { ReportDataSource = ReportDataType.KurzarbeitEntschädigungV2 };
+            var input = new KurzarbeitReportParams { LohnlaufKey = SalaryRunData.Run, MitarbeiterSelection = SalaryRunData.Employees, Language = Language.DE };
+            var (tables, _) = _listAndLabels.GetDataProviderAsync(model, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
+
+            Assert.Equal("KurzarbeitEntschädigungV2", tables.Single().RootTableName);
+            Assert.Empty(tables.Single().Rows.Cast<object>());
+        }
+
         private static (string, object)[] March(params (string Name, object Value)[] more) =>
             new (string, object)[] { ("MitarbeiterList", SalaryRunData.Employees), ("Jahr", 2026), ("VonMonat", SalaryRunData.March), ("BisMonat", SalaryRunData.March), ("Language", Language.DE) }
                 .Concat(more).ToArray();

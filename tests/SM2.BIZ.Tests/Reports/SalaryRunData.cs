@@ -16,8 +16,12 @@ namespace SM2.BIZ.Tests.Reports
         internal static void Insert(ClientDatabase db)
         {
             db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land) VALUES (N'8000', N'Zürich', N'ZH', N'CH'), (N'3000', N'Bern', N'BE', N'CH')");
-            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, GebDatum, AHVNr, FK_Sprache, template) VALUES " +
-                       "(1, N'100', N'Meier', N'Anna', '1980-05-20', N'756.1234.5678.97', 1, 0), (1, N'200', N'Huber', N'Beat', '1975-03-02', N'756.9876.5432.10', 2, 0)");
+            db.Execute("INSERT INTO sal_anreden (bezeichnung0, bezeichnung1, kuerzel, geschlecht) VALUES (N'Frau', N'Madame', N'F', N'W'), (N'Herr', N'Monsieur', N'H', N'M')");
+            var frau = System.Convert.ToInt32(db.Execute("SELECT key_anrede FROM sal_anreden WHERE kuerzel = N'F'"));
+            var herr = System.Convert.ToInt32(db.Execute("SELECT key_anrede FROM sal_anreden WHERE kuerzel = N'H'"));
+            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, GebDatum, AHVNr, FK_Sprache, FK_Anrede, template) VALUES " +
+                       "(1, N'100', N'Meier', N'Anna', '1980-05-20', N'756.1234.5678.97', 1, @frau, 0), (1, N'200', N'Huber', N'Beat', '1975-03-02', N'756.9876.5432.10', 2, @herr, 0)",
+                new SqlParameter("@frau", frau), new SqlParameter("@herr", herr));
             db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) VALUES " +
                        "(1, 1, N'Seestrasse', N'1', 1, 1), (2, 1, N'Marktgasse', N'7', 2, 1)");
             db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum, FK_Lohnstatus) VALUES " +
@@ -28,14 +32,14 @@ namespace SM2.BIZ.Tests.Reports
                        "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 0, 3), " +
                        "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, 0, NULL)");
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', 2026)");
+                       "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', @jahr)", Year(db));
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
             Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
             // the calculation of January reported one error for Huber
             db.Execute("INSERT INTO sal_lohnlauferrors (fk_lohnlauf, fk_pers, fk_persstelle, ErrorTyp, Details, Datum) VALUES (1, 2, 2, 10, N'Nettolohn weicht um 0.05 ab', '2026-01-25')");
             // February: Meier's monthly salary raised by 200
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', 2026)");
+                       "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', @jahr)", Year(db));
             db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES (1, 1, 1, 1000, 1, 6200, 6200, '2026-02-25', 2, N'0')");
             // the account assignment of Meier's January salary: salary expense (cost centre Verwaltung) to the bank
             db.Execute("INSERT INTO sal_fibukonto (key_konto, fk_lohnlauf, fk_firma, fibukontonr, bezeichnung0) VALUES (1, 1, 1, N'5000', N'Lohnaufwand'), (2, 1, 1, N'1020', N'Bank')");
@@ -44,7 +48,7 @@ namespace SM2.BIZ.Tests.Reports
                        "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 1, 6000, '2026-01-25', N'Monatslohn Meier')");
             db.Execute("INSERT INTO sal_fibuconfigloa (fk_config, fk_loa, fk_loafirma, kontierung, fk_fibusoll, fk_fibuhaben) VALUES (1, 1000, 1, 1, 1, 2)");
             db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
-                       "(1, 1, 1, 1, N'CH9300762011623852957', N'CH9300762011623852957', '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', N'CH5604835012345678009', '2021-04-01')");
+                       "(1, 1, 1, 1, N'CH9300762011623852957', 1, '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', 1, '2021-04-01')");
 
             void Salary(int employee, int position, int salaryType, double amount) =>
                 db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
@@ -61,7 +65,7 @@ namespace SM2.BIZ.Tests.Reports
         private static void InsertMarch(ClientDatabase db)
         {
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', 2026)");
+                       "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', @jahr)", Year(db));
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, b_abzug, TypJahresAuswertung) VALUES " +
                        "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
                        "(5300, 1, N'5300', N'Quellensteuer', N'Impôt à la source', 0, 0, 1, 24), (50600, 1, N'50600', N'BVG-pflichtiger Lohn', N'Salaire LPP', 0, 1, 0, 40), " +
@@ -81,6 +85,19 @@ namespace SM2.BIZ.Tests.Reports
                 db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
                            "(@p, 1, @s, @l, 1, @b, @b, '2026-03-25', 3, N'0')",
                     new SqlParameter("@p", employee), new SqlParameter("@s", position), new SqlParameter("@l", salaryType), new SqlParameter("@b", amount));
+        }
+
+        /// <summary>The client's salary-run year 2026 (sal_firmaLohnlaufjahr, made on first use) as the runs' fk_jahr parameter.</summary>
+        private static SqlParameter Year(ClientDatabase db)
+        {
+            var key = db.Execute("SELECT key_jahr FROM sal_firmaLohnlaufjahr WHERE fk_firma = 1 AND jahr = N'2026'");
+            if (key == null || key is System.DBNull)
+            {
+                db.Execute("INSERT INTO sal_firmaLohnlaufjahr (fk_firma, jahr, kuerzel, Bezeichnung0) VALUES (1, N'2026', N'2026', N'2026')");
+                key = db.Execute("SELECT key_jahr FROM sal_firmaLohnlaufjahr WHERE fk_firma = 1 AND jahr = N'2026'");
+            }
+
+            return new SqlParameter("@jahr", System.Convert.ToInt32(key));
         }
 
         /// <summary>The program's connection provider with this client as its client database.</summary>

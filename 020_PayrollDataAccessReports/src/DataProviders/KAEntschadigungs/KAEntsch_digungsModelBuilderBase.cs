@@ -66,13 +66,13 @@ namespace Payroll.DataAccess.Reports.DataProviders.KAEntschadigungs
                 $" rtrim(sal_lohnarten.bezeichnung1) as LohnartBezeichnungFR, " +
                 $" rtrim(sal_lohnarten.bezeichnung2) as LohnartBezeichnungIT, " +
                 $" rtrim(sal_lohnarten.bezeichnung3) as LohnartBezeichnungEN, " +
-                $" rtrim(sal_firmaLohnlaeufe.bezeichnung) as LLBezeichnung, " +
+                $" rtrim(sal_firmaLohnlaeufe.Bezeichnung0) as LLBezeichnung, " +
                 $" sal_jahr.Betrag as Betrag, " +
                 $"sal_firmaLohnlaeufe.abrechnungsdatum as Abrechnungsdatum, " +
                 $"sal_firmaLohnlaeufe.key_Lohnlauf as LohnlaufKey, " +
                 $"TypJahresAuswertung as TypJahresauswertung, " +
-                $"rtrim(dbo.sal_firma.bezeichnung) as ClientCaption, " +
-                $"rtrim(dbo.sal_firma.strasse) as ClientStreet, " +
+                $"rtrim(sal_firma.bezeichnung) as ClientCaption, " +
+                $"rtrim(sal_firma.strasse) as ClientStreet, " +
                 $"rtrim(firmaOrtschaft.plz) as ClientZIP, " +
                 $"rtrim(firmaOrtschaft.ort) as ClientCity, " +
                 $"rtrim(firmaOrtschaft.land) as ClientCountry " +
@@ -83,7 +83,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.KAEntschadigungs
                 $"inner join sal_lohnarten on sal_lohnarten.Key_Lohnart = sal_jahr.FK_Lohnart " +
                 $"inner join sal_firmaLohnlaeufe on sal_firmaLohnlaeufe.key_Lohnlauf = sal_jahr.FK_LohnLauf " +
                 $"inner join sal_firma on sal_firma.key_firma = sal_mitarbeiter.FK_Firma " +
-                $"inner join dbo.sal_ortschaften firmaOrtschaft on dbo.sal_firma.fk_plzortnr = firmaOrtschaft.key_plzortnr " +
+                $"inner join dbo.sal_ortschaften firmaOrtschaft on sal_firma.fk_plzortnr = firmaOrtschaft.key_plzortnr " +
                 $" WHERE TypJahresAuswertung IN ({(int)TypJahresAuswertung.ALV_KA}" +
                 $",{(int)TypJahresAuswertung.AHV}" +
                 $",{(int)TypJahresAuswertung.KK_Versichert}) " +
@@ -98,7 +98,7 @@ namespace Payroll.DataAccess.Reports.DataProviders.KAEntschadigungs
 
             if (_arbeitsort != null)
             {
-                query += $" AND sal_xxmitarbeiterstelle.FK_Arbeitsort = {_arbeitsort.Value} ";
+                query += $" AND EXISTS (SELECT 1 FROM sal_burstelle bs INNER JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur WHERE bs.fk_Stelle_Key = sal_xxmitarbeiterstelle.Key_MaStelle AND bu.PLZOrt_ID = {_arbeitsort.Value}) ";
             }
 
             if (_lohnstatus != null)
