@@ -72,3 +72,4 @@ namespace DevExpress.XtraBars.Navigation
     /// <summary>Whether an accordion shows its filter (search) box.</summary>
     public enum ShowFilterControl { Never, Always, Auto }
 }
+
