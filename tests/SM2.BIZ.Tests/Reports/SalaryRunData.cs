@@ -64,7 +64,6 @@ namespace SM2.BIZ.Tests.Reports
         // family compensation fund in Zurich; Huber taxed at source in Bern (tax code A0N, 8 % of 5000).
         private static void InsertMarch(ClientDatabase db)
         {
-            db.Execute("DELETE FROM sal_dynahv; DELETE FROM sal_familienak; DELETE FROM sal_versicherungenHist; DELETE FROM sal_versicherungen; DBCC CHECKIDENT('sal_versicherungen', RESEED, 0); DBCC CHECKIDENT('sal_versicherungenHist', RESEED, 0); DBCC CHECKIDENT('sal_familienak', RESEED, 0)"); // (ins) without the standard insurances a new client starts with, so the keys below are 1, 2, 3
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', @jahr)", Year(db));
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, b_abzug, TypJahresAuswertung) VALUES " +
