@@ -26,8 +26,8 @@ public partial class VerbuchungslisteDialogV2 : XtraForm, IReportDialog
             {
                 return new OldReportInputParams
                 {
-                    VonLoa = xtraUserControlLohnartVon.GetValue(),
-                    BisLoa = xtraUserControlLohnartBis.GetValue(),
+                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
+                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
                     LohnLauf = xtraUserControlLL1.GetValue(),
                     NichtKontierteLoaAusblenden = checkEditNichtKontierteAusblenden.Checked,
 
