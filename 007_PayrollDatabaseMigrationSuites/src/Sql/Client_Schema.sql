@@ -2711,6 +2711,53 @@ LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
 LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
+-- Payout list (020 Auszahlungsliste; also the payments of the salary sheets): the prepared payments of a salary run
+-- (wage's sal_jahrauszahlung) with the employee's payout account they go to (sal_mitarbeiterauszahlung of the same
+-- priority and account: beneficiary, bank, DTA text, validity), the company account paying it (sal_firmakonto of that
+-- payout account, its bank and currency), the run, the employee's pay-slip address and the company.
+-- PayOffPayRollState: 4 for a payment on an account (the state the payout list selects), 1 for one the preparation could
+-- not place (no payout account: its Errors text).
+CREATE VIEW [dbo].[sal_vReportAuszahlungsliste] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, z.fk_lohnlauf AS PayrollRunKey, z.fk_mitarbeiter AS PayoffEmplKey, z.auszahlungsprioritaet AS PayOffPriority,
+    ISNULL(z.auszahlungstyp, 0) AS PayOffType, ISNULL(a.dta_art, 0) AS PayOffDta, ISNULL(a.Gutschriftsanzeige, 0) AS PayOffDtaCreditReport,
+    z.kontonr AS PayOffAccountNo, z.clearingnr AS PayOffClearingNo, b.Bank_Institut AS PayOffBankname, b.ort AS PayOffBankCity, b.plz AS PayOffBankZip,
+    ISNULL(z.betrag, 0) AS PayOffAmount, z.key_zahlung AS PayOffSort, ISNULL(a.fixbetrag, 0) AS PayOffFixAmount, a.vondatum AS PayOffValidFrom, a.bisdatum AS PayOffValidTo,
+    ISNULL(k.auszahlungstyp, ISNULL(z.firma_auszahlungstyp, 0)) AS ClientPayoffType, ISNULL(k.kontonr, z.firma_kontonr) AS ClientPayoffAccountNo,
+    kb.bcnummer AS ClientPayoffClearingNo, kb.Bank_Institut AS ClientPayoffBankname,
+    w.Bezeichnung0 AS ClientPayoffCurrencyL1, w.Bezeichnung1 AS ClientPayoffCurrencyL2, w.Bezeichnung2 AS ClientPayoffCurrencyL3, w.Bezeichnung3 AS ClientPayoffCurrencyL4, ISNULL(w.kuerzel, N'CHF') AS ClientPayoffShortCurrency,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity,
+    ISNULL(a.Beguenstigter, 0) AS PayoffBeneficiary, an.bezeichnung0 AS PayoffBeneficiarySalutationL1, an.bezeichnung1 AS PayoffBeneficiarySalutationL2, an.bezeichnung2 AS PayoffBeneficiarySalutationL3, an.bezeichnung3 AS PayoffBeneficiarySalutationL4,
+    a.Name AS PayoffBeneficiaryName, CAST(NULL AS nvarchar(255)) AS PayoffBeneficiaryFirstName, a.Zusatz AS PayoffBeneficiaryAddition,
+    LTRIM(RTRIM(ISNULL(a.Strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS PayoffBeneficiaryAddress, a.DTAText AS PayoffBeneficiaryDtaText,
+    ao.plz AS PayoffBeneficiaryZip, ao.ort AS PayoffBeneficiaryCity,
+    r.key_Lohnlauf AS ParRunKey, r.berechnet_von AS ParRunCreateUserName, r.erfasstAm AS ParRunCreateDate, r.abrechnungsdatum AS ParRunDate,
+    r.betrifftdatum AS ParRunCorrDate, ISNULL(z.unterschriftsdatum, r.unterschriftsdatum) AS ParRunSignDate, r.valutadatum AS ParRunChargeDate,
+    r.fibudatum AS ParRunAccountingDate, r.betrifftdatum AS PersonMutationDefaultDate, r.berechnet_von AS ParRunUserName, r.berechnet_am AS ParRunSystemDate,
+    r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked, 0 AS ParRunDiffCode,
+    z.bezahlt AS PayoffPayed, z.valutadatum AS PayoffDate, ISNULL(m.Name, z.mitarbeiter_name) AS PayoffEmplName, ISNULL(m.Vorname, z.mitarbeiter_vorname) AS PayoffEmplFirstName,
+    LTRIM(RTRIM(ISNULL(ma.strasse, '') + ' ' + ISNULL(ma.HouseNr, ''))) AS PayoffAddress, mo.plz AS PayoffEmplZip, mo.ort AS PayoffEmplCity, mo.land AS PayoffEmplCountry,
+    ISNULL(m.PersNr, z.mitarbeiter_persnr) AS PayoffEmplNo,
+    ISNULL(z.firma_prioritaet, 0) AS ClientPayoffPriority, kb.plz AS ClientPayoffBankZip, kb.ort AS ClientPayoffBankCity, ISNULL(k.kontoid, 0) AS ClientPayoffPaymentNo,
+    z.valutadatum AS ClientPayoffValutaDate, z.unterschriftsdatum AS ClientPayoffSignDate,
+    CASE WHEN z.Errors IS NULL THEN 4 ELSE 1 END AS PayOffPayRollState, r.gesperrt AS PayOffPayRollFixed,
+    b.Postadresse AS PayoffBankAddress, kb.Postadresse AS ClientPayoffBankAddress, z.Errors AS PayoffErrors
+FROM sal_jahrauszahlung z
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = z.fk_lohnlauf
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = z.fk_mitarbeiter
+LEFT JOIN sal_mitarbeiterauszahlung a ON a.fk_mitarbeiter = z.fk_mitarbeiter AND a.auszahlungsid =
+    (SELECT TOP 1 x.auszahlungsid FROM sal_mitarbeiterauszahlung x WHERE x.fk_mitarbeiter = z.fk_mitarbeiter AND x.prioritaet = z.auszahlungsprioritaet
+     AND ISNULL(x.kontonr, '') = ISNULL(z.kontonr, '') ORDER BY x.vondatum DESC)
+LEFT JOIN sal_bankenstamm b ON b.key_bank = a.fk_clearingnr
+LEFT JOIN sal_firmakonto k ON k.kontoid = a.fk_firmakontonr
+LEFT JOIN sal_bankenstamm kb ON kb.key_bank = k.fk_clearing
+LEFT JOIN sal_waehrung w ON w.key_waehrung = k.fk_waehrung
+LEFT JOIN sal_anreden an ON an.key_anrede = a.FK_Anrede
+LEFT JOIN sal_ortschaften ao ON ao.key_plzortnr = a.FK_PlzOrtNr
+LEFT JOIN sal_mitarbeiteradressen ma ON ma.fk_mitarbeiter = z.fk_mitarbeiter AND ma.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften mo ON mo.key_plzortnr = ma.fk_plzort
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
 -- ==== end of rep ====
 
 

@@ -7,6 +7,7 @@ using combit.Reporting.DataProviders;
 using Commons;
 using DevExpress.XtraReports.Parameters;
 using Payroll.DataAccess.Reports.DataProviders.AusbezahlteKiZu;
+using Payroll.DataAccess.Reports.DataProviders.Auszahlungsliste;
 using Payroll.DataAccess.Reports.DataProviders.Differenzen;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetailmitKST_S3S4;
@@ -49,6 +50,13 @@ namespace SM2.BIZ.Reports
             {
                 var (rows, filter) = _reportDaten.GetRowsAndFilter(parameters, model.ReportDataSource);
                 var language = parameters?["Language"]?.Value is Language l ? l : CultureInfoProvider.GetCurrent().Language;
+                if (model.ReportDataSource == ReportDataType.LohnblattPersonV2)
+                {
+                    // a salary sheet shows where its net salary is paid: the run's prepared payments
+                    var payments = _reportDaten.GetReportData(parameters, ReportDataType.Auszahlungsliste)?.Cast<AuszahlungslisteModel>().ToList();
+                    return Result(model, new LohnblattModelConverter().UsePayments(payments).Get((rows ?? new ArrayList()).Cast<LohnblattPersonModel>().ToList()), filter);
+                }
+
                 return Result(model, ReportRows(model.ReportDataSource, rows ?? new ArrayList(), language), filter);
             });
         }

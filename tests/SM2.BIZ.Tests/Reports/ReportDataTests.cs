@@ -8,6 +8,7 @@ using Commons;
 using DevExpress.XtraReports.Parameters;
 using Payroll.DataAccess.Reports.DataProviders.AdressListe;
 using Payroll.DataAccess.Reports.DataProviders.AusbezahlteKiZu;
+using Payroll.DataAccess.Reports.DataProviders.Auszahlungsliste;
 using Payroll.DataAccess.Reports.DataProviders.BVGAbrechnung;
 using Payroll.DataAccess.Reports.DataProviders.Differenzen;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetail;
@@ -223,6 +224,32 @@ namespace SM2.BIZ.Tests.Reports
 
             Assert.Equal("KurzarbeitEntschädigungV2", tables.Single().RootTableName);
             Assert.Empty(tables.Single().Rows.Cast<object>());
+        }
+
+        [Fact]
+        public void PayoutList_OfTheRun_ShowsEachPaymentWithItsBankAndTheCompanyAccount()
+        {
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE)),
+                ReportDataType.AuszahlungslisteV2).Cast<AuszahlungslisteModel>().ToList();
+
+            Assert.Equal(new[] { "Meier", "Huber" }, rows.Select(x => x.PayoffEmplName).ToArray());
+            Assert.Equal(5682, rows[0].PayOffAmount);
+            Assert.Equal("CH9300762011623852957", rows[0].PayOffAccountNo);
+            Assert.Equal("Zürcher Kantonalbank", rows[1].PayOffBankname);
+            Assert.Equal("CH4431999123000889012", rows[1].ClientPayoffAccountNo);
+            Assert.Empty(_reportDaten.GetReportData(Parameters(("LohnLauf", SalaryRunData.Run), ("ZahlungsArt", 1), ("Language", Language.DE)),
+                ReportDataType.AuszahlungslisteV2).Cast<object>());
+        }
+
+        [Fact]
+        public void SalarySheet_ListAndLabel_CarriesTheEmployeesPayments()
+        {
+            var sheets = ListAndLabelRows(ReportDataType.LohnblattPersonV2, ("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("Language", Language.DE))
+                .Cast<Payroll.DataAccess.Reports.DataProviders.LohnblattPerson.Model.Employee>().ToList();
+
+            var huber = sheets.Single(x => x.PaymentPositions.Any(p => p.PayoffEmplKey == SalaryRunData.Huber));
+            Assert.Equal(4735, huber.PaymentPositions.Single().PayOffAmount);
+            Assert.Equal("CH5604835012345678009", huber.PaymentPositions.Single().PayOffAccountNo);
         }
 
         private static (string, object)[] March(params (string Name, object Value)[] more) =>

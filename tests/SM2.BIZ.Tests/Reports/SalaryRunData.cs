@@ -47,8 +47,18 @@ namespace SM2.BIZ.Tests.Reports
             db.Execute("INSERT INTO sal_jahrfibu (FK_Config, FK_LohnLauf, FK_Firma, FK_Pers, FK_PersStelle, FK_Lohnart, FK_Jahr, FK_FibuSoll, FK_FibuHaben, FK_KstSoll, Betrag, Datum, Buchungstext) VALUES " +
                        "(1, 1, 1, 1, 1, 1000, 1, 1, 2, 1, 6000, '2026-01-25', N'Monatslohn Meier')");
             db.Execute("INSERT INTO sal_fibuconfigloa (fk_config, fk_loa, fk_loafirma, kontierung, fk_fibusoll, fk_fibuhaben) VALUES (1, 1000, 1, 1, 1, 2)");
-            db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, vondatum) VALUES " +
-                       "(1, 1, 1, 1, N'CH9300762011623852957', 1, '2020-01-01'), (2, 1, 1, 1, N'CH5604835012345678009', 1, '2021-04-01')");
+            // payout accounts at the cantonal bank, paid from the company's account there; January's payments prepared
+            db.Execute("INSERT INTO sal_bankenstamm (bcnummer, Bank_Institut, plz, ort) VALUES (N'762', N'Zürcher Kantonalbank', N'8001', N'Zürich')");
+            var bank = System.Convert.ToInt32(db.Execute("SELECT key_bank FROM sal_bankenstamm WHERE bcnummer = N'762'"));
+            db.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp) VALUES (@bank, N'CH4431999123000889012', 2)", new SqlParameter("@bank", bank));
+            var firmakonto = System.Convert.ToInt32(db.Execute("SELECT kontoid FROM sal_firmakonto WHERE kontonr = N'CH4431999123000889012'"));
+            db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, auszahlungstyp, kontonr, Iban, fk_clearingnr, fk_firmakontonr, vondatum) VALUES " +
+                       "(1, 1, 1, 2, N'CH9300762011623852957', 1, @bank, @konto, '2020-01-01'), (2, 1, 1, 2, N'CH5604835012345678009', 1, @bank, @konto, '2021-04-01')",
+                new SqlParameter("@bank", bank), new SqlParameter("@konto", firmakonto));
+            db.Execute("INSERT INTO sal_jahrauszahlung (fk_lohnlauf, fk_mitarbeiter, mitarbeiter_persnr, mitarbeiter_name, mitarbeiter_vorname, auszahlungsprioritaet, auszahlungstyp, " +
+                       "kontonr, clearingnr, betrag, valutadatum, unterschriftsdatum, bezahlt, markiert) VALUES " +
+                       "(1, 1, N'100', N'Meier', N'Anna', 1, 2, N'CH9300762011623852957', N'762', 5682, '2026-01-25', '2026-01-24', 0, 1), " +
+                       "(1, 2, N'200', N'Huber', N'Beat', 1, 2, N'CH5604835012345678009', N'762', 4735, '2026-01-25', '2026-01-24', 0, 1)");
 
             void Salary(int employee, int position, int salaryType, double amount) =>
                 db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES " +
