@@ -4,6 +4,10 @@ namespace Commons
     {
         Ready = 0,
         Berechnet = 1,
-        NachfolgendeBerechnung = 2 
+        NachfolgendeBerechnung = 2,
+
+        // the names the main program (028) uses
+        Bereit = Ready, LohnlaufVerarbeitet = Berechnet, NachfolgenderLohnlaufVerarbeitet = NachfolgendeBerechnung,
+        Released = Berechnet, Archived = NachfolgendeBerechnung
     }
 }

@@ -414,7 +414,7 @@ CREATE TABLE [dbo].[sal_kstverteilung] (
 );
 GO
 CREATE TABLE [dbo].[sal_lauweis_loa] (
-    [fk_loa] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lauweis_loa] PRIMARY KEY,
+    [fk_loa] int NOT NULL CONSTRAINT [PK_sal_lauweis_loa] PRIMARY KEY,
     [LA_1] bit NOT NULL DEFAULT 0,
     [LA_21] bit NOT NULL DEFAULT 0,
     [LA_22] bit NOT NULL DEFAULT 0,
@@ -439,6 +439,8 @@ CREATE TABLE [dbo].[sal_lauweis_loa] (
     [bemerkung] nvarchar(255) NULL,
     [LA_14] bit NOT NULL DEFAULT 0,
     [LA_15] bit NOT NULL DEFAULT 0,
+    [LA_F] bit NOT NULL DEFAULT 0,
+    [LA_G] bit NOT NULL DEFAULT 0,
     [LA_15_Bezeichnung0] nvarchar(255) NULL,
     [LA_15_Bezeichnung1] nvarchar(255) NULL,
     [LA_15_Bezeichnung2] nvarchar(255) NULL,

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
 using SM2.BIZ.Model;
+using SM2.BIZ.ISO20022.IsoModel;
 
 namespace SM2.BIZ
 {
@@ -108,14 +109,12 @@ namespace SM2.BIZ
         /// Bereitet die Auszahlungen des Lohnlaufs für die Mitarbeiter auf: der Auszahlungsbetrag ist die Summe der
         /// Nettolohnarten (b_netto = 1) des Lohnlaufs; er geht nach Priorität auf die Auszahlungskonten des Mitarbeiters
         /// (sal_mitarbeiterauszahlung, gültig am Valutadatum): Konten mit Fixbetrag erhalten diesen, das letzte den Rest.
-        /// Ohne Konto entsteht eine Auszahlung mit Fehler. Schon aufbereitete, nicht bezahlte Auszahlungen werden ersetzt.
+        /// Ohne Konto entsteht eine Auszahlung mit Fehler. Gespeichert werden sie erst nach dem <see cref="ZahlungConverter"/>.
         /// </summary>
-        public int ZahlungAufbereiten(LohnLaufStruct lohnlauf, DateTime valuta, DateTime unterschrift, IEnumerable<sal_mitarbeiter> mitarbeiter)
+        public List<IExtendedPayment> ZahlungAufbereiten(LohnLaufStruct lohnlauf, DateTime valuta, DateTime unterschrift, IEnumerable<sal_mitarbeiter> mitarbeiter)
         {
             var netto = new HashSet<int>(new Lohnart().Data(true).Where(x => x.b_netto == 1).Select(x => x.key.Key_Lohnart));
-            Session.ExecuteNonQuery("DELETE FROM sal_jahrauszahlung WHERE fk_lohnlauf = @p0 AND bezahlt = 0", new[] { "p0" }, new object[] { lohnlauf.key_Lohnlauf });
-            Session.DropIdentityMap();
-            var n = 0;
+            var result = new List<IExtendedPayment>();
             foreach (var ma in mitarbeiter)
             {
                 var rows = Session.ExecuteQuery("SELECT FK_Lohnart, SUM(Betrag) FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_Pers = @p1 GROUP BY FK_Lohnart",
@@ -123,39 +122,36 @@ namespace SM2.BIZ
                 var betrag = Math.Round(rows.Where(r => netto.Contains(Convert.ToInt32(r.Values[0]))).Sum(r => Convert.ToDouble(r.Values[1])), 2);
                 if (betrag <= 0)
                     continue;
-                var konten = Session.ExecuteQuery("SELECT prioritaet, auszahlungstyp, auszahlungsart, kontonr, fk_clearingnr, fixbetrag FROM sal_mitarbeiterauszahlung "
+                var konten = Session.ExecuteQuery("SELECT prioritaet, auszahlungstyp, auszahlungsart, kontonr, fk_clearingnr, fixbetrag, fk_firmakontonr FROM sal_mitarbeiterauszahlung "
                     + "WHERE fk_mitarbeiter = @p0 AND (vondatum IS NULL OR vondatum <= @p1) AND (bisdatum IS NULL OR bisdatum >= @p1) ORDER BY prioritaet",
                     new[] { "p0", "p1" }, new object[] { ma.key_mitarbeiter, valuta }).ResultSet[0].Rows;
                 var rest = betrag;
                 if (konten.Length == 0)
                 {
-                    Neu(lohnlauf, ma, valuta, unterschrift, null, rest, "Keine Auszahlungsart definiert").Save();
-                    n++;
+                    result.Add(Neu(ma, null, rest, "Keine Auszahlungsart definiert"));
                     continue;
                 }
                 for (var i = 0; i < konten.Length && rest > 0; i++)
                 {
                     var fix = konten[i].Values[5] is DBNull || konten[i].Values[5] == null ? 0 : Convert.ToDouble(konten[i].Values[5]);
                     var teil = i == konten.Length - 1 || fix <= 0 ? rest : Math.Min(fix, rest);
-                    Neu(lohnlauf, ma, valuta, unterschrift, konten[i].Values, teil, null).Save();
+                    result.Add(Neu(ma, konten[i].Values, teil, null));
                     rest = Math.Round(rest - teil, 2);
-                    n++;
                 }
             }
-            return n;
+            return result;
         }
 
-        private static sal_jahrauszahlung Neu(LohnLaufStruct ll, sal_mitarbeiter ma, DateTime valuta, DateTime unterschrift, object[] konto, double betrag, string fehler)
+        private static IExtendedPayment Neu(sal_mitarbeiter ma, object[] konto, double betrag, string fehler)
         {
             int? I(object o) => o == null || o is DBNull ? (int?)null : Convert.ToInt32(o);
             var clearing = I(konto?[4]);
-            return new sal_jahrauszahlung(Session)
+            return new ExtendedPayment
             {
-                fk_lohnlauf = ll.key_Lohnlauf, fk_mitarbeiter = ma.key_mitarbeiter, mitarbeiter_persnr = ma.PersNr,
-                mitarbeiter_name = ma.Name, mitarbeiter_vorname = ma.Vorname, auszahlungsprioritaet = I(konto?[0]) ?? 0,
-                auszahlungstyp = I(konto?[1]), auszahlungsart = I(konto?[2]), kontonr = konto?[3] as string,
-                clearingnr = clearing == null ? null : Session.GetObjectByKey<sal_bankenstamm>(clearing.Value)?.bcnummer,
-                betrag = betrag, valutadatum = valuta, unterschriftsdatum = unterschrift, markiert = fehler == null ? 1 : 0, Errors = fehler
+                MitarbeiterKey = ma.key_mitarbeiter, PersNr = ma.PersNr, Name = ma.Name, Vorname = ma.Vorname, Prioritaet = I(konto?[0]) ?? 0,
+                Auszahlungstyp = I(konto?[1]), Auszahlungsart = I(konto?[2]), Kontonr = konto?[3] as string,
+                Clearingnr = clearing == null ? null : Session.GetObjectByKey<sal_bankenstamm>(clearing.Value)?.bcnummer,
+                FirmaKonto = I(konto?[6]), Betrag = betrag, Errors = fehler
             };
         }
     }

@@ -96,7 +96,7 @@ namespace SM2.BIZ
             LoerCache.DeleteAllCache();
         }
 
-        /// <summary>Speichert importierte Lohnarten; bestehende nur mit <paramref name="ueberschreiben"/>.</summary>
+        /// <summary>Speichert importierte Lohnarten (exportierte mit Lohnausweis-Zuordnung und Basen); bestehende nur mit <paramref name="ueberschreiben"/>.</summary>
         public int Save(IEnumerable<LoaStruct> list, bool ueberschreiben)
         {
             var n = 0;
@@ -105,6 +105,14 @@ namespace SM2.BIZ
                 if (!ueberschreiben && DataClass(loa.Key_Lohnart) != null)
                     continue;
                 Save(loa, true);
+                if (loa is SalaryItem item)
+                {
+                    new LohnartIndivBasen().Set(item.Key_Lohnart, item.IndividuelleBasen);
+                    if (item.Lohnausweis != null)
+                        new LA_Loa().Save(item.Lohnausweis);
+                    else
+                        new LA_Loa().Delete(item.Key_Lohnart);
+                }
                 n++;
             }
             return n;

@@ -5,6 +5,7 @@ using Commons;
 using DevExpress.Xpo;
 using Payroll.Model;
 using SM2.BIZ.Parser;
+using SM2.BIZ.Service;
 using Xunit;
 
 namespace SM2.BIZ.Tests.Salary
@@ -112,14 +113,26 @@ namespace SM2.BIZ.Tests.Salary
             Assert.Equal(2433.60, Betrag(stunde, ll, 6500), 2);
             Assert.True(Lohnlauf.HatJahresDaten(ll));
 
-            // payments: the net wage to the employee's account, the hourly-paid one without an account gets an error
+            // payments: the net wage to each employee's account, paid from the company's account; the pain.001 file read back
+            _db.Execute("INSERT INTO sal_firmakonto (kontonr, auszahlungstyp) VALUES ('CH5604835012345678009', 5)");
             _db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, kontonr) VALUES (@m, 1, 1, 'CH9300762011623852957')",
                 new SqlParameter("@m", personen[0].key_mitarbeiter));
-            var mitarbeiter = personen.Select(p => XpoDefault.Session.GetObjectByKey<sal_mitarbeiter>(p.key_mitarbeiter)).ToList();
-            Assert.Equal(2, new Jahrauszahlung().ZahlungAufbereiten(Lohnlauf.Data(ll), new DateTime(2026, 1, 25), new DateTime(2026, 1, 24), mitarbeiter));
+            _db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, kontonr) VALUES (@m, 1, 1, 'CH4431999123000889012')",
+                new SqlParameter("@m", personen[1].key_mitarbeiter));
+            var valuta = DateTime.Today.AddDays(3);
+            new PaymentsService().GeneratePayments(ll, DateTime.Today, valuta, null);
             var zahlungen = new Jahrauszahlung().GetAuszahlungen(ll);
-            Assert.Contains(zahlungen, z => z.fk_mitarbeiter == personen[0].key_mitarbeiter && z.betrag == 5616.00 && z.kontonr == "CH9300762011623852957" && z.Errors == null);
-            Assert.Contains(zahlungen, z => z.fk_mitarbeiter == personen[1].key_mitarbeiter && z.betrag == 2433.60 && z.Errors != null);
+            Assert.Equal(2, zahlungen.Count(z => z.Errors == null && z.firma_kontonr == "CH5604835012345678009"));
+
+            var files = new Iso20022_2025.Iso20022Factory().GenerateFiles(zahlungen.Select(z => z.key_zahlung).ToList(), valuta);
+            var doc = System.Xml.Linq.XDocument.Parse(files["CH5604835012345678009"]);
+            System.Xml.Linq.XNamespace ns = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.09";
+            Assert.Equal("2", doc.Descendants(ns + "NbOfTxs").First().Value);
+            Assert.Equal("8049.60", doc.Descendants(ns + "CtrlSum").First().Value);
+            Assert.Equal("CH5604835012345678009", doc.Descendants(ns + "DbtrAcct").Single().Descendants(ns + "IBAN").Single().Value);
+            var tx = doc.Descendants(ns + "CdtTrfTxInf").Select(t => (iban: t.Descendants(ns + "IBAN").Single().Value, amount: t.Descendants(ns + "InstdAmt").Single().Value)).ToList();
+            Assert.Contains(("CH9300762011623852957", "5616.00"), tx);
+            Assert.Contains(("CH4431999123000889012", "2433.60"), tx);
         }
 
         [Fact]
