@@ -359,6 +359,24 @@ namespace SM2.BIZ
             };
         }
 
+        /// <summary>The salary-certificate settings of a position (-1 = the company's defaults).</summary>
+        public ISalaryStatement Convert(sal_NLA2 row) => NLA2Dao.ToSalaryStatement(row);
+
+        /// <summary>The side occupations of an employee in a salary run (QST: total activity rate or salary).</summary>
+        public IOtherActivities Convert(QstNebenbeschäftigung n)
+        {
+            if (n == null)
+                return null;
+            return new OtherActivities
+            {
+                EmployeeId = n.MitarbeiterId,
+                SalaryCycle = Convert(XpoDefault.Session.GetObjectByKey<sal_firmaLohnlaeufe>(n.LohnlaufId)),
+                TotalActivityRate = (decimal?)n.Pensum,
+                TotalSalaryValue = (decimal?)n.QstLohn,
+                Type = (int)n.Typ,
+            };
+        }
+
         /// <summary>The employee as the history row recorded it at a salary run.</summary>
         public IEmployeeHistory Convert(sal_mitarbeiter_h h)
         {
