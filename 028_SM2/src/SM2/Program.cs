@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 [assembly: System.Reflection.AssemblyVersion("4.2.2.1002")]
 [assembly: System.Reflection.AssemblyFileVersion("4.2.2.1002")]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SM2.Tests")]
 
 namespace SM2
 {

@@ -15,7 +15,7 @@ namespace SM2.BIZ.Tests.Core
     // What the admin program leaves behind for the main program's first start: a new master database (made as the admin
     // program's CreateMasterDBForm makes it), the DB server, a user with the role "User" and a password set, and a client
     // of that user (a client database from the client schema, registered through 024's client service). The application
-    // data folder (saved logins) is a fresh temporary one.
+    // data folder (saved logins, the admin program's master-DB server list) is a fresh temporary one.
     public class MasterDatabase : IDisposable
     {
         public const string Login = "anna", Password = "Anna.Test1";
@@ -26,6 +26,9 @@ namespace SM2.BIZ.Tests.Core
         {
             Directory.CreateDirectory(_root);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _root);
+            // The server list of the admin program's master-DB page, which the main program's login form offers.
+            Directory.CreateDirectory(Path.Combine(_root, "Obbenix Solutions AG", "Payroll"));
+            File.WriteAllText(Path.Combine(_root, "Obbenix Solutions AG", "Payroll", "MasterDB"), ClientDatabase.Server + Environment.NewLine);
             Client = new ClientDatabase();
 
             var sa = new SqlConnectionStringBuilder { DataSource = ClientDatabase.Server, UserID = "sa", Password = "Payroll.Sa1" };

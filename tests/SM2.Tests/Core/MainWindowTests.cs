@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SM2.BIZ;
+using Xunit;
+
+namespace SM2.Tests.Core
+{
+    /// <summary>
+    /// The main window after the login: it loads the user's only client and checks the licence, and each accordion element
+    /// and menu entry opens its page or dialog (tested behind the licence check, on the connected client).
+    /// </summary>
+    [Collection("main")]
+    public class MainWindowTests
+    {
+        private readonly MainProgram _program;
+
+        public MainWindowTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        [Fact]
+        public void OnlyClientIsLoadedAndItsMissingLicenceStopsTheStart()
+        {
+            var window = _program.Window;
+            Assert.Equal(_program.Master.Client.Catalog, SessionManager.Current.Credentials.Client.Catalog);
+            Assert.Equal(_program.Master.Client.Catalog, new SM2.BIZ.Service.CredentialsService().GetLastUsed().Client.Catalog);
+            // The licence message, then the confirmation of the closing it causes (declined by the test).
+            Assert.Equal(new[] { CommonsUI.Properties.Resources.Preconditions_Lizenz, SM2.Properties.Resources.MainForm_MainForm_FormClosing_Beenden },
+                _program.StartMessages);
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "HomeForm");
+            Assert.False(window.IsDisposed);
+        }
+
+        [Theory]
+        [InlineData("accordionControlElementPrerecordedData_Click", "VorerfassungTabelleForm")]
+        [InlineData("accordionControlElementCalculation_Click", "LohnerstellungForm")]
+        [InlineData("accordionControlElementPayments_Click", "PaymentsForm")]
+        [InlineData("accordionControlElementAccounting_Click", "MainAccountingForm")]
+        [InlineData("accordionControlElementSalaryCycleEndProcess_Click", "SalaryCycleFixForm")]
+        [InlineData("accordionControlElementDataDelete_Click", "XtraFormDataLöschen")]
+        [InlineData("accordionControlElementESD_Click", "MainElmForm")]
+        [InlineData("accordionControlElementEndOfMonth_Click", "SalarySheetPublishForm")]
+        [InlineData("accordionControlElementEndOfYear_Click", "SalaryCertificatePublishForm")]
+        [InlineData("accordionControlElementEndOfYearProcessing_Click", "JahresabschlussLLChooser")]
+        [InlineData("accordionControlElementEmployee_Click", "PersonalSearchForm")]
+        [InlineData("accordionControlElementCompany_Click", "MainFirmaForm")]
+        [InlineData("accordionControlElementSalaryRules_Click", "LohnartenSearchForm")]
+        [InlineData("accordionControlElementSalaryCycle_Click", "LohnlaufPlanungMainForm")]
+        [InlineData("accordionControlElementInsurances_Click", "InsuranceTabelleForm")]
+        [InlineData("accordionControlElementFA_Click", "MainReWeForm")]
+        [InlineData("accordionControlElementHelpTables_Click", "MainHilfstabellenForm")]
+        [InlineData("accordionControlElementGlobalMutations_Click", "MainGlobalActionForm")]
+        [InlineData("accordionControlElementFavorit_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementReportEmployee_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementReportSalary_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementReportFA_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementReportYearly_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementAll_Click", "MainReportSearchForm")]
+        [InlineData("accordionControlElementExport_Click", "MainExportForm")]
+        [InlineData("barButtonItemHome_ItemClick", "HomeForm")]
+        [InlineData("barButtonItemExtrasOptions_ItemClick", "MainOptionForm")]
+        [InlineData("barButtonItemClientChange_ItemClick", "ClientChangeDialog")]
+        [InlineData("barButtonItemImportBankData_ItemClick", "XtraFormBankImport")]
+        [InlineData("barButtonItemImportMunicipalities_ItemClick", "XtraFormPLZImport")]
+        [InlineData("barButtonItemImportSalaryRules_ItemClick", "XtraFormLoaImport")]
+        [InlineData("barButtonItemImportEmployeeData_ItemClick", "ImportPersonForm")]
+        [InlineData("barButtonItemImportPrerecordedData_ItemClick", "ImportVorerfassung")]
+        [InlineData("barButtonItemExportEmployeeData_ItemClick", "ExportPersonForm")]
+        [InlineData("barButtonItemExportSalaryRules_ItemClick", "XtraFormLoaExport")]
+        [InlineData("barButtonItemExtraImportLogView_ItemClick", "ImportLogsForm")]
+        [InlineData("barButtonItemAdressCheck_ItemClick", "StructuredAddressValidateForm")]
+        [InlineData("barButtonItemReleaseNotes_ItemClick", "ReleaseNotesForm")]
+        [InlineData("barButtonItemOnlineDoc_ItemClick", "OnlineDocumentationForm")]
+        [InlineData("barButtonItemUserDetails_ItemClick", "UserProfileForm")]
+        [InlineData("barButtonItemExtrasStdReports_ItemClick", "ImportExportReportsDialog1")]
+        [InlineData("barButtonItemDeEncrypt_ItemClick", "DeEncryptForm")]
+        [InlineData("barButtonItemExtrasSeqLL_ItemClick", "SequentialLLCalculationForm")]
+        [InlineData("statusbarSalaryCycle_ItemClick", "LohnlaufPlanungMainForm")]
+        public void EntryOpensItsPageOrDialog(string handler, string opened)
+        {
+            var window = _program.Window;
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<string> shown;
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.Cancel))
+            {
+                MainProgram.Click(window, handler);
+                MainProgram.Pump(() => dialogs.Seen.Count > 0 || Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible));
+                shown = dialogs.Seen.Select(x => x.Type).ToList();
+            }
+            var open = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList();
+            shown.AddRange(open.Select(f => f.GetType().Name));
+            foreach (var form in open)
+                form.Close();
+            Application.DoEvents();
+            Assert.Contains(opened, shown);
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SM2.BIZ;
+using SM2.BIZ.Tests;
+using SM2.BIZ.Tests.Core;
+using SM2.Forms;
+using SM2.Forms.Main;
+using Xunit;
+
+namespace SM2.Tests
+{
+    /// <summary>
+    /// The main program's first run on a machine where the admin program made the master database, a user with one client
+    /// (with its first salary run) and the server list (<see cref="MasterDatabase"/>). <see cref="Window"/> is the main window of that user, started as
+    /// Program.Main starts it; it loads the only client and checks its licence, which refuses (no licence for the client's
+    /// company): the licence message is answered, closing is declined, and the window stays with the client connected,
+    /// so that tests of its menu begin behind the licence check.
+    /// </summary>
+    public class MainProgram : IDisposable
+    {
+        private MainForm _window;
+
+        public MasterDatabase Master { get; } = new MasterDatabase();
+
+        public MainProgram()
+        {
+            // The client's salary plan: its first run (January) is the current one.
+            var lohnlauf = new Lohnlauf();
+            var januar = lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, 1, 31)));
+            Master.Client.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = 1 WHERE key_Lohnlauf = @l", new SqlParameter("@l", januar));
+        }
+
+        /// <summary>The captions of the message boxes the start of <see cref="Window"/> showed, in order.</summary>
+        public List<string> StartMessages { get; } = new List<string>();
+
+        internal MainForm Window => _window ?? (_window = Start());
+
+        /// <summary>The login form filled in and confirmed the way the user does it (server from the server list).</summary>
+        public static XtraFormLogin LogIn(string login, string password)
+        {
+            var form = new XtraFormLogin();
+            form.Show();
+            Application.DoEvents();
+            form.LoginText = login;
+            form.PasswordText = password;
+            Find<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEditMdb").EditValue = ClientDatabase.Server;
+            Click(form, "simpleButtonAnmelden_Click");
+            return form;
+        }
+
+        private MainForm Start()
+        {
+            var login = LogIn(MasterDatabase.Login, MasterDatabase.Password);
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            login.Close();
+            var window = new MainForm(new ClientCtx(login.Credentials, login.AuthContext, new Dictionary<string, object>(), null));
+            using (var dialogs = new Dialogs(DialogResult.No))
+            {
+                window.Show();
+                Pump(() => dialogs.Seen.Count >= 2);
+                StartMessages.AddRange(dialogs.Seen.Select(x => x.Caption));
+            }
+            return window;
+        }
+
+        /// <summary>Runs the UI thread's messages until the condition holds (at most a minute).</summary>
+        public static void Pump(Func<bool> until)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!until() && watch.Elapsed < TimeSpan.FromMinutes(1))
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control =>
+            root.Controls.Find(name, true).OfType<T>().First();
+
+        /// <summary>Runs a form's event handler the way a click runs it (handlers are private to the form).</summary>
+        public static void Click(object form, string handler, EventArgs args = null)
+        {
+            var method = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            method.Invoke(form, new object[] { form, args ?? (method.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null) });
+        }
+
+        /// <summary>
+        /// Answers every modal window (dialog or message box) that opens meanwhile with one result, noting its type and
+        /// caption (a timer of the UI thread looks for them).
+        /// </summary>
+        public sealed class Dialogs : IDisposable
+        {
+            private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 200 };
+            private readonly HashSet<Form> _known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+
+            public List<(string Type, string Caption)> Seen { get; } = new List<(string, string)>();
+
+            public Dialogs(DialogResult answer)
+            {
+                _timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && _known.Add(f)).ToList())
+                    {
+                        Seen.Add((dialog.GetType().Name, dialog.Text));
+                        dialog.DialogResult = answer;
+                    }
+                };
+                _timer.Start();
+            }
+
+            public void Dispose()
+            {
+                _timer.Stop();
+                _timer.Dispose();
+            }
+        }
+
+        public void Dispose()
+        {
+            if (_window != null)
+            {
+                // Closing asks for confirmation, then logs off.
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    _window.Close();
+                    Pump(() => _window.IsDisposed);
+                }
+            }
+            Master.Dispose();
+        }
+    }
+
+    [CollectionDefinition("main")]
+    public class MainCollection : ICollectionFixture<MainProgram> { }
+}
