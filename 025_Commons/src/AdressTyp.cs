@@ -12,6 +12,9 @@ namespace Commons {
         Arbeitswohnsitz = 2,
 
         // Other names callers use for the same values.
-        Adresse = Heimadresse, PRIMARY = Heimadresse
+        Adresse = Heimadresse, PRIMARY = Heimadresse,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        FM = Heimadresse, FM_AUSLAND = Heimadresse
     }
 }

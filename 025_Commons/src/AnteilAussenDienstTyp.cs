@@ -14,6 +14,9 @@ namespace Commons
         Pauschal_VorabbescheidKt = 3,
 
         // Other names callers use for the same values.
-        Effective = Effektiv, LumpSumFromJobTitle = PauschalNachFkBerufsGruppe, LumpSumWithApprovalFromCantonalTaxOffice = Pauschal_VorabbescheidKt
+        Effective = Effektiv, LumpSumFromJobTitle = PauschalNachFkBerufsGruppe, LumpSumWithApprovalFromCantonalTaxOffice = Pauschal_VorabbescheidKt,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        GenehmigtDurchKanton = Pauschal_VorabbescheidKt
     }
 }

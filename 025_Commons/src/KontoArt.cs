@@ -18,6 +18,13 @@ namespace Commons
         // Other names callers use for the same values.
         BAR = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,
         // A company account (payouts and accounting): checked like a bank account, its clearing taken from the IBAN.
-        NurFibu = Bank
+        NurFibu = Bank,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        Konto = Bank, Iban = Bank, Europa = Bank, Individuell = Bank, Personenkonto = Bank,
+
+        // Member of another version of this enum, numbered after the existing ones: the payout goes to the employee's
+        // standard account (no account of its own to check).
+        Gesamtclearing = 8, Standardkonto = Gesamtclearing
     }
 }

@@ -15,6 +15,9 @@ namespace Commons
 		[LocalizedDescription("LSE_BeruflicheStellungdesArbeitnehmers", typeof(Properties.Resources))]
 		BeruflicheStellungdesArbeitnehmers = 3,
 		[LocalizedDescription("LSE_ArbeitsVertrag", typeof(Properties.Resources))]
-		ArbeitsVertrag = 4
-	}
+		ArbeitsVertrag = 4,
+
+		// Other names the payout and QST screens of the personnel pages use for the same values.
+        Unbestimmt = Keine
+    }
 }

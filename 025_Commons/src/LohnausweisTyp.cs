@@ -10,6 +10,9 @@ namespace Commons
         B_Rentenbescheinigung = 1,
 
         // Other names callers use for the same values.
-        Salary = A_Lohnausweis, Annuity = B_Rentenbescheinigung
+        Salary = A_Lohnausweis, Annuity = B_Rentenbescheinigung,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        BisExpat = A_Lohnausweis
     }
 }

@@ -12,6 +12,9 @@ namespace Commons
         NoTimeConstraint = 2,
 
         // Other names callers use for the same values.
-        MonatlicheLohnzahlung = Monthly, StundenOderLektionenlohnzahlung = Hourly, LohnzahlungOhneBegrenzung = NoTimeConstraint
+        MonatlicheLohnzahlung = Monthly, StundenOderLektionenlohnzahlung = Hourly, LohnzahlungOhneBegrenzung = NoTimeConstraint,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        MONATSLOHN = Monthly, STUNDENLOHN = Hourly, OHNE_ZEITBANG = NoTimeConstraint
     }
 }

@@ -22,6 +22,10 @@ namespace Commons
         [LocalizedDescription("MitBeteiligungOhneStEinkommen_FictitiousParticipation", typeof(Properties.Resources))]
         FictitiousParticipation = 3,
         [LocalizedDescription("MitBeteiligungOhneStEinkommen_UnquotedOptions", typeof(Properties.Resources))]
-        UnquotedOptions = 4
+        UnquotedOptions = 4,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        SonstigeVergütungen = AnwartschaftlicheRechte, KindheitsausbildungOderQualifizierendesJobtraining = Veräusserungssperre,
+        MitarbeiterbeteiligungAnwärterprämieBesitzanteileAktienwertSpitzengehälter = NichtBewertbareOptionen, Versicherungsleistungen = NichtBörsenkotiertOderGesperrt
     }
 }

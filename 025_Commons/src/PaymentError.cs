@@ -74,5 +74,8 @@ namespace Commons
         ERROR_KEIN_RESTBETRAG_KONTO = 100011,
         [LocalizedDescription("PaymentError_ERROR_MITHOUSENRFEHLT", typeof(Properties.Resources))]
         ERROR_MITHOUSENRFEHLT = 100012,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        UNGÜLTIGE_IBAN = ERROR_KTO_NOT_IBAN, IbanValidateError = ERROR_KTO_NOT_IBAN, C_IBAN = ERROR_KTO_NOT_IBAN
     }
 }

@@ -25,6 +25,9 @@ namespace Commons
         Austritt = austritt, AUSTRITT = austritt,
         Mutation = mutation, MUTATION = mutation,
         Anmeldung = eintritt, Abmeldung = austritt,
-        Neueintritt = eintritt, Abgang = austritt, allg = mutation, Aenderung = mutation, Personen = mutation, Pers = mutation, Korrektur = mutation
+        Neueintritt = eintritt, Abgang = austritt, allg = mutation, Aenderung = mutation, Personen = mutation, Pers = mutation, Korrektur = mutation,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        Persönlich = mutation
     }
 }

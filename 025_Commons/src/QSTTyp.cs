@@ -12,6 +12,9 @@ namespace Commons
         Aperiodisch,
 
         // Other names callers use for the same values.
-        Monatlich_tatsächlich = Periodisch, SonstigeBezuege = Aperiodisch
+        Monatlich_tatsächlich = Periodisch, SonstigeBezuege = Aperiodisch,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        P = None, KANTON = None, A = Periodisch, B = Aperiodisch
     }
 }

@@ -39,6 +39,15 @@ namespace Commons
         Eintrittskorrektur = 5,
 
         // Other names callers use for the same values.
-        EINTRITTSKORREKTUR = Eintrittskorrektur
+        EINTRITTSKORREKTUR = Eintrittskorrektur,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        IGNORIEREN = Code, Persönlich = Code, QST_KORRIGIEREN = CodeUndLohn, QST_Lohn = CodeUndLohn,
+        IGNORIEREN_UND_BETRAG_ZUWEISEN = Prozent, Ansatz_Änderung = Prozent, IGNORIEREN_UND_ABZUG_ZUWEISEN = Abzug, Aperiodisch = Abzug,
+        QSTBETRAG_VON_KSTV_NACH_LOHNLAUF = Stornierung,
+
+        // Members of another version of this enum, numbered after the existing ones: deductions recalculated from the
+        // special-payment (SoBZ) rules or from changed tariff tables.
+        Umrechnung_SoBZ = 6, Umrechnung_Tabellen = 7
     }
 }

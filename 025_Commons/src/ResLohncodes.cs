@@ -16,6 +16,15 @@ namespace Commons
         AHV_GERINGFÜGIGESLOHN = 7512,
         RES_LC13 = 7513,
         RES_LC14 = 7514,
-        RES_LC15 = 7515
+        RES_LC15 = 7515,
+
+        // Other names the personnel pages use for the same values.
+        _13MonLohnAusschl = MONATSLOHN_13
+    }
+
+    /// <summary>Values of a yes/no reserve wage code of a position (sal_mitarbeiterreslohncode.ResLohncodeWert); 0 = no, the default of a new row.</summary>
+    public enum ResLohncodeValue
+    {
+        JA_NEIN_N = 0
     }
 }

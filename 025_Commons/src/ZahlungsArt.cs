@@ -14,6 +14,9 @@ namespace Commons
         Prozent,
 
         [LocalizedDescription(nameof(Resources.ZahlungsArt_Lohnart), typeof(Resources))]
-        Lohnart
+        Lohnart,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        PRO_STUNDE = Fix, Spezifischer_Festbetrag = Fix, PRO_LOHNART = Prozent, Spezifischer_Prozentsatz = Prozent, PRO_KOMMISION = Lohnart, LOA = Lohnart
     }
 }

@@ -14,6 +14,11 @@ namespace Commons
         IBAN = 3,
 
         [LocalizedDescription(nameof(Resources.ZahlungsTyp_AUSLAND_NOT_EUR), typeof(Resources))]
-        AUSLAND_NOT_EUR = 4
+        AUSLAND_NOT_EUR = 4,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        C_DTA_INLAND = INLAND, DTA2 = INLAND, Saläre_Zahlungen_Bankverbindung_DTA_Datei = INLAND,
+        C_DTA_INLAND_PELNERIX = IBAN, C_DTA_IBAN_AUSLAND = IBAN, SEPA_pain001 = IBAN, Saläre_Zahlungen_Bankverbindung_PDF_Datei = IBAN,
+        C_SWIFT_AUSLAND = AUSLAND, ISO_pain001 = AUSLAND, Saläre_Zahlungen_Bankverbindung_SEPA_Datei = AUSLAND
     }
 }

@@ -49,6 +49,9 @@ namespace Commons
         Unbekannt = Unb, Heimatlos = Unb,
         Eingetragene_Partnerschaft = Ep, EINGETRAGENE_PARTNERSCHAFT = Ep, EingetragenPartnerschaft = Ep, IngetragenePartnerschaft = Ep,
         Eingetragene_Partnerschaft_aufgelöst = Gerge, GELÖSTE_PARTNERSCHAFT = Gerge,
-        GleichgeschlechtlichePartnerschaft = Ep, IN_ELIPARTNERSCHAFT = Ep, AufgelosteGleichgeschlechtlichePartnerschaft = Gerge
+        GleichgeschlechtlichePartnerschaft = Ep, IN_ELIPARTNERSCHAFT = Ep, AufgelosteGleichgeschlechtlichePartnerschaft = Gerge,
+
+        // Other names the payout and QST screens of the personnel pages use for the same values.
+        Witwe = Verw, Konkursverlustig = Verw, Unmündig = Ledg, GESTORBENE_PARTNERSCHAFT = Duto, KEINE_EINE_PAARBESTAND = Unb, NULLSTEUER_1 = Gerg, NULLSTEUER_2 = Versch
     }
 }

@@ -44,6 +44,8 @@ namespace CommonsUI
 			// the names of the personnel and global-mutation screens
 			Notification = SetLabel, Notify = SetLabel, NotifyProgress = SetLabel, UpdateText = SetLabel, SetImageAndText = SetLabel,
 			ProgressStep = SetProgress, ProgressMaxCount = SetMax,
+			SetStep = SetLabel, ProgressChanged = SetProgress, ReportProgress = SetProgress, SetProgressBarPos = SetProgress, SetProgressWithMaxCount = SetProgress,
+			UpdateProgress = SetProgress, NotifyPersonCount = SetMax, UpdateMaxCount = SetMax,
 		}
 
 		private IContainer components = null;

@@ -32,7 +32,10 @@ namespace CommonsUI.UserControls
             ALL,
             TILL_CURRENT_EXCLUSIVE,
             TILL_CURRENT_INCLUSIVE,
-            NEXT_ONE
+            NEXT_ONE,
+
+            // Other names the QST dialogs of the personnel pages use for the same modes.
+            BeforeDateAndStatusLocked = TILL_CURRENT_EXCLUSIVE, ONLY_ACTIVE = TILL_CURRENT_INCLUSIVE
         }
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();

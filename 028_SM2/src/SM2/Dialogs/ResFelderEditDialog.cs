@@ -84,24 +84,24 @@ namespace SM2.Dialogs
             _model.WertDatum = dateEditWert.EditValue == null ? (DateTime?)null : dateEditWert.DateTime;
             _model.WertText = textEditWert.Text;
 
-            // Language slots map in order to the numbered properties, L1 to suffix 0 through L4 to
+            // Language slots map in order to the numbered properties, L0 to suffix 0 through L3 to
             // suffix 3, the same mapping ToUI uses.
-            _model.DatumBez0 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L1);
-            _model.DatumBez1 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L2);
-            _model.DatumBez2 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L3);
-            _model.DatumBez3 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L4);
-            _model.HiddenBez0 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L1);
-            _model.HiddenBez1 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L2);
-            _model.HiddenBez2 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L3);
-            _model.HiddenBez3 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L4);
-            _model.TextBez0 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L1);
-            _model.TextBez1 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L2);
-            _model.TextBez2 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L3);
-            _model.TextBez3 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L4);
-            _model.NumBez0 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L1);
-            _model.NumBez1 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L2);
-            _model.NumBez2 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L3);
-            _model.NumBez3 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L4);
+            _model.DatumBez0 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L0);
+            _model.DatumBez1 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L1);
+            _model.DatumBez2 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L2);
+            _model.DatumBez3 = multiLanguageInputControlDateBez.MultiLanguageItem.Get(Language.L3);
+            _model.HiddenBez0 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L0);
+            _model.HiddenBez1 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L1);
+            _model.HiddenBez2 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L2);
+            _model.HiddenBez3 = multiLanguageInputControlHiddenBez.MultiLanguageItem.Get(Language.L3);
+            _model.TextBez0 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L0);
+            _model.TextBez1 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L1);
+            _model.TextBez2 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L2);
+            _model.TextBez3 = multiLanguageInputControlTextBez.MultiLanguageItem.Get(Language.L3);
+            _model.NumBez0 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L0);
+            _model.NumBez1 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L1);
+            _model.NumBez2 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L2);
+            _model.NumBez3 = multiLanguageInputControlNumBez.MultiLanguageItem.Get(Language.L3);
 
             return _model;
         }
@@ -113,25 +113,25 @@ namespace SM2.Dialogs
             // Each caption control gets a newly built MultiLanguageItem, which replaces any
             // earlier text in that control.
             multiLanguageInputControlDateBez.MultiLanguageItem = new MultiLanguageItem("Date")
-                                                                 .Add(Language.L1, model.DatumBez0)
-                                                                 .Add(Language.L2, model.DatumBez1)
-                                                                 .Add(Language.L3, model.DatumBez2)
-                                                                 .Add(Language.L4, model.DatumBez3);
+                                                                 .Add(Language.L0, model.DatumBez0)
+                                                                 .Add(Language.L1, model.DatumBez1)
+                                                                 .Add(Language.L2, model.DatumBez2)
+                                                                 .Add(Language.L3, model.DatumBez3);
             multiLanguageInputControlHiddenBez.MultiLanguageItem = new MultiLanguageItem("Hidden")
-                                                                   .Add(Language.L1, model.HiddenBez0)
-                                                                   .Add(Language.L2, model.HiddenBez1)
-                                                                   .Add(Language.L3, model.HiddenBez2)
-                                                                   .Add(Language.L4, model.HiddenBez3);
+                                                                   .Add(Language.L0, model.HiddenBez0)
+                                                                   .Add(Language.L1, model.HiddenBez1)
+                                                                   .Add(Language.L2, model.HiddenBez2)
+                                                                   .Add(Language.L3, model.HiddenBez3);
             multiLanguageInputControlNumBez.MultiLanguageItem = new MultiLanguageItem("Num")
-                                                                .Add(Language.L1, model.NumBez0)
-                                                                .Add(Language.L2, model.NumBez1)
-                                                                .Add(Language.L3, model.NumBez2)
-                                                                .Add(Language.L4, model.NumBez3);
+                                                                .Add(Language.L0, model.NumBez0)
+                                                                .Add(Language.L1, model.NumBez1)
+                                                                .Add(Language.L2, model.NumBez2)
+                                                                .Add(Language.L3, model.NumBez3);
             multiLanguageInputControlTextBez.MultiLanguageItem = new MultiLanguageItem("Text")
-                                                                 .Add(Language.L1, model.TextBez0)
-                                                                 .Add(Language.L2, model.TextBez1)
-                                                                 .Add(Language.L3, model.TextBez2)
-                                                                 .Add(Language.L4, model.TextBez3);
+                                                                 .Add(Language.L0, model.TextBez0)
+                                                                 .Add(Language.L1, model.TextBez1)
+                                                                 .Add(Language.L2, model.TextBez2)
+                                                                 .Add(Language.L3, model.TextBez3);
             // Values go back as decimal because the spin edits hold decimals; a null model value
             // clears the editor instead of showing zero.
             spinEditHiddenWert.EditValue = model.WertHidden == null ? (decimal?)null : Convert.ToDecimal(model.WertHidden);

@@ -204,7 +204,7 @@ namespace SM2.UserControls
             _currentYear = Lohnlauf.Abrechnungsdatum.Year;
             dateEditYear.EditValue = Lohnlauf.Abrechnungsdatum;
 
-            _gridController = new GridWithMultiSelectionController<PersBrowserStruct>(
+            _gridController = (GridWithMultiSelectionController<PersBrowserStruct>)new GridWithMultiSelectionController<PersBrowserStruct>(
                     gridControlEmployees, 
                     new GridControllerSettings
                     {

@@ -152,6 +152,15 @@ namespace CommonsUI.Controllers.Grid
         }
         #region Fluent API
 
+        /// <summary>
+        /// Keeps the layout files of this grid apart from another instance of the same grid in the window.
+        /// </summary>
+        public SimpleGridController<T> LayoutTag(string tag)
+        {
+            _gridViewStateController?.SetTag(tag);
+            return this;
+        }
+
         public SimpleGridController<T> DisableExportMenu()
         {
             _disableExportMenu = true;

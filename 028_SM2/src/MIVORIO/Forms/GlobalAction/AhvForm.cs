@@ -186,7 +186,7 @@ namespace SM2.Forms.GlobalAction
             lookUpCodes.Properties.DataSource = null;
             lookUpCodes.EditValue = null;
 
-            _gridController = new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithMultiSelectionController<MitarbeiterMitLc>)new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
                 .SelectionChangedAction((selection, args) => { labelControlError.Visible =selection.Any(x=>x.LohncodeHistoryBis.HasValue);
                     UpdateExecuteButtonState(); })
                 .DoubleClicAction(item =>

@@ -80,7 +80,7 @@ namespace SM2.Forms.Personal
             // Skips the session and controller setup in the designer, where it is not needed.
             if (DesignMode) return;
 
-            _gridController = new GridWithActionsController<Rectificate>(gridControlDocIds, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<Rectificate>)new GridWithActionsController<Rectificate>(gridControlDocIds, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, InsertRectificate)
                 .DeleteAction(barButtonItemDelete, DeleteRectificate)
                 .FocusedRowChangedAction((i, model) =>

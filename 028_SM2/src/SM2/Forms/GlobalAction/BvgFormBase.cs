@@ -32,6 +32,7 @@ namespace SM2.Forms.GlobalAction
     internal partial class BvgFormBase : ModelControlBase<GlobalActionModel>
     {
         private GridWithMultiSelectionController<MitarbeiterMitLc> _gridController;
+        private string _layoutTag;
         private readonly GlobalMutationenDao _globalMutationenDao = Bootstrapper.GetInstance<GlobalMutationenDao>();
         private readonly IVersicherungDao _versicherungDao = Bootstrapper.GetInstance<IVersicherungDao>();
         private readonly MitarbeiterStelle _mitarbeiterStelleDao = Bootstrapper.GetInstance<MitarbeiterStelle>();
@@ -65,6 +66,9 @@ namespace SM2.Forms.GlobalAction
         }
 
         protected Commons.LohncodePerson Lohncode { get; set; }
+
+        /// <summary>The page's own name for the layout of its employee grid (BVG and BVG2 share this form).</summary>
+        protected void SetTag(string tag) => _layoutTag = tag;
 
         protected override void AfterLoading(bool readOnly)
         {
@@ -100,7 +104,7 @@ namespace SM2.Forms.GlobalAction
             lookUpEditAbzugsart.Properties.DataSource = null;
             lookUpEditAbzugsart.EditValue = null;
 
-            _gridController = new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithMultiSelectionController<MitarbeiterMitLc>)new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
                 .SelectionChangedAction((selection, e) =>
                 {
                     labelControlError.Visible = selection.Any(x => x.LohncodeHistoryBis != null);
@@ -124,7 +128,7 @@ namespace SM2.Forms.GlobalAction
                     x.UseI18nBezeichnung()
                         .UseI18nAbteilung().UseI18nLohnstatus().UseI18nAbzugArt().UseI18nVersicherung()
                         .UseI18nBvgPkBezeichnungl();
-                }).Initialize(true);
+                }).LayoutTag(_layoutTag).Initialize(true);
         }
 
         public override bool ValidateUI()

@@ -72,7 +72,7 @@ namespace SM2.Forms.GlobalAction
 
             // LoadData is the grid's only data source, so every Refresh call re-reads the database
             // and the current source account.
-            _gridController = new GridWithMultiSelectionController<MitarbeiterAuszahlungModel>(gridControlPersonalFirmaKonto, SessionManager.Current)
+            _gridController = (GridWithMultiSelectionController<MitarbeiterAuszahlungModel>)new GridWithMultiSelectionController<MitarbeiterAuszahlungModel>(gridControlPersonalFirmaKonto, SessionManager.Current)
                 .SelectionChangedAction((selection, args) =>
                 {
                     UpdateExecuteButtonState();

@@ -16,5 +16,6 @@ namespace SM2.Forms.GlobalAction
         StelleLohncodes,
         FAK,
         Firmakonto,
+        BUR,
     }
 }

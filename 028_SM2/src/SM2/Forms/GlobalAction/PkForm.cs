@@ -97,7 +97,7 @@ namespace SM2.Forms.GlobalAction
             lookUpEditAbzugsart.Properties.DataSource = null;
             lookUpEditAbzugsart.EditValue = null;
 
-            this._gridController = new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
+            this._gridController = (GridWithMultiSelectionController<MitarbeiterMitLc>)new GridWithMultiSelectionController<MitarbeiterMitLc>(gridControlPersonal, SessionManager.Current.LoggedInUser.Loginname)
                 .SelectionChangedAction((selection, args) =>
                 {
                     this.labelControlError.Visible = selection.Any(x => x.LohncodeHistoryBis != null);

@@ -46,6 +46,7 @@ internal partial class UvgzKtgFormBase : ModelControlBase<GlobalActionModel>
 	private readonly DynAHV _dynAhvDao = Bootstrapper.GetInstance<DynAHV>();
 
 	private GridWithMultiSelectionController<MitarbeiterMitLc> _gridController;
+	private string _layoutTag;
 
 	private readonly Action<int?, string> _notifyProgress = delegate(int? progress, string text)
 	{
@@ -63,6 +64,9 @@ internal partial class UvgzKtgFormBase : ModelControlBase<GlobalActionModel>
 	};
 
 	protected LohncodePerson Lohncode { get; set; }
+
+	/// <summary>The page's own name for the layout of its employee grid (UVGZ1/2 and KTG1/2 share this form).</summary>
+	protected void SetTag(string tag) => _layoutTag = tag;
 
 	public UvgzKtgFormBase()
 	{
@@ -333,7 +337,7 @@ internal partial class UvgzKtgFormBase : ModelControlBase<GlobalActionModel>
 				         .UseI18nVersicherung()
 				         .UseI18nBetriebsteil();
 		         })
-			.Initialize(fetchOnInit: true);
+			.LayoutTag(_layoutTag).Initialize(true);
 	}
 
 	private bool isUVGZ()

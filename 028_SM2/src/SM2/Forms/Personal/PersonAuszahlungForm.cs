@@ -56,7 +56,7 @@ internal partial class PersonAuszahlungForm : ModelControlBase<PersonStelleModel
         comboBoxEditDTASalaerZahl.Properties.Items.Add(_auszahlungsArtItems[AuszahlungsArt.Gutschrift]);
 
         _distributionModelController =
-            new GridWithActionsController<MitarbeiterAuszahlungStruct>(gridControlAuszahlungen, SessionManager.Current.LoggedInUser.Loginname)
+            (GridWithActionsController<MitarbeiterAuszahlungStruct>)new GridWithActionsController<MitarbeiterAuszahlungStruct>(gridControlAuszahlungen, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemDistrAdd, AddDistribution)
                 .EditAction(barButtonItemDistrEdit, EditAuszahlung)
                 .DeleteAction(barButtonItemDistDelete, DeleteDistribution)

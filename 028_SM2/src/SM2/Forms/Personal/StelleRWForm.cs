@@ -79,7 +79,7 @@ namespace SM2.Forms.Personal
         {
             InitializeComponent();
 
-            _gridController = new GridWithActionsController<KostenVerteilungModel>(gridControlRWVerteilung, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<KostenVerteilungModel>)new GridWithActionsController<KostenVerteilungModel>(gridControlRWVerteilung, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, DoInsert)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .DeleteAction(barButtonItemDelete, DoDelete)

@@ -25,7 +25,7 @@ namespace SM2.Forms.Personal.QST
         public EmplQSTCorrForm()
         {
             InitializeComponent();
-            _gridControllerCorrection = new GridWithActionsController<QstKorrekturModel>(gridControlCorrection,
+            _gridControllerCorrection = (GridWithActionsController<QstKorrekturModel>)new GridWithActionsController<QstKorrekturModel>(gridControlCorrection,
                     SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemCorrAdd, DoInsertCorrection)
                 .EditAction(barButtonItemCorrEdit, DoEditCorrection)

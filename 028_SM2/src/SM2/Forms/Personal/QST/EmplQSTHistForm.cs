@@ -57,7 +57,7 @@ namespace SM2.Forms.Personal.QST
 
             _lohncodes = _lohncodesDao.Data(Commons.LohncodePerson.QST);
 
-            _gridControllerHistory = new GridWithActionsController<QstCodeHistoryModel>(gridControlCodeHistory, BIZ.SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerHistory = (GridWithActionsController<QstCodeHistoryModel>)new GridWithActionsController<QstCodeHistoryModel>(gridControlCodeHistory, BIZ.SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemHistAdd, DoInsertHist)
                 .CustomizeColumnsButton(simpleButtonCustHist)
                 .RefreshButton(simpleButtonRefreshHist)

@@ -26,7 +26,7 @@ namespace SM2.Forms.Personal.QST
         public EmplQSTMutationForm()
         {
             InitializeComponent();
-            _gridControllerMutation = new GridWithActionsController<QstMutationModel>(gridControlMaQST, SessionManager.Current.LoggedInUser.Loginname)
+            _gridControllerMutation = (GridWithActionsController<QstMutationModel>)new GridWithActionsController<QstMutationModel>(gridControlMaQST, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemMutAdd, DoInsertMutation)
                 .EditAction(barButtonItemMutEdit, DoEditMutation)
                 .DeleteAction(barButtonItemMutDelete, DoDeleteMutation)
