@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraEditors
 {
-    public partial class NavigatorButton { public NavigatorButton() { } internal NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public string Hint { get; set; } public int ImageIndex { get; set; } = -1; public string Tag { get; set; } }
+    public partial class NavigatorButton : NavigatorButtonBase { public NavigatorButton() { } internal NavigatorButton(NavigatorButtonType t) { ButtonType = t; } public NavigatorButtonType ButtonType { get; } public string Tag { get; set; } }
     public partial class NavigatorButtons
     {
         public NavigatorButton Append { get; } = new NavigatorButton(NavigatorButtonType.Append);
