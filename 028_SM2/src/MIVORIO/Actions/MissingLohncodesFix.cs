@@ -18,6 +18,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.Forms;
 using SM2.UserControls;
+using VersicherungControlsContainer = SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer;
 using Commons;
 using static Commons.API.Data;
 

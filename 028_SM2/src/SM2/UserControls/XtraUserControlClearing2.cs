@@ -81,11 +81,15 @@ namespace SM2.UserControls
             get => searchLookUpEditClearing.ErrorText;
             set
             {
-               searchLookUpEditClearing.ErrorText = null;
+                searchLookUpEditClearing.ErrorText = value;
                 searchLookUpEditClearing.ErrorImageOptions.SvgImage = Resources.Warning;
                 searchLookUpEditClearing.ErrorImageOptions.SvgImageSize = new Size(20, 20);
             }
         }
+
+        public void SetErrorText(string text) => ErrorText = text;
+
+        public void ClearErrorText() => ErrorText = null;
 
 		/// <summary>
 		/// Get selected sal_bankenstamm

@@ -1,7 +1,7 @@
 /*
  * Shows the caption text for FeldbezNummer in a label, with an optional edit button that opens a
  * four-language input dialog and saves the edited record. Load fills the label once; after a
- * successful save, UpdateLabel reads the text again through Feldbez.FeldBezText. Numbers from 2501
+ * successful save, UpdateBezeichner reads the text again through Feldbez.FeldBezText. Numbers from 2501
  * to 2599 are shifted up by 100 for both display and editing, so the dialog always edits the
  * record whose text the label shows. The button stays hidden until ShowEditButton(true) is called.
  */
@@ -51,7 +51,7 @@ namespace SM2.UserControls
                 return;
             
             UpdateView();
-            UpdateLabel();
+            UpdateBezeichner();
         }
         private void UpdateView()
         {
@@ -59,7 +59,7 @@ namespace SM2.UserControls
             simpleButtonEdit.Update();
         }
 
-        public void UpdateLabel()
+        public void UpdateBezeichner()
         {
             if (FeldbezNummer != -1)
             {
@@ -80,7 +80,7 @@ namespace SM2.UserControls
         private void simpleButtonEdit_Click(object sender, EventArgs e)
         {
             var fibNummer = FeldbezNummer;
-            // Applies the same shift as UpdateLabel, so 2512 edits record 2612.
+            // Applies the same shift as UpdateBezeichner, so 2512 edits record 2612.
             if (fibNummer > 2500 && fibNummer < 2600)
                 fibNummer += 100;
             var fibBez = _feldbezDao.Get(fibNummer);
@@ -108,7 +108,7 @@ namespace SM2.UserControls
                 fibBez.Bezeichnung3 = form.Value.Get(Commons.Language.EN);
                 // Saves only on OK, then refreshes the label from the saved record.
                 _feldbezDao.Save(fibBez);
-                UpdateLabel();
+                UpdateBezeichner();
             }
         }
     }

@@ -47,6 +47,12 @@ namespace SM2.UserControls
         [Description("Automatisches Laden aktiv oder nicht")]
         public bool AutoLoad { get; set; } = true;
 
+        /// <summary>
+        /// Shows the canton after the place of a Swiss entry ("8000 - Zürich ZH").
+        /// </summary>
+        [DefaultValue(false)]
+        public bool MitKanton { get; set; }
+
         public XtraUserControlPLZOrt2()
         {
             InitializeComponent();
@@ -71,6 +77,10 @@ namespace SM2.UserControls
             set { lookUpEdit1.ErrorText = value; }
         }
 
+        public void SetErrorText(string text) => ErrorText = text;
+
+        public void ClearErrorText() => ErrorText = null;
+
         /// <summary>
         /// Setting reloads the data source at once, independent of Load, which reloads again with
         /// the current filter.
@@ -90,7 +100,7 @@ namespace SM2.UserControls
         /// filled it; with no list or an unknown key the editor is cleared. The tooltip is replaced
         /// only when a match is found.
         /// </summary>
-        public void SetValue(int? value)
+        public void SetValue(int? value = null)
         {
             if (value == null)
             {
@@ -192,7 +202,7 @@ namespace SM2.UserControls
             OrtschaftModel model = e.Value as OrtschaftModel;
             if (model != null)
             {
-                e.DisplayText = model.plz + " - " + model.ort;
+                e.DisplayText = model.plz + " - " + model.ort + (MitKanton && model.land?.SecureTrim() == "CH" ? " " + model.kt : "");
             }
             else
             {

@@ -13,6 +13,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
+using VersicherungControlsContainer = SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer;
 
 namespace SM2.Forms.Personal
 {
