@@ -157,7 +157,7 @@ namespace SM2.Forms.HilfsTabellen
 
         protected override WährungModel Edit(WährungModel row, bool isNew)
         {
-            var dlg = new W_hrungEditDialog { Model = row };
+            var dlg = new WährungEditDialog { Model = row };
             return LookupPageHelper.Show(dlg, () => dlg.Model);
         }
 
@@ -373,7 +373,7 @@ namespace SM2.Forms.HilfsTabellen
 
         protected override NationalitätModel Edit(NationalitätModel row, bool isNew)
         {
-            var dlg = new Nationalit_tEditDialog { Model = row };
+            var dlg = new NationalitätEditDialog { Model = row };
             return LookupPageHelper.Show(dlg, () => dlg.Model);
         }
 
@@ -591,27 +591,27 @@ namespace SM2.Forms.HilfsTabellen
         }
     }
 
-    internal class SprachenForm : HilfstabelleGridForm<SpracheModel>
+    internal class SprachenForm : HilfstabelleGridForm<Payroll.Model.SpracheModel>
     {
         public SprachenForm()
         {
-            Column(nameof(SpracheModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
-            Column(nameof(SpracheModel.Bezeichnung0), Resources.Hilfstabelle_Bezeichnung, 250);
+            Column(nameof(Payroll.Model.SpracheModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
+            Column(nameof(Payroll.Model.SpracheModel.Bezeichnung0), Resources.Hilfstabelle_Bezeichnung, 250);
         }
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Sprache;
 
-        protected override List<SpracheModel> LoadRows() => new BIZ.Dao.SpracheDao().GetRows().ConvertAll(x => new SpracheModel(x));
+        protected override List<Payroll.Model.SpracheModel> LoadRows() => new BIZ.Dao.SpracheDao().GetAll();
 
-        protected override SpracheModel NewRow() => new SpracheModel();
+        protected override Payroll.Model.SpracheModel NewRow() => new Payroll.Model.SpracheModel();
 
-        protected override SpracheModel Edit(SpracheModel row, bool isNew)
+        protected override Payroll.Model.SpracheModel Edit(Payroll.Model.SpracheModel row, bool isNew)
         {
             var dlg = new SpracheEditDialog { Model = row };
             return LookupPageHelper.Show(dlg, () => dlg.Model);
         }
 
-        protected override void Save(SpracheModel row, bool isNew)
+        protected override void Save(Payroll.Model.SpracheModel row, bool isNew)
         {
             using (var session = new Session())
             {
@@ -625,9 +625,9 @@ namespace SM2.Forms.HilfsTabellen
             }
         }
 
-        protected override int KeyOf(SpracheModel row) => row.Id;
+        protected override int KeyOf(Payroll.Model.SpracheModel row) => row.Id;
 
-        protected override void Remove(SpracheModel row)
+        protected override void Remove(Payroll.Model.SpracheModel row)
         {
             using (var session = new Session())
                 session.GetObjectByKey<sal_Sprachen>(row.Id)?.Delete();
