@@ -14,6 +14,8 @@ namespace Commons
         Iso20022 = 5,
         [LocalizedDescription("KontoArt_Separatkonto", typeof(Commons.Properties.Resources))]
         Separatkonto = 6,
+        /// <summary>Payout into the flexitime account (time, not money): no payment is prepared for it.</summary>
+        Gleitzeit = 7,
 
         // Other names callers use for the same values.
         BAR = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,

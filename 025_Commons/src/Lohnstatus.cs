@@ -12,6 +12,9 @@ namespace Commons
         TAG,
 
         [LocalizedDescription("Lohnstatus_yearly", typeof(Properties.Resources))]
-        JAHR
+        JAHR,
+
+        // the names the main program (028) uses
+        Monatslohn = MONAT, Stundenlohn = STD, Taglohn = TAG, Jahreslohn = JAHR
     }
 }

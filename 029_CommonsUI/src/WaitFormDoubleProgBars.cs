@@ -38,6 +38,10 @@ namespace CommonsUI
 			SetProgressOverallMax,
 			// The following command changes the cancel action
 			SetCancelAction,
+
+			// the names of the salary calculation screen: bar 1 = the employee, bar 2 = the whole run
+			ProgressBar1 = SetCancelAction, SetDescriptionPB1 = SetLabel, SetValuePB1 = SetProgressItemMax, SetPositionPB1 = SetProgressItem,
+			SetValuePB2 = SetProgressOverallMax, SetPositionPB2 = SetProgressOverall,
 		}
 
 		/// <summary>

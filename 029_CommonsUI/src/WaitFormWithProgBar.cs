@@ -41,6 +41,8 @@ namespace CommonsUI
 			Title = SetLabel, SetMaxCount = SetMax,
 			// the names of the ELM report dialogs
 			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
+			// the name of the salary calculation screen
+			SetPosition = SetProgress,
 		}
 
 		private IContainer components = null;

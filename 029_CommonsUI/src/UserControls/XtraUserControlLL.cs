@@ -32,7 +32,12 @@ namespace CommonsUI.UserControls
             ALL,
             TILL_CURRENT_EXCLUSIVE,
             TILL_CURRENT_INCLUSIVE,
-            NEXT_ONE
+            NEXT_ONE,
+            /// <summary>The planned runs after the current one, the earliest first.</summary>
+            Georderte,
+
+            // the names the salary-run screens use
+            All = ALL, BeforeAndThisLL = TILL_CURRENT_INCLUSIVE, DefaultOnly = ALL
         }
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();
@@ -180,6 +185,11 @@ namespace CommonsUI.UserControls
                 case ShowMode.TILL_CURRENT_EXCLUSIVE:
                     dataList = _lohnlaufDao.GetAllLohnläufeBisCurrentExklusiv()
                         .ConvertAll(x => new LohnLaufStruct(x));
+                    break;
+
+                case ShowMode.Georderte:
+                    dataList = _lohnlaufDao.AllData().Where(x => x.abrechnungsdatum > Lohnlauf.GetAbrechnungsDatum())
+                        .OrderBy(x => x.abrechnungsdatum).ToList().ConvertAll(x => new LohnLaufStruct(x));
                     break;
 
                 case ShowMode.NEXT_ONE:

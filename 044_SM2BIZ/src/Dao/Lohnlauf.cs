@@ -25,8 +25,15 @@ namespace SM2.BIZ
 
         private static DateTime? _abrechnungsDatum;
 
-        /// <summary>Fortschritt einer langen Arbeit (Vortragen, Löschen): Text und Prozent.</summary>
-        public event EventHandler<ProgressEventArgs> ProgressChanged;
+        /// <summary>Fortschritt einer langen Arbeit (Vortragen, Löschen): (Maximum, Position, Text).</summary>
+        public delegate void ProgressHandler(int max, int pos, string progressText);
+
+        /// <summary>
+        /// Fortschritt einer langen Arbeit: (100, Prozent, Text); Abschnitte melden ein negatives Maximum: -15 das
+        /// Vortragen beginnt, -25 die Vorerfassungen sind vorgetragen, -30 die vorgetragenen sind weggeräumt, -50 die
+        /// Berechnungen des Lohnlaufs sind gelöscht.
+        /// </summary>
+        public event ProgressHandler ProgressChanged;
 
         private static Session Session => XpoDefault.Session;
 
@@ -323,6 +330,21 @@ namespace SM2.BIZ
             return ll.key_Lohnlauf;
         }
 
+        /// <summary>Speichert die Struktur in der Session (z.B. einer eigenen des Dialogs) und gibt den Schlüssel zurück.</summary>
+        public int Save(LohnLaufStruct model, Session session)
+        {
+            if (session == null || session == Session)
+                return Save(model);
+            var ll = (model.key_Lohnlauf > 0 ? session.GetObjectByKey<sal_firmaLohnlaeufe>(model.key_Lohnlauf) : null) ?? new sal_firmaLohnlaeufe(session);
+            ModelToMdo(model, ll);
+            ll.fk_jahr = new LohnLaufJahr().GetOrCreate(session, ll.abrechnungsdatum);
+            ll.Save();
+            model.key_Lohnlauf = ll.key_Lohnlauf;
+            Session.DropIdentityMap();
+            ResetAbrechnungsDatum();
+            return ll.key_Lohnlauf;
+        }
+
         /// <summary>Speichert einen Lohnlauf der Session.</summary>
         public void Save(sal_firmaLohnlaeufe ll, Session session = null)
         {
@@ -429,6 +451,7 @@ namespace SM2.BIZ
             var imZiel = vorerfassungen.Where(x => x.FK_LohnLauf?.key_Lohnlauf == nach).ToList();
             var vorzutragen = vorerfassungen.Where(x => x.FK_LohnLauf?.key_Lohnlauf == von
                                                         && x.vortragen_bis != null && x.vortragen_bis.Value.Date >= ziel.abrechnungsdatum.Date.FirstDayOfMonth()).ToList();
+            OnProgress(ziel.GetBezeichnung(), 0, -15);
             var schonDa = 0;
             var nextKey = vorerfassungen.Count == 0 ? 1 : vorerfassungen.Max(x => x.key_vorerfassung) + 1;
             var i = 0;
@@ -452,6 +475,7 @@ namespace SM2.BIZ
                 };
                 copy.Save();
             }
+            OnProgress(ziel.GetBezeichnung(), 100, -25);
             return schonDa;
         }
 
@@ -477,6 +501,7 @@ namespace SM2.BIZ
                         v.Delete();
                 }
             }
+            OnProgress(ll.GetBezeichnung(), 100, -30);
         }
 
         /// <summary>
@@ -501,7 +526,7 @@ namespace SM2.BIZ
                 ll.Save();
             }
             LoerCache.DeleteAllCache();
-            OnProgress(string.Empty, 100);
+            OnProgress(string.Empty, 100, -50);
         }
 
         /// <summary>Löscht alle Berechnungen des (Jahresabschluss-)Lohnlaufs, auch fixierte.</summary>
@@ -534,27 +559,14 @@ namespace SM2.BIZ
                 }).ToList();
         }
 
-        private void OnProgress(string text, int percent)
+        private void OnProgress(string text, int percent, int max = 100)
         {
-            ProgressChanged?.Invoke(this, new ProgressEventArgs(text, percent));
+            ProgressChanged?.Invoke(max, percent, text);
         }
 
         private static IEnumerable<sal_firmaLohnlaeufe> Sorted(IEnumerable<sal_firmaLohnlaeufe> data)
         {
             return data.ToList().OrderBy(x => x.abrechnungsdatum).ThenBy(x => x.sortkey).ThenBy(x => x.key_Lohnlauf);
         }
-    }
-
-    /// <summary>Fortschritt: Text und Prozent.</summary>
-    public class ProgressEventArgs : EventArgs
-    {
-        public ProgressEventArgs(string text, int percent)
-        {
-            Text = text;
-            Percent = percent;
-        }
-
-        public string Text { get; }
-        public int Percent { get; }
     }
 }

@@ -78,7 +78,8 @@ namespace SM2.BIZ.Model
         public string Name { get; set; }
         public string Vorname { get; set; }
         public string Kuerzel { get; set; }
-        public int? Lohnstatus { get; set; }
+        /// <summary>Der Lohnstatus der Stelle (Monats-, Stunden-, Tag-, Jahreslohn); null: keiner.</summary>
+        public Commons.Lohnstatus? Lohnstatus { get; set; }
         /// <summary>Die Stelle, für die erfasst wird (null: keine gewählt).</summary>
         public int? StelleKey { get; set; }
         public bool Aktiv { get; set; }

@@ -83,3 +83,11 @@ namespace SM2.BIZ
         }
     }
 }
+
+namespace SM2.BIZ.Util
+{
+    /// <summary>Anchor of the namespace of the helpers (the screens import it; its helpers live in SM2.BIZ).</summary>
+    internal static class NamespaceAnchor
+    {
+    }
+}

@@ -13,6 +13,7 @@ using Commons;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.Properties;
 using SM2.UserControls;

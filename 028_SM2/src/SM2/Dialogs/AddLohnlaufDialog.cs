@@ -80,7 +80,7 @@ namespace SM2.Dialogs {
                 return;
             }
 
-            _gridController = new GridWithActionsController<LohnlaufUIModel>(gridControlLL,
+            _gridController = (GridWithActionsController<LohnlaufUIModel>)new GridWithActionsController<LohnlaufUIModel>(gridControlLL,
                     SessionManager.Current.LoggedInUser.Loginname)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKürzel())

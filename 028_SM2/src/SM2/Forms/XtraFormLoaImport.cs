@@ -17,7 +17,7 @@ using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Service;
-using Commons.Reports.Lohnkonto.Model;
+using SalaryItem = SM2.BIZ.Model.SalaryItem;
 
 namespace SM2.Forms
 {

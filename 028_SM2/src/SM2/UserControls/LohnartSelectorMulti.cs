@@ -224,6 +224,16 @@ namespace SM2.UserControls
     }
 
     /// <summary>
+    /// The headers, the select-all box of the selector column among them, are drawn as the grid draws
+    /// them.
+    /// </summary>
+    private void gridView1_CustomDrawColumnHeader( object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e )
+    {
+      e.DefaultDraw();
+      e.Handled = true;
+    }
+
+    /// <summary>
     /// Verwendete Ressourcen bereinigen.
     /// </summary>
     protected override void Dispose( bool disposing )

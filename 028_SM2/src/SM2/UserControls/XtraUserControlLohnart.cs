@@ -1,7 +1,7 @@
 /*
  * Wage type picker (sal_lohnarten, deleted ones left out) in a grid lookup: the value is the wage
- * type number (Key_Lohnart). Loa reads or sets the selected number (0 = none), GetValue/SetValue the
- * same as nullable; Error shows a validation text at the editor. Editing raises OnModified.
+ * type number (Key_Lohnart). Loa and GetValue read the selected number (0 = none), SetValue sets it (null
+ * or 0 = none); Error shows a validation text at the editor. Editing raises OnModified.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +31,7 @@ namespace SM2.UserControls
         /// <summary>The selected wage type number, 0 when none is selected.</summary>
         public int Loa
         {
-            get => GetValue() ?? 0;
+            get => GetValue();
             set => SetValue(value == 0 ? (int?)null : value);
         }
 
@@ -41,11 +41,11 @@ namespace SM2.UserControls
             set => gridLookUpEdit1.ErrorText = value;
         }
 
-        public int? GetValue() => gridLookUpEdit1.EditValue as int?;
+        public int GetValue() => gridLookUpEdit1.EditValue as int? ?? 0;
 
         public void SetValue(int? loa)
         {
-            gridLookUpEdit1.EditValue = loa;
+            gridLookUpEdit1.EditValue = loa == 0 ? null : loa;
         }
 
         public void ResetSelections()

@@ -9,6 +9,9 @@ using CommonsUI.UserControls;
 using FastColoredTextBoxNS;
 using SM2.BIZ.Parser;
 using DevExpress.XtraReports.Extensions;
+using DescriptionAttribute = System.ComponentModel.DescriptionAttribute;
+using Range = FastColoredTextBoxNS.Range;
+using SelectedEventArgs = FastColoredTextBoxNS.SelectedEventArgs;
 
 namespace SM2.UserControls
 {

@@ -9,6 +9,7 @@ using Commons.API;
 using Commons.Exceptions;
 using CommonsUI.Service;
 using CommonsUI.Properties;
+using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
@@ -67,6 +68,8 @@ namespace CommonsUI.Controllers.Grid
         private Action<EventArgs> _columnFilterChangedAction;
         private Action<T> _doubleClickAction;
         private Action<EventArgs> _columnPositionChangedAction;
+        private Action<object, EventArgs> _columnPositionChangedColumnAction;
+        private Action<T, CustomSummaryEventArgs> _customSummaryCalculate;
         private Action<T, ValidateRowEventArgs> _validateRowAction;
         private Action<T, RowObjectEventArgs> _rowUpdatedAction;
         private Action<DragEventArgs> _dragOverAction;
@@ -245,6 +248,21 @@ namespace CommonsUI.Controllers.Grid
         public SimpleGridController<T> ColumnPositionChangedAction(Action<EventArgs> action)
         {
             _columnPositionChangedAction = action;
+            return this;
+        }
+
+        /// <summary>The action gets the moved column (the event's sender) and the event.</summary>
+        public SimpleGridController<T> ColumnPositionChangedAction(Action<object, EventArgs> action)
+        {
+            _columnPositionChangedColumnAction = action;
+            _columnPositionChangedAction ??= e => { };
+            return this;
+        }
+
+        /// <summary>The custom summary of a grid view: Start, Calculate once per row (with the row's item), Finalize.</summary>
+        public SimpleGridController<T> CustomCustomSummaryCalculate(Action<T, CustomSummaryEventArgs> action)
+        {
+            _customSummaryCalculate = action;
             return this;
         }
 
@@ -636,6 +654,12 @@ namespace CommonsUI.Controllers.Grid
                         gridView.CustomDrawGroupRow += OnCustomDrawGroupRow;
                     }
 
+                    if (_customSummaryCalculate != null)
+                    {
+                        gridView.CustomSummaryCalculate -= OnCustomSummaryCalculate;
+                        gridView.CustomSummaryCalculate += OnCustomSummaryCalculate;
+                    }
+
                     break;
                 }
 
@@ -905,6 +929,19 @@ namespace CommonsUI.Controllers.Grid
             }
         }
 
+        private void OnCustomSummaryCalculate(object sender, CustomSummaryEventArgs e)
+        {
+            try
+            {
+                var row = e.Row is T t ? t : e.SummaryProcess == CustomSummaryProcess.Calculate ? (T)View.GetRow(e.RowHandle) : default;
+                _customSummaryCalculate?.Invoke(row, e);
+            }
+            catch (Exception ex)
+            {
+                NotificationHandler.ShowError(Parent, ex);
+            }
+        }
+
         private void OnCustomDrawGroupRow(object sender, RowObjectCustomDrawEventArgs e)
         {
             var row = (T) View.GetRow(e.RowHandle);
@@ -1041,6 +1078,7 @@ namespace CommonsUI.Controllers.Grid
             try
             {
                 _columnPositionChangedAction?.Invoke(e);
+                _columnPositionChangedColumnAction?.Invoke(sender, e);
             }
             catch (Exception ex)
             {
@@ -1348,6 +1386,11 @@ namespace CommonsUI.Controllers.Grid
                     if (_customDrawGroupRow != null)
                     {
                         gridView.CustomDrawGroupRow -= OnCustomDrawGroupRow;
+                    }
+
+                    if (_customSummaryCalculate != null)
+                    {
+                        gridView.CustomSummaryCalculate -= OnCustomSummaryCalculate;
                     }
 
                     gridView.PopupMenuShowing -= PopupMenuShowing;

@@ -230,7 +230,7 @@ namespace SM2.Forms.Lohnarten
             comboBoxEditJahresauswertung.Properties.Items.Clear();
             comboBoxEditJahresauswertung.Properties.Items.AddRange(Enum.GetValues(typeof(TypJahresAuswertung)));
 
-            _basisLohnartenController = new GridWithActionsController<IndividualBaseSalaryItem>(gridControlBasisLohnarten, SessionManager.Current.LoggedInUser.Loginname)
+            _basisLohnartenController = (GridWithActionsController<IndividualBaseSalaryItem>)new GridWithActionsController<IndividualBaseSalaryItem>(gridControlBasisLohnarten, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, DoInsertBasis)
                 .DeleteAction(barButtonItemDelete, DoDeleteBasis)
                 .UseI18nViewDecorator(x => x

@@ -180,7 +180,7 @@ namespace SM2.Forms.Lohnarten
                     return;
                 }
 
-                if (Jahr.IstLoaInVerwendung(_selected.Key_Lohnart, null) || Vorerfassung.IstLoaInVerwendung(_selected.Key_Lohnart, null))
+                if (Jahr.IstLoaInVerwendung(_selected.Key_Lohnart, null) || BIZ.Vorerfassung.IstLoaInVerwendung(_selected.Key_Lohnart, null))
                 {
                     NotificationHandler.ShowWarning(this,
                         Resources

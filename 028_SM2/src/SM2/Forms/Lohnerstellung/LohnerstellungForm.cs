@@ -138,7 +138,7 @@ namespace SM2.Forms.Lohnerstellung
             // The calculation grid takes its rows from LoadCalculations whenever it refreshes. A
             // column move re-checks whether the comparison panel is shown, because that depends on
             // which columns are visible.
-            _gridControllerCalculations = new GridWithActionsController<CalculationItem>(gridControlBerechnung, SessionManager.Current)
+            _gridControllerCalculations = (GridWithActionsController<CalculationItem>)new GridWithActionsController<CalculationItem>(gridControlBerechnung, SessionManager.Current)
                 .DataSourceAction(LoadCalculations)
                 .ColumnPositionChangedAction((column, eventargs) =>
                 {
@@ -209,7 +209,7 @@ namespace SM2.Forms.Lohnerstellung
 
             // Focusing a row turns it into a PersonStelleModel and passes it to ToUI, which loads
             // that employee's pay lines. The edit action opens the employee record for the row.
-            _gridControllerEmployee = new GridWithActionsController<PersBrowserStruct>(gridControlPersonal, SessionManager.Current)
+            _gridControllerEmployee = (GridWithActionsController<PersBrowserStruct>)new GridWithActionsController<PersBrowserStruct>(gridControlPersonal, SessionManager.Current)
                 .EditAction(barButtonItemEditEmployee, p =>
                 {
                     DoEditPerson(Convert(p));

@@ -82,7 +82,7 @@ namespace SM2.Forms.Lohnlaufplanung
                 return;
             }
 
-            _gridController = new GridWithActionsController<LohnlaufUIModel>(gridControlLL,
+            _gridController = (GridWithActionsController<LohnlaufUIModel>)new GridWithActionsController<LohnlaufUIModel>(gridControlLL,
                 SessionManager.Current.LoggedInUser.Loginname)
                 .EditAction(barButtonItemEdit, DoEdit)
                 .UseI18nViewDecorator((x) => { x.UseI18nBezeichnung().UseI18nKürzel(); })
