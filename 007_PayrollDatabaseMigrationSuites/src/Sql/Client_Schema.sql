@@ -1340,6 +1340,105 @@ CREATE TABLE [dbo].[sal_qstfiliale] (
     [UpdatedBy] int NULL
 );
 GO
+CREATE TABLE [dbo].[sal_lohnblattbemerkungen] (
+    [key_bemerkung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnblattbemerkungen] PRIMARY KEY,
+    [typ] int NOT NULL DEFAULT 0,
+    [fk_key] int NOT NULL DEFAULT 0,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [immeranzeigen] int NULL,
+    [vortragenbis] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_zusatzfelderbezeichnung] (
+    [key_zusatzfeld] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [NumBez0] nvarchar(255) NULL,
+    [NumBez1] nvarchar(255) NULL,
+    [NumBez2] nvarchar(255) NULL,
+    [NumBez3] nvarchar(255) NULL,
+    [TextBez0] nvarchar(255) NULL,
+    [TextBez1] nvarchar(255) NULL,
+    [TextBez2] nvarchar(255) NULL,
+    [TextBez3] nvarchar(255) NULL,
+    [DatumBez0] nvarchar(255) NULL,
+    [DatumBez1] nvarchar(255) NULL,
+    [DatumBez2] nvarchar(255) NULL,
+    [DatumBez3] nvarchar(255) NULL,
+    [HiddenBez0] nvarchar(255) NULL,
+    [HiddenBez1] nvarchar(255) NULL,
+    [HiddenBez2] nvarchar(255) NULL,
+    [HiddenBez3] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_zusatzfelderbezeichnung] PRIMARY KEY ([key_zusatzfeld], [person])
+);
+GO
+CREATE TABLE [dbo].[sal_resfelder] (
+    [fk_key] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [perszusatzfeldnr] int NOT NULL,
+    [WertNumerisch] float NULL,
+    [WertText] nvarchar(255) NULL,
+    [WertDatum] datetime NULL,
+    [WertHidden] float NULL,
+    CONSTRAINT [PK_sal_resfelder] PRIMARY KEY ([fk_key], [person], [perszusatzfeldnr])
+);
+GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigung] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigung] PRIMARY KEY,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [Typ] int NOT NULL DEFAULT 0,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigungitem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigungitem] PRIMARY KEY,
+    [fk_nebenbeschaeftigung] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [Bezeichnung] nvarchar(255) NULL,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstELM] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstELM] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Typ] int NULL,
+    [Grund] int NULL,
+    [Kanton] nvarchar(255) NULL,
+    [Gueltig_ab] datetime NULL,
+    [fk_qstort] int NULL,
+    [Now] datetime NULL,
+    [Gesendet] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstKorr] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstKorr] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [fk_betrifftlohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Kommentar] nvarchar(max) NULL,
+    [QSTCode] nvarchar(255) NULL,
+    [QSTCodeOld] nvarchar(255) NULL,
+    [QSTPsatzOld] float NOT NULL DEFAULT 0,
+    [QSTPsatzNew] float NOT NULL DEFAULT 0,
+    [QSTLohnOld] float NOT NULL DEFAULT 0,
+    [QSTLohnNew] float NOT NULL DEFAULT 0,
+    [QSTAbzugOld] float NOT NULL DEFAULT 0,
+    [QSTAbzugNew] float NOT NULL DEFAULT 0,
+    [Abgerechnet] bit NOT NULL DEFAULT 0,
+    [VonKSTV] bit NOT NULL DEFAULT 0,
+    [fk_kanton] int NULL,
+    [KorrekturTyp] int NULL,
+    [KinderOld] int NULL,
+    [KinderNew] int NULL,
+    [QSTLohnTyp] int NULL
+);
+GO
 -- ==== end of emp ====
 
 
@@ -2665,6 +2764,53 @@ SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, e.Id AS ParRunErrorKey, e.ErrorTyp AS 
 FROM sal_lohnlauferrors e
 LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = e.fk_pers
 LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Payout list (020 Auszahlungsliste; also the payments of the salary sheets): the prepared payments of a salary run
+-- (wage's sal_jahrauszahlung) with the employee's payout account they go to (sal_mitarbeiterauszahlung of the same
+-- priority and account: beneficiary, bank, DTA text, validity), the company account paying it (sal_firmakonto of that
+-- payout account, its bank and currency), the run, the employee's pay-slip address and the company.
+-- PayOffPayRollState: 4 for a payment on an account (the state the payout list selects), 1 for one the preparation could
+-- not place (no payout account: its Errors text).
+CREATE VIEW [dbo].[sal_vReportAuszahlungsliste] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, z.fk_lohnlauf AS PayrollRunKey, z.fk_mitarbeiter AS PayoffEmplKey, z.auszahlungsprioritaet AS PayOffPriority,
+    ISNULL(z.auszahlungstyp, 0) AS PayOffType, ISNULL(a.dta_art, 0) AS PayOffDta, ISNULL(a.Gutschriftsanzeige, 0) AS PayOffDtaCreditReport,
+    z.kontonr AS PayOffAccountNo, z.clearingnr AS PayOffClearingNo, b.Bank_Institut AS PayOffBankname, b.ort AS PayOffBankCity, b.plz AS PayOffBankZip,
+    ISNULL(z.betrag, 0) AS PayOffAmount, z.key_zahlung AS PayOffSort, ISNULL(a.fixbetrag, 0) AS PayOffFixAmount, a.vondatum AS PayOffValidFrom, a.bisdatum AS PayOffValidTo,
+    ISNULL(k.auszahlungstyp, ISNULL(z.firma_auszahlungstyp, 0)) AS ClientPayoffType, ISNULL(k.kontonr, z.firma_kontonr) AS ClientPayoffAccountNo,
+    kb.bcnummer AS ClientPayoffClearingNo, kb.Bank_Institut AS ClientPayoffBankname,
+    w.Bezeichnung0 AS ClientPayoffCurrencyL1, w.Bezeichnung1 AS ClientPayoffCurrencyL2, w.Bezeichnung2 AS ClientPayoffCurrencyL3, w.Bezeichnung3 AS ClientPayoffCurrencyL4, ISNULL(w.kuerzel, N'CHF') AS ClientPayoffShortCurrency,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity,
+    ISNULL(a.Beguenstigter, 0) AS PayoffBeneficiary, an.bezeichnung0 AS PayoffBeneficiarySalutationL1, an.bezeichnung1 AS PayoffBeneficiarySalutationL2, an.bezeichnung2 AS PayoffBeneficiarySalutationL3, an.bezeichnung3 AS PayoffBeneficiarySalutationL4,
+    a.Name AS PayoffBeneficiaryName, CAST(NULL AS nvarchar(255)) AS PayoffBeneficiaryFirstName, a.Zusatz AS PayoffBeneficiaryAddition,
+    LTRIM(RTRIM(ISNULL(a.Strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS PayoffBeneficiaryAddress, a.DTAText AS PayoffBeneficiaryDtaText,
+    ao.plz AS PayoffBeneficiaryZip, ao.ort AS PayoffBeneficiaryCity,
+    r.key_Lohnlauf AS ParRunKey, r.berechnet_von AS ParRunCreateUserName, r.erfasstAm AS ParRunCreateDate, r.abrechnungsdatum AS ParRunDate,
+    r.betrifftdatum AS ParRunCorrDate, ISNULL(z.unterschriftsdatum, r.unterschriftsdatum) AS ParRunSignDate, r.valutadatum AS ParRunChargeDate,
+    r.fibudatum AS ParRunAccountingDate, r.betrifftdatum AS PersonMutationDefaultDate, r.berechnet_von AS ParRunUserName, r.berechnet_am AS ParRunSystemDate,
+    r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked, 0 AS ParRunDiffCode,
+    z.bezahlt AS PayoffPayed, z.valutadatum AS PayoffDate, ISNULL(m.Name, z.mitarbeiter_name) AS PayoffEmplName, ISNULL(m.Vorname, z.mitarbeiter_vorname) AS PayoffEmplFirstName,
+    LTRIM(RTRIM(ISNULL(ma.strasse, '') + ' ' + ISNULL(ma.HouseNr, ''))) AS PayoffAddress, mo.plz AS PayoffEmplZip, mo.ort AS PayoffEmplCity, mo.land AS PayoffEmplCountry,
+    ISNULL(m.PersNr, z.mitarbeiter_persnr) AS PayoffEmplNo,
+    ISNULL(z.firma_prioritaet, 0) AS ClientPayoffPriority, kb.plz AS ClientPayoffBankZip, kb.ort AS ClientPayoffBankCity, ISNULL(k.kontoid, 0) AS ClientPayoffPaymentNo,
+    z.valutadatum AS ClientPayoffValutaDate, z.unterschriftsdatum AS ClientPayoffSignDate,
+    CASE WHEN z.Errors IS NULL THEN 4 ELSE 1 END AS PayOffPayRollState, r.gesperrt AS PayOffPayRollFixed,
+    b.Postadresse AS PayoffBankAddress, kb.Postadresse AS ClientPayoffBankAddress, z.Errors AS PayoffErrors
+FROM sal_jahrauszahlung z
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = z.fk_lohnlauf
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = z.fk_mitarbeiter
+LEFT JOIN sal_mitarbeiterauszahlung a ON a.fk_mitarbeiter = z.fk_mitarbeiter AND a.auszahlungsid =
+    (SELECT TOP 1 x.auszahlungsid FROM sal_mitarbeiterauszahlung x WHERE x.fk_mitarbeiter = z.fk_mitarbeiter AND x.prioritaet = z.auszahlungsprioritaet
+     AND ISNULL(x.kontonr, '') = ISNULL(z.kontonr, '') ORDER BY x.vondatum DESC)
+LEFT JOIN sal_bankenstamm b ON b.key_bank = a.fk_clearingnr
+LEFT JOIN sal_firmakonto k ON k.kontoid = a.fk_firmakontonr
+LEFT JOIN sal_bankenstamm kb ON kb.key_bank = k.fk_clearing
+LEFT JOIN sal_waehrung w ON w.key_waehrung = k.fk_waehrung
+LEFT JOIN sal_anreden an ON an.key_anrede = a.FK_Anrede
+LEFT JOIN sal_ortschaften ao ON ao.key_plzortnr = a.FK_PlzOrtNr
+LEFT JOIN sal_mitarbeiteradressen ma ON ma.fk_mitarbeiter = z.fk_mitarbeiter AND ma.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften mo ON mo.key_plzortnr = ma.fk_plzort
 LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
