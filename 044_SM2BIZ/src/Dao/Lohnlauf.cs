@@ -50,9 +50,10 @@ namespace SM2.BIZ
         /// <summary>Jahr des aktuellen Abrechnungsdatums.</summary>
         public static int Jahr => GetAbrechnungsDatum().Year;
 
-        public static sal_firmaLohnlaeufe DataClass(int key)
+        /// <summary>Der Lohnlauf mit dem Schlüssel; ohne Schlüssel (-1) der aktuelle.</summary>
+        public static sal_firmaLohnlaeufe DataClass(int key = -1)
         {
-            return Session.GetObjectByKey<sal_firmaLohnlaeufe>(key);
+            return key == -1 ? AktuellerLL : Session.GetObjectByKey<sal_firmaLohnlaeufe>(key);
         }
 
         /// <summary>Der Lohnlauf mit dem Schlüssel als Struktur, null wenn es ihn nicht gibt.</summary>

@@ -23,7 +23,8 @@ namespace SM2.BIZ
 
         /// <summary>
         /// Ob die Lohnart für die Stelle des Mitarbeiters erfasst werden darf: die Lohnart ist vorhanden und nicht
-        /// gelöscht, die Stelle gehört dem Mitarbeiter und ist, wenn <paramref name="nurAktiveStelle"/>, aktiv.
+        /// gelöscht, die Stelle gehört dem Mitarbeiter und ist, wenn <paramref name="nurAktiveStelle"/>, aktiv, und die
+        /// Lohncode-Bedingungen der Lohnart gelten für die Stelle (am Abrechnungsdatum des aktuellen Lohnlaufs).
         /// </summary>
         public bool Gueltig(int stellenKey, int persKey, int lohnart, bool nurAktiveStelle)
         {
@@ -33,7 +34,13 @@ namespace SM2.BIZ
                 return false;
             if (nurAktiveStelle && stelle.Stelle_Aktiv != 1)
                 return false;
-            return session.Query<sal_lohnarten>().ToList().Any(x => x.key.Key_Lohnart == lohnart && x.deleted != true);
+            var loa = session.Query<sal_lohnarten>().ToList().FirstOrDefault(x => x.key.Key_Lohnart == lohnart && x.deleted != true);
+            if (loa == null)
+                return false;
+            SetPersStellenKey(persKey, stellenKey);
+            _stelle = stelle;
+            _lohncodes = null;
+            return Gueltig(loa);
         }
     }
 }

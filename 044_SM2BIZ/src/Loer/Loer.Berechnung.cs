@@ -57,6 +57,7 @@ namespace SM2.BIZ
         private Dictionary<int, double> _aufgerechnet = new Dictionary<int, double>();
         private Dictionary<string, double> _basen = new Dictionary<string, double>();
         private Dictionary<int, double> _salaer = new Dictionary<int, double>();
+        private Dictionary<int, List<int>> _indivBasen;
         private List<sal_vorerfassung> _vorerfassungen = new List<sal_vorerfassung>();
         private sal_vorerfassung _aktuelleVorerfassung;
 
@@ -139,7 +140,13 @@ namespace SM2.BIZ
             _ll = Session.GetObjectByKey<sal_firmaLohnlaeufe>(llKey);
 
             LadeStelle();
-            var lohnarten = new Lohnart().Data(true).Where(x => x.b_nichtrechnen != 1).ToList();
+            var lohnarten = new Lohnart().Data(true).Where(x => x.b_nichtrechnen != 1 && x.loastatus != 0).ToList();
+            if (_ll.FK_lohnlauf_template is int template)
+            {
+                // Speziallohnlauf: nur die Lohnarten der Vorlage
+                var vorlage = new HashSet<int>(new Dao.SpezLohnlaufLohnartMappingDao().GetMappings(Session, template).Select(x => x.FKLohnart));
+                lohnarten = lohnarten.Where(x => vorlage.Contains(x.key.Key_Lohnart)).ToList();
+            }
             var zeilen = new List<sal_jahr>();
             var syntaxFehler = new List<string>();
             var pos = 0;
@@ -209,6 +216,8 @@ namespace SM2.BIZ
             _werte = new Dictionary<int, Wert>();
             _aufgerechnet = new Dictionary<int, double>();
             _basen = new Dictionary<string, double>();
+            _lohncodes = null;
+            _indivBasen ??= new LohnartIndivBasen().BasenByLohnarten();
             _salaer = Session.Query<sal_mitarbeitersalaer>().ToList().Where(x => x.key.FK_MaStelle == StellenKey)
                 .GroupBy(x => x.key.Sortkey).ToDictionary(g => g.Key, g => g.First().Wert);
             _vorerfassungen = Session.Query<sal_vorerfassung>().ToList()
@@ -224,6 +233,9 @@ namespace SM2.BIZ
             var key = loa.key.Key_Lohnart;
             var vorerfasst = _vorerfassungen.Where(x => x.fk_lohnart == key).ToList();
             var hatFormel = !string.IsNullOrWhiteSpace(loa.einheit) || !string.IsNullOrWhiteSpace(loa.ansatz);
+            // ohne Vorerfassung: nur Lohnarten, die immer aktiv sind und deren Lohncode-Bedingungen für die Stelle gelten
+            if (!vorerfasst.Any() && (loa.loastatus == 1 || !Gueltig(loa, fehler)))
+                yield break;
             if (vorerfasst.Any() && !(_allowQstOverride && loa.QSTTyp != null))
             {
                 foreach (var v in vorerfasst)
@@ -267,6 +279,10 @@ namespace SM2.BIZ
             wert.Betrag += betrag;
             if (loa.fk_aufrechloa is int ziel && ziel != key)
                 _aufgerechnet[ziel] = (_aufgerechnet.TryGetValue(ziel, out var s) ? s : 0) + betrag;
+            // die individuellen Basen der Lohnart rechnen ihren Betrag ebenfalls auf
+            if (_indivBasen.TryGetValue(key, out var basen))
+                foreach (var basis in basen.Where(b => b != key && b != loa.fk_aufrechloa))
+                    _aufgerechnet[basis] = (_aufgerechnet.TryGetValue(basis, out var b) ? b : 0) + betrag;
             if (loa.b_abzug == 1)
                 return;
             void Add(string basis, int? pflicht)

@@ -70,6 +70,14 @@ public class LohnartSelector : UserControlBase
     set => gridLookUpEdit1.EditValue = value;
   }
 
+  /// <summary>The selected wage type's number; null (or a number without wage type) selects none.</summary>
+  public int? SelectedAsInt
+  {
+    get => Selected?.LoaKey;
+    set => Selected = value == null ? null
+      : (gridLookUpEdit1.Properties.DataSource as List<sal_lohnarten>)?.FirstOrDefault(x => x != null && x.LoaKey == value) ?? Lohnart.DataClass(value.Value);
+  }
+
   public string ErrorText
   {
     set => gridLookUpEdit1.ErrorText = value;
