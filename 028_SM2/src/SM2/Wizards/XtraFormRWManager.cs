@@ -16,7 +16,7 @@ using DevExpress.XtraWizard;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using Pruefungen = SM2.Wizards.XtraFormLohnLaufFixieren.Pruefungen;
+using Pruefungen = SM2.Forms.SalaryCycleFix.Model.CheckItem;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

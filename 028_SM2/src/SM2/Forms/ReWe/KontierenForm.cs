@@ -13,7 +13,7 @@ using DevExpress.Utils;
 using Commons;
 using Commons.API.i18n;
 using PermAccount = SM2.BIZ.sal_fibukonto;
-using Pruefungen = SM2.Wizards.XtraFormLohnLaufFixieren.Pruefungen;
+using Pruefungen = SM2.Forms.SalaryCycleFix.Model.CheckItem;
 
 namespace SM2.Forms.ReWe
 {

@@ -3,7 +3,7 @@
  */
 namespace SM2.Forms.SalaryCycleFix.Model
 {
-	internal class CheckItem 
+	public class CheckItem 
 	{
 		public CheckItem() { }
 		public CheckItem(int key, string bezeichnung)
