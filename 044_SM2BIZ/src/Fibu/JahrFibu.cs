@@ -33,6 +33,9 @@ namespace SM2.BIZ
             return data.ResultSet[0].Rows.Any(r => keys.Contains(Convert.ToInt32(r.Values[0])));
         }
 
+        /// <summary>Ob eine der Berechnungen schon kontiert ist.</summary>
+        public bool HasKontierung(IEnumerable<sal_jahr> berechnungen) => HasKontierung(berechnungen.Select(x => x.Key_Jahr));
+
         /// <summary>Die Buchungen des Kontenplans.</summary>
         public List<sal_jahrfibu> Data(int keyConfig, Session session = null)
         {

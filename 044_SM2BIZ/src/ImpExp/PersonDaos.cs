@@ -16,8 +16,8 @@ namespace SM2.BIZ
             return (session ?? Session).Query<sal_mitarbeitersalaer>().Where(x => x.key.FK_MaStelle == keyMaStelle).ToList();
         }
 
-        /// <summary>Die Salärfeld-Nummer der Ferientage pro Jahr.</summary>
-        public const int FerienFeld = 2539;
+        /// <summary>Der Sortkey des Salärfelds 39 (Ferien) in sal_mitarbeitersalaer (5000 + Feldnummer).</summary>
+        public const int FerienFeld = 5039;
 
         /// <summary>Die Ferientage pro Jahr je Stelle (Salärfeld <see cref="FerienFeld"/>), Schlüssel = Stelle.</summary>
         public Dictionary<int, double> NrHolidaysByStellen()
@@ -37,7 +37,7 @@ namespace SM2.BIZ
         public void InsertLohn(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5001, wert);
 
         /// <summary>Setzt den Ferien-Saldo (Salärfeld 39) der neuen Stelle.</summary>
-        public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5039, wert);
+        public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, FerienFeld, wert);
 
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
         public void Save(int keyMaStelle, int sortKey, double wert)
