@@ -28,24 +28,27 @@ namespace SM2.BIZ
             fk_lohnlauf = m.LohnlaufId, fk_stelle = m.StelleId, fk_kst = m.KostenstelleId, fk_kostentraeger = m.KostenträgerId
         };
 
+        // Gelesen wird in einer eigenen Session: Save/Delete schreiben in eigenen UnitOfWorks, die Standard-Session hielte alte Werte.
+        private static Session Lesen() => new Session(XpoDefault.DataLayer);
+
         /// <summary>Die Anteile der Stelle im Lohnlauf, die Stamm-Kostenstelle zuerst.</summary>
         public List<KostenVerteilungModel> DataModel(int lohnlauf, int stelle)
         {
-            return Rows(XpoDefault.Session, lohnlauf, stelle).Select(ToModel)
+            return Rows(Lesen(), lohnlauf, stelle).Select(ToModel)
                 .OrderByDescending(x => x.IsStammkst).ThenBy(x => x.KostenstelleId).ToList();
         }
 
         /// <summary>Die Anteile aller Stellen im Lohnlauf.</summary>
         public List<KostenVerteilungModel> DataModel(int lohnlauf)
         {
-            return XpoDefault.Session.GetObjects<sal_kstverteilung>(CriteriaOperator.Parse("[key.fk_lohnlauf] = ?", lohnlauf))
+            return Lesen().GetObjects<sal_kstverteilung>(CriteriaOperator.Parse("[key.fk_lohnlauf] = ?", lohnlauf))
                 .Select(ToModel).OrderBy(x => x.StelleId).ThenByDescending(x => x.IsStammkst).ThenBy(x => x.KostenstelleId).ToList();
         }
 
         /// <summary>Ob die Stelle im Lohnlauf die Kombination Kostenstelle/Kostenträger schon hat.</summary>
         public bool Exists(int lohnlauf, int stelle, int kostenstelle, int kostentraeger)
         {
-            return Rows(XpoDefault.Session, lohnlauf, stelle).Any(x => x.key.fk_kst == kostenstelle && x.key.fk_kostentraeger == kostentraeger);
+            return Rows(Lesen(), lohnlauf, stelle).Any(x => x.key.fk_kst == kostenstelle && x.key.fk_kostentraeger == kostentraeger);
         }
 
         /// <summary>
@@ -65,9 +68,13 @@ namespace SM2.BIZ
                 var row = uow.GetObjectByKey<sal_kstverteilung>(Key(model)) ?? new sal_kstverteilung(uow) { key = Key(model) };
                 row.prozent = model.Prozent;
                 row.stammkst = model.IsStammkst;
+                row.Save();
                 if (model.IsStammkst)
                     foreach (var other in Rows(uow, model.LohnlaufId, model.StelleId).Where(x => !x.key.Equals(row.key) && x.stammkst))
+                    {
                         other.stammkst = false;
+                        other.Save();
+                    }
                 uow.CommitChanges();
             }
             model.isNew = false;

@@ -85,7 +85,9 @@ namespace SM2.BIZ.Tests.Accounting
             lager = verkauf + 1;
             foreach (var (key, nr) in new[] { (verkauf, "100"), (lager, "200") })
                 new sal_kostenstellen(XpoDefault.Session) { key = new sal_kostenstellen.KstKey { key_kst = key, fk_lohnlauf = _ll }, kstnr = nr, endstufe = 1 }.Save();
-            _db.Execute($"INSERT INTO sal_kstverteilung (fk_lohnlauf, fk_stelle, fk_kst, stammkst, prozent) VALUES ({_ll}, {_stelle1}, {verkauf}, 1, 60), ({_ll}, {_stelle1}, {lager}, 0, 40)");
+            var verteilung = new KstVerteilung();
+            verteilung.Save(null, new KostenVerteilungModel { LohnlaufId = _ll, StelleId = _stelle1, KostenstelleId = verkauf, Prozent = 60, IsStammkst = true, isNew = true });
+            verteilung.Save(null, new KostenVerteilungModel { LohnlaufId = _ll, StelleId = _stelle1, KostenstelleId = lager, Prozent = 40, isNew = true });
             config.fk_lohndurchlaufkto = Konto("2200");
             config.Save();
             var loas = new FibuConfigLoa();
@@ -124,6 +126,28 @@ namespace SM2.BIZ.Tests.Accounting
             Assert.Throws<InvalidOperationException>(() => rw.StartLaufUI(config.key_config, DateTime.Today, null, null, Lohnlauf.LohnlaufTyp.Perm));
         }
     
+        [Fact]
+        public void KostenverteilungEinerStelleHatEineStammkostenstelleUndErsetztEineGeaenderteKombination()
+        {
+            KontierbarerMonat(out var verkauf, out var lager);
+            var dao = new KstVerteilung();
+            var anteile = dao.DataModel(_ll, _stelle1);
+            Assert.Equal(new[] { (verkauf, true), (lager, false) }, anteile.Select(x => (x.KostenstelleId, x.IsStammkst)));
+            Assert.True(dao.Exists(_ll, _stelle1, lager, 0));
+
+            // the second share becomes the home cost centre: the first is no longer
+            var zweiter = anteile[1];
+            dao.Save(new KostenVerteilungModel(zweiter), new KostenVerteilungModel(zweiter) { IsStammkst = true });
+            Assert.Equal(new[] { lager }, dao.DataModel(_ll, _stelle1).Where(x => x.IsStammkst).Select(x => x.KostenstelleId));
+
+            // moving the first share onto a cost unit replaces its row instead of adding one
+            var erster = dao.DataModel(_ll, _stelle1).Single(x => x.KostenstelleId == verkauf);
+            dao.Save(new KostenVerteilungModel(erster), new KostenVerteilungModel(erster) { KostenträgerId = 9 });
+            Assert.False(dao.Exists(_ll, _stelle1, verkauf, 0));
+            Assert.Equal(new[] { (verkauf, 9, 60.0), (lager, 0, 40.0) },
+                dao.DataModel(_ll, _stelle1).OrderBy(x => x.KostenstelleId).Select(x => (x.KostenstelleId, x.KostenträgerId, x.Prozent)));
+        }
+
         // The accounting program stand-in's data (one client, fiscal year 2026 with a number range and the accounts) and
         // the options that reach it as online service on a free port.
         private string FibuDaten(Guid mandant, out int nr)
