@@ -109,12 +109,12 @@ namespace Payroll.Brirelio.ModelBuilder
 
         public IInsurance? GetMainFakVersicherung()
         {
-            return GetVersicherungen().FirstOrDefault(x => x.VersType == 5020 && x.Canton == null);
+            return GetVersicherungen().FirstOrDefault(x => x.VersType == LohncodePerson.FAKVERB && x.Canton == null);
         }
 
         public bool HasFakVerband()
         {
-            return GetVersicherungen().Any(x => x.VersType == 5020 && x.Enabled == true);
+            return GetVersicherungen().Any(x => x.VersType == LohncodePerson.FAKVERB && x.Enabled == true);
         }
 
         public List<IInsurance> GetVersicherungen()

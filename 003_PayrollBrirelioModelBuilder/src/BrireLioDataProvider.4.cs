@@ -337,7 +337,7 @@ namespace Payroll.Brirelio.ModelBuilder
                 " from sal_mitarbQstKorr " +
                 "inner join sal_firmaLohnlaeufe " +
                 "   on sal_firmaLohnlaeufe.key_Lohnlauf = sal_mitarbQstKorr.fk_lohnlauf " +
-                $"where KorrekturTyp = {(int)KorrekturTyp.KorrekturNachzahlung} " +
+                $"where KorrekturTyp = {(int)QSTKorrekturTyp.KorrekturNachzahlung} " +
                 $"and YEAR(sal_firmaLohnlaeufe.abrechnungsdatum) <= {date.End.Year} " +
                 $"and YEAR(sal_firmaLohnlaeufe.abrechnungsdatum) >= {date.Start.Year} " +
                 $"and MONTH(sal_firmaLohnlaeufe.abrechnungsdatum) <= {date.End.Month} " +

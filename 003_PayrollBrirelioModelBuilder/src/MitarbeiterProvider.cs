@@ -147,7 +147,7 @@ namespace Payroll.Brirelio.ModelBuilder
             sql +=
                 "select distinct(sal_mitarbQstKorr.FK_Mitarbeiter) from sal_mitarbQstKorr"
                 + " inner join sal_firmaLohnlaeufe    on sal_firmaLohnlaeufe.key_Lohnlauf = sal_mitarbQstKorr.fk_lohnlauf "
-                + $"where KorrekturTyp = {(int)QstKorrekturCodeType.MitarbeiterAustrittSofortmeldung} "
+                + $"where KorrekturTyp = {(int)QSTKorrekturTyp.MitarbeiterAustrittSofortmeldung} "
                 + $"and YEAR(sal_firmaLohnlaeufe.abrechnungsdatum) <= {_input.Date.End.Year} "
                 + $"and YEAR(sal_firmaLohnlaeufe.abrechnungsdatum) >= {_input.Date.Start.Year} "
                 + $"and MONTH(sal_firmaLohnlaeufe.abrechnungsdatum) <= {_input.Date.End.Month} "
@@ -163,7 +163,7 @@ namespace Payroll.Brirelio.ModelBuilder
             sql += " UNION "; //ELM
             sql +=
                 "select distinct FK_Mitarbeiter from sal_mitarbQstELM "
-                + $"where Typ = {(int)QstAMType.Austritt} "
+                + $"where Typ = {(int)QSTMutationTyp.Austritt} "
                 + $"and YEAR(Gueltig_ab) = {_input.Date.End.Year} "
                 + $"and MONTH(Gueltig_ab) = {_input.Date.End.Month}";
             if (_input.QstCanton.HasValue)

@@ -58,7 +58,7 @@ namespace Payroll.Brirelio.ModelBuilder
                 bool exists = branches.TryGetValue(kanton, out var kantonFilialen);
                 if (!exists || kantonFilialen.IsNullOrEmpty())
                 {
-                    _dataprovider.AddValidationError(ErrorSource.Employee(Mitarbeiter), string.Format(Properties.Resources.QstData_GetQstKantonData_Berechnungen_für_Kanton__0__sind_vorhanden__aber_keine_QST_Filialen_wurden_gefunden, kanton.Description()), ErrorSource.QST());
+                    _dataprovider.AddValidationError(ErrorSource.Employee(Mitarbeiter), string.Format(Properties.Resources.QstData_GetQstKantonData_Berechnungen_für_Kanton__0__sind_vorhanden__aber_keine_QST_Filialen_wurden_gefunden, kanton.Description()), ErrorPath.Person.QST);
                     return new List<QstKantonData>();
                 }
 

@@ -70,6 +70,21 @@ namespace Payroll.Brirelio.ModelBuilder
             return result;
         }
 
+        /// <summary>The later of a date that may be unknown and a date.</summary>
+        public static DateTime? Max(DateTime? date, DateTime other) => date.HasValue && date.Value > other ? date : other;
+
+        /// <summary>The earlier of a date that may be unknown (open end) and a date.</summary>
+        public static DateTime? Min(DateTime? date, DateTime other) => date.HasValue && date.Value < other ? date : other;
+
+        /// <summary>The last moment of the date's month.</summary>
+        public static DateTime EndOfMonth(this DateTime date) => date.LastDayOfMonth().Date.AddDays(1).AddTicks(-1);
+
+        /// <summary>The value of the key, or the default when the key is absent.</summary>
+        public static TValue GetOrElse<TKey, TValue>(this IDictionary<TKey, TValue> source, TKey key, TValue orElse = default(TValue)) => source.TryGetValue(key, out var value) ? value : orElse;
+
+        /// <summary>All loaded entries of the cache.</summary>
+        public static Dictionary<TKey, TValue> GetAll<TKey, TValue>(this LazyDictionaryCache<TKey, TValue> cache) => cache.GetCache();
+
         public static bool IsCantonalFamAssociationDefined(List<FamilyAllowanceAssociationDetails> details)
         {
             if (details.IsNullOrEmpty())

@@ -33,6 +33,41 @@ namespace Commons
         [LocalizedDescription("QSTMutation_AustrittKantonswechsel", typeof(Properties.Resources))]
         AustrittKantonswechsel = 15,    // austritt
         [LocalizedDescription("QSTMutation_AustrittAndere", typeof(Properties.Resources))]
-        AustrittAndere = 16,            // austritt
+        AustrittAndere = 16,            // austritt,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("QSTMutation_Marriage", typeof(Properties.Resources))]
+        Marriage = 17,
+        [LocalizedDescription("QSTMutation_ResCategoryChange", typeof(Properties.Resources))]
+        ResCategoryChange = 18,
+        [LocalizedDescription("QSTMutation_Divorce", typeof(Properties.Resources))]
+        Divorce = 19,
+        [LocalizedDescription("QSTMutation_Retirement", typeof(Properties.Resources))]
+        Retirement = 20,
+        [LocalizedDescription("QSTMutation_EndOfTemporary", typeof(Properties.Resources))]
+        EndOfTemporary = 21,
+        [LocalizedDescription("QSTMutation_BeginPrimaryAddress", typeof(Properties.Resources))]
+        BeginPrimaryAddress = 22,
+        [LocalizedDescription("QSTMutation_Death", typeof(Properties.Resources))]
+        Death = 23,
+        [LocalizedDescription("QSTMutation_Alteration", typeof(Properties.Resources))]
+        Alteration = 24,
+        [LocalizedDescription("QSTMutation_Designation", typeof(Properties.Resources))]
+        Designation = 25,
+        [LocalizedDescription("QSTMutation_MigraLive", typeof(Properties.Resources))]
+        MigraLive = 26,
+        [LocalizedDescription("QSTMutation_ChangeResidence", typeof(Properties.Resources))]
+        ChangeResidence = 27,
+        [LocalizedDescription("QSTMutation_Einkommen", typeof(Properties.Resources))]
+        Einkommen = 28,
+        [LocalizedDescription("QSTMutation_Tarifcode", typeof(Properties.Resources))]
+        Tarifcode = 29,
+        [LocalizedDescription("QSTMutation_Stellenunterbruch", typeof(Properties.Resources))]
+        Stellenunterbruch = 30,
+        [LocalizedDescription("QSTMutation_LohnerhöhungBeiEintritt", typeof(Properties.Resources))]
+        LohnerhöhungBeiEintritt = 31,
+
+        // Other names callers use for the same values.
+        NewEntry = Eintritt, End = Austritt, ChMarriage = Zivilstand, KantonswechselWegzug = AustrittKantonswechsel
     }
 }

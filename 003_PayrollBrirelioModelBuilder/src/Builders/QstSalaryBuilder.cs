@@ -88,9 +88,9 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 
 			if (_qstData.Corrections != null)
 			{
-				if (_qstData.Corrections.Any(x => x.Type.HasValue && QSTMutationTyp.STORNOKORREKTUR == x.Type.Value))
+				if (_qstData.Corrections.Any(x => x.Type.HasValue && QSTKorrekturTyp.Stornierung == x.Type.Value))
 				{
-					if (qstHistory != null && qstHistory.TayAtSourceType == TaxAtSourceType.QuellensteuerPflichtigBrutto)
+					if (qstHistory != null && qstHistory.TayAtSourceType == (int)TaxAtSourceType.QuellensteuerPflichtigBrutto)
 					{
 						Logger.Debug("Found QST Storno correction..");
 						var prevMonth = new Range<DateTime>()
@@ -141,7 +141,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 													ErrorPath.Person.QST);
 				}
 
-				var insu = DataProvider.GetVersicherungen().FirstOrDefault(x => x.Canton == item.Canton && x.VersType == VersType.QS);
+				var insu = DataProvider.GetVersicherungen().FirstOrDefault(x => x.Canton == item.Canton && x.VersType == LohncodePerson.QST);
 				if (insu == null)
 				{
 					DataProvider.AddValidationError(ErrorSource.Insurance, string.Format(Resources.QstSalaryBuilder_Build_Keine_QST_Versicherung_gefunden_für_Canton__0_, item.Canton.GetDescription()),
@@ -183,7 +183,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
 				return new List<CorrectionConfirmedType>();
 			}
 
-			var stornoKorrektur = corrections.FirstOrDefault(x => x.VonKSTV && date.InLohnlaufMeldeMonat(x.SalaryCycle.AccountingDate) && QSTMutationTyp.STORNOKORREKTUR == x.Type);
+			var stornoKorrektur = corrections.FirstOrDefault(x => x.VonKSTV && date.InLohnlaufMeldeMonat(x.SalaryCycle.AccountingDate) && QSTKorrekturTyp.Stornierung == x.Type);
 			if (stornoKorrektur == null)
 			{
 				return new List<CorrectionConfirmedType>();

@@ -44,7 +44,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         public List<TaxAtSourceSalaryType> Build()
         {
             var qstInsurance = _dataProvider.GetVersicherungen().FirstOrDefault(x =>
-                (int)VersType.QST == x.VersType && x.Canton == _qstHistory.Canton);
+                LohncodePerson.QST == x.VersType && x.Canton == _qstHistory.Canton);
             if (qstInsurance == null)
             {
                 _dataProvider.AddValidationError(

@@ -14,14 +14,14 @@ namespace Commons.API.i18n {
     /// <summary>
     /// Holds no state of its own; every member is static and acts only on the record passed in.
     /// </summary>
-    public class I18nUtils {
+    public static class I18nUtils {
         #region getter
 
         /// <summary>
         /// Reads the language at call time, so the result follows the current culture at that
         /// moment, not the culture when the record was loaded.
         /// </summary>
-        public static string GetDescription(I18nDescription item) {
+        public static string GetDescription(this I18nDescription item) {
             return GetDescription(item, CultureInfoProvider.GetCurrent().Language);
         }
 
@@ -29,7 +29,7 @@ namespace Commons.API.i18n {
         /// DE reads Description0, FR Description1, IT Description2 and EN Description3. A null item
         /// short-circuits the whole ?. chain and yields null without calling SecureTrim.
         /// </summary>
-        public static string GetDescription(I18nDescription item, Language language) {
+        public static string GetDescription(this I18nDescription item, Language language) {
             switch (language) {
             case Language.DE:
                 return item?.Description0.SecureTrim();
@@ -49,7 +49,7 @@ namespace Commons.API.i18n {
         /// <summary>
         /// Short form for callers without an explicit language; it delegates with the current one.
         /// </summary>
-        public static string GetProfiling(I18nProfiling item)
+        public static string GetProfiling(this I18nProfiling item)
         {
             return GetProfiling(item, CultureInfoProvider.GetCurrent().Language);
         }
@@ -58,7 +58,7 @@ namespace Commons.API.i18n {
         /// With Language.IT this returns Profiling2 passed through SecureTrim; a null item returns
         /// null.
         /// </summary>
-        public static string GetProfiling(I18nProfiling item, Language language)
+        public static string GetProfiling(this I18nProfiling item, Language language)
         {
             switch (language)
             {
@@ -196,7 +196,7 @@ namespace Commons.API.i18n {
         /// <summary>
         /// Current-language shortcut for Bemerkung.
         /// </summary>
-        public static string GetBemerkung(I18nBemerkung item) 
+        public static string GetBemerkung(this I18nBemerkung item) 
         {
             return GetBemerkung(item, CultureInfoProvider.GetCurrent().Language);
         }
@@ -205,7 +205,7 @@ namespace Commons.API.i18n {
         /// Bemerkung0 to Bemerkung3 follow the 0 = DE to 3 = EN order; unlisted languages read
         /// Bemerkung0.
         /// </summary>
-        public static string GetBemerkung(I18nBemerkung item, Language language)
+        public static string GetBemerkung(this I18nBemerkung item, Language language)
         {
             switch (language)
             {
@@ -436,7 +436,7 @@ namespace Commons.API.i18n {
         /// <summary>
         /// Uses the current language.
         /// </summary>
-        public static string GetGehaltNebenleistungen(I18nGehaltNebenleistungen item) {
+        public static string GetGehaltNebenleistungen(this I18nGehaltNebenleistungen item) {
             return GetGehaltNebenleistungen(item, CultureInfoProvider.GetCurrent().Language);
         }
 
@@ -444,7 +444,7 @@ namespace Commons.API.i18n {
         /// For example, IT reads GehaltNebenleistungen2 and returns it through SecureTrim; unlisted
         /// languages read GehaltNebenleistungen0.
         /// </summary>
-        public static string GetGehaltNebenleistungen(I18nGehaltNebenleistungen item, Language language)
+        public static string GetGehaltNebenleistungen(this I18nGehaltNebenleistungen item, Language language)
         {
             switch (language)
             {
