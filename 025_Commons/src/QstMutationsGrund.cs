@@ -33,41 +33,68 @@ namespace Commons
         [LocalizedDescription("QSTMutation_AustrittKantonswechsel", typeof(Properties.Resources))]
         AustrittKantonswechsel = 15,    // austritt
         [LocalizedDescription("QSTMutation_AustrittAndere", typeof(Properties.Resources))]
-        AustrittAndere = 16,            // austritt,
+        AustrittAndere = 16,            // austritt
+
+        // Reasons of the main program's QST mutation dialog.
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Erreichung_des_Rentenalters", typeof(Properties.Resources))]
+        Austritt_wegen_Erreichung_des_Rentenalters = 17,
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Todesfall", typeof(Properties.Resources))]
+        Austritt_wegen_Todesfall = 18,
+        [LocalizedDescription("QSTMutation_Austritt_wegen_Ausweisung", typeof(Properties.Resources))]
+        Austritt_wegen_Ausweisung = 19,
+        [LocalizedDescription("QSTMutation_Austritt_nach_Tarifwechsel", typeof(Properties.Resources))]
+        Austritt_nach_Tarifwechsel = 20,
+        [LocalizedDescription("QSTMutation_Wechsel_von_A_auf_B", typeof(Properties.Resources))]
+        Wechsel_von_A_auf_B = 21,
+        [LocalizedDescription("QSTMutation_Wechsel_von_A_auf_C", typeof(Properties.Resources))]
+        Wechsel_von_A_auf_C = 22,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_A", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_A = 23,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_A_mit_Kinderabzigen", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_A_mit_Kinderabzigen = 24,
+        [LocalizedDescription("QSTMutation_Wechsel_von_B_auf_C", typeof(Properties.Resources))]
+        Wechsel_von_B_auf_C = 25,
+        [LocalizedDescription("QSTMutation_Wechsel_von_C_auf_A", typeof(Properties.Resources))]
+        Wechsel_von_C_auf_A = 26,
+        [LocalizedDescription("QSTMutation_Wechsel_von_C_auf_B", typeof(Properties.Resources))]
+        Wechsel_von_C_auf_B = 27,
+        // Other names the personnel pages use for the same reasons.
+        Eintritt_mit_Quellensteuer = Eintritt, Eintritt_Eintrittsmeldung = Eintritt, Eintritt_ohne_Quellensteuer = EintrittAndere,
+        Eintritt_kantonswechsel = EintrittKantonswechsel, Austritt_wegen_Kantonswechsel = AustrittKantonswechsel, Austritt_wegen_Arbeitgeberwechsel = Austritt,
+        Wohnsitzwechsel = Wohnadresse, ArbHeimOrt = Wohnadresse, ZivilStandChange = Zivilstand, QStriGehaelt = ArbeitDesPartners,
+        QST_Konfession = Kirchensteuer, KonfessionsChangeWohnkanton = Kirchensteuer, Aenderung_Kirchensteuerpflicht = Kirchensteuer,
+        Correction = MutationAndere, GueltigkeitAenderung = MutationAndere, Aenderung_Wechsel_KTGD = MutationAndere,
 
         // Members of another version of this enum, numbered after the existing ones.
         [LocalizedDescription("QSTMutation_Marriage", typeof(Properties.Resources))]
-        Marriage = 17,
+        Marriage = 28,
         [LocalizedDescription("QSTMutation_ResCategoryChange", typeof(Properties.Resources))]
-        ResCategoryChange = 18,
+        ResCategoryChange = 29,
         [LocalizedDescription("QSTMutation_Divorce", typeof(Properties.Resources))]
-        Divorce = 19,
-        [LocalizedDescription("QSTMutation_Retirement", typeof(Properties.Resources))]
-        Retirement = 20,
+        Divorce = 30,
         [LocalizedDescription("QSTMutation_EndOfTemporary", typeof(Properties.Resources))]
-        EndOfTemporary = 21,
+        EndOfTemporary = 31,
         [LocalizedDescription("QSTMutation_BeginPrimaryAddress", typeof(Properties.Resources))]
-        BeginPrimaryAddress = 22,
-        [LocalizedDescription("QSTMutation_Death", typeof(Properties.Resources))]
-        Death = 23,
+        BeginPrimaryAddress = 32,
         [LocalizedDescription("QSTMutation_Alteration", typeof(Properties.Resources))]
-        Alteration = 24,
+        Alteration = 33,
         [LocalizedDescription("QSTMutation_Designation", typeof(Properties.Resources))]
-        Designation = 25,
+        Designation = 34,
         [LocalizedDescription("QSTMutation_MigraLive", typeof(Properties.Resources))]
-        MigraLive = 26,
+        MigraLive = 35,
         [LocalizedDescription("QSTMutation_ChangeResidence", typeof(Properties.Resources))]
-        ChangeResidence = 27,
+        ChangeResidence = 36,
         [LocalizedDescription("QSTMutation_Einkommen", typeof(Properties.Resources))]
-        Einkommen = 28,
+        Einkommen = 37,
         [LocalizedDescription("QSTMutation_Tarifcode", typeof(Properties.Resources))]
-        Tarifcode = 29,
+        Tarifcode = 38,
         [LocalizedDescription("QSTMutation_Stellenunterbruch", typeof(Properties.Resources))]
-        Stellenunterbruch = 30,
+        Stellenunterbruch = 39,
         [LocalizedDescription("QSTMutation_LohnerhöhungBeiEintritt", typeof(Properties.Resources))]
-        LohnerhöhungBeiEintritt = 31,
+        LohnerhöhungBeiEintritt = 40,
 
         // Other names callers use for the same values.
-        NewEntry = Eintritt, End = Austritt, ChMarriage = Zivilstand, KantonswechselWegzug = AustrittKantonswechsel
+        NewEntry = Eintritt, End = Austritt, ChMarriage = Zivilstand, KantonswechselWegzug = AustrittKantonswechsel,
+        Retirement = Austritt_wegen_Erreichung_des_Rentenalters, Death = Austritt_wegen_Todesfall
     }
 }

@@ -54,11 +54,18 @@ CREATE TABLE [dbo].[sal_LohncodeMAHistMapping] (
     [Key_LCMapping] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_LohncodeMAHistMapping] PRIMARY KEY,
     [fk_lchist] int NULL,
     [fk_lohncodes] int NULL,
+    [fk_lohncodenr] int NULL,
     [fk_firmaVersich] int NULL,
-    [fk_versich] int NOT NULL DEFAULT 0,
+    [fk_firmaVersichcodenummer] int NULL,
+    [fk_versich] int NULL,
     [VersCtrl] int NOT NULL DEFAULT 0,
     [VersCode] nvarchar(255) NULL,
-    [VersTyp] int NULL
+    [VersTyp] int NULL,
+    [fk_dynahv] int NULL,
+    [fk_dynsuva] int NULL,
+    [fk_dynpk] int NULL,
+    [fk_dynfak] int NULL,
+    [fk_bvgtabellen] int NULL
 );
 GO
 CREATE TABLE [dbo].[sal_abteilungen] (
@@ -111,7 +118,8 @@ CREATE TABLE [dbo].[sal_bankenstamm] (
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [ISOCode] nvarchar(255) NULL,
-    [isdeleted] bit NOT NULL DEFAULT 0
+    [isdeleted] bit NOT NULL DEFAULT 0,
+    [BuildingNumber] nvarchar(255) NULL
 );
 GO
 CREATE TABLE [dbo].[sal_bur] (
@@ -229,7 +237,7 @@ CREATE TABLE [dbo].[sal_firma] (
     [finanzverantvorname] nvarchar(255) NULL,
     [finanzveranttelefon] nvarchar(255) NULL,
     [fk_finanzverantabteilung] int NOT NULL DEFAULT 0,
-    [notizen] nvarchar(255) NULL,
+    [notizen] nvarchar(max) NULL,
     [strassezusatz] nvarchar(255) NULL,
     [reserve1] nvarchar(255) NULL,
     [fk_finanzverantabtnr] int NULL,
@@ -242,10 +250,10 @@ CREATE TABLE [dbo].[sal_firma] (
     [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
-    [loblattbemerkstatischDE] nvarchar(255) NULL,
-    [loblattbemerkstatischFRA] nvarchar(255) NULL,
-    [loblattbemerkstatischITA] nvarchar(255) NULL,
-    [loblattbemerkstatischENG] nvarchar(255) NULL,
+    [loblattbemerkstatischDE] nvarchar(max) NULL,
+    [loblattbemerkstatischFRA] nvarchar(max) NULL,
+    [loblattbemerkstatischITA] nvarchar(max) NULL,
+    [loblattbemerkstatischENG] nvarchar(max) NULL,
     [UID] nvarchar(255) NULL,
     [HRNR] nvarchar(255) NULL,
     [Arbeitszeit] float NOT NULL DEFAULT 0,
@@ -406,7 +414,7 @@ CREATE TABLE [dbo].[sal_kstverteilung] (
 );
 GO
 CREATE TABLE [dbo].[sal_lauweis_loa] (
-    [fk_loa] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lauweis_loa] PRIMARY KEY,
+    [fk_loa] int NOT NULL CONSTRAINT [PK_sal_lauweis_loa] PRIMARY KEY,
     [LA_1] bit NOT NULL DEFAULT 0,
     [LA_21] bit NOT NULL DEFAULT 0,
     [LA_22] bit NOT NULL DEFAULT 0,
@@ -431,6 +439,8 @@ CREATE TABLE [dbo].[sal_lauweis_loa] (
     [bemerkung] nvarchar(255) NULL,
     [LA_14] bit NOT NULL DEFAULT 0,
     [LA_15] bit NOT NULL DEFAULT 0,
+    [LA_F] bit NOT NULL DEFAULT 0,
+    [LA_G] bit NOT NULL DEFAULT 0,
     [LA_15_Bezeichnung0] nvarchar(255) NULL,
     [LA_15_Bezeichnung1] nvarchar(255) NULL,
     [LA_15_Bezeichnung2] nvarchar(255) NULL,
@@ -547,6 +557,7 @@ CREATE TABLE [dbo].[sal_lohnarten] (
     [QSTKorr] int NOT NULL DEFAULT 0,
     [TypJahresAuswertung] int NULL,
     [QSTTyp] int NULL,
+    [QSTDetail] nvarchar(255) NULL,
     [deleted] bit NOT NULL DEFAULT 0,
     CONSTRAINT [PK_sal_lohnarten] PRIMARY KEY ([Key_Lohnart], [FK_Firma])
 );
@@ -573,7 +584,7 @@ CREATE TABLE [dbo].[sal_mitarbQstCodeHist] (
     [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstCodeHist] PRIMARY KEY,
     [fk_lohnlauf] int NOT NULL DEFAULT 0,
     [FK_Mitarbeiter] int NOT NULL DEFAULT 0,
-    [fk_qstort] int NOT NULL DEFAULT 0,
+    [fk_qstort] int NULL,
     [QstCode] nvarchar(255) NULL,
     [Kinder] int NOT NULL DEFAULT 0,
     [Sonderfall] int NOT NULL DEFAULT 0,
@@ -582,7 +593,7 @@ CREATE TABLE [dbo].[sal_mitarbQstCodeHist] (
     [NachzahlungAlsKorr] bit NOT NULL DEFAULT 0,
     [Nebenerwerb] bit NOT NULL DEFAULT 0,
     [FK_qst] int NOT NULL DEFAULT 0,
-    [FK_Filiale] int NOT NULL DEFAULT 0,
+    [FK_Filiale] int NULL,
     [PlaceOfBirth] nvarchar(255) NULL,
     [TaxID] nvarchar(255) NULL,
     [CrossborderValidAsOf] datetime NULL
@@ -685,7 +696,12 @@ CREATE TABLE [dbo].[sal_mitarbeiter] (
     [KonkubinatsCustody] int NULL,
     [lohnblatt_pwd] nvarchar(255) NULL,
     [template] int NOT NULL DEFAULT 0,
-    [AHVFreiGrenzeTyp] int NULL
+    [AHVFreiGrenzeTyp] int NULL,
+    [MitarbeiterBild] varbinary(max) NULL,
+    [Partner_RenteVon] datetime NULL,
+    [Partner_RenteBis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [CHTage] int NULL
 );
 GO
 CREATE TABLE [dbo].[sal_mitarbeiteradressen] (
@@ -801,9 +817,9 @@ CREATE TABLE [dbo].[sal_nationalitaeten] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [isocode] nvarchar(255) NULL,
@@ -816,9 +832,9 @@ CREATE TABLE [dbo].[sal_ortschaften] (
     [ort] nvarchar(255) NULL,
     [kt] nvarchar(255) NULL,
     [land] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
     [insertmachine] nvarchar(255) NULL,
     [GDENr] int NOT NULL DEFAULT 0,
@@ -902,11 +918,12 @@ CREATE TABLE [dbo].[sal_Stellen] (
     [bezeichnung2] nvarchar(255) NULL,
     [bezeichnung3] nvarchar(255) NULL,
     [kuerzel] nvarchar(255) NULL,
-    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
-    [todate] datetime NOT NULL DEFAULT '1900-01-01',
-    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL,
-    [insertmachine] nvarchar(255) NULL
+    [insertmachine] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_stellestat] (
@@ -1013,8 +1030,8 @@ CREATE TABLE [dbo].[sal_verwandtschaftsgrad] (
 GO
 CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [Key_MaStelle] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle] PRIMARY KEY,
-    [FK_EinAustritt] int NOT NULL DEFAULT 0,
-    [FK_Stelle] int NOT NULL DEFAULT 0,
+    [FK_EinAustritt] int NULL,
+    [FK_Stelle] int NULL,
     [Vorgabe_Stelle] int NULL,
     [Stelle_Aktiv] int NULL,
     [FK_Funktion] int NULL,
@@ -1064,7 +1081,12 @@ CREATE TABLE [dbo].[sal_xxmitarbeiterstelle] (
     [VonNLAAusschliessen] int NULL,
     [VonStatistikAusschliessen] bit NOT NULL DEFAULT 0,
     [Wochenstunden] float NULL,
-    [AnzahlLektionen] float NULL
+    [AnzahlLektionen] float NULL,
+    [nettolohnart] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [FibuFreeText] nvarchar(max) NULL,
+    [AhvFreeAmountRenounced] bit NULL,
+    [AHVGemeldet] bit NOT NULL DEFAULT 0
 );
 GO
 CREATE TABLE [dbo].[sal_mutation] (
@@ -1246,7 +1268,177 @@ GO
 
 
 -- ==== Tables and views of the employees, global mutations (emp) ====
+CREATE TABLE [dbo].[sal_mitarbeitereinaustritt] (
+    [key_eintritt] int NOT NULL CONSTRAINT [PK_sal_mitarbeitereinaustritt] PRIMARY KEY,
+    [eintritt] datetime NULL,
+    [austritt] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_xxmitarbeiterstelle_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_xxmitarbeiterstelle_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [Key_MaStelle] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NULL,
+    [FK_Stelle] int NULL,
+    [Stelle_Aktiv] int NULL,
+    [Stelle_Eintritt] datetime NULL,
+    [Stelle_Austritt] datetime NULL,
+    [Stelle_Pensum] float NULL,
+    [FK_Lohnstatus] int NULL,
+    [FK_Funktion] int NULL,
+    [FK_Abteilung] int NULL,
+    [austrittaufheben] int NULL,
+    [WorkingType] int NOT NULL DEFAULT 0,
+    [Wochenstunden] float NULL,
+    [AnzahlLektionen] float NULL,
+    [insertdate] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbeiter_h] (
+    [key_h] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbeiter_h] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_mitarbeiter] int NOT NULL DEFAULT 0,
+    [template] int NOT NULL DEFAULT 0,
+    [Name] nvarchar(255) NULL,
+    [Vorname] nvarchar(255) NULL,
+    [FK_Zivilstand] int NULL,
+    [ZivilStandGueltigAb] datetime NULL,
+    [FK_Ausweis] int NULL,
+    [Ausweis_von] datetime NULL,
+    [Ausweis_bis] datetime NULL,
+    [xborder] bit NOT NULL DEFAULT 0,
+    [fk_qst] int NULL,
+    [FK_Nationalitaet] int NULL,
+    [insertdate] datetime NULL
+);
+GO
 
+CREATE TABLE [dbo].[sal_mitarbeiterreslohncodepers] (
+    [fk_mitarbeiter] int NOT NULL,
+    [ResLohncodeNr] int NOT NULL,
+    [ResLohncodeWert] int NOT NULL DEFAULT 0,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_mitarbeiterreslohncodepers] PRIMARY KEY ([fk_mitarbeiter], [ResLohncodeNr])
+);
+GO
+CREATE TABLE [dbo].[sal_qstfiliale] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstfiliale] PRIMARY KEY,
+    [FkInsuranceId] int NOT NULL DEFAULT 0,
+    [SslNr] nvarchar(255) NULL,
+    [CompanyCode] nvarchar(255) NULL,
+    [Company] nvarchar(255) NULL,
+    [Street] nvarchar(255) NULL,
+    [AdditionalText] nvarchar(255) NULL,
+    [Zip] nvarchar(255) NULL,
+    [Location] nvarchar(255) NULL,
+    [CreatedOn] datetime NOT NULL DEFAULT '1900-01-01',
+    [UpdatedOn] datetime NULL,
+    [CreatedBy] int NULL,
+    [UpdatedBy] int NULL
+);
+GO
+CREATE TABLE [dbo].[sal_lohnblattbemerkungen] (
+    [key_bemerkung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnblattbemerkungen] PRIMARY KEY,
+    [typ] int NOT NULL DEFAULT 0,
+    [fk_key] int NOT NULL DEFAULT 0,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [immeranzeigen] int NULL,
+    [vortragenbis] datetime NULL
+);
+GO
+CREATE TABLE [dbo].[sal_zusatzfelderbezeichnung] (
+    [key_zusatzfeld] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [NumBez0] nvarchar(255) NULL,
+    [NumBez1] nvarchar(255) NULL,
+    [NumBez2] nvarchar(255) NULL,
+    [NumBez3] nvarchar(255) NULL,
+    [TextBez0] nvarchar(255) NULL,
+    [TextBez1] nvarchar(255) NULL,
+    [TextBez2] nvarchar(255) NULL,
+    [TextBez3] nvarchar(255) NULL,
+    [DatumBez0] nvarchar(255) NULL,
+    [DatumBez1] nvarchar(255) NULL,
+    [DatumBez2] nvarchar(255) NULL,
+    [DatumBez3] nvarchar(255) NULL,
+    [HiddenBez0] nvarchar(255) NULL,
+    [HiddenBez1] nvarchar(255) NULL,
+    [HiddenBez2] nvarchar(255) NULL,
+    [HiddenBez3] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_zusatzfelderbezeichnung] PRIMARY KEY ([key_zusatzfeld], [person])
+);
+GO
+CREATE TABLE [dbo].[sal_resfelder] (
+    [fk_key] int NOT NULL,
+    [person] bit NOT NULL DEFAULT 0,
+    [perszusatzfeldnr] int NOT NULL,
+    [WertNumerisch] float NULL,
+    [WertText] nvarchar(255) NULL,
+    [WertDatum] datetime NULL,
+    [WertHidden] float NULL,
+    CONSTRAINT [PK_sal_resfelder] PRIMARY KEY ([fk_key], [person], [perszusatzfeldnr])
+);
+GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigung] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigung] PRIMARY KEY,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [Typ] int NOT NULL DEFAULT 0,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_qstnebenbeschaeftigungitem] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_qstnebenbeschaeftigungitem] PRIMARY KEY,
+    [fk_nebenbeschaeftigung] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [Bezeichnung] nvarchar(255) NULL,
+    [Pensum] float NULL,
+    [QstLohn] float NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstELM] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstELM] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Typ] int NULL,
+    [Grund] int NULL,
+    [Kanton] nvarchar(255) NULL,
+    [Gueltig_ab] datetime NULL,
+    [fk_qstort] int NULL,
+    [Now] datetime NULL,
+    [Gesendet] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_mitarbQstKorr] (
+    [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstKorr] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [fk_betrifftlohnlauf] int NULL,
+    [FK_Mitarbeiter] int NULL,
+    [Kommentar] nvarchar(max) NULL,
+    [QSTCode] nvarchar(255) NULL,
+    [QSTCodeOld] nvarchar(255) NULL,
+    [QSTPsatzOld] float NOT NULL DEFAULT 0,
+    [QSTPsatzNew] float NOT NULL DEFAULT 0,
+    [QSTLohnOld] float NOT NULL DEFAULT 0,
+    [QSTLohnNew] float NOT NULL DEFAULT 0,
+    [QSTAbzugOld] float NOT NULL DEFAULT 0,
+    [QSTAbzugNew] float NOT NULL DEFAULT 0,
+    [Abgerechnet] bit NOT NULL DEFAULT 0,
+    [VonKSTV] bit NOT NULL DEFAULT 0,
+    [fk_kanton] int NULL,
+    [KorrekturTyp] int NULL,
+    [KinderOld] int NULL,
+    [KinderNew] int NULL,
+    [QSTLohnTyp] int NULL
+);
+GO
 -- ==== end of emp ====
 
 
@@ -1254,7 +1446,9 @@ GO
 CREATE TABLE [dbo].[sal_bvgtabellen] (
     [key_bvg] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_bvgtabellen] PRIMARY KEY,
     [code] nvarchar(255) NULL,
-    [bezeichnung] nvarchar(255) NULL
+    [bezeichnung] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL
 );
 GO
 CREATE TABLE [dbo].[sal_dynpk] (
@@ -1304,10 +1498,513 @@ CREATE TABLE [dbo].[sal_dynfak] (
 );
 GO
 
+CREATE TABLE [dbo].[sal_ausbildung] (
+    [Key_Ausbildung] int NOT NULL CONSTRAINT [PK_sal_ausbildung] PRIMARY KEY,
+    [FK_Firma] int NULL,
+    [FK_Parent] int NULL,
+    [AusbildungsNr] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Zusatzinfo] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_austrittsgruende] (
+    [key_austrittsgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_austrittsgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_gesperrtgruende] (
+    [key_gesperrtgrund] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_gesperrtgruende] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_orgcodes] (
+    [key_orgcode] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_orgcodes] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kuerzel] nvarchar(255) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_waehrung] (
+    [key_waehrung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_waehrung] PRIMARY KEY,
+    [kuerzel] nvarchar(255) NULL,
+    [isocode] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [kurs] float NOT NULL DEFAULT 0,
+    [einheit] float NOT NULL DEFAULT 0,
+    [vorgabe] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_mwst] (
+    [Key_mwst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mwst] PRIMARY KEY,
+    [Code] nvarchar(255) NULL,
+    [Beschreibung] nvarchar(255) NULL,
+    [Konto] nvarchar(255) NULL,
+    [Inklusive] bit NOT NULL DEFAULT 0,
+    [Vorsteuer] bit NOT NULL DEFAULT 0,
+    [Satz] float NOT NULL DEFAULT 0,
+    [Quote] float NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_kantone] (
+    [key_kanton] int NOT NULL CONSTRAINT [PK_sal_kantone] PRIMARY KEY,
+    [Kanton_kurz] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncode] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncode] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmareslohncodepers] (
+    [lohncodenr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmareslohncodepers] PRIMARY KEY ([lohncodenr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_firmazusatzfelder] (
+    [zusatzfeldnr] int NOT NULL,
+    [fk_firma] int NOT NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL,
+    [wert] float NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    [vorkonfiguriert] bit NOT NULL DEFAULT 0,
+    CONSTRAINT [PK_sal_firmazusatzfelder] PRIMARY KEY ([zusatzfeldnr], [fk_firma])
+);
+GO
+CREATE TABLE [dbo].[sal_individualtabellen] (
+    [key_individual] int NOT NULL CONSTRAINT [PK_sal_individualtabellen] PRIMARY KEY,
+    [fk_firma] int NULL,
+    [fk_versicherung] int NULL,
+    [bezeichnung] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [fromdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [todate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_firmaindividualtabellen] (
+    [zeile] int NOT NULL,
+    [fk_individual] int NOT NULL,
+    [vondatum] datetime NULL,
+    [bisdatum] datetime NULL,
+    [vonwert] float NULL,
+    [biswert] float NULL,
+    [wert] float NULL,
+    [zusatzwert1] nvarchar(255) NULL,
+    [zusatzwert2] nvarchar(255) NULL,
+    [kommentar] nvarchar(255) NULL,
+    [fromdate] datetime NULL,
+    [todate] datetime NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_firmaindividualtabellen] PRIMARY KEY ([zeile], [fk_individual])
+);
+GO
+CREATE TABLE [dbo].[sal_firmalse] (
+    [LSE_ID] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_firmalse] PRIMARY KEY,
+    [Art] int NOT NULL DEFAULT 0,
+    [Sort] int NOT NULL DEFAULT 0,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Kommentar0] nvarchar(255) NULL,
+    [Kommentar1] nvarchar(255) NULL,
+    [Kommentar2] nvarchar(255) NULL,
+    [Kommentar3] nvarchar(255) NULL
+);
+GO
+-- Salary-certificate settings (Lohnausweis): FK_Stelle -1 = the company's defaults, else a position that overrides them.
+CREATE TABLE [dbo].[sal_NLA2] (
+    [FK_Stelle] int NOT NULL CONSTRAINT [PK_sal_NLA2] PRIMARY KEY,
+    [LohnausweisTyp] int NOT NULL DEFAULT 0,
+    [F_UnentBefoerderung] bit NOT NULL DEFAULT 0,
+    [G_Kantinenverpflegung] bit NOT NULL DEFAULT 0,
+    [Rz52eingehalten] bit NOT NULL DEFAULT 0,
+    [GehaltNebenleistungen0] nvarchar(max) NULL,
+    [GehaltNebenleistungen1] nvarchar(max) NULL,
+    [GehaltNebenleistungen2] nvarchar(max) NULL,
+    [GehaltNebenleistungen3] nvarchar(max) NULL,
+    [Bemerkung0] nvarchar(max) NULL,
+    [Bemerkung1] nvarchar(max) NULL,
+    [Bemerkung2] nvarchar(max) NULL,
+    [Bemerkung3] nvarchar(max) NULL,
+    [SpesenKanton] int NULL,
+    [SpesenDatum] datetime NULL,
+    [ExpatKanton] int NULL,
+    [ExpatDatum] datetime NULL,
+    [MitBeteiligungKanton] int NULL,
+    [MitBeteiligungDatum] datetime NULL,
+    [MitBeteiligungListe] nvarchar(100) NULL,
+    [UmzugsKostenDurchAG] float NULL,
+    [KiZuKostenDurchAusgleichkasse] float NULL,
+    [PrivatAnteilGeschAutoBezahlt] bit NOT NULL DEFAULT 0,
+    [PrivatAnteilGeschAutoAbzuklaeren] bit NOT NULL DEFAULT 0,
+    [AussendienstAnteil] float NULL,
+    [AussendienstTyp] int NULL,
+    [AussendienstKanton] int NULL,
+    [AussendienstDatum] datetime NULL,
+    [ContinuedProvisionOfSalary] bit NOT NULL DEFAULT 0,
+    [cpslastname] nvarchar(255) NULL,
+    [cpsfirstname] nvarchar(255) NULL,
+    [cpsstreet] nvarchar(255) NULL,
+    [cpspostalcode] nvarchar(50) NULL,
+    [cpscity] nvarchar(255) NULL,
+    [cpscountry] nvarchar(10) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
+INSERT INTO [dbo].[sal_NLA2] ([FK_Stelle], [LohnausweisTyp]) VALUES (-1, 0);
+GO
+-- Captions the client renames (salary fields 2601.. of a position, read as SalaerFeldN).
+CREATE TABLE [dbo].[sal_feldbez] (
+    [FeldNr] int NOT NULL CONSTRAINT [PK_sal_feldbez] PRIMARY KEY,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fakverband] (
+    [key_fakverband] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverband] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [aktiv] bit NOT NULL DEFAULT 0,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_fakverbanddetails] (
+    [key_fakverbanddetails] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_fakverbanddetails] PRIMARY KEY,
+    [kanton] int NOT NULL DEFAULT 0,
+    [nummer] nvarchar(255) NULL,
+    [subnummer] nvarchar(255) NULL,
+    [insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [updatedate] datetime NULL
+);
+GO
+-- Lookup values a new client starts with: the cantons, the four languages, the usual currencies.
+INSERT INTO [dbo].[sal_kantone] ([key_kanton], [Kanton_kurz], [Bezeichnung0]) VALUES (1, N'AG', N'Aargau'), (2, N'AI', N'Appenzell I.Rh.'), (3, N'AR', N'Appenzell A.Rh.'), (4, N'BE', N'Bern'), (5, N'BL', N'Basel-Landschaft'), (6, N'BS', N'Basel-Stadt'), (7, N'FR', N'Freiburg'), (8, N'GE', N'Genf'), (9, N'GL', N'Glarus'), (10, N'GR', N'Graubünden'), (11, N'JU', N'Jura'), (12, N'LU', N'Luzern'), (13, N'NE', N'Neuenburg'), (14, N'NW', N'Nidwalden'), (15, N'OW', N'Obwalden'), (16, N'SG', N'St. Gallen'), (17, N'SH', N'Schaffhausen'), (18, N'SO', N'Solothurn'), (19, N'SZ', N'Schwyz'), (20, N'TG', N'Thurgau'), (21, N'TI', N'Tessin'), (22, N'UR', N'Uri'), (23, N'VD', N'Waadt'), (24, N'VS', N'Wallis'), (25, N'ZG', N'Zug'), (26, N'ZH', N'Zürich');
+GO
+INSERT INTO [dbo].[sal_Sprachen] ([Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kuerzel], [Vorgabe]) VALUES
+    (N'Deutsch', N'Allemand', N'Tedesco', N'German', N'D', 1), (N'Französisch', N'Français', N'Francese', N'French', N'F', 0),
+    (N'Italienisch', N'Italien', N'Italiano', N'Italian', N'I', 0), (N'Englisch', N'Anglais', N'Inglese', N'English', N'E', 0);
+GO
+INSERT INTO [dbo].[sal_waehrung] ([kuerzel], [isocode], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kurs], [einheit], [vorgabe]) VALUES
+    (N'CHF', N'CHF', N'Schweizer Franken', N'Franc suisse', N'Franco svizzero', N'Swiss franc', 1, 1, 1),
+    (N'EUR', N'EUR', N'Euro', N'Euro', N'Euro', N'Euro', 0, 1, 0),
+    (N'USD', N'USD', N'US-Dollar', N'Dollar américain', N'Dollaro statunitense', N'US dollar', 0, 1, 0),
+    (N'GBP', N'GBP', N'Britisches Pfund', N'Livre sterling', N'Sterlina britannica', N'Pound sterling', 0, 1, 0);
+GO
+-- The company's reserve wage codes (employees and positions) and extra fields: free, to be named by the client.
+INSERT INTO [dbo].[sal_firmareslohncodepers] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmareslohncode] ([lohncodenr], [fk_firma], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES (5501, 1, N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1', N'Reserve LC 1'), (5502, 1, N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2', N'Reserve LC 2'), (5503, 1, N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3', N'Reserve LC 3'), (5504, 1, N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4', N'Reserve LC 4'), (5505, 1, N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5', N'Reserve LC 5'), (5506, 1, N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6', N'Reserve LC 6'), (5507, 1, N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7', N'Reserve LC 7'), (5508, 1, N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8', N'Reserve LC 8'), (5509, 1, N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9', N'Reserve LC 9'), (5510, 1, N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10', N'Reserve LC 10'), (5511, 1, N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11', N'Reserve LC 11'), (5512, 1, N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12', N'Reserve LC 12'), (5513, 1, N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13', N'Reserve LC 13'), (5514, 1, N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14', N'Reserve LC 14'), (5515, 1, N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15', N'Reserve LC 15'), (5516, 1, N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16', N'Reserve LC 16'), (5517, 1, N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17', N'Reserve LC 17'), (5518, 1, N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18', N'Reserve LC 18'), (5519, 1, N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19', N'Reserve LC 19'), (5520, 1, N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20', N'Reserve LC 20');
+GO
+INSERT INTO [dbo].[sal_firmazusatzfelder] ([zusatzfeldnr], [fk_firma], [wert]) VALUES (1, 1, 0), (2, 1, 0), (3, 1, 0), (4, 1, 0), (5, 1, 0), (6, 1, 0), (7, 1, 0), (8, 1, 0), (9, 1, 0), (10, 1, 0), (11, 1, 0), (12, 1, 0), (13, 1, 0), (14, 1, 0), (15, 1, 0), (16, 1, 0), (17, 1, 0), (18, 1, 0), (19, 1, 0), (20, 1, 0);
+GO
+-- The insurances a new client starts with, each with a first time line: AHV (standard codes AHV, VK, ALV, ALVZ), the
+-- accident insurance, supplementary accident and daily sickness allowance insurance, BVG, pension fund, health insurance,
+-- the family compensation funds (group FAKAG____ with the association and one fund per canton) and the withholding tax
+-- (group STE, fk_kanton 0, with one insurance per canton).
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
+    (1, N'AHV', 1, 5001, 0, 1, 1, N'AHV/IV/EO/ALV', N'AVS/AI/APG/AC', N'AVS/AI/IPG/AD', N'OASI/DI/IC/UI'),
+    (1, N'UVG', 1, 5018, 0, 1, 2, N'Unfallversicherung UVG', N'Assurance-accidents LAA', N'Assicurazione infortuni LAINF', N'Accident insurance'),
+    (1, N'UVGZ', 1, 5014, 0, 1, 3, N'UVG-Zusatzversicherung', N'Assurance complémentaire LAA', N'Assicurazione complementare LAINF', N'Supplementary accident insurance'),
+    (1, N'KTG', 1, 5005, 0, 1, 4, N'Krankentaggeld', N'Indemnités journalières maladie', N'Indennità giornaliera di malattia', N'Daily sickness allowance'),
+    (1, N'BVG', 1, 5003, 0, 1, 5, N'Berufliche Vorsorge BVG', N'Prévoyance professionnelle LPP', N'Previdenza professionale LPP', N'Occupational pension'),
+    (1, N'PK', 1, 5004, 0, 1, 6, N'Pensionskasse', N'Caisse de pension', N'Cassa pensioni', N'Pension fund'),
+    (1, N'KK', 1, 5006, 0, 1, 7, N'Krankenkasse', N'Caisse maladie', N'Cassa malati', N'Health insurance'),
+    (1, N'FAKAG____', 0, 5011, 0, 1, 8, N'Familienausgleichskassen', N'Caisses d''allocations familiales', N'Casse di compensazione per assegni familiari', N'Family compensation funds'),
+    (1, N'STE', 0, 5010, 0, 1, 9, N'Quellensteuer', N'Impôt à la source', N'Imposta alla fonte', N'Withholding tax');
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAKVERB', 1, 5020, 0, key_versicherung, 1, 0, N'FAK-Verband', N'Association CAF', N'Associazione CAF', N'FAK association' FROM [dbo].[sal_versicherungen] WHERE kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAK' + k.Kanton_kurz, 1, 5011, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'FAK ' + k.Bezeichnung0, N'CAF ' + k.Kanton_kurz, N'CAF ' + k.Kanton_kurz, N'FAK ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'QST' + k.Kanton_kurz, 1, 5010, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'Quellensteuer ' + k.Bezeichnung0, N'Impôt à la source ' + k.Kanton_kurz, N'Imposta alla fonte ' + k.Kanton_kurz, N'Withholding tax ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'STE';
+GO
+INSERT INTO [dbo].[sal_familienak] ([bezeichnung], [fk_versicherung]) SELECT Bezeichnung0, key_versicherung FROM [dbo].[sal_versicherungen] WHERE VersTyp = 5011 AND endstufe = 1;
+GO
+INSERT INTO [dbo].[sal_versicherungenHist] ([fk_versicherung], [Von], [Bemerkung]) SELECT key_versicherung, '2025-01-01', NULL FROM [dbo].[sal_versicherungen];
+GO
+INSERT INTO [dbo].[sal_dynahv] ([fk_versichhist], [Zeile], [Code], [Lohn_ab], [Lohn_bis], [AN_m], [AN_w], [AG_m], [AG_w], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT h.key_versicherungshist, r.Zeile, r.Code, r.LohnAb, r.LohnBis, r.AN, r.AN, r.AG, r.AG, r.B0, r.B1, r.B2, r.B3
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    CROSS JOIN (SELECT 1 AS Zeile, N'AHV' AS Code, 0 AS LohnAb, 0 AS LohnBis, 5.3 AS AN, 5.3 AS AG, N'AHV/IV/EO' AS B0, N'AVS/AI/APG' AS B1, N'AVS/AI/IPG' AS B2, N'OASI/DI/IC' AS B3
+                UNION ALL SELECT 2, N'ALV', 0, 148200, 1.1, 1.1, N'ALV', N'AC', N'AD', N'UI'
+                UNION ALL SELECT 3, N'ALVZ', 148200, 0, 0, 0, N'ALV-Zusatzbeitrag', N'AC supplémentaire', N'AD supplementare', N'Supplementary UI'
+                UNION ALL SELECT 4, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
+    WHERE v.kuerzel = N'AHV';
+GO
+-- Captions of the free fields a new client starts with (person 1101-1106/1201-1202, salary fields of a position 2601-2699,
+-- company 3001-3008); the client renames them in place.
+INSERT INTO [dbo].[sal_feldbez] ([FeldNr], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
+    (1101, N'Zusatzfeld 1', N'Champ suppl. 1', N'Campo suppl. 1', N'Extra field 1'),
+    (1102, N'Zusatzfeld 2', N'Champ suppl. 2', N'Campo suppl. 2', N'Extra field 2'),
+    (1103, N'Zusatzfeld 3', N'Champ suppl. 3', N'Campo suppl. 3', N'Extra field 3'),
+    (1104, N'Zusatzfeld 4', N'Champ suppl. 4', N'Campo suppl. 4', N'Extra field 4'),
+    (1105, N'Zusatzfeld 5', N'Champ suppl. 5', N'Campo suppl. 5', N'Extra field 5'),
+    (1106, N'Zusatzfeld 6', N'Champ suppl. 6', N'Campo suppl. 6', N'Extra field 6'),
+    (1201, N'Zusatzfeld 7', N'Champ suppl. 7', N'Campo suppl. 7', N'Extra field 7'),
+    (1202, N'Zusatzfeld 8', N'Champ suppl. 8', N'Campo suppl. 8', N'Extra field 8'),
+    (2601, N'Lohn', N'Salaire', N'Salario', N'Salary'),
+    (2602, N'Salärfeld 2', N'Champ salaire 2', N'Campo salario 2', N'Salary field 2'),
+    (2603, N'Salärfeld 3', N'Champ salaire 3', N'Campo salario 3', N'Salary field 3'),
+    (2604, N'Salärfeld 4', N'Champ salaire 4', N'Campo salario 4', N'Salary field 4'),
+    (2605, N'Salärfeld 5', N'Champ salaire 5', N'Campo salario 5', N'Salary field 5'),
+    (2606, N'Salärfeld 6', N'Champ salaire 6', N'Campo salario 6', N'Salary field 6'),
+    (2607, N'Salärfeld 7', N'Champ salaire 7', N'Campo salario 7', N'Salary field 7'),
+    (2608, N'Salärfeld 8', N'Champ salaire 8', N'Campo salario 8', N'Salary field 8'),
+    (2609, N'Salärfeld 9', N'Champ salaire 9', N'Campo salario 9', N'Salary field 9'),
+    (2610, N'Salärfeld 10', N'Champ salaire 10', N'Campo salario 10', N'Salary field 10'),
+    (2611, N'Salärfeld 11', N'Champ salaire 11', N'Campo salario 11', N'Salary field 11'),
+    (2612, N'Salärfeld 12', N'Champ salaire 12', N'Campo salario 12', N'Salary field 12'),
+    (2613, N'Salärfeld 13', N'Champ salaire 13', N'Campo salario 13', N'Salary field 13'),
+    (2614, N'Salärfeld 14', N'Champ salaire 14', N'Campo salario 14', N'Salary field 14'),
+    (2615, N'Salärfeld 15', N'Champ salaire 15', N'Campo salario 15', N'Salary field 15'),
+    (2616, N'Salärfeld 16', N'Champ salaire 16', N'Campo salario 16', N'Salary field 16'),
+    (2617, N'Salärfeld 17', N'Champ salaire 17', N'Campo salario 17', N'Salary field 17'),
+    (2618, N'Salärfeld 18', N'Champ salaire 18', N'Campo salario 18', N'Salary field 18'),
+    (2619, N'Salärfeld 19', N'Champ salaire 19', N'Campo salario 19', N'Salary field 19'),
+    (2620, N'Salärfeld 20', N'Champ salaire 20', N'Campo salario 20', N'Salary field 20'),
+    (2621, N'Salärfeld 21', N'Champ salaire 21', N'Campo salario 21', N'Salary field 21'),
+    (2622, N'Salärfeld 22', N'Champ salaire 22', N'Campo salario 22', N'Salary field 22'),
+    (2623, N'Salärfeld 23', N'Champ salaire 23', N'Campo salario 23', N'Salary field 23'),
+    (2624, N'Salärfeld 24', N'Champ salaire 24', N'Campo salario 24', N'Salary field 24'),
+    (2625, N'Salärfeld 25', N'Champ salaire 25', N'Campo salario 25', N'Salary field 25'),
+    (2626, N'Salärfeld 26', N'Champ salaire 26', N'Campo salario 26', N'Salary field 26'),
+    (2627, N'Salärfeld 27', N'Champ salaire 27', N'Campo salario 27', N'Salary field 27'),
+    (2628, N'Salärfeld 28', N'Champ salaire 28', N'Campo salario 28', N'Salary field 28'),
+    (2629, N'Salärfeld 29', N'Champ salaire 29', N'Campo salario 29', N'Salary field 29'),
+    (2630, N'Salärfeld 30', N'Champ salaire 30', N'Campo salario 30', N'Salary field 30'),
+    (2631, N'Salärfeld 31', N'Champ salaire 31', N'Campo salario 31', N'Salary field 31'),
+    (2632, N'Salärfeld 32', N'Champ salaire 32', N'Campo salario 32', N'Salary field 32'),
+    (2633, N'Salärfeld 33', N'Champ salaire 33', N'Campo salario 33', N'Salary field 33'),
+    (2634, N'Salärfeld 34', N'Champ salaire 34', N'Campo salario 34', N'Salary field 34'),
+    (2635, N'Salärfeld 35', N'Champ salaire 35', N'Campo salario 35', N'Salary field 35'),
+    (2636, N'Salärfeld 36', N'Champ salaire 36', N'Campo salario 36', N'Salary field 36'),
+    (2637, N'Salärfeld 37', N'Champ salaire 37', N'Campo salario 37', N'Salary field 37'),
+    (2638, N'Salärfeld 38', N'Champ salaire 38', N'Campo salario 38', N'Salary field 38'),
+    (2639, N'Ferien', N'Vacances', N'Vacanze', N'Holidays'),
+    (2640, N'Salärfeld 40', N'Champ salaire 40', N'Campo salario 40', N'Salary field 40'),
+    (2641, N'Salärfeld 41', N'Champ salaire 41', N'Campo salario 41', N'Salary field 41'),
+    (2642, N'Salärfeld 42', N'Champ salaire 42', N'Campo salario 42', N'Salary field 42'),
+    (2643, N'Salärfeld 43', N'Champ salaire 43', N'Campo salario 43', N'Salary field 43'),
+    (2644, N'Salärfeld 44', N'Champ salaire 44', N'Campo salario 44', N'Salary field 44'),
+    (2645, N'Salärfeld 45', N'Champ salaire 45', N'Campo salario 45', N'Salary field 45'),
+    (2646, N'Salärfeld 46', N'Champ salaire 46', N'Campo salario 46', N'Salary field 46'),
+    (2647, N'Salärfeld 47', N'Champ salaire 47', N'Campo salario 47', N'Salary field 47'),
+    (2648, N'Salärfeld 48', N'Champ salaire 48', N'Campo salario 48', N'Salary field 48'),
+    (2649, N'Salärfeld 49', N'Champ salaire 49', N'Campo salario 49', N'Salary field 49'),
+    (2650, N'Salärfeld 50', N'Champ salaire 50', N'Campo salario 50', N'Salary field 50'),
+    (2651, N'Salärfeld 51', N'Champ salaire 51', N'Campo salario 51', N'Salary field 51'),
+    (2652, N'Salärfeld 52', N'Champ salaire 52', N'Campo salario 52', N'Salary field 52'),
+    (2653, N'Salärfeld 53', N'Champ salaire 53', N'Campo salario 53', N'Salary field 53'),
+    (2654, N'Salärfeld 54', N'Champ salaire 54', N'Campo salario 54', N'Salary field 54'),
+    (2655, N'Salärfeld 55', N'Champ salaire 55', N'Campo salario 55', N'Salary field 55'),
+    (2656, N'Salärfeld 56', N'Champ salaire 56', N'Campo salario 56', N'Salary field 56'),
+    (2657, N'Salärfeld 57', N'Champ salaire 57', N'Campo salario 57', N'Salary field 57'),
+    (2658, N'Salärfeld 58', N'Champ salaire 58', N'Campo salario 58', N'Salary field 58'),
+    (2659, N'Salärfeld 59', N'Champ salaire 59', N'Campo salario 59', N'Salary field 59'),
+    (2660, N'Salärfeld 60', N'Champ salaire 60', N'Campo salario 60', N'Salary field 60'),
+    (2661, N'Salärfeld 61', N'Champ salaire 61', N'Campo salario 61', N'Salary field 61'),
+    (2662, N'Salärfeld 62', N'Champ salaire 62', N'Campo salario 62', N'Salary field 62'),
+    (2663, N'Salärfeld 63', N'Champ salaire 63', N'Campo salario 63', N'Salary field 63'),
+    (2664, N'Salärfeld 64', N'Champ salaire 64', N'Campo salario 64', N'Salary field 64'),
+    (2665, N'Salärfeld 65', N'Champ salaire 65', N'Campo salario 65', N'Salary field 65'),
+    (2666, N'Salärfeld 66', N'Champ salaire 66', N'Campo salario 66', N'Salary field 66'),
+    (2667, N'Salärfeld 67', N'Champ salaire 67', N'Campo salario 67', N'Salary field 67'),
+    (2668, N'Salärfeld 68', N'Champ salaire 68', N'Campo salario 68', N'Salary field 68'),
+    (2669, N'Salärfeld 69', N'Champ salaire 69', N'Campo salario 69', N'Salary field 69'),
+    (2670, N'Salärfeld 70', N'Champ salaire 70', N'Campo salario 70', N'Salary field 70'),
+    (2671, N'Salärfeld 71', N'Champ salaire 71', N'Campo salario 71', N'Salary field 71'),
+    (2672, N'Salärfeld 72', N'Champ salaire 72', N'Campo salario 72', N'Salary field 72'),
+    (2673, N'Salärfeld 73', N'Champ salaire 73', N'Campo salario 73', N'Salary field 73'),
+    (2674, N'Salärfeld 74', N'Champ salaire 74', N'Campo salario 74', N'Salary field 74'),
+    (2675, N'Salärfeld 75', N'Champ salaire 75', N'Campo salario 75', N'Salary field 75'),
+    (2676, N'Salärfeld 76', N'Champ salaire 76', N'Campo salario 76', N'Salary field 76'),
+    (2677, N'Salärfeld 77', N'Champ salaire 77', N'Campo salario 77', N'Salary field 77'),
+    (2678, N'Salärfeld 78', N'Champ salaire 78', N'Campo salario 78', N'Salary field 78'),
+    (2679, N'Salärfeld 79', N'Champ salaire 79', N'Campo salario 79', N'Salary field 79'),
+    (2680, N'Salärfeld 80', N'Champ salaire 80', N'Campo salario 80', N'Salary field 80'),
+    (2681, N'Salärfeld 81', N'Champ salaire 81', N'Campo salario 81', N'Salary field 81'),
+    (2682, N'Salärfeld 82', N'Champ salaire 82', N'Campo salario 82', N'Salary field 82'),
+    (2683, N'Salärfeld 83', N'Champ salaire 83', N'Campo salario 83', N'Salary field 83'),
+    (2684, N'Salärfeld 84', N'Champ salaire 84', N'Campo salario 84', N'Salary field 84'),
+    (2685, N'Salärfeld 85', N'Champ salaire 85', N'Campo salario 85', N'Salary field 85'),
+    (2686, N'Salärfeld 86', N'Champ salaire 86', N'Campo salario 86', N'Salary field 86'),
+    (2687, N'Salärfeld 87', N'Champ salaire 87', N'Campo salario 87', N'Salary field 87'),
+    (2688, N'Salärfeld 88', N'Champ salaire 88', N'Campo salario 88', N'Salary field 88'),
+    (2689, N'Salärfeld 89', N'Champ salaire 89', N'Campo salario 89', N'Salary field 89'),
+    (2690, N'Salärfeld 90', N'Champ salaire 90', N'Campo salario 90', N'Salary field 90'),
+    (2691, N'Salärfeld 91', N'Champ salaire 91', N'Campo salario 91', N'Salary field 91'),
+    (2692, N'Salärfeld 92', N'Champ salaire 92', N'Campo salario 92', N'Salary field 92'),
+    (2693, N'Salärfeld 93', N'Champ salaire 93', N'Campo salario 93', N'Salary field 93'),
+    (2694, N'Salärfeld 94', N'Champ salaire 94', N'Campo salario 94', N'Salary field 94'),
+    (2695, N'Salärfeld 95', N'Champ salaire 95', N'Campo salario 95', N'Salary field 95'),
+    (2696, N'Salärfeld 96', N'Champ salaire 96', N'Campo salario 96', N'Salary field 96'),
+    (2697, N'Salärfeld 97', N'Champ salaire 97', N'Campo salario 97', N'Salary field 97'),
+    (2698, N'Salärfeld 98', N'Champ salaire 98', N'Campo salario 98', N'Salary field 98'),
+    (2699, N'Salärfeld 99', N'Champ salaire 99', N'Campo salario 99', N'Salary field 99'),
+    (3001, N'Firmenfeld 1', N'Champ entreprise 1', N'Campo azienda 1', N'Company field 1'),
+    (3002, N'Firmenfeld 2', N'Champ entreprise 2', N'Campo azienda 2', N'Company field 2'),
+    (3003, N'Firmenfeld 3', N'Champ entreprise 3', N'Campo azienda 3', N'Company field 3'),
+    (3004, N'Firmenfeld 4', N'Champ entreprise 4', N'Campo azienda 4', N'Company field 4'),
+    (3005, N'Firmenfeld 5', N'Champ entreprise 5', N'Campo azienda 5', N'Company field 5'),
+    (3006, N'Firmenfeld 6', N'Champ entreprise 6', N'Campo azienda 6', N'Company field 6'),
+    (3007, N'Firmenfeld 7', N'Champ entreprise 7', N'Campo azienda 7', N'Company field 7'),
+    (3008, N'Firmenfeld 8', N'Champ entreprise 8', N'Campo azienda 8', N'Company field 8');
+GO
 -- ==== end of ins ====
 
 
 -- ==== Tables and views of the wage types, salary runs, calculation, payments (wage) ====
+CREATE TABLE [dbo].[sal_jahrauszahlung] (
+    [key_zahlung] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_jahrauszahlung] PRIMARY KEY,
+    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [fk_mitarbeiter] int NOT NULL DEFAULT 0,
+    [mitarbeiter_persnr] nvarchar(255) NULL,
+    [mitarbeiter_name] nvarchar(255) NULL,
+    [mitarbeiter_vorname] nvarchar(255) NULL,
+    [auszahlungsprioritaet] int NOT NULL DEFAULT 0,
+    [auszahlungstyp] int NULL,
+    [auszahlungsart] int NULL,
+    [kontonr] nvarchar(255) NULL,
+    [clearingnr] nvarchar(255) NULL,
+    [betrag] float NULL,
+    [firma_prioritaet] int NULL,
+    [firma_auszahlungstyp] int NULL,
+    [firma_kontonr] nvarchar(255) NULL,
+    [valutadatum] datetime NULL,
+    [unterschriftsdatum] datetime NULL,
+    [bezahlt] int NOT NULL DEFAULT 0,
+    [markiert] int NULL,
+    [Errors] nvarchar(max) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_spezlohnlauftemplate] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauftemplate] PRIMARY KEY,
+    [Name0] nvarchar(255) NULL,
+    [Name1] nvarchar(255) NULL,
+    [Name2] nvarchar(255) NULL,
+    [Name3] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL,
+    [Deleted] bit NOT NULL DEFAULT 0
+);
+GO
+CREATE TABLE [dbo].[sal_spezlohnlauflohnartmapping] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_spezlohnlauflohnartmapping] PRIMARY KEY,
+    [FKLohnlaufTemplate] int NOT NULL DEFAULT 0,
+    [FKLohnart] int NOT NULL DEFAULT 0,
+    [Insertdate] datetime NOT NULL DEFAULT '1900-01-01',
+    [Insertuser] nvarchar(255) NULL
+);
+GO
+CREATE TABLE [dbo].[sal_lohnlauferrors] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_lohnlauferrors] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [fk_pers] int NULL,
+    [fk_persstelle] int NULL,
+    [ErrorTyp] int NOT NULL DEFAULT 0,
+    [Details] nvarchar(max) NULL,
+    [Datum] datetime NOT NULL DEFAULT '1900-01-01'
+);
+GO
+CREATE TABLE [dbo].[sal_firmaLohnperioden] (
+    [key_Lohnperiode] int NOT NULL CONSTRAINT [PK_sal_firmaLohnperioden] PRIMARY KEY,
+    [fk_lohnlauf] int NULL,
+    [Von] datetime NOT NULL DEFAULT '1900-01-01',
+    [Bis] datetime NOT NULL DEFAULT '1900-01-01',
+    [kuerzel] nvarchar(255) NULL,
+    [lohncodewert] int NOT NULL DEFAULT 0,
+    [schedulefarbe] int NOT NULL DEFAULT 0,
+    [sortkey] int NOT NULL DEFAULT 0,
+    [visible] int NOT NULL DEFAULT 0,
+    [erfasstAm] datetime NOT NULL DEFAULT '1900-01-01',
+    [erfasstVon] nvarchar(255) NULL,
+    [Bezeichnung0] nvarchar(255) NULL,
+    [Bezeichnung1] nvarchar(255) NULL,
+    [Bezeichnung2] nvarchar(255) NULL,
+    [Bezeichnung3] nvarchar(255) NULL
+);
+GO
 
 -- ==== end of wage ====
 
@@ -1522,7 +2219,8 @@ CREATE TABLE [dbo].[sal_importlog] (
     [Filename] nvarchar(255) NULL,
     [Typ] nvarchar(255) NULL,
     [Errors] nvarchar(max) NULL,
-    [Source] nvarchar(255) NULL
+    [Source] nvarchar(255) NULL,
+    [CreatedBy] int NULL
 );
 GO
 
@@ -1596,7 +2294,8 @@ INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [B
 INSERT INTO [dbo].[sal_repsubcategory] ([Id], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Sortorder]) VALUES (9, N'Lohnmeldungen (ELM)', N'Déclarations de salaire (ELM)', N'Dichiarazioni salari (ELM)', N'Salary declarations (ELM)', 9);
 GO
 -- The standard reports (originalreport 1), German names. Old reports (XtraReports, layout in report_fileSM2, none
--- delivered) are disabled: the search page shows them with "show deprecated". List & Label reports (data sources
+-- delivered) are disabled: the search page shows them with "show deprecated"; the processing log, which has no List &
+-- Label version, stays enabled (without a layout it prints its rows). List & Label reports (data sources
 -- from 200000) carry their project file in report_fileSM2 (for the List & Label stand-in: the report's title as
 -- UTF-8 text). ELM reports (100000-199999) are made from the salary declaration.
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (1, 2, 1, 1, N'std_adressliste', N'std_adressliste', '2026-01-01', NULL, 21, 1, 1, 0, N'Adressliste');
@@ -1608,7 +2307,7 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (7, 4, 3, 1, N'std_lohnlaufjournal', N'std_lohnlaufjournal', '2026-01-01', NULL, 17, 7, 1, 0, N'Lohnlaufjournal');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (8, 4, 3, 1, N'std_lohnlaufjournalrekap', N'std_lohnlaufjournalrekap', '2026-01-01', NULL, 18, 8, 1, 0, N'Lohnlaufjournal Rekapitulation');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (9, 4, 3, 1, N'std_differenzenliste', N'std_differenzenliste', '2026-01-01', NULL, 24, 9, 1, 0, N'Differenzenliste');
-INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 0, N'Verarbeitungsprotokoll');
+INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (10, 4, 3, 1, N'std_verarbeitungsprotokoll', N'std_verarbeitungsprotokoll', '2026-01-01', NULL, 13, 10, 1, 1, N'Verarbeitungsprotokoll');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (11, 4, 4, 1, N'std_vorerfassung', N'std_vorerfassung', '2026-01-01', NULL, 11, 11, 1, 0, N'Vorerfassung');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (12, 4, 4, 1, N'std_vorerfassunglohnarten', N'std_vorerfassunglohnarten', '2026-01-01', NULL, 12, 12, 1, 0, N'Vorerfassung nach Lohnarten');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (13, 4, 7, 1, N'std_kurzarbeit', N'std_kurzarbeit', '2026-01-01', NULL, 1010, 13, 1, 0, N'Kurzarbeitsentschädigung');
@@ -1760,9 +2459,9 @@ GO
 CREATE VIEW [dbo].[sal_vReportFibuDetail] AS
 SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     b.FK_FibuSoll AS FibuSollKey, ks.fibukontonr AS FibuSollNo, ks.bezeichnung0 AS FibuSollL1, ks.bezeichnung1 AS FibuSollL2, ks.bezeichnung2 AS FibuSollL3, ks.bezeichnung3 AS FibuSollL4,
-    ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
+    ISNULL(ks.kstaktiv, 0) AS FibuSollKstActive, ISNULL(ks.s3aktiv, 0) AS FibuSollView3Active, ISNULL(ks.s4aktiv, 0) AS FibuSollView4Active,
     b.FK_FibuHaben AS FibuHabenKey, kh.fibukontonr AS FibuHabenNo, kh.bezeichnung0 AS FibuHabenL1, kh.bezeichnung1 AS FibuHabenL2, kh.bezeichnung2 AS FibuHabenL3, kh.bezeichnung3 AS FibuHabenL4,
-    ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
+    ISNULL(kh.kstaktiv, 0) AS FibuHabenKstActive, ISNULL(kh.s3aktiv, 0) AS FibuHabenView3Active, ISNULL(kh.s4aktiv, 0) AS FibuHabenView4Active,
     b.FK_KstSoll AS KstSollKey, cs.kstnr AS KstSollNo, cs.bezeichnung0 AS KstSollL1, cs.bezeichnung1 AS KstSollL2, cs.bezeichnung2 AS KstSollL3, cs.bezeichnung3 AS KstSollL4,
     b.FK_KstHaben AS KstHabenKey, ch.kstnr AS KstHabenNo, ch.bezeichnung0 AS KstHabenL1, ch.bezeichnung1 AS KstHabenL2, ch.bezeichnung2 AS KstHabenL3, ch.bezeichnung3 AS KstHabenL4,
     b.FK_Sicht3 AS View3SollKey, v3.kstnr AS View3SollNo, v3.bezeichnung0 AS View3SollL1, v3.bezeichnung1 AS View3SollL2, v3.bezeichnung2 AS View3SollL3, v3.bezeichnung3 AS View3SollL4, b.Betrag AS View3SollValue,
@@ -1781,18 +2480,19 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, r.valutadatum AS ParRunChargeDate, r.fibudatum AS ParRunAccountingDate, r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked,
     l.Key_Lohnart AS SalCodeKey, l.Loa_Nr AS SalCodeNo, l.bezeichnung0 AS SalCodeCaptionL1, l.bezeichnung1 AS SalCodeCaptionL2, l.bezeichnung2 AS SalCodeCaptionL3, l.bezeichnung3 AS SalCodeCaptionL4,
     ISNULL(l.b_unsichtbar, 0) AS SalCodeInvisible,
+    b.Key_JahrFibu AS AccKey, b.FK_Config AS AccConfigKey, b.FK_Jahr AS SalaryStatementKey,
     b.Datum AS AccDate, b.Fixiert AS AccFixed, b.Exportiert AS AccExported, b.Buchungstext AS AccDescription,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
 FROM sal_jahrfibu b
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = b.FK_Pers
 JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = b.FK_Lohnart AND l.FK_Firma = b.FK_Firma
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben
-LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll
-LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = b.FK_FibuSoll AND ks.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = b.FK_FibuHaben AND kh.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen cs ON cs.key_kst = b.FK_KstSoll AND cs.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kostenstellen ch ON ch.key_kst = b.FK_KstHaben AND ch.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = b.FK_Sicht3 AND v3.fk_lohnlauf = b.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = b.FK_Sicht4 AND v4.fk_lohnlauf = b.FK_LohnLauf
 LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = b.FK_PersStelle
 LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_abteilungen ab ON ab.key_abteilung = s.FK_Abteilung
@@ -1856,11 +2556,11 @@ LEFT JOIN sal_Stellen st ON st.Key_Stelle = s.FK_Stelle
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = v.fk_lohnart AND l.FK_Firma = v.FK_Firma
 LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_fibuvorerfassung fv ON fv.fk_vorerfassung = v.key_vorerfassung
-LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll
-LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben
-LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst
-LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3
-LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4
+LEFT JOIN sal_fibukonto ks ON ks.key_konto = fv.fk_fibusoll AND ks.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_fibukonto kh ON kh.key_konto = fv.fk_fibuhaben AND kh.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kostenstellen c ON c.key_kst = fv.fk_kst AND c.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v3 ON v3.key_kst = fv.fk_sicht3 AND v3.fk_lohnlauf = v.FK_LohnLauf
+LEFT JOIN sal_kstsichtweisen v4 ON v4.key_kst = fv.fk_sicht4 AND v4.fk_lohnlauf = v.FK_LohnLauf
 LEFT JOIN sal_firma f ON f.key_firma = v.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
@@ -1885,6 +2585,233 @@ JOIN sal_firmaLohnlaeufe rb ON rb.key_Lohnlauf = x.ParRunKey_B
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.EmplKey
 LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = x.SalCodeKey AND l.FK_Firma = x.FK_Firma
 LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- BVG statement (020 BVGAbrechnung) and personnel creditors (020 PKAbrechnung): the salary positions (sal_jahr) of the
+-- BVG-liable wage (salary types 50600, 50610) and of the salary types with a BVG annual evaluation type (contribution,
+-- basis, wage, partly of age, voluntarily insured), resp. of type PersonalKreditoren30Tage, with the employee and the
+-- position the amount belongs to.
+CREATE VIEW [dbo].[sal_vReportBVGAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE j.FK_Lohnart IN (50600, 50610) OR l.TypJahresAuswertung IN (9, 10, 40, 64, 65)
+GO
+CREATE VIEW [dbo].[sal_vReportPKAbrechnung] AS
+SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
+    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+WHERE l.TypJahresAuswertung = 94
+GO
+-- Paid child allowances (020 AusbezahlteKiZu): the salary positions of the salary types of annual evaluation type FakZulage
+-- per run, with the canton of the employee's family compensation fund (sal_familienak -> its insurance), else of the
+-- pay-slip address.
+CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
+SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton_kurz, o.kt) AS EmplChildBonusState,
+    r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = j.FK_PersStelle
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_kantone k ON k.key_kanton = fv.fk_kanton
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_firma f ON f.key_firma = j.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+WHERE l.TypJahresAuswertung = 67
+GO
+-- Withholding tax (020 QSTAbrechnungRekap, QstBestaetigung): the salary positions of the withholding-tax salary types
+-- (100000-100999, Commons.QstLohnarten) and of the salary types with a withholding-tax annual evaluation type, of the
+-- employees with a tax code in that run: tax code, children, special case, Swiss days and tax place of the run's entry in
+-- sal_mitarbQstCodeHist (else the employee's), the tax office of the canton (its QST insurance: number, commission = the
+-- first value of its latest history entry). TypJahresAuswertung: the deduction rows (QST, QST_Beitrag, QST_Abzug) as
+-- PayPeriod, the taxable wage (100300, 100400) as QST_Lohn, otherwise the salary type's own.
+CREATE VIEW [dbo].[sal_vReportQstJahr] AS
+SELECT j.Key_Jahr, j.FK_Firma, j.FK_Pers, j.FK_PersStelle, j.FK_Lohnart, j.Betrag, j.datum, r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    ISNULL(q.QstCode, m.qstcode) AS QstCode, ISNULL(q.Kinder, ISNULL(m.qstkinder, 0)) AS QstChildren, ISNULL(q.Sonderfall, 0) AS QstSonderfall,
+    ISNULL(q.CHTage, 0) AS CHTage, ISNULL(q.fk_qstort, m.fk_qstort) AS QstCityKey, NULLIF(ISNULL(q.FK_qst, 0), 0) AS QstInsuranceKey,
+    CASE WHEN l.TypJahresAuswertung IN (24, 68, 71) THEN 91 WHEN j.FK_Lohnart IN (100300, 100400) THEN 25 ELSE l.TypJahresAuswertung END AS TypJahresAuswertung
+FROM sal_jahr j
+JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = j.FK_LohnLauf
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
+LEFT JOIN sal_mitarbQstCodeHist q ON q.FK_Mitarbeiter = j.FK_Pers AND q.fk_lohnlauf = j.FK_LohnLauf
+WHERE (j.FK_Lohnart BETWEEN 100000 AND 100999 OR l.TypJahresAuswertung IN (24, 25, 30, 31, 32, 33, 34, 35, 68, 69, 70, 71, 72, 73, 74, 75, 88, 89, 90, 91, 93))
+  AND ISNULL(q.QstCode, m.qstcode) IS NOT NULL AND LTRIM(RTRIM(ISNULL(q.QstCode, m.qstcode))) <> ''
+GO
+CREATE VIEW [dbo].[sal_vReportQSTAbrechnungRekap] AS
+SELECT x.QstCode AS QstTarif, qo.key_plzortnr AS QstCityKey, qo.plz AS QstZip, qo.ort AS QstCity, qo.kt AS QstState, qo.land AS QstCountry,
+    x.QstChildren, x.FK_Lohnart AS SalCodeKey, x.Betrag AS Amount, x.ParRunDate, x.ParRunKey, x.FK_Firma,
+    m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3,
+    m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
+    m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate,
+    ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
+    m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
+    m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
+    m.fk_muttersprache AS EmplNativeLanguageKey, ms.kuerzel AS EmplNativeLanguageShort, ms.Bezeichnung0 AS EmplNativeLanguageL1, ms.Bezeichnung1 AS EmplNativeLanguageL2, ms.Bezeichnung2 AS EmplNativeLanguageL3, ms.Bezeichnung3 AS EmplNativeLanguageL4,
+    m.persinfo1 AS EmplInfoField1, m.persinfo2 AS EmplInfoField2, m.persinfo3 AS EmplInfoField3, m.persinfo4 AS EmplInfoField4, m.persinfo5 AS EmplInfoField5, m.persinfo6 AS EmplInfoField6,
+    LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
+    o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry, m.TechEintritt AS EmplTechnicalEntrance,
+    v.versNr1 AS QstStatePoliceNo, x.QstSonderfall AS QstCodeHistSonderfall,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity, f.UID, f.HRNR,
+    f.lohnverantname AS Lohnverantname, f.lohnverantvorname AS Lohnverantvorname, f.lohnveranttelefon AS Lohnveranttelefon, f.telefon1 AS Telefon1, f.telefon2 AS Telefon2,
+    f.finanzverantname AS ClientFRPName, f.finanzverantvorname AS ClientFRPFirstName, f.finanzveranttelefon AS ClientFRPPhoneNo,
+    x.CHTage,
+    ISNULL((SELECT TOP 1 w.wert FROM sal_firmaversicherungen w
+            WHERE w.fk_versicherungenHist = (SELECT TOP 1 h.key_versicherungshist FROM sal_versicherungenHist h WHERE h.fk_versicherung = v.key_versicherung ORDER BY h.Von DESC)
+            ORDER BY w.codenummer), 0) AS Commission,
+    x.TypJahresAuswertung, m.FK_Konfession AS Religion
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_versicherungen v ON v.key_versicherung = ISNULL(x.QstInsuranceKey,
+    (SELECT TOP 1 vq.key_versicherung FROM sal_versicherungen vq WHERE vq.VersTyp = 5010 AND vq.fk_kanton = qo.fk_kanton ORDER BY vq.sortkey))
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_Sprachen sp ON sp.Key_Sprache = ISNULL(m.FK_Sprache, 1)
+LEFT JOIN sal_Sprachen ms ON ms.Key_Sprache = m.fk_muttersprache
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Withholding-tax confirmation per employee (020 QstBestaetigung): the same positions with the employee's address, the
+-- workplace of the position (BUR), the child-allowance fund's number and the tax canton.
+CREATE VIEW [dbo].[sal_vReportQstBestaetigung] AS
+SELECT m.key_mitarbeiter AS EmplId, x.ParRunKey AS SalaryCycleId, m.Name AS EmplLastname, m.Vorname AS EmplFirstname, m.AHVNr AS EmplSocialNr,
+    m.GebDatum AS EmplBirthDate, LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddrStreet, a.zusatzbezeichnung AS EmplAddrStreetAdditional,
+    o.plz AS EmplAddrPostalCode, o.ort AS EmplAddrLocation, o.land AS EmplAddrCountry, o.kt AS EmplAddrCanton,
+    x.ParRunDate AS CalculationDate, x.QstCode AS TasCode, qo.kt AS TasCanton, x.FK_Lohnart AS KeySalaryPosition, x.Betrag AS Amount,
+    ISNULL(x.TypJahresAuswertung, 0) AS YearlyType, f.bezeichnung AS SslBranch,
+    bo.plz AS EmploymentPlz, bo.kt AS EmploymentCanton, bu.Strasse AS EmploymentStreet, bo.ort AS EmploymentLocation,
+    ISNULL(s.Key_MaStelle, 0) AS EmploymentKey, s.Stelle_Eintritt AS EmploymentEntry, s.Stelle_Austritt AS EmploymentLeave,
+    fv.versNr1 AS ChildAllowancePoliceNr,
+    ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4
+FROM sal_vReportQstJahr x
+JOIN sal_mitarbeiter m ON m.key_mitarbeiter = x.FK_Pers
+LEFT JOIN sal_ortschaften qo ON qo.key_plzortnr = x.QstCityKey
+LEFT JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = x.FK_PersStelle
+LEFT JOIN sal_burstelle bs ON bs.BURStell_ID = (SELECT TOP 1 b.BURStell_ID FROM sal_burstelle b WHERE b.fk_Stelle_Key = x.FK_PersStelle ORDER BY b.Von DESC)
+LEFT JOIN sal_bur bu ON bu.BUR_ID = bs.fk_bur
+LEFT JOIN sal_ortschaften bo ON bo.key_plzortnr = bu.PLZOrt_ID
+LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND a.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
+LEFT JOIN sal_familienak fa ON fa.key_familienak = m.FK_FAK
+LEFT JOIN sal_versicherungen fv ON fv.key_versicherung = fa.fk_versicherung
+LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
+LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_firma f ON f.key_firma = x.FK_Firma
+GO
+-- Booking list per salary type (020 FibuLoaFibuKst, report LohnartenRekap): the bookings of sal_vReportFibuDetail with the
+-- salary position they book (positive / negative part), the run's totals of the salary type, and the salary type's
+-- account assignment (sal_fibuconfigloa of the booking's configuration: assigned, default debit/credit account, split,
+-- fixed cost centre). SalCodeDeparture: -1 for a deduction.
+CREATE VIEW [dbo].[sal_vReportFibuLoaFibuKst] AS
+SELECT d.FK_Firma, d.ParRunKey, ISNULL(j.FK_LohnPeriode, 0) AS ParPeriodeKey, d.JobKey, d.EmplKey, d.SalCodeKey, d.KstSollKey, d.KstHabenKey, d.FibuSollKey, d.FibuHabenKey,
+    CASE WHEN j.Betrag > 0 THEN j.Betrag ELSE 0 END AS AmountYearPositiv, CASE WHEN j.Betrag < 0 THEN j.Betrag ELSE 0 END AS AmountYearNegativ, d.Amount AS AmountAcc,
+    d.EmplName, d.EmplFirstName, d.EmplNo, ISNULL(d.JobSort, 0) AS JobSortKey,
+    d.KstSollNo AS EmplMasterKstNo, d.KstSollL1 AS EmplMasterKstL1, d.KstSollL2 AS EmplMasterKstL2, d.KstSollL3 AS EmplMasterKstL3, d.KstSollL4 AS EmplMasterKstL4,
+    d.SalCodeCaptionL1 AS SalCodeL1, d.SalCodeCaptionL2 AS SalCodeL2, d.SalCodeCaptionL3 AS SalCodeL3, d.SalCodeCaptionL4 AS SalCodeL4,
+    d.FibuSollNo, d.FibuSollL1, d.FibuSollL2, d.FibuSollL3, d.FibuSollL4, d.FibuHabenNo, d.FibuHabenL1, d.FibuHabenL2, d.FibuHabenL3, d.FibuHabenL4,
+    d.KstSollNo, d.KstSollL1, d.KstSollL2, d.KstSollL3, d.KstSollL4, d.JobL1 AS JobPositionL1, d.JobL2 AS JobPositionL2, d.JobL3 AS JobPositionL3, d.JobL4 AS JobPositionL4,
+    d.FibuSollKstActive, d.FibuHabenKstActive, d.KstHabenNo, d.KstHabenL1, d.KstHabenL2, d.KstHabenL3, d.KstHabenL4,
+    CASE WHEN ISNULL(l.b_abzug, 0) <> 0 THEN -1 ELSE 1 END AS SalCodeDeparture, ISNULL(c.kontierung, 1) AS SalCodeAccounted,
+    ISNULL(c.fk_fibusoll, 0) AS SalCodeDefaultSoll, ISNULL(c.fk_fibuhaben, 0) AS SalCodeDefaultHaben, ISNULL(c.verteil_typ, 0) AS SalCodeSplitType, ISNULL(c.fix_auf_kst, 0) AS SalCodeConstCostCenter,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag > 0), 0) AS AmountYearTotalPositiv,
+    ISNULL((SELECT SUM(t.Betrag) FROM sal_jahr t WHERE t.FK_LohnLauf = d.ParRunKey AND t.FK_Lohnart = d.SalCodeKey AND t.Betrag < 0), 0) AS AmountYearTotalNegativ,
+    d.AccDate, CAST(d.AccFixed AS nvarchar(10)) AS AccFixed, CAST(d.AccExported AS nvarchar(10)) AS AccExported, 0 AS AccErrorCode, d.AccDescription,
+    d.View3HabenKey, d.View3HabenNo, d.View3HabenL1, d.View3HabenL2, d.View3HabenL3, d.View3HabenL4,
+    d.View3SollKey, d.View3SollNo, d.View3SollL1, d.View3SollL2, d.View3SollL3, d.View3SollL4,
+    d.View4HabenKey, d.View4HabenNo, d.View4HabenL1, d.View4HabenL2, d.View4HabenL3, d.View4HabenL4,
+    d.View4SollKey, d.View4SollNo, d.View4SollL1, d.View4SollL2, d.View4SollL3, d.View4SollL4,
+    CAST(d.View3SollValue AS nvarchar(50)) AS View3SollValue, CAST(d.View3HabenValue AS nvarchar(50)) AS View3HabenValue,
+    CAST(d.View4SollValue AS nvarchar(50)) AS View4SollValue, CAST(d.View4HabenValue AS nvarchar(50)) AS View4HabenValue,
+    d.SHFaktor, d.FibuSollView3Active, d.FibuSollView4Active, d.FibuHabenView3Active, d.FibuHabenView4Active,
+    d.ClientCaption, d.ClientStreet, d.ClientZip, d.ClientCity
+FROM sal_vReportFibuDetail d
+LEFT JOIN sal_jahr j ON j.Key_Jahr = d.SalaryStatementKey
+LEFT JOIN sal_lohnarten l ON l.Key_Lohnart = d.SalCodeKey AND l.FK_Firma = d.FK_Firma
+LEFT JOIN sal_fibuconfigloa c ON c.fk_config = d.AccConfigKey AND c.fk_loa = d.SalCodeKey AND c.fk_loafirma = d.FK_Firma
+GO
+-- Processing log of a salary run (VerarbeitungsProtokoll, 020 VerarbeitungsProtokollEntity): the calculation's errors
+-- (sal_lohnlauferrors: Commons.BerechnungErrors and details) with the employee, the run and the company. The error's
+-- text per language comes from the enum (ReportDaten), the columns L1-L4 stay empty.
+CREATE VIEW [dbo].[sal_vReportVerarbeitungsProtokoll] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, e.Id AS ParRunErrorKey, e.ErrorTyp AS ParRunErrorType,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL1, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL2,
+    CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL3, CAST(NULL AS nvarchar(255)) AS ParRunErrorDescriptionL4,
+    e.Details AS ParRunErrorAdditionText, ISNULL(e.fk_pers, 0) AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName,
+    ISNULL(e.fk_lohnlauf, 0) AS ParRunKey, r.abrechnungsdatum AS ParRunDate,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
+FROM sal_lohnlauferrors e
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = e.fk_pers
+LEFT JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = e.fk_lohnlauf
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
+LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
+GO
+-- Payout list (020 Auszahlungsliste; also the payments of the salary sheets): the prepared payments of a salary run
+-- (wage's sal_jahrauszahlung) with the employee's payout account they go to (sal_mitarbeiterauszahlung of the same
+-- priority and account: beneficiary, bank, DTA text, validity), the company account paying it (sal_firmakonto of that
+-- payout account, its bank and currency), the run, the employee's pay-slip address and the company.
+-- PayOffPayRollState: 4 for a payment on an account (the state the payout list selects), 1 for one the preparation could
+-- not place (no payout account: its Errors text).
+CREATE VIEW [dbo].[sal_vReportAuszahlungsliste] AS
+SELECT ISNULL(m.FK_Firma, 1) AS FK_Firma, z.fk_lohnlauf AS PayrollRunKey, z.fk_mitarbeiter AS PayoffEmplKey, z.auszahlungsprioritaet AS PayOffPriority,
+    ISNULL(z.auszahlungstyp, 0) AS PayOffType, ISNULL(a.dta_art, 0) AS PayOffDta, ISNULL(a.Gutschriftsanzeige, 0) AS PayOffDtaCreditReport,
+    z.kontonr AS PayOffAccountNo, z.clearingnr AS PayOffClearingNo, b.Bank_Institut AS PayOffBankname, b.ort AS PayOffBankCity, b.plz AS PayOffBankZip,
+    ISNULL(z.betrag, 0) AS PayOffAmount, z.key_zahlung AS PayOffSort, ISNULL(a.fixbetrag, 0) AS PayOffFixAmount, a.vondatum AS PayOffValidFrom, a.bisdatum AS PayOffValidTo,
+    ISNULL(k.auszahlungstyp, ISNULL(z.firma_auszahlungstyp, 0)) AS ClientPayoffType, ISNULL(k.kontonr, z.firma_kontonr) AS ClientPayoffAccountNo,
+    kb.bcnummer AS ClientPayoffClearingNo, kb.Bank_Institut AS ClientPayoffBankname,
+    w.Bezeichnung0 AS ClientPayoffCurrencyL1, w.Bezeichnung1 AS ClientPayoffCurrencyL2, w.Bezeichnung2 AS ClientPayoffCurrencyL3, w.Bezeichnung3 AS ClientPayoffCurrencyL4, ISNULL(w.kuerzel, N'CHF') AS ClientPayoffShortCurrency,
+    f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity,
+    ISNULL(a.Beguenstigter, 0) AS PayoffBeneficiary, an.bezeichnung0 AS PayoffBeneficiarySalutationL1, an.bezeichnung1 AS PayoffBeneficiarySalutationL2, an.bezeichnung2 AS PayoffBeneficiarySalutationL3, an.bezeichnung3 AS PayoffBeneficiarySalutationL4,
+    a.Name AS PayoffBeneficiaryName, CAST(NULL AS nvarchar(255)) AS PayoffBeneficiaryFirstName, a.Zusatz AS PayoffBeneficiaryAddition,
+    LTRIM(RTRIM(ISNULL(a.Strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS PayoffBeneficiaryAddress, a.DTAText AS PayoffBeneficiaryDtaText,
+    ao.plz AS PayoffBeneficiaryZip, ao.ort AS PayoffBeneficiaryCity,
+    r.key_Lohnlauf AS ParRunKey, r.berechnet_von AS ParRunCreateUserName, r.erfasstAm AS ParRunCreateDate, r.abrechnungsdatum AS ParRunDate,
+    r.betrifftdatum AS ParRunCorrDate, ISNULL(z.unterschriftsdatum, r.unterschriftsdatum) AS ParRunSignDate, r.valutadatum AS ParRunChargeDate,
+    r.fibudatum AS ParRunAccountingDate, r.betrifftdatum AS PersonMutationDefaultDate, r.berechnet_von AS ParRunUserName, r.berechnet_am AS ParRunSystemDate,
+    r.aktiv AS ParRunIsActiv, r.gesperrt AS ParRunIsLocked, 0 AS ParRunDiffCode,
+    z.bezahlt AS PayoffPayed, z.valutadatum AS PayoffDate, ISNULL(m.Name, z.mitarbeiter_name) AS PayoffEmplName, ISNULL(m.Vorname, z.mitarbeiter_vorname) AS PayoffEmplFirstName,
+    LTRIM(RTRIM(ISNULL(ma.strasse, '') + ' ' + ISNULL(ma.HouseNr, ''))) AS PayoffAddress, mo.plz AS PayoffEmplZip, mo.ort AS PayoffEmplCity, mo.land AS PayoffEmplCountry,
+    ISNULL(m.PersNr, z.mitarbeiter_persnr) AS PayoffEmplNo,
+    ISNULL(z.firma_prioritaet, 0) AS ClientPayoffPriority, kb.plz AS ClientPayoffBankZip, kb.ort AS ClientPayoffBankCity, ISNULL(k.kontoid, 0) AS ClientPayoffPaymentNo,
+    z.valutadatum AS ClientPayoffValutaDate, z.unterschriftsdatum AS ClientPayoffSignDate,
+    CASE WHEN z.Errors IS NULL THEN 4 ELSE 1 END AS PayOffPayRollState, r.gesperrt AS PayOffPayRollFixed,
+    b.Postadresse AS PayoffBankAddress, kb.Postadresse AS ClientPayoffBankAddress, z.Errors AS PayoffErrors
+FROM sal_jahrauszahlung z
+JOIN sal_firmaLohnlaeufe r ON r.key_Lohnlauf = z.fk_lohnlauf
+LEFT JOIN sal_mitarbeiter m ON m.key_mitarbeiter = z.fk_mitarbeiter
+LEFT JOIN sal_mitarbeiterauszahlung a ON a.fk_mitarbeiter = z.fk_mitarbeiter AND a.auszahlungsid =
+    (SELECT TOP 1 x.auszahlungsid FROM sal_mitarbeiterauszahlung x WHERE x.fk_mitarbeiter = z.fk_mitarbeiter AND x.prioritaet = z.auszahlungsprioritaet
+     AND ISNULL(x.kontonr, '') = ISNULL(z.kontonr, '') ORDER BY x.vondatum DESC)
+LEFT JOIN sal_bankenstamm b ON b.key_bank = a.fk_clearingnr
+LEFT JOIN sal_firmakonto k ON k.kontoid = a.fk_firmakontonr
+LEFT JOIN sal_bankenstamm kb ON kb.key_bank = k.fk_clearing
+LEFT JOIN sal_waehrung w ON w.key_waehrung = k.fk_waehrung
+LEFT JOIN sal_anreden an ON an.key_anrede = a.FK_Anrede
+LEFT JOIN sal_ortschaften ao ON ao.key_plzortnr = a.FK_PlzOrtNr
+LEFT JOIN sal_mitarbeiteradressen ma ON ma.fk_mitarbeiter = z.fk_mitarbeiter AND ma.lohnblattadresse = 1
+LEFT JOIN sal_ortschaften mo ON mo.key_plzortnr = ma.fk_plzort
+LEFT JOIN sal_firma f ON f.key_firma = ISNULL(m.FK_Firma, 1)
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
 -- ==== end of rep ====

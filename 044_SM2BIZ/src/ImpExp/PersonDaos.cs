@@ -26,6 +26,19 @@ namespace SM2.BIZ
                 .GroupBy(x => x.key.FK_MaStelle).ToDictionary(g => g.Key, g => g.First().Wert);
         }
 
+        /// <summary>Die Werte der Salärfelder 1-54 der Stelle (Sortkey 5000 + Nummer), Schlüssel = Sortkey.</summary>
+        public Dictionary<int, double> SalärData(int keyMaStelle, List<int> felder)
+        {
+            var keys = new HashSet<int>(felder.Select(x => x < 5000 ? x + 5000 : x));
+            return Data(keyMaStelle, null).Where(x => keys.Contains(x.key.Sortkey)).ToDictionary(x => x.key.Sortkey, x => x.Wert);
+        }
+
+        /// <summary>Setzt den Lohn (Salärfeld 1) der neuen Stelle.</summary>
+        public void InsertLohn(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5001, wert);
+
+        /// <summary>Setzt den Ferien-Saldo (Salärfeld 39) der neuen Stelle.</summary>
+        public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5039, wert);
+
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
         public void Save(int keyMaStelle, int sortKey, double wert)
         {
@@ -38,7 +51,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Kinder der Mitarbeiter (sal_mitarbeiterkinder).</summary>
-    public class MitarbeiterKinderDao
+    public partial class MitarbeiterKinderDao
     {
         private static Session Session => XpoDefault.Session;
 
@@ -94,33 +107,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Lohncode-Historie der Mitarbeiter (sal_lohncodeHist).</summary>
-    public class LohncodeHistory
-    {
-        private static Session Session => XpoDefault.Session;
-
-        /// <summary>Der Zeitraum der Lohncode-Historie des Mitarbeiters, der am Datum gilt (der späteste, der begonnen hat); null, wenn keiner.</summary>
-        public static sal_lohncodeHist GetActualData(int keyMitarbeiter, DateTime datum)
-        {
-            return Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList()
-                .Where(x => x.Von.Date <= datum.Date && (x.Bis == null || x.Bis.Value.Date >= datum.Date))
-                .OrderByDescending(x => x.Von).FirstOrDefault();
-        }
-
-        public void DeleteAllHistory(int keyMitarbeiter)
-        {
-            Session.Delete(Session.Query<sal_lohncodeHist>().Where(x => x.fk_mitarbeiter == keyMitarbeiter).ToList());
-        }
-
-        /// <summary>Legt den ersten, offenen Zeitraum ab <paramref name="von"/> an, wenn der Mitarbeiter noch keinen hat.</summary>
-        public void CreateFirstHistoryIfNeeded(sal_mitarbeiter mitarbeiter, DateTime von)
-        {
-            if (Session.Query<sal_lohncodeHist>().Any(x => x.fk_mitarbeiter == mitarbeiter.key_mitarbeiter))
-                return;
-            new sal_lohncodeHist(Session) { fk_mitarbeiter = mitarbeiter.key_mitarbeiter, Von = von }.Save();
-        }
-    }
-
     /// <summary>Die Ein-/Austritte (sal_mitarbeitereinaustritt).</summary>
     public class MitarbeiterEinAustritt
     {
@@ -132,7 +118,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Zahlungskonten der Firma (sal_firmakonto).</summary>
-    public class FirmaKonto
+    public partial class FirmaKonto
     {
         public List<FirmakontoStruct> DataList()
         {
@@ -149,7 +135,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Banken (sal_bankenstamm).</summary>
-    public class Clearing
+    public partial class Clearing
     {
         public static sal_bankenstamm Data(int keyBank, Session session)
         {
@@ -164,7 +150,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Ortschaften (sal_ortschaften).</summary>
-    public class PLZOrt
+    public partial class PLZOrt
     {
         public int GetUniqueKey()
         {
@@ -174,7 +160,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Titel (sal_Titel).</summary>
-    public class Titel
+    public partial class Titel
     {
         public static sal_Titel Data(int? key)
         {
@@ -183,7 +169,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die BUR-Betriebe (sal_bur).</summary>
-    public class BUR
+    public partial class BUR
     {
         /// <summary>Der erste erfasste Betrieb, null wenn keiner erfasst ist.</summary>
         public List<sal_bur> GetAll(Session session)
@@ -202,15 +188,6 @@ namespace SM2.BIZ
         }
     }
 
-    /// <summary>Die Stellen der Firma (sal_stellen).</summary>
-    public class Stelle
-    {
-        public static sal_stellen FirstStelle(Session session)
-        {
-            return (session ?? XpoDefault.Session).Query<sal_stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
-        }
-    }
-
     /// <summary>Die Lohnarten (sal_lohnarten).</summary>
     public partial class Lohnart
     {
@@ -222,7 +199,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>Die Vorerfassungen (sal_vorerfassung).</summary>
-    public class Vorerfassung
+    public partial class Vorerfassung
     {
         public int GetUniqueKey()
         {

@@ -19,6 +19,9 @@ using Payroll.DataAccess.Reports.DataProviders.FibuDetailmitKST_S3S4;
 using Payroll.DataAccess.Reports.DataProviders.FibuDetailohneKST;
 using Payroll.DataAccess.Reports.DataProviders.FibuKst;
 using Payroll.DataAccess.Reports.DataProviders.FibuLoaFibuKst;
+using Payroll.DataAccess.Reports.DataProviders.PKAbrechnung;
+using Payroll.DataAccess.Reports.DataProviders.QSTAbrechnungRekap;
+using Payroll.DataAccess.Reports.DataProviders.QstABestätigung;
 using Payroll.DataAccess.Reports.DataProviders.FibuSaldo;
 using Payroll.DataAccess.Reports.DataProviders.Geburtstag;
 using Payroll.DataAccess.Reports.DataProviders.Jubilaeum;
@@ -28,6 +31,7 @@ using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal;
 using Payroll.DataAccess.Reports.DataProviders.LohnlaufJournalRekap;
 using Payroll.DataAccess.Reports.DataProviders.LSE;
 using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
+using Payroll.DataAccess.Reports.Entities;
 using Payroll.DataAccess.Reports.DataProviders.VorerfassungLohnart;
 
 namespace SM2.BIZ
@@ -111,9 +115,18 @@ namespace SM2.BIZ
                 case (int)ReportDataType.LohnartenListe:
                     return Run(() => Create<LohnartenDapperDataProvider>().AddParameters(vonLoa, bisLoa, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.LohnartenRekap:
+                case (int)ReportDataType.FIBULoaFibuKst:
                     return Run(() => Create<FibuLoaFibuKstDapperDataProvider>().AddParameters(lohnlauf, vonLoa, bisLoa, Get(p, "NichtKontierteLoaAusblenden", false), Firma(), language).GetDataAsync());
                 case (int)ReportDataType.BVGAbrechnung:
                     return Run(() => Create<BVGAbrechnungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Firma(), mitarbeiter, language).GetDataAsync());
+                case (int)ReportDataType.PKAbrechnung:
+                    return Run(() => Create<PKAbrechnungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Firma(), mitarbeiter, language).GetDataAsync());
+                case (int)ReportDataType.QSTAbrechnungRekap:
+                    return Run(() => Create<QSTAbrechnungRekapDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Kanton(p), mitarbeiter, Firma(), language).GetDataAsync());
+                case (int)ReportDataType.QSTBestätigung:
+                    return Run(() => Create<QstBestätigungDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, mitarbeiter, Firma(), language).GetDataAsync());
+                case (int)ReportDataType.VerarbeitungsProtokoll:
+                    return (Verarbeitungsprotokoll(lohnlauf, mitarbeiter), new Dictionary<string, object>());
                 case (int)ReportDataType.AusbezahlteKiZu:
                     return Run(() => Create<AusbezahlteKiZuDapperDataProvider>().AddParameters(vonMonat, bisMonat, jahr, Get<string>(p, "Kanton", null), mitarbeiter, Firma(), language).GetDataAsync());
                 case (int)ReportDataType.LSE:
@@ -136,6 +149,42 @@ namespace SM2.BIZ
                     return (null, new Dictionary<string, object>());
             }
         }
+
+        /// <summary>
+        /// The processing log of a salary run: the calculation's errors (of the selected employees, all when none is
+        /// selected), each with the error's text in the four languages.
+        /// </summary>
+        public List<VerarbeitungsProtokollEntity> Verarbeitungsprotokoll(int? lohnlauf, List<int> mitarbeiter)
+        {
+            using (var connection = _connectionProvider.GetDbConnection(Database.Payroll))
+            {
+                var sql = "SELECT * FROM sal_vReportVerarbeitungsProtokoll WHERE 1 = 1";
+                if (lohnlauf.HasValue)
+                {
+                    sql += " AND ParRunKey = @LohnLauf";
+                }
+
+                if (mitarbeiter != null && mitarbeiter.Count > 0)
+                {
+                    sql += " AND EmplKey IN @Mitarbeiter";
+                }
+
+                var rows = connection.Query<VerarbeitungsProtokollEntity>(sql + " ORDER BY EmplName, EmplFirstName, ParRunErrorKey",
+                    new { LohnLauf = lohnlauf ?? 0, Mitarbeiter = mitarbeiter ?? new List<int>() }).ToList();
+                foreach (var row in rows)
+                {
+                    row.ParRunErrorDescriptionL1 = ErrorText(row.ParRunErrorType, Language.DE);
+                    row.ParRunErrorDescriptionL2 = ErrorText(row.ParRunErrorType, Language.FR);
+                    row.ParRunErrorDescriptionL3 = ErrorText(row.ParRunErrorType, Language.IT);
+                    row.ParRunErrorDescriptionL4 = ErrorText(row.ParRunErrorType, Language.EN);
+                }
+
+                return rows;
+            }
+        }
+
+        private static string ErrorText(int errorType, Language language) =>
+            Enum.IsDefined(typeof(BerechnungErrors), errorType) ? ((BerechnungErrors)errorType).DescriptionInLanguage(language) : errorType.ToString();
 
         /// <summary>The children of an employee (for the personnel master sheet).</summary>
         public List<RecordvrPER01300> Kinder(int mitarbeiterKey)
@@ -188,6 +237,13 @@ namespace SM2.BIZ
         {
             var (list, filter) = Task.Run(query).GetAwaiter().GetResult();
             return (list, filter);
+        }
+
+        /// <summary>The canton of the "Kanton" parameter: a canton's short name, null for all cantons (the dialogs' first entry).</summary>
+        private static string Kanton(ParameterCollection p)
+        {
+            var kanton = Get<string>(p, "Kanton", null)?.Trim();
+            return kanton != null && kanton.Length == 2 ? kanton.ToUpperInvariant() : null;
         }
 
         private static DateTime? NullIfOpen(DateTime value) => value.Year <= 1753 || value.Year >= 9999 ? (DateTime?)null : value;

@@ -23,12 +23,15 @@ namespace SM2.BIZ.ioc
                 c.For<IOptionenDao>().Use<Optionen>();
                 c.For<IVersicherungDao>().Use<VersicherungDao>();
                 c.For<IFibuGateway>().Use<FibuGateway>();
+                c.For<Model.API.IBankMasterService>().Use<BankMasterService>();
                 // The main program's own connections (master DB at login, the client DB when it is loaded).
                 c.For<Commons.API.Service.IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());
                 c.For<LicenseCache>().Singleton();
                 // Update check and notifications as the admin layer (024) provides them.
                 c.For<UpdateService.API.IUpdateService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<UpdateService.API.IUpdateService>());
                 c.For<Commons.API.Service.INotificationsService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.INotificationsService>());
+                // The withholding-tax tariffs live in the master database (024 registers the tariff service with its connection).
+                c.For<Payroll.QstTarifService.API.Service.IQstTarifService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Payroll.QstTarifService.API.Service.IQstTarifService>());
                 // Publishing: mail and e-post options, report state store, mail service over the client's mail options,
                 // report passwords with the company owner password kept encrypted in sal_config.
                 c.For<Mail.ISMTPConfig>().Use<Mail.SMTPConfig>();

@@ -17,7 +17,6 @@ using DevExpress.XtraEditors;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.UserManagment;
 using SM2.BIZ.Validation.FkChecker;
 using SM2.Dialogs.Hilfstabellen;
 using SM2.Properties;
@@ -145,7 +144,7 @@ namespace SM2.Forms.HilfsTabellen
 						// The key is drawn through the same session that saves the new row, and
 						// the company is always the standard one.
 						Key_Ausbildung = _ausbildungDao.GetUniqueKey(session),
-						FK_Firma = Firma.StandardFirmaData(session),
+						FK_Firma = BIZ.Firma.StandardFirmaData(session),
 						AusbildungsNr = dlg.Ausbildung.AusbildungNr,
 						Bezeichnung0 = dlg.Ausbildung.Bezeichnung0,
 						Bezeichnung1 = dlg.Ausbildung.Bezeichnung1,

@@ -14,7 +14,6 @@ using Commons.Exceptions;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Dao;
 using SM2.BIZ;
-using SM2.BIZ.Main;
 using SM2.UIModel;
 using SM2.Dialogs;
 using SM2.Properties;
@@ -122,7 +121,7 @@ namespace SM2.Forms.MandBasisTabelle
             // callback. If the error callback runs, its exception skips the reload below.
             BizHelper.ExecuteInOneSeparateTransaction(session =>
             {
-                var flc = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey { lohncodenr = selected.Id, fk_firma = Firma.StandardFirmaData(session) });
+                var flc = session.GetObjectByKey<sal_firmareslohncode>(new FirmareslohncodeKey { lohncodenr = selected.Id, fk_firma = BIZ.Firma.StandardFirmaData(session) });
                 // The placeholder receives Id minus 5500, so Id 5503 gives 3.
                 flc.SetBezeichnung(string.Format(Resources.ResLcPersonForm_simpleButtonDelete_Click_Reserve_LC__0_, selected.Id - 5500));
                 flc.insertdate = DateTime.Now;
