@@ -12,6 +12,8 @@ namespace Commons {
         Arbeitswohnsitz = 2,
 
         // Other names callers use for the same values.
-        Adresse = Heimadresse, PRIMARY = Heimadresse
+        Adresse = Heimadresse, PRIMARY = Heimadresse,
+        // The company's own (billing) address on published salary sheets and certificates.
+        FIRMA_RECHNUNG = Heimadresse, Privat = Heimadresse
     }
 }

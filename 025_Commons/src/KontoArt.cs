@@ -16,7 +16,7 @@ namespace Commons
         Separatkonto = 6,
 
         // Other names callers use for the same values.
-        BAR = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,
+        BAR = Bar, Barauszahlung = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,
         // A company account (payouts and accounting): checked like a bank account, its clearing taken from the IBAN.
         NurFibu = Bank
     }

@@ -38,6 +38,10 @@ namespace CommonsUI
 			SetProgressOverallMax,
 			// The following command changes the cancel action
 			SetCancelAction,
+
+			// Other names callers use (main bar = item bar, secondary bar = overall bar).
+			SetWaitFormDescription = SetLabel, SetProgressBarCurrentValue = SetProgressItem, SetProgressBarMaxValue = SetProgressItemMax,
+			SetSecondaryProgressBarCurrentValue = SetProgressOverall, SetSecondaryProgressBarMaxValue = SetProgressOverallMax,
 		}
 
 		/// <summary>

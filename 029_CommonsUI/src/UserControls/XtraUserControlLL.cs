@@ -32,7 +32,9 @@ namespace CommonsUI.UserControls
             ALL,
             TILL_CURRENT_EXCLUSIVE,
             TILL_CURRENT_INCLUSIVE,
-            NEXT_ONE
+            NEXT_ONE,
+            // The closed runs: all before the current one.
+            ClosedOnly = TILL_CURRENT_EXCLUSIVE
         }
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();

@@ -32,7 +32,7 @@ namespace SM2.BIZ
         public List<sal_vorerfassung> DataFromLL(int lohnlauf) => Alle(lohnlauf);
 
         /// <summary>Die Vorerfassungen des Lohnlaufs als Strukturen (mit Person und Verteilung).</summary>
-        public List<VorerfassungStruct> DataBList(int lohnlauf) => GetModels(lohnlauf);
+        public System.ComponentModel.BindingList<VorerfassungStruct> DataBList(int lohnlauf) => new System.ComponentModel.BindingList<VorerfassungStruct>(GetModels(lohnlauf));
 
         public List<VorerfassungStruct> GetModels(int lohnlauf)
         {

@@ -164,13 +164,13 @@ namespace SM2.BIZ
             };
         }
 
-        /// <summary>Der Kontenplan des Lohnlaufs; fehlt er, wird er aus dem letzten früheren Kontenplan (oder leer) angelegt.</summary>
-        internal sal_fibuconfigbasis EnsureConfig(Session s, sal_firmaLohnlaeufe ll)
+        /// <summary>Der Kontenplan des Lohnlaufs; fehlt er, wird er aus der Vorlage, sonst dem letzten früheren Kontenplan (oder leer) angelegt.</summary>
+        internal sal_fibuconfigbasis EnsureConfig(Session s, sal_firmaLohnlaeufe ll, sal_fibuconfigbasis vorlage = null)
         {
             var config = ConfigOf(s, ll.key_Lohnlauf);
             if (config != null)
                 return config;
-            var quelle = FibuLohnlaeufe.Fruehere(s, ll.key_Lohnlauf).Select(x => ConfigOf(s, x)).FirstOrDefault(x => x != null);
+            var quelle = vorlage ?? FibuLohnlaeufe.Fruehere(s, ll.key_Lohnlauf).Select(x => ConfigOf(s, x)).FirstOrDefault(x => x != null);
             config = new sal_fibuconfigbasis(s)
             {
                 key_config = GetUniqueKey(s),

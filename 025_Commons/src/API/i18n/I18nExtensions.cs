@@ -27,6 +27,12 @@ namespace Commons.API.i18n
             }
         }
 
+        /// <summary>The abbreviation in the user's language, as the year-end date page shows it.</summary>
+        public static string GetKuerzel(this I18nKürzel item) => item == null ? null : I18nUtils.GetKuerzel(item);
+
+        /// <summary>Sets the abbreviation in the user's language (the other languages stay).</summary>
+        public static void SetKürzel(this I18nKürzel item, string text) => I18nUtils.SetKürzel(item, text);
+
         /// <summary>Sets the profile text in the user's language (the other languages stay).</summary>
         public static void SetProfiling(this I18nProfiling item, string text)
         {

@@ -32,6 +32,22 @@ namespace SM2.Controllers
         /// </summary>
         private BIZ.sal_mitarbeiter _ma;
 
+        /// <summary>
+        /// The mail wizard's form: the report of one of the three kinds above named <paramref name="reportName"/> (in the
+        /// current language) for the salary run <paramref name="lohnlauf"/> (salary sheets) or the year (certificate).
+        /// </summary>
+        public IBasisReport GetReport(string reportName, BIZ.sal_mitarbeiter employee, int lohnlauf, int year)
+        {
+            var kinds = new System.Collections.Generic.List<ReportDataType> { ReportDataType.LohnblattPerson, ReportDataType.LohnblattPersonV2, ReportDataType.Brirelio_NLA };
+            var report = System.Linq.Enumerable.FirstOrDefault(_reportDao.GetReports(kinds), r => r.GetReportname() == reportName);
+            if (report == null)
+                return null;
+            Commons.API.Model.IReportPeriod period = report.ReportDataSource == ReportDataType.Brirelio_NLA
+                ? new Commons.Model.SalaryCertificateReportPeriod(year)
+                : new Commons.Model.SalarySheetReportPeriod(lohnlauf);
+            return GetReport(new ReportOptions { ReportKey = report.KeyReport, Period = period }, employee);
+        }
+
         public IBasisReport GetReport(ReportOptions options, BIZ.sal_mitarbeiter employee)
         {
             _ma = employee;

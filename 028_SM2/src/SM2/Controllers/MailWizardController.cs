@@ -162,9 +162,10 @@ namespace SM2.Controllers
 		{
 			switch (report.ReportModel.ReportDataSource)
 			{
-				case ReportDataType.Payroll:
+				case ReportDataType.LohnblattPerson:
+				case ReportDataType.LohnblattPersonV2:
 					return llDate;
-				case ReportDataType.Qst:
+				case ReportDataType.QSTBestätigung:
 					return new DateTime(year, 12, 31);
 				default:
 					throw new ShouldNotHappenException($"Unsupported report type {report.ReportModel.ReportDataSource}");
@@ -315,7 +316,7 @@ namespace SM2.Controllers
 
 							args.Report = report;
 							var printer = _view.Printer;
-							report.Print(printer);
+							report.Print(printer, null);
 						}
 					})
 					.ProcessException((ex, args) =>
@@ -380,7 +381,7 @@ namespace SM2.Controllers
 
 				var to = _view.IsMailToOverridden ? _view.MailToOverride : ma.persinfo5.SecureTrim();
 				var mm = _mailMessageFactory
-					.Start(CultureInfoProvider.CultureInfoByLanguage((Language)ma.FK_Sprache.Key_Sprache), TemplateType.Mail)
+					.Start(CultureInfoProvider.CultureInfoByLanguage((Language)ma.FK_Sprache.Key_Sprache), TemplateType.Mail, _config)
 					.To(to)
 					.From(_config.FromAddress)
 					.ReplyTo(_config.FromAddress)

@@ -25,7 +25,7 @@ namespace SM2.Forms.Optionen
         private TextEdit textEditApiKey;
         private SimpleButton simpleButtonTestDeepl;
 
-        private readonly SM2.BIZ.Dao.Optionen _optionen = Bootstrapper.GetInstance<SM2.BIZ.Dao.Optionen>();
+        private readonly SM2.BIZ.Optionen _optionen = Bootstrapper.GetInstance<SM2.BIZ.Optionen>();
         private readonly IConfigDao _configDao = Bootstrapper.GetInstance<IConfigDao>();
 
         public OptionenTranslationsForm()

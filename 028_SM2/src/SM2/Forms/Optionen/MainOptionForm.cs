@@ -77,8 +77,8 @@ namespace SM2.Forms.Optionen
             };
             // Both mail template items open the same MailTemplates page; the Tag tells OpenPage
             // which report type the shared model should carry.
-            accordionControlElementLohnausweisEmailTemplate.Tag = ReportDataType.LohnausweisEmailTemplates;
-            accordionControlElementLohnblattEmailTemplate.Tag = ReportDataType.LohnblätterEmailTemplates;
+            accordionControlElementLohnausweisEmailTemplate.Tag = ReportDataType.Brirelio_NLA;
+            accordionControlElementLohnblattEmailTemplate.Tag = ReportDataType.LohnblattPerson;
             // Runs in the constructor, so a session user must already be logged in when the form
             // is created.
             ApplyAccessRights();

@@ -127,7 +127,7 @@ namespace SM2.Forms.Optionen
 
 		private bool SendPingRequest(IProgress<string> progress)
 		{
-			var request = new PingRequest
+			var request = new Payroll.Brirelio.Model.PingRequest
 			{
 				UserAgent = Utils20200220.CreateUserAgent(),
 				MonitoringID = "obbenix",
@@ -155,7 +155,7 @@ namespace SM2.Forms.Optionen
 
 		private bool SendCheckInteropRequest(IProgress<string> progress)
 		{
-			var request = new CheckInteroperabilityRequest(transmitter: Utils20200220.CreateUserAgent(), umlautString: "ÄËÖÜÁÉÓÚÀÈÒÙÂÊÔÛ", additionOperand1: 999000000000.00m, additionOperand2: 10.50m, systemDateTime: DateTime.Now, monitorId: "obbenix");
+			var request = new Payroll.Brirelio.Model.CheckInteroperabilityRequest(Utils20200220.CreateUserAgent(), "ÄËÖÜÁÉÓÚÀÈÒÙÂÊÔÛ", 999000000000.00m, 10.50m, DateTime.Now, "obbenix");
 
 			progress.Report(Resources.OptionenElmForm_SendCheckInteropRequest_Sending_interoperabilty_request_to__ELM_Server__);
 			var response = _transmitter.CheckInteroperability(request);

@@ -24,7 +24,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using PayrollAdminBIZ.API.Model;
 
 
 namespace SM2.Forms.Optionen
@@ -127,7 +126,7 @@ namespace SM2.Forms.Optionen
     {
       if (!ValidateUrlAndUsername())
       {
-        FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.Error,
+        FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.ProcessError,
           Resources.OptionenFiBuForm_ConnectAndLoad_Ungültige_Anmeldedaten);
         return;
       }
@@ -141,7 +140,7 @@ namespace SM2.Forms.Optionen
         if (Current.Optionen.PelriDorD == null || Current.Optionen.PelriDorD == Guid.Empty)
         {
           simpleButtonTest.ImageOptions.SvgImage = Resources.Completed;
-          FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.Okay, string.Empty);
+          FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.ActiveREST, string.Empty);
           return;
         }
 
@@ -153,7 +152,7 @@ namespace SM2.Forms.Optionen
           comboBoxEditName.EditValue = selected;
           LoadNumRanges(selected, true);
           simpleButtonTest.ImageOptions.SvgImage = Resources.Completed;
-          FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.Okay, string.Empty);
+          FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.ActiveREST, string.Empty);
         }
         else
         {
@@ -161,7 +160,7 @@ namespace SM2.Forms.Optionen
           string msg = string.Format(Resources.OptionenFiBuForm_ConnectAndLoad_Fibu_Client_mit_GUID___0___für_Jahr__1_yyyy__nicht_gefunden_, Current.Optionen.PelriDorD, Lohnlauf.GetAbrechnungsDatum());
           NotificationHandler.ShowError(FormUtils.MainForm, msg);
           simpleButtonTest.ImageOptions.SvgImage = Resources.ErrorBadge;
-          FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.ConnectionError, msg);
+          FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.ColumnNotFound, msg);
         }
       }
       else
@@ -170,7 +169,7 @@ namespace SM2.Forms.Optionen
 
         NotificationHandler.ShowError(FormUtils.MainForm, _connection.ErrorMessage);
         simpleButtonTest.ImageOptions.SvgImage = Resources.ErrorBadge;
-        FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.ConnectionError,
+        FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.ProcessError,
           _connection.ErrorMessage);
       }
     }
@@ -348,7 +347,7 @@ namespace SM2.Forms.Optionen
       panelControl1.Visible = checkEditObbenixAktiv.Checked;
       if (!checkEditObbenixAktiv.Checked)
       {
-        FormUtils.MainForm.UpdateFibuStatus(FibuSchnittstelleChecker.FibuStatus.NotActive, string.Empty);
+        FormUtils.MainForm.UpdateFibuStatus(SM2.BIZ.Types.FibuStatus.Hide, string.Empty);
       }
     }
 

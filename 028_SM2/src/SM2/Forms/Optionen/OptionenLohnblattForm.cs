@@ -30,7 +30,7 @@ namespace SM2.Forms.Optionen
         private Payroll.Model.Impl.PublishingProfile _profileModelEpost;
         private readonly List<string> _printers = new List<string>();
         private readonly ReportDao _reportDao = Bootstrapper.GetInstance<ReportDao>();
-        private readonly List<ReportDataType> _allowedReports = new List<ReportDataType>() { ReportDataType.Lohnblatt, ReportDataType.Zeugnis };
+        private readonly List<ReportDataType> _allowedReports = new List<ReportDataType>() { ReportDataType.LohnblattPerson, ReportDataType.LohnblattPersonV2 };
         private List<ReportModel> _reportList = new List<ReportModel>();
         private int? _publishingChannelDefault;
         private int? _reportKey;

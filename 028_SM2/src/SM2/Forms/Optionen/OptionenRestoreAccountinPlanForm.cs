@@ -46,7 +46,7 @@ namespace SM2.Forms.Optionen
                 _gridController?.Refresh();
             });
 
-            this._gridController = new GridWithMultiSelectionController<LohnLaufStruct>(this.gridControlLL, SessionManager.Current.Credentials.PayrollLogin)
+            this._gridController = (GridWithMultiSelectionController<LohnLaufStruct>)new GridWithMultiSelectionController<LohnLaufStruct>(this.gridControlLL, SessionManager.Current.Credentials.PayrollLogin)
                .SelectionChangedAction((List<LohnLaufStruct> selection, SelectionChangedEventArgs e) => { RefreshButtonRun(); })
                .UseI18nViewDecorator(x => x.UseI18nBezeichnung().UseI18nKürzel())
                .DataSourceAction(LoadLLs)

@@ -8,6 +8,7 @@
  * by its control name in the resources.
  */
 using System;
+using Commons;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

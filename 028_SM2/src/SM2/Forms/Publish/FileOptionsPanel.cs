@@ -32,7 +32,7 @@ namespace SM2.Forms.Publish
 
             _mouseController = new MouseScrollController(this);
 
-            directoryBrowserControl11.EnableValidation(forceValidation: false);
+            directoryBrowserControl11.EnableValidation(false);
         }
 
         public void FocusFirstControl()

@@ -86,7 +86,7 @@ namespace SM2.Forms.Jahresabschluss.Pages
         public override void PersistentDataChanged(List<IStepperItem<JahresAbschlussModel>> items)
         {
             // Wenn disabled, kann Änderung nicht gemacht werden.
-            Locked = items.First(x => x.Id == (int) JahresAbschlussForm.PageInZahlen.Ausführen).Stored();
+            Locked = items.First(x => x.Id == (int) JahresAbschlusPageType.BERECHNUNG).Stored();
         }
         
         protected override void SaveModel()

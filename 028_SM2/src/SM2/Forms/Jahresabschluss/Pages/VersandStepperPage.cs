@@ -56,7 +56,7 @@ namespace SM2.Forms.Jahresabschluss.Pages
         /// </summary>
         protected override void LoadModel()
         {
-            var reportsType = new List<ReportDataType> { ReportDataType.Fak };
+            var reportsType = new List<ReportDataType> { ReportDataType.Brirelio_FAK };
             // FkSprache is compared with the current culture's language cast to int, so reports in
             // any other language are dropped.
             var reports = _reportDao.GetReports(reportsType).Where(rep => rep.FkSprache == (int)CultureInfoProvider.GetCurrent().Language).ToList();

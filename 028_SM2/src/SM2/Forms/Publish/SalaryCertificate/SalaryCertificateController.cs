@@ -21,6 +21,7 @@ using Payroll.LinkedService.Impl.EPost;
 using Payroll.LinkedService.Impl.File;
 using Payroll.LinkedService.Impl.Mail;
 using Payroll.LinkedService.Impl.Print;
+using Payroll.Model;
 using Payroll.Model.API;
 using Payroll.Model.Impl;
 using Payroll.ReportGenerator.API;
@@ -65,7 +66,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
     private readonly IEPostService _ePostService = Bootstrapper.GetInstance<IEPostService>();
     private readonly ISalaryCertificatePublishControllerView _view;
     private IEPostConfig _ePostConfig;
-    private readonly List<ReportDataType> _allowedReports = new List<ReportDataType>() { ReportDataType.Bulletin };
+    private readonly List<ReportDataType> _allowedReports = new List<ReportDataType>() { ReportDataType.Brirelio_NLA };
     private readonly Dictionary<Enum, string> _serviceTypeItems = Utils.GetDisplayValues(typeof(LinkServiceType));
 
     public SalaryCertificateController(ISalaryCertificatePublishControllerView view)
@@ -189,7 +190,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
 
     private SM2.BIZ.Model.MailTextModel GetSelectedTemplate(Language sprache)
     {
-      return this._mailTemplates.FirstOrDefault<SM2.BIZ.Model.MailTextModel>((Func<SM2.BIZ.Model.MailTextModel, bool>) (x => x.Language == sprache && x.ReportDataType == ReportDataType.Bulletin)) ?? this._mailTemplates.FirstOrDefault<SM2.BIZ.Model.MailTextModel>((Func<SM2.BIZ.Model.MailTextModel, bool>) (x => x.Language == CultureInfoProvider.GetDefault().Language && x.ReportDataType == ReportDataType.Bulletin));
+      return this._mailTemplates.FirstOrDefault<SM2.BIZ.Model.MailTextModel>((Func<SM2.BIZ.Model.MailTextModel, bool>) (x => x.Language == sprache && x.ReportDataType == ReportDataType.Brirelio_NLA)) ?? this._mailTemplates.FirstOrDefault<SM2.BIZ.Model.MailTextModel>((Func<SM2.BIZ.Model.MailTextModel, bool>) (x => x.Language == CultureInfoProvider.GetDefault().Language && x.ReportDataType == ReportDataType.Brirelio_NLA));
     }
 
     public LinkServiceType? GetSelectedLinkServiceType()

@@ -64,7 +64,7 @@ namespace SM2.Forms.Publish.SalarySheet
         private readonly IFilePwdService _filePwdService = Bootstrapper.GetInstance<IFilePwdService>();
         private readonly IReportStateStoreService _reportStateStoreService = Bootstrapper.GetInstance<IReportStateStoreService>();
         private readonly IEPostService _ePostService = Bootstrapper.GetInstance<IEPostService>();
-        private readonly List<ReportDataType> _allowedReports = new List<ReportDataType> { ReportDataType.Default, ReportDataType.LohnausweisV5 };
+        private readonly List<ReportDataType> _allowedReports = new List<ReportDataType> { ReportDataType.LohnblattPerson, ReportDataType.LohnblattPersonV2 };
 
         private readonly Dictionary<Enum, string> _serviceTypeItems = Utils.GetDisplayValues(typeof(LinkServiceType));
 
@@ -222,9 +222,9 @@ namespace SM2.Forms.Publish.SalarySheet
 
         private MailTextModel GetSelectedTemplate(Language sprache)
         {
-            MailTextModel m = _mailTemplates.FirstOrDefault(x => x.Language == sprache && (ReportDataType)x.ReportDataType == ReportDataType.Default);
+            MailTextModel m = _mailTemplates.FirstOrDefault(x => x.Language == sprache && (ReportDataType)x.ReportDataType == ReportDataType.LohnblattPerson);
             if (m is null)
-                m = _mailTemplates.FirstOrDefault(x => x.Language == CultureInfoProvider.GetDefault().Language && (ReportDataType)x.ReportDataType == ReportDataType.Default);
+                m = _mailTemplates.FirstOrDefault(x => x.Language == CultureInfoProvider.GetDefault().Language && (ReportDataType)x.ReportDataType == ReportDataType.LohnblattPerson);
             return m;
         }
 

@@ -169,7 +169,7 @@ namespace SM2.Forms.Publish.SalarySheet
             // The selection drives the toolbar, double-click opens the stored PDF, and the two
             // unbound columns are computed per row. Search, row count, column chooser and refresh
             // button are attached before Initialize.
-            _gridWithMultiSelectionController = new GridWithMultiSelectionController<PublishedReportDataModel>(gridControlPersVersand, SessionManager.Current)
+            _gridWithMultiSelectionController = (GridWithMultiSelectionController<PublishedReportDataModel>)new GridWithMultiSelectionController<PublishedReportDataModel>(gridControlPersVersand, SessionManager.Current)
                 .SelectionChangedAction((selection, e) =>
                 {
                     UpdateBarButtonState();
