@@ -3841,6 +3841,168 @@ namespace SM2.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to Mitarbeiter.
+        /// </summary>
+        public static string Common_Mitarbeiter {
+            get {
+                return ResourceManager.GetString("Common_Mitarbeiter", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Lohnart.
+        /// </summary>
+        public static string Common_Lohnart {
+            get {
+                return ResourceManager.GetString("Common_Lohnart", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bezeichnung.
+        /// </summary>
+        public static string Common_Bezeichnung {
+            get {
+                return ResourceManager.GetString("Common_Bezeichnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Bemerkung.
+        /// </summary>
+        public static string Common_Bemerkung {
+            get {
+                return ResourceManager.GetString("Common_Bemerkung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Auswertung.
+        /// </summary>
+        public static string Common_Auswertung {
+            get {
+                return ResourceManager.GetString("Common_Auswertung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Anzeigedauer der Meldungen (Millisekunden).
+        /// </summary>
+        public static string OptionenAllgemeinForm_Meldungen {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_Meldungen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Information.
+        /// </summary>
+        public static string OptionenAllgemeinForm_Info {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_Info", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Warnung.
+        /// </summary>
+        public static string OptionenAllgemeinForm_Warnung {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_Warnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Fehler.
+        /// </summary>
+        public static string OptionenAllgemeinForm_Fehler {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_Fehler", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to ELM-Auswertungen (Lohnausweis) gegen das Schema prüfen.
+        /// </summary>
+        public static string OptionenAllgemeinForm_ElmValidieren {
+            get {
+                return ResourceManager.GetString("OptionenAllgemeinForm_ElmValidieren", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Berechnung.
+        /// </summary>
+        public static string OptionenBerechnungForm_Berechnung {
+            get {
+                return ResourceManager.GetString("OptionenBerechnungForm_Berechnung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Quellensteuer nicht berechnen.
+        /// </summary>
+        public static string OptionenBerechnungForm_QstInaktiv {
+            get {
+                return ResourceManager.GetString("OptionenBerechnungForm_QstInaktiv", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Formelprüfung.
+        /// </summary>
+        public static string OptionenFormulaCheckForm_Formelpruefung {
+            get {
+                return ResourceManager.GetString("OptionenFormulaCheckForm_Formelpruefung", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Prüft die Formeln (Einheit, Ansatz, Verbuchung) der eigenen Lohnarten..
+        /// </summary>
+        public static string OptionenFormulaCheckForm_Text {
+            get {
+                return ResourceManager.GetString("OptionenFormulaCheckForm_Text", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Formeln prüfen.
+        /// </summary>
+        public static string OptionenFormulaCheckForm_Pruefen {
+            get {
+                return ResourceManager.GetString("OptionenFormulaCheckForm_Pruefen", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sprache.
+        /// </summary>
+        public static string OptionenEmailTemplatesForm_Sprache {
+            get {
+                return ResourceManager.GetString("OptionenEmailTemplatesForm_Sprache", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Betreff.
+        /// </summary>
+        public static string OptionenEmailTemplatesForm_Betreff {
+            get {
+                return ResourceManager.GetString("OptionenEmailTemplatesForm_Betreff", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Text.
+        /// </summary>
+        public static string OptionenEmailTemplatesForm_Text {
+            get {
+                return ResourceManager.GetString("OptionenEmailTemplatesForm_Text", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Looks up a localized string similar to Ansatz.
         /// </summary>
         public static string Common_Ansatz {
