@@ -334,6 +334,10 @@ namespace SM2.BIZ
             }
             if (ll.fk_jahr == 0)
                 ll.fk_jahr = new LohnLaufJahr().GetOrCreate(ll.Session, ll.abrechnungsdatum);
+            // Dates left unset (a new year-end run) get what Save(LohnLaufStruct) stores for them.
+            ll.betrifftdatum = D(ll.betrifftdatum == DateTime.MinValue ? ll.abrechnungsdatum : ll.betrifftdatum);
+            ll.berechnet_am = D(ll.berechnet_am);
+            ll.fixdatum = D(ll.fixdatum);
             ll.Save();
             if (ll.aktiv == 1)
                 ResetAbrechnungsDatum();

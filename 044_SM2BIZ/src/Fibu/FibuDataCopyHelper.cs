@@ -15,7 +15,7 @@ namespace SM2.BIZ
         public sal_fibuconfigbasis NewKontenplanFrom(sal_fibuconfigbasis vorlage, sal_firmaLohnlaeufe ll, sal_firmaLohnperioden period)
         {
             var session = ll.Session ?? XpoDefault.Session;
-            session.Save(ll);
+            new Lohnlauf().Save(ll);
             if (period != null)
                 session.Save(period);
             return new FibuConfigBasis().EnsureConfig(session, ll, vorlage);
