@@ -69,11 +69,14 @@ namespace SM2.BIZ.Tests.Publishing
             var (january, stelle) = CalculatedJanuary();
             var ma = Convert.ToInt32(_db.Execute("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
             var hist = Convert.ToInt32(_db.Execute("INSERT INTO sal_lohncodeHist (fk_mitarbeiter, Von) VALUES (@m, '2020-01-01'); SELECT SCOPE_IDENTITY()", new SqlParameter("@m", ma)));
-            _db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_versich, VersTyp, VersCtrl, VersCode) VALUES (@h, 1, 2, 0, 'A1')", new SqlParameter("@h", hist));
+            // the AHV code (5001) and a code that names no insurance (language, 5013)
+            _db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_versich, VersTyp, VersCtrl, VersCode) VALUES (@h, 1, 5001, 0, 'A1'), (@h, NULL, 5013, 0, 'D')", new SqlParameter("@h", hist));
             // a code that was no longer valid in January is left out
             var old = Convert.ToInt32(_db.Execute("INSERT INTO sal_lohncodeHist (fk_mitarbeiter, Von, Bis) VALUES (@m, '2019-01-01', '2019-12-31'); SELECT SCOPE_IDENTITY()", new SqlParameter("@m", ma)));
-            _db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_versich, VersTyp, VersCtrl, VersCode) VALUES (@h, 1, 2, 0, 'X9')", new SqlParameter("@h", old));
-            var positions = Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahr WHERE FK_Pers = @m AND FK_LohnLauf = @l", new SqlParameter("@m", ma), new SqlParameter("@l", january)));
+            _db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_versich, VersTyp, VersCtrl, VersCode) VALUES (@h, 1, 5001, 0, 'X9')", new SqlParameter("@h", old));
+            // the positions of AHV-liable wage types (the monthly wage; not the gross sum nor the deductions)
+            var positions = Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahr j JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart WHERE j.FK_Pers = @m AND j.FK_LohnLauf = @l AND l.b_pflichtahv = 1",
+                new SqlParameter("@m", ma), new SqlParameter("@l", january)));
             Assert.True(positions > 0);
 
             var restorer = new JahrBerKoordRestorer { Year = 2026, MitarbeiterKeys = new System.Collections.Generic.List<int> { ma } };
@@ -82,7 +85,7 @@ namespace SM2.BIZ.Tests.Publishing
 
             var rows = "SELECT COUNT(*) FROM sal_jahrberkoord k JOIN sal_jahr j ON j.Key_Jahr = k.fk_jahr WHERE j.FK_Pers = @m AND k.Lohncode = @c AND k.fk_lchist = @h";
             Assert.Equal(positions, Convert.ToInt32(_db.Execute(rows, new SqlParameter("@m", ma), new SqlParameter("@c", "A1"), new SqlParameter("@h", hist))));
-            Assert.Equal(0, Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahrberkoord k JOIN sal_jahr j ON j.Key_Jahr = k.fk_jahr WHERE j.FK_Pers = @m AND k.Lohncode = 'X9'", new SqlParameter("@m", ma))));
+            Assert.Equal(positions, Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahrberkoord k JOIN sal_jahr j ON j.Key_Jahr = k.fk_jahr WHERE j.FK_Pers = @m", new SqlParameter("@m", ma))));
         }
     }
 }
