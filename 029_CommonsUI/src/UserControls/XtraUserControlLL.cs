@@ -40,7 +40,9 @@ namespace CommonsUI.UserControls
             BeforeDateAndStatusLocked = TILL_CURRENT_EXCLUSIVE, ONLY_ACTIVE = TILL_CURRENT_INCLUSIVE,
 
             // the names the salary-run screens use
-            All = ALL, BeforeAndThisLL = TILL_CURRENT_INCLUSIVE, DefaultOnly = ALL
+            All = ALL, BeforeAndThisLL = TILL_CURRENT_INCLUSIVE, DefaultOnly = ALL,
+            // The closed runs: all before the current one.
+            ClosedOnly = TILL_CURRENT_EXCLUSIVE
         }
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();
