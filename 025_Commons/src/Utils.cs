@@ -490,7 +490,7 @@ namespace Commons
         /// True when the value shares any bit with the flag. The int overload widens to long before
         /// masking.
         /// </summary>
-        public static bool IsOfType(int uart, BrirelioAuswahl auswahl) => (uart & (long)auswahl) != 0;
+        public static bool IsOfType(this int uart, BrirelioAuswahl auswahl) => (uart & (long)auswahl) != 0;
 
         public static bool IsOfType(uint uart, BrirelioAuswahl auswahl) => (uart & (uint)auswahl) != 0;
 

@@ -1,8 +1,8 @@
 /*
  * Data types of the sd/20200220 salary declaration service (common, container and service-type
  * schemas) that the transmitter and its messages use, in the style of the generated proxy types
- * next to them. Parts the transmitter only passes through (declaration, job, results, dialogs,
- * month totals) are kept as raw XML elements.
+ * next to them. Parts the transmitter only passes through (declaration, job, month totals) are
+ * kept as raw XML elements; the answers (job state, dialogs, results) are in ResponseTypes.cs.
  */
 using System;
 using System.ComponentModel;
@@ -224,15 +224,11 @@ namespace Payroll.Brirelio.Model
         public string PredecessorDeclarationIDWithAcceptedState { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)] public class DomainIdentificationType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class SalaryResultType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class PlausibilityStateType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class JobDeclareMonthTotalType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class MonthTotalDeclarationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalPlausibilityStateType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalDomainIdentificationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalSalaryResultType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class DialogType : PassThroughType { }
 
     // Base types of the salary declaration that the service contract lists as known types.
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class TaxAtSourceTotalsBaseType : PassThroughType { }

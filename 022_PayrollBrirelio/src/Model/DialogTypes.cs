@@ -39,7 +39,7 @@ namespace Payroll.Brirelio.Model
 
     [Serializable]
     [XmlType(Namespace = Ns.Common)]
-    public enum ItemChoiceType12 { RequestStoryID, ResponseStoryID }
+    public enum ItemChoiceType12 { RequestStoryID, ResponseStoryID, StoryID }
 
     [Serializable]
     [XmlType(Namespace = Ns.Common)]
@@ -47,6 +47,7 @@ namespace Payroll.Brirelio.Model
     {
         [XmlElement("RequestStoryID", typeof(string))]
         [XmlElement("ResponseStoryID", typeof(string))]
+        [XmlElement("StoryID", typeof(string))]
         [XmlChoiceIdentifier(nameof(ItemElementName))]
         public string Item { get; set; }
         [XmlIgnore]

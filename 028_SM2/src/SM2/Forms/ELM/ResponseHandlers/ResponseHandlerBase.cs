@@ -16,6 +16,10 @@ using SM2.BIZ.Model;
 
 namespace SM2.Forms.ELM.ResponseHandlers
 {
+    // 010 declares an older GetResultFromDeclareSalaryResponse in the global namespace, and Commons has a Utils too
+    using GetResultFromDeclareSalaryResponse = Payroll.Brirelio.Model.GetResultFromDeclareSalaryResponse;
+    using Utils = Payroll.Brirelio.Common.Utils;
+
     public abstract class ResponseHandlerBase
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
