@@ -38,6 +38,12 @@ namespace Commons
         EA = 0x2000,
 
         // Other names callers use for the same values.
-        StatistikExport = STATISTIK, Steuer = STEUER, QSTGR = GRENZGÄNGER
+        StatistikExport = STATISTIK, Steuer = STEUER, QSTGR = GRENZGÄNGER,
+        Statistik = STATISTIK, Statistics = STATISTIK, STATISTIC = STATISTIK, STAT = STATISTIK,
+        Quellensteuer = QST, QuellenstBundes = QST, QSt = QST, ELM50_QST = QST, QSTNEW = QST,
+        TaxCrossborder = GRENZGÄNGER, TAC = GRENZGÄNGER, QSTGrenzgänger = GRENZGÄNGER,
+        Kinderzulagen = FAK, Familienausgleich = FAK, ELM50_FAK = FAK, FAKNEW = FAK, Krankentaggeld = KTG, ELM50_KTG = KTG,
+        ELM50_AHV = AHV, ELM50_UVG = UVG, ELM50_UVGZ = UVGZ,
+        Lohnausweis = STEUER, KollektivLohnausweis = STEUER, ELMAbrechnungssteuern = STEUER, ELM50_TAXACCOUNTINGDATA = STEUER, Unterjahr = STEUER
     }
 }

@@ -160,5 +160,10 @@ public enum ReportDataType
     [LocalizedDescription("ReportType_FIBUKostenProKstKst_V2", typeof(Properties.Resources))]
     FIBUKostenProKstKstV2 = 201012,
     [LocalizedDescription("ReportType_QSTBestätigung", typeof(Properties.Resources))]
-    QSTBestätigung = 202000 
+    QSTBestätigung = 202000,
+    // The ELM report kinds under the names of the ELM report generator; the UVG update result has no report of its own.
+    AHV = Brirelio_AHVLohnbescheinigung, FreeAHV = Brirelio_AHVLohnbescheinigungFreie, UVG = Brirelio_UVG, UVGZ = Brirelio_UVGZ, KTG = Brirelio_KTG,
+    FAK = Brirelio_FAK, AusgleichskassenAbrechnungDetails = Brirelio_FakDetailed, Statistics = Brirelio_Statistik, TransferStatistic = Brirelio_AHVVersicherungsAusweis,
+    Grenzgänger = Brirelio_TaxCrossborder, LohnausweisReport = Brirelio_NLA, QSTReport = Brirelio_QSTELMUebersicht, QST = Brirelio_QstResult,
+    DataUvgUpdateResult = 100017
 }

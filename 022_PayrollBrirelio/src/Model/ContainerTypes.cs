@@ -224,15 +224,11 @@ namespace Payroll.Brirelio.Model
         public string PredecessorDeclarationIDWithAcceptedState { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)] public class DomainIdentificationType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class SalaryResultType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class PlausibilityStateType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class JobDeclareMonthTotalType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class MonthTotalDeclarationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalPlausibilityStateType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalDomainIdentificationType : PassThroughType { }
     [Serializable, XmlType(Namespace = Ns.Container)] public class DeclareMonthTotalSalaryResultType : PassThroughType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class DialogType : PassThroughType { }
 
     // Base types of the salary declaration that the service contract lists as known types.
     [Serializable, XmlType(Namespace = Ns.Declaration)] public class TaxAtSourceTotalsBaseType : PassThroughType { }

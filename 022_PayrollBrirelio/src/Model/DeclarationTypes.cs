@@ -542,6 +542,7 @@ namespace Payroll.Brirelio.Model
         [XmlElement("FAK-CAF-BranchNumber")] public string FAKCAFBranchNumber { get; set; }
         [XmlElement("FAK-CAF-CustomerNumber")] public string FAKCAFCustomerNumber { get; set; }
         [XmlElement("FAK-CAF-SubNumber")] public string FAKCAFSubNumber { get; set; }
+        public string Comment { get; set; }
     }
 
     [Serializable, XmlType(TypeName = "FAK-CAF-DeclarationCategoryDetailWithdrawalType", Namespace = Ns.Declaration)]
@@ -1128,6 +1129,7 @@ namespace Payroll.Brirelio.Model
         public string CustomerIdentity { get; set; }
         public string PayrollUnit { get; set; }
         public CantonAddressType CantonID { get; set; }
+        public string Comment { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]

@@ -25,6 +25,7 @@ using SM2.Properties;
 using Brirelio.Elm.Transmitter;
 using MessageBox = System.Windows.Forms.MessageBox;
 using ManagedException = Commons.Exceptions.ManagedException;
+using Brirelio.Elm.Transmitter.Proxy.Sd20150430.SalaryDeclarationContainer;
 using SalaryDeclarationContainer = Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 
 namespace SM2.Forms.ELM

@@ -168,7 +168,7 @@ namespace Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer
     public class SalaryDeclarationFaultType
     {
         [XmlElement(Namespace = Ns.Container)]
-        public StateSuccessBaseType FaultState;
+        public FaultStateType FaultState;
     }
 
     [Serializable]
