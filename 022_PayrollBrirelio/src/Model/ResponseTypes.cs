@@ -1,23 +1,22 @@
 /*
- * Data types of the sd/20200220 salary declaration service's answers that the main program reads
- * (028 Forms/ELM: ElmResponseHandler and the ResponseHandlers): the job state of a declaration per
- * domain, the domain identification of a follow-up request, the dialogs and the salary results, in
- * the style of the generated proxy types next to them. Written from their callers: a choice
- * element is an Item with its ItemElementName, the enum members name the elements.
+ * Status, result and dialog types of the sd/20200220 salary declaration service
+ * (GetStatusFromDeclareSalary, GetResultFromDeclareSalary, GetDialog, ReplyDialog): the plausibility
+ * state with the job state per domain, the domain identification with its credentials, the
+ * per-domain results and dialog answers. Written in the style of the generated proxy types next to
+ * them, with the members and choice enums the callers use.
  */
 using System;
 using System.Xml.Serialization;
 
 namespace Payroll.Brirelio.Model
 {
-    // ---- job state (GetStatusFromDeclareSalaryResponse.PlausibilityState) ----
-
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class PlausibilityStateType : NotifyingType
     {
         [XmlElement("Empty", typeof(EmptyType))]
         [XmlElement("PlausibleNotifications", typeof(PlausibleNotificationsType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
         public object Item { get; set; }
     }
 
@@ -26,10 +25,13 @@ namespace Payroll.Brirelio.Model
     public class PlausibleNotificationsType : NotifyingType
     {
         [XmlArrayItem("Notification", IsNullable = false)]
-        public NotificationType[] Notifications { get; set; }
+        public NotificationType[] Warning { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
         public JobStateType JobState { get; set; }
     }
 
+    /// <summary>Processing state of each domain of a declaration.</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class JobStateType : NotifyingType
@@ -47,8 +49,12 @@ namespace Payroll.Brirelio.Model
     }
 
     [Serializable]
-    [XmlType(Namespace = Ns.Container)]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
     public enum ItemChoiceType9 { Error, Ignored, Processing, Success }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType10 { Error, Ignored, Processing, Success }
 
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
@@ -58,7 +64,7 @@ namespace Payroll.Brirelio.Model
         [XmlElement("Ignored", typeof(EmptyType))]
         [XmlElement("Processing", typeof(EmptyType))]
         [XmlElement("Success", typeof(SuccessResponseType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
         public object Item { get; set; }
         [XmlIgnore]
         public ItemChoiceType9 ItemElementName { get; set; }
@@ -74,25 +80,21 @@ namespace Payroll.Brirelio.Model
 
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
-    public enum ItemChoiceType10 { Error, Ignored, Processing, Success }
-
-    [Serializable]
-    [XmlType(Namespace = Ns.Container)]
     public class TaxWorkingStateType : NotifyingType
     {
+        [XmlAttribute]
+        public CantonAndEXType canton { get; set; }
         [XmlElement("Error", typeof(ErrorResponseType))]
         [XmlElement("Ignored", typeof(EmptyType))]
         [XmlElement("Processing", typeof(EmptyType))]
         [XmlElement("Success", typeof(TaxStateSuccessType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
         public object Item { get; set; }
         [XmlIgnore]
         public ItemChoiceType10 ItemElementName { get; set; }
-        [XmlAttribute]
-        public CantonAndEXType canton { get; set; }
     }
 
-    /// <summary>Key and password under which a domain's dialog or result is fetched.</summary>
+    /// <summary>Key and password with which the results and dialogs of one domain are fetched.</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class CredentialsType : NotifyingType
@@ -103,34 +105,33 @@ namespace Payroll.Brirelio.Model
 
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
-    public class CredentialsContainerType : NotifyingType
-    {
-        public CredentialsType Credentials { get; set; }
-    }
-
-    [Serializable]
-    [XmlType(Namespace = Ns.Container)]
     public class CompletionType : NotifyingType
     {
-        [XmlElement(DataType = "anyURI")]
         public string Url { get; set; }
         public DateTime ExpiryDate { get; set; }
     }
 
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
-    public class CompletionAndResultType : CredentialsContainerType
+    public class CredentialsStateType : NotifyingType
+    {
+        public CredentialsType Credentials { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class CompletionAndResultType : CredentialsStateType
     {
         public CompletionType Completion { get; set; }
     }
 
-    /// <summary>Success of a domain: what the distributor holds ready (a dialog, the result, or a completion page and the result).</summary>
+    /// <summary>Success of a domain: a dialog to answer, a result to fetch, or a completion (link) and a result.</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class SuccessResponseType : NotifyingType
     {
-        public CredentialsContainerType DialogAndResult { get; set; }
-        public CredentialsContainerType Result { get; set; }
+        public CredentialsStateType DialogAndResult { get; set; }
+        public CredentialsStateType Result { get; set; }
         public CompletionAndResultType CompletionAndResult { get; set; }
     }
 
@@ -140,45 +141,44 @@ namespace Payroll.Brirelio.Model
     {
     }
 
-    // ---- domain identification of GetDialog / ReplyDialog / GetResultFromDeclareSalary ----
-
     [Serializable]
-    [XmlType(Namespace = Ns.Container)]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
     public enum ItemChoiceType11
     {
-        AHVAVSIdentification,
-        [XmlEnum("BVGLPPIdentification")] BVG,
-        FAKCAFIdentification,
-        KTGAMCIdentification,
-        StatisticIdentification,
-        TaxAtSourceIdentification,
-        TaxCrossBorderIdentification,
-        TaxIdentification,
-        UVGLAAIdentification,
-        UVGZLAACIdentification
+        AHVAVSIdentification, FAKCAFIdentification, UVGLAAIdentification, UVGZLAACIdentification, KTGAMCIdentification,
+        [XmlEnum("BVGLPPIdentification")] BVG, TaxIdentification, TaxAtSourceIdentification, TaxCrossBorderIdentification, StatisticIdentification
     }
 
+    /// <summary>The domain (and institution) whose results or dialogs are asked for.</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class DomainIdentificationType : NotifyingType
     {
         [XmlElement("AHVAVSIdentification", typeof(AHVAVSIdentificationType))]
-        [XmlElement("BVGLPPIdentification", typeof(BVGLPPIdentificationType))]
         [XmlElement("FAKCAFIdentification", typeof(FAKCAFIdentificationType))]
-        [XmlElement("KTGAMCIdentification", typeof(KTGAMCIdentificationType))]
-        [XmlElement("StatisticIdentification", typeof(RequestIdentificationBaseType))]
-        [XmlElement("TaxAtSourceIdentification", typeof(TaxAtSourceIdentificationType))]
-        [XmlElement("TaxCrossBorderIdentification", typeof(TaxAtSourceIdentificationType))]
-        [XmlElement("TaxIdentification", typeof(TaxIdentificationType))]
         [XmlElement("UVGLAAIdentification", typeof(UVGLAAIdentificationType))]
         [XmlElement("UVGZLAACIdentification", typeof(UVGZLAACIdentificationType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("KTGAMCIdentification", typeof(KTGAMCIdentificationType))]
+        [XmlElement("BVGLPPIdentification", typeof(BVGLPPIdentificationType))]
+        [XmlElement("TaxIdentification", typeof(TaxIdentificationType))]
+        [XmlElement("TaxAtSourceIdentification", typeof(TaxAtSourceIdentificationType))]
+        [XmlElement("TaxCrossBorderIdentification", typeof(TaxAtSourceIdentificationType))]
+        [XmlElement("StatisticIdentification", typeof(RequestIdentificationBaseType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
         public RequestIdentificationBaseType Item { get; set; }
         [XmlIgnore]
         public ItemChoiceType11 ItemElementName { get; set; }
     }
 
     [Serializable]
+    [XmlInclude(typeof(AHVAVSIdentificationType))]
+    [XmlInclude(typeof(FAKCAFIdentificationType))]
+    [XmlInclude(typeof(UVGLAAIdentificationType))]
+    [XmlInclude(typeof(UVGZLAACIdentificationType))]
+    [XmlInclude(typeof(KTGAMCIdentificationType))]
+    [XmlInclude(typeof(BVGLPPIdentificationType))]
+    [XmlInclude(typeof(TaxIdentificationType))]
+    [XmlInclude(typeof(TaxAtSourceIdentificationType))]
     [XmlType(Namespace = Ns.Container)]
     public class RequestIdentificationBaseType : NotifyingType
     {
@@ -187,54 +187,24 @@ namespace Payroll.Brirelio.Model
     }
 
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class AHVAVSIdentificationType : RequestIdentificationBaseType
-    {
-        public AHVAVSCustomerIdentificationConsumerType Institution { get; set; }
-    }
-
+    public class AHVAVSIdentificationType : RequestIdentificationBaseType { public AHVAVSCustomerIdentificationConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class FAKCAFIdentificationType : RequestIdentificationBaseType
-    {
-        public FAKCAFCustomerIdentificationConsumerType Institution { get; set; }
-    }
-
+    public class FAKCAFIdentificationType : RequestIdentificationBaseType { public FAKCAFCustomerIdentificationConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class BVGLPPIdentificationType : RequestIdentificationBaseType
-    {
-        public BVGLPPCustomerIdentificationMultiConsumerType Institution { get; set; }
-    }
-
+    public class UVGLAAIdentificationType : RequestIdentificationBaseType { public BaseCustomerIdentificationMultiConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class KTGAMCIdentificationType : RequestIdentificationBaseType
-    {
-        public BaseCustomerIdentificationMultiConsumerType Institution { get; set; }
-    }
-
+    public class UVGZLAACIdentificationType : RequestIdentificationBaseType { public BaseCustomerIdentificationMultiConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class UVGLAAIdentificationType : RequestIdentificationBaseType
-    {
-        public BaseCustomerIdentificationMultiConsumerType Institution { get; set; }
-    }
-
+    public class KTGAMCIdentificationType : RequestIdentificationBaseType { public BaseCustomerIdentificationMultiConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class UVGZLAACIdentificationType : RequestIdentificationBaseType
-    {
-        public BaseCustomerIdentificationMultiConsumerType Institution { get; set; }
-    }
-
+    public class BVGLPPIdentificationType : RequestIdentificationBaseType { public BVGLPPCustomerIdentificationMultiConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxIdentificationType : RequestIdentificationBaseType
-    {
-        public TaxCustomerIdentificationConsumerType Institution { get; set; }
-    }
-
+    public class TaxIdentificationType : RequestIdentificationBaseType { public TaxCustomerIdentificationConsumerType Institution { get; set; } }
     [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxAtSourceIdentificationType : RequestIdentificationBaseType
-    {
-        public TaxAtSourceCustomerIdentificationConsumerType Institution { get; set; }
-    }
+    public class TaxAtSourceIdentificationType : RequestIdentificationBaseType { public TaxAtSourceCustomerIdentificationConsumerType Institution { get; set; } }
 
-    [Serializable, XmlType(Namespace = Ns.Common)]
+    [Serializable]
+    [XmlType(TypeName = "AHV-AVS-CustomerIdentificationConsumerType", Namespace = Ns.Common)]
     public class AHVAVSCustomerIdentificationConsumerType : NotifyingType
     {
         [XmlElement("AK-CC-BranchNumber")] public string AKCCBranchNumber { get; set; }
@@ -242,16 +212,19 @@ namespace Payroll.Brirelio.Model
         [XmlElement("AK-CC-SubNumber")] public string AKCCSubNumber { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Common)]
+    [Serializable]
+    [XmlType(TypeName = "FAK-CAF-CustomerIdentificationConsumerType", Namespace = Ns.Common)]
     public class FAKCAFCustomerIdentificationConsumerType : NotifyingType
     {
-        public string Comment { get; set; }
         [XmlElement("FAK-CAF-BranchNumber")] public string FAKCAFBranchNumber { get; set; }
         [XmlElement("FAK-CAF-CustomerNumber")] public string FAKCAFCustomerNumber { get; set; }
         [XmlElement("FAK-CAF-SubNumber")] public string FAKCAFSubNumber { get; set; }
+        public string Comment { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Common)]
+    [Serializable]
+    [XmlInclude(typeof(BVGLPPCustomerIdentificationMultiConsumerType))]
+    [XmlType(Namespace = Ns.Common)]
     public class BaseCustomerIdentificationMultiConsumerType : NotifyingType
     {
         public string InsuranceID { get; set; }
@@ -260,107 +233,338 @@ namespace Payroll.Brirelio.Model
         public string ContractIdentity { get; set; }
     }
 
-    [Serializable, XmlType(TypeName = "BVG-LPP-CustomerIdentificationMultiConsumerType", Namespace = Ns.Common)]
+    [Serializable]
+    [XmlType(TypeName = "BVG-LPP-CustomerIdentificationMultiConsumerType", Namespace = Ns.Common)]
     public class BVGLPPCustomerIdentificationMultiConsumerType : BaseCustomerIdentificationMultiConsumerType
     {
         [XmlElement(DataType = "date")] public DateTime GeneralValidAsOf { get; set; }
         public string PayrollUnit { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Common)]
+    [Serializable]
+    [XmlType(Namespace = Ns.Common)]
+    public class TaxAtSourceCustomerIdentificationConsumerType : NotifyingType
+    {
+        public CantonAddressType CantonID { get; set; }
+        public string CustomerIdentity { get; set; }
+        public string PayrollUnit { get; set; }
+        public string Comment { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Common)]
     public class TaxCustomerIdentificationConsumerType : NotifyingType
     {
         public CantonAddressType CantonID { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Common)]
-    public class TaxAtSourceCustomerIdentificationConsumerType : NotifyingType
-    {
-        public string CustomerIdentity { get; set; }
-        public string Comment { get; set; }
-        public CantonAddressType CantonID { get; set; }
-        public string PayrollUnit { get; set; }
-    }
-
-    // the customer identifications of the declaration carry a comment too
-    public partial class FAKCAFCustomerIdentificationType
-    {
-        public string Comment { get; set; }
-    }
-
-    public partial class TaxAtSourceCustomerIdentificationType
-    {
-        public string Comment { get; set; }
-    }
-
-    // ---- dialogs (GetDialogResponse.Dialog, ReplyDialogResponse.Dialog) ----
-
+    /// <summary>The result of one domain (GetResultFromDeclareSalary).</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
-    public enum ItemChoiceType27
+    public class SalaryResultType : NotifyingType
     {
-        AHVAVSDialog, BVGLPPDialog, FAKCAFDialog, KTGAMCDialog, StatisticDialog,
-        TaxDialog, TaxAtSourceDialog, TaxCrossborderDialog, UVGLAADialog, UVGZLAACDialog
+        [XmlElement("AHV-AVS-SalaryResult", typeof(AHVAVSSalaryResultType))]
+        [XmlElement("FAK-CAF-SalaryResult", typeof(FAKCAFSalaryResultType))]
+        [XmlElement("UVG-LAA-SalaryResult", typeof(UVGLAASalaryResultType))]
+        [XmlElement("UVGZ-LAAC-SalaryResult", typeof(UVGZLAACSalaryResultType))]
+        [XmlElement("KTG-AMC-SalaryResult", typeof(KTGAMCSalaryResultType))]
+        [XmlElement("BVG-LPP-SalaryResult", typeof(BVGLPPSalaryResultType))]
+        [XmlElement("Tax-SalaryResult", typeof(TaxSalaryResultType))]
+        [XmlElement("TaxAtSource-SalaryResult", typeof(TaxAtSourceSalaryResultType))]
+        [XmlElement("TaxCrossborder-SalaryResult", typeof(TaxCrossborderSalaryResultType))]
+        [XmlElement("Statistic-SalaryResult", typeof(StatisticSalaryResultType))]
+        public object Item { get; set; }
     }
 
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType14 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "AHV-AVS-SalaryResultType", Namespace = Ns.Container)]
+    public class AHVAVSSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType14 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType15 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "FAK-CAF-SalaryResultType", Namespace = Ns.Container)]
+    public class FAKCAFSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType15 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType16 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "UVG-LAA-SalaryResultType", Namespace = Ns.Container)]
+    public class UVGLAASalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType16 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType17 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "UVGZ-LAAC-SalaryResultType", Namespace = Ns.Container)]
+    public class UVGZLAACSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType17 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType18 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "KTG-AMC-SalaryResultType", Namespace = Ns.Container)]
+    public class KTGAMCSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType18 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType19 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "BVG-LPP-SalaryResultType", Namespace = Ns.Container)]
+    public class BVGLPPSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType19 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType20 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "Tax-SalaryResultType", Namespace = Ns.Container)]
+    public class TaxSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType20 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType21 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "TaxAtSource-SalaryResultType", Namespace = Ns.Container)]
+    public class TaxAtSourceSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType21 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType22 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "TaxCrossborder-SalaryResultType", Namespace = Ns.Container)]
+    public class TaxCrossborderSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType22 ItemElementName { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType23 { NoComplete, Error, NotSupported, Processing, Success }
+
+    [Serializable]
+    [XmlType(TypeName = "Statistic-SalaryResultType", Namespace = Ns.Container)]
+    public class StatisticSalaryResultType : NotifyingType
+    {
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Info { get; set; }
+        [XmlArrayItem("Notification", IsNullable = false)]
+        public NotificationType[] Warning { get; set; }
+        [XmlElement("NoComplete", typeof(EmptyType))]
+        [XmlElement("Error", typeof(ErrorResponseType))]
+        [XmlElement("NotSupported", typeof(EmptyType))]
+        [XmlElement("Processing", typeof(EmptyType))]
+        [XmlElement("Success", typeof(ResultSuccessType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
+        public object Item { get; set; }
+        [XmlIgnore]
+        public ItemChoiceType23 ItemElementName { get; set; }
+    }
+
+    /// <summary>A domain's result document (the declaration as the recipient took it over), kept as raw XML.</summary>
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class ResultSuccessType : PassThroughType
+    {
+    }
+
+    [Serializable]
+    [XmlType(Namespace = Ns.Container, IncludeInSchema = false)]
+    public enum ItemChoiceType27
+    {
+        AHVAVSDialog, FAKCAFDialog, UVGLAADialog, UVGZLAACDialog, KTGAMCDialog, BVGLPPDialog, TaxDialog, TaxAtSourceDialog, TaxCrossborderDialog, StatisticDialog
+    }
+
+    /// <summary>The dialog answer of one domain (GetDialog / ReplyDialog).</summary>
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
     public class DialogType : NotifyingType
     {
         [XmlElement("AHVAVSDialog", typeof(AHVAVSDialogType))]
-        [XmlElement("BVGLPPDialog", typeof(BVGLPPDialogType))]
         [XmlElement("FAKCAFDialog", typeof(FAKCAFDialogType))]
+        [XmlElement("UVGLAADialog", typeof(UVGLAADialogType))]
+        [XmlElement("UVGZLAACDialog", typeof(UVGZLAACDialogType))]
         [XmlElement("KTGAMCDialog", typeof(KTGAMCDialogType))]
-        [XmlElement("StatisticDialog", typeof(StatisticDialogType))]
+        [XmlElement("BVGLPPDialog", typeof(BVGLPPDialogType))]
         [XmlElement("TaxDialog", typeof(TaxDialogType))]
         [XmlElement("TaxAtSourceDialog", typeof(TaxAtSourceDialogType))]
         [XmlElement("TaxCrossborderDialog", typeof(TaxAtSourceDialogType))]
-        [XmlElement("UVGLAADialog", typeof(UVGLAADialogType))]
-        [XmlElement("UVGZLAACDialog", typeof(UVGZLAACDialogType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("StatisticDialog", typeof(StatisticDialogType))]
+        [XmlChoiceIdentifier(nameof(ItemElementName))]
         public object Item { get; set; }
         [XmlIgnore]
         public ItemChoiceType27 ItemElementName { get; set; }
     }
 
-    /// <summary>Still processing: the answer is expected at ExpectedAvailability.</summary>
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class ProcessingBaseType : NotifyingType
+    /// <summary>Processing of a dialog answer, with the date from which it is expected.</summary>
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class ProcessingType : NotifyingType
     {
+        [XmlElement(DataType = "date")]
         public DateTime ExpectedAvailability { get; set; }
         [XmlIgnore]
         public bool ExpectedAvailabilitySpecified { get; set; }
     }
 
-    /// <summary>The dialog messages the distributor asks the user to answer.</summary>
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class SuccessDialogBaseType : NotifyingType
+    /// <summary>Dialog messages that the recipient asks the sender to answer.</summary>
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class SuccessDialogType : NotifyingType
     {
-        [XmlArrayItem("DialogMessage", IsNullable = false)]
+        [XmlElement("DialogMessage", Namespace = Ns.Common)]
         public DialogMessageType[] DialogMessages { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)] public class AHVAVSProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class BVGLPPProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class FAKCAFProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class KTGAMCProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class StatisticProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxAtSourceProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGLAAProcessingType : ProcessingBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGZLAACProcessingType : ProcessingBaseType { }
-
-    [Serializable, XmlType(Namespace = Ns.Container)] public class AHVAVSSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class BVGLPPSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class FAKCAFSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class KTGAMCSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class StatisticSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxAtSourceSuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGLAASuccessDialogType : SuccessDialogBaseType { }
-    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGZLAACSuccessDialogType : SuccessDialogBaseType { }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
+    [Serializable, XmlType(Namespace = Ns.Container)] public class AHVAVSProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class AHVAVSSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
     public class AHVAVSDialogType : NotifyingType
     {
         [XmlElement("Error", typeof(ErrorResponseType))]
@@ -369,16 +573,10 @@ namespace Payroll.Brirelio.Model
         public object Item { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class BVGLPPDialogType : NotifyingType
-    {
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("Processing", typeof(BVGLPPProcessingType))]
-        [XmlElement("Success", typeof(BVGLPPSuccessDialogType))]
-        public object Item { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
+    [Serializable, XmlType(Namespace = Ns.Container)] public class FAKCAFProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class FAKCAFSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
     public class FAKCAFDialogType : NotifyingType
     {
         [XmlElement("Error", typeof(ErrorResponseType))]
@@ -387,43 +585,10 @@ namespace Payroll.Brirelio.Model
         public object Item { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class KTGAMCDialogType : NotifyingType
-    {
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("Processing", typeof(KTGAMCProcessingType))]
-        [XmlElement("Success", typeof(KTGAMCSuccessDialogType))]
-        public object Item { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class StatisticDialogType : NotifyingType
-    {
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("Processing", typeof(StatisticProcessingType))]
-        [XmlElement("Success", typeof(StatisticSuccessDialogType))]
-        public object Item { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxDialogType : NotifyingType
-    {
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("Processing", typeof(TaxProcessingType))]
-        [XmlElement("Success", typeof(TaxSuccessDialogType))]
-        public object Item { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxAtSourceDialogType : NotifyingType
-    {
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("Processing", typeof(TaxAtSourceProcessingType))]
-        [XmlElement("Success", typeof(TaxAtSourceSuccessDialogType))]
-        public object Item { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
+    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGLAAProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGLAASuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
     public class UVGLAADialogType : NotifyingType
     {
         [XmlElement("Error", typeof(ErrorResponseType))]
@@ -432,7 +597,10 @@ namespace Payroll.Brirelio.Model
         public object Item { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
+    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGZLAACProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class UVGZLAACSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
     public class UVGZLAACDialogType : NotifyingType
     {
         [XmlElement("Error", typeof(ErrorResponseType))]
@@ -441,177 +609,63 @@ namespace Payroll.Brirelio.Model
         public object Item { get; set; }
     }
 
-    // ---- salary results (GetResultFromDeclareSalaryResponse.SalaryResult) ----
-
+    [Serializable, XmlType(Namespace = Ns.Container)] public class KTGAMCProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class KTGAMCSuccessDialogType : SuccessDialogType { }
     [Serializable]
     [XmlType(Namespace = Ns.Container)]
-    public class SalaryResultType : NotifyingType
+    public class KTGAMCDialogType : NotifyingType
     {
-        [XmlElement("AHVAVSSalaryResult", typeof(AHVAVSSalaryResultType))]
-        [XmlElement("BVGLPPSalaryResult", typeof(BVGLPPSalaryResultType))]
-        [XmlElement("FAKCAFSalaryResult", typeof(FAKCAFSalaryResultType))]
-        [XmlElement("KTGAMCSalaryResult", typeof(KTGAMCSalaryResultType))]
-        [XmlElement("StatisticSalaryResult", typeof(StatisticSalaryResultType))]
-        [XmlElement("TaxSalaryResult", typeof(TaxSalaryResultType))]
-        [XmlElement("TaxAtSourceSalaryResult", typeof(TaxAtSourceSalaryResultType))]
-        [XmlElement("TaxCrossborderSalaryResult", typeof(TaxCrossborderSalaryResultType))]
-        [XmlElement("UVGLAASalaryResult", typeof(UVGLAASalaryResultType))]
-        [XmlElement("UVGZLAACSalaryResult", typeof(UVGZLAACSalaryResultType))]
-        public object Item { get; set; }
-    }
-
-    /// <summary>Notifications that come with a domain's result.</summary>
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public abstract class SalaryResultBaseType : NotifyingType
-    {
-        [XmlArrayItem("Notification", IsNullable = false)]
-        public NotificationType[] Info { get; set; }
-        [XmlArrayItem("Notification", IsNullable = false)]
-        public NotificationType[] Warning { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType14 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType15 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType16 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType17 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType18 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType19 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType20 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType21 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType22 { NoComplete, Error, NotSupported, Processing, Success }
-    [Serializable, XmlType(Namespace = Ns.Container)] public enum ItemChoiceType23 { NoComplete, Error, NotSupported, Processing, Success }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class AHVAVSSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
         [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("Processing", typeof(KTGAMCProcessingType))]
+        [XmlElement("Success", typeof(KTGAMCSuccessDialogType))]
         public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType14 ItemElementName { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class FAKCAFSalaryResultType : SalaryResultBaseType
+    [Serializable, XmlType(Namespace = Ns.Container)] public class BVGLPPProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class BVGLPPSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class BVGLPPDialogType : NotifyingType
     {
-        [XmlElement("NoComplete", typeof(EmptyType))]
         [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("Processing", typeof(BVGLPPProcessingType))]
+        [XmlElement("Success", typeof(BVGLPPSuccessDialogType))]
         public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType15 ItemElementName { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class UVGLAASalaryResultType : SalaryResultBaseType
+    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class TaxDialogType : NotifyingType
     {
-        [XmlElement("NoComplete", typeof(EmptyType))]
         [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("Processing", typeof(TaxProcessingType))]
+        [XmlElement("Success", typeof(TaxSuccessDialogType))]
         public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType16 ItemElementName { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class UVGZLAACSalaryResultType : SalaryResultBaseType
+    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxAtSourceProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class TaxAtSourceSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class TaxAtSourceDialogType : NotifyingType
     {
-        [XmlElement("NoComplete", typeof(EmptyType))]
         [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("Processing", typeof(TaxAtSourceProcessingType))]
+        [XmlElement("Success", typeof(TaxAtSourceSuccessDialogType))]
         public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType17 ItemElementName { get; set; }
     }
 
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class KTGAMCSalaryResultType : SalaryResultBaseType
+    [Serializable, XmlType(Namespace = Ns.Container)] public class StatisticProcessingType : ProcessingType { }
+    [Serializable, XmlType(Namespace = Ns.Container)] public class StatisticSuccessDialogType : SuccessDialogType { }
+    [Serializable]
+    [XmlType(Namespace = Ns.Container)]
+    public class StatisticDialogType : NotifyingType
     {
-        [XmlElement("NoComplete", typeof(EmptyType))]
         [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
+        [XmlElement("Processing", typeof(StatisticProcessingType))]
+        [XmlElement("Success", typeof(StatisticSuccessDialogType))]
         public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType18 ItemElementName { get; set; }
     }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class BVGLPPSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType19 ItemElementName { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType20 ItemElementName { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxAtSourceSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType21 ItemElementName { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class TaxCrossborderSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType22 ItemElementName { get; set; }
-    }
-
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class StatisticSalaryResultType : SalaryResultBaseType
-    {
-        [XmlElement("NoComplete", typeof(EmptyType))]
-        [XmlElement("Error", typeof(ErrorResponseType))]
-        [XmlElement("NotSupported", typeof(EmptyType))]
-        [XmlElement("Processing", typeof(EmptyType))]
-        [XmlElement("Success", typeof(PassThroughResultType))]
-        [XmlChoiceIdentifier("ItemElementName")]
-        public object Item { get; set; }
-        [XmlIgnore] public ItemChoiceType23 ItemElementName { get; set; }
-    }
-
-    /// <summary>A domain's result content, kept as raw XML (the program stores it and shows it through the viewgen reports).</summary>
-    [Serializable, XmlType(Namespace = Ns.Container)]
-    public class PassThroughResultType : PassThroughType { }
 }
