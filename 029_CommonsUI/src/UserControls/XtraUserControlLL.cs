@@ -32,7 +32,17 @@ namespace CommonsUI.UserControls
             ALL,
             TILL_CURRENT_EXCLUSIVE,
             TILL_CURRENT_INCLUSIVE,
-            NEXT_ONE
+            NEXT_ONE,
+            /// <summary>The planned runs after the current one, the earliest first.</summary>
+            Georderte,
+
+            // Other names the QST dialogs of the personnel pages use for the same modes.
+            BeforeDateAndStatusLocked = TILL_CURRENT_EXCLUSIVE, ONLY_ACTIVE = TILL_CURRENT_INCLUSIVE,
+
+            // the names the salary-run screens use
+            All = ALL, BeforeAndThisLL = TILL_CURRENT_INCLUSIVE, DefaultOnly = ALL,
+            // The closed runs: all before the current one.
+            ClosedOnly = TILL_CURRENT_EXCLUSIVE
         }
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();
@@ -180,6 +190,11 @@ namespace CommonsUI.UserControls
                 case ShowMode.TILL_CURRENT_EXCLUSIVE:
                     dataList = _lohnlaufDao.GetAllLohnläufeBisCurrentExklusiv()
                         .ConvertAll(x => new LohnLaufStruct(x));
+                    break;
+
+                case ShowMode.Georderte:
+                    dataList = _lohnlaufDao.AllData().Where(x => x.abrechnungsdatum > Lohnlauf.GetAbrechnungsDatum())
+                        .OrderBy(x => x.abrechnungsdatum).ToList().ConvertAll(x => new LohnLaufStruct(x));
                     break;
 
                 case ShowMode.NEXT_ONE:
