@@ -8,6 +8,6 @@ namespace Commons
         No=1,
 
         // Other names the payout and QST screens of the personnel pages use for the same values.
-        KeinKonkubinat = No, LeidUndLedig = No
+        KeinKonkubinat = No, LeidUndLedig = No, Konkubinat = Yes, Unbestimmt = Yes
     }
 }

@@ -76,7 +76,7 @@ namespace SM2.BIZ
         public static PersStruct Data(string persNr)
         {
             var m = FindByPersNr(persNr);
-            return m == null ? new PersStruct { PersNr = persNr, FK_Heimatort = -1 } : ToStruct(m);
+            return m == null ? new PersStruct { PersNr = persNr } : ToStruct(m);
         }
 
         /// <summary>Die Personalien des Mitarbeiters; null wenn es ihn nicht gibt.</summary>
@@ -272,7 +272,7 @@ namespace SM2.BIZ
             p.fk_muttersprache = m.fk_muttersprache?.Key_Sprache;
             p.Fk_nationalitaet = m.FK_Nationalitaet?.key_nationalitaet;
             p.FK_FAK = m.FK_FAK?.key_familienak;
-            p.FK_Heimatort = m.FK_Heimatort?.key_plzortnr ?? -1;
+            p.FK_Heimatort = m.FK_Heimatort?.key_plzortnr;
             p.FK_qstort = m.fk_qstort?.key_plzortnr;
             p.KonkubinatsCustody = (ConcubinageCustody?)m.KonkubinatsCustody;
             p.LohnblattPwd = m.lohnblatt_pwd;

@@ -28,7 +28,7 @@ namespace SM2.BIZ
                     fk_mitarbeiter = x.key.fk_mitarbeiter.key_mitarbeiter,
                     adressnr = x.key.adressnr,
                     fk_adresstyp = x.fk_adresstyp,
-                    fk_plzort = x.fk_plzort?.key_plzortnr ?? -1,
+                    fk_plzort = x.fk_plzort?.key_plzortnr,
                     strasse = x.strasse,
                     houseNr = x.HouseNr,
                     zusatzbezeichnung = x.zusatzbezeichnung,
@@ -53,7 +53,7 @@ namespace SM2.BIZ
                 {
                     key = new MitarbeiteradressenKey { fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter), adressnr = a.adressnr },
                     fk_adresstyp = a.fk_adresstyp ?? 0,
-                    fk_plzort = a.fk_plzort == -1 ? null : Session.GetObjectByKey<sal_ortschaften>(a.fk_plzort),
+                    fk_plzort = a.fk_plzort == null ? null : Session.GetObjectByKey<sal_ortschaften>(a.fk_plzort.Value),
                     strasse = a.strasse,
                     HouseNr = a.houseNr,
                     zusatzbezeichnung = a.zusatzbezeichnung,

@@ -33,7 +33,7 @@ namespace SM2.BIZ.Model
         public ConcubinageCustody? KonkubinatsCustody { get; set; }
         public bool Konkubinat { get; set; }
         public int? FK_Konfession { get; set; }
-        public int FK_Heimatort { get; set; }
+        public int? FK_Heimatort { get; set; }
         public string Persinfo1 { get; set; }
         public string Persinfo2 { get; set; }
         public string Persinfo3 { get; set; }
@@ -117,13 +117,13 @@ namespace SM2.BIZ.Model
         public override string ToString() => $"{PersNr.SecureTrim()} {Name.SecureTrim()}, {Vorname.SecureTrim()}";
     }
 
-    /// <summary>Eine Adresse eines Mitarbeiters (fk_plzort -1 = Ortschaft unbekannt).</summary>
+    /// <summary>Eine Adresse eines Mitarbeiters (fk_plzort null = Ortschaft unbekannt).</summary>
     public class MitarbeiterAdressenStruct
     {
         public int fk_mitarbeiter { get; set; }
         public int adressnr { get; set; }
         public int? fk_adresstyp { get; set; }
-        public int fk_plzort { get; set; }
+        public int? fk_plzort { get; set; }
         public string strasse { get; set; }
         public string houseNr { get; set; }
         public string zusatzbezeichnung { get; set; }

@@ -100,6 +100,35 @@ namespace SM2.BIZ.Dao
         public string Vorname { get; set; }
     }
 
+    /// <summary>Ein aktiver Mitarbeiter mit dem BUR-Betrieb seiner aktuellen Stelle (neueste Zuordnung in sal_burstelle).</summary>
+    public class MitarbeiterMitBur
+    {
+        public int KeyMitarbeiter { get; set; }
+        public int? KeyStelle { get; set; }
+        public string PersNr { get; set; }
+        public string Kuerzel { get; set; }
+        public string Name { get; set; }
+        public string Vorname { get; set; }
+        public string Geschlecht { get; set; }
+        public DateTime? Gebdatum { get; set; }
+        public string Ort { get; set; }
+        public string Plz { get; set; }
+        public string LohncodeDE { get; set; }
+        public string LohncodeFR { get; set; }
+        public string LohncodeIT { get; set; }
+        public string LohncodeEN { get; set; }
+        public string AbteilungDE { get; set; }
+        public string AbteilungFR { get; set; }
+        public string AbteilungIT { get; set; }
+        public string AbteilungEN { get; set; }
+        public string BurNr { get; set; }
+        public string BurName { get; set; }
+        /// <summary>Ab wann die Stelle dem Betrieb zugeordnet ist.</summary>
+        public DateTime? BurStelleVon { get; set; }
+
+        public override string ToString() => $"{PersNr.SecureTrim()} {Name.SecureTrim()}, {Vorname.SecureTrim()}";
+    }
+
     /// <summary>
     /// Die globalen Mutationen: eine Änderung (Versicherungszuordnung, FAK, Firmenkonto, BUR-Betrieb, Lohncodes der
     /// Stelle) für alle gewählten Mitarbeiter auf einmal.
@@ -276,6 +305,51 @@ namespace SM2.BIZ.Dao
                     };
                 }
                 row.fk_firmakontonr = konto.kontoid;
+                row.Save();
+            }
+        }
+
+        /// <summary>Die aktiven Mitarbeiter mit dem BUR-Betrieb ihrer aktuellen Stelle.</summary>
+        public List<MitarbeiterMitBur> GetBurMitarbeiter()
+        {
+            var zuordnungen = Session.Query<sal_burstelle>().ToList().Where(x => x.fk_Stelle_Key != null)
+                .GroupBy(x => x.fk_Stelle_Key.Key_MaStelle).ToDictionary(g => g.Key, g => g.OrderByDescending(x => x.Von).First());
+            return _mitarbeiterDao.AllePersonenData(true).Select(p =>
+            {
+                var stelle = p.FK_Stelle_Key ?? _stelleDao.GetAktuelleStelle(p.key_mitarbeiter)?.Key_MaStelle;
+                var bur = stelle.HasValue && zuordnungen.TryGetValue(stelle.Value, out var z) ? z : null;
+                return new MitarbeiterMitBur
+                {
+                    KeyMitarbeiter = p.key_mitarbeiter, KeyStelle = stelle, PersNr = p.PersNr, Kuerzel = p.Kuerzel, Name = p.Name, Vorname = p.Vorname,
+                    Geschlecht = p.Geschlecht, Gebdatum = p.GebDatum, Ort = p.Ort, Plz = p.PLZ,
+                    LohncodeDE = p.LohncodeDE, LohncodeFR = p.LohncodeFR, LohncodeIT = p.LohncodeIT, LohncodeEN = p.LohncodeEN,
+                    AbteilungDE = p.AbteilungDE, AbteilungFR = p.AbteilungFR, AbteilungIT = p.AbteilungIT, AbteilungEN = p.AbteilungEN,
+                    BurNr = bur?.fk_bur?.Nr, BurName = bur?.fk_bur?.Name, BurStelleVon = bur?.Von
+                };
+            }).ToList();
+        }
+
+        /// <summary>
+        /// Ordnet die aktuelle Stelle jedes gewählten Mitarbeiters ab dem Monat von <paramref name="von"/> dem Betrieb
+        /// <paramref name="bur"/> zu (eine Zuordnung in sal_burstelle; eine am selben Tag beginnende wird ersetzt).
+        /// </summary>
+        public void ExecuteBurMutation(List<MitarbeiterMitBur> mitarbeiter, DateTime von, Burstruct bur, Action<int?, string> notifyProgress, Action<int> maxCount)
+        {
+            var betrieb = bur == null ? null : Session.GetObjectByKey<sal_bur>(bur.BUR_ID);
+            if (betrieb == null)
+                return;
+            var ab = von.FirstDayOfMonth();
+            maxCount?.Invoke(mitarbeiter.Count);
+            var nr = 0;
+            foreach (var m in mitarbeiter)
+            {
+                notifyProgress?.Invoke(++nr, m.ToString());
+                var stelle = m.KeyStelle.HasValue ? _stelleDao.ByPk(m.KeyStelle.Value) : _stelleDao.GetAktuelleStelle(m.KeyMitarbeiter);
+                if (stelle == null)
+                    continue;
+                var row = Session.Query<sal_burstelle>().ToList().FirstOrDefault(x => x.fk_Stelle_Key?.Key_MaStelle == stelle.Key_MaStelle && x.Von == ab)
+                          ?? new sal_burstelle(Session) { fk_Stelle_Key = stelle, Von = ab };
+                row.fk_bur = betrieb;
                 row.Save();
             }
         }

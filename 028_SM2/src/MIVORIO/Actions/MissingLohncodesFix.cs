@@ -109,7 +109,7 @@ namespace SM2.Actions
             var pkControl = new XtraUserControlMitarbeiterPK { Lohncode = LohncodePerson.XtraUserControlMitarbeiterPK };
             var kkControl = new XtraUserControlMitarbeiterKK { Lohncode = LohncodePerson.XtraUserControlMitarbeiterKK };
 
-            var vsContainer = new VersicherungControlsContainer()
+            var vsContainer = new XtraUserControlMitarbeiterBase.VersicherungControlsContainer()
                 .Register(LohncodePerson.XtraUserControlMitarbeiterBVG, bvgControl)
                 .Register(LohncodePerson.XtraUserControlMitarbeiterBVG_R, bvgRControl)
                 .Register(LohncodePerson.XtraUserControlMitarbeiterKTG_Tage, ktgControl)

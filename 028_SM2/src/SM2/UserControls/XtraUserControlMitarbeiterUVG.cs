@@ -96,7 +96,7 @@ namespace SM2.UserControls
             sal_dynsuva betriebsTeil = this.GetSelectedBetriebsTeil();
             if (betriebsTeil == null)
                 return;
-            this.lookUpCodes.Properties.DataSource = (object) XtraUserControlMitarbeiterBase.FilterVersicherungItemsByCode((IEnumerable<Commons.API.Data.IVersicherungItem>) versicherungItems, betriebsTeil.Code, true);
+            this.lookUpCodes.Properties.DataSource = (object) this.FilterVersicherungItemsByCode(versicherungItems, betriebsTeil.Code, true);
         }
 
         protected override DevExpress.Xpo.XPCollection<sal_versicherungen> GetCurrentVersicherungen(Commons.LohncodePerson lc)
@@ -150,7 +150,7 @@ namespace SM2.UserControls
                     this.lookUpEditBetriebsteil.EditValue = (object) salDynsuva;
                     if (mappingModelEntry.FkVersicherung == null)
                         return;
-                    List<Commons.API.Data.IVersicherungItem> versicherungItemList = XtraUserControlMitarbeiterBase.FilterVersicherungItemsByCode((IEnumerable<Commons.API.Data.IVersicherungItem>) this.GetVersicherungItems(), salDynsuva?.Code, true);
+                    List<Commons.API.Data.IVersicherungItem> versicherungItemList = this.FilterVersicherungItemsByCode(this.GetVersicherungItems(), salDynsuva?.Code, true);
                     this.lookUpCodes.Properties.DataSource = (object) versicherungItemList;
                     this.lookUpCodes.EditValue = (object) versicherungItemList.FirstOrDefault<Commons.API.Data.IVersicherungItem>((Func<Commons.API.Data.IVersicherungItem, bool>) (item => item.Code == mappingModelEntry.VersCode));
                 }
@@ -199,17 +199,17 @@ namespace SM2.UserControls
 
         private void lookUpVersicherungen_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            this.RenderObject<sal_versicherungen>(sender, e, new System.Func<sal_versicherungen, string>(XtraUserControlMitarbeiterBase.RenderVersicherung));
+            this.RenderObject<sal_versicherungen>(sender, e, new System.Func<sal_versicherungen, string>(this.RenderVersicherung));
         }
 
         private void lookUpCodes_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            this.RenderObject<Commons.API.Data.IVersicherungItem>(sender, e, new System.Func<Commons.API.Data.IVersicherungItem, string>(XtraUserControlMitarbeiterBase.RenderAHVItemWithCode));
+            this.RenderObject<Commons.API.Data.IVersicherungItem>(sender, e, new System.Func<Commons.API.Data.IVersicherungItem, string>(this.RenderAHVItemWithCode));
         }
 
         private void lookUpEditBetriebsteil_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            this.RenderObject<sal_dynsuva>(sender, e, new System.Func<sal_dynsuva, string>(XtraUserControlMitarbeiterBase.RenderDynSUVAItem));
+            this.RenderObject<sal_dynsuva>(sender, e, new System.Func<sal_dynsuva, string>(this.RenderDynSUVAItem));
         }
 
         private void simpleButtonOK_Click(object sender, EventArgs e)
@@ -226,7 +226,7 @@ namespace SM2.UserControls
         {
             if (control.GetSelectedDataRow() == null)
             {
-                control.ErrorText = XtraUserControlMitarbeiterBase.PLEASE_CHOOSE;
+                control.ErrorText = this.PLEASE_CHOOSE;
                 return false;
             }
             control.ErrorText = (string) null;
@@ -238,10 +238,10 @@ namespace SM2.UserControls
             this.simpleButtonOK.Enabled = true;
             GridLookUpEdit control = (GridLookUpEdit) sender;
             sal_versicherungen selectedDataRow = (sal_versicherungen) control.GetSelectedDataRow();
-            this.lookUpCodes.Properties.NullText = XtraUserControlMitarbeiterBase.PLEASE_CHOOSE;
+            this.lookUpCodes.Properties.NullText = this.PLEASE_CHOOSE;
             this.lookUpCodes.EditValue = (object) null;
             this.lookUpCodes.ErrorText = (string) null;
-            this.lookUpEditBetriebsteil.Properties.NullText = XtraUserControlMitarbeiterBase.PLEASE_CHOOSE;
+            this.lookUpEditBetriebsteil.Properties.NullText = this.PLEASE_CHOOSE;
             this.lookUpEditBetriebsteil.EditValue = (object) null;
             this.lookUpEditBetriebsteil.ErrorText = (string) null;
             if (selectedDataRow == null)
@@ -258,26 +258,26 @@ namespace SM2.UserControls
             this.simpleButtonOK.Enabled = true;
             if (this.GetSelectedVersicherung() == null)
             {
-                this.lookUpCodes.Properties.NullText = XtraUserControlMitarbeiterBase.NOT_DEFINED;
+                this.lookUpCodes.Properties.NullText = this.NOT_DEFINED;
                 this.lookUpCodes.Properties.DataSource = (object) null;
                 this.lookUpCodes.EditValue = (object) null;
-                this.lookUpEditBetriebsteil.Properties.NullText = XtraUserControlMitarbeiterBase.NOT_DEFINED;
+                this.lookUpEditBetriebsteil.Properties.NullText = this.NOT_DEFINED;
                 this.lookUpEditBetriebsteil.Properties.DataSource = (object) null;
                 this.lookUpEditBetriebsteil.EditValue = (object) null;
             }
             else
             {
-                this.lookUpCodes.Properties.NullText = XtraUserControlMitarbeiterBase.PLEASE_CHOOSE;
+                this.lookUpCodes.Properties.NullText = this.PLEASE_CHOOSE;
                 sal_dynsuva selectedBetriebTeil = this.GetSelectedBetriebsTeil();
                 if (selectedBetriebTeil == null)
                 {
-                    this.lookUpCodes.Properties.NullText = XtraUserControlMitarbeiterBase.PLEASE_CHOOSE;
+                    this.lookUpCodes.Properties.NullText = this.PLEASE_CHOOSE;
                     this.lookUpCodes.Properties.DataSource = (object) null;
                     this.lookUpCodes.EditValue = (object) null;
                 }
                 else
                 {
-                    List<Commons.API.Data.IVersicherungItem> versicherungItemList = XtraUserControlMitarbeiterBase.FilterVersicherungItemsByCode((IEnumerable<Commons.API.Data.IVersicherungItem>) this.GetVersicherungItems(), selectedBetriebTeil.Code, true);
+                    List<Commons.API.Data.IVersicherungItem> versicherungItemList = this.FilterVersicherungItemsByCode(this.GetVersicherungItems(), selectedBetriebTeil.Code, true);
                     this.lookUpCodes.Properties.DataSource = (object) versicherungItemList;
                     this.lookUpCodes.EditValue = (object) null;
                 }

@@ -46,7 +46,7 @@ namespace SM2.Forms.Personal
             xtraUserControlMitarbeiterKTG1.OnCodeChanged += ChildControl_OnCodeChanged;
             xtraUserControlMitarbeiterBVG1.OnCodeChanged += ChildControl_OnCodeChanged;
 
-            new VersicherungControlsContainer()
+            new SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer()
                 .Register(LohncodePerson.Lohncode_BVG, xtraUserControlMitarbeiterBVG1)
                 .Register(LohncodePerson.Lohncode_BVG_ZUS_MALADIE, xtraUserControlMitarbeiterBVG2)
                 .Register(LohncodePerson.Lohncode_KTG, xtraUserControlMitarbeiterKTG1)

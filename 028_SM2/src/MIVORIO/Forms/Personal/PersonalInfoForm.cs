@@ -78,7 +78,7 @@ namespace SM2.Forms.Personal
             this.konkubinatControl1.Value = model.Person.KonkubinatsArt.HasValue && Enum.IsDefined(typeof(KonkubinatsArt), model.Person.KonkubinatsArt.Value)
                 ? (KonkubinatsArt)model.Person.KonkubinatsArt.Value
                 : KonkubinatsArt.LeidUndLedig;
-            this.konkubinatsartControl1.Value = model.Person.KonkubinatsCustody;
+            this.konkubinatsartControl1.Value = (KonkubinatCustody?)model.Person.KonkubinatsCustody;
             this.dateEditZivilStandGueltigAb.EditValue = model.Person.ZivilStandGueltigAb;
             this.multiAdressUserControl1.UseEmployee(model.Person);
 
@@ -159,7 +159,7 @@ namespace SM2.Forms.Personal
             model.Person.FK_Titel = this.xtraUserControlTitel1.Selected;
             model.Person.Alleinerziehend = this.checkEditAlleinerziehend.Checked;
             model.Person.KonkubinatsArt = this.konkubinatControl1.ValueAsInt;
-            model.Person.KonkubinatsCustody = (ConcubinageCustody?)this.konkubinatsartControl1.Value;
+            model.Person.KonkubinatsCustody = (ConcubinageCustody?)(KonkubinatCustody?)this.konkubinatsartControl1.Value;
             model.Person.FK_Zivilstand = (int?)this.xtraUserControlZivilstand1.Selected;
             model.Person.ZivilStandGueltigAb = Convert.ToDateTime(this.dateEditZivilStandGueltigAb.EditValue);
             model.Person.PersNr2 = this.textEditPnr2.Text;

@@ -159,7 +159,7 @@ namespace SM2.Forms.GlobalAction
             // UpdateExecuteButtonState checks for a null controller because date changes can reach
             // it before the controller below exists.
             dateEditVon.DateTime= Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth();
-            _gridController = new GridWithMultiSelectionController<MitarbeiterMitBur>(gridControlPersonal, SessionManager.Current).SelectionChangedAction((selection, args) =>
+            _gridController = (GridWithMultiSelectionController<MitarbeiterMitBur>)new GridWithMultiSelectionController<MitarbeiterMitBur>(gridControlPersonal, SessionManager.Current).SelectionChangedAction((selection, args) =>
            {
                // Flags the selection when any employee's current workplace already starts on or
                // after the chosen date. For example, a start of 1 May and a BurStelleVon of 1 June

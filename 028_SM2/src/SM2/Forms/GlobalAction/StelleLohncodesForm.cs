@@ -1,3 +1,4 @@
+using Commons;
 using CommonsUI;
 using CommonsUI.Controllers.Grid;
 using DevExpress.Data;

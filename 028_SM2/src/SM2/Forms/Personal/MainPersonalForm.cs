@@ -501,7 +501,7 @@ namespace SM2.Forms.Personal
         /// </summary>
         private void ApplyAccessRights()
         {
-            if (FormUtils.MainForm.AppContext.Parameters.TryGetValue(nameof(ParameterKey.DebugModeOn), out object debugMode))
+            if (FormUtils.MainForm.AppContext.Parameters.TryGetValue(nameof(InputParameters.DebugModeOn), out object debugMode))
             {
                 _isDebugMode = Convert.ToBoolean(debugMode);
             }

@@ -101,7 +101,7 @@ internal partial class PersonalForm : ModelControlBase<PersonStelleModel>
 		checkEditAlleinerziehend.Checked = model.Person.Alleinerziehend;
 		// A person with no stored KonkubinatsArt is shown with value 1.
 		konkubinatControl1.Value = (KonkubinatsArt?)(model.Person.KonkubinatsArt ?? 1);
-		konkubinatsartControl1.Value = model.Person.KonkubinatsCustody;
+		konkubinatsartControl1.Value = (KonkubinatCustody?)model.Person.KonkubinatsCustody;
 		dateEditZivilStandGueltigAb.EditValue = model.Person.ZivilStandGueltigAb;
 		multiAdressUserControl1.LoadAdressen(model.Person.Key_mitarbeiter);
 		// Writes the default language key into the model itself, so the language selector below
@@ -186,7 +186,7 @@ internal partial class PersonalForm : ModelControlBase<PersonStelleModel>
 		model.Person.FK_Titel = xtraUserControlTitel1.Selected;
 		model.Person.Alleinerziehend = checkEditAlleinerziehend.Checked;
 		model.Person.KonkubinatsArt = konkubinatControl1.ValueAsInt;
-		model.Person.KonkubinatsCustody = (KonkubinatCustody?)konkubinatsartControl1.Value;
+		model.Person.KonkubinatsCustody = (ConcubinageCustody?)(KonkubinatCustody?)konkubinatsartControl1.Value;
 		model.Person.FK_Zivilstand = (int?)xtraUserControlZivilstand1.Selected;
 		// Convert.ToDateTime turns a null EditValue into DateTime.MinValue instead of throwing.
 		model.Person.ZivilStandGueltigAb = Convert.ToDateTime(dateEditZivilStandGueltigAb.EditValue);
@@ -454,7 +454,7 @@ internal partial class PersonalForm : ModelControlBase<PersonStelleModel>
 	/// </summary>
 	private Language GetVorgabe()
 	{
-		SpracheModel vorgabe = Sprache.GetVorgabe();
+		var vorgabe = Sprache.GetVorgabe();
 		if (vorgabe.Id > 4)
 		{
 			return CultureInfoProvider.GetDefault().Language;
