@@ -45,6 +45,15 @@ namespace SM2.BIZ.Dao
             return versicherung == null ? new List<TaxAtSourceBranch>() : ByVersicherungId(versicherung.key_versicherung);
         }
 
+        /// <summary>Die Filialen der Quellensteuer-Versicherung des Kantons (Kürzel, z.B. "ZH"); keine ohne Kanton.</summary>
+        public List<TaxAtSourceBranch> ByKanton(string kanton)
+        {
+            if (string.IsNullOrWhiteSpace(kanton))
+                return new List<TaxAtSourceBranch>();
+            var versicherung = new VersicherungDao().GetQstVersicherungByKantons(new List<string> { kanton.Trim() }).FirstOrDefault();
+            return versicherung == null ? new List<TaxAtSourceBranch>() : ByVersicherungId(versicherung.key_versicherung);
+        }
+
         /// <summary>Speichert die Filiale (eine neue bekommt ihre Id).</summary>
         public void Save(TaxAtSourceBranch model)
         {

@@ -19,6 +19,12 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList());
         }
 
+        /// <summary>Löscht die eine Adresse (Mitarbeiter und Adress-Nr.).</summary>
+        public static void Delete(this MitarbeiterAdressen dao, MitarbeiterAdressenStruct adresse)
+        {
+            Session.Delete(Session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == adresse.fk_mitarbeiter && x.key.adressnr == adresse.adressnr).ToList());
+        }
+
         public static List<MitarbeiterAdressenStruct> Data(this MitarbeiterAdressen dao, int keyMitarbeiter)
         {
             return Session.Query<sal_mitarbeiteradressen>().Where(x => x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()

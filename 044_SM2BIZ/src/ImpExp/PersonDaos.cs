@@ -65,7 +65,7 @@ namespace SM2.BIZ
                     name = x.name,
                     vorname = x.vorname,
                     gebdatum = x.gebdatum,
-                    kz = x.kz ?? 0,
+                    kz = x.kz,
                     kz_bis = x.kz_bis,
                     az = x.az ?? 0,
                     az_von = x.az_von,

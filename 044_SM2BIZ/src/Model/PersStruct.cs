@@ -151,7 +151,7 @@ namespace SM2.BIZ.Model
         public string name { get; set; }
         public string vorname { get; set; }
         public DateTime gebdatum { get; set; }
-        public int kz { get; set; }
+        public int? kz { get; set; }
         public DateTime? kz_bis { get; set; }
         public int az { get; set; }
         public DateTime? az_von { get; set; }

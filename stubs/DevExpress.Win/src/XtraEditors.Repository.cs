@@ -226,7 +226,6 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() => new DateEdit();
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
-    [Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
     public partial class RepositoryItemCalcEdit : RepositoryItemButtonEdit { }
     public partial class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
@@ -370,6 +369,7 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors
 {
     public enum RadioGroupItemsLayout { Default, Column, Flow }
+    [System.Flags] public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8 }
     /// <summary>Reads rows and member values of a data source (list, list source, binding source, DataTable).</summary>
     public static partial class ListBinding
     {

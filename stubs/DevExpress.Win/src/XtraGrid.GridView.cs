@@ -263,7 +263,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return h;
         }
         public object GetFocusedValue() => FocusedValue;
-        public void CloseEditForm() => CloseEditor();
+        public bool CloseEditForm() { CloseEditor(); return true; }
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int index) => ColumnView.InvalidRowHandle;
         public int GetParentRowHandle(int rowHandle) => ColumnView.InvalidRowHandle;

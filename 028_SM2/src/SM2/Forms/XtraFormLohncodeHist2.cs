@@ -62,8 +62,8 @@ namespace SM2.Forms
 
             // Remove stays disabled unless CanRemoveHistory allows it. No navigator add button and
             // no new-item row are shown until InitNewRow moves that row to the top.
-            _gridNavigationDecorator = new GridViewAllowNavigationDecorator<sal_lohncodeHist>(gridView1, ableRemove: false, ableAdd: false,
-                enableEdit: false).DisableRemove((hist, rowHandle) => !CanRemoveHistory(rowHandle: rowHandle))
+            _gridNavigationDecorator = new GridViewAllowNavigationDecorator<sal_lohncodeHist>(gridView1, disableRemove: true, disableAdd: true,
+                disableEdit: true).DisableRemove((hist, rowHandle) => !CanRemoveHistory(rowHandle: rowHandle))
                 .NewItemRwoPosition(NewItemRowPosition.None);
 
             // Remarks are always editable. Von follows IsEditable, so periods already reached by
@@ -115,7 +115,7 @@ namespace SM2.Forms
             int index = gridView1.FindRow(current);
             gridView1.FocusedRowHandle = index >= 0 ? index : 0;
             SelectedLohncodeHistory = current;
-            _gridNavigationDecorator.Decorate(value: current);
+            _gridNavigationDecorator.Decorate(current);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace SM2.Forms
         private bool IsFirstEntrySelected()
         {
             var firstHist = GetHistWithLatestDate();
-            int index = gridView1.FindRow(value: firstHist);
+            int index = gridView1.FindRow(firstHist);
             return gridView1.FocusedRowHandle == index;
         }
 
@@ -183,7 +183,7 @@ namespace SM2.Forms
             var historum = GetSelected();
             SelectedLohncodeHistory = historum;
             if (historum == null) return;
-            _gridNavigationDecorator.Decorate(value: historum);
+            _gridNavigationDecorator.Decorate(historum);
         }
 
         private void gridView1_InitNewRow(object sender, InitNewRowEventArgs e)

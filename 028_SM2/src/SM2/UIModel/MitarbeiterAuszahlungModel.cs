@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Commons;
 using SM2.BIZ;
 using SM2.BIZ.Model;
@@ -11,16 +12,17 @@ namespace SM2.UIModel
         {
         }
 
-        public MitarbeiterAuszahlungModel(sal_mitarbeiterauszahlung source, Dictionary<int, FirmakontoStruct> firmakontoStructs)
+        public MitarbeiterAuszahlungModel(sal_mitarbeiterauszahlung source, Dictionary<int, FirmakontoStruct> firmakontoStructs = null)
         {
             Id = source.key.auszahlungsid;
             Name = source.key.fk_mitarbeiter.Name.SecureTrim();
             Vorname = source.key.fk_mitarbeiter.Vorname.SecureTrim();
             PersNr = source.key.fk_mitarbeiter.PersNr.SecureTrim();
             MitarbeiterKontoNr = source.kontonr.SecureTrim();
-            MitarbeiterBankInstitut = source.fk_clearingnr.Bank_Institut.SecureTrim();
-            MitarbeiterBankPlz = source.fk_clearingnr.plz.SecureTrim();
-            MitarbeiterBankOrt = source.fk_clearingnr.ort.SecureTrim();
+            var bank = Clearing.Data(source.fk_clearingnr);
+            MitarbeiterBankInstitut = bank?.Bank_Institut.SecureTrim();
+            MitarbeiterBankPlz = bank?.plz.SecureTrim();
+            MitarbeiterBankOrt = bank?.ort.SecureTrim();
             EmployeeId = source.key.fk_mitarbeiter.key_mitarbeiter;
 
 
@@ -28,6 +30,7 @@ namespace SM2.UIModel
 
             if (source.fk_firmakontonr.HasValue)
             {
+                firmakontoStructs = firmakontoStructs ?? new FirmaKonto().DataList().ToDictionary(x => x.kontoid);
                 if (firmakontoStructs.TryGetValue(source.fk_firmakontonr.Value, out FirmakontoStruct firmakontoStruct))
                 {
                     if (firmakontoStruct.fk_clearing.HasValue)

@@ -1,7 +1,7 @@
 /*
  * Wage code picker for one code group (Lohncode, e.g. the wage status 7001 or the QST codes): the
  * value is the code number (sal_lohncodes.lohncodenr). GetValue/SetValue read and set it, ErrorText
- * shows a validation text, EditValueChangedAction runs a callback with the new number.
+ * shows a validation text, EditValueChangedAction runs a callback with the chosen code (null = none).
  */
 using System;
 using System.Linq;
@@ -12,13 +12,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
+using SM2.BIZ.Model;
 
 namespace SM2.UserControls
 {
     public class XtraUserControlLohncode : UserControlBase
     {
         private readonly LookUpEdit _lookUpEdit;
-        private Action<int?> _editValueChangedAction;
+        private Action<LohncodeModel> _editValueChangedAction;
+        private System.Collections.Generic.List<LohncodeModel> _models = new System.Collections.Generic.List<LohncodeModel>();
 
         public XtraUserControlLohncode()
         {
@@ -26,7 +28,7 @@ namespace SM2.UserControls
             _lookUpEdit.Properties.ValueMember = nameof(LohncodeItem.Nr);
             _lookUpEdit.Properties.DisplayMember = nameof(LohncodeItem.Text);
             _lookUpEdit.Modified += OnModified;
-            _lookUpEdit.EditValueChanged += (s, e) => _editValueChangedAction?.Invoke(GetValue());
+            _lookUpEdit.EditValueChanged += (s, e) => _editValueChangedAction?.Invoke(_models.FirstOrDefault(x => x.lohncodenr == GetValue()));
             Controls.Add(_lookUpEdit);
             Load += (s, e) => LoadData();
         }
@@ -47,7 +49,7 @@ namespace SM2.UserControls
             _lookUpEdit.EditValue = lohncodenr;
         }
 
-        public XtraUserControlLohncode EditValueChangedAction(Action<int?> action)
+        public XtraUserControlLohncode EditValueChangedAction(Action<LohncodeModel> action)
         {
             _editValueChangedAction = action;
             return this;
@@ -72,8 +74,9 @@ namespace SM2.UserControls
                 return;
             }
 
-            _lookUpEdit.Properties.DataSource = Bootstrapper.GetInstance<LohncodesDao>().Data(Lohncode)
-                .Select(x => new LohncodeItem(x.key.lohncodenr, $"{x.key.lohncodenr} {x.GetBezeichnung()}".Trim()))
+            _models = Bootstrapper.GetInstance<LohncodesDao>().Data(Lohncode);
+            _lookUpEdit.Properties.DataSource = _models
+                .Select(x => new LohncodeItem(x.lohncodenr, $"{x.lohncodenr} {x.GetBezeichnung()}".Trim()))
                 .ToList();
         }
 

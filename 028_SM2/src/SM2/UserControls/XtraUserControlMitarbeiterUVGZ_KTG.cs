@@ -82,7 +82,7 @@ namespace SM2.UserControls
             
             return new BIZ.Dao.IdMappingContainerEntry(selectedVersicherung.Id, this.Lohncode,
                 Convert.ToString(dynAhv?.Code),selectedVersicherung.VersTyp,
-                (object)selectedCode?.GetLohnCodeKey(), dynAhv, null, null, null, null, selectedPg);
+                selectedCode?.GetLohnCodeKey(), dynAhv, null, null, null, null, selectedPg);
         }
 
         protected override void ResetSelection()

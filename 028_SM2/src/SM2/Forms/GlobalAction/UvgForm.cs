@@ -25,7 +25,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSplashScreen;
 using SM2.BIZ;
-using SM2.BIZ.ClientServer;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Manager;
@@ -34,7 +33,6 @@ using SM2.Forms.Main;
 using SM2.Forms.Personal;
 using SM2.UIModel;
 using Payroll.Model;
-using SM2.BIZ.ServiceDao;
 
 #endregion
 

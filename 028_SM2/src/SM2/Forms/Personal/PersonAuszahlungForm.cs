@@ -364,7 +364,7 @@ internal partial class PersonAuszahlungForm : ModelControlBase<PersonStelleModel
         {
             if (model.fk_clearingnr != null)
             {
-                var bs = Clearing.Data(model.fk_clearingnr, null);
+                var bs = Clearing.Data(model.fk_clearingnr);
                 e.DisplayText = $"{bs?.Swift.SecureTrim()}, {bs?.kurzbezeichnung.SecureTrim()} {bs?.Bank_Institut.SecureTrim()}";
             }
         }

@@ -11,9 +11,7 @@ using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.UserControls;
 using SM2.BIZ.Mdo;
-using SM2.BIZ.Model.PersonLohn;
 using Commons;
-using SM2.BIZ.Client.Rules;
 using Commons.API.i18n;
 using LohnzahlungStatisticType = Commons.LohnzahlungStatisticType;
 

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.sql;
 using SM2.Dialogs;
 using SM2.UIModel;
 
