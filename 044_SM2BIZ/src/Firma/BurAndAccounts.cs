@@ -218,11 +218,11 @@ namespace SM2.BIZ
             return keyBank.HasValue ? Data(keyBank.Value, null) : null;
         }
 
-        /// <summary>Alle nicht gelöschten Banken, nach BC-Nummer.</summary>
-        public List<sal_bankenstamm> Data()
+        /// <summary>Alle nicht gelöschten Banken, nach BC-Nummer (die Auswahllisten binden die Collection).</summary>
+        public XPCollection<sal_bankenstamm> Data()
         {
-            return XpoDefault.Session.Query<sal_bankenstamm>().ToList().Where(x => !x.isdeleted)
-                .OrderBy(x => x.bcnummer).ToList();
+            return new XPCollection<sal_bankenstamm>(XpoDefault.Session, CriteriaOperator.Parse("isdeleted = ?", false),
+                new SortProperty("bcnummer", DevExpress.Xpo.DB.SortingDirection.Ascending));
         }
 
         /// <summary>Die Bank mit der BC-Nummer (führende Nullen zählen nicht), null wenn es keine gibt.</summary>

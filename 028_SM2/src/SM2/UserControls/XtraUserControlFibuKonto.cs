@@ -18,7 +18,7 @@ namespace SM2.UserControls
 {
     public partial class XtraUserControlFibuKonto : UserControlBase
     {
-        private readonly FibuKonto _fibuKontoDao;
+        private readonly FibuKonto _fibuKontoDao = new FibuKonto();
         /// <summary>
         /// Payroll run key used for loading and for the display text. The value -1 means the
         /// current run when auto-loading.

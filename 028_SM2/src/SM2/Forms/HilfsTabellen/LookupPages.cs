@@ -117,7 +117,7 @@ namespace SM2.Forms.HilfsTabellen
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Bank;
 
-        protected override List<BankenstammModel> LoadRows() => _clearingDao.Data().ConvertAll(x => new BankenstammModel(x));
+        protected override List<BankenstammModel> LoadRows() => _clearingDao.Data().Select(x => new BankenstammModel(x)).ToList();
 
         protected override BankenstammModel NewRow() => new BankenstammModel { IsoCode = "CH" };
 
