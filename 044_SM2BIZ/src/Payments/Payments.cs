@@ -118,10 +118,16 @@ namespace SM2.BIZ.Iso20022_2025
     {
         public Dictionary<string, string> GenerateFiles(List<int> zahlungen, DateTime valuta)
         {
+            return GenerateFiles(new Jahrauszahlung().Load(zahlungen), valuta, null);
+        }
+
+        /// <summary>Die Dateien der geladenen Auszahlungen; <paramref name="progress"/> wird nach jeder Überweisung gerufen.</summary>
+        public Dictionary<string, string> GenerateFiles(List<sal_jahrauszahlung> zahlungen, DateTime valuta, Action progress)
+        {
             var session = XpoDefault.Session;
             var result = new Dictionary<string, string>();
             var firma = Firma.StandardFirmaData(session);
-            foreach (var gruppe in new Jahrauszahlung().Load(zahlungen).GroupBy(x => x.firma_prioritaet))
+            foreach (var gruppe in zahlungen.GroupBy(x => x.firma_prioritaet))
             {
                 var konto = gruppe.Key == null ? null : session.GetObjectByKey<sal_firmakonto>(gruppe.Key.Value);
                 if (string.IsNullOrWhiteSpace(konto?.kontonr))
@@ -157,6 +163,7 @@ namespace SM2.BIZ.Iso20022_2025
                         ReceiverIban = z.kontonr,
                         UnstructuredRemittanceInformation = Kuerzen("Lohn " + Lohnlauf.Bezeichnung(z.fk_lohnlauf), 140)
                     });
+                    progress?.Invoke();
                 }
                 var xml = generator.GetSerializedXml();
                 var (ok, meldungen) = new Validator().ValidateXml(xml);
@@ -169,5 +176,59 @@ namespace SM2.BIZ.Iso20022_2025
         }
 
         private static string Kuerzen(string text, int max) => text == null || text.Length <= max ? text : text.Substring(0, max);
+    }
+}
+
+namespace SM2.BIZ.ISO20022
+{
+    /// <summary>Die Fassung der ISO-20022-Zahlungsdateien; ohne Fassung (null) die aktuelle, pain.001.001.09.</summary>
+    public interface IVersion
+    {
+        string Name { get; }
+    }
+
+    /// <summary>Baut den Erzeuger der ISO-20022-Zahlungsdateien für ausgewählte Auszahlungen eines Lohnlaufs.</summary>
+    public static class IsoXmlFactory
+    {
+        public static Iso20022XmlProcessor Build(IVersion version, DateTime valuta, List<sal_jahrauszahlung> zahlungen, Model.LohnLaufStruct lohnlauf)
+        {
+            return new Iso20022XmlProcessor(valuta, zahlungen, lohnlauf);
+        }
+    }
+
+    /// <summary>
+    /// Erzeugt die Zahlungsdateien (eine je zahlendem Firmenkonto, über <see cref="Iso20022_2025.Iso20022Factory"/>) für
+    /// die Auszahlungen des Lohnlaufs: BuildModel übernimmt sie und gibt ihre Anzahl, Process erzeugt die
+    /// Dateien (ProgressChanged nach jeder Überweisung), GetXmls gibt sie nach IBAN des Firmenkontos.
+    /// </summary>
+    public class Iso20022XmlProcessor
+    {
+        private readonly DateTime _valuta;
+        private readonly List<sal_jahrauszahlung> _zahlungen;
+        private List<sal_jahrauszahlung> _auszahlungen = new List<sal_jahrauszahlung>();
+        private Dictionary<string, string> _xmls = new Dictionary<string, string>();
+
+        public Iso20022XmlProcessor(DateTime valuta, List<sal_jahrauszahlung> zahlungen, Model.LohnLaufStruct lohnlauf)
+        {
+            _valuta = valuta;
+            _zahlungen = zahlungen ?? new List<sal_jahrauszahlung>();
+        }
+
+        public event Action ProgressChanged;
+
+        public int BuildModel()
+        {
+            _auszahlungen = _zahlungen.ToList();
+            return _auszahlungen.Count;
+        }
+
+        public void Process()
+        {
+            _xmls = _auszahlungen.Any()
+                ? new Iso20022_2025.Iso20022Factory().GenerateFiles(_auszahlungen, _valuta, () => ProgressChanged?.Invoke())
+                : new Dictionary<string, string>();
+        }
+
+        public Dictionary<string, string> GetXmls() => _xmls;
     }
 }

@@ -13,18 +13,18 @@ namespace SM2.UIModel
         public FibuVorerfassungModel(sal_fibuvorerfassung source)
         {   
             Id = source.key_fibuvorerfassung;
-            VorerfassungId = source.fk_vorerfassung.key_vorerfassung;
-            fk_lohnart = source.fk_vorerfassung.fk_lohnart;
+            VorerfassungId = source.fk_vorerfassung;
+            fk_lohnart = source.Session.GetObjectByKey<sal_vorerfassung>(source.fk_vorerfassung)?.fk_lohnart ?? 0;
             Verteiltyp = (VorerfassVerteiltyp)source.verteiltyp;
             Stamm = Convert.ToBoolean(source.stamm);
-            Einheit = source.einheit;
-            Ansatz = source.ansatz;
-            Betrag = source.betrag;
-            fk_fibuhaben = source.fk_fibuhaben;
-            fk_fibusoll = source.fk_fibusoll;
-            fk_kst = source.fk_kst;
-            fk_sicht3 = source.fk_sicht3;
-            fk_sicht4 = source.fk_sicht4;
+            Einheit = source.einheit ?? 0;
+            Ansatz = source.ansatz ?? 0;
+            Betrag = source.betrag ?? 0;
+            fk_fibuhaben = source.fk_fibuhaben ?? 0;
+            fk_fibusoll = source.fk_fibusoll ?? 0;
+            fk_kst = source.fk_kst ?? 0;
+            fk_sicht3 = source.fk_sicht3 ?? 0;
+            fk_sicht4 = source.fk_sicht4 ?? 0;
         }
 
         public override string ToString()

@@ -91,6 +91,19 @@ namespace SM2.Forms.Lohnarten
 
         #endregion
 
+        /// <summary>
+        /// The search's selection moved while this form is open in the same tab: after the dirty check the form shows the
+        /// newly selected wage type on its current page.
+        /// </summary>
+        public void SelectionChanged(LohnartModel selected)
+        {
+            if (selected == null || ReferenceEquals(selected, Model) || !CheckDirty())
+                return;
+            Model = selected;
+            UpdateTitle();
+            _currentControl?.LoadData(Model);
+        }
+
         private void UpdateTitle()
         {
             if (Model != null)

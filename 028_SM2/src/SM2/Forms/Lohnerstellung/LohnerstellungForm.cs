@@ -29,7 +29,6 @@ using NLog;
 using NLog.LayoutRenderers;
 using Payroll.LicenseService;
 using Payroll.Model;
-using Payroll.BrirelioModelBuilder.Builder;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Model;

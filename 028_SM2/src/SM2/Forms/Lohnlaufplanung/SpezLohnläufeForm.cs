@@ -15,6 +15,7 @@ using DevExpress.Xpo;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
+using SM2.BIZ.Model;
 using SM2.BIZ.ioc;
 using SM2.Dialogs;
 using SM2.Properties;
