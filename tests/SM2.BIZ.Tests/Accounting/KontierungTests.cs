@@ -127,6 +127,27 @@ namespace SM2.BIZ.Tests.Accounting
         }
     
         [Fact]
+        public void KontierungslaufNimmtDieKontierungDerStelleVorUndMeldetFehlendeKonten()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            // the second position's salary goes to other personnel expenses; ALV points at an account that is not in the chart
+            new FibuConfigStelle().Save(config.key_config, _stelle2, 1000, Konto("5800"), null, 0);
+            new FibuConfigLoa().Save(config.key_config, 5200, 1, 999999, Konto("2200"), 0, 0);
+            var rw = new RWManager();
+            Assert.False(rw.IsKontierungPossible(config.key_config, _ll, RWWizardPruefung.KontierungenDefiniert));
+
+            var fehler = rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm);
+
+            Assert.Equal(new[] { _stelle1, _stelle2 }, fehler.Select(x => x.FK_PersStelle).OrderBy(x => x));
+            Assert.All(fehler, x => Assert.Equal(5200, x.FK_Loa));
+            var buchungen = new JahrFibu().Data(config.key_config);
+            Assert.DoesNotContain(buchungen, x => x.FK_Lohnart == 5200);
+            var lohn2 = Assert.Single(buchungen, x => x.FK_PersStelle == _stelle2 && x.FK_Lohnart == 1000);
+            Assert.Equal((Konto("5800"), Konto("2200"), 5000.0), (lohn2.FK_FibuSoll, lohn2.FK_FibuHaben, lohn2.Betrag));
+            Assert.All(buchungen.Where(x => x.FK_PersStelle == _stelle1 && x.FK_Lohnart == 1000), x => Assert.Equal(Konto("5000"), x.FK_FibuSoll));
+        }
+
+        [Fact]
         public void KostenverteilungEinerStelleHatEineStammkostenstelleUndErsetztEineGeaenderteKombination()
         {
             KontierbarerMonat(out var verkauf, out var lager);
