@@ -222,6 +222,32 @@ namespace SM2.BIZ.Tests.Accounting
             }
         }
 
+        // The check at the program's start (029 FibuSchnittstelleChecker, shown in the status bar): off, the client of the
+        // options found after the GUID migration took the only client's GUID, a client that is not there, no connection.
+        [Fact]
+        public void SchnittstellenpruefungBeimStartFindetDenMandantenUndMeldetFehler()
+        {
+            var mandant = Guid.NewGuid();
+            var dir = FibuDaten(mandant, out var nr);
+            _db.Execute("UPDATE sal_optionen SET ObbenixConnType = @t, PelriDorD = NULL", new SqlParameter("@t", (int)Optionen.FibuVerbindungTyp.COM_Client));
+            Func<(Types.FibuStatus, string)> pruefen = () => { XpoDefault.Session.DropIdentityMap(); return new CommonsUI.FibuSchnittstelleChecker().CheckFibuSchnittstelleAndDoGuidMigration(); };
+            using (var fibu = new FibuServer.FibuServer(nr, dir))
+            {
+                fibu.Start();
+
+                Assert.Equal(Types.FibuStatus.ActiveCOM, pruefen().Item1);
+                Assert.Equal(mandant, new Optionen().DataStru().PelriDorD);
+
+                _db.Execute("UPDATE sal_optionen SET PelriDorD = @g", new SqlParameter("@g", Guid.NewGuid()));
+                Assert.Equal(Types.FibuStatus.ColumnNotFound, pruefen().Item1);
+
+                _db.Execute("UPDATE sal_optionen SET ObbenixAktiv = 0");
+                Assert.Equal(Types.FibuStatus.Hide, pruefen().Item1);
+                _db.Execute("UPDATE sal_optionen SET ObbenixAktiv = 1");
+            }
+            Assert.Equal(Types.FibuStatus.ProcessError, pruefen().Item1);
+        }
+
         [Fact]
         public void VerbuchenSchicktDenKontierungslaufAlsAusgeglichenenBelegAnDieFinanzbuchhaltung()
         {
