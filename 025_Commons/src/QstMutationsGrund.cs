@@ -64,5 +64,37 @@ namespace Commons
         Wohnsitzwechsel = Wohnadresse, ArbHeimOrt = Wohnadresse, ZivilStandChange = Zivilstand, QStriGehaelt = ArbeitDesPartners,
         QST_Konfession = Kirchensteuer, KonfessionsChangeWohnkanton = Kirchensteuer, Aenderung_Kirchensteuerpflicht = Kirchensteuer,
         Correction = MutationAndere, GueltigkeitAenderung = MutationAndere, Aenderung_Wechsel_KTGD = MutationAndere,
+
+        // Members of another version of this enum, numbered after the existing ones.
+        [LocalizedDescription("QSTMutation_Marriage", typeof(Properties.Resources))]
+        Marriage = 28,
+        [LocalizedDescription("QSTMutation_ResCategoryChange", typeof(Properties.Resources))]
+        ResCategoryChange = 29,
+        [LocalizedDescription("QSTMutation_Divorce", typeof(Properties.Resources))]
+        Divorce = 30,
+        [LocalizedDescription("QSTMutation_EndOfTemporary", typeof(Properties.Resources))]
+        EndOfTemporary = 31,
+        [LocalizedDescription("QSTMutation_BeginPrimaryAddress", typeof(Properties.Resources))]
+        BeginPrimaryAddress = 32,
+        [LocalizedDescription("QSTMutation_Alteration", typeof(Properties.Resources))]
+        Alteration = 33,
+        [LocalizedDescription("QSTMutation_Designation", typeof(Properties.Resources))]
+        Designation = 34,
+        [LocalizedDescription("QSTMutation_MigraLive", typeof(Properties.Resources))]
+        MigraLive = 35,
+        [LocalizedDescription("QSTMutation_ChangeResidence", typeof(Properties.Resources))]
+        ChangeResidence = 36,
+        [LocalizedDescription("QSTMutation_Einkommen", typeof(Properties.Resources))]
+        Einkommen = 37,
+        [LocalizedDescription("QSTMutation_Tarifcode", typeof(Properties.Resources))]
+        Tarifcode = 38,
+        [LocalizedDescription("QSTMutation_Stellenunterbruch", typeof(Properties.Resources))]
+        Stellenunterbruch = 39,
+        [LocalizedDescription("QSTMutation_LohnerhöhungBeiEintritt", typeof(Properties.Resources))]
+        LohnerhöhungBeiEintritt = 40,
+
+        // Other names callers use for the same values.
+        NewEntry = Eintritt, End = Austritt, ChMarriage = Zivilstand, KantonswechselWegzug = AustrittKantonswechsel,
+        Retirement = Austritt_wegen_Erreichung_des_Rentenalters, Death = Austritt_wegen_Todesfall
     }
 }
