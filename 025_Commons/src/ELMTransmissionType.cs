@@ -11,6 +11,11 @@ namespace Commons
         [LocalizedDescription("ELMTransmissionType_TAXCERT_REPL", typeof(Commons.Properties.Resources))]
         TAXCERT_REPL = 3,
         [LocalizedDescription("ELMTransmissionType_IO", typeof(Commons.Properties.Resources))]
-        IO = 4
+        IO = 4,
+        // The names of the ELM screens: the monthly and yearly declaration, entries/exits and the BVG wizard,
+        // which first builds a simulation of its declaration and then sends it.
+        Declaration = MONTHLY, Create = YEARLY, XML79 = IO, BVG_MELDUNG = BVG, ProductiveTransmission = BVG,
+        [LocalizedDescription("ELMTransmissionType_BVG", typeof(Commons.Properties.Resources))]
+        SimulationTransmission = 5
     }
 }

@@ -44,6 +44,8 @@ namespace CommonsUI
 			// the names of the personnel and global-mutation screens
 			Notification = SetLabel, Notify = SetLabel, NotifyProgress = SetLabel, UpdateText = SetLabel, SetImageAndText = SetLabel,
 			ProgressStep = SetProgress, ProgressMaxCount = SetMax,
+			// the name of the older ELM sender
+			Position = SetProgress,
 		}
 
 		private IContainer components = null;
