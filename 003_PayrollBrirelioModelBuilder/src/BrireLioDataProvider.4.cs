@@ -15,7 +15,6 @@ using StructureMap;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Commons.Dao;
 
 namespace Payroll.Brirelio.ModelBuilder
 {

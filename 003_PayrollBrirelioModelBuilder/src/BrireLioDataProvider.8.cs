@@ -6,18 +6,14 @@ using Commons;
 using Payroll.Model.API;
 using Payroll.Model.Impl;
 using Payroll.DataAccess;
-using SM.Business;
 using SM2.BIZ.Model;
-using SM2.BIZ.MA;
 using DevExpress.Xpo;
 using Commons.Properties;
 using SM2.BIZ;
-using SM2.BIZ.GA;
 using Payroll.Brirelio.ModelBuilder.Model;
 using DevExpress.Xpo.DB;
 using Payroll.Brirelio.ModelBuilder.API;
 using Payroll.Brirelio.ModelBuilder.Properties;
-using SM2.BIZ.MO;
 
 namespace Payroll.Brirelio.ModelBuilder
 {

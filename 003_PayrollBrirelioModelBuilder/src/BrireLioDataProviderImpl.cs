@@ -16,7 +16,6 @@ using Payroll.Model.API;
 using Payroll.Model.Impl;
 using Payroll.Brirelio.ModelBuilder.API;
 using Payroll.Brirelio.ModelBuilder.Model;
-using Payroll.Brirelio.ModelBuilder.Util;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Mdo;

@@ -4,7 +4,6 @@ using System.Linq;
 using Commons;
 using Commons.API.i18n;
 using NLog;
-using Payroll.AbstractEntities;
 using Payroll.Model.API;
 using Payroll.Model.Impl;
 using Payroll.Brirelio.Model;

@@ -39,6 +39,11 @@ namespace Commons
         Eintrittskorrektur = 5,
 
         // Other names callers use for the same values.
-        EINTRITTSKORREKTUR = Eintrittskorrektur
+        EINTRITTSKORREKTUR = Eintrittskorrektur,
+
+        // Kinds of another version that the ELM declaration selects employees by: a back payment after the exit,
+        // and the immediate report of an exit.
+        KorrekturNachzahlung = 6,
+        MitarbeiterAustrittSofortmeldung = 7
     }
 }

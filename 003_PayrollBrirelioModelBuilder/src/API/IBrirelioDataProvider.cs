@@ -169,6 +169,24 @@ public interface IBrirelioDataProvider
     /// <param name="error">Describes the error itself</param>
     void AddValidationError(string source, string error, string path);
 
+    /// <summary>Adds a validation error without a path in the declaration.</summary>
+    void AddValidationError(string source, string error);
+
+    /// <summary>First day of the month after the employee reaches the AHV pension age (the AHV table's age of men or women).</summary>
+    DateTime GetPensionAgeDate(IEmployee employee);
+
+    /// <summary>First day of the month after the employee comes of age (18).</summary>
+    DateTime GetMajorAgeDate(IEmployee employee);
+
+    /// <summary>
+    /// Cross-border commuter living in France whose work canton is one that does not deduct withholding tax from
+    /// French residents (NoQstDeductionCantons("FR")): declared with cross-border salaries instead of tax at source.
+    /// </summary>
+    bool IsSpecialCaseFRSFN(IEmployee employee);
+
+    /// <summary>The cantons that deduct no withholding tax from cross-border commuters living in the country (ISO code).</summary>
+    List<Commons.Canton> NoQstDeductionCantons(string countryIsoCode);
+
     /// <summary>
     /// Gets an employee
     /// </summary>

@@ -5,8 +5,6 @@ using NLog;
 using Payroll.Model;
 using Payroll.Brirelio.ModelBuilder.API;
 using Payroll.Brirelio.ModelBuilder.Model;
-using MIVORIO.DAL;
-using MIVORIO.Interfaces.DAL;
 
 namespace Payroll.Brirelio.ModelBuilder.Builders
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Commons;
 using NLog;
 using Payroll.Model;
 using Payroll.Model.API;

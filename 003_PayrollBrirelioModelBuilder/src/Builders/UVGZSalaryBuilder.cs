@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Commons;
 using NLog;
 using Payroll.Model;
 using Payroll.Model.API;

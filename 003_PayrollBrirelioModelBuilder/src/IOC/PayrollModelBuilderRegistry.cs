@@ -1,6 +1,5 @@
 using NLog;
 using Payroll.Brirelio.ModelBuilder.API;
-using SM2.BIZ.IOC;
 using StructureMap;
 
 namespace Payroll.Brirelio.ModelBuilder.IOC

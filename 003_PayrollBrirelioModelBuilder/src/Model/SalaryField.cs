@@ -1,7 +1,4 @@
 using NLog;
-using Payroll.DataAccess.API;
-using SM.Biz;
-using SM.Biz.Lib;
 
 namespace Payroll.Brirelio.ModelBuilder.Model
 {

@@ -1,5 +1,4 @@
 using Commons;
-using Commons.Text;
 using NLog;
 using Payroll.Model;
 using Payroll.Model.API;
