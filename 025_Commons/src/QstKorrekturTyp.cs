@@ -48,6 +48,10 @@ namespace Commons
 
         // Members of another version of this enum, numbered after the existing ones: deductions recalculated from the
         // special-payment (SoBZ) rules or from changed tariff tables.
-        Umrechnung_SoBZ = 6, Umrechnung_Tabellen = 7
+        Umrechnung_SoBZ = 6, Umrechnung_Tabellen = 7,
+        // Kinds of another version that the ELM declaration selects employees by: a back payment after the exit,
+        // and the immediate report of an exit.
+        KorrekturNachzahlung = 8,
+        MitarbeiterAustrittSofortmeldung = 9
     }
 }

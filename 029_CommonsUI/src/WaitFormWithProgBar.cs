@@ -48,6 +48,8 @@ namespace CommonsUI
 			ProgressStep = SetProgress, ProgressMaxCount = SetMax,
 			SetStep = SetLabel, ProgressChanged = SetProgress, ReportProgress = SetProgress, SetProgressBarPos = SetProgress, SetProgressWithMaxCount = SetProgress,
 			UpdateProgress = SetProgress, NotifyPersonCount = SetMax, UpdateMaxCount = SetMax,
+			// the name of the older ELM sender
+			Position = SetProgress,
 		}
 
 		private IContainer components = null;
