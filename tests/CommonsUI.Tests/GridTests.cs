@@ -91,5 +91,29 @@ namespace CommonsUI.Tests
 
             Assert.Equal(new[] { 1, 3 }, controller.GetSelectedItems().ConvertAll(x => x.Id));
         }
+
+        [Fact]
+        public void CheckMarks_RowsThatMayNotBeChecked_StayOut_AndChangesAreReported()
+        {
+            var grid = NewGrid();
+            var view = (GridView)grid.MainView;
+            grid.DataSource = new List<Employee>(Staff);
+            var changes = new List<string>();
+            var selection = new GridCheckMarksSelection<Employee>(view)
+                .HideCheckBox(e => e.Id == 2) // e.g. a cash payout: no payment file
+                .AfterSelectAll(() => changes.Add("all"))
+                .AfterDeSelection((e, row, selected) => changes.Add(e.Name + "=" + selected));
+
+            selection.SelectAll();
+            Assert.Equal(new[] { "Meier", "Dubois" }, selection.GetSelectedObjects().ConvertAll(x => x.Name));
+            Assert.Equal(2, selection.GetObjects().Count);
+
+            // the user unchecks a row, then tries to check the hidden one
+            view.UnselectRow(view.GetRowHandle(2));
+            view.SelectRow(view.GetRowHandle(1));
+
+            Assert.Equal(new[] { "Meier" }, selection.GetSelectedObjects().ConvertAll(x => x.Name));
+            Assert.Equal(new[] { "all", "Dubois=False" }, changes);
+        }
     }
 }
