@@ -39,6 +39,9 @@ namespace CommonsUI
 			// The following command changes the cancel action
 			SetCancelAction,
 
+			// the names of the salary calculation screen: bar 1 = the employee, bar 2 = the whole run
+			ProgressBar1 = SetCancelAction, SetDescriptionPB1 = SetLabel, SetValuePB1 = SetProgressItemMax, SetPositionPB1 = SetProgressItem,
+			SetValuePB2 = SetProgressOverallMax, SetPositionPB2 = SetProgressOverall,
 			// Other names callers use (main bar = item bar, secondary bar = overall bar).
 			SetWaitFormDescription = SetLabel, SetProgressBarCurrentValue = SetProgressItem, SetProgressBarMaxValue = SetProgressItemMax,
 			SetSecondaryProgressBarCurrentValue = SetProgressOverall, SetSecondaryProgressBarMaxValue = SetProgressOverallMax,
