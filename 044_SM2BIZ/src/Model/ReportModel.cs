@@ -76,8 +76,9 @@ namespace SM2.BIZ.Model
         /// <summary>A List &amp; Label report (the ReportDataTypeV2 kinds).</summary>
         public bool IsListAndLabelReport() => (int)ReportDataSource >= FirstListAndLabelType;
 
-        /// <summary>A salary-declaration (ELM) report, generated from the declaration XML.</summary>
-        public bool IsBrirelioReport() => !IsListAndLabelReport() && ReportDataSource.ToString().StartsWith("Brire", StringComparison.OrdinalIgnoreCase);
+        /// <summary>A salary-declaration (ELM) report, generated from the declaration XML (found by any of its names: the ELM kinds have aliases).</summary>
+        public bool IsBrirelioReport() => !IsListAndLabelReport() && System.Linq.Enumerable.Any(typeof(ReportDataType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static),
+            f => f.Name.StartsWith("Brire", StringComparison.OrdinalIgnoreCase) && (ReportDataType)f.GetValue(null) == ReportDataSource);
 
         /// <summary>A report of the older kind, with its layout stored in ReportFileSM2.</summary>
         public bool IsLegacyReport() => !IsListAndLabelReport() && !IsBrirelioReport();
