@@ -238,7 +238,7 @@ namespace DevExpress.XtraEditors
     }
 
     // ---- step progress bar ----
-    public partial class StepProgressBarItemProgress { public string Caption { get; set; } public string Description { get; set; } public DevExpress.Utils.Svg.SvgImage ActiveStateImageOptions { get; set; } }
+    public partial class StepProgressBarItemProgress { public string Caption { get; set; } public string Description { get; set; } public DevExpress.Utils.ImageOptions ActiveStateImageOptions { get; } = new DevExpress.Utils.ImageOptions(); }
     /// <summary>A step of a step progress bar.</summary>
     public partial class StepProgressBarItem
     {
