@@ -66,6 +66,13 @@ namespace SM2.Tests
                 Pump(() => dialogs.Seen.Count >= 2);
                 StartMessages.AddRange(dialogs.Seen.Select(x => x.Caption));
             }
+            // Behind the licence check, what the start does next: the migration actions of the master and the client
+            // database, then the billing date of the current salary run.
+            var credentials = SessionManager.Current.Credentials;
+            var migration = new Payroll.Database.Migration.MigrationService();
+            migration.Initialize(credentials.MasterDatabase, new List<BIZ.Model.Xml.Client> { credentials.Client });
+            new AfterLoginIitializer(window, migration).Process();
+            Lohnlauf.ResetAbrechnungsDatum();
             return window;
         }
 
