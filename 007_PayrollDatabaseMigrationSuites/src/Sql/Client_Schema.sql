@@ -1439,6 +1439,16 @@ CREATE TABLE [dbo].[sal_mitarbQstKorr] (
     [QSTLohnTyp] int NULL
 );
 GO
+-- organisation code (sal_orgcodes) of a position for a salary run (position page "Rechnungswesen")
+CREATE TABLE [dbo].[sal_mitarbeiterorgcode] (
+    [fk_mastelle] int NOT NULL,
+    [fk_lohnlauf] int NOT NULL,
+    [fk_orgcode] int NOT NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL,
+    CONSTRAINT [PK_sal_mitarbeiterorgcode] PRIMARY KEY ([fk_mastelle], [fk_lohnlauf])
+);
+GO
 -- ==== end of emp ====
 
 

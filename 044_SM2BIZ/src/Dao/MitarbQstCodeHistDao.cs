@@ -113,6 +113,13 @@ namespace SM2.BIZ.Dao
         /// <summary>The same as <see cref="AddQstCodeHistory"/>.</summary>
         public void Add(int mitarbeiter, int lohnlauf) => AddQstCodeHistory(mitarbeiter, lohnlauf);
 
+        /// <summary>Legt für den (neuen) Mitarbeiter den QST-Stand des Lohnlaufs an.</summary>
+        public static void Add(sal_mitarbeiter mitarbeiter, sal_firmaLohnlaeufe lohnlauf)
+        {
+            if (mitarbeiter != null && lohnlauf != null)
+                new MitarbQstCodeHistDao().AddQstCodeHistory(mitarbeiter.key_mitarbeiter, lohnlauf.key_Lohnlauf);
+        }
+
         public MitQstCodeHistoryModel ToModel(sal_mitarbQstCodeHist row)
         {
             return new MitQstCodeHistoryModel

@@ -155,6 +155,16 @@ namespace SM2.BIZ
             return session.Query<sal_mitarbeiter>().ToList().Where(x => x.template == 0 && aktive.Contains(x.key_mitarbeiter)).ToList();
         }
 
+        /// <summary>
+        /// Ob die Lizenz noch einen Mitarbeiter erlaubt: die Mitarbeiter mit aktiver Stelle (ohne Vorlagen) sind weniger als
+        /// die lizenzierte Anzahl Personen der Lizenz des Mandanten (LicenseCache, beim Laden des Mandanten gesetzt). Ohne Lizenz: nein.
+        /// </summary>
+        public bool KannNeuePersonErfassen()
+        {
+            var lizenz = ioc.Bootstrapper.GetInstance<LicenseCache>().License;
+            return lizenz != null && GetAllAkiveMitarbeiter().Count < lizenz.LicensePersonNumber;
+        }
+
         /// <summary>Die Schlüssel der Mitarbeiter, die im Zeitraum angestellt sind (Eintritt bis Ende, Austritt leer oder ab Beginn).</summary>
         public IEnumerable<int> GetAllAktiveMitarbeiterAt(IRange<DateTime> range, bool mitVorlagen)
         {

@@ -226,7 +226,7 @@ namespace SM2.BIZ
     /// <summary>Die Stellenbezeichnungen (sal_Stellen) und die Arbeitsorte der Stellen.</summary>
     public class Stelle
     {
-        public static sal_Stellen FirstStelle(Session session)
+        public static sal_Stellen FirstStelle(Session session = null)
         {
             return (session ?? XpoDefault.Session).Query<sal_Stellen>().ToList().OrderBy(x => x.Key_Stelle).FirstOrDefault();
         }
@@ -235,6 +235,9 @@ namespace SM2.BIZ
         {
             return key.HasValue ? XpoDefault.Session.GetObjectByKey<sal_Stellen>(key.Value) : null;
         }
+
+        /// <summary>Die Bezeichnung der Stellenbezeichnung mit dem Schlüssel in der Sprache der Oberfläche.</summary>
+        public static string Bezeichnung(int? key) => Bezeichnung(Data(key));
 
         /// <summary>Die Bezeichnung der Stelle in der Sprache der Oberfläche.</summary>
         public static string Bezeichnung(sal_Stellen stelle)

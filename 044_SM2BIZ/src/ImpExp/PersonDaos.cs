@@ -40,11 +40,12 @@ namespace SM2.BIZ
         public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, 5039, wert);
 
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
-        public void Save(int keyMaStelle, int sortKey, double wert)
+        public void Save(int keyMaStelle, int sortKey, double wert, Session session = null)
         {
+            session = session ?? Session;
             var key = new sal_mitarbeitersalaer.SalaerKey { FK_MaStelle = keyMaStelle, Sortkey = sortKey };
-            var entity = Session.GetObjectByKey<sal_mitarbeitersalaer>(key)
-                         ?? new sal_mitarbeitersalaer(Session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
+            var entity = session.GetObjectByKey<sal_mitarbeitersalaer>(key)
+                         ?? new sal_mitarbeitersalaer(session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
             entity.Wert = wert;
             entity.Save();
         }

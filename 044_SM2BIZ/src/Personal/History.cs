@@ -102,6 +102,15 @@ namespace SM2.BIZ.Dao
             return XpoDefault.Session.Query<sal_xxmitarbeiterstelle_h>().Where(x => x.Key_MaStelle == keyStelle).ToList();
         }
 
+        /// <summary>Schreibt den aktuellen Stand der Stelle <paramref name="keyStelle"/> als Stand des Lohnlaufs.</summary>
+        public void Add(int keyStelle, int lohnlauf, Session session = null)
+        {
+            session = session ?? XpoDefault.Session;
+            var stelle = session.GetObjectByKey<sal_xxmitarbeiterstelle>(keyStelle);
+            if (stelle != null)
+                SaveState(stelle, lohnlauf, session);
+        }
+
         /// <summary>Schreibt den Stand der Stelle als Stand des Lohnlaufs (ersetzt einen früheren Stand desselben Lohnlaufs).</summary>
         public void SaveState(sal_xxmitarbeiterstelle stelle, int lohnlauf, Session session = null)
         {

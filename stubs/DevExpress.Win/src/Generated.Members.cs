@@ -292,11 +292,9 @@ namespace DevExpress.XtraEditors
     }
     public partial class CheckedListBoxControl
     {
-        public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public event DevExpress.XtraEditors.ListBoxDrawItemEventHandler DrawItem;
         public int HorzScrollStep { get; set; }
-        public object ItemCount { get; set; }
         public string ValueMember { get; set; }
     }
     public partial class StepProgressBarAppearances

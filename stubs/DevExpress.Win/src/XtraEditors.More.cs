@@ -169,7 +169,27 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex { get => _box.SelectedIndex; set => _box.SelectedIndex = value; }
         public object SelectedItem => SelectedIndex >= 0 ? Items[SelectedIndex] : null;
         public int CheckedItemsCount => Items.Count(i => i.CheckState == CheckState.Checked);
-        public IEnumerable<CheckedListBoxItem> CheckedItems => Items.Where(i => i.CheckState == CheckState.Checked);
+        /// <summary>The checked items; bound to a DataSource, the checked rows of the data source.</summary>
+        public List<object> CheckedItems => Items.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Tag ?? (object)i).ToList();
+        public int ItemCount => Items.Count;
+        private object _dataSource;
+        /// <summary>One item per row of the list: its value is the row's ValueMember, its text the DisplayMember (the row kept in Tag).</summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                Items.Clear();
+                foreach (var row in ListBinding.ToList(value) ?? new object[0])
+                {
+                    var item = new CheckedListBoxItem(string.IsNullOrEmpty(ValueMember) ? row : ListBinding.GetValue(row, ValueMember),
+                        Convert.ToString(string.IsNullOrEmpty(DisplayMember) ? row : ListBinding.GetValue(row, DisplayMember))) { Tag = row };
+                    Items.Add(item);
+                }
+                Rebuild();
+            }
+        }
         public void CheckAll() { foreach (var i in Items) i.CheckState = CheckState.Checked; Rebuild(); }
         public void UnCheckAll() { foreach (var i in Items) i.CheckState = CheckState.Unchecked; Rebuild(); }
         public void SetItemChecked(int index, bool value) { Items[index].CheckState = value ? CheckState.Checked : CheckState.Unchecked; Rebuild(); }

@@ -329,7 +329,7 @@ namespace SM2.Wizards
 			var newMitarbeiter = NewMitarbeiter();
 			NewAddress(newMitarbeiter);
 			var newStelle = NewStelle(newMitarbeiter);
-			MitarbQstCodeHistDao.Add(newMitarbeiter, Lohnlauf.DataClass());
+			MitarbQstCodeHistDao.Add(newMitarbeiter, Lohnlauf.DataClass(Lohnlauf.AktuellerKey));
 			_mitarbeiterHistoryDao.Add(newMitarbeiter.key_mitarbeiter, Lohnlauf.AktuellerKey);
 			// Pay code history starts on the first day of the entry year, so an entry in
 			// mid-August gives the first of January of that year.
@@ -513,7 +513,7 @@ namespace SM2.Wizards
 										fk_mitarbeiter = newMitarbeiter,
 										adressnr = 1,
 									},
-							  fk_adresstyp = DevExpress.Xpo.XpoDefault.Session.GetObjectByKey<sal_adresstypen>(data.fk_adresstyp),
+							  fk_adresstyp = data.fk_adresstyp ?? (int)AdressTyp.Heimadresse,
 							  fk_plzort = PLZOrt.Data(data.fk_plzort),
 							  fromdate = DateTime.Now,
 							  insertdate = DateTime.Now,
@@ -549,7 +549,7 @@ namespace SM2.Wizards
 				Militaereinteilung = textEditSozVersNr.Text,
 				FK_Zivilstand = (int)xtraUserControlZivilstand1.Selected.Value,
 				ZivilStandGueltigAb = dateEditZivilStandGueltigAb.DateTime,
-				FK_Konfession = Konfession.Data(xtraUserControlKonfession1.ValueAsInt),
+				FK_Konfession = xtraUserControlKonfession1.ValueAsInt,
 				FK_Nationalitaet = Nationalitaet.Data(xtraUserControlNationalitaet1.Value),
 				FK_Firma = SM2.BIZ.Firma.StandardFirmaData(),
 				ErfasstAm = DateTime.Now,
