@@ -12,6 +12,16 @@ namespace SM2.UIModel
         {
         }
 
+        /// <summary>An employee without any payout account (no payout yet: Id -1).</summary>
+        public MitarbeiterAuszahlungModel(sal_mitarbeiter source)
+        {
+            Id = -1;
+            EmployeeId = source.key_mitarbeiter;
+            Name = source.Name.SecureTrim();
+            Vorname = source.Vorname.SecureTrim();
+            PersNr = source.PersNr.SecureTrim();
+        }
+
         public MitarbeiterAuszahlungModel(sal_mitarbeiterauszahlung source, Dictionary<int, FirmakontoStruct> firmakontoStructs = null)
         {
             Id = source.key.auszahlungsid;

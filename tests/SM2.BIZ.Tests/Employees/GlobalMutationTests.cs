@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Commons;
+using DevExpress.Xpo;
+using Payroll.Model;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Model;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Employees
+{
+    // The global mutations of the main program (MainGlobalActionForm pages): one change applied to the chosen employees.
+    public class GlobalMutationTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ClientDatabase _db;
+
+        public GlobalMutationTests(ClientDatabase db)
+        {
+            _db = db;
+        }
+
+        private (int person, int stelle) NeuerMitarbeiter(string persNr, string name)
+        {
+            var p = new PersStruct { PersNr = persNr, Name = name, Vorname = "Eva", GebDatum = new DateTime(1985, 3, 1) };
+            new Mitarbeiter().Save(p);
+            var s = new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 };
+            new MitarbeiterStelle().Save(s);
+            return (p.Key_mitarbeiter, s.Key_MaStelle);
+        }
+
+        [Fact]
+        public void UvgMutationAssignsTheInsuranceToEachChosenEmployee()
+        {
+            var a = NeuerMitarbeiter("301", "Ammann");
+            var b = NeuerMitarbeiter("302", "Brunner");
+            var uvg = Convert.ToInt32(_db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) OUTPUT INSERTED.key_versicherung VALUES (1, @k)", new SqlParameter("@k", "UVG-A")));
+            var entry = new IdMappingContainerEntry(uvg, LohncodePerson.Lohncode_UVG, "A1", null, null);
+            var chosen = new List<MitarbeiterMitLc> { new MitarbeiterMitLc { KeyMitarbeiter = a.person }, new MitarbeiterMitLc { KeyMitarbeiter = b.person } };
+
+            new GlobalMutationenDao().ExecuteMutation(chosen, new DateTime(2026, 3, 17), entry, null, null);
+
+            foreach (var key in new[] { a.person, b.person })
+            {
+                var hist = LohncodeHistory.GetActualData(key, new DateTime(2026, 3, 31));
+                Assert.Equal(new DateTime(2026, 3, 1), hist.Von);
+                var mapping = new LohncodeMAHistMappingDao().Load(XpoDefault.Session, hist.key_lohncodeHist).FindByVersCtrl(LohncodePerson.Lohncode_UVG).Single();
+                Assert.Equal(uvg, mapping.FkVersicherung.key_versicherung);
+                Assert.Equal("A1", mapping.VersCode);
+            }
+        }
+
+        [Fact]
+        public void BurMutationMovesTheCurrentPositionToTheWorkplaceFromTheMonth()
+        {
+            var a = NeuerMitarbeiter("311", "Casutt");
+            var bur = Convert.ToInt32(_db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID) OUTPUT INSERTED.BUR_ID VALUES (N'87654321', N'Filiale', 1)"));
+            var chosen = new List<MitarbeiterMitBur> { new MitarbeiterMitBur { KeyMitarbeiter = a.person, KeyStelle = a.stelle } };
+
+            var dao = new GlobalMutationenDao();
+            dao.ExecuteBurMutation(chosen, new DateTime(2026, 5, 20), new Burstruct { BUR_ID = bur }, null, null);
+            dao.ExecuteBurMutation(chosen, new DateTime(2026, 5, 3), new Burstruct { BUR_ID = bur }, null, null);
+
+            var rows = BURStelle.FindBurStellen(a.stelle, new DateTime(2026, 12, 31)).ToList();
+            Assert.Single(rows);
+            Assert.Equal(new DateTime(2026, 5, 1), rows[0].Von);
+            Assert.Equal(bur, rows[0].fk_bur.BUR_ID);
+        }
+    }
+}
