@@ -64,5 +64,8 @@ namespace Commons
         Wohnsitzwechsel = Wohnadresse, ArbHeimOrt = Wohnadresse, ZivilStandChange = Zivilstand, QStriGehaelt = ArbeitDesPartners,
         QST_Konfession = Kirchensteuer, KonfessionsChangeWohnkanton = Kirchensteuer, Aenderung_Kirchensteuerpflicht = Kirchensteuer,
         Correction = MutationAndere, GueltigkeitAenderung = MutationAndere, Aenderung_Wechsel_KTGD = MutationAndere,
+        // The exit reasons of the personnel page's QST exit selector.
+        Wegzug = AustrittKantonswechsel, Tod = Austritt_wegen_Todesfall, InZentraleVerlauftStiftung = Einbuergerung, InZentraleVerlauftSozialwerke = NiederlassungC,
+        AusZentraleVerlauftStiftung = TemporaereAnstellung, AusZentraleVerlauftSozialwerke = AustrittAndere,
     }
 }

@@ -1449,6 +1449,27 @@ CREATE TABLE [dbo].[sal_mitarbeiterorgcode] (
     CONSTRAINT [PK_sal_mitarbeiterorgcode] PRIMARY KEY ([fk_mastelle], [fk_lohnlauf])
 );
 GO
+-- trainings of an employee (personnel page "Ausbildung"; fk_ausbildung -> sal_ausbildung)
+CREATE TABLE [dbo].[sal_mitarbeiterausbildung] (
+    [Id] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbeiterausbildung] PRIMARY KEY,
+    [fk_mitarbeiter] int NOT NULL,
+    [fk_ausbildung] int NULL,
+    [Institut] nvarchar(255) NULL,
+    [AusbildungVon] datetime NULL,
+    [AusbildungBis] datetime NULL,
+    [Abgeschlossen] bit NOT NULL DEFAULT 0,
+    [Diplom] nvarchar(255) NULL,
+    [Firmenbeitrag] float NULL,
+    [VerpflichtetBis] datetime NULL,
+    [BeteiligungKurskosten] float NULL,
+    [AnteilProzGesamtaufwand] float NULL,
+    [AnzahlTage] float NULL,
+    [BeteiligungArbeitszeit] float NULL,
+    [Bemerkungen] nvarchar(max) NULL,
+    [insertdate] datetime NULL,
+    [insertuser] nvarchar(255) NULL
+);
+GO
 -- ==== end of emp ====
 
 

@@ -83,8 +83,12 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList());
         }
 
+        /// <summary>Speichert die Kinder des Mitarbeiters; Kinder, die nicht mehr in der Liste sind, werden gelöscht.</summary>
         public void Save(List<MitKinderModel> kinder, int keyMitarbeiter)
         {
+            var nummern = new HashSet<int>(kinder.Select(x => x.kindnr));
+            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
+                .Where(x => !nummern.Contains(x.key.kindnr)).ToList());
             foreach (var k in kinder)
             {
                 var key = new sal_mitarbeiterkinder.KindKey { kindnr = k.kindnr, fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter) };

@@ -22,7 +22,7 @@ namespace SM2.UserControls
             QSTMutationsGrund.AusZentraleVerlauftSozialwerke
         },
 
-          ListControlBase.SortBy.EnumValue, true)
+          SortBy.EnumValue, true)
         {
         }
     }

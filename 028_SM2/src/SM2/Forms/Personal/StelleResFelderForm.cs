@@ -70,24 +70,28 @@ namespace SM2.Forms.Personal
             _gridController.Refresh();
         }
 
+        /// <summary>True for the reserve fields of the person (PersonResFelderForm), false for those of the position.</summary>
+        protected virtual bool PersonFelder => false;
+
         private List<ReserveFelderModel> LoadData()
         {
-            if (Current?.Stelle.Key_MaStelle == null)
+            var key = PersonFelder ? Current?.Person?.Key_mitarbeiter : Current?.Stelle?.Key_MaStelle;
+            if (key == null)
             {
                 return new List<ReserveFelderModel>();
             }
 
             using (var xpoSession = new Session())
             {
-                var resFelderMappings = _resfelderDao.DataByMitarbeiter(xpoSession, Current.Stelle.Key_MaStelle)
+                var resFelderMappings = (PersonFelder ? _resfelderDao.DataByPerson(xpoSession, key.Value) : _resfelderDao.DataByMitarbeiter(xpoSession, key.Value))
                     .ToDictionary(x => x.key.perszusatzfeldnr);
-                return _zusatzfelderbezeichnungDao.Data(false).ConvertAll(x =>
+                return _zusatzfelderbezeichnungDao.Data(PersonFelder).ConvertAll(x =>
                 {
                     if (resFelderMappings.TryGetValue(x.key.key_zusatzfeld, out var resfeld))
                     {
-                        return new ReserveFelderModel(x, resfeld, Current.Stelle.Key_MaStelle);
+                        return new ReserveFelderModel(x, resfeld, key.Value);
                     }
-                    return new ReserveFelderModel(x, null, Current.Stelle.Key_MaStelle);
+                    return new ReserveFelderModel(x, null, key.Value);
                 });
             }
         }
