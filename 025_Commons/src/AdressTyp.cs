@@ -15,6 +15,8 @@ namespace Commons {
         Adresse = Heimadresse, PRIMARY = Heimadresse,
 
         // Other names the payout and QST screens of the personnel pages use for the same values.
-        FM = Heimadresse, FM_AUSLAND = Heimadresse
+        FM = Heimadresse, FM_AUSLAND = Heimadresse,
+        // The company's own (billing) address on published salary sheets and certificates.
+        FIRMA_RECHNUNG = Heimadresse, Privat = Heimadresse
     }
 }

@@ -14,9 +14,11 @@ namespace Commons
         Iso20022 = 5,
         [LocalizedDescription("KontoArt_Separatkonto", typeof(Commons.Properties.Resources))]
         Separatkonto = 6,
+        /// <summary>Payout into the flexitime account (time, not money): no payment is prepared for it.</summary>
+        Gleitzeit = 7,
 
         // Other names callers use for the same values.
-        BAR = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,
+        BAR = Bar, Barauszahlung = Bar, Bankkonto = Bank, Privat = Bank, PrivatesBankkonto = Bank, Postkonto = Post, POST = Post, ISO20022 = Iso20022,
         // A company account (payouts and accounting): checked like a bank account, its clearing taken from the IBAN.
         NurFibu = Bank,
 
