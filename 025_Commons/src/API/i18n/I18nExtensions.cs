@@ -12,8 +12,6 @@ namespace Commons.API.i18n
 
         public static string GetBezeichnung(this I18nBezeichnungLowerCase item) => item == null ? null : I18nUtils.GetBezeichnung(item);
     
-        /// <summary>The profile text in the user's language, as the position's statistics page shows it.</summary>
-        public static string GetProfiling(this I18nProfiling item) => item == null ? null : I18nUtils.GetProfiling(item);
 
         /// <summary>Sets the name in the user's language (the other languages stay).</summary>
         public static void SetBezeichnung(this I18nBezeichnung item, string text)
