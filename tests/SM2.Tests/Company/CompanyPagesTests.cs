@@ -1,0 +1,203 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraEditors;
+using SM2.BIZ;
+using SM2.BIZ.Tests;
+using SM2.Dialogs;
+using SM2.Dialogs.Hilfstabellen;
+using SM2.Forms.Firma;
+using SM2.Forms.HilfsTabellen;
+using SM2.Forms.Versicherungen;
+using Xunit;
+using Action = System.Action;
+
+namespace SM2.Tests.Company
+{
+    /// <summary>
+    /// The company, insurance and lookup-table pages of the main window, used as the user uses them: the page opened from
+    /// the main menu, its entry chosen in the page's accordion, the edit dialog filled and confirmed; what was saved is read
+    /// back from the client database.
+    /// </summary>
+    [Collection("main")]
+    public class CompanyPagesTests
+    {
+        private readonly MainProgram _program;
+
+        public CompanyPagesTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        [Fact]
+        public void CompanyAccountAddedWithTheBankOfItsIban()
+        {
+            var bank = AddBank("762", "UBSWCHZH80A");
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementAuszahlung_Click");
+            var accounts = (FirmaAuszahlungForm)company.CurrentControl;
+
+            WhileDialog<FirmaKontoEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(accounts, "barButtonItemAdd").PerformClick(), dialog =>
+            {
+                var number = Field<TextEdit>(dialog, "textEditKontoNr");
+                number.Text = "CH93 0076 2011 6238 5295 7";
+                MainProgram.Click(dialog, "textEditKontoNr_Leave");
+                Field<SM2.UserControls.XtraUserControlWaehrung>(dialog, "xtraUserControlWaehrung1").Selected = Waehrung.GetVorgabe();
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(bank, Scalar("SELECT fk_clearing FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH9300762011623852957'"));
+            Assert.Contains(new FirmaKonto().Data(), x => x.fk_clearing?.key_bank == bank);
+            company.Close();
+        }
+
+        [Fact]
+        public void AhvTimeLineAddedCopiesTheRatesOfTheLastOne()
+        {
+            var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
+            var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            accordion.PerformClick(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten"));
+            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var from = new DateTime(Lohnlauf.Abrechnungsdatum.Year + 1, 1, 1);
+
+            WhileDialog<VersHistoryListEditDialog>(() => MainProgram.Click(rates, "simpleButtonEdit_Click"), list =>
+            {
+                WhileDialog<VersHistEditDialog>(() => MainProgram.Click(list, "simpleButtonNew_Click"), entry =>
+                {
+                    Field<DateEdit>(entry, "dateEditVon").EditValue = from;
+                    MainProgram.Click(entry, "simpleButtonOK_Click");
+                });
+                MainProgram.Click(list, "simpleButtonClose_Click");
+            });
+
+            var added = (int)Scalar("SELECT key_versicherungshist FROM sal_versicherungenHist WHERE fk_versicherung = @v AND Von = @von",
+                new SqlParameter("@v", ahv), new SqlParameter("@von", from));
+            var first = (int)Scalar("SELECT MIN(key_versicherungshist) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
+            Assert.Equal(Rates(first), Rates(added));
+            Assert.Contains(Rates(added), r => r.StartsWith("ALV:"));
+            insurances.Close();
+        }
+
+        [Fact]
+        public void BankAddedOnTheLookupPage()
+        {
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
+            var page = (Control)tables.CurrentControl;
+
+            WhileDialog<BankenstammEditDialog>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditInstitut").Text = "Testbank Seeland";
+                Field<TextEdit>(dialog, "textEditBCNr").Text = "6300";
+                Field<TextEdit>(dialog, "textEditOrt").Text = "Biel";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("06300")?.Bank_Institut.Trim());
+            tables.Close();
+        }
+
+        private T Open<T>(string handler) where T : Form
+        {
+            MainProgram.Click(_program.Window, handler);
+            MainProgram.Pump(() => Application.OpenForms.OfType<T>().Any());
+            return Application.OpenForms.OfType<T>().First();
+        }
+
+        /// <summary>
+        /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
+        /// shown; the fill must close it. A dialog that throws or stays open is cancelled and fails the test.
+        /// </summary>
+        private static void WhileDialog<TDialog>(Action open, System.Action<TDialog> fill) where TDialog : Form
+        {
+            var done = new List<TDialog>();
+            string error = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var stuck = done.FirstOrDefault(f => f.Visible);
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                    if (stuck != null)
+                    {
+                        error = error ?? typeof(TDialog).Name + " stayed open";
+                        stuck.DialogResult = DialogResult.Cancel;
+                    }
+                    else if (dialog != null)
+                    {
+                        done.Add(dialog);
+                        try
+                        {
+                            fill(dialog);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = (ex.InnerException ?? ex).ToString();
+                        }
+                    }
+                    timer.Start();
+                };
+                timer.Start();
+                open();
+            }
+            Assert.Null(error);
+            Assert.NotEmpty(done);
+        }
+
+        private int AddBank(string clearing, string swift)
+        {
+            _program.Master.Client.Execute("INSERT INTO sal_bankenstamm (bcnummer, Bank_Institut, swift, isdeleted, insertdate) VALUES (@bc, 'Testbank', @swift, 0, GETDATE())",
+                new SqlParameter("@bc", clearing), new SqlParameter("@swift", swift));
+            return (int)Scalar("SELECT key_bank FROM sal_bankenstamm WHERE bcnummer = @bc", new SqlParameter("@bc", clearing));
+        }
+
+        /// <summary>The rate rows of a time line (code, employee rate, salary limit), by code.</summary>
+        private List<string> Rates(int history)
+        {
+            var builder = new SqlConnectionStringBuilder { DataSource = ClientDatabase.Server, UserID = "sa", Password = "Payroll.Sa1", InitialCatalog = _program.Master.Client.Catalog };
+            using (var connection = new SqlConnection(builder.ConnectionString))
+            {
+                connection.Open();
+                var command = new SqlCommand("SELECT Code, AN_m, Lohn_bis FROM sal_dynahv WHERE fk_versichhist = @h ORDER BY Code", connection);
+                command.Parameters.AddWithValue("@h", history);
+                var rows = new List<string>();
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        rows.Add($"{reader.GetString(0)}:{reader.GetDouble(1)}:{reader.GetDouble(2)}");
+                return rows;
+            }
+        }
+
+        private object Scalar(string sql, params SqlParameter[] parameters) => _program.Master.Client.Execute(sql, parameters);
+
+        private static AccordionControlElement Element(IEnumerable<AccordionControlElement> elements, string name)
+        {
+            foreach (var element in elements)
+            {
+                if (element.Name == name)
+                    return element;
+                var inner = Element(element.Elements, name);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}
