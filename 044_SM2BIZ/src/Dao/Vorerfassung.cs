@@ -28,6 +28,23 @@ namespace SM2.BIZ
         /// <summary>Die Lohnart der Vorerfassung, 0 wenn es sie nicht gibt.</summary>
         public static int GetLoaKey(int key) => Session.GetObjectByKey<sal_vorerfassung>(key)?.fk_lohnart ?? 0;
 
+        /// <summary>
+        /// Die Personen, für die im Lohnlauf erfasst werden kann: jede mit einer Stelle, die im Monat des Lohnlaufs
+        /// besteht (bei mehreren die zuletzt angetretene), mit deren Schlüssel und Lohnstatus; nach Personalnummer.
+        /// </summary>
+        public static List<PersonProxy> Personen(int lohnlauf)
+        {
+            var datum = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf)?.abrechnungsdatum ?? Lohnlauf.Abrechnungsdatum;
+            var von = new DateTime(datum.Year, datum.Month, 1);
+            var bis = von.AddMonths(1).AddDays(-1);
+            return Session.Query<sal_xxmitarbeiterstelle>().ToList()
+                .Where(x => x.fk_mitarbeiter != null && (x.Stelle_Eintritt ?? DateTime.MinValue) <= bis && (x.Stelle_Austritt == null || x.Stelle_Austritt >= von))
+                .GroupBy(x => x.fk_mitarbeiter.key_mitarbeiter)
+                .Select(g => g.OrderByDescending(x => x.Stelle_Eintritt).First())
+                .Select(x => new PersonProxy(x.fk_mitarbeiter) { StelleKey = x.Key_MaStelle, Lohnstatus = (Commons.Lohnstatus?)x.FK_Lohnstatus })
+                .OrderBy(p => p.PersNr).ToList();
+        }
+
         /// <summary>Die Vorerfassungen des Lohnlaufs.</summary>
         public List<sal_vorerfassung> DataFromLL(int lohnlauf) => Alle(lohnlauf);
 
@@ -65,7 +82,7 @@ namespace SM2.BIZ
             x.ansatznull = s.ansatz == null ? 0 : s.ansatznull;
             x.Save();
             var f = Session.Query<sal_fibuvorerfassung>().ToList().FirstOrDefault(v => v.fk_vorerfassung == x.key_vorerfassung && v.stamm == 1);
-            if (s.fibusoll > 0 || s.fibuhaben > 0 || s.kstkey > 0 || s.s3key > 0 || s.s4key > 0 || f != null)
+            if (s.fibusoll > 0 || s.fibuhaben > 0 || s.kstkey > 0 || s.s3key > 0 || s.s4key > 0 || s.verteiltyp != null || f != null)
             {
                 f ??= new sal_fibuvorerfassung(Session) { fk_vorerfassung = x.key_vorerfassung, stamm = 1 };
                 f.fk_fibusoll = s.fibusoll > 0 ? s.fibusoll : (int?)null;
@@ -73,6 +90,7 @@ namespace SM2.BIZ
                 f.fk_kst = s.kstkey > 0 ? s.kstkey : (int?)null;
                 f.fk_sicht3 = s.s3key > 0 ? s.s3key : (int?)null;
                 f.fk_sicht4 = s.s4key > 0 ? s.s4key : (int?)null;
+                f.verteiltyp = s.verteiltyp;
                 f.Save();
             }
             return x.key_vorerfassung;

@@ -31,6 +31,7 @@ namespace SM2.BIZ.Model
             kstkey = f?.fk_kst ?? 0;
             s3key = f?.fk_sicht3 ?? 0;
             s4key = f?.fk_sicht4 ?? 0;
+            verteiltyp = f?.verteiltyp;
         }
 
         public int key_vorerfassung { get; set; }
@@ -54,6 +55,16 @@ namespace SM2.BIZ.Model
         public int kstkey { get; set; }
         public int s3key { get; set; }
         public int s4key { get; set; }
+        /// <summary>Wie die Verteilung rechnet (sal_fibuvorerfassung.verteiltyp der Stamm-Zeile): 0 Einheit, 1 Ansatz.</summary>
+        public int? verteiltyp { get; set; }
+        public int FK_Firma { get; set; }
+        public int FK_LohnLauf { get => fk_lohnlauf; set => fk_lohnlauf = value; }
+        public DateTime? bearbeitetamEff { get; set; }
+        /// <summary>Die leere Einheit (Ansatz) zählt als 0 statt als "nicht erfasst" (einheitnull/ansatznull).</summary>
+        public bool IsEinheitNull { get => einheitnull != 0; set => einheitnull = value ? 1 : 0; }
+        public bool IsAnsatzNull { get => ansatznull != 0; set => ansatznull = value ? 1 : 0; }
+        /// <summary>Die Zusatzzeile der Lohnart wird durch die leere ersetzt.</summary>
+        public bool Zusatzzeilenull { get => Zusatzzeile != null && Zusatzzeile.Length == 0; set => Zusatzzeile = value ? string.Empty : Zusatzzeile == string.Empty ? null : Zusatzzeile; }
     }
 
     /// <summary>Eine Person in den Auswahllisten der Vorerfassung: Schlüssel, Personalnummer, Name, Vorname, Kürzel, Lohnstatus.</summary>

@@ -138,4 +138,12 @@ namespace SM2.BIZ.Service
             return Count("FK_Pers = @p0 AND datum > @p1", person, letztes) > 0 ? BarStatus.NachfolgendeBerechnung : BarStatus.Ready;
         }
     }
+
+    /// <summary>
+    /// Zwischenspeicher der Stellen der Mitarbeiter für die Vorerfassung: die Tabelle hält ihn als Dienst, ruft aber
+    /// (noch) keines seiner Mitglieder; er hat darum keine.
+    /// </summary>
+    public class EmployeeSalaryPositionCache
+    {
+    }
 }

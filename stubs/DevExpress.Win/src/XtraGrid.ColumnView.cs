@@ -280,7 +280,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void EndSort() => EndUpdate();
         internal void OnSortChanged() { if (UpdateCount == 0 && Grid != null) RefreshData(); }
         internal void OnColumnsChanged() { if (UpdateCount == 0 && Grid != null) Grid.ShowView(this); ColumnChanged?.Invoke(this, EventArgs.Empty); }
-        internal IEnumerable<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
+        public IEnumerable<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex);
         public IList<GridColumn> VisibleColumnsList => VisibleColumns.ToList();
 
         // ---- rows and values ----

@@ -148,6 +148,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _rowHeight = -1;
         public GridView() { }
         public GridView(GridControl grid) : base(grid) { }
+        public DevExpress.XtraGrid.Views.Base.ViewInfo.ColumnViewInfo GetViewInfo() => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
         protected override ColumnViewOptionsBehavior Behavior { get; } = new GridOptionsBehavior();
         public new GridOptionsBehavior OptionsBehavior => (GridOptionsBehavior)Behavior;
         protected override ColumnViewOptionsView ViewOptions { get; } = new GridOptionsView();

@@ -26,5 +26,11 @@ namespace ImportExportService.API.Service
         {
             return new VorerfassungImportService();
         }
+
+        /// <summary>Writes pre-entered data in the import's CSV columns (an empty list gives the template: the header row).</summary>
+        public static IDataWriter<Model.Vorerfassung> GetVorerfassungWriter()
+        {
+            return new Writer.CsvDataWriter<Model.Vorerfassung, Model.Vorerfassung>(new VorerfassungData.VorerfassungFlatConverter(), new VorerfassungData.CsvVorerfassungAttributeMap());
+        }
     }
 }

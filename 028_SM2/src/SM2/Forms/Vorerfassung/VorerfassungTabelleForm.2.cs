@@ -34,6 +34,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
+using VorerfassungModel = SM2.UIModel.VorerfassungModel;
 
 namespace SM2.Forms.Vorerfassung
 {

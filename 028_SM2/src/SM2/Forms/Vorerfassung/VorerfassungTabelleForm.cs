@@ -43,6 +43,7 @@ using DevExpress.XtraGrid.Views.Base;
 using CommonsUI.Decorators;
 using Commons.API;
 using Payroll.DataAccess.Reports.DataProviders.Vorerfassung;
+using VorerfassungModel = SM2.UIModel.VorerfassungModel;
 
 namespace SM2.Forms.Vorerfassung
 {
