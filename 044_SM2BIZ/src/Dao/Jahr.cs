@@ -83,6 +83,16 @@ namespace SM2.BIZ
             return (ll != null && ll.fixdatum.Year > 1900) || Count("FK_LohnLauf = @p0 AND Fixiert = '1'", lohnlauf) > 0;
         }
 
+        /// <summary>Die Personen mit Resultaten BVG- oder PK-pflichtiger Lohnarten (b_pflichtbvg, b_pflichtpk) im Jahr.</summary>
+        public IEnumerable<int> GetBvgRelevanteMitarbeiter(int jahr)
+        {
+            var von = new DateTime(jahr, 1, 1);
+            var rows = Session.ExecuteQuery("SELECT DISTINCT j.FK_Pers FROM sal_jahr j INNER JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart "
+                + "WHERE j.datum >= @p0 AND j.datum < @p1 AND (l.b_pflichtbvg = 1 OR l.b_pflichtpk = 1)",
+                new[] { "p0", "p1" }, new object[] { von, von.AddYears(1) }).ResultSet[0].Rows;
+            return rows.Where(r => r.Values[0] != null && !(r.Values[0] is DBNull)).Select(r => Convert.ToInt32(r.Values[0])).ToList();
+        }
+
         /// <summary>Die Berechnungen des Lohnlaufs.</summary>
         public List<sal_jahr> GetLLBerechnungen(int lohnlauf)
         {

@@ -107,6 +107,42 @@ namespace SM2.BIZ
             return ok;
         }
 
+        /// <summary>Vor der Berechnung einer Person des Jahreslohnlaufs.</summary>
+        public event Action<Model.PersStruct> ProgressPersonChanged;
+
+        /// <summary>
+        /// Berechnet die Stellen der Liste im Lohnlauf <paramref name="lohnlauf"/> (z.B. dem des Jahresabschlusses) und gibt
+        /// für jede ihre Fehler dieses Lohnlaufs zurück, eine Stelle ohne Fehler als Eintrag ohne Fehlertyp.
+        /// </summary>
+        public List<LohnLaufErrorDao.LohnlaufError> BerechneJahresLohnlauf(sal_firmaLohnlaeufe lohnlauf, List<Model.StellPersKey> stellen)
+        {
+            _stop = false;
+            var resultat = new List<LohnLaufErrorDao.LohnlaufError>();
+            var i = 0;
+            foreach (var item in stellen)
+            {
+                if (_stop)
+                    break;
+                ProgressChangedAll?.Invoke(stellen.Count, i++);
+                ProgressPersonChanged?.Invoke(Mitarbeiter.Data(item.PersKey));
+                Berechne(item.StellKey, item.PersKey, lohnlauf.key_Lohnlauf);
+                var fehler = _errorDao.DataAll(lohnlauf.key_Lohnlauf)
+                    .Where(x => x.FkPersStelle?.Key_MaStelle == item.StellKey && x.FkPers?.key_mitarbeiter == item.PersKey)
+                    .Select(x => new LohnLaufErrorDao.LohnlaufError(x)).ToList();
+                resultat.AddRange(fehler.Any() ? fehler : new List<LohnLaufErrorDao.LohnlaufError>
+                {
+                    new LohnLaufErrorDao.LohnlaufError
+                    {
+                        FkLohnlauf = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf.key_Lohnlauf),
+                        FkPers = Session.GetObjectByKey<sal_mitarbeiter>(item.PersKey),
+                        FkPersStelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(item.StellKey)
+                    }
+                });
+            }
+            ProgressChangedAll?.Invoke(stellen.Count, stellen.Count);
+            return resultat;
+        }
+
         /// <summary>Berechnet eine Stelle im aktuellen Lohnlauf.</summary>
         public BerechnungErrors Berechne(int stellenKey, int persKey) => Berechne(stellenKey, persKey, -1);
 

@@ -87,6 +87,12 @@ namespace SM2.BIZ
             }
         }
 
+        /// <summary>Die Stammdaten der Person (zwischengespeichert bis DeleteAllCache).</summary>
+        public static Model.PersStruct MitarbeiterData(int person)
+        {
+            return Get("Mitarbeiter_" + person, () => Mitarbeiter.Data(person));
+        }
+
         /// <summary>Die Resultate der Stelle (alle Lohnläufe).</summary>
         public static List<sal_jahr> GetStelle(int stelle)
         {
