@@ -164,6 +164,42 @@ namespace SM2.BIZ.Tests.Salary
         }
 
         [Fact]
+        public void WageCodes_SelectConditionalWageTypes_AndLiableResultsGetTheirInsurance()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            // wage type 1200 only for AHV code 2 (lc_feld1 = AHV group, operator =, target 2)
+            Loa(1200, "Zulage Code 2", "1", "100");
+            _db.Execute("UPDATE sal_lohnarten SET lc_feld1 = 5001, lc_operator1 = 0, lc_sollwert1 = 2 WHERE Key_Lohnart = 1200");
+            var vers = Convert.ToInt32(_db.Execute("SELECT MIN(key_versicherung) FROM sal_versicherungen"));
+            int MitCode(string persNr, int code)
+            {
+                var stelle = Employee(persNr, 4000, 0, new DateTime(2020, 1, 1));
+                var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter;
+                _db.Execute("INSERT INTO sal_lohncodeHist (fk_mitarbeiter, Von) VALUES (@m, '2025-01-01')", new SqlParameter("@m", ma));
+                var hist = Convert.ToInt32(_db.Execute("SELECT MAX(key_lohncodeHist) FROM sal_lohncodeHist"));
+                _db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_lohncodes, fk_lohncodenr, fk_versich, VersTyp, VersCode) VALUES (@h, 5001, @c, @v, 5001, @t)",
+                    new SqlParameter("@h", hist), new SqlParameter("@c", code), new SqlParameter("@v", vers), new SqlParameter("@t", "A" + code));
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, ll));
+                return stelle;
+            }
+
+            var code1 = MitCode("L1", 1);
+            var code2 = MitCode("L2", 2);
+
+            Assert.Equal(0, Betrag(code1, ll, 1200));
+            Assert.Equal(100, Betrag(code2, ll, 1200), 2);
+            // the AHV-liable monthly wage carries the employee's AHV assignment, the net wage (not liable) none
+            var zuordnung = _db.Execute("SELECT b.Lohncode FROM sal_jahrberkoord b INNER JOIN sal_jahr j ON j.Key_Jahr = b.fk_jahr "
+                + "WHERE j.FK_PersStelle = @s AND j.FK_Lohnart = 1000 AND b.VersTyp = 5001 AND b.fk_vers = @v", new SqlParameter("@s", code1), new SqlParameter("@v", vers));
+            Assert.Equal("A1", zuordnung);
+            Assert.Equal(0, Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahrberkoord b INNER JOIN sal_jahr j ON j.Key_Jahr = b.fk_jahr WHERE j.FK_PersStelle = @s AND j.FK_Lohnart = 6500",
+                new SqlParameter("@s", code1))));
+            // a new calculation replaces the assignments with the results
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(code1, XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(code1).fk_mitarbeiter.key_mitarbeiter, ll));
+            Assert.Equal(0, Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)")));
+        }
+
+        [Fact]
         public void WageType_SavedAndReadBack()
         {
             var loa = _lohnart.DataStru(5100);
