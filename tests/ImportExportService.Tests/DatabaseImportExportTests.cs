@@ -131,6 +131,8 @@ namespace ImportExportService.Tests
             Assert.Empty(importErrors);
             var vox = new Session(XpoDefault.DataLayer).Query<sal_vorerfassung>().ToList().Single();
             Assert.Equal((1000, 2.0, 100.0, "Monatslohn"), (vox.fk_lohnart, vox.einheit, vox.ansatz, vox.Bezeichnung));
+            // the import is logged for the import log list (menu Import > logs)
+            Assert.Contains(new SM2.BIZ.Dao.ImportLogDao().GetModels(), x => x.Filename == file);
         }
     }
 }
