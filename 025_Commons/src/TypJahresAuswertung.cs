@@ -210,7 +210,7 @@ namespace Commons
         [LocalizedDescription("TypJahresAuswertung_PayPeriod", typeof(Resources))]
         PayPeriod = 91,
         [LocalizedDescription("TypJahresAuswertung_BundessteuerNeuberechnung", typeof(Resources))]
-        BundessteuerNeuberechnung = 92,
+        BundessteuerNeuberechnung = PayPeriod,
         [LocalizedDescription("TypJahresAuswertung_QSTBESTÄTIGUNG", typeof(Resources))]
         QSTBESTÄTIGUNG = 93,
         [LocalizedDescription("TypJahresAuswertung_PersonalKreditoren30Tage", typeof(Resources))]

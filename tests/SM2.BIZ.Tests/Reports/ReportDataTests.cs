@@ -301,6 +301,10 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(new System.DateTime(2026, 3, 1), huber.Date);
             Assert.Equal(5000, huber.QstSalary);
             Assert.Equal(400, huber.QstAmount);
+            // the canton's total of the tax deducted, less the tax office's commission of 3 %
+            Assert.Equal(400, canton.TotalGross);
+            Assert.Equal(12, canton.KommissionAmount);
+            Assert.Equal(388, canton.TotalNet);
         }
 
         [Fact]
