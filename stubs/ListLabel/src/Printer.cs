@@ -130,7 +130,10 @@ namespace combit.Reporting
         }
 
         private static List<PropertyInfo> Columns(Type type) =>
-            type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0 && !IsSubTable(p)).ToList();
+            type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.GetIndexParameters().Length == 0 && !IsSubTable(p) && !IsRelation(p)).ToList();
+
+        // a property holding another row object (e.g. a sub-list row's parent) is a relation of the table, no column
+        private static bool IsRelation(PropertyInfo p) => p.PropertyType.IsClass && p.PropertyType != typeof(string) && p.PropertyType != typeof(object) && p.PropertyType.Assembly != typeof(object).Assembly;
 
         private static bool IsSubTable(PropertyInfo p) => p.PropertyType != typeof(string) && p.PropertyType != typeof(byte[]) && typeof(IEnumerable).IsAssignableFrom(p.PropertyType);
 
@@ -157,7 +160,7 @@ namespace combit.Reporting
             output.Write(bytes, 0, bytes.Length);
         }
 
-        /// <summary>The lines on A4 pages, landscape-wide lines cut at the margin.</summary>
+        /// <summary>The lines on A4 landscape pages, a line wider than the page wrapped onto indented lines.</summary>
         private static void WritePdf(List<string> lines, Stream output)
         {
             if (GlobalFontSettings.FallbackFontResolver == null)
@@ -173,17 +176,31 @@ namespace combit.Reporting
             double y = 0;
             foreach (var line in lines.DefaultIfEmpty(string.Empty))
             {
-                if (page == null || y > page.Height.Point - margin)
+                var indent = new string(' ', line.Length - line.TrimStart(' ').Length + 2);
+                var rest = line;
+                do
                 {
-                    graphics?.Dispose();
-                    page = document.AddPage();
-                    page.Orientation = PdfSharp.PageOrientation.Landscape;
-                    graphics = XGraphics.FromPdfPage(page);
-                    y = margin;
-                }
+                    if (page == null || y > page.Height.Point - margin)
+                    {
+                        graphics?.Dispose();
+                        page = document.AddPage();
+                        page.Orientation = PdfSharp.PageOrientation.Landscape;
+                        graphics = XGraphics.FromPdfPage(page);
+                        y = margin;
+                    }
 
-                graphics.DrawString(line, font, XBrushes.Black, new XPoint(margin, y));
-                y += lineHeight;
+                    // the longest part of the line that fits between the margins; the rest goes on indented lines
+                    var length = rest.Length;
+                    while (length > indent.Length + 1 && graphics.MeasureString(rest.Substring(0, length), font).Width > page.Width.Point - 2 * margin)
+                    {
+                        length = Math.Max(indent.Length + 1, length * 9 / 10);
+                    }
+
+                    graphics.DrawString(rest.Substring(0, length), font, XBrushes.Black, new XPoint(margin, y));
+                    y += lineHeight;
+                    rest = length < rest.Length ? indent + rest.Substring(length) : string.Empty;
+                }
+                while (rest.Length > 0);
             }
 
             graphics?.Dispose();
