@@ -2474,6 +2474,12 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
     LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
     o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry,
+    m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, m.TechEintritt AS EmplTechnicalEntrance,
+    sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
+    m.fk_muttersprache AS EmplNativeLanguageKey, ms.kuerzel AS EmplNativeLanguageShort, ms.Bezeichnung0 AS EmplNativeLanguageL1, ms.Bezeichnung1 AS EmplNativeLanguageL2, ms.Bezeichnung2 AS EmplNativeLanguageL3, ms.Bezeichnung3 AS EmplNativeLanguageL4,
+    m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
+    m.persinfo1 AS EmplInfoField1, m.persinfo2 AS EmplInfoField2, m.persinfo3 AS EmplInfoField3, m.persinfo4 AS EmplInfoField4, m.persinfo5 AS EmplInfoField5, m.persinfo6 AS EmplInfoField6,
     s.Key_MaStelle AS JobKey, st.bezeichnung0 AS JobL1, st.bezeichnung1 AS JobL2, st.bezeichnung2 AS JobL3, st.bezeichnung3 AS JobL4, s.Stelle_Aktiv AS JobActive,
     s.FK_Abteilung AS JobDepartmentKey, ab.bezeichnung0 AS JobDepartmentL1, ab.bezeichnung1 AS JobDepartmentL2, ab.bezeichnung2 AS JobDepartmentL3, ab.bezeichnung3 AS JobDepartmentL4,
     s.Stelle_Eintritt AS JobEntranceDate, s.Stelle_Austritt AS JobLeaveDate, s.Stelle_Pensum AS JobWorkload, s.StelleSortierung AS JobSort, s.Jahreslohn AS JobYearSalary,
@@ -2500,6 +2506,8 @@ LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND 
 LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
 LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
 LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_Sprachen sp ON sp.Key_Sprache = ISNULL(m.FK_Sprache, 1)
+LEFT JOIN sal_Sprachen ms ON ms.Key_Sprache = m.fk_muttersprache
 LEFT JOIN sal_firma f ON f.key_firma = b.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO
