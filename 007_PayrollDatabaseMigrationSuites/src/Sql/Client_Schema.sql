@@ -2367,6 +2367,27 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (67, 6, 9, 1, N'std_elm_ahvausweis', N'std_elm_ahvausweis', '2026-01-01', NULL, 100011, 67, 1, 1, N'AHV-Versicherungsausweis');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (68, 6, 9, 1, N'std_elm_qstuebersicht', N'std_elm_qstuebersicht', '2026-01-01', NULL, 100012, 68, 1, 1, N'Quellensteuer-Übersicht (ELM)');
 GO
+-- The standard texts of the salary sheet (020 LohnblattPerson reads them by key; Bezeichnung0-3: German, French,
+-- Italian, English). The user edits his own texts on the report-labels page; standard texts stay as delivered.
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Title', N'Lohnabrechnung', N'Décompte de salaire', N'Conteggio salariale', N'Payslip', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Department.Title', N'Abteilung', N'Département', N'Reparto', N'Department', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Nr.Title', N'Nr.', N'N°', N'N.', N'No.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Description.Title', N'Bezeichnung', N'Désignation', N'Descrizione', N'Description', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Rate.Title', N'Ansatz', N'Taux', N'Tasso', N'Rate', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Amount.Title', N'Betrag', N'Montant', N'Importo', N'Amount', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Unity.Title', N'Anzahl', N'Nombre', N'Quantità', N'Quantity', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.Nr.Title', N'Personal-Nr.', N'N° du personnel', N'N. del personale', N'Employee no.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.Shortname.Title', N'Kürzel', N'Abréviation', N'Sigla', N'Short name', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.SocialNr.Title', N'AHV-Nr.', N'N° AVS', N'N. AVS', N'OASI no.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryCycle.CalcDate.Title', N'Abrechnungsdatum', N'Date du décompte', N'Data del conteggio', N'Payroll date', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryCycle.ValueDate.Title', N'Valutadatum', N'Date de valeur', N'Data valuta', N'Value date', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.Text', N'Auszahlung', N'Versement', N'Pagamento', N'Payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.NoPayments.Text', N'Keine Auszahlung', N'Aucun versement', N'Nessun pagamento', N'No payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.BankType.Text', N'Überweisung', N'Virement', N'Bonifico', N'Transfer', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.CashType.Text', N'Barauszahlung', N'Paiement en espèces', N'Pagamento in contanti', N'Cash payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Common.Page', N'Seite', N'Page', N'Pagina', N'Page', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Common.Employee.Pensum', N'Pensum', N'Taux d''occupation', N'Grado d''occupazione', N'Workload', 1)
+GO
 -- Salary-run journal (020 LohnlaufJournal; the salary sheet and its rekap read it too): one row per calculated
 -- salary position of sal_jahr, with its salary type (names and salary-sheet settings in four languages), run,
 -- employee (pay-slip address), position, the position's newest workplace (BUR) and the company. The salary-sheet

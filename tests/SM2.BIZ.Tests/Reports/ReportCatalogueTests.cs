@@ -69,7 +69,9 @@ namespace SM2.BIZ.Tests.Reports
             Assert.NotEqual(copy.KeyReport, stored.KeyReport);
             Assert.Equal("Meine Adressliste", stored.Reportname0);
             Assert.Equal("my layout", Encoding.UTF8.GetString(stored.ReportFileSM2));
-            Assert.Equal(new List<string> { "Title" }, duplicates.Select(x => x.Key).ToList());
+            // the standard texts (the delivered ones and "Title") stay; the user's own text comes back
+            Assert.Contains("Title", duplicates.Select(x => x.Key));
+            Assert.All(duplicates, x => Assert.True(x.Standard));
             Assert.Equal("Mon total", labels.GetAll().Single(x => x.Key == "MyTotal").Bezeichnung1);
         }
     }

@@ -250,6 +250,9 @@ namespace SM2.BIZ.Tests.Reports
             var huber = sheets.Single(x => x.PaymentPositions.Any(p => p.PayoffEmplKey == SalaryRunData.Huber));
             Assert.Equal(4735, huber.PaymentPositions.Single().PayOffAmount);
             Assert.Equal("CH5604835012345678009", huber.PaymentPositions.Single().PayOffAccountNo);
+            // the standard texts of the sheet in the employee's language: Huber French, Meier German
+            Assert.Equal("Virement", huber.PaymentPositions.Single().PaymentType);
+            Assert.Equal("Überweisung", sheets.Single(x => x != huber).PaymentPositions.Single().PaymentType);
         }
 
         private static (string, object)[] March(params (string Name, object Value)[] more) =>

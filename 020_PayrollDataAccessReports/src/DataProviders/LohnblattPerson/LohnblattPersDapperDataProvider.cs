@@ -360,11 +360,11 @@ namespace Payroll.DataAccess.Reports.DataProviders.LohnblattPerson
                 {
                     case Language.German:
                         return label.Bezeichnung0.SecureTrim();
-                    case Language.English:
-                        return label.Bezeichnung1.SecureTrim();
                     case Language.French:
-                        return label.Bezeichnung2.SecureTrim();
+                        return label.Bezeichnung1.SecureTrim();
                     case Language.Italian:
+                        return label.Bezeichnung2.SecureTrim();
+                    case Language.English:
                         return label.Bezeichnung3.SecureTrim();
                     default:
                         throw new ArgumentOutOfRangeException();
