@@ -41,9 +41,15 @@ namespace CommonsUI
 			Title = SetLabel, SetMaxCount = SetMax,
 			// the names of the ELM report dialogs
 			SetProgressDescription = SetLabel, ProgressText = SetLabel, SetProgressBarValue = SetProgress, SetProgressBarMaxValue = SetMax, MaxCount = SetMax,
+			// the name of the salary calculation screen
+			SetPosition = SetProgress,
 			// the names of the personnel and global-mutation screens
 			Notification = SetLabel, Notify = SetLabel, NotifyProgress = SetLabel, UpdateText = SetLabel, SetImageAndText = SetLabel,
 			ProgressStep = SetProgress, ProgressMaxCount = SetMax,
+			SetStep = SetLabel, ProgressChanged = SetProgress, ReportProgress = SetProgress, SetProgressBarPos = SetProgress, SetProgressWithMaxCount = SetProgress,
+			UpdateProgress = SetProgress, NotifyPersonCount = SetMax, UpdateMaxCount = SetMax,
+			// the name of the older ELM sender
+			Position = SetProgress,
 		}
 
 		private IContainer components = null;

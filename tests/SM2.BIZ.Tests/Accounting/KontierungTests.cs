@@ -85,7 +85,9 @@ namespace SM2.BIZ.Tests.Accounting
             lager = verkauf + 1;
             foreach (var (key, nr) in new[] { (verkauf, "100"), (lager, "200") })
                 new sal_kostenstellen(XpoDefault.Session) { key = new sal_kostenstellen.KstKey { key_kst = key, fk_lohnlauf = _ll }, kstnr = nr, endstufe = 1 }.Save();
-            _db.Execute($"INSERT INTO sal_kstverteilung (fk_lohnlauf, fk_stelle, fk_kst, stammkst, prozent) VALUES ({_ll}, {_stelle1}, {verkauf}, 1, 60), ({_ll}, {_stelle1}, {lager}, 0, 40)");
+            var verteilung = new KstVerteilung();
+            verteilung.Save(null, new KostenVerteilungModel { LohnlaufId = _ll, StelleId = _stelle1, KostenstelleId = verkauf, Prozent = 60, IsStammkst = true, isNew = true });
+            verteilung.Save(null, new KostenVerteilungModel { LohnlaufId = _ll, StelleId = _stelle1, KostenstelleId = lager, Prozent = 40, isNew = true });
             config.fk_lohndurchlaufkto = Konto("2200");
             config.Save();
             var loas = new FibuConfigLoa();
@@ -124,6 +126,49 @@ namespace SM2.BIZ.Tests.Accounting
             Assert.Throws<InvalidOperationException>(() => rw.StartLaufUI(config.key_config, DateTime.Today, null, null, Lohnlauf.LohnlaufTyp.Perm));
         }
     
+        [Fact]
+        public void KontierungslaufNimmtDieKontierungDerStelleVorUndMeldetFehlendeKonten()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            // the second position's salary goes to other personnel expenses; ALV points at an account that is not in the chart
+            new FibuConfigStelle().Save(config.key_config, _stelle2, 1000, Konto("5800"), null, 0);
+            new FibuConfigLoa().Save(config.key_config, 5200, 1, 999999, Konto("2200"), 0, 0);
+            var rw = new RWManager();
+            Assert.False(rw.IsKontierungPossible(config.key_config, _ll, RWWizardPruefung.KontierungenDefiniert));
+
+            var fehler = rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm);
+
+            Assert.Equal(new[] { _stelle1, _stelle2 }, fehler.Select(x => x.FK_PersStelle).OrderBy(x => x));
+            Assert.All(fehler, x => Assert.Equal(5200, x.FK_Loa));
+            var buchungen = new JahrFibu().Data(config.key_config);
+            Assert.DoesNotContain(buchungen, x => x.FK_Lohnart == 5200);
+            var lohn2 = Assert.Single(buchungen, x => x.FK_PersStelle == _stelle2 && x.FK_Lohnart == 1000);
+            Assert.Equal((Konto("5800"), Konto("2200"), 5000.0), (lohn2.FK_FibuSoll, lohn2.FK_FibuHaben, lohn2.Betrag));
+            Assert.All(buchungen.Where(x => x.FK_PersStelle == _stelle1 && x.FK_Lohnart == 1000), x => Assert.Equal(Konto("5000"), x.FK_FibuSoll));
+        }
+
+        [Fact]
+        public void KostenverteilungEinerStelleHatEineStammkostenstelleUndErsetztEineGeaenderteKombination()
+        {
+            KontierbarerMonat(out var verkauf, out var lager);
+            var dao = new KstVerteilung();
+            var anteile = dao.DataModel(_ll, _stelle1);
+            Assert.Equal(new[] { (verkauf, true), (lager, false) }, anteile.Select(x => (x.KostenstelleId, x.IsStammkst)));
+            Assert.True(dao.Exists(_ll, _stelle1, lager, 0));
+
+            // the second share becomes the home cost centre: the first is no longer
+            var zweiter = anteile[1];
+            dao.Save(new KostenVerteilungModel(zweiter), new KostenVerteilungModel(zweiter) { IsStammkst = true });
+            Assert.Equal(new[] { lager }, dao.DataModel(_ll, _stelle1).Where(x => x.IsStammkst).Select(x => x.KostenstelleId));
+
+            // moving the first share onto a cost unit replaces its row instead of adding one
+            var erster = dao.DataModel(_ll, _stelle1).Single(x => x.KostenstelleId == verkauf);
+            dao.Save(new KostenVerteilungModel(erster), new KostenVerteilungModel(erster) { KostenträgerId = 9 });
+            Assert.False(dao.Exists(_ll, _stelle1, verkauf, 0));
+            Assert.Equal(new[] { (verkauf, 9, 60.0), (lager, 0, 40.0) },
+                dao.DataModel(_ll, _stelle1).OrderBy(x => x.KostenstelleId).Select(x => (x.KostenstelleId, x.KostenträgerId, x.Prozent)));
+        }
+
         // The accounting program stand-in's data (one client, fiscal year 2026 with a number range and the accounts) and
         // the options that reach it as online service on a free port.
         private string FibuDaten(Guid mandant, out int nr)
@@ -175,6 +220,32 @@ namespace SM2.BIZ.Tests.Accounting
                 Assert.Equal(2027, jahrFehlt);
                 Assert.Empty(new FibuKonto().DataList(spaeter));
             }
+        }
+
+        // The check at the program's start (029 FibuSchnittstelleChecker, shown in the status bar): off, the client of the
+        // options found after the GUID migration took the only client's GUID, a client that is not there, no connection.
+        [Fact]
+        public void SchnittstellenpruefungBeimStartFindetDenMandantenUndMeldetFehler()
+        {
+            var mandant = Guid.NewGuid();
+            var dir = FibuDaten(mandant, out var nr);
+            _db.Execute("UPDATE sal_optionen SET ObbenixConnType = @t, PelriDorD = NULL", new SqlParameter("@t", (int)Optionen.FibuVerbindungTyp.COM_Client));
+            Func<(Types.FibuStatus, string)> pruefen = () => { XpoDefault.Session.DropIdentityMap(); return new CommonsUI.FibuSchnittstelleChecker().CheckFibuSchnittstelleAndDoGuidMigration(); };
+            using (var fibu = new FibuServer.FibuServer(nr, dir))
+            {
+                fibu.Start();
+
+                Assert.Equal(Types.FibuStatus.ActiveCOM, pruefen().Item1);
+                Assert.Equal(mandant, new Optionen().DataStru().PelriDorD);
+
+                _db.Execute("UPDATE sal_optionen SET PelriDorD = @g", new SqlParameter("@g", Guid.NewGuid()));
+                Assert.Equal(Types.FibuStatus.ColumnNotFound, pruefen().Item1);
+
+                _db.Execute("UPDATE sal_optionen SET ObbenixAktiv = 0");
+                Assert.Equal(Types.FibuStatus.Hide, pruefen().Item1);
+                _db.Execute("UPDATE sal_optionen SET ObbenixAktiv = 1");
+            }
+            Assert.Equal(Types.FibuStatus.ProcessError, pruefen().Item1);
         }
 
         [Fact]

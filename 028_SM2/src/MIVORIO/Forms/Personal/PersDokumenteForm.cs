@@ -15,6 +15,7 @@ using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
+using SM2.BIZ.Util;
 using SM2.Dialogs;
 using SM2.UserControls;
 using CommonsUI.UserControls;
@@ -80,7 +81,7 @@ namespace SM2.Forms.Personal
             // Skips the session and controller setup in the designer, where it is not needed.
             if (DesignMode) return;
 
-            _gridController = new GridWithActionsController<Rectificate>(gridControlDocIds, SessionManager.Current.LoggedInUser.Loginname)
+            _gridController = (GridWithActionsController<Rectificate>)new GridWithActionsController<Rectificate>(gridControlDocIds, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemAdd, InsertRectificate)
                 .DeleteAction(barButtonItemDelete, DeleteRectificate)
                 .FocusedRowChangedAction((i, model) =>

@@ -56,7 +56,7 @@ internal partial class PersonAuszahlungForm : ModelControlBase<PersonStelleModel
         comboBoxEditDTASalaerZahl.Properties.Items.Add(_auszahlungsArtItems[AuszahlungsArt.Gutschrift]);
 
         _distributionModelController =
-            new GridWithActionsController<MitarbeiterAuszahlungStruct>(gridControlAuszahlungen, SessionManager.Current.LoggedInUser.Loginname)
+            (GridWithActionsController<MitarbeiterAuszahlungStruct>)new GridWithActionsController<MitarbeiterAuszahlungStruct>(gridControlAuszahlungen, SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemDistrAdd, AddDistribution)
                 .EditAction(barButtonItemDistrEdit, EditAuszahlung)
                 .DeleteAction(barButtonItemDistDelete, DeleteDistribution)
@@ -364,7 +364,7 @@ internal partial class PersonAuszahlungForm : ModelControlBase<PersonStelleModel
         {
             if (model.fk_clearingnr != null)
             {
-                var bs = Clearing.Data(model.fk_clearingnr, null);
+                var bs = Clearing.Data(model.fk_clearingnr);
                 e.DisplayText = $"{bs?.Swift.SecureTrim()}, {bs?.kurzbezeichnung.SecureTrim()} {bs?.Bank_Institut.SecureTrim()}";
             }
         }

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
-using SM2.BIZ.sql;
 using SM2.Dialogs;
 using SM2.UIModel;
 
@@ -25,7 +24,7 @@ namespace SM2.Forms.Personal.QST
         public EmplQSTCorrForm()
         {
             InitializeComponent();
-            _gridControllerCorrection = new GridWithActionsController<QstKorrekturModel>(gridControlCorrection,
+            _gridControllerCorrection = (GridWithActionsController<QstKorrekturModel>)new GridWithActionsController<QstKorrekturModel>(gridControlCorrection,
                     SessionManager.Current.LoggedInUser.Loginname)
                 .InsertAction(barButtonItemCorrAdd, DoInsertCorrection)
                 .EditAction(barButtonItemCorrEdit, DoEditCorrection)
