@@ -78,8 +78,8 @@ namespace SM2.Dialogs.Report
                 mainForm => new OldReportInputParams
                                 {
                                     MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                                     VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                                     BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
                                     VonDatum = dateEditVon.DateTime,

@@ -44,8 +44,8 @@ namespace SM2.Dialogs.Report.old
                 new OldReportInputParams()
                 {
                     MitarbeiterList = this.mitarbeiterSelectorMulti1.Selected,
-                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                     VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                     BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
                     LohnLauf =  xtraUserControlLL1.GetValue(),

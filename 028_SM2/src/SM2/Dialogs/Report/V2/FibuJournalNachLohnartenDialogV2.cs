@@ -54,8 +54,8 @@ namespace SM2.Dialogs.Report.V2
                 mainForm => new OldReportInputParams
                             {
                                 MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                                VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                                BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                                VonLoa = xtraUserControlLohnartVon.GetValue(),
+                                BisLoa = xtraUserControlLohnartBis.GetValue(),
                                 VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                                 BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
                                 VonDatum = dateEditVon.DateTime,

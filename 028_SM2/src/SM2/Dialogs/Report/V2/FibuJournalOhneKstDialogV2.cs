@@ -44,8 +44,8 @@ namespace SM2.Dialogs.Report.V2
             {
                 Language = languageSelector1.GetSelected().Language,
 
-                VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                VonLoa = xtraUserControlLohnartVon.GetValue(),
+                BisLoa = xtraUserControlLohnartBis.GetValue(),
 
                 VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                 BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),

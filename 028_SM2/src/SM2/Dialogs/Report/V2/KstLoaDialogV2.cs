@@ -33,8 +33,8 @@ namespace SM2.Dialogs.Report.V2 {
             _delegate = new ReportDialogDelegateListAndLabels<OldReportInputParams>(new LohnkontoReportHandler(), model,
                 (MainForm mainForm) => new OldReportInputParams {
                     MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                    VonLoa          = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa          = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa          = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa          = xtraUserControlLohnartBis.GetValue(),
                     VonDatum        = dateEditVon.DateTime,
                     BisDatum        = dateEditBis.DateTime,
                     FibuKstList  = fibuKstSelectorMulti1.Selected,

@@ -46,8 +46,8 @@ namespace SM2.Dialogs.Report.V2
                 model,
                 mainForm => new OldReportInputParams
                 {
-                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                     Language = languageSelector1.GetSelected().Language
                 },
                 () => true);

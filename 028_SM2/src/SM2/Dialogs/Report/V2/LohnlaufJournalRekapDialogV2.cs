@@ -58,8 +58,8 @@ namespace SM2.Dialogs.Report.V2
                 model,
                 mainForm => new OldReportInputParams {
                     MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                     LohnLauf = xtraUserControlLL1.GetValue(),
                     Language = languageSelector1.GetSelected().Language,
                     LohnlaufBezeichnung = Lohnlauf.Bezeichnung(xtraUserControlLL1.GetValue())

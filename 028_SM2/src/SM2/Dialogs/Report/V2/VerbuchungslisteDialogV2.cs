@@ -26,8 +26,8 @@ public partial class VerbuchungslisteDialogV2 : XtraForm, IReportDialog
             {
                 return new OldReportInputParams
                 {
-                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                     LohnLauf = xtraUserControlLL1.GetValue(),
                     NichtKontierteLoaAusblenden = checkEditNichtKontierteAusblenden.Checked,
 

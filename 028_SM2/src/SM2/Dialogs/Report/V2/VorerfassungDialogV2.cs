@@ -43,8 +43,8 @@ public partial class VorerfassungDialogV2 : XtraForm, IReportDialog
             LohnLauf = xtraUserControlLL1.GetValue(),
             MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
             Language = languageSelector1.GetSelected().Language,
-            VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-            BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+            VonLoa = xtraUserControlLohnartVon.GetValue(),
+            BisLoa = xtraUserControlLohnartBis.GetValue(),
 
             LohnlaufBezeichnung = BIZ.Lohnlauf.Bezeichnung(xtraUserControlLL1.GetValue())
         };

@@ -106,8 +106,8 @@ namespace SM2.Dialogs.Report.old
 			_delegate = new ReportDialogDelegate<OldReportInputParams>(new LohnkontoReportHandler(), model, (MainForm mainForm) => new OldReportInputParams
 			{
 				Language = languageSelector1.GetSelected().Language,
-				VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-				BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+				VonLoa = xtraUserControlLohnartVon.GetValue(),
+				BisLoa = xtraUserControlLohnartBis.GetValue(),
 				VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
 				BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
 				VonDatum = dateEditVon.DateTime,

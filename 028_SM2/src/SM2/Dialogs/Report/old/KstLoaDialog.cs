@@ -33,8 +33,8 @@ namespace SM2.Dialogs.Report.old
                 (MainForm mainForm) => new OldReportInputParams()
                 {
                     MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                    VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                    BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                    VonLoa = xtraUserControlLohnartVon.GetValue(),
+                    BisLoa = xtraUserControlLohnartBis.GetValue(),
                     VonDatum = dateEditVon.DateTime,
                     BisDatum = dateEditBis.DateTime,
                     VonKst = textEditVonKst.Text,

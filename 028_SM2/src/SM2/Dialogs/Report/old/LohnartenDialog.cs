@@ -24,8 +24,8 @@ namespace SM2.Dialogs.Report.old
               {
                   var input = new SM2.Reports.InputParams.OldReportInputParams()
                   {
-                      VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                      BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                      VonLoa = xtraUserControlLohnartVon.GetValue(),
+                      BisLoa = xtraUserControlLohnartBis.GetValue(),
                       Language = languageSelector1.GetSelected().Language,
                   };
                   return input;

@@ -30,8 +30,8 @@ public partial class LohnlaufJournalDialog : XtraForm, IReportDialog
             mainForm => new OldReportInputParams
             {
                 MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                VonLoa = xtraUserControlLohnartVon.GetValue(),
+                BisLoa = xtraUserControlLohnartBis.GetValue(),
                 VonBetrag = Convert.ToDouble(spinEditVonBetrag.Value),
                 BisBetrag = Convert.ToDouble(spinEditBisBetrag.Value),
                 SeitenvorschubProPerson = checkEditSeitenVorschub.Checked,

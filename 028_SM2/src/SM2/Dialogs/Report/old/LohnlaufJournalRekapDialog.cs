@@ -35,8 +35,8 @@ namespace SM2.Dialogs.Report.old
                     return new OldReportInputParams()
                     {
                         MitarbeiterList = mitarbeiterSelectorMulti1.Selected,
-                        VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                        BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                        VonLoa = xtraUserControlLohnartVon.GetValue(),
+                        BisLoa = xtraUserControlLohnartBis.GetValue(),
                         LohnLauf = xtraUserControlLL1.GetValue(),
                         Language = languageSelector1.GetSelected().Language,
                         LohnlaufBezeichnung = Lohnlauf.Bezeichnung(xtraUserControlLL1.GetValue()),

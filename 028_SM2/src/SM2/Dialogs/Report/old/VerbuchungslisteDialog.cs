@@ -28,8 +28,8 @@ namespace SM2.Dialogs.Report.old
                 {
                     return new OldReportInputParams
                     {
-                        VonLoa = xtraUserControlLohnartVon.GetValue() ?? 0,
-                        BisLoa = xtraUserControlLohnartBis.GetValue() ?? 0,
+                        VonLoa = xtraUserControlLohnartVon.GetValue(),
+                        BisLoa = xtraUserControlLohnartBis.GetValue(),
                         LohnLauf = xtraUserControlLL1.GetValue(),
                         NichtKontierteLoaAusblenden = checkEditNichtKontierteAusblenden.Checked,
                         Language = languageSelector1.GetSelected().Language,
