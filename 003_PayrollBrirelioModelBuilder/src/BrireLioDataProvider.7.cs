@@ -19,6 +19,7 @@ using System.Collections.Concurrent;
 using Payroll.DataAccess.Extensions;
 using DevExpress.Xpo.DB.Helpers;
 using Payroll.Brirelio.ModelBuilder.API;
+using sal_firmaversicherungen = SM2.BIZ.sal_firmaversicherungen;
 using L = Commons;
 using L1 = Payroll.Model;
 namespace Payroll.Brirelio.ModelBuilder

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Commons;
 using Payroll.Model.API;
+using Payroll.Model;
 using Payroll.Model.Impl;
 using Payroll.DataAccess;
 using SM2.BIZ.Model;

@@ -94,7 +94,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                                                                             group.Key.StellenAustritt ?? dataprovider.InputParams.Date.End);
                         
                         // Overlap mit CrossborderValidAsOf
-                        IAccountingPeriod accountingPeriod;
+                        Payroll.Model.AccountingPeriod accountingPeriod;
                         // The overlap is used only when the cross-border date is on or before the
                         // employment end. Otherwise, or when there is no date, the whole
                         // employment range becomes the period. Example: employment from day 1 to

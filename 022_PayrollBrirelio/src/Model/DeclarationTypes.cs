@@ -1037,7 +1037,7 @@ namespace Payroll.Brirelio.Model
     public partial class StatisticMonthlyType : NotifyingType
     {
         public decimal ActivityRate { get; set; }
-        public string Contract { get; set; }
+        public EmploymentMonthlyContractType Contract { get; set; }
         [XmlElement("Contractual13th")] public decimal[] Contractual13th { get; set; }
         public decimal ContractualMonthlyWage { get; set; }
         public CompanyWorkingTimeRefType WorkingTime { get; set; }
