@@ -8,6 +8,9 @@ namespace Commons
         Entry = 1,
 
         [LocalizedDescription("AhvChangeType_Leave", typeof(Resources))]
-        Leave = 2
+        Leave = 2,
+
+        // Other name callers use for the same value.
+        LeaveCompany = Leave
     }
 }

@@ -7,7 +7,10 @@ namespace Commons
         [LocalizedDescription("BVGChangeType_Withdrawal", typeof(Commons.Properties.Resources))]
         Withdrawal = 1,
         [LocalizedDescription("BVGChangeType_Mutation", typeof(Commons.Properties.Resources))]
-        Mutation = 2
+        Mutation = 2,
+
+        // Other names callers use for the same values.
+        Anmeldung = Entry, Leave = Withdrawal, Austritt = Withdrawal
     }
 
     public enum BVGEntryType

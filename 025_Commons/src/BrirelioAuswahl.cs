@@ -37,13 +37,16 @@ namespace Commons
         [LocalizedDescription(nameof(Resources.BrirelioAuswahl_EA), typeof(Resources))]
         EA = 0x2000,
 
+        // Kinds of another version that the list of sent declarations still names (this version sets none of them).
+        ALV = 0x4000, UVGANFANG = 0x8000, UVGANZ = 0x10000, UVGOTHER = 0x20000, UVGZUWEISUNG = 0x40000, AHVSUPL = 0x80000, KTGALV = 0x100000, ABZO = 0x200000,
+
         // Other names callers use for the same values.
         StatistikExport = STATISTIK, Steuer = STEUER, QSTGR = GRENZGÄNGER,
         Statistik = STATISTIK, Statistics = STATISTIK, STATISTIC = STATISTIK, STAT = STATISTIK,
         Quellensteuer = QST, QuellenstBundes = QST, QSt = QST, ELM50_QST = QST, QSTNEW = QST,
         TaxCrossborder = GRENZGÄNGER, TAC = GRENZGÄNGER, QSTGrenzgänger = GRENZGÄNGER,
         Kinderzulagen = FAK, Familienausgleich = FAK, ELM50_FAK = FAK, FAKNEW = FAK, Krankentaggeld = KTG, ELM50_KTG = KTG,
-        ELM50_AHV = AHV, ELM50_UVG = UVG, ELM50_UVGZ = UVGZ,
+        ELM50_AHV = AHV, ELM50_UVG = UVG, ELM50_UVGZ = UVGZ, ELM_4_3 = EA,
         Lohnausweis = STEUER, KollektivLohnausweis = STEUER, ELMAbrechnungssteuern = STEUER, ELM50_TAXACCOUNTINGDATA = STEUER, Unterjahr = STEUER
     }
 }

@@ -165,5 +165,8 @@ public enum ReportDataType
     AHV = Brirelio_AHVLohnbescheinigung, FreeAHV = Brirelio_AHVLohnbescheinigungFreie, UVG = Brirelio_UVG, UVGZ = Brirelio_UVGZ, KTG = Brirelio_KTG,
     FAK = Brirelio_FAK, AusgleichskassenAbrechnungDetails = Brirelio_FakDetailed, Statistics = Brirelio_Statistik, TransferStatistic = Brirelio_AHVVersicherungsAusweis,
     Grenzgänger = Brirelio_TaxCrossborder, LohnausweisReport = Brirelio_NLA, QSTReport = Brirelio_QSTELMUebersicht, QST = Brirelio_QstResult,
-    DataUvgUpdateResult = 100017
+    DataUvgUpdateResult = 100017,
+    // The ELM declaration (its XML) under the names the ELM screens give it in their input parameters.
+    XmlReportData = Brirelio_XML, Xml_UT8 = Brirelio_XML, Elm = Brirelio_XML, ELM_43 = Brirelio_XML, ELM_QST = Brirelio_XML,
+    REPORT_DATA_TYPE_STATISTIK_QST = Brirelio_XML, QuellensteinJahr = Brirelio_XML
 }

@@ -490,9 +490,14 @@ namespace Commons
         /// True when the value shares any bit with the flag. The int overload widens to long before
         /// masking.
         /// </summary>
-        public static bool IsOfType(int uart, BrirelioAuswahl auswahl) => (uart & (long)auswahl) != 0;
+        public static bool IsOfType(this int uart, BrirelioAuswahl auswahl) => (uart & (long)auswahl) != 0;
 
-        public static bool IsOfType(uint uart, BrirelioAuswahl auswahl) => (uart & (uint)auswahl) != 0;
+        public static bool IsOfType(this uint uart, BrirelioAuswahl auswahl) => (uart & (uint)auswahl) != 0;
+
+        /// <summary>The enum member with the stored number (e.g. a type column of an ELM report); null stays null.</summary>
+        public static T ToEnum<T>(this int value) where T : struct, Enum => (T)Enum.ToObject(typeof(T), value);
+
+        public static T? ToEnum<T>(this int? value) where T : struct, Enum => value.HasValue ? value.Value.ToEnum<T>() : (T?)null;
 
         public static Dictionary<Enum, string> GetDisplayValues(this Type enumType)
         {

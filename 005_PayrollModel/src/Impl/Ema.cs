@@ -26,7 +26,7 @@ namespace Payroll.Model.Impl
         public string EntryCanton { get; set; }
         public DateTime? LeaveFrom { get; set; }
         public DateTime? EntryFrom { get; set; }
-        public DateTime? ValidAsOf => Date;
+        public DateTime? ValidAsOf { get => Date; set => Date = value ?? default(DateTime); }
         public bool Gemeldet { get; set; }
         public DateTime CreatedOn { get; set; }
         public DateTime? UpdatedOn { get; set; }

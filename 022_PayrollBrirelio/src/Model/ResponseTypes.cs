@@ -210,6 +210,7 @@ namespace Payroll.Brirelio.Model
         [XmlElement("AK-CC-BranchNumber")] public string AKCCBranchNumber { get; set; }
         [XmlElement("AK-CC-CustomerNumber")] public string AKCCCustomerNumber { get; set; }
         [XmlElement("AK-CC-SubNumber")] public string AKCCSubNumber { get; set; }
+        public string Comment { get; set; }
     }
 
     [Serializable]
@@ -231,6 +232,7 @@ namespace Payroll.Brirelio.Model
         public string InsuranceCompanyName { get; set; }
         public string CustomerIdentity { get; set; }
         public string ContractIdentity { get; set; }
+        public string Comment { get; set; }
     }
 
     [Serializable]

@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using Commons;
 using Commons.Exceptions;
 using CommonsUI;
+using CommonsUI.Extensions;
 using CommonsUI.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
@@ -43,7 +44,7 @@ namespace SM2.Forms.ELM
 
         private bool _is4Test;
         private bool _ersatzMeldung;
-        private ELMTransmissionType _transmissionType = ELMTransmissionType.MONTHLY;
+        private Commons.ELMTransmissionType _transmissionType = Commons.ELMTransmissionType.MONTHLY;
         private BrirelioXmlInputParams _inputParams;
         private string _xml;
         private Action _afterJobFinishedAction;
@@ -61,7 +62,7 @@ namespace SM2.Forms.ELM
             return this;
         }
 
-        public ElmTransmitterAction ELMTransmissionType(ELMTransmissionType transmissionType)
+        public ElmTransmitterAction ELMTransmissionType(Commons.ELMTransmissionType transmissionType)
         {
             _transmissionType = transmissionType;
             return this;
@@ -133,7 +134,7 @@ namespace SM2.Forms.ELM
                     var infix = _inputParams == null ? " "
                         : _inputParams.Uart == (uint)BrirelioAuswahl.QST ? Resources.ElmTransmitter_SaveSalaryDeclaration__QST_
                         : _inputParams.Uart == (uint)BrirelioAuswahl.FAK ? Resources.ElmTransmitter_SaveSalaryDeclaration__EA_ : " ";
-                    dlg.FileName = Helper.SecureTrim(Firma.StandardFirmaData().bezeichnung) + infix + $"{_inputParams?.Date.End ?? DateTime.Today:dd'.'MM'.'yyyy}" + ".xml";
+                    dlg.FileName = Helper.SecureTrim(SM2.BIZ.Firma.StandardFirmaData().bezeichnung) + infix + $"{_inputParams?.Date.End ?? DateTime.Today:dd'.'MM'.'yyyy}" + ".xml";
                     if (dlg.ShowDialog() == DialogResult.OK)
                         File.WriteAllText(dlg.FileName, _xml, Encoding.UTF8);
                 }

@@ -16,6 +16,9 @@ using SM2.BIZ.Model;
 
 namespace SM2.Forms.ELM.ResponseHandlers
 {
+    // The sd/20200220 response, not the older one of the transmitter assembly in the global namespace.
+    using GetResultFromDeclareSalaryResponse = Payroll.Brirelio.Model.GetResultFromDeclareSalaryResponse;
+
     public abstract class ResponseHandlerBase
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
