@@ -19,7 +19,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraSplashScreen;
 using NLog;
 using SM2.BIZ;
-using SM2.BIZ.BrireLioXml;
 using SM2.BIZ.ioc;
 using SM2.Properties;
 using Brirelio.Elm.Transmitter;

@@ -14,7 +14,6 @@ using SM2.UIModel;
 using CommonsUI;
 using SM2.Properties;
 using System.Diagnostics;
-using SM2.BIZ.BrireLioXml;
 using SM2.BIZ.Dao;
 using Commons;
 using SM2.BIZ;
