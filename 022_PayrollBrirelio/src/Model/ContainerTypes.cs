@@ -1,8 +1,8 @@
 /*
  * Data types of the sd/20200220 salary declaration service (common, container and service-type
  * schemas) that the transmitter and its messages use, in the style of the generated proxy types
- * next to them. Parts the transmitter only passes through (declaration, job, results, dialogs,
- * month totals) are kept as raw XML elements.
+ * next to them. Parts the transmitter only passes through (declaration, job, month totals) are
+ * kept as raw XML elements; the answers (job state, dialogs, results) are in ResponseTypes.cs.
  */
 using System;
 using System.ComponentModel;

@@ -18,6 +18,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.Forms;
 using SM2.UserControls;
+using VersicherungControlsContainer = SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer;
 using Commons;
 using static Commons.API.Data;
 
@@ -109,7 +110,7 @@ namespace SM2.Actions
             var pkControl = new XtraUserControlMitarbeiterPK { Lohncode = LohncodePerson.XtraUserControlMitarbeiterPK };
             var kkControl = new XtraUserControlMitarbeiterKK { Lohncode = LohncodePerson.XtraUserControlMitarbeiterKK };
 
-            var vsContainer = new VersicherungControlsContainer()
+            var vsContainer = new XtraUserControlMitarbeiterBase.VersicherungControlsContainer()
                 .Register(LohncodePerson.XtraUserControlMitarbeiterBVG, bvgControl)
                 .Register(LohncodePerson.XtraUserControlMitarbeiterBVG_R, bvgRControl)
                 .Register(LohncodePerson.XtraUserControlMitarbeiterKTG_Tage, ktgControl)

@@ -13,6 +13,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
+using VersicherungControlsContainer = SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer;
 
 namespace SM2.Forms.Personal
 {
@@ -46,7 +47,7 @@ namespace SM2.Forms.Personal
             xtraUserControlMitarbeiterKTG1.OnCodeChanged += ChildControl_OnCodeChanged;
             xtraUserControlMitarbeiterBVG1.OnCodeChanged += ChildControl_OnCodeChanged;
 
-            new VersicherungControlsContainer()
+            new SM2.UserControls.XtraUserControlMitarbeiterBase.VersicherungControlsContainer()
                 .Register(LohncodePerson.Lohncode_BVG, xtraUserControlMitarbeiterBVG1)
                 .Register(LohncodePerson.Lohncode_BVG_ZUS_MALADIE, xtraUserControlMitarbeiterBVG2)
                 .Register(LohncodePerson.Lohncode_KTG, xtraUserControlMitarbeiterKTG1)

@@ -16,8 +16,9 @@ using SM2.BIZ.Model;
 
 namespace SM2.Forms.ELM.ResponseHandlers
 {
-    // The sd/20200220 response, not the older one of the transmitter assembly in the global namespace.
+    // 010 declares an older GetResultFromDeclareSalaryResponse in the global namespace, and Commons has a Utils too
     using GetResultFromDeclareSalaryResponse = Payroll.Brirelio.Model.GetResultFromDeclareSalaryResponse;
+    using Utils = Payroll.Brirelio.Common.Utils;
 
     public abstract class ResponseHandlerBase
     {
