@@ -56,6 +56,26 @@ namespace SM2.BIZ.Tests.Publishing
         }
 
         [Fact]
+        public void CalculationStep_CalculatesTheChosenPositionsInTheYearEndRun_AndReportsEachEmployee()
+        {
+            var (january, stelle) = CalculatedJanuary();
+            var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter;
+            var lohnlaufDao = new Lohnlauf();
+            var struktur = lohnlaufDao.CreateLL(new DateTime(2026, 12, 31));
+            struktur.lohnlauftyp = Lohnlauf.LohnlaufTyp.Jahresabschluss;
+            var ll = Lohnlauf.DataClass(lohnlaufDao.AddSalaryCycle(struktur));
+            var loer = new Loer();
+            var gemeldet = new System.Collections.Generic.List<string>();
+            loer.ProgressPersonChanged += p => gemeldet.Add(p.PersNr);
+
+            var fehler = loer.BerechneJahresLohnlauf(ll, new System.Collections.Generic.List<SM2.BIZ.Model.StellPersKey> { new SM2.BIZ.Model.StellPersKey(stelle, ma.key_mitarbeiter) });
+
+            Assert.Equal(new[] { ma.PersNr }, gemeldet);
+            Assert.Empty(fehler);
+            Assert.True(Betrag(stelle, january, 6500) > 0); // January stays as it was
+        }
+
+        [Fact]
         public void WageTypePlan_GrossNetAndPayoutWageType()
         {
             Assert.Equal(5000, BrirelioDef.GetLohnart(LohnartenDef.Standard, BrirelioDef.LohnartTyp.BRUTTOLOHN));
