@@ -71,7 +71,7 @@ namespace SM2.BIZ.Tests.Publishing
             var fehler = loer.BerechneJahresLohnlauf(ll, new System.Collections.Generic.List<SM2.BIZ.Model.StellPersKey> { new SM2.BIZ.Model.StellPersKey(stelle, ma.key_mitarbeiter) });
 
             Assert.Equal(new[] { ma.PersNr }, gemeldet);
-            Assert.Empty(fehler);
+            Assert.Equal(0, Assert.Single(fehler).ErrorTyp); // the position, without an error
             Assert.True(Betrag(stelle, january, 6500) > 0); // January stays as it was
         }
 
