@@ -359,13 +359,24 @@ namespace DevExpress.XtraBars.Docking2010
     public delegate void BaseButtonEventHandler(object sender, BaseButtonEventArgs e);
     public partial class WindowsUIButton { public WindowsUIButton() { } public WindowsUIButton(string caption, object image, int imageIndex, ButtonStyle style, object tag) { Caption = caption; Style = style; Tag = tag; } public string Caption { get; set; } public ButtonStyle Style { get; set; } public object Tag { get; set; } public bool Visible { get; set; } = true; public bool Enabled { get; set; } = true; public bool Checked { get; set; } }
     /// <summary>Shows the MDI children of its MdiParent as tabs.</summary>
+    /// <summary>Documents are the MDI children of MdiParent; in a tabbed view each fills the client area under the tab strip.</summary>
     public partial class DocumentManager : Component
     {
         private Form _parent; private MdiTabs _tabs;
         public DocumentManager() { }
         public DocumentManager(IContainer c) : this() { c?.Add(this); }
-        public Form MdiParent { get => _parent; set { _parent = value; if (value != null) { value.IsMdiContainer = true; _tabs = MdiTabs.Attach(value); value.MdiChildActivate += (s, e) => { if (value.ActiveMdiChild != null) { var d = new Views.BaseDocument(value.ActiveMdiChild); DocumentActivate?.Invoke(this, new Views.DocumentEventArgs(d)); View?.RaiseActivated(d); } }; } } }
+        public Form MdiParent { get => _parent; set { _parent = value; if (value != null) { value.IsMdiContainer = true; _tabs = MdiTabs.Attach(value); value.MdiChildActivate += (s, e) => { if (value.ActiveMdiChild != null) { if (View is Views.Tabbed.TabbedView) Fill(value.ActiveMdiChild); var d = new Views.BaseDocument(value.ActiveMdiChild); DocumentActivate?.Invoke(this, new Views.DocumentEventArgs(d)); View?.RaiseActivated(d); } }; } } }
         public event Views.DocumentEventHandler DocumentActivate;
+        private readonly HashSet<Form> _filled = new HashSet<Form>();
+        /// <summary>A tabbed document covers the MDI client area and follows its size.</summary>
+        private void Fill(Form child)
+        {
+            var client = _parent.Controls.OfType<MdiClient>().FirstOrDefault();
+            if (client == null || !_filled.Add(child)) return;
+            void Size() { if (!child.IsDisposed && child.WindowState == FormWindowState.Normal) child.SetBounds(0, 0, client.ClientSize.Width, client.ClientSize.Height); }
+            Size();
+            client.Resize += (s, e) => Size();
+        }
         private Views.BaseView _view;
         public Views.BaseView View { get => _view; set { _view = value; if (value != null) value.Manager = this; } }
         public List<Views.BaseView> ViewCollection { get; } = new List<Views.BaseView>();
