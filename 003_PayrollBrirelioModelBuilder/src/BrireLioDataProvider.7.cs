@@ -15,14 +15,11 @@ using Commons;
 using Payroll.Model;
 using System.Globalization;
 using System.Xml.Linq;
-using Commons.Diagnostic;
 using System.Collections.Concurrent;
-using Payroll.DataAccess.BaseClasses;
 using Payroll.DataAccess.Extensions;
-using MIVORIO.BIZ;
 using DevExpress.Xpo.DB.Helpers;
-using Payroll.DataAccess.API;
 using Payroll.Brirelio.ModelBuilder.API;
+using sal_firmaversicherungen = SM2.BIZ.sal_firmaversicherungen;
 using L = Commons;
 using L1 = Payroll.Model;
 namespace Payroll.Brirelio.ModelBuilder

@@ -64,6 +64,9 @@ namespace Commons
         Wohnsitzwechsel = Wohnadresse, ArbHeimOrt = Wohnadresse, ZivilStandChange = Zivilstand, QStriGehaelt = ArbeitDesPartners,
         QST_Konfession = Kirchensteuer, KonfessionsChangeWohnkanton = Kirchensteuer, Aenderung_Kirchensteuerpflicht = Kirchensteuer,
         Correction = MutationAndere, GueltigkeitAenderung = MutationAndere, Aenderung_Wechsel_KTGD = MutationAndere,
+        // The exit reasons of the personnel page's QST exit selector.
+        Wegzug = AustrittKantonswechsel, Tod = Austritt_wegen_Todesfall, InZentraleVerlauftStiftung = Einbuergerung, InZentraleVerlauftSozialwerke = NiederlassungC,
+        AusZentraleVerlauftStiftung = TemporaereAnstellung, AusZentraleVerlauftSozialwerke = AustrittAndere,
 
         // Members of another version of this enum, numbered after the existing ones.
         [LocalizedDescription("QSTMutation_Marriage", typeof(Properties.Resources))]
@@ -95,6 +98,6 @@ namespace Commons
 
         // Other names callers use for the same values.
         NewEntry = Eintritt, End = Austritt, ChMarriage = Zivilstand, KantonswechselWegzug = AustrittKantonswechsel,
-        Retirement = Austritt_wegen_Erreichung_des_Rentenalters, Death = Austritt_wegen_Todesfall
+        Retirement = Austritt_wegen_Erreichung_des_Rentenalters, Death = Austritt_wegen_Todesfall,
     }
 }

@@ -76,7 +76,7 @@ namespace SM2.BIZ
         public static PersStruct Data(string persNr)
         {
             var m = FindByPersNr(persNr);
-            return m == null ? new PersStruct { PersNr = persNr, FK_Heimatort = -1 } : ToStruct(m);
+            return m == null ? new PersStruct { PersNr = persNr } : ToStruct(m);
         }
 
         /// <summary>Die Personalien des Mitarbeiters; null wenn es ihn nicht gibt.</summary>
@@ -153,6 +153,16 @@ namespace SM2.BIZ
             var aktive = new HashSet<int>(session.Query<sal_xxmitarbeiterstelle>().Where(x => x.Stelle_Aktiv == 1).ToList()
                 .Where(x => x.fk_mitarbeiter != null).Select(x => x.fk_mitarbeiter.key_mitarbeiter));
             return session.Query<sal_mitarbeiter>().ToList().Where(x => x.template == 0 && aktive.Contains(x.key_mitarbeiter)).ToList();
+        }
+
+        /// <summary>
+        /// Ob die Lizenz noch einen Mitarbeiter erlaubt: die Mitarbeiter mit aktiver Stelle (ohne Vorlagen) sind weniger als
+        /// die lizenzierte Anzahl Personen der Lizenz des Mandanten (LicenseCache, beim Laden des Mandanten gesetzt). Ohne Lizenz: nein.
+        /// </summary>
+        public bool KannNeuePersonErfassen()
+        {
+            var lizenz = ioc.Bootstrapper.GetInstance<LicenseCache>().License;
+            return lizenz != null && GetAllAkiveMitarbeiter().Count < lizenz.LicensePersonNumber;
         }
 
         /// <summary>Die Schlüssel der Mitarbeiter, die im Zeitraum angestellt sind (Eintritt bis Ende, Austritt leer oder ab Beginn).</summary>
@@ -272,7 +282,7 @@ namespace SM2.BIZ
             p.fk_muttersprache = m.fk_muttersprache?.Key_Sprache;
             p.Fk_nationalitaet = m.FK_Nationalitaet?.key_nationalitaet;
             p.FK_FAK = m.FK_FAK?.key_familienak;
-            p.FK_Heimatort = m.FK_Heimatort?.key_plzortnr ?? -1;
+            p.FK_Heimatort = m.FK_Heimatort?.key_plzortnr;
             p.FK_qstort = m.fk_qstort?.key_plzortnr;
             p.KonkubinatsCustody = (ConcubinageCustody?)m.KonkubinatsCustody;
             p.LohnblattPwd = m.lohnblatt_pwd;

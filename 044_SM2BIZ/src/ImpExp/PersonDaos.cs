@@ -40,11 +40,12 @@ namespace SM2.BIZ
         public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, FerienFeld, wert);
 
         /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
-        public void Save(int keyMaStelle, int sortKey, double wert)
+        public void Save(int keyMaStelle, int sortKey, double wert, Session session = null)
         {
+            session = session ?? Session;
             var key = new sal_mitarbeitersalaer.SalaerKey { FK_MaStelle = keyMaStelle, Sortkey = sortKey };
-            var entity = Session.GetObjectByKey<sal_mitarbeitersalaer>(key)
-                         ?? new sal_mitarbeitersalaer(Session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
+            var entity = session.GetObjectByKey<sal_mitarbeitersalaer>(key)
+                         ?? new sal_mitarbeitersalaer(session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
             entity.Wert = wert;
             entity.Save();
         }
@@ -65,7 +66,7 @@ namespace SM2.BIZ
                     name = x.name,
                     vorname = x.vorname,
                     gebdatum = x.gebdatum,
-                    kz = x.kz ?? 0,
+                    kz = x.kz,
                     kz_bis = x.kz_bis,
                     az = x.az ?? 0,
                     az_von = x.az_von,
@@ -82,8 +83,12 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList());
         }
 
+        /// <summary>Speichert die Kinder des Mitarbeiters; Kinder, die nicht mehr in der Liste sind, werden gelöscht.</summary>
         public void Save(List<MitKinderModel> kinder, int keyMitarbeiter)
         {
+            var nummern = new HashSet<int>(kinder.Select(x => x.kindnr));
+            Session.Delete(Session.Query<sal_mitarbeiterkinder>().Where(x => x.key.fk_mitarbeiter != null && x.key.fk_mitarbeiter.key_mitarbeiter == keyMitarbeiter).ToList()
+                .Where(x => !nummern.Contains(x.key.kindnr)).ToList());
             foreach (var k in kinder)
             {
                 var key = new sal_mitarbeiterkinder.KindKey { kindnr = k.kindnr, fk_mitarbeiter = Session.GetObjectByKey<sal_mitarbeiter>(keyMitarbeiter) };

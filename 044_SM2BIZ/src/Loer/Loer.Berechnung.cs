@@ -107,6 +107,42 @@ namespace SM2.BIZ
             return ok;
         }
 
+        /// <summary>Vor der Berechnung einer Person des Jahreslohnlaufs.</summary>
+        public event Action<Model.PersStruct> ProgressPersonChanged;
+
+        /// <summary>
+        /// Berechnet die Stellen der Liste im Lohnlauf <paramref name="lohnlauf"/> (z.B. dem des Jahresabschlusses) und gibt
+        /// für jede ihre Fehler dieses Lohnlaufs zurück, eine Stelle ohne Fehler als Eintrag ohne Fehlertyp.
+        /// </summary>
+        public List<LohnLaufErrorDao.LohnlaufError> BerechneJahresLohnlauf(sal_firmaLohnlaeufe lohnlauf, List<Model.StellPersKey> stellen)
+        {
+            _stop = false;
+            var resultat = new List<LohnLaufErrorDao.LohnlaufError>();
+            var i = 0;
+            foreach (var item in stellen)
+            {
+                if (_stop)
+                    break;
+                ProgressChangedAll?.Invoke(stellen.Count, i++);
+                ProgressPersonChanged?.Invoke(Mitarbeiter.Data(item.PersKey));
+                Berechne(item.StellKey, item.PersKey, lohnlauf.key_Lohnlauf);
+                var fehler = _errorDao.DataAll(lohnlauf.key_Lohnlauf)
+                    .Where(x => x.FkPersStelle?.Key_MaStelle == item.StellKey && x.FkPers?.key_mitarbeiter == item.PersKey)
+                    .Select(x => new LohnLaufErrorDao.LohnlaufError(x)).ToList();
+                resultat.AddRange(fehler.Any() ? fehler : new List<LohnLaufErrorDao.LohnlaufError>
+                {
+                    new LohnLaufErrorDao.LohnlaufError
+                    {
+                        FkLohnlauf = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf.key_Lohnlauf),
+                        FkPers = Session.GetObjectByKey<sal_mitarbeiter>(item.PersKey),
+                        FkPersStelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(item.StellKey)
+                    }
+                });
+            }
+            ProgressChangedAll?.Invoke(stellen.Count, stellen.Count);
+            return resultat;
+        }
+
         /// <summary>Berechnet eine Stelle im aktuellen Lohnlauf.</summary>
         public BerechnungErrors Berechne(int stellenKey, int persKey) => Berechne(stellenKey, persKey, -1);
 
@@ -135,6 +171,8 @@ namespace SM2.BIZ
 
             Session.ExecuteNonQuery("DELETE FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_PersStelle = @p1",
                 new[] { "p0", "p1" }, new object[] { llKey, stellenKey });
+            // die Versicherungszuordnungen gelöschter Resultate (auch früher gelöschter Lohnläufe)
+            Session.ExecuteNonQuery("DELETE FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)");
             Session.DropIdentityMap();
             _stelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stellenKey);
             _ll = Session.GetObjectByKey<sal_firmaLohnlaeufe>(llKey);
@@ -178,10 +216,55 @@ namespace SM2.BIZ
             _ll.berechnet_von = SessionManager.Current?.LoggedInUser?.Loginname;
             _ll.Save();
             Session.CommitTransaction();
+            // nach dem Commit: erst dann haben die Resultate ihre Schlüssel
+            SchreibeVersicherungen(zeilen, lohnarten);
             if (!zeilen.Any())
                 _errorDao.Add(llKey, _stelle, BerechnungErrors.Berechnung_0, null);
             LoerCache.DeleteStelleCache(stellenKey);
             return BerechnungErrors.Ok;
+        }
+
+        /// <summary>Die Versicherungsarten (LohncodePerson), für die eine Lohnart nach ihren Pflicht-Flags zählt.</summary>
+        private static IEnumerable<LohncodePerson> Versicherungen(sal_lohnarten loa)
+        {
+            if (loa.b_pflichtahv == 1) { yield return LohncodePerson.AHV; yield return LohncodePerson.FAK; }
+            if (loa.b_pflichtsuva == 1) { yield return LohncodePerson.SUVA; yield return LohncodePerson.NBU; }
+            if (loa.b_pflichtuvgz == 1) { yield return LohncodePerson.UVGZ1; yield return LohncodePerson.UVGZ2; }
+            if (loa.b_pflichtktg == 1) { yield return LohncodePerson.KTG1; yield return LohncodePerson.KTG2; }
+            if (loa.b_pflichtbvg == 1) { yield return LohncodePerson.BVG; yield return LohncodePerson.BVG2; }
+            if (loa.b_pflichtpk == 1) yield return LohncodePerson.PK;
+            if (loa.b_pflichtkk == 1) yield return LohncodePerson.KK;
+            if (loa.b_pflichtsteuer == 1) yield return LohncodePerson.QST;
+        }
+
+        /// <summary>
+        /// Schreibt zu jedem Resultat einer versicherungspflichtigen Lohnart die Versicherungszuordnung (sal_jahrberkoord):
+        /// je Versicherungsart, für die die Person am Abrechnungsdatum einen Lohncode hat (sal_LohncodeMAHistMapping der
+        /// gültigen Lohncode-Historie), deren Versicherung, Art, Steuerung, Code und Historie.
+        /// </summary>
+        private void SchreibeVersicherungen(List<sal_jahr> zeilen, List<sal_lohnarten> lohnarten)
+        {
+            var zuordnungen = Session.ExecuteQuery("SELECT m.VersTyp, m.fk_versich, m.VersCtrl, m.VersCode, m.fk_lchist FROM sal_LohncodeMAHistMapping m "
+                + "INNER JOIN sal_lohncodeHist h ON h.key_lohncodeHist = m.fk_lchist WHERE h.fk_mitarbeiter = @p0 AND h.Von <= @p1 AND (h.Bis IS NULL OR h.Bis >= @p1)",
+                new[] { "p0", "p1" }, new object[] { Person?.key_mitarbeiter ?? 0, Datum }).ResultSet[0].Rows
+                .Where(r => r.Values[0] != null && !(r.Values[0] is DBNull))
+                .GroupBy(r => Convert.ToInt32(r.Values[0])).ToDictionary(g => g.Key, g => g.Last().Values);
+            if (!zuordnungen.Any())
+                return;
+            object Wert(object v) => v ?? DBNull.Value;
+            var loas = lohnarten.GroupBy(x => x.key.Key_Lohnart).ToDictionary(g => g.Key, g => g.First());
+            foreach (var zeile in zeilen)
+            {
+                if (!loas.TryGetValue(zeile.FK_Lohnart, out var loa))
+                    continue;
+                foreach (var typ in Versicherungen(loa).Where(t => zuordnungen.ContainsKey((int)t)))
+                {
+                    var z = zuordnungen[(int)typ];
+                    Session.ExecuteNonQuery("INSERT INTO sal_jahrberkoord (fk_jahr, fk_vers, VersTyp, VersCtrl, IsUeberschuss, Lohncode, fk_lchist) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
+                        new[] { "p0", "p1", "p2", "p3", "p4", "p5", "p6" },
+                        new[] { zeile.Key_Jahr, Wert(z[1]), (int)typ, Wert(z[2]), false, Wert(z[3]), Wert(z[4]) });
+                }
+            }
         }
 
         /// <summary>Ob die Stelle im Lohnlauf gerechnet werden darf: aktiv, nicht gesperrt, im Monat angestellt, nicht fixiert.</summary>

@@ -148,6 +148,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _rowHeight = -1;
         public GridView() { }
         public GridView(GridControl grid) : base(grid) { }
+        public DevExpress.XtraGrid.Views.Base.ViewInfo.ColumnViewInfo GetViewInfo() => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this);
         protected override ColumnViewOptionsBehavior Behavior { get; } = new GridOptionsBehavior();
         public new GridOptionsBehavior OptionsBehavior => (GridOptionsBehavior)Behavior;
         protected override ColumnViewOptionsView ViewOptions { get; } = new GridOptionsView();
@@ -263,7 +264,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return h;
         }
         public object GetFocusedValue() => FocusedValue;
-        public void CloseEditForm() => CloseEditor();
+        public bool CloseEditForm() { CloseEditor(); return true; }
         public int GetChildRowCount(int rowHandle) => 0;
         public int GetChildRowHandle(int rowHandle, int index) => ColumnView.InvalidRowHandle;
         public int GetParentRowHandle(int rowHandle) => ColumnView.InvalidRowHandle;
