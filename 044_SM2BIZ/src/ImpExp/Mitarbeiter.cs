@@ -155,6 +155,13 @@ namespace SM2.BIZ
             return session.Query<sal_mitarbeiter>().ToList().Where(x => x.template == 0 && aktive.Contains(x.key_mitarbeiter)).ToList();
         }
 
+        /// <summary>Die Mitarbeiter der Stellen, je Mitarbeiter-Schlüssel (in einem Zug geladen).</summary>
+        public Dictionary<int, sal_mitarbeiter> BulkLoadEmployee(List<Payroll.Model.API.IEmployment> stellen)
+        {
+            var keys = stellen.Where(x => x?.Employee != null).Select(x => x.Employee.Id).Distinct();
+            return Load(null, keys).ToDictionary(x => x.key_mitarbeiter);
+        }
+
         /// <summary>
         /// Ob die Lizenz noch einen Mitarbeiter erlaubt: die Mitarbeiter mit aktiver Stelle (ohne Vorlagen) sind weniger als
         /// die lizenzierte Anzahl Personen der Lizenz des Mandanten (LicenseCache, beim Laden des Mandanten gesetzt). Ohne Lizenz: nein.

@@ -150,6 +150,17 @@ namespace SM2.BIZ
             return (session ?? Session).Query<sal_xxmitarbeiterstelle>().ToList().Where(x => set.Contains(x.Key_MaStelle)).ToList();
         }
 
+        /// <summary>Die Stellen, die im Jahr angestellt sind (Eintritt bis Jahresende, Austritt leer oder ab Jahresbeginn), je Mitarbeiter.</summary>
+        public Dictionary<int, List<sal_xxmitarbeiterstelle>> AlleStellenImJahr(int jahr, Session session = null)
+        {
+            var beginn = new DateTime(jahr, 1, 1);
+            var ende = new DateTime(jahr, 12, 31);
+            return (session ?? Session).Query<sal_xxmitarbeiterstelle>().ToList()
+                .Where(x => x.fk_mitarbeiter != null && x.Stelle_Eintritt != null && x.Stelle_Eintritt.Value.Date <= ende
+                            && (x.Stelle_Austritt == null || x.Stelle_Austritt.Value.Date >= beginn))
+                .GroupBy(x => x.fk_mitarbeiter.key_mitarbeiter).ToDictionary(g => g.Key, g => g.ToList());
+        }
+
         public int GetUniqueKey(Session session = null)
         {
             var keys = (session ?? Session).Query<sal_xxmitarbeiterstelle>().Select(x => x.Key_MaStelle).ToList();

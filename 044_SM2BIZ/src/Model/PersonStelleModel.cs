@@ -1,3 +1,4 @@
+using System.Linq;
 using Payroll.Model;
 
 namespace SM2.BIZ.Model
@@ -17,6 +18,18 @@ namespace SM2.BIZ.Model
             Person = person;
             Stelle = stelle;
             QstCodeHistory = qstCodeHistory;
+        }
+
+        /// <summary>
+        /// The stored employee, position and withholding-tax history row of the models the ELM declarations (003) build, for
+        /// their checks (PersonStelleValidator).
+        /// </summary>
+        public PersonStelleModel(Payroll.Model.API.IEmployee employee, Payroll.Model.API.IEmployment employment, Payroll.Model.API.IEmployeeTaxAtSourceHistory qstHistory)
+        {
+            Person = employee == null ? null : Mitarbeiter.Data(employee.Id);
+            Stelle = employment == null ? null : new MitarbeiterStelle().ByPks(new[] { employment.Id }).FirstOrDefault();
+            var qstRow = qstHistory == null ? null : DevExpress.Xpo.XpoDefault.Session.GetObjectByKey<sal_mitarbQstCodeHist>(qstHistory.Id);
+            QstCodeHistory = qstRow == null ? null : new Dao.MitarbQstCodeHistDao().ToModel(qstRow);
         }
 
         public PersStruct Person { get; set; }

@@ -28,6 +28,11 @@ namespace SM2.BIZ
         public int? Stelle_Aktiv { get; set; }
         public DateTime? Stelle_Eintritt { get; set; }
         public DateTime? Stelle_Austritt { get; set; }
+        /// <summary>Eintritt und Austritt, wie die ELM-Meldungen (003) die Stände filtern.</summary>
+        [NonPersistent]
+        public DateTime Eintritt => Stelle_Eintritt ?? DateTime.MinValue;
+        [NonPersistent]
+        public DateTime? Austritt => Stelle_Austritt;
         public double? Stelle_Pensum { get; set; }
         public int? FK_Lohnstatus { get; set; }
         public int? FK_Funktion { get; set; }
@@ -100,6 +105,29 @@ namespace SM2.BIZ.Dao
         public List<sal_xxmitarbeiterstelle_h> ByStelle(int keyStelle)
         {
             return XpoDefault.Session.Query<sal_xxmitarbeiterstelle_h>().Where(x => x.Key_MaStelle == keyStelle).ToList();
+        }
+
+        /// <summary>Die Stände der Lohnläufe mit Abrechnungsdatum im Zeitraum.</summary>
+        public List<sal_xxmitarbeiterstelle_h> GetInRange(DateTime von, DateTime bis)
+        {
+            return XpoDefault.Session.Query<sal_xxmitarbeiterstelle_h>().ToList()
+                .Where(x => x.fk_lohnlauf != null && x.fk_lohnlauf.abrechnungsdatum >= von.Date && x.fk_lohnlauf.abrechnungsdatum <= bis).ToList();
+        }
+
+        /// <summary>Der jüngste Stand (nach Abrechnungsdatum) einer Stelle des Mitarbeiters, null ohne.</summary>
+        public sal_xxmitarbeiterstelle_h GetLatest(int keyMitarbeiter)
+        {
+            return XpoDefault.Session.Query<sal_xxmitarbeiterstelle_h>().ToList()
+                .Where(x => x.fk_mitarbeiter?.key_mitarbeiter == keyMitarbeiter && x.fk_lohnlauf != null)
+                .OrderByDescending(x => x.fk_lohnlauf.abrechnungsdatum).ThenByDescending(x => x.key_h).FirstOrDefault();
+        }
+
+        /// <summary>Die Stände der Stellen des Mitarbeiters in den Lohnläufen des Jahres; null, wenn er im Jahr keine hat.</summary>
+        public List<sal_xxmitarbeiterstelle_h> GetByEmployee(int keyMitarbeiter, int jahr, Session session = null)
+        {
+            var list = (session ?? XpoDefault.Session).Query<sal_xxmitarbeiterstelle_h>().ToList()
+                .Where(x => x.fk_mitarbeiter?.key_mitarbeiter == keyMitarbeiter && x.fk_lohnlauf != null && x.fk_lohnlauf.abrechnungsdatum.Year == jahr).ToList();
+            return list.Count == 0 ? null : list;
         }
 
         /// <summary>Schreibt den aktuellen Stand der Stelle <paramref name="keyStelle"/> als Stand des Lohnlaufs.</summary>
