@@ -113,6 +113,12 @@ namespace Commons
         [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
         BVGBETR = BVG2,
         // Other names callers use for the same values.
-        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UV = NBU
+        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UV = NBU,
+        // The names the wage-code repair (MissingLohncodesFix) gives the code groups of the person's insurance controls.
+        XtraUserControlMitarbeiterAHV = Lohncode_AHV, XtraUserControlMitarbeiterUVG = Lohncode_UVG, XtraUserControlMitarbeiterUVGZ = Lohncode_UVGZ,
+        XtraUserControlMitarbeiterUVGZundR_KTG = Lohncode_UVGZ_ZUS_MALADIE, XtraUserControlMitarbeiterKTG_Tage = Lohncode_KTG,
+        XtraUserControlMitarbeiterKTG_Tage_ZundR = Lohncode_KTG_ZUS_MALADIE, XtraUserControlMitarbeiterBVG = Lohncode_BVG,
+        XtraUserControlMitarbeiterBVG_R = Lohncode_BVG_ZUS_MALADIE, XtraUserControlMitarbeiterPK = Lohncode_PK, XtraUserControlMitarbeiterKK = Lohncode_KK,
+        XtraUserControlMitarbeiterQSTSteuer = QSTCode
     }
 }

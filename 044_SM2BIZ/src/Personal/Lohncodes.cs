@@ -115,11 +115,11 @@ namespace SM2.BIZ
         }
 
         /// <summary>Die Zeiträume, die im Jahr gelten (alle Mitarbeiter).</summary>
-        public List<sal_lohncodeHist> GetAllHistoryImJahr(int jahr)
+        public List<sal_lohncodeHist> GetAllHistoryImJahr(int jahr, Session session = null)
         {
             var beginn = new DateTime(jahr, 1, 1);
             var ende = new DateTime(jahr, 12, 31);
-            return Session.Query<sal_lohncodeHist>().ToList().Where(x => x.Von <= ende && (x.Bis == null || x.Bis >= beginn)).ToList();
+            return (session ?? Session).Query<sal_lohncodeHist>().ToList().Where(x => x.Von <= ende && (x.Bis == null || x.Bis >= beginn)).ToList();
         }
 
         /// <summary>

@@ -170,7 +170,7 @@ namespace SM2.Actions
                         var plz = PLZOrt.Data(lc.fk_mitarbeiter.fk_qstort.key_plzortnr);
                         // The insurance is picked by the canton of the employee's QST place, which
                         // is looked up through its postcode entry.
-                        var vs = _versicherungDao.GetQstVersicherungByKanton(plz.fk_kanton.Id);
+                        var vs = _versicherungDao.GetQstVersicherungByKanton(plz.fk_kanton ?? 0);
 
                         // The QST entry uses fixed wage code 5010 of the standard company,
                         // together with the code and type of the chosen insurance.

@@ -175,6 +175,9 @@ namespace SM2.UserControls
         /// <summary>
         /// Der eigentliche Setter für den Table-Key 'lhm_pk'.
         /// </summary>
+        /// <summary>Loads the control from a wage-code history period row (the wage-code repair).</summary>
+        public void SetData(sal_lohncodeHist lohncodeHist) => SetData(lohncodeHist == null ? null : new LcHistory(lohncodeHist));
+
         public void SetData(LcHistory LohnCodeHistKey)
         {
             if (LohnCodeHistKey == null) return;
