@@ -24,6 +24,13 @@ namespace SM2.BIZ
             return all.Where(x => !parents.Contains(x.Key_Ausbildung)).ToList();
         }
 
+        /// <summary>Die Bezeichnung der Ausbildung in der Sprache des Benutzers, leer wenn es sie nicht gibt.</summary>
+        public static string Bezeichnung(int key)
+        {
+            var row = XpoDefault.Session.GetObjectByKey<sal_ausbildung>(key);
+            return row == null ? string.Empty : I18nUtils.GetBezeichnung(row);
+        }
+
         public override int GetUniqueKey(Session session)
         {
             var keys = new XPCollection<sal_ausbildung>(session ?? XpoDefault.Session).Select(x => x.Key_Ausbildung).ToList();
