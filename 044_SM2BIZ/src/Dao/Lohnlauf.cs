@@ -537,10 +537,18 @@ namespace SM2.BIZ
         /// <summary>Löscht alle Berechnungen des (Jahresabschluss-)Lohnlaufs, auch fixierte.</summary>
         public void LoescheBerechnungLohnlauf2(int key) => LoescheBerechnungLohnlauf(key, true);
 
-        /// <summary>Löscht die Lohnblatt-Bemerkungen (Zusatzzeilen) der Vorerfassungen des Lohnlaufs.</summary>
+        /// <summary>
+        /// Löscht die Personen- und Stellen-Bemerkungen der Lohnblätter des Lohnlaufs: die nicht "immer anzeigen" und bis
+        /// in seinen Monat oder später vorgetragen sind (<see cref="LohnblattBemerkungen.HatLoblaBemerkung"/>).
+        /// </summary>
         public void DeleteDataLohnlaufBemerk(int key)
         {
-            Session.ExecuteNonQuery("UPDATE sal_vorerfassung SET Zusatzzeile = NULL WHERE FK_LohnLauf = @p0", new[] { "p0" }, new object[] { key });
+            var datum = Session.GetObjectByKey<sal_firmaLohnlaeufe>(key)?.abrechnungsdatum;
+            if (datum == null)
+                return;
+            Session.ExecuteNonQuery("DELETE FROM sal_lohnblattbemerkungen WHERE typ IN (1, 2) AND COALESCE(immeranzeigen, 0) <> 1 AND vortragenbis >= @p0",
+                new[] { "p0" }, new object[] { new DateTime(datum.Value.Year, datum.Value.Month, 1) });
+            Session.DropIdentityMap();
         }
 
         /// <summary>Aktive Stellen aktiver Mitarbeiter, für die im aktuellen Lohnlauf keine Berechnung besteht.</summary>

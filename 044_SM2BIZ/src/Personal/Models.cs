@@ -89,6 +89,19 @@ namespace SM2.BIZ
                 };
         }
 
+        /// <summary>
+        /// Ob Personen- oder Stellen-Bemerkungen auf den Lohnblättern des Lohnlaufs stehen: nicht "immer anzeigen" und
+        /// vorgetragen bis in den Monat des Lohnlaufs oder später (die, die Lohnlauf.DeleteDataLohnlaufBemerk löscht).
+        /// </summary>
+        public static bool HatLoblaBemerkung(int lohnlauf)
+        {
+            var datum = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf)?.abrechnungsdatum;
+            if (datum == null)
+                return false;
+            return Convert.ToInt32(Session.ExecuteScalar("SELECT COUNT(*) FROM sal_lohnblattbemerkungen WHERE typ IN (1, 2) AND COALESCE(immeranzeigen, 0) <> 1 AND vortragenbis >= @p0",
+                new[] { "p0" }, new object[] { new DateTime(datum.Value.Year, datum.Value.Month, 1) })) > 0;
+        }
+
         public void Set(int key, LohnblattBemerkung typ, LohnblattbemerkungenStruct bemerkung)
         {
             var row = Row(key, typ) ?? new sal_lohnblattbemerkungen(Session) { typ = (int)typ, fk_key = key };

@@ -200,6 +200,22 @@ namespace SM2.BIZ.Tests.Salary
         }
 
         [Fact]
+        public void RunData_SalarySheetRemarksOfTheRunDeleted_AlwaysShownOnesKept()
+        {
+            var ll = Run(new DateTime(2026, 1, 31));
+            _db.Execute("DELETE FROM sal_lohnblattbemerkungen");
+            Assert.False(LohnblattBemerkungen.HatLoblaBemerkung(ll));
+            _db.Execute("INSERT INTO sal_lohnblattbemerkungen (typ, fk_key, Bemerkung0, immeranzeigen, vortragenbis) VALUES "
+                        + "(1, 1, 'bis Januar', 0, '2026-01-31'), (2, 1, 'immer', 1, '2026-12-31'), (1, 2, 'vorbei', 0, '2025-12-31')");
+
+            Assert.True(LohnblattBemerkungen.HatLoblaBemerkung(ll));
+            _lohnlauf.DeleteDataLohnlaufBemerk(ll);
+
+            Assert.False(LohnblattBemerkungen.HatLoblaBemerkung(ll));
+            Assert.Equal(2, Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_lohnblattbemerkungen")));
+        }
+
+        [Fact]
         public void WageType_SavedAndReadBack()
         {
             var loa = _lohnart.DataStru(5100);
