@@ -179,6 +179,9 @@ namespace SM2.BIZ
 
             LadeStelle();
             var lohnarten = new Lohnart().Data(true).Where(x => x.b_nichtrechnen != 1 && x.loastatus != 0).ToList();
+            // Option "Quellensteuer nicht berechnen" (Berechnungsoptionen): ohne die Lohnarten mit QST-Typ
+            if (string.Equals(new ConfigDao().GetValue(ConfigKeys.QstBerechungInactiveKeyKey, Session), "True", StringComparison.OrdinalIgnoreCase))
+                lohnarten = lohnarten.Where(x => x.QSTTyp == null).ToList();
             if (_ll.FK_lohnlauf_template is int template)
             {
                 // Speziallohnlauf: nur die Lohnarten der Vorlage
@@ -216,55 +219,12 @@ namespace SM2.BIZ
             _ll.berechnet_von = SessionManager.Current?.LoggedInUser?.Loginname;
             _ll.Save();
             Session.CommitTransaction();
-            // nach dem Commit: erst dann haben die Resultate ihre Schlüssel
-            SchreibeVersicherungen(zeilen, lohnarten);
+            // nach dem Commit (erst dann haben die Resultate ihre Schlüssel): die Versicherungszuordnungen (sal_jahrberkoord)
+            new Service.JahrBerKoordRestorer { Lohnlauf = llKey, MitarbeiterKeys = new List<int> { Person?.key_mitarbeiter ?? 0 } }.Restore();
             if (!zeilen.Any())
                 _errorDao.Add(llKey, _stelle, BerechnungErrors.Berechnung_0, null);
             LoerCache.DeleteStelleCache(stellenKey);
             return BerechnungErrors.Ok;
-        }
-
-        /// <summary>Die Versicherungsarten (LohncodePerson), für die eine Lohnart nach ihren Pflicht-Flags zählt.</summary>
-        private static IEnumerable<LohncodePerson> Versicherungen(sal_lohnarten loa)
-        {
-            if (loa.b_pflichtahv == 1) { yield return LohncodePerson.AHV; yield return LohncodePerson.FAK; }
-            if (loa.b_pflichtsuva == 1) { yield return LohncodePerson.SUVA; yield return LohncodePerson.NBU; }
-            if (loa.b_pflichtuvgz == 1) { yield return LohncodePerson.UVGZ1; yield return LohncodePerson.UVGZ2; }
-            if (loa.b_pflichtktg == 1) { yield return LohncodePerson.KTG1; yield return LohncodePerson.KTG2; }
-            if (loa.b_pflichtbvg == 1) { yield return LohncodePerson.BVG; yield return LohncodePerson.BVG2; }
-            if (loa.b_pflichtpk == 1) yield return LohncodePerson.PK;
-            if (loa.b_pflichtkk == 1) yield return LohncodePerson.KK;
-            if (loa.b_pflichtsteuer == 1) yield return LohncodePerson.QST;
-        }
-
-        /// <summary>
-        /// Schreibt zu jedem Resultat einer versicherungspflichtigen Lohnart die Versicherungszuordnung (sal_jahrberkoord):
-        /// je Versicherungsart, für die die Person am Abrechnungsdatum einen Lohncode hat (sal_LohncodeMAHistMapping der
-        /// gültigen Lohncode-Historie), deren Versicherung, Art, Steuerung, Code und Historie.
-        /// </summary>
-        private void SchreibeVersicherungen(List<sal_jahr> zeilen, List<sal_lohnarten> lohnarten)
-        {
-            var zuordnungen = Session.ExecuteQuery("SELECT m.VersTyp, m.fk_versich, m.VersCtrl, m.VersCode, m.fk_lchist FROM sal_LohncodeMAHistMapping m "
-                + "INNER JOIN sal_lohncodeHist h ON h.key_lohncodeHist = m.fk_lchist WHERE h.fk_mitarbeiter = @p0 AND h.Von <= @p1 AND (h.Bis IS NULL OR h.Bis >= @p1)",
-                new[] { "p0", "p1" }, new object[] { Person?.key_mitarbeiter ?? 0, Datum }).ResultSet[0].Rows
-                .Where(r => r.Values[0] != null && !(r.Values[0] is DBNull))
-                .GroupBy(r => Convert.ToInt32(r.Values[0])).ToDictionary(g => g.Key, g => g.Last().Values);
-            if (!zuordnungen.Any())
-                return;
-            object Wert(object v) => v ?? DBNull.Value;
-            var loas = lohnarten.GroupBy(x => x.key.Key_Lohnart).ToDictionary(g => g.Key, g => g.First());
-            foreach (var zeile in zeilen)
-            {
-                if (!loas.TryGetValue(zeile.FK_Lohnart, out var loa))
-                    continue;
-                foreach (var typ in Versicherungen(loa).Where(t => zuordnungen.ContainsKey((int)t)))
-                {
-                    var z = zuordnungen[(int)typ];
-                    Session.ExecuteNonQuery("INSERT INTO sal_jahrberkoord (fk_jahr, fk_vers, VersTyp, VersCtrl, IsUeberschuss, Lohncode, fk_lchist) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6)",
-                        new[] { "p0", "p1", "p2", "p3", "p4", "p5", "p6" },
-                        new[] { zeile.Key_Jahr, Wert(z[1]), (int)typ, Wert(z[2]), false, Wert(z[3]), Wert(z[4]) });
-                }
-            }
         }
 
         /// <summary>Ob die Stelle im Lohnlauf gerechnet werden darf: aktiv, nicht gesperrt, im Monat angestellt, nicht fixiert.</summary>

@@ -71,7 +71,8 @@ namespace SM2.BIZ.Tests.Publishing
             var fehler = loer.BerechneJahresLohnlauf(ll, new System.Collections.Generic.List<SM2.BIZ.Model.StellPersKey> { new SM2.BIZ.Model.StellPersKey(stelle, ma.key_mitarbeiter) });
 
             Assert.Equal(new[] { ma.PersNr }, gemeldet);
-            Assert.Empty(fehler);
+            var eintrag = Assert.Single(fehler); // the position, without error
+            Assert.Equal((stelle, 0), (eintrag.FkPersStelle.Key_MaStelle, eintrag.ErrorTyp));
             Assert.True(Betrag(stelle, january, 6500) > 0); // January stays as it was
         }
 
