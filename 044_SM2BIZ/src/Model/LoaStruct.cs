@@ -98,13 +98,14 @@ namespace SM2.BIZ
         public string loblabetragbezeichnung2 { get; set; }
         public string loblabetragbezeichnung3 { get; set; }
         public int loblaeinheitblank { get; set; }
-        public double loblaeinheitfaktor { get; set; }
+        /// <summary>Salary-sheet factors of unit, rate and amount: a new wage type prints its figures as they are (1).</summary>
+        public double loblaeinheitfaktor { get; set; } = 1;
         public int loblaeinheitanzkomma { get; set; }
         public int loblaansatzblank { get; set; }
-        public double loblaansatzfaktor { get; set; }
+        public double loblaansatzfaktor { get; set; } = 1;
         public int loblaansatzanzkomma { get; set; }
         public int loblabetragblank { get; set; }
-        public double loblabetragfaktor { get; set; }
+        public double loblabetragfaktor { get; set; } = 1;
         public int loblabetraganzkomma { get; set; }
         public DateTime? fromdate { get; set; }
         public DateTime? todate { get; set; }

@@ -419,13 +419,13 @@ namespace SM2.BIZ.Model {
 		public string loblabetragbezeichnung2 { get; set; }
 		public string loblabetragbezeichnung3 { get; set; }
 		public int loblaeinheitblank { get; set; }
-		public double loblaeinheitfaktor { get; set; }
+		public double loblaeinheitfaktor { get; set; } = 1;
 		public int loblaeinheitanzkomma { get; set; }
 		public int loblaansatzblank { get; set; }
-		public double loblaansatzfaktor { get; set; }
+		public double loblaansatzfaktor { get; set; } = 1;
 		public int loblaansatzanzkomma { get; set; }
 		public int loblabetragblank { get; set; }
-		public double loblabetragfaktor { get; set; }
+		public double loblabetragfaktor { get; set; } = 1;
 		public int loblabetraganzkomma { get; set; }
 		/// <summary>
 		/// fromdate, todate and insertdate are nullable, and no method in this class reads or
