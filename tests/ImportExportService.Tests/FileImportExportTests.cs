@@ -119,5 +119,15 @@ namespace ImportExportService.Tests
             Assert.Equal(("CH5604835012345678009", "4835"), (rest.Konto.KontoNr, rest.Konto.BcNummer));
             Assert.Equal((new DateTime(2024, 2, 1), 60.0, false), (item.Stelle.Eintritt, item.Stelle.Pensum, item.Stelle.Aktiv));
         }
+        [Fact]
+        public void PreEnteredDataTemplate_HasTheImportsColumns()
+        {
+            var file = Path.Combine(_dir, "vorerfassung.csv");
+            ImpExpServiceProvider.GetVorerfassungWriter().Write(new List<Vorerfassung>(), new WriterOptions { File = file }, null, out var errors);
+
+            Assert.Empty(errors);
+            Assert.Equal("Mitarbeiter-Name;Mitarbeiter;Lohnart-Bezeichnung;Lohnart;Zusatzzeile;Einheit;Ansatz;gueltig_von;gueltig_bis;vortragen_bis;"
+                         + "einheitnull;ansatznull;Kostenstelle;FibuHaben;FibuSoll;FibuFreiText", File.ReadAllLines(file).Single().TrimStart('\uFEFF'));
+        }
     }
 }
