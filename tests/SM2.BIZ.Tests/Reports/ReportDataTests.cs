@@ -176,7 +176,7 @@ namespace SM2.BIZ.Tests.Reports
         [InlineData(ReportDataType.LohnartenRekapV2, true)]
         [InlineData(ReportDataType.LSEV2, false)]
         [InlineData(ReportDataType.BVGAbrechnungV2, true)]
-        [InlineData(ReportDataType.PKAbrechnungV2, false)]
+        [InlineData(ReportDataType.PKAbrechnungV2, true)]
         [InlineData(ReportDataType.AusbezahlteKiZuV2, true)]
         [InlineData(ReportDataType.QSTAbrechnungRekapV2, true)]
         [InlineData(ReportDataType.QSTBestätigung, true)]
@@ -277,6 +277,18 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(new System.DateTime(2026, 3, 1), rows[0].From);
             Assert.Equal(new System.DateTime(2026, 3, 31), rows[0].To);
             Assert.Equal(Zivilstand.Verh.DescriptionInLanguage(Language.DE), rows[0].CivilState);
+        }
+
+        [Fact]
+        public void PersonnelCreditorStatement_OfTheMonth_ListsTheDeductionsForTheHealthInsurance()
+        {
+            var (tables, variables) = _listAndLabels.GetDataProviderAsync(new ReportModel { ReportDataSource = ReportDataType.PKAbrechnungV2 }, Parameters(March()))
+                .GetAwaiter().GetResult();
+
+            var row = tables.Single().Rows.Cast<Payroll.DataAccess.Reports.DataProviders.PKAbrechnung.PKAbrechnungModel>().Single();
+            Assert.Equal(SalaryRunData.Meier, row.EmplKey);
+            Assert.Equal(-180, row.SalaryStatementAmount);
+            Assert.Equal("Krankenkasse", variables["Insurance-Name"]);
         }
 
         [Fact]

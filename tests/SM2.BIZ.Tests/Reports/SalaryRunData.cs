@@ -70,14 +70,15 @@ namespace SM2.BIZ.Tests.Reports
 
         internal const int March = 3;
 
-        // March 2026 (salary run 3): Meier's BVG-liable wage and BVG contribution and the child allowance paid through her
-        // family compensation fund in Zurich; Huber taxed at source in Bern (tax code A0N, 8 % of 5000).
+        // March 2026 (salary run 3): Meier's BVG-liable wage and BVG contribution, her health-insurance premium (personnel
+        // creditor) and the child allowance paid through her family compensation fund in Zurich; Huber taxed at source in Bern (tax code A0N, 8 % of 5000).
         private static void InsertMarch(ClientDatabase db)
         {
             db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
                        "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', @jahr)", Year(db));
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, b_abzug, TypJahresAuswertung) VALUES " +
                        "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
+                       "(5400, 1, N'5400', N'Krankenkasse', N'Caisse maladie', 0, 0, 1, 94), " +
                        "(5300, 1, N'5300', N'Quellensteuer', N'Impôt à la source', 0, 0, 1, 24), (50600, 1, N'50600', N'BVG-pflichtiger Lohn', N'Salaire LPP', 0, 1, 0, 40), " +
                        "(100300, 1, N'100300', N'QST-pflichtiger Lohn periodisch', N'Salaire soumis IS', 0, 1, 0, NULL), (100730, 1, N'100730', N'QST-Ansatz in %', N'Taux IS en %', 0, 1, 0, NULL)");
             // the client's standard insurances: Bern's withholding-tax office with its number and a 3 % commission, Zurich's fund
@@ -88,7 +89,7 @@ namespace SM2.BIZ.Tests.Reports
                        "WHERE v.kuerzel = N'FAKZH') WHERE key_mitarbeiter = 1");
             db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, Kinder, Sonderfall, fk_kanton, CHTage, FK_qst) " +
                        "SELECT 3, 2, 2, N'A0N', 0, 0, 4, 20, key_versicherung FROM sal_versicherungen WHERE kuerzel = N'QSTBE'");
-            MarchSalary(Meier, 1, 1000, 6200); MarchSalary(Meier, 1, 50600, 6200); MarchSalary(Meier, 1, 5200, -310); MarchSalary(Meier, 1, 3000, 215);
+            MarchSalary(Meier, 1, 1000, 6200); MarchSalary(Meier, 1, 50600, 6200); MarchSalary(Meier, 1, 5200, -310); MarchSalary(Meier, 1, 3000, 215); MarchSalary(Meier, 1, 5400, -180);
             MarchSalary(Huber, 2, 1000, 5000); MarchSalary(Huber, 2, 100300, 5000); MarchSalary(Huber, 2, 100730, 8); MarchSalary(Huber, 2, 5300, -400);
 
             void MarchSalary(int employee, int position, int salaryType, double amount) =>
