@@ -170,8 +170,8 @@ namespace SM2.BIZ.Tests.Reports
         [InlineData(ReportDataType.LohnlaufJournalRekapV2, true)]
         [InlineData(ReportDataType.DifferenzenListeV2, true)]
         [InlineData(ReportDataType.LohnblattPersonV2, true)]
-        [InlineData(ReportDataType.VorerfassungV2, false)]
-        [InlineData(ReportDataType.VorerfassungLohnartenV2, false)]
+        [InlineData(ReportDataType.VorerfassungV2, true)]
+        [InlineData(ReportDataType.VorerfassungLohnartenV2, true)]
         [InlineData(ReportDataType.LohnartenListeV2, true)]
         [InlineData(ReportDataType.LohnartenRekapV2, true)]
         [InlineData(ReportDataType.LSEV2, false)]
@@ -289,6 +289,21 @@ namespace SM2.BIZ.Tests.Reports
             Assert.Equal(SalaryRunData.Meier, row.EmplKey);
             Assert.Equal(-180, row.SalaryStatementAmount);
             Assert.Equal("Krankenkasse", variables["Insurance-Name"]);
+        }
+
+        [Fact]
+        public void PreEnteredData_OfTheRun_WithoutAWageTypeChosen_ListsEachEntry()
+        {
+            // the dialog's wage-type pickers give 0 when none is chosen: no limit
+            var rows = _reportDaten.GetReportData(Parameters(("MitarbeiterList", SalaryRunData.Employees), ("LohnLauf", SalaryRunData.Run), ("VonLoa", 0), ("BisLoa", 0),
+                ("Language", Language.DE)), ReportDataType.VorerfassungV2).Cast<Payroll.DataAccess.Reports.DataProviders.Vorerfassung.VorerfassungModel>().ToList();
+
+            var overtime = rows.Single();
+            Assert.Equal("Überstunden", overtime.BeforeCollectionPayCodeCaption);
+            Assert.Equal(10, overtime.BeforeCollectionUnit);
+            Assert.Equal(45, overtime.BeforeCollectionRate);
+            Assert.Empty(_reportDaten.GetReportData(Parameters(("LohnLauf", SalaryRunData.Run), ("VonLoa", 1000), ("BisLoa", 1100), ("Language", Language.DE)),
+                ReportDataType.VorerfassungV2).Cast<object>());
         }
 
         [Fact]

@@ -35,6 +35,9 @@ namespace SM2.BIZ.Tests.Reports
                        "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', @jahr)", Year(db));
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
             Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
+            // January's pre-entered data: 10 hours of overtime for Huber
+            db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart) VALUES (1200, 1, N'1200', N'Überstunden', N'Heures supplémentaires', 0, 0)");
+            db.Execute("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit, ansatz) VALUES (1, 1, 1200, 2, 1, 10, 45)");
             // the calculation of January reported one error for Huber
             db.Execute("INSERT INTO sal_lohnlauferrors (fk_lohnlauf, fk_pers, fk_persstelle, ErrorTyp, Details, Datum) VALUES (1, 2, 2, 10, N'Nettolohn weicht um 0.05 ab', '2026-01-25')");
             // February: Meier's monthly salary raised by 200
