@@ -26,6 +26,7 @@ namespace SM2.Forms.ReportLabels
         private GridControl gridControlLabels;
         private GridView gridViewLabels;
         private BarManager barManager1;
+        private BarDockControl barDockControlTop;
         private Bar bar1;
         private BarButtonItem barButtonItemAdd;
         private BarButtonItem barButtonItemEdit;
@@ -99,8 +100,12 @@ namespace SM2.Forms.ReportLabels
             barButtonItemAdd = new BarButtonItem { Caption = "Neu", Name = "barButtonItemAdd" };
             barButtonItemEdit = new BarButtonItem { Caption = Resources.General_Bearbeiten, Name = "barButtonItemEdit" };
             barButtonItemDelete = new BarButtonItem { Caption = Resources.General_Löschen, Name = "barButtonItemDelete" };
+            barDockControlTop = new BarDockControl { CausesValidation = false, Dock = DockStyle.Top, Name = "barDockControlTop" };
+            ((System.ComponentModel.ISupportInitialize)barManager1).BeginInit();
             SuspendLayout();
+            barManager1.DockControls.Add(barDockControlTop);
             barManager1.Form = this;
+            barDockControlTop.Manager = barManager1;
             barManager1.Bars.Add(bar1);
             barManager1.Items.AddRange(new BarItem[] { barButtonItemAdd, barButtonItemEdit, barButtonItemDelete });
             bar1.BarName = "Tools";
@@ -120,8 +125,10 @@ namespace SM2.Forms.ReportLabels
 
             gridViewLabels.OptionsBehavior.Editable = false;
             Controls.Add(gridControlLabels);
+            Controls.Add(barDockControlTop);
             Name = "MainReportLabelsForm";
             Size = new System.Drawing.Size(800, 500);
+            ((System.ComponentModel.ISupportInitialize)barManager1).EndInit();
             ResumeLayout(false);
         }
     }
