@@ -113,6 +113,9 @@ namespace Commons
         [LocalizedDescription("LohncodePerson_BVG2", typeof(Commons.Properties.Resources))]
         BVGBETR = BVG2,
         // Other names callers use for the same values.
-        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UV = NBU
+        AHVAGAnteil = AHV, bvgAnteilAG = BVG, BVGALMahnspesen = BVG2, BVGPlus = BVG2, VersBVGLPP = BVG, BVG_LAA_Eintritt = BVG, FakKollektiv = FAK, FamilienausgleichskasseDito = FAK, FakParitaet = FAKVERB, ArbeitgeberFamilienausgleichskasse = FAKVERB, UV = NBU,
+        // The names of the older ELM result forms.
+        AHV_IV_EO_ALV = AHV, KTGVersicherung_PrämienabteilungKTGAllgemein = KTG1, KTGVersicherung_PrämienabteilungKTGAlternativ = KTG2,
+        UVGVersicherung_PrämienabteilungUVG = SUVA, UVGVersicherung_PrämienabteilungUVAlternativ = NBU
     }
 }

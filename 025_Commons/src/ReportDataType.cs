@@ -168,5 +168,5 @@ public enum ReportDataType
     DataUvgUpdateResult = 100017,
     // The ELM declaration (its XML) under the names the ELM screens give it in their input parameters.
     XmlReportData = Brirelio_XML, Xml_UT8 = Brirelio_XML, Elm = Brirelio_XML, ELM_43 = Brirelio_XML, ELM_QST = Brirelio_XML,
-    REPORT_DATA_TYPE_STATISTIK_QST = Brirelio_XML, QuellensteinJahr = Brirelio_XML
+    REPORT_DATA_TYPE_STATISTIK_QST = Brirelio_XML, QuellensteinJahr = Brirelio_XML, BVGData = Brirelio_XML
 }

@@ -50,6 +50,8 @@ namespace CommonsUI
 			UpdateProgress = SetProgress, NotifyPersonCount = SetMax, UpdateMaxCount = SetMax,
 			// the name of the older ELM sender
 			Position = SetProgress,
+			// the names of the ELM wizards' report generation (Inc carries the position reached)
+			Inc = SetProgress, FileName = SetLabel, SetProgBarMaxValue = SetMax,
 		}
 
 		private IContainer components = null;

@@ -869,7 +869,7 @@ namespace DevExpress.Utils.Drawing { public enum ImageLayoutMode { Stretch } }
 namespace DevExpress.XtraVerticalGrid { public enum FindPanelVisibility { Never } }
 namespace DevExpress.XtraGrid.EditForm { public enum EditFormColumnCaptionLocation { Top } }
 namespace DevExpress.XtraGrid { public enum ColumnGroupInterval { DisplayText } }
-namespace DevExpress.XtraEditors { public enum StepProgressBarLayoutMode { FitItemsToWidth, UniformStretch } }
+namespace DevExpress.XtraEditors { public enum StepProgressBarLayoutMode { FitItemsToWidth, UniformStretch, Vertical, Lines } }
 namespace DevExpress.XtraEditors { public enum VistaCalendarInitialViewStyle { YearView } }
 namespace DevExpress.XtraBars.Navigation { public enum AccordionControlResizeMode { InnerResizeZone } }
 namespace DevExpress.XtraEditors { public enum TileControlScrollMode { ScrollButtons } }

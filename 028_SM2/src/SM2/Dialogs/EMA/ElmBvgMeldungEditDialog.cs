@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Commons;
 using CommonsUI.Controllers;
 using DevExpress.XtraEditors;
 using SM2.BIZ.Dao;

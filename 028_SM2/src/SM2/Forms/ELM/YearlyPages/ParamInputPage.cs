@@ -270,13 +270,13 @@ namespace SM2.Forms.ELM.YearlyPages
             }
             else
             {
-                uart = checkEditAHV.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.AHV : 0;
-                uart |= checkEditUVG.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.UVG : 0;
-                uart |= checkEditSteuer.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.QST : 0;
-                uart |= checkEditKTG.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.KTG : 0;
-                uart |= checkEditFAK.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.FAK : 0;
-                uart |= checkEditUVGZ.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.UVGZ : 0;
-                uart |= checkEditGrenzgänger.Checked ? (uint)SM2.Serializers.BrirelioAuswahl.QSTGrenzgänger : 0;
+                uart = checkEditAHV.Checked ? (uint)Commons.BrirelioAuswahl.AHV : 0;
+                uart |= checkEditUVG.Checked ? (uint)Commons.BrirelioAuswahl.UVG : 0;
+                uart |= checkEditSteuer.Checked ? (uint)Commons.BrirelioAuswahl.QST : 0;
+                uart |= checkEditKTG.Checked ? (uint)Commons.BrirelioAuswahl.KTG : 0;
+                uart |= checkEditFAK.Checked ? (uint)Commons.BrirelioAuswahl.FAK : 0;
+                uart |= checkEditUVGZ.Checked ? (uint)Commons.BrirelioAuswahl.UVGZ : 0;
+                uart |= checkEditGrenzgänger.Checked ? (uint)Commons.BrirelioAuswahl.QSTGrenzgänger : 0;
 
                 // Nothing ticked: an error is shown and null returned, so callers must handle
                 // null.
