@@ -67,9 +67,17 @@ namespace CommonsUI.UserControls
             return gridLookUpEdit1;
         }
 
-        public void SelectionChangedAction(Action<int?> action)
+        public XtraUserControlJahrSelektion2 SelectionChangedAction(Action<int?> action)
         {
             _actionChanged = action;
+            return this;
+        }
+
+        /// <summary>Runs before another year is chosen; setting Cancel keeps the current one.</summary>
+        public XtraUserControlJahrSelektion2 SelectionChangingAction(Action<ChangingEventArgs> action)
+        {
+            gridLookUpEdit1.EditValueChanging += (sender, e) => action?.Invoke(e);
+            return this;
         }
 
         #endregion

@@ -45,7 +45,7 @@ namespace SM2.Forms.ELM
             new MouseScrollController(this);
             // Stays disabled until the year selector first reports a change.
             barButtonItemSearch.Enabled = false;
-            _splitGridController = new GridWithActionsController<AhvSplitView>(gridControlSplits, SessionManager.Current)
+            _splitGridController = (GridWithActionsController<AhvSplitView>)new GridWithActionsController<AhvSplitView>(gridControlSplits, SessionManager.Current)
                 .EditAction(barButtonItemEditSplit, DoEditSplit)
                 .DeleteAction(barButtonItemDeleteSplit, DoDeleteSplit)
                 .DataSourceAction(LoadSplits)
