@@ -25,7 +25,6 @@ using SM2.Forms;
 using SM2.UIModel;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using Label = Commons.API.Label;
 using SM2.BIZ.Dao;
 using SM2.Properties;
 using System;
@@ -67,7 +66,7 @@ namespace SM2.Dialogs
                 .DataSourceAction(LoadLohnarten)
                 .Initialize(false);
 
-            _splitGridController = new GridWithActionsController<IAhvSplitItem>(gridControlAufteilung, SessionManager.Current)
+            _splitGridController = (GridWithActionsController<IAhvSplitItem>)new GridWithActionsController<IAhvSplitItem>(gridControlAufteilung, SessionManager.Current)
                 .InsertAction(barButtonItemAddSplit, DoInsertSplit)
                 .EditAction(barButtonItemEditSplit, DoEditSplit)
                 .DeleteAction(barButtonItemDeleteSplit, DoDeleteSplit)

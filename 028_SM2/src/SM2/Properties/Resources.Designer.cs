@@ -11460,6 +11460,24 @@ namespace SM2.Properties {
         }
 
         /// <summary>
+        ///   Looks up a localized string similar to KTG.
+        /// </summary>
+        public static string KtgSummaryGenerator_DomainTitle_KTG {
+            get {
+                return ResourceManager.GetString("KtgSummaryGenerator_DomainTitle_KTG", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to KTG Beträge.
+        /// </summary>
+        public static string KtgSummaryGenerator_KTGBeträge_KTG_Beträge {
+            get {
+                return ResourceManager.GetString("KtgSummaryGenerator_KTGBeträge_KTG_Beträge", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to UVG.
         /// </summary>
         public static string UvgSummaryGenerator_DomainTitle_UVG {

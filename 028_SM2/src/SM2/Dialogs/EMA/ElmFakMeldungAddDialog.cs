@@ -141,7 +141,7 @@ namespace SM2.Dialogs.EMA
       PersBrowserStruct s = mitarbeiterSelector1.GetSelected()!;
       // The workplace location is looked up at Ema.Date, not at the picked date, and is used only
       // for the leave canton.
-      BURStelleOrtschaft? burOrtschaft = _burStelleDao.GetBUROrtschaft(s.FK_Stelle_Key, Ema.Date);
+      BURStelleOrtschaft? burOrtschaft = _burStelleDao.GetBUROrtschaft(s.FK_Stelle_Key.GetValueOrDefault(), Ema.Date);
 
       Ema.FkEmployeeId = s.key_mitarbeiter;
       Ema.FkEmploymentId = s.FK_Stelle_Key;

@@ -176,7 +176,7 @@ namespace SM2.Dialogs.EMA
     {
       PersBrowserStruct s = mitarbeiterSelector1.GetSelected()!;
       // The location is looked up at Ema.Date, which this dialog never changes.
-      BURStelleOrtschaft? burOrtschaft = _burStelleDao.GetBUROrtschaft(s.FK_Stelle_Key, Ema.Date);
+      BURStelleOrtschaft? burOrtschaft = _burStelleDao.GetBUROrtschaft(s.FK_Stelle_Key.GetValueOrDefault(), Ema.Date);
 
       Ema.FkEmployeeId = s.key_mitarbeiter;
       Ema.FkEmploymentId = s.FK_Stelle_Key;

@@ -1,4 +1,3 @@
-using SM2.BIZ.ELM.Model;
 using SM2.Properties;
 
 namespace SM2.Forms.ELM
