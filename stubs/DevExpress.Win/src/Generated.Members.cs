@@ -447,7 +447,7 @@ namespace DevExpress.XtraEditors.Repository
 {
     public partial class RepositoryItemCheckEdit
     {
-        public object Enabled { get; set; }
+        public bool Enabled { get; set; } = true;
         public RepositoryItemCheckEditImageOptions ImageOptions { get; } = new RepositoryItemCheckEditImageOptions();
         public int RadioGroupIndex { get; set; }
     }

@@ -228,7 +228,7 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item, bool beginGroup) : this(item) { BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, bool beginGroup) : this(item, beginGroup) { }
         public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, BarItemPaintStyle paintStyle) : this(item) { PaintStyle = paintStyle; }
-        public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool userWidth, int width, string keyTip, BarItemPaintStyle paintStyle) : this(item, beginGroup) { PaintStyle = paintStyle; }
+        public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool userWidth, int width, object keyTipOrGlyph, BarItemPaintStyle paintStyle) : this(item, beginGroup) { PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines defines, BarItem item, string caption, bool beginGroup, bool visible, bool userWidth, int width, Image glyph, BarItemPaintStyle paintStyle, string keyTip, string dropDownKeyTip) : this(item, beginGroup) { PaintStyle = paintStyle; }
         public BarItem Item { get; }
         public bool BeginGroup { get; set; }
