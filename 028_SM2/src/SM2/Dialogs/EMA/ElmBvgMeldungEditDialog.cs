@@ -19,7 +19,7 @@ namespace SM2.Dialogs.EMA {
             _mouseController = new MouseScrollController(this);
 
             mitarbeiterSelector1.Readonly();
-            versicherungsTypeControl1.Readonly(withEvents: true);
+            versicherungsTypeControl1.Readonly();
             versicherungsTypeControl1.DontAllowNulls();
             bvgChangeTypeControl1.Select();
             bvgChangeTypeControl1.DontAllowNulls();
