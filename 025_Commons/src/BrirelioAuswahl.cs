@@ -46,7 +46,7 @@ namespace Commons
         Quellensteuer = QST, QuellenstBundes = QST, QSt = QST, ELM50_QST = QST, QSTNEW = QST,
         TaxCrossborder = GRENZGÄNGER, TAC = GRENZGÄNGER, QSTGrenzgänger = GRENZGÄNGER,
         Kinderzulagen = FAK, Familienausgleich = FAK, ELM50_FAK = FAK, FAKNEW = FAK, Krankentaggeld = KTG, ELM50_KTG = KTG,
-        ELM50_AHV = AHV, ELM50_UVG = UVG, ELM50_UVGZ = UVGZ, ELM_4_3 = EA, Brirelio_Declaration = QST,
+        ELM50_AHV = AHV, ELM50_UVG = UVG, ELM50_UVGZ = UVGZ, ELM_4_3 = EA, Brirelio_Declaration = QST, AHVUploadData = AHV,
         Lohnausweis = STEUER, KollektivLohnausweis = STEUER, ELMAbrechnungssteuern = STEUER, ELM50_TAXACCOUNTINGDATA = STEUER, Unterjahr = STEUER
     }
 }

@@ -24,6 +24,9 @@ namespace SM2.BIZ
             return ToModels(rows);
         }
 
+        /// <summary>All stored results, newest declaration first.</summary>
+        public List<ElmResultModel> Data() => Data(true);
+
         /// <summary>The results of one domain, newest declaration first.</summary>
         public List<ElmResultModel> Data(BrirelioAuswahl domain)
         {
