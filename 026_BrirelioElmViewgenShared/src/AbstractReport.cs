@@ -28,7 +28,13 @@ namespace Brirelio.Elm.Viewgen.Shared
         protected AbstractReport()
         {
             string resPathBase = Regex.Match(GetStylesheet(), @"(.*)\..*\.xsl$", RegexOptions.IgnoreCase).Groups[1].Value;
-            resolver = new XmlResourceResolver(typeof(IPlugin), resPathBase);
+            resolver = new XmlResourceResolver(GetResourceType(), resPathBase);
+        }
+
+        /// <summary>A type whose assembly and namespace hold the report's embedded Xsl.* resources.</summary>
+        protected virtual Type GetResourceType()
+        {
+            return typeof(IPlugin);
         }
 
         public abstract string GetStylesheet();

@@ -24,6 +24,8 @@ namespace Brirelio.Elm.Viewgen.Shared
             if (GlobalFontSettings.FallbackFontResolver == null)
                 GlobalFontSettings.FallbackFontResolver = new FailsafeFontResolver();
 
+            // The transformation writes adjacent text nodes; XPath would see only the first of each run.
+            fo.Normalize();
             var document = new PdfDocument();
             var font = new XFont("Arial", FontSize);
             PdfPage page = null;

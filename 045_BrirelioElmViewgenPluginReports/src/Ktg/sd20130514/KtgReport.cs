@@ -1,0 +1,12 @@
+using Brirelio.Elm.Viewgen.Shared;
+
+namespace Brirelio.Elm.Viewgen.Plugin.Report.Ktg.sd20130514
+{
+	public class KtgReport : AbstractKtgReport
+	{
+		public override Brirelio.Elm.Viewgen.Shared.Version GetSupportedVersion()
+		{
+			return Brirelio.Elm.Viewgen.Shared.Version.NS20130514;
+		}
+	}
+}
