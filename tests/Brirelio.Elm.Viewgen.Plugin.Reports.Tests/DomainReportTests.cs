@@ -2,6 +2,8 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20200220;
+using Brirelio.Elm.Viewgen.Plugin.Report.Qst;
+using Brirelio.Elm.Viewgen.Plugin.Report.Qst.sd20200220;
 using Brirelio.Elm.Viewgen.Shared;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.Content;
@@ -25,6 +27,20 @@ namespace Brirelio.Elm.Viewgen.Plugin.Reports.Tests
             "<sd:SalaryTotals><sd:AHV-AVS-Totals><sd:AHV-AVS-Total institutionIDRef='AHV1'><sd:TotalAHV-AVS-Incomes>6500.00</sd:TotalAHV-AVS-Incomes></sd:AHV-AVS-Total></sd:AHV-AVS-Totals></sd:SalaryTotals>" +
             "</sd:Company><sd:GeneralSalaryDeclarationDescription><sd:AccountingPeriod>2026-01</sd:AccountingPeriod></sd:GeneralSalaryDeclarationDescription></sd:SalaryDeclaration>";
 
+        private const string TaxAtSource =
+            "<sd:SalaryDeclaration xmlns:sd='http://www.brirelio.ch/schema/sd/20200220/SalaryDeclaration'><sd:Company><sd:Staff>" +
+            "<sd:Person><sd:Particulars><sd:Lastname>Muster</sd:Lastname></sd:Particulars><sd:TaxAtSourceSalaries><sd:TaxAtSourceSalary institutionIDRef='QST1'>" +
+            "<sd:CurrentMonth>2026-01</sd:CurrentMonth><sd:Current><sd:TaxAtSource>650.00</sd:TaxAtSource></sd:Current></sd:TaxAtSourceSalary></sd:TaxAtSourceSalaries></sd:Person>" +
+            "<sd:Person><sd:Particulars><sd:Lastname>Beispiel</sd:Lastname></sd:Particulars><sd:TaxAtSourceSalaries><sd:TaxAtSourceSalary institutionIDRef='QST2'>" +
+            "<sd:CurrentMonth>2026-01</sd:CurrentMonth><sd:Current><sd:TaxAtSource>300.00</sd:TaxAtSource></sd:Current></sd:TaxAtSourceSalary></sd:TaxAtSourceSalaries></sd:Person></sd:Staff>" +
+            "<sd:Institutions><sd:TaxAtSource institutionID='QST1'><sd:CantonID>ZH</sd:CantonID></sd:TaxAtSource><sd:TaxAtSource institutionID='QST2'><sd:CantonID>BE</sd:CantonID></sd:TaxAtSource></sd:Institutions>" +
+            "</sd:Company></sd:SalaryDeclaration>";
+
+        private static ViewgenDocument Document(string xml)
+        {
+            return new ViewgenDocument(new MemoryStream(Encoding.UTF8.GetBytes(xml)), "test.xml");
+        }
+
         /// <summary>The text lines of the PDF (the renderer writes each line with one Tj).</summary>
         private static string PdfText(byte[] pdf)
         {
@@ -38,10 +54,9 @@ namespace Brirelio.Elm.Viewgen.Plugin.Reports.Tests
         [Fact]
         public void AhvReport_RendersTheDeclarationsAhvFiguresAsPdf()
         {
-            var vd = new ViewgenDocument(new MemoryStream(Encoding.UTF8.GetBytes(Declaration)), "test.xml");
             var output = new MemoryStream();
 
-            new AhvReportFacade().Invoke(vd, new[] { "-l", "DE" }, output);
+            new AhvReportFacade().Invoke(Document(Declaration), new[] { "-l", "DE" }, output);
 
             var text = PdfText(output.ToArray());
             Assert.Contains("AHV-Lohnbescheinigung", text);
@@ -50,6 +65,21 @@ namespace Brirelio.Elm.Viewgen.Plugin.Reports.Tests
             Assert.Contains("Periode: 2026-01-01 - 2026-01-31", text);
             Assert.Contains("AHV-AVS-Income: 6500.00", text);
             Assert.Contains("TotalAHV-AVS-Incomes: 6500.00", text);
+        }
+
+        [Fact]
+        public void QstReport_OnePdfPerCanton_ListsThatCantonsPersonsOnly()
+        {
+            var vd = Document(TaxAtSource);
+            var kantone = QstUtils.GetKantone(vd);
+
+            Assert.Equal(new[] { "ZH", "BE" }, kantone.Select(k => k.InsuranceID));
+            var output = new MemoryStream();
+            new QstReportFacade().Invoke(vd, new[] { "-l", "DE", "-c", kantone[1].InsuranceID }, output);
+            var text = PdfText(output.ToArray());
+            Assert.Contains("Beispiel", text);
+            Assert.Contains("TaxAtSource: 300.00", text);
+            Assert.DoesNotContain("Muster", text);
         }
     }
 }

@@ -1,9 +1,10 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!--
   Common templates of the domain reports. "domain-report" lists one domain of a salary declaration as fo:blocks:
-  the report's title, the company, the accounting period, then per institution of the domain (or once, for a
-  domain without institutions or without a canton filter) the institution, the persons with their salary elements of that institution
-  (period and figures) and the institution's totals. Elements are matched by local name, so the declaration
+  the report's title, the company, the accounting period, then per institution of the domain the institution, the
+  persons with their salary elements of that institution (period and figures) and the institution's totals; a
+  declaration without institutions of the domain lists all persons and totals once ($canton, the QST report's
+  canton, keeps only that canton's tax office). Elements are matched by local name, so the declaration
   versions sd20130514 and sd20200220 are read alike. Texts come from the report's messages file in $language.
 -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:fo="http://www.w3.org/1999/XSL/Format">
