@@ -55,7 +55,20 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Qst
 			else if (parser.ParseArguments(args, opt))
 				GetReport().GenerateAsFile(vd, GenerateReportInfo(vd, opt));
 			else
-				writer.WriteLine("Invalid parameters for specified plugin: " + string.Join(" ", args));
+			{
+				writer.WriteLine("Invalid parameters for specified plugin:");
+				writer.Write(GetUsageString());
+			}
+		}
+
+		//**********************************************************************
+
+		public override string GetUsageString()
+		{
+			CommandLine.Text.HelpText help = new CommandLine.Text.HelpText("Plug-In " + GetDescription() + " (" + GetName() + "), version " + GetVersion()
+				+ ", namespace " + VersionUtils.GetSalaryDeclarationNS(GetSupportedVersion()));
+			help.AddOptions(new QstOptions());
+			return help;
 		}
 
 		//**********************************************************************
