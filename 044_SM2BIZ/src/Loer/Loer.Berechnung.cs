@@ -179,9 +179,6 @@ namespace SM2.BIZ
 
             LadeStelle();
             var lohnarten = new Lohnart().Data(true).Where(x => x.b_nichtrechnen != 1 && x.loastatus != 0).ToList();
-            // Option "Quellensteuer nicht berechnen" (Berechnungsoptionen): ohne die Lohnarten mit QST-Typ
-            if (string.Equals(new ConfigDao().GetValue(ConfigKeys.QstBerechungInactiveKeyKey, Session), "True", StringComparison.OrdinalIgnoreCase))
-                lohnarten = lohnarten.Where(x => x.QSTTyp == null).ToList();
             if (_ll.FK_lohnlauf_template is int template)
             {
                 // Speziallohnlauf: nur die Lohnarten der Vorlage
