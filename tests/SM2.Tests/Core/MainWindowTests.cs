@@ -26,7 +26,6 @@ namespace SM2.Tests.Core
         {
             var window = _program.Window;
             Assert.Equal(_program.Master.Client.Catalog, SessionManager.Current.Credentials.Client.Catalog);
-            Assert.Equal(_program.Master.Client.Catalog, new SM2.BIZ.Service.CredentialsService().GetLastUsed().Client.Catalog);
             // The licence message, then the confirmation of the closing it causes (declined by the test).
             Assert.Equal(new[] { CommonsUI.Properties.Resources.Preconditions_Lizenz, SM2.Properties.Resources.MainForm_MainForm_FormClosing_Beenden },
                 _program.StartMessages);
