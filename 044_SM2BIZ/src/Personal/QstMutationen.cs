@@ -77,6 +77,25 @@ namespace SM2.BIZ
     /// <summary>Die Quellensteuer-Mutationen der Mitarbeiter (sal_mitarbQstELM).</summary>
     public class MitarbQstDao
     {
+        /// <summary>
+        /// Markiert die QST-Mutationen des Monats des Lohnlaufs (Gültig ab im Abrechnungsmonat, sonst die des Lohnlaufs) als
+        /// übermittelt, nachdem die monatliche QST-Meldung verschickt ist; sie werden nicht nochmals gemeldet.
+        /// </summary>
+        public static void SetzeAlleaufUebermittelt(int salaryCycle)
+        {
+            var session = XpoDefault.Session;
+            var ll = session.GetObjectByKey<sal_firmaLohnlaeufe>(salaryCycle);
+            if (ll == null)
+                return;
+            var monat = new DateTime(ll.abrechnungsdatum.Year, ll.abrechnungsdatum.Month, 1);
+            foreach (var m in session.Query<sal_mitarbQstELM>().ToList().Where(x => !x.Gesendet &&
+                         (x.fk_lohnlauf?.key_Lohnlauf == salaryCycle || (x.Gueltig_ab.HasValue && x.Gueltig_ab.Value.Date >= monat && x.Gueltig_ab.Value.Date <= monat.AddMonths(1).AddDays(-1)))))
+            {
+                m.Gesendet = true;
+                m.Save();
+            }
+        }
+
         public sal_mitarbQstELM ByPk(Session session, int key)
         {
             return key > 0 ? (session ?? XpoDefault.Session).GetObjectByKey<sal_mitarbQstELM>(key) : null;
