@@ -1,0 +1,65 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using Payroll.Model;
+using SM2.BIZ.Model;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Employees
+{
+    // Rules the personnel pages rest on: an organisation code set in a salary run holds in the later runs until changed,
+    // and children taken off the page's list are deleted when the person is saved.
+    public class EmployeeRulesTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ClientDatabase _db;
+
+        public EmployeeRulesTests(ClientDatabase db)
+        {
+            _db = db;
+        }
+
+        private int NeuerMitarbeiter(string persNr)
+        {
+            var p = new PersStruct { PersNr = persNr, Name = "Keller", Vorname = "Urs", GebDatum = new DateTime(1975, 7, 7) };
+            new Mitarbeiter().Save(p);
+            return p.Key_mitarbeiter;
+        }
+
+        [Fact]
+        public void OrganisationCodeHoldsInLaterRunsUntilChanged()
+        {
+            var mai = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-05-31', 0)"));
+            var juni = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-06-30', 0)"));
+            var code = Convert.ToInt32(_db.Execute("INSERT INTO sal_orgcodes (kuerzel, Bezeichnung0) OUTPUT INSERTED.key_orgcode VALUES (N'VK', @b)", new SqlParameter("@b", "Verkauf")));
+            var stelle = 9001;
+            var dao = new MitarbeiterOrgCode();
+
+            Assert.Null(dao.Data(stelle, mai));
+            dao.Save(stelle, mai, code);
+            Assert.Equal("VK", dao.Data(stelle, juni).kuerzel);
+            Assert.Null(dao.Data(stelle, mai - 1));
+
+            dao.Delete(stelle, mai);
+            Assert.Null(dao.Data(stelle, juni));
+        }
+
+        [Fact]
+        public void ChildrenRemovedFromTheListAreDeletedOnSave()
+        {
+            var key = NeuerMitarbeiter("401");
+            var dao = new MitarbeiterKinderDao();
+            dao.Save(new List<MitKinderModel>
+            {
+                new MitKinderModel { kindnr = 1, name = "Keller", vorname = "Lea", gebdatum = new DateTime(2015, 1, 1) },
+                new MitKinderModel { kindnr = 2, name = "Keller", vorname = "Tim", gebdatum = new DateTime(2017, 1, 1) }
+            }, key);
+
+            var kinder = dao.DataModel(key);
+            kinder.RemoveAll(x => x.vorname == "Lea");
+            dao.Save(kinder, key);
+
+            Assert.Equal(new[] { "Tim" }, dao.DataModel(key).Select(x => x.vorname.Trim()).ToArray());
+        }
+    }
+}
