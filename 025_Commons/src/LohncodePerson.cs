@@ -119,6 +119,9 @@ namespace Commons
         XtraUserControlMitarbeiterUVGZundR_KTG = Lohncode_UVGZ_ZUS_MALADIE, XtraUserControlMitarbeiterKTG_Tage = Lohncode_KTG,
         XtraUserControlMitarbeiterKTG_Tage_ZundR = Lohncode_KTG_ZUS_MALADIE, XtraUserControlMitarbeiterBVG = Lohncode_BVG,
         XtraUserControlMitarbeiterBVG_R = Lohncode_BVG_ZUS_MALADIE, XtraUserControlMitarbeiterPK = Lohncode_PK, XtraUserControlMitarbeiterKK = Lohncode_KK,
-        XtraUserControlMitarbeiterQSTSteuer = QSTCode
+        XtraUserControlMitarbeiterQSTSteuer = QSTCode,
+        // The names of the older ELM result forms.
+        AHV_IV_EO_ALV = AHV, KTGVersicherung_PrämienabteilungKTGAllgemein = KTG1, KTGVersicherung_PrämienabteilungKTGAlternativ = KTG2,
+        UVGVersicherung_PrämienabteilungUVG = SUVA, UVGVersicherung_PrämienabteilungUVAlternativ = NBU
     }
 }

@@ -2398,6 +2398,27 @@ INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_r
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (67, 6, 9, 1, N'std_elm_ahvausweis', N'std_elm_ahvausweis', '2026-01-01', NULL, 100011, 67, 1, 1, N'AHV-Versicherungsausweis');
 INSERT INTO [dbo].[sal_report] ([key_report], [FK_sal_repcategory_id], [FK_sal_repsubcategory_id], [fk_sprache], [name], [file_name], [modified], [report_fileSM2], [reportDataSource], [sortorder], [originalreport], [Enabled], [Reportname0]) VALUES (68, 6, 9, 1, N'std_elm_qstuebersicht', N'std_elm_qstuebersicht', '2026-01-01', NULL, 100012, 68, 1, 1, N'Quellensteuer-Übersicht (ELM)');
 GO
+-- The standard texts of the salary sheet (020 LohnblattPerson reads them by key; Bezeichnung0-3: German, French,
+-- Italian, English). The user edits his own texts on the report-labels page; standard texts stay as delivered.
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Title', N'Lohnabrechnung', N'Décompte de salaire', N'Conteggio salariale', N'Payslip', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Department.Title', N'Abteilung', N'Département', N'Reparto', N'Department', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Nr.Title', N'Nr.', N'N°', N'N.', N'No.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Description.Title', N'Bezeichnung', N'Désignation', N'Descrizione', N'Description', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Rate.Title', N'Ansatz', N'Taux', N'Tasso', N'Rate', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Amount.Title', N'Betrag', N'Montant', N'Importo', N'Amount', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryPosition.Unity.Title', N'Anzahl', N'Nombre', N'Quantità', N'Quantity', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.Nr.Title', N'Personal-Nr.', N'N° du personnel', N'N. del personale', N'Employee no.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.Shortname.Title', N'Kürzel', N'Abréviation', N'Sigla', N'Short name', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Employee.SocialNr.Title', N'AHV-Nr.', N'N° AVS', N'N. AVS', N'OASI no.', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryCycle.CalcDate.Title', N'Abrechnungsdatum', N'Date du décompte', N'Data del conteggio', N'Payroll date', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.SalaryCycle.ValueDate.Title', N'Valutadatum', N'Date de valeur', N'Data valuta', N'Value date', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.Text', N'Auszahlung', N'Versement', N'Pagamento', N'Payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.NoPayments.Text', N'Keine Auszahlung', N'Aucun versement', N'Nessun pagamento', N'No payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.BankType.Text', N'Überweisung', N'Virement', N'Bonifico', N'Transfer', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Salarysheet.Payment.CashType.Text', N'Barauszahlung', N'Paiement en espèces', N'Pagamento in contanti', N'Cash payment', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Common.Page', N'Seite', N'Page', N'Pagina', N'Page', 1)
+INSERT INTO [dbo].[sal_report_label] ([Key], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [Standard]) VALUES (N'Common.Employee.Pensum', N'Pensum', N'Taux d''occupation', N'Grado d''occupazione', N'Workload', 1)
+GO
 -- Salary-run journal (020 LohnlaufJournal; the salary sheet and its rekap read it too): one row per calculated
 -- salary position of sal_jahr, with its salary type (names and salary-sheet settings in four languages), run,
 -- employee (pay-slip address), position, the position's newest workplace (BUR) and the company. The salary-sheet
@@ -2505,6 +2526,12 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
     LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
     o.key_plzortnr AS EmplCityKey, o.plz AS EmplZIP, o.ort AS EmplCity, o.kt AS EmplState, o.land AS EmplCountry,
+    m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort,
+    s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, m.TechEintritt AS EmplTechnicalEntrance,
+    sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
+    m.fk_muttersprache AS EmplNativeLanguageKey, ms.kuerzel AS EmplNativeLanguageShort, ms.Bezeichnung0 AS EmplNativeLanguageL1, ms.Bezeichnung1 AS EmplNativeLanguageL2, ms.Bezeichnung2 AS EmplNativeLanguageL3, ms.Bezeichnung3 AS EmplNativeLanguageL4,
+    m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
+    m.persinfo1 AS EmplInfoField1, m.persinfo2 AS EmplInfoField2, m.persinfo3 AS EmplInfoField3, m.persinfo4 AS EmplInfoField4, m.persinfo5 AS EmplInfoField5, m.persinfo6 AS EmplInfoField6,
     s.Key_MaStelle AS JobKey, st.bezeichnung0 AS JobL1, st.bezeichnung1 AS JobL2, st.bezeichnung2 AS JobL3, st.bezeichnung3 AS JobL4, s.Stelle_Aktiv AS JobActive,
     s.FK_Abteilung AS JobDepartmentKey, ab.bezeichnung0 AS JobDepartmentL1, ab.bezeichnung1 AS JobDepartmentL2, ab.bezeichnung2 AS JobDepartmentL3, ab.bezeichnung3 AS JobDepartmentL4,
     s.Stelle_Eintritt AS JobEntranceDate, s.Stelle_Austritt AS JobLeaveDate, s.Stelle_Pensum AS JobWorkload, s.StelleSortierung AS JobSort, s.Jahreslohn AS JobYearSalary,
@@ -2531,6 +2558,8 @@ LEFT JOIN sal_mitarbeiteradressen a ON a.fk_mitarbeiter = m.key_mitarbeiter AND 
 LEFT JOIN sal_ortschaften o ON o.key_plzortnr = a.fk_plzort
 LEFT JOIN sal_Titel ti ON ti.Key_Titel = m.FK_Titel
 LEFT JOIN sal_anreden an ON an.key_anrede = m.FK_Anrede
+LEFT JOIN sal_Sprachen sp ON sp.Key_Sprache = ISNULL(m.FK_Sprache, 1)
+LEFT JOIN sal_Sprachen ms ON ms.Key_Sprache = m.fk_muttersprache
 LEFT JOIN sal_firma f ON f.key_firma = b.FK_Firma
 LEFT JOIN sal_ortschaften fo ON fo.key_plzortnr = f.fk_plzortnr
 GO

@@ -107,6 +107,42 @@ namespace SM2.BIZ
             return ok;
         }
 
+        /// <summary>Vor der Berechnung einer Person des Jahreslohnlaufs.</summary>
+        public event Action<Model.PersStruct> ProgressPersonChanged;
+
+        /// <summary>
+        /// Berechnet die Stellen der Liste im Lohnlauf <paramref name="lohnlauf"/> (z.B. dem des Jahresabschlusses) und gibt
+        /// für jede ihre Fehler dieses Lohnlaufs zurück, eine Stelle ohne Fehler als Eintrag ohne Fehlertyp.
+        /// </summary>
+        public List<LohnLaufErrorDao.LohnlaufError> BerechneJahresLohnlauf(sal_firmaLohnlaeufe lohnlauf, List<Model.StellPersKey> stellen)
+        {
+            _stop = false;
+            var resultat = new List<LohnLaufErrorDao.LohnlaufError>();
+            var i = 0;
+            foreach (var item in stellen)
+            {
+                if (_stop)
+                    break;
+                ProgressChangedAll?.Invoke(stellen.Count, i++);
+                ProgressPersonChanged?.Invoke(Mitarbeiter.Data(item.PersKey));
+                Berechne(item.StellKey, item.PersKey, lohnlauf.key_Lohnlauf);
+                var fehler = _errorDao.DataAll(lohnlauf.key_Lohnlauf)
+                    .Where(x => x.FkPersStelle?.Key_MaStelle == item.StellKey && x.FkPers?.key_mitarbeiter == item.PersKey)
+                    .Select(x => new LohnLaufErrorDao.LohnlaufError(x)).ToList();
+                resultat.AddRange(fehler.Any() ? fehler : new List<LohnLaufErrorDao.LohnlaufError>
+                {
+                    new LohnLaufErrorDao.LohnlaufError
+                    {
+                        FkLohnlauf = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf.key_Lohnlauf),
+                        FkPers = Session.GetObjectByKey<sal_mitarbeiter>(item.PersKey),
+                        FkPersStelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(item.StellKey)
+                    }
+                });
+            }
+            ProgressChangedAll?.Invoke(stellen.Count, stellen.Count);
+            return resultat;
+        }
+
         /// <summary>Berechnet eine Stelle im aktuellen Lohnlauf.</summary>
         public BerechnungErrors Berechne(int stellenKey, int persKey) => Berechne(stellenKey, persKey, -1);
 
@@ -135,12 +171,17 @@ namespace SM2.BIZ
 
             Session.ExecuteNonQuery("DELETE FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_PersStelle = @p1",
                 new[] { "p0", "p1" }, new object[] { llKey, stellenKey });
+            // die Versicherungszuordnungen gelöschter Resultate (auch früher gelöschter Lohnläufe)
+            Session.ExecuteNonQuery("DELETE FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)");
             Session.DropIdentityMap();
             _stelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stellenKey);
             _ll = Session.GetObjectByKey<sal_firmaLohnlaeufe>(llKey);
 
             LadeStelle();
             var lohnarten = new Lohnart().Data(true).Where(x => x.b_nichtrechnen != 1 && x.loastatus != 0).ToList();
+            // Option "Quellensteuer nicht berechnen" (Berechnungsoptionen): ohne die Lohnarten mit QST-Typ
+            if (string.Equals(new ConfigDao().GetValue(ConfigKeys.QstBerechungInactiveKeyKey, Session), "True", StringComparison.OrdinalIgnoreCase))
+                lohnarten = lohnarten.Where(x => x.QSTTyp == null).ToList();
             if (_ll.FK_lohnlauf_template is int template)
             {
                 // Speziallohnlauf: nur die Lohnarten der Vorlage
@@ -178,6 +219,8 @@ namespace SM2.BIZ
             _ll.berechnet_von = SessionManager.Current?.LoggedInUser?.Loginname;
             _ll.Save();
             Session.CommitTransaction();
+            // nach dem Commit (erst dann haben die Resultate ihre Schlüssel): die Versicherungszuordnungen (sal_jahrberkoord)
+            new Service.JahrBerKoordRestorer { Lohnlauf = llKey, MitarbeiterKeys = new List<int> { Person?.key_mitarbeiter ?? 0 } }.Restore();
             if (!zeilen.Any())
                 _errorDao.Add(llKey, _stelle, BerechnungErrors.Berechnung_0, null);
             LoerCache.DeleteStelleCache(stellenKey);
