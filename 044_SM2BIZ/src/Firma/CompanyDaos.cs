@@ -259,6 +259,20 @@ namespace SM2.BIZ
                 .OrderBy(x => x.Sort).ToList();
         }
 
+        /// <summary>Die Einträge einer Liste als Collection, die die Auswahl der Stelle bindet und bearbeitet, nach Sortierung.</summary>
+        public static XPCollection Data(LSE art)
+        {
+            return new XPCollection(XpoDefault.Session, typeof(sal_firmalse), new BinaryOperator("Art", (int)art),
+                new SortProperty("Sort", DevExpress.Xpo.DB.SortingDirection.Ascending));
+        }
+
+        /// <summary>Die Bezeichnung des Eintrags in der Sprache des Benutzers, leer ohne Eintrag.</summary>
+        public static string Data(int? lseId)
+        {
+            var row = lseId.HasValue ? XpoDefault.Session.GetObjectByKey<sal_firmalse>(lseId.Value) : null;
+            return row == null ? string.Empty : I18nUtils.GetBezeichnung(row);
+        }
+
         /// <summary>Die nächste Sortiernummer der Liste.</summary>
         public int GetNextSortKey(LSE art)
         {

@@ -24,6 +24,7 @@ namespace SM2.BIZ.Dao
         List<VersicherungModel> GetModelList(bool showDeleted = false);
         VersicherungModel GetModel(int id);
         sal_versicherungen GetQstVersicherungByKanton(int kanton);
+        sal_versicherungen GetQstVersicherungByKanton(string kanton);
         List<sal_versicherungen> GetQstVersicherungByKantons(List<string> kantone);
         sal_versicherungen GetFakVersicherungByKanton(string kanton);
         List<sal_versicherungen> GetFakVersicherungByKantons(List<string> fakBezeichnungen);
@@ -127,6 +128,13 @@ namespace SM2.BIZ.Dao
         public sal_versicherungen GetQstVersicherungByKanton(int kanton)
         {
             return GetVersicherungen(LohncodePerson.QST).FirstOrDefault(x => x.fk_kanton == kanton);
+        }
+
+        /// <summary>Die Quellensteuer-Versicherung des Kantons (Kürzel, z.B. "BE"), null wenn es keine gibt.</summary>
+        public sal_versicherungen GetQstVersicherungByKanton(string kanton)
+        {
+            return GetVersicherungen(LohncodePerson.QST)
+                .FirstOrDefault(x => _cantonService.GetCantonShortName(x.fk_kanton) == kanton.SecureTrim());
         }
 
         /// <summary>Die Quellensteuer-Versicherungen der Kantone (Kürzel).</summary>

@@ -122,5 +122,14 @@ namespace SM2.BIZ.Tests.Company
             Assert.Equal("PG1", companyData.GetData(copiedHist.Id).Single().PG);
             Assert.Equal(1.5, companyData.GetData(hist.Id).Single().Wert);
         }
+
+        [Fact]
+        public void WithholdingTaxInsuranceOfACantonByItsShortName()
+        {
+            var bern = _versicherungDao.GetQstVersicherungByKanton("BE ");
+            Assert.NotNull(bern);
+            Assert.Equal(bern.key_versicherung, _versicherungDao.GetQstVersicherungByKanton(bern.fk_kanton.Value).key_versicherung);
+            Assert.Null(_versicherungDao.GetQstVersicherungByKanton("XX"));
+        }
     }
 }

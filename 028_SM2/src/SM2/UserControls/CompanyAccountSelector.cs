@@ -33,6 +33,7 @@ namespace SM2.UserControls
 		/// </summary>
 		private  List<FirmakontoStruct> _accounts;
 		private System.Action<FirmakontoStruct> _selectionAction;
+		private FirmakontoStruct _emptyEntry;
 		private readonly MouseScrollController _mouseController;
 		private IContainer components;
 		private DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit1;
@@ -62,6 +63,16 @@ namespace SM2.UserControls
 		}
 
 
+		/// <summary>
+		/// Puts an empty first entry into the list (no company account); choosing it makes Selected null.
+		/// </summary>
+		public CompanyAccountSelector AddEmptyEntry()
+		{
+			_emptyEntry = new FirmakontoStruct();
+			return this;
+		}
+
+
 		#region Properties
 
 
@@ -73,7 +84,7 @@ namespace SM2.UserControls
 
 		public FirmakontoStruct Selected
 		{
-			get => gridLookUpEdit1.EditValue as FirmakontoStruct;
+			get => gridLookUpEdit1.EditValue is FirmakontoStruct account && account != _emptyEntry ? account : null;
 			set => gridLookUpEdit1.EditValue = value;
 		}
 
@@ -116,6 +127,10 @@ namespace SM2.UserControls
 			}
 
 			_accounts = _firmaKontoDao.DataList();
+			if (_emptyEntry != null)
+			{
+				_accounts.Insert(0, _emptyEntry);
+			}
 			gridLookUpEdit1.Properties.DataSource = _accounts;
 		}
 
