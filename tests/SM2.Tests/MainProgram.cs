@@ -19,8 +19,8 @@ namespace SM2.Tests
     /// The main program's first run on a machine where the admin program made the master database, a user with one client
     /// (with its first salary run) and the server list (<see cref="MasterDatabase"/>). <see cref="Window"/> is the main window of that user, started as
     /// Program.Main starts it; it loads the only client and checks its licence, which refuses (no licence for the client's
-    /// company): the licence message is answered, closing is declined, and the window stays with the client connected,
-    /// so that tests of its menu begin behind the licence check.
+    /// company): the licence message is answered and closing is declined; the start does not go on past the check (no test
+    /// runs what the start does after it).
     /// </summary>
     public class MainProgram : IDisposable
     {
@@ -66,13 +66,6 @@ namespace SM2.Tests
                 Pump(() => dialogs.Seen.Count >= 2);
                 StartMessages.AddRange(dialogs.Seen.Select(x => x.Caption));
             }
-            // Behind the licence check, what the start does next: the migration actions of the master and the client
-            // database, then the billing date of the current salary run.
-            var credentials = SessionManager.Current.Credentials;
-            var migration = new Payroll.Database.Migration.MigrationService();
-            migration.Initialize(credentials.MasterDatabase, new List<BIZ.Model.Xml.Client> { credentials.Client });
-            new AfterLoginIitializer(window, migration).Process();
-            Lohnlauf.ResetAbrechnungsDatum();
             return window;
         }
 
