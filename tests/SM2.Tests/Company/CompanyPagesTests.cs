@@ -61,7 +61,8 @@ namespace SM2.Tests.Company
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
             var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            accordion.PerformClick(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten"));
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
             var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
             var from = new DateTime(Lohnlauf.Abrechnungsdatum.Year + 1, 1, 1);
 
@@ -116,13 +117,15 @@ namespace SM2.Tests.Company
         private static void WhileDialog<TDialog>(Action open, System.Action<TDialog> fill) where TDialog : Form
         {
             var done = new List<TDialog>();
+            var filled = System.Diagnostics.Stopwatch.StartNew();
             string error = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     timer.Stop();
-                    var stuck = done.FirstOrDefault(f => f.Visible);
+                    // The confirmation may close the dialog a little later (an action run by the main window).
+                    var stuck = filled.Elapsed > TimeSpan.FromSeconds(10) ? done.FirstOrDefault(f => f.Visible) : null;
                     var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
                     if (stuck != null)
                     {
@@ -132,6 +135,7 @@ namespace SM2.Tests.Company
                     else if (dialog != null)
                     {
                         done.Add(dialog);
+                        filled.Restart();
                         try
                         {
                             fill(dialog);
