@@ -129,7 +129,7 @@ namespace SM2.Tests.Company
                     var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
                     if (stuck != null)
                     {
-                        error = error ?? typeof(TDialog).Name + " stayed open";
+                        error = error ?? typeof(TDialog).Name + " stayed open: " + string.Join("; ", ErrorTexts(stuck));
                         stuck.DialogResult = DialogResult.Cancel;
                     }
                     else if (dialog != null)
@@ -152,6 +152,17 @@ namespace SM2.Tests.Company
             }
             Assert.Null(error);
             Assert.NotEmpty(done);
+        }
+
+        /// <summary>The error texts the dialog's fields show (what its check refused).</summary>
+        private static IEnumerable<string> ErrorTexts(Control control)
+        {
+            var text = control.GetType().GetProperty("ErrorText")?.GetValue(control) as string;
+            if (!string.IsNullOrEmpty(text))
+                yield return control.Name + ": " + text;
+            foreach (Control child in control.Controls)
+                foreach (var inner in ErrorTexts(child))
+                    yield return inner;
         }
 
         private int AddBank(string clearing, string swift)
