@@ -61,7 +61,8 @@ namespace SM2.Tests.Company
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
             var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            accordion.PerformClick(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten"));
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
             var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
             var from = new DateTime(Lohnlauf.Abrechnungsdatum.Year + 1, 1, 1);
 
@@ -116,22 +117,25 @@ namespace SM2.Tests.Company
         private static void WhileDialog<TDialog>(Action open, System.Action<TDialog> fill) where TDialog : Form
         {
             var done = new List<TDialog>();
+            var filled = System.Diagnostics.Stopwatch.StartNew();
             string error = null;
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     timer.Stop();
-                    var stuck = done.FirstOrDefault(f => f.Visible);
+                    // The confirmation may close the dialog a little later (an action run by the main window).
+                    var stuck = filled.Elapsed > TimeSpan.FromSeconds(10) ? done.FirstOrDefault(f => f.Visible) : null;
                     var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
                     if (stuck != null)
                     {
-                        error = error ?? typeof(TDialog).Name + " stayed open";
+                        error = error ?? typeof(TDialog).Name + " stayed open: " + string.Join("; ", ErrorTexts(stuck));
                         stuck.DialogResult = DialogResult.Cancel;
                     }
                     else if (dialog != null)
                     {
                         done.Add(dialog);
+                        filled.Restart();
                         try
                         {
                             fill(dialog);
@@ -148,6 +152,17 @@ namespace SM2.Tests.Company
             }
             Assert.Null(error);
             Assert.NotEmpty(done);
+        }
+
+        /// <summary>The error texts the dialog's fields show (what its check refused).</summary>
+        private static IEnumerable<string> ErrorTexts(Control control)
+        {
+            var text = control.GetType().GetProperty("ErrorText")?.GetValue(control) as string;
+            if (!string.IsNullOrEmpty(text))
+                yield return control.Name + ": " + text;
+            foreach (Control child in control.Controls)
+                foreach (var inner in ErrorTexts(child))
+                    yield return inner;
         }
 
         private int AddBank(string clearing, string swift)
