@@ -35,8 +35,8 @@ namespace SM2.Forms.ELM
     {
         private static readonly ILogger Logger = LogManager.GetCurrentClassLogger();
 
-        /// <summary>Set as the MonitoringID on every declare request.</summary>
-        public const string MonitorId = ElmTransmitter.MonitorId;
+        /// <summary>Set as the MonitoringID on every declare request (the value of the older ElmTransmitter).</summary>
+        public const string MonitorId = "obbenix";
 
         private readonly Lohnlauf _lohnlaufDao = Bootstrapper.GetInstance<Lohnlauf>();
         private readonly ELMStatus _elmStatusDao = Bootstrapper.GetInstance<ELMStatus>();
