@@ -134,7 +134,7 @@ namespace Payroll.Brirelio.ModelBuilder
             _mitarbeiterStelleHist = (LazyDictionaryCache<int, List<IEmploymentHistory>>)new LazyDictionaryCache<int, List<IEmploymentHistory>>().Load(() =>
             {
                 return GetFilteredQSTData(
-                    _mitarbeiterStelleHistoryDao.GetInRange(InputParams.Date.Start, InputParams.Date.End.EndOfMonth()),
+                    EmploymentHistoryRows(InputParams.Date.Start, InputParams.Date.End.EndOfMonth()),
                     (hist, ma, start, end) =>
                     {
                         return hist.Key_MaStelle == ma.Key_MaStelle &&
@@ -147,7 +147,7 @@ namespace Payroll.Brirelio.ModelBuilder
             _qstCodeHist = (LazyDictionaryCache<int, List<IEmployeeTaxAtSourceHistory>>)new LazyDictionaryCache<int, List<IEmployeeTaxAtSourceHistory>>().Load(() =>
             {
                 return GetFilteredQSTData(
-                    _mitarbQstCodeHistDao.GetInRange(InputParams.Date.Start, InputParams.Date.End.EndOfMonth()),
+                    QstCodeHistRows(InputParams.Date.End.EndOfMonth()),
                     (hist, ma, start, end) =>
                     {
                         return hist.Key_Mitarbeiter == ma.Key_Mitarbeiter && ((InputParams.Date.InYearMonthRange(hist.GueltigVon) && !ma.Austritt.HasValue) || (hist.GueltigVon <= InputParams.Date.Start && !ma.Austritt.HasValue) ||

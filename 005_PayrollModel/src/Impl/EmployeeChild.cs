@@ -5,6 +5,21 @@ namespace Payroll.Model.Impl
 {
     public class EmployeeChild : IEmployeeChild
     {
+        public EmployeeChild() { }
+
+        /// <summary>Copy of another IEmployeeChild (e.g. a row of the client database).</summary>
+        public EmployeeChild(IEmployeeChild source)
+        {
+            this.Id = source.Id;
+            this.EmployeeId = source.EmployeeId;
+            this.LastName = source.LastName;
+            this.FirstName = source.FirstName;
+            this.BirthDate = source.BirthDate;
+            this.ChildAllowanceTill = source.ChildAllowanceTill;
+            this.TasFrom = source.TasFrom;
+            this.TasTill = source.TasTill;
+        }
+
         public int Id { get; set; }
 
         public int EmployeeId { get; set; }

@@ -8,6 +8,15 @@ namespace Payroll.Model.Impl
     /// </summary>
     public class EmployeeHistory : IEmployeeHistory
     {
+        public EmployeeHistory() { }
+
+        /// <summary>Copy of another IEmployeeHistory (e.g. a row of the client database).</summary>
+        public EmployeeHistory(IEmployeeHistory source)
+        {
+            this.SalaryCycle = source.SalaryCycle;
+            this.Employee = source.Employee;
+        }
+
         #region IHistory member
 
         public ISalaryCycle SalaryCycle { get; set; }

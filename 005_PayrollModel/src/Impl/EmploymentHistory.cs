@@ -8,6 +8,15 @@ namespace Payroll.Model.Impl
     /// </summary>
     public class EmploymentHistory : IEmploymentHistory
     {
+        public EmploymentHistory() { }
+
+        /// <summary>Copy of another IEmploymentHistory (e.g. a row of the client database).</summary>
+        public EmploymentHistory(IEmploymentHistory source)
+        {
+            this.SalaryCycle = source.SalaryCycle;
+            this.Employment = source.Employment;
+        }
+
         #region IHistory member
 
         public ISalaryCycle SalaryCycle { get; set; }

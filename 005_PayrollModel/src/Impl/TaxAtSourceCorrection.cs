@@ -6,6 +6,27 @@ namespace Payroll.Model.Impl
 {
     public class TaxAtSourceCorrection : ITaxAtSourceCorrection
     {
+        public TaxAtSourceCorrection() { }
+
+        /// <summary>Copy of another ITaxAtSourceCorrection (e.g. a row of the client database).</summary>
+        public TaxAtSourceCorrection(ITaxAtSourceCorrection source)
+        {
+            this.EmployeeId = source.EmployeeId;
+            this.Id = source.Id;
+            this.TaxAtSourceCode = source.TaxAtSourceCode;
+            this.ChildrenCount = source.ChildrenCount;
+            this.Percentage = source.Percentage;
+            this.Income = source.Income;
+            this.Deduction = source.Deduction;
+            this.ConcernsSalaryCycle = source.ConcernsSalaryCycle;
+            this.SalaryCycle = source.SalaryCycle;
+            this.Canton = source.Canton;
+            this.VonKSTV = source.VonKSTV;
+            this.Settled = source.Settled;
+            this.Type = source.Type;
+            this.QstSalaryType = source.QstSalaryType;
+        }
+
         public int EmployeeId { get; set; }
 
         public int Id { get; set; }

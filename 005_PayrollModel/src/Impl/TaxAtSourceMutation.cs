@@ -6,6 +6,22 @@ namespace Payroll.Model.Impl
 {
     public class TaxAtSourceMutation : ITaxAtSourceMutation
     {
+        public TaxAtSourceMutation() { }
+
+        /// <summary>Copy of another ITaxAtSourceMutation (e.g. a row of the client database).</summary>
+        public TaxAtSourceMutation(ITaxAtSourceMutation source)
+        {
+            this.EmployeeId = source.EmployeeId;
+            this.Id = source.Id;
+            this.SalaryCycle = source.SalaryCycle;
+            this.Locality = source.Locality;
+            this.Reason = source.Reason;
+            this.Type = source.Type;
+            this.ValidFrom = source.ValidFrom;
+            this.Sent = source.Sent;
+            this.Canton = source.Canton;
+        }
+
         public int EmployeeId { get; set; }
 
         public int Id { get; set; }

@@ -19,7 +19,7 @@ namespace SM2.BIZ
     /// mit seinen Adressen, Kindern, Auszahlungen und Stellen. Vorlagen (template = 1) sind Mitarbeiter, von denen neue
     /// Mitarbeiter Daten übernehmen; sie erscheinen in den Personenlisten nicht.
     /// </summary>
-    public class Mitarbeiter : MitarbeiterDaoBase
+    public partial class Mitarbeiter : MitarbeiterDaoBase
     {
         private static Session Session => XpoDefault.Session;
 

@@ -152,6 +152,7 @@ namespace SM2.BIZ
         public DateTime? az_von { get; set; }
         public DateTime? az_bis { get; set; }
         public int? az { get; set; }
+        public DateTime? qst_von { get; set; }
         public DateTime? qst_bis { get; set; }
         public int? qst { get; set; }
         public bool? Maennlich { get; set; }
