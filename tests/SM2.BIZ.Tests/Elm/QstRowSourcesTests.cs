@@ -49,6 +49,14 @@ namespace SM2.BIZ.Tests.Elm
             Assert.Equal("B1N", korr.TaxAtSourceCode.NewValue);
             Assert.Equal(5200m, korr.Income.NewValue);
 
+            _db.Execute("INSERT INTO sal_mitarbeiterkinder (kindnr, fk_mitarbeiter, name, vorname, gebdatum, qst_von, qst) VALUES (1, @m, N'Meier', N'Lia', '2026-05-20', '2026-06-01', 1)",
+                new SqlParameter("@m", ma));
+            var kind = dao.MaKinderInYearMonth().Single(x => x.EmployeeId == ma);
+            Assert.Equal(hJuni, kind.Key_MaHist_FamZul_Beginn);
+            Assert.Null(kind.Key_MaHist_FamZul_Ende);
+            Assert.Equal(new DateTime(2026, 6, 1), kind.Anspruchsbeginn);
+            Assert.Equal("Lia", kind.FirstName);
+
             var hist = dao.GetEmployeeHistory().Single(x => x.Key_MaHistId == hMai);
             Assert.Equal(new DateTime(2026, 5, 1), hist.Eingabedatum.Start);
             Assert.True(hist.Eingabedatum.Overlaps(new Commons.Range<DateTime>(new DateTime(2026, 5, 15), new DateTime(2026, 7, 1))));
