@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Commons;
 
 namespace SM2.BIZ.Model
@@ -77,8 +79,11 @@ namespace SM2.BIZ.Model
         public bool IsListAndLabelReport() => (int)ReportDataSource >= FirstListAndLabelType;
 
         /// <summary>A salary-declaration (ELM) report, generated from the declaration XML (found by any of its names: the ELM kinds have aliases).</summary>
-        public bool IsBrirelioReport() => !IsListAndLabelReport() && System.Linq.Enumerable.Any(typeof(ReportDataType).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static),
-            f => f.Name.StartsWith("Brire", StringComparison.OrdinalIgnoreCase) && (ReportDataType)f.GetValue(null) == ReportDataSource);
+        public bool IsBrirelioReport() => !IsListAndLabelReport() && BrirelioKinds.Contains(ReportDataSource);
+
+        /// <summary>The report kinds with a name that starts with "Brire" (read once; a kind may have other names too).</summary>
+        private static readonly HashSet<ReportDataType> BrirelioKinds = new HashSet<ReportDataType>(Enum.GetNames(typeof(ReportDataType))
+            .Where(n => n.StartsWith("Brire", StringComparison.OrdinalIgnoreCase)).Select(n => (ReportDataType)Enum.Parse(typeof(ReportDataType), n)));
 
         /// <summary>A report of the older kind, with its layout stored in ReportFileSM2.</summary>
         public bool IsLegacyReport() => !IsListAndLabelReport() && !IsBrirelioReport();
