@@ -112,6 +112,11 @@ namespace Payroll.Brirelio.ModelBuilder
 				return xml;
 			}
 
+			if (!_brireLioDataProvider.InputParams.Validate)
+			{
+				return xml;
+			}
+
 			NotifyProgressHandler?.Invoke(this, new ProgressEventArgs { Text = Resources.Brirelio_Waitform_Message_XML});
 			
 			Logger.Debug("XML Model for ELM needs to be validated");

@@ -93,5 +93,16 @@ namespace Payroll.Brirelio.ModelBuilder
         public DateTime? BvgDataDate { get; set; }
         public List<Ema> EinAustritte { get; set; }
         public int? QstCanton { get; set; }
+
+        /// <summary>Key of the salary run (sal_firmaLohnlaeufe) a monthly declaration is made for.</summary>
+        public int SalarycycleId { get; set; }
+
+        /// <summary>Whether the finished XML is checked against the declaration schema (false: only the model's own checks).</summary>
+        public bool Validate { get; set; } = true;
+
+        /// <summary>The KTG/UVG/UVGZ part is declared incomplete: a salary without insurance of that domain is left out instead of stopping the declaration with an error.</summary>
+        public bool KtgIncomplete { get; set; }
+        public bool UvgIncomplete { get; set; }
+        public bool UvgzIncomplete { get; set; }
     }
 }

@@ -57,7 +57,7 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
             if (!SalaryGroup.First.VersicherungKey.HasValue)
             {
                 var mitarbeiter = DataProvider.GetMitarbeiter(SalaryGroup.First.EmployeeId);
-                DataProvider.AddValidationError(ErrorSource.Employee(mitarbeiter), Resources.KTGSalaryBuilder_Build_Kein_KTG_gesetzt,
+                if (!DataProvider.InputParams.KtgIncomplete) DataProvider.AddValidationError(ErrorSource.Employee(mitarbeiter), Resources.KTGSalaryBuilder_Build_Kein_KTG_gesetzt,
                     ErrorPath.Person.Versicherung_KTG);
                 return null;
             }

@@ -49,7 +49,7 @@ class UVGSalaryBuilder : SalaryBuilderBase<UVGLAASalaryType>
         // uvg versichert
         if (!SalaryGroup.First.VersicherungKey.HasValue)
         {
-            DataProvider.AddValidationError(ErrorSource.Employee(DataProvider.GetMitarbeiter(SalaryGroup.First.EmployeeId)),Payroll.Brirelio.ModelBuilder.Properties.Resources.UVGSalaryBuilder_Build_Kein_UVG_gesetzt, Commons.ErrorPath.Person.Versicherung_UVG);
+            if (!DataProvider.InputParams.UvgIncomplete) DataProvider.AddValidationError(ErrorSource.Employee(DataProvider.GetMitarbeiter(SalaryGroup.First.EmployeeId)),Payroll.Brirelio.ModelBuilder.Properties.Resources.UVGSalaryBuilder_Build_Kein_UVG_gesetzt, Commons.ErrorPath.Person.Versicherung_UVG);
             return null;
         }
 

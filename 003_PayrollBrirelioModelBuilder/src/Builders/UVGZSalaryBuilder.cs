@@ -39,7 +39,7 @@ class UVGZSalaryBuilder : SalaryBuilderBase<UVGZLAACSalaryType>
         // uvgz versichert
         if (!SalaryGroup.First.VersicherungKey.HasValue)
         {
-            DataProvider.AddValidationError(ErrorSource.Employee(DataProvider.GetMitarbeiter(SalaryGroup.First.EmployeeId)), Payroll.Brirelio.ModelBuilder.Properties.Resources.UVGZSalaryBuilder_Build_UVGZ_nicht_gesetzt, Commons.ErrorPath.Person.Versicherung_UVGZ);
+            if (!DataProvider.InputParams.UvgzIncomplete) DataProvider.AddValidationError(ErrorSource.Employee(DataProvider.GetMitarbeiter(SalaryGroup.First.EmployeeId)), Payroll.Brirelio.ModelBuilder.Properties.Resources.UVGZSalaryBuilder_Build_UVGZ_nicht_gesetzt, Commons.ErrorPath.Person.Versicherung_UVGZ);
             return null;
         }
 
