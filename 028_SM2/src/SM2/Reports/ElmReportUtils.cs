@@ -31,7 +31,7 @@ namespace SM2.Reports
     internal static class ElmReportUtils
     {
         public static MemoryStream CreateLohnausweisReport(ReportModel model, ISupportedIndexedCulture language,
-            bool hasSpecimen, BrirelioXmlInputParams inputParams, Action<string> notificationAction, EventHandler<GenericEventArgs<int>> MaxCountHandler, EventHandler<ProgressEventArgs> ProgressHandler)
+            bool hasSpecimen, BrirelioXmlInputParams inputParams, Action<string> notificationAction = null, EventHandler<GenericEventArgs<int>> MaxCountHandler = null, EventHandler<ProgressEventArgs> ProgressHandler = null)
         {
             try
             {

@@ -18,7 +18,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
-using SM2.BIZ.BrireLioXml;
+using Payroll.Brirelio.ModelBuilder;
 using SM2.Forms;
 using SM2.Properties;
 using SM2.Reports.InputParams;
@@ -250,9 +250,8 @@ namespace SM2.Dialogs.Report
                 Uart = uart,
                 ReportDataType = ReportDataType.Brirelio_XML,
                 ProPerson = false,
-                RequestID = ELMConfig.GetReqID().ToString(),
                 Language = languageSelector1.GetSelected().Language,
-                MitarbeiterSelection = mitarbeiterSelectorMulti1.Selected,
+                MitarbeiterSelection = Bootstrapper.GetInstance<BIZ.Mitarbeiter>().ByPKs(mitarbeiterSelectorMulti1.Selected).ConvertAll(Bootstrapper.GetInstance<ModelConverter>().Convert),
                 Validate = true,
                 LohnstatusNr = lohnstatusSelector1.Selected?.lohncodenr,
                 PlzOrtKey = ortschaftSelector1.Selected?.key_plzortnr,
@@ -292,7 +291,7 @@ namespace SM2.Dialogs.Report
 
                     // The validation dialog is modal and owned by this form, so the user must
                     // close it before the run ends.
-                    var factory = new BrireLioModelFactory(model)
+                    var factory = new BrireLioModelFactory(model, Application.ExecutablePath)
                         .WhenHasErrors((errorXml, errors) =>
                         {
                             new ELMValidationDialog(errorXml, errors).ShowDialog(this);
