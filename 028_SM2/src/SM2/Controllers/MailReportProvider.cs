@@ -98,7 +98,7 @@ namespace SM2.Controllers
                         // The value passed on as Uart comes from BrirelioAuswahl.Unterjahr.
                         var uart = Convert.ToUInt32(BrirelioAuswahl.Unterjahr);
                         var inputParams = CreateInputParams(uart, options);
-                        var data = ElmReportUtils.CreateLohnausweisReport(report, culture, false, inputParams);
+                        var data = ElmReportUtils.CreateLohnausweisReport(report, culture, false, inputParams, null, null, null);
                         // A null result from the builder is returned as null rather than wrapped.
                         return data != null ? new PdfBasisReport(report, data) : null;
                     }
