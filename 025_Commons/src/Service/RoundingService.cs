@@ -66,6 +66,12 @@ namespace Commons.Service
             return val;
         }
 
+        /// <summary>Rundet kaufmännisch auf die Anzahl Dezimalstellen; null bleibt null.</summary>
+        public static double? Round(double? val, int decimals)
+        {
+            return val.HasValue ? Math.Round(val.Value, decimals, MidpointRounding.AwayFromZero) : (double?)null;
+        }
+
         /// <summary>
         /// Rundet eine Zahl für spezifische schritte
         /// </summary>

@@ -23,6 +23,7 @@ namespace SM2.BIZ.ioc
                 c.For<IOptionenDao>().Use<Optionen>();
                 c.For<IVersicherungDao>().Use<VersicherungDao>();
                 c.For<IFibuGateway>().Use<FibuGateway>();
+                c.For<Qst2021.API.IQstModelService>().Use<Qst2021.Impl.QstModelService>();
                 c.For<Model.API.IBankMasterService>().Use<BankMasterService>();
                 // The main program's own connections (master DB at login, the client DB when it is loaded).
                 c.For<Commons.API.Service.IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());

@@ -400,7 +400,7 @@ namespace DevExpress.XtraVerticalGrid
     /// <summary>Property grid: shows the selected object in a WinForms PropertyGrid.</summary>
     public partial class VGridControlBase : PropertyGrid
     {
-        public List<BaseRow> Rows { get; } = new List<BaseRow>();
+        public VGridRows Rows { get; } = new VGridRows();
         public object DataSource { get => SelectedObject; set => SelectedObject = value is System.Collections.IList l && l.Count > 0 ? l[0] : value; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
@@ -429,6 +429,8 @@ namespace DevExpress.XtraVerticalGrid
         protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e) { base.OnPropertyValueChanged(e); CellValueChanged?.Invoke(this, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(null, e.ChangedItem?.Value)); }
     }
     public partial class VGridControl : VGridControlBase { }
+    /// <summary>The grid's rows; a row is also found by its name (null when there is none).</summary>
+    public partial class VGridRows : List<BaseRow> { public BaseRow this[string name] => Find(r => r.Name == name); }
     public partial class PropertyGridControl : VGridControlBase { }
     public partial class VGridOptionsBehavior { public bool Editable { get; set; } = true; public bool ResizeRowHeaders { get; set; } = true; public bool ResizeHeaderPanel { get; set; } = true; public bool UseEnterAsTab { get; set; } }
     public partial class VGridOptionsView { public bool ShowRootCategories { get; set; } = true; public bool ShowButtons { get; set; } = true; public bool ShowEmptyRowImage { get; set; } public bool AutoScaleBands { get; set; } }
