@@ -404,6 +404,11 @@ namespace SM2.BIZ.Model
         public string Institut => SM2.BIZ.Clearing.Data(fk_clearing)?.Bank_Institut.SecureTrim() ?? string.Empty;
 
         public override string ToString() => (Institut + " " + kontonr).Trim();
+
+        /// <summary>The same stored account (kontoid): the edit dialog drops the edited one from the accounts it checks for duplicates.</summary>
+        public override bool Equals(object obj) => obj is FirmakontoStruct other && other.kontoid == kontoid;
+
+        public override int GetHashCode() => kontoid;
     }
 
     /// <summary>Ein BUR-Betrieb zum Bearbeiten (sal_bur).</summary>

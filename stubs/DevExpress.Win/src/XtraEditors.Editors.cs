@@ -631,6 +631,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
         public void SetEditValue(object value) => EditValue = value;
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; }
+        /// <summary>The edit value made again from the checked items: their values joined by the separator and a space ("" when none).</summary>
+        public new void RefreshEditValue() => EditValue = string.Join(Properties.SeparatorChar + " ", Properties.Items.Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
     }
 }
 

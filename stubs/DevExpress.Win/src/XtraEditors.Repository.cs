@@ -332,7 +332,21 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public object DataSource { get; set; }
+        private object _dataSource;
+        /// <summary>A bound list fills Items: each row's ValueMember as the value, its DisplayMember as the text.</summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                Items.Clear();
+                if (value is System.Collections.IEnumerable rows)
+                    foreach (var row in rows)
+                        Items.Add(new CheckedListBoxItem(Member(row, ValueMember), Convert.ToString(Member(row, DisplayMember))));
+            }
+        }
+        private static object Member(object row, string name) => string.IsNullOrEmpty(name) ? row : row?.GetType().GetProperty(name)?.GetValue(row);
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
     }

@@ -56,6 +56,46 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void CompanyAccountChangedIsNoDuplicateOfItself()
+        {
+            var bank = AddBank("4835", "CRESCHZZ80A");
+            var euro = (int)Scalar("SELECT key_waehrung FROM sal_waehrung WHERE isocode = 'EUR'");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH5604835012345678009', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var konto = (int)Scalar("SELECT kontoid FROM sal_firmakonto WHERE kontonr = 'CH5604835012345678009'");
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementAuszahlung_Click");
+            var accounts = (FirmaAuszahlungForm)company.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.WinExplorer.WinExplorerView>(accounts, "winExplorerView1");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => Property<SM2.BIZ.Model.FirmakontoStruct>(view.GetRow(i), "Firmakonto").kontoid == konto);
+
+            WhileDialog<FirmaKontoEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(accounts, "barButtonItemEdit").PerformClick(), dialog =>
+            {
+                Field<SM2.UserControls.XtraUserControlWaehrung>(dialog, "xtraUserControlWaehrung1").Selected = euro;
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(euro, Scalar("SELECT fk_waehrung FROM sal_firmakonto WHERE kontoid = @k", new SqlParameter("@k", konto)));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH5604835012345678009'"));
+            company.Close();
+        }
+
+        [Fact]
+        public void SalaryCertificateSettingOfTheCompanySaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaLw_Click");
+            var page = (FirmaLohnausweisForm)company.CurrentControl;
+            Field<CheckEdit>(page, "checkEditF").Checked = true;
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal(true, Scalar("SELECT F_UnentBefoerderung FROM sal_NLA2 WHERE FK_Stelle = -1"));
+            company.Close();
+        }
+
+        [Fact]
         public void AhvTimeLineAddedCopiesTheRatesOfTheLastOne()
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
@@ -203,6 +243,8 @@ namespace SM2.Tests.Company
             }
             return null;
         }
+
+        private static T Property<T>(object owner, string name) => (T)owner.GetType().GetProperty(name).GetValue(owner);
 
         private static T Field<T>(object owner, string name) where T : class
         {
