@@ -295,7 +295,7 @@ namespace SM2.Forms.Lohnarten
 
         private void comboBoxEditJahresauswertung_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            if (e.Value != null) e.DisplayText = Commons.Utils.GetDescription((TypJahresAuswertung)e.Value);
+            if (e.Value != null && !(e.Value is string)) e.DisplayText = Commons.Utils.GetDescription((TypJahresAuswertung)e.Value);
         }
 
         private void radioGroupRundung_SelectedIndexChanged(object sender, EventArgs e)
