@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.Xpo;
+using Newtonsoft.Json.Linq;
+using SM2.BIZ;
+using SM2.Dialogs;
+using SM2.Forms.ReWe;
+using Xunit;
+
+namespace SM2.Tests.Accounting
+{
+    /// <summary>
+    /// Accounting (ReWe / FiBu) as the user does it in the main window: the chart of accounts and the wage types' accounts
+    /// set up on the ReWe page, the calculated month assigned (Kontieren) and posted (Verbuchen) from the accounting page to
+    /// the accounting program (stubs/FibuServer, reached through the options' online service address).
+    /// </summary>
+    [Collection("main")]
+    public class AccountingTests
+    {
+        private readonly MainProgram _program;
+
+        public AccountingTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        [Fact]
+        public void CalculatedMonthAssignedAndPostedAsOneBalancedDocument()
+        {
+            var ll = CalculatedMonth(out var stellen);
+            var window = _program.Window;
+
+            // ReWe page: the standard chart of accounts for the run, then the accounts of the wage types.
+            var rewe = Open<MainReWeForm>("accordionControlElementFA_Click");
+            MainProgram.Click(rewe, "accordionControlElementFibuSIcht_Click");
+            MainProgram.Click(rewe.CurrentControl, "barButtonItemStandard_ItemClick");
+            int Konto(string nr) => new FibuKonto().DataList(ll).Single(x => x.fibukontonr == nr).key_konto;
+            MainProgram.Click(rewe, "accordionControlElementLohnarten_Click");
+            var lohnarten = rewe.CurrentControl;
+            foreach (var (loa, soll, haben) in new[] { (1000, "5000", "2200"), (6500, "2200", "1020") })
+            {
+                WhileDialog<FibuConfigLoaEditDialog>(() => Field<BarButtonItem>(lohnarten, "barButtonItemAdd").PerformClick(), dialog =>
+                {
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditLoa").EditValue = loa;
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuSoll").EditValue = Konto(soll);
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuHaben").EditValue = Konto(haben);
+                    MainProgram.Click(dialog, "simpleButtonApply_Click");
+                });
+            }
+            rewe.Close();
+
+            // Accounting page: the run's chart gets its clearing account, then Kontieren and Verbuchen.
+            var accounting = Open<MainAccountingForm>("accordionControlElementAccounting_Click");
+            MainProgram.Pump(() => accounting.CurrentControl is KontenplanForm);
+            var kontenplan = (KontenplanForm)accounting.CurrentControl;
+            Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1").SetValue(Konto("2200"));
+            kontenplan.SaveData();
+            WhileDialog<KontierenForm>(() => MainProgram.Click(kontenplan, "barButtonItemKontieren_ItemClick"), dialog =>
+            {
+                Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonKontieren").Enabled, "all checks passed");
+                MainProgram.Click(dialog, "simpleButtonKontieren_Click");
+                dialog.Close();
+            });
+            var salaries = Bookings(ll, 1000).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
+            Assert.Equal(new[] { 5000.0, 6000.0 }, salaries.Select(x => x.Betrag).OrderBy(x => x));
+            Assert.All(salaries, x => Assert.Equal((Konto("5000"), Konto("2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
+
+            var dir = AccountingProgram(out var port);
+            using (var fibu = new FibuServer.FibuServer(port, dir))
+            {
+                fibu.Start();
+                WhileDialog<VerbuchenForm>(() => MainProgram.Click(kontenplan, "barButtonItemVerbuchen_ItemClick"),
+                    dialog => MainProgram.Click(dialog, "simpleButtonKontieren_Click"));
+            }
+
+            var beleg = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"].Single();
+            var zeilen = beleg["Lines"].ToList();
+            Assert.Equal((7, "LO"), ((int)beleg["NumRangeID"], (string)beleg["Group"]));
+            Assert.Equal(zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]), zeilen.Where(z => (string)z["Side"] == "H").Sum(z => (decimal)z["Amount"]));
+            Assert.True(zeilen.Where(z => (string)z["Account"] == "5000" && (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]) >= 11000m);
+            Assert.True(new JahrFibu().IstFixiert(new FibuConfigBasis().GetByLL(ll).key_config));
+            accounting.Close();
+        }
+
+        private static List<sal_jahrfibu> Bookings(int ll, int lohnart)
+        {
+            XpoDefault.Session.DropIdentityMap();
+            return new JahrFibu().Data(new FibuConfigBasis().GetByLL(ll).key_config).Where(x => x.FK_Lohnart == lohnart).ToList();
+        }
+
+        /// <summary>
+        /// The current run (January) calculated for two employees of this test (monthly salaries 6000 and 5000) with the
+        /// wage types salary, gross salary and payout; returns the run and the two positions.
+        /// </summary>
+        private int CalculatedMonth(out int[] stellen)
+        {
+            var db = _program.Master.Client;
+            var ll = Convert.ToInt32(db.Execute("SELECT key_Lohnlauf FROM sal_firmaLohnlaeufe WHERE aktiv = 1"));
+            foreach (var (key, name, aufrech, netto) in new[] { (1000, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
+            {
+                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
+                    new Lohnart().Save(new LoaStruct
+                    {
+                        Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
+                        einheit = "", ansatz = key == 1000 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0
+                    }, true);
+            }
+            var neu = new[] { ("ACC1", 6000), ("ACC2", 5000) }.Select(x =>
+            {
+                var ma = Convert.ToInt32(db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) OUTPUT INSERTED.key_mitarbeiter VALUES (1, @p, @p, 'Konto')",
+                    new SqlParameter("@p", x.Item1)));
+                var stelle = Convert.ToInt32(db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) OUTPUT INSERTED.Key_MaStelle " +
+                                                        "VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma)));
+                db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w)", new SqlParameter("@s", stelle), new SqlParameter("@w", x.Item2));
+                return stelle;
+            }).ToArray();
+            stellen = neu;
+            XpoDefault.Session.DropIdentityMap();
+            var personen = XpoDefault.Session.Query<sal_xxmitarbeiterstelle>().ToList().Where(x => neu.Contains(x.Key_MaStelle))
+                .Select(x => new Payroll.Model.PersBrowserStruct { key_mitarbeiter = x.fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = x.Key_MaStelle }).ToList();
+            Assert.True(new Loer().BerechneLohnLaufUI(personen, ll));
+            return ll;
+        }
+
+        /// <summary>
+        /// The accounting program's data (one client of the options' GUID, fiscal year 2026 with number range 7, the user of
+        /// the options) and the options that reach it as online service on a free port of this machine.
+        /// </summary>
+        private string AccountingProgram(out int port)
+        {
+            var mandant = Guid.NewGuid();
+            var dir = Path.Combine(Path.GetTempPath(), "fibu_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "fibu.json"), new JObject
+            {
+                ["Users"] = JArray.FromObject(new[] { new { Login = "lohn", Password = "geheim" } }),
+                ["Clients"] = JArray.FromObject(new[] { new { ID = 1, GUID = mandant, Name = "Muster AG", FiscalYears = new[] { new
+                {
+                    Year = 2026, NumRanges = new[] { new { ID = 7, Name = "Lohnbuchungen" } },
+                    Accounts = new[] { "1020", "2200", "5000" }.Select(a => new { ID = int.Parse(a), Number = a, Name = "Konto " + a, Parent = (string)null }),
+                    CostCenters = new object[0]
+                } } } })
+            }.ToString());
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            if (Convert.ToInt32(_program.Master.Client.Execute("SELECT COUNT(*) FROM sal_optionen")) == 0)
+                _program.Master.Client.Execute("INSERT INTO sal_optionen (ObbenixAktiv) VALUES (0)");
+            _program.Master.Client.Execute("UPDATE sal_optionen SET ObbenixAktiv = 1, ObbenixConnType = 1, ObbenixIP = @ip, ObbenixLogin = 'lohn', ObbenixPW = 'geheim', " +
+                                           "ObbenixNumKreisID = 7, ObbenixBelegGrp = 'LO', PelriDorD = @guid",
+                new SqlParameter("@ip", $"http://127.0.0.1:{port}"), new SqlParameter("@guid", mandant));
+            return dir;
+        }
+
+        private static T Open<T>(string handler) where T : Form
+        {
+            MainProgram.Click(Application.OpenForms.OfType<SM2.Forms.Main.MainForm>().First(), handler);
+            MainProgram.Pump(() => Application.OpenForms.OfType<T>().Any());
+            return Application.OpenForms.OfType<T>().First();
+        }
+
+        /// <summary>
+        /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
+        /// shown; the fill closes it. Other modal windows meanwhile (messages) are confirmed with OK.
+        /// </summary>
+        internal static void WhileDialog<TDialog>(System.Action open, System.Action<TDialog> fill) where TDialog : Form
+        {
+            var done = new List<TDialog>();
+            string error = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                    if (dialog != null)
+                    {
+                        done.Add(dialog);
+                        try
+                        {
+                            fill(dialog);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = (ex.InnerException ?? ex).ToString();
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                    timer.Start();
+                };
+                timer.Start();
+                open();
+            }
+            Assert.Null(error);
+            Assert.NotEmpty(done);
+        }
+
+        internal static T Field<T>(object owner, string name) where T : class
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}
