@@ -1,0 +1,134 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SM2.BIZ;
+using SM2.Forms;
+using Xunit;
+using static SM2.Tests.Accounting.AccountingTests;
+
+namespace SM2.Tests.Accounting
+{
+    /// <summary>
+    /// The main menu's imports and exports as the user runs them: banks from the bank master data service and places from
+    /// the municipalities list (both at the addresses of the master database's settings, served by stubs/BankMasterServer
+    /// from a file the test writes); a faulty file is reported and imports nothing.
+    /// </summary>
+    [Collection("main")]
+    public class ImportExportTests : IDisposable
+    {
+        private readonly MainProgram _program;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "accimpexp_" + Guid.NewGuid().ToString("N"));
+        private readonly string _served;
+        private readonly BankMasterServer.BankMasterServer _server;
+
+        public ImportExportTests(MainProgram program)
+        {
+            _program = program;
+            Directory.CreateDirectory(_dir);
+            _served = Path.Combine(_dir, "served");
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _server = new BankMasterServer.BankMasterServer(port, _served);
+            _server.Start();
+            Setting(ParamConfig.Bankenstamm_URL_Key, $"http://127.0.0.1:{port}/bankmaster");
+            Setting(ParamConfig.Municipalities_URL_Key, $"http://127.0.0.1:{port}/municipalities.csv");
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private void Setting(string key, string value)
+        {
+            using (var connection = new SqlConnection(_program.Master.ConnectionString))
+            {
+                connection.Open();
+                var command = new SqlCommand("UPDATE adm_config SET [Value] = @value WHERE [Key] = @key", connection);
+                command.Parameters.AddWithValue("@value", value);
+                command.Parameters.AddWithValue("@key", key);
+                Assert.Equal(1, command.ExecuteNonQuery());
+            }
+        }
+
+        private object Scalar(string sql, params SqlParameter[] parameters) => _program.Master.Client.Execute(sql, parameters);
+
+        /// <summary>
+        /// Opens the menu entry's dialog, presses its button and waits until the import is over (its closing message answered
+        /// OK); returns the captions of the messages and the texts of the error notifications seen meanwhile.
+        /// </summary>
+        private System.Collections.Generic.List<string> RunImport<TDialog>(string menuHandler, string button) where TDialog : Form
+        {
+            var seen = new System.Collections.Generic.List<string>();
+            var known = Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().ToList();
+            WhileDialog<TDialog>(() => MainProgram.Click(_program.Window, menuHandler, null), dialog =>
+            {
+                using (var messages = new MainProgram.Dialogs(DialogResult.OK))
+                {
+                    MainProgram.Click(dialog, button);
+                    MainProgram.Pump(() => !dialog.Visible || Field<SimpleButton>(dialog, button.Replace("_Click", "")).Enabled);
+                    seen.AddRange(messages.Seen.Select(x => x.Caption));
+                }
+                seen.AddRange(Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().Except(known).Select(Texts));
+                if (dialog.Visible)
+                    dialog.Close();
+            });
+            return seen;
+        }
+
+        private static string Texts(Control control) =>
+            string.Join(" ", new[] { control.Text }.Concat(control.Controls.Cast<Control>().Select(Texts)).Where(x => !string.IsNullOrEmpty(x)));
+
+        private static string Bank(object iid, string name, string bic) =>
+            $"{{ \"entryType\": \"BankMaster\", \"group\": \"04\", \"iid\": {iid}, \"validOn\": \"2026-12-01\", \"sicIid\": \"{iid}00\", " +
+            $"\"iidType\": \"HEADQUARTERS\", \"bankOrInstitutionName\": \"{name}\", \"streetName\": \"Bahnhofplatz\", \"buildingNumber\": \"3\", " +
+            $"\"postCode\": \"3011\", \"townName\": \"Bern\", \"country\": \"CH\", \"bic\": \"{bic}\", \"sicParticipation\": true, \"euroSicParticipation\": false }}";
+
+        [Fact]
+        public void BanksImportedFromTheBankMasterService()
+        {
+            File.WriteAllText(_served, "{ \"validOn\": \"2026-12-01\", \"entries\": [" + Bank(8781, "Seeland Bank AG", "SEELCH22XXX") + ", " +
+                                       "{ \"entryType\": \"QrIid\", \"group\": \"30\", \"iid\": 30781, \"validOn\": \"2026-12-01\" } ] }");
+
+            var messages = RunImport<XtraFormBankImport>("barButtonItemImportBankData_ItemClick", "simpleButton1_Click");
+
+            Assert.Equal(new[] { "Info" }, messages);
+            Assert.Equal("SEELCH22XXX", Scalar("SELECT Swift FROM sal_bankenstamm WHERE bcnummer = '8781'"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_bankenstamm WHERE bcnummer = '30781'")));
+        }
+
+        [Fact]
+        public void FaultyBankMasterFileIsReportedAndNothingImported()
+        {
+            var before = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_bankenstamm"));
+            File.WriteAllText(_served, "{ \"validOn\": \"2026-12-01\", \"entries\": [" + Bank(8782, "Juragold Bank AG", "JURACH22XXX") + ", " +
+                                       Bank("\"keine Nummer\"", "Falsche Bank", "XXXXCHXXXXX") + " ] }");
+
+            var messages = RunImport<XtraFormBankImport>("barButtonItemImportBankData_ItemClick", "simpleButton1_Click");
+
+            Assert.DoesNotContain("Info", messages);
+            Assert.Contains(messages, x => x.Contains("bankmaster"));
+            Assert.Equal(before, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_bankenstamm")));
+        }
+
+        [Fact]
+        public void PlacesImportedFromTheMunicipalitiesList()
+        {
+            File.WriteAllText(_served, "Ortschaftsname,PLZ,Gemeindename,BFS-Nr,Kantonskürzel\nOlten,4600,Olten,2581,SO\nLugano,6900,Lugano,5192,TI\n");
+
+            var messages = RunImport<XtraFormPLZImport>("barButtonItemImportMunicipalities_ItemClick", "simpleButtonAktualisieren_Click");
+
+            Assert.Equal(new[] { "Info" }, messages);
+            Assert.Equal("SO", Scalar("SELECT kt FROM sal_ortschaften WHERE plz = '4600' AND ort = 'Olten'"));
+            Assert.Equal(5192, Convert.ToInt32(Scalar("SELECT GDENr FROM sal_ortschaften WHERE plz = '6900'")));
+        }
+    }
+}
