@@ -30,17 +30,21 @@ namespace SM2.Tests.Accounting
             _program = program;
         }
 
-        [Fact]
-        public void CalculatedMonthAssignedAndPostedAsOneBalancedDocument()
+        // The current month, calculated for two employees of these tests, set up and assigned (Kontieren) by the first test
+        // that needs it.
+        private static int _assigned;
+        private static int[] _stellen;
+
+        private int AssignedMonth()
         {
+            if (_assigned != 0)
+                return _assigned;
             var ll = CalculatedMonth(out var stellen);
-            var window = _program.Window;
 
             // ReWe page: the standard chart of accounts for the run, then the accounts of the wage types.
             var rewe = Open<MainReWeForm>("accordionControlElementFA_Click");
             MainProgram.Click(rewe, "accordionControlElementFibuSIcht_Click");
             MainProgram.Click(rewe.CurrentControl, "barButtonItemStandard_ItemClick");
-            int Konto(string nr) => new FibuKonto().DataList(ll).Single(x => x.fibukontonr == nr).key_konto;
             MainProgram.Click(rewe, "accordionControlElementLohnarten_Click");
             var lohnarten = rewe.CurrentControl;
             foreach (var (loa, soll, haben) in new[] { (1000, "5000", "2200"), (6500, "2200", "1020") })
@@ -48,18 +52,16 @@ namespace SM2.Tests.Accounting
                 WhileDialog<FibuConfigLoaEditDialog>(() => Field<BarButtonItem>(lohnarten, "barButtonItemAdd").PerformClick(), dialog =>
                 {
                     Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditLoa").EditValue = loa;
-                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuSoll").EditValue = Konto(soll);
-                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuHaben").EditValue = Konto(haben);
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuSoll").EditValue = Konto(ll, soll);
+                    Field<DevExpress.XtraEditors.SearchLookUpEdit>(dialog, "searchLookUpEditFibuHaben").EditValue = Konto(ll, haben);
                     MainProgram.Click(dialog, "simpleButtonApply_Click");
                 });
             }
             rewe.Close();
 
-            // Accounting page: the run's chart gets its clearing account, then Kontieren and Verbuchen.
-            var accounting = Open<MainAccountingForm>("accordionControlElementAccounting_Click");
-            MainProgram.Pump(() => accounting.CurrentControl is KontenplanForm);
-            var kontenplan = (KontenplanForm)accounting.CurrentControl;
-            Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1").SetValue(Konto("2200"));
+            // Accounting page: the run's chart gets its clearing account, then Kontieren.
+            var kontenplan = Kontenplan(out var accounting);
+            Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1").SetValue(Konto(ll, "2200"));
             kontenplan.SaveData();
             WhileDialog<KontierenForm>(() => MainProgram.Click(kontenplan, "barButtonItemKontieren_ItemClick"), dialog =>
             {
@@ -67,9 +69,29 @@ namespace SM2.Tests.Accounting
                 MainProgram.Click(dialog, "simpleButtonKontieren_Click");
                 dialog.Close();
             });
+            accounting.Close();
             var salaries = Bookings(ll, 1000).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
             Assert.Equal(new[] { 5000.0, 6000.0 }, salaries.Select(x => x.Betrag).OrderBy(x => x));
-            Assert.All(salaries, x => Assert.Equal((Konto("5000"), Konto("2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
+            Assert.All(salaries, x => Assert.Equal((Konto(ll, "5000"), Konto(ll, "2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
+            _stellen = stellen;
+            return _assigned = ll;
+        }
+
+        private static int Konto(int ll, string nr) => new FibuKonto().DataList(ll).Single(x => x.fibukontonr == nr).key_konto;
+
+        private KontenplanForm Kontenplan(out MainAccountingForm accounting)
+        {
+            accounting = Open<MainAccountingForm>("accordionControlElementAccounting_Click");
+            var form = accounting;
+            MainProgram.Pump(() => form.CurrentControl is KontenplanForm);
+            return (KontenplanForm)accounting.CurrentControl;
+        }
+
+        [Fact]
+        public void CalculatedMonthAssignedAndPostedAsOneBalancedDocument()
+        {
+            var ll = AssignedMonth();
+            var kontenplan = Kontenplan(out var accounting);
 
             var dir = AccountingProgram(out var port);
             using (var fibu = new FibuServer.FibuServer(port, dir))
@@ -86,6 +108,33 @@ namespace SM2.Tests.Accounting
             Assert.True(zeilen.Where(z => (string)z["Account"] == "5000" && (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]) >= 11000m);
             Assert.True(new JahrFibu().IstFixiert(new FibuConfigBasis().GetByLL(ll).key_config));
             accounting.Close();
+        }
+
+        [Fact]
+        public void ReWeExportOfTheAssignedMonthReadBack()
+        {
+            AssignedMonth();
+            var export = Open<SM2.Forms.Export.MainExportForm>("accordionControlElementExport_Click");
+            MainProgram.Click(export, "accordionControlElementRewe_Click");
+            var page = export.CurrentControl;
+            var file = Path.Combine(Path.GetTempPath(), "rewe_" + Guid.NewGuid().ToString("N") + ".csv");
+
+            WhileDialog<CommonsUI.Dialogs.CsvExportOptionsDialog>(() => MainProgram.Click(page, "barButtonItemCSVExport_ItemClick"), dialog =>
+            {
+                Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(dialog, "fileBrowserControlNoLabel1").InitialPath(file);
+                Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditOpenFile").Checked = false;
+                MainProgram.Click(dialog, "simpleButtonOk_Click");
+            });
+            export.Close();
+
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            // one row per booking: employee, wage type, debit and credit account, amount
+            var salary = Assert.Single(lines, x => x.Contains("ACC1") && x.Contains("Monatslohn"));
+            Assert.Contains("6000", salary);
+            Assert.Contains("5000", salary);
+            Assert.Contains("2200", salary);
+            Assert.Contains(lines, x => x.Contains("ACC2") && x.Contains("Auszahlung") && x.Contains("1020"));
         }
 
         private static List<sal_jahrfibu> Bookings(int ll, int lohnart)
@@ -159,9 +208,9 @@ namespace SM2.Tests.Accounting
             return dir;
         }
 
-        private static T Open<T>(string handler) where T : Form
+        private T Open<T>(string handler) where T : Form
         {
-            MainProgram.Click(Application.OpenForms.OfType<SM2.Forms.Main.MainForm>().First(), handler);
+            MainProgram.Click(_program.Window, handler);
             MainProgram.Pump(() => Application.OpenForms.OfType<T>().Any());
             return Application.OpenForms.OfType<T>().First();
         }
