@@ -94,6 +94,9 @@ namespace Payroll.Brirelio.ModelBuilder
         public List<Ema> EinAustritte { get; set; }
         public int? QstCanton { get; set; }
 
+        /// <summary>The request ID the declaration's request context carries (null: a new random one).</summary>
+        public string RequestID { get; set; }
+
         /// <summary>Key of the salary run (sal_firmaLohnlaeufe) a monthly declaration is made for.</summary>
         public int SalarycycleId { get; set; }
 

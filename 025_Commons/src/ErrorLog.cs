@@ -34,5 +34,8 @@ namespace Commons
         public string Source { get; set; }
         public string Error { get; set; }
         public string Path { get; set; }
+
+        /// <summary>The error text, as lists of errors show it.</summary>
+        public override string ToString() => Error;
     }
 }

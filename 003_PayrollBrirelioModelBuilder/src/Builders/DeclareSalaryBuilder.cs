@@ -30,6 +30,10 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                 SalaryDeclaration = salaryDeclaration,
                 Job = job
             };
+            if (!string.IsNullOrEmpty(DataProvider.InputParams.RequestID))
+            {
+                result.RequestContext.RequestID = DataProvider.InputParams.RequestID;
+            }
             return result;
         }
 

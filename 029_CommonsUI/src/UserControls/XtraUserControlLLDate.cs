@@ -76,6 +76,12 @@ namespace CommonsUI.UserControls
             gridLookUpEdit1.EditValue = ll;
         }
 
+        /// <summary>Selects the offered run with this key (key_Lohnlauf); none when it is not offered.</summary>
+        public void SetValueAsInt(int key)
+        {
+            SetValue(_datasource.FirstOrDefault(x => x.key_Lohnlauf == key));
+        }
+
         public sal_firmaLohnlaeufe GetValue()
         {
             // Null when nothing is chosen; the cast throws if EditValue holds anything other than

@@ -49,5 +49,14 @@ namespace SM2.BIZ.Properties
 
         /// <summary>Looks up a localized string similar to Stelle übernehmen....</summary>
         public static string MitarbeiterCopyHelper_Stelle => ResourceManager.GetString("MitarbeiterCopyHelper_Stelle", resourceCulture);
+
+        /// <summary>BVG-Rechner</summary>
+        public static string BvgCalculation_Source => ResourceManager.GetString("BvgCalculation_Source", resourceCulture);
+
+        /// <summary>Lohnart {0} hat keinen BVG-Faktor, {1} angenommen</summary>
+        public static string BvgCalculation_FaktorFehlt => ResourceManager.GetString("BvgCalculation_FaktorFehlt", resourceCulture);
+
+        /// <summary>Kein BVG-pflichtiger Lohn, bitte Jahreslohn erfassen</summary>
+        public static string BvgCalculation_KeinLohn => ResourceManager.GetString("BvgCalculation_KeinLohn", resourceCulture);
     }
 }

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using DevExpress.Utils.Win;
 
 namespace DevExpress.Utils
 {
@@ -419,7 +420,7 @@ namespace DevExpress.Utils
             }
         }
     }
-    public enum PopupToolWindowAnchor { Manual, Left, Top, Right, Bottom, TopLeft, TopRight, Center }
+    namespace Win { public enum PopupToolWindowAnchor { Manual, Left, Top, Right, Bottom, TopLeft, TopRight, Center } }
     public enum PopupToolWindowAnimation { Slide, Fade }
     public partial class FlyoutPanelOptions
     {

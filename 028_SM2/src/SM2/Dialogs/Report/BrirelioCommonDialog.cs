@@ -18,7 +18,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Model;
 using SM2.BIZ.Reports;
-using SM2.BIZ.BrireLioXml;
+using Payroll.Brirelio.ModelBuilder;
 using SM2.Forms;
 using SM2.Properties;
 using SM2.Reports.InputParams;

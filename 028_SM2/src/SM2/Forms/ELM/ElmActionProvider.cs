@@ -45,7 +45,7 @@ namespace SM2.Forms.ELM
         /// has finished. The result is empty if the send threw.
         /// </summary>
         public string SendSalaryDeclarationAction(bool is4Test, bool isErsatzMeldung,
-            BrirelioXmlInputParams inputParams, ELMTransmissionType transmissionType, System.Action jobFinishedAction = null, string xml = null)
+            BrirelioXmlInputParams inputParams, ELMTransmissionType transmissionType = ELMTransmissionType.YEARLY, System.Action jobFinishedAction = null, string xml = null)
         {
             var form = new ElmTransmissionForm()
                 .ElmTransmitterAction(new ElmTransmitterAction().Is4Test(is4Test)

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using Payroll.Model;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
-using SM2.BIZ.Lang;
 using SM2.BIZ.Service;
 using SM2.BIZ.Util;
 using SM2.BIZ.ioc;
@@ -17,7 +16,6 @@ using SM2.Dialogs;
 using SM2.UIModel;
 using NLog;
 using DevExpress.XtraEditors.Repository;
-using Document = DocumentService.data.Document;
 using SM2.Properties;
 using SM2.UserControls;
 
@@ -175,7 +173,7 @@ namespace SM2.Forms.ELM
             {
                 AhvSplitParameters = new AhvSplitParameters
                 {
-                    EmployeeSplits = ahvSplits,
+                    EmployeeSplits = ahvSplits.ToDictionary(x => new PersBrowserStruct { key_mitarbeiter = x.Key.key_mitarbeiter, PersNr = x.Key.PersNr, Name = x.Key.Lastname, Vorname = x.Key.Firstname }, x => x.Value),
                     MeldeJahr = Lohnlauf.Abrechnungsdatum
                 }
             };

@@ -68,14 +68,14 @@ namespace SM2.UserControls.AhvSplit
 
                 _lohnartGridController = new SimpleGridController<UIModel.LohnartDetails>(this.gridControlDetails, SessionManager.Current.LoggedInUser.Loginname)
                     .DataSourceAction(() => LoadLohnarten())
-                    .Initialize(initializeColumns: true);
+                    .Initialize();
 
-                _splitGridController = new GridWithActionsController<IAhvSplitItem>(this.gridControlAufteilung, SessionManager.Current.LoggedInUser.Loginname)
+                _splitGridController = (GridWithActionsController<IAhvSplitItem>)new GridWithActionsController<IAhvSplitItem>(this.gridControlAufteilung, SessionManager.Current.LoggedInUser.Loginname)
                     .InsertAction(this.barButtonItemAdd, () => DoInsertSplit())
                     .EditAction(this.barButtonItemEdit, v => DoEditSplit(v))
                     .DeleteAction(this.barButtonItemDelete, v => DoDeleteSplit(v))
                     .DataSourceAction(() => LoadSplits())
-                    .Initialize(initializeColumns: true);
+                    .Initialize();
 
                 _employeeGridController = new SimpleGridController<Payroll.Model.PersBrowserStruct>(this.gridControlEmployees, SessionManager.Current.LoggedInUser.Loginname)
                     .DataSourceAction(() => LoadData())
@@ -88,7 +88,7 @@ namespace SM2.UserControls.AhvSplit
                             var isValid = UpdateAndValidateSplitInfo(currentSplitInfo);
                             e.Allow = isValid;
                         })
-                    .Initialize(initializeColumns: true);
+                    .Initialize();
             }
         }
 

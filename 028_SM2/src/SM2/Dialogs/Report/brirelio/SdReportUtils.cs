@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Commons;
-using Payroll.Brirelio.ModelBuilder.PluginContext;
 using Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20200220;
 using Brirelio.Elm.Viewgen.Plugin.Report.Ktg.sd20200220;
 using Brirelio.Elm.Viewgen.Plugin.Report.Qst.sd20200220;

@@ -20,7 +20,6 @@ using Payroll.Brirelio.ModelBuilder;
 using SM2.BIZ;
 using SM2.BIZ.ioc;
 using SM2.BIZ.Service;
-using SM2.BIZ.Service.Reports;
 using SM2.Forms.ELM.Summary;
 using SM2.Properties;
 using SM2.UIModel;
