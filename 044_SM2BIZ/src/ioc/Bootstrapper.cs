@@ -40,6 +40,7 @@ namespace SM2.BIZ.ioc
                 c.For<Commons.API.Service.IReportStateStoreService>().Use<Service.ReportStateStoreService>();
                 c.For<Payroll.EPostService.API.IEPostService>().Use<Payroll.EPostService.API.EPostService>();
                 c.IncludeRegistry(new Payroll.EmailService.IOC.EmailServiceRegistry(ctx => ctx.GetInstance<Mail.ISMTPConfig>()));
+                c.For<Commons.API.Service.IAppInfoService>().Use<Commons.Service.AppInfoService>();
                 c.For<Commons.API.Service.IFilePwdService>().Use(ctx => NewFilePwdService(ctx));
                 c.For<Payroll.ReportGenerator.Impl.FilePwdService>().Use(ctx => NewFilePwdService(ctx));
             });
