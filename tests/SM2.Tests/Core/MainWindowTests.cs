@@ -81,6 +81,10 @@ namespace SM2.Tests.Core
         public void EntryOpensItsPageOrDialog(string handler, string opened)
         {
             var window = _program.Window;
+            // Each entry starts from the main window without open pages (some entries first ask to close them).
+            foreach (var page in window.MdiChildren)
+                page.Close();
+            Application.DoEvents();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             List<string> shown;
             using (var dialogs = new MainProgram.Dialogs(DialogResult.Cancel))
