@@ -51,6 +51,11 @@ namespace SM2.Tests
             form.PasswordText = password;
             Find<DevExpress.XtraEditors.LookUpEdit>(form, "lookUpEditMdb").EditValue = ClientDatabase.Server;
             Click(form, "simpleButtonAnmelden_Click");
+            // The program logs in only before it loads a client (a client change restarts it); the login's master-DB migration
+            // points XPO's default data layer at the master database, so a login while the main window has its client
+            // connects the client again, as the restarted program does.
+            if (SessionManager.Current?.Credentials?.Client != null)
+                SM2.BIZ.Connection.ConnectionFactory.Build(SessionManager.Current.Credentials.Client);
             return form;
         }
 
