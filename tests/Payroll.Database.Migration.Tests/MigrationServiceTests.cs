@@ -24,6 +24,8 @@ namespace Payroll.Database.Migration.Tests
         public void Run_BringsNewMasterAndOldClientToTargetVersions()
         {
             var client = _fixture.NewClient("Payroll_MigTest_Old", 6.42);
+            // an old client lacks the configuration keys of later versions
+            Client(client, "DELETE FROM sal_config WHERE [Key] = 'ReportSqlTimeout'");
             var service = new MigrationService();
             service.Initialize(DatabasesFixture.Server, new List<Client> { client });
             Assert.True(service.Check(), string.Join("; ", service.Errors));
