@@ -305,7 +305,8 @@ namespace SM2.BIZ
             m.template = p.IsTemplate ? 1 : 0;
             m.Militaereinteilung = p.SozVersNr;
             m.AHVNr = p.SozVersNr;
-            m.FK_Anrede = Lookup<sal_anreden>(session, p.FK_Anrede);
+            // 0 is a salutation (Commons.Anrede.Frau, as the personnel pages store it)
+            m.FK_Anrede = p.FK_Anrede >= 0 ? session.GetObjectByKey<sal_anreden>(p.FK_Anrede.Value) : null;
             m.FK_Titel = Lookup<sal_Titel>(session, p.FK_Titel);
             m.FK_Sprache = Lookup<sal_Sprachen>(session, p.FK_Sprache);
             m.fk_muttersprache = Lookup<sal_Sprachen>(session, p.fk_muttersprache);
