@@ -143,6 +143,29 @@ namespace SM2.Tests.Company
             tables.Close();
         }
 
+        [Fact]
+        public void BankOfACompanyAccountStaysOnTheLookupPage()
+        {
+            var bank = AddBank("8080", "RAIFCH22XXX");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7080808001234567890', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
+            var page = (Control)tables.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((SM2.BIZ.Model.BankenstammModel)view.GetRow(i)).Id == bank);
+
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+            {
+                Field<SimpleButton>(page, "simpleButtonDelete").PerformClick();
+                MainProgram.Pump(() => dialogs.Seen.Any(x => x.Caption == SM2.Properties.Resources.Fehler));
+                Assert.Contains(dialogs.Seen, x => x.Caption == SM2.Properties.Resources.Fehler);
+            }
+
+            Assert.Equal(false, Scalar("SELECT isdeleted FROM sal_bankenstamm WHERE key_bank = @b", new SqlParameter("@b", bank)));
+            tables.Close();
+        }
+
         private T Open<T>(string handler) where T : Form
         {
             MainProgram.Click(_program.Window, handler);
