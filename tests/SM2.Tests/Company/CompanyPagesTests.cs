@@ -81,6 +81,23 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void CompanyAddressChangedAndSaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaInfo_Click");
+            var page = (FirmaInfoForm)company.CurrentControl;
+            Field<TextEdit>(page, "textEditName").Text = "Muster AG";
+            Field<TextEdit>(page, "textEditStrasse").Text = "Bahnhofstrasse 1";
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal("Muster AG", ((string)Scalar("SELECT bezeichnung FROM sal_firma")).Trim());
+            Assert.Equal("Bahnhofstrasse 1", ((string)Scalar("SELECT strasse FROM sal_firma")).Trim());
+            company.Close();
+        }
+
+        [Fact]
         public void SalaryCertificateSettingOfTheCompanySaved()
         {
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
