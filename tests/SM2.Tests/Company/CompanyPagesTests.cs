@@ -81,6 +81,23 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void CompanyAddressChangedAndSaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaInfo_Click");
+            var page = (FirmaInfoForm)company.CurrentControl;
+            Field<TextEdit>(page, "textEditName").Text = "Muster AG";
+            Field<TextEdit>(page, "textEditStrasse").Text = "Bahnhofstrasse 1";
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal("Muster AG", ((string)Scalar("SELECT bezeichnung FROM sal_firma")).Trim());
+            Assert.Equal("Bahnhofstrasse 1", ((string)Scalar("SELECT strasse FROM sal_firma")).Trim());
+            company.Close();
+        }
+
+        [Fact]
         public void SalaryCertificateSettingOfTheCompanySaved()
         {
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
@@ -140,6 +157,29 @@ namespace SM2.Tests.Company
             });
 
             Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("06300")?.Bank_Institut.Trim());
+            tables.Close();
+        }
+
+        [Fact]
+        public void BankOfACompanyAccountStaysOnTheLookupPage()
+        {
+            var bank = AddBank("8080", "RAIFCH22XXX");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7080808001234567890', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
+            var page = (Control)tables.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((SM2.BIZ.Model.BankenstammModel)view.GetRow(i)).Id == bank);
+
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+            {
+                Field<SimpleButton>(page, "simpleButtonDelete").PerformClick();
+                MainProgram.Pump(() => dialogs.Seen.Any(x => x.Caption == SM2.Properties.Resources.Fehler));
+                Assert.Contains(dialogs.Seen, x => x.Caption == SM2.Properties.Resources.Fehler);
+            }
+
+            Assert.Equal(false, Scalar("SELECT isdeleted FROM sal_bankenstamm WHERE key_bank = @b", new SqlParameter("@b", bank)));
             tables.Close();
         }
 
