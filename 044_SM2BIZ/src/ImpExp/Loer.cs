@@ -19,6 +19,8 @@ namespace SM2.BIZ
         {
             PersKey = persKey;
             StellenKey = stellenKey;
+            // the formulas of a wage type evaluated for this position (default unit and rate of a pre-entry) read its salaries
+            _salaer = SalaerDerStelle(stellenKey);
         }
 
         /// <summary>

@@ -258,8 +258,7 @@ namespace SM2.BIZ
             _basen = new Dictionary<string, double>();
             _lohncodes = null;
             _indivBasen ??= new LohnartIndivBasen().BasenByLohnarten();
-            _salaer = Session.Query<sal_mitarbeitersalaer>().ToList().Where(x => x.key.FK_MaStelle == StellenKey)
-                .GroupBy(x => x.key.Sortkey).ToDictionary(g => g.Key, g => g.First().Wert);
+            _salaer = SalaerDerStelle(StellenKey);
             _vorerfassungen = Session.Query<sal_vorerfassung>().ToList()
                 .Where(x => x.FK_LohnLauf?.key_Lohnlauf == _ll.key_Lohnlauf && x.fk_mastelle?.Key_MaStelle == StellenKey)
                 .Where(x => (x.gueltig_von == null || x.gueltig_von.Value.Date <= Datum.Date)
@@ -365,6 +364,10 @@ namespace SM2.BIZ
 
         /// <summary>Die bisher aufgelaufene pflichtige Summe (AHV, ALV, SUVA, UVGZ, STEUER, KTG, KK, BVG, PK).</summary>
         public double Basis(string name) => _basen.TryGetValue(name, out var v) ? v : 0;
+
+        private static Dictionary<int, double> SalaerDerStelle(int stellenKey) =>
+            Session.Query<sal_mitarbeitersalaer>().ToList().Where(x => x.key.FK_MaStelle == stellenKey)
+                .GroupBy(x => x.key.Sortkey).ToDictionary(g => g.Key, g => g.First().Wert);
 
         /// <summary>Der Salärwert der Stelle (sal_mitarbeitersalaer; Nummern unter 5000 zählen ab 5000).</summary>
         public double Salaer(int nummer)

@@ -416,6 +416,8 @@ namespace DevExpress.XtraEditors
         {
             if (row == null || string.IsNullOrEmpty(member)) return false;
             if (row is System.Data.DataRowView drv) { drv[member] = value ?? DBNull.Value; return true; }
+            var dot = member.LastIndexOf('.');
+            if (dot > 0) return SetValue(GetValue(row, member.Substring(0, dot)), member.Substring(dot + 1), value);
             var p = TypeDescriptor.GetProperties(row).Find(member, false);
             if (p == null || p.IsReadOnly) return false;
             p.SetValue(row, ChangeType(value, p.PropertyType));

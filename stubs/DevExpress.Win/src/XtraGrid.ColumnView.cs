@@ -341,7 +341,7 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             int li = _handles[rowHandle];
             var row = _rows[li];
-            if (column.UnboundType != UnboundColumnType.Bound || _props.Find(column.FieldName ?? "", false) == null)
+            if (column.UnboundType != UnboundColumnType.Bound || (_props.Find(column.FieldName ?? "", false) == null && !(column.FieldName ?? "").Contains(".")))
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, li, row, value, false));
             else ListBinding.SetValue(row, column.FieldName, value);
             FocusedRowModified = true;

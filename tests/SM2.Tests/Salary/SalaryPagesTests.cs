@@ -8,7 +8,9 @@ using SM2.BIZ;
 using DevExpress.XtraEditors;
 using SM2.Dialogs;
 using SM2.Forms.Lohnarten;
+using SM2.Forms.Lohnerstellung;
 using SM2.Forms.Lohnlaufplanung;
+using SM2.Forms.Vorerfassung;
 using SM2.UserControls;
 using Xunit;
 
@@ -74,6 +76,97 @@ namespace SM2.Tests.Salary
             Assert.Equal("SALAER(1) * (1 + 25 / 100)", new Lohnart().DataStru(key).ansatz);
             lohnart.Close();
             search.Close();
+        }
+
+        [Fact]
+        public void MonthCalculatedOnTheCalculationPage_HoursFromThePreEnteredTable()
+        {
+            WageTypes();
+            var monat = Employee("W1", 6000, 0);
+            var stunde = Employee("W2", 0, 32.50);
+
+            // the hours of the hourly paid employee, entered in the pre-entered data table of the current run
+            var table = Open<VorerfassungTabelleForm>("accordionControlElementPrerecordedData_Click");
+            MainProgram.Click(table, "simpleButtonAktualisierung_Click_1");
+            MainProgram.Click(table, "barButtonItemNew_ItemClick");
+            var entries = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList");
+            entries.SetFocusedRowCellValue("PersNr", "W2 (W2 W2 Test )");
+            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 2)
+            var loa = new GridLookUpEdit();
+            loa.Properties.DataSource = Field<DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit>(table, "repositoryItemGridLookUpEditLoa").DataSource;
+            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1100);
+            table.GetType().GetMethod("repositoryItemGridLookUpEditLoa_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { loa, EventArgs.Empty });
+            entries.SetFocusedRowCellValue("Vorerfassung.einheit", 80.0);
+            Assert.True(entries.UpdateCurrentRow());
+            Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1100", new SqlParameter("@s", stunde)));
+            table.Close();
+
+            // all employees of the run calculated (warnings answered with OK)
+            var calculation = Open<LohnerstellungForm>("accordionControlElementCalculation_Click");
+            var employees = Field<DevExpress.XtraGrid.Views.Grid.GridView>(calculation, "gridViewPersonal");
+            MainProgram.Pump(() => employees.DataRowCount >= 2);
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(calculation, "barButtonItemCalculateAll_ItemClick");
+
+            // monthly: 6000; AHV 6000 x 5.3 % = 318.00; ALV 6000 x 1.1 % = 66.00; net 5616.00
+            Assert.Equal(6000, Betrag(monat, 5000), 2);
+            Assert.Equal(-318.00, Betrag(monat, 5100), 2);
+            Assert.Equal(-66.00, Betrag(monat, 5200), 2);
+            Assert.Equal(5616.00, Betrag(monat, 6500), 2);
+            // hourly: 80 h x 32.50 = 2600; AHV 137.80; ALV 28.60; net 2433.60
+            Assert.Equal(2600, Betrag(stunde, 1100), 2);
+            Assert.Equal(-137.80, Betrag(stunde, 5100), 2);
+            Assert.Equal(-28.60, Betrag(stunde, 5200), 2);
+            Assert.Equal(2433.60, Betrag(stunde, 6500), 2);
+            calculation.Close();
+        }
+
+        /// <summary>
+        /// The wage types of a small salary: monthly and hourly wage (salaries 1 and 2 of the position), gross, AHV and ALV
+        /// deductions at the rates of the client's AHV table (5.3 %, 1.1 % up to 148'200 a year), net.
+        /// </summary>
+        private static void WageTypes()
+        {
+            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false)
+            {
+                var lohnart = new Lohnart();
+                lohnart.Save(new LoaStruct
+                {
+                    Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, ansatz = ansatz,
+                    fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0, b_abzug = abzug ? 1 : 0,
+                    rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0, QSTTyp = 1
+                }, lohnart.DataStru(key) == null);
+            }
+            Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
+            Loa(1100, "Stundenlohn", "", "SALAER(2)", aufrech: 5000, pflicht: true);
+            Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
+            Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
+            Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+            Loa(6500, "Nettolohn", "", "", netto: true);
+        }
+
+        /// <summary>An employee with an active position since 2020 and its monthly (salary 1) and hourly wage (salary 2); the position's key.</summary>
+        private int Employee(string persNr, double monatslohn, double stundenlohn)
+        {
+            var db = _program.Master.Client;
+            if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_anreden WHERE kuerzel = 'Herr'")) == 0)
+                db.Execute("INSERT INTO sal_anreden (bezeichnung0, kuerzel, geschlecht) VALUES ('Herr', 'Herr', 'm')");
+            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Anrede) SELECT 1, @p, @p, 'Test', MIN(key_anrede) FROM sal_anreden WHERE kuerzel = 'Herr'",
+                new SqlParameter("@p", persNr));
+            var ma = Convert.ToInt32(db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+            db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+            var stelle = Convert.ToInt32(db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
+            db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w1), (@s, 5002, @w2)",
+                new SqlParameter("@s", stelle), new SqlParameter("@w1", monatslohn), new SqlParameter("@w2", stundenlohn));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            return stelle;
+        }
+
+        private double Betrag(int stelle, int lohnart)
+        {
+            var v = Scalar("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_PersStelle = @s AND FK_LohnLauf = @l AND FK_Lohnart = @a",
+                new SqlParameter("@s", stelle), new SqlParameter("@l", Lohnlauf.AktuellerKey), new SqlParameter("@a", lohnart));
+            return v is DBNull || v == null ? 0 : Convert.ToDouble(v);
         }
 
         private T Open<T>(string handler) where T : Form
