@@ -4,12 +4,14 @@ using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Payroll.Model;
 using SM2.BIZ;
 using DevExpress.XtraEditors;
 using SM2.Dialogs;
 using SM2.Forms.Lohnarten;
 using SM2.Forms.Lohnerstellung;
 using SM2.Forms.Lohnlaufplanung;
+using SM2.Forms.Payments;
 using SM2.Forms.Vorerfassung;
 using SM2.UserControls;
 using Xunit;
@@ -119,6 +121,52 @@ namespace SM2.Tests.Salary
             Assert.Equal(-28.60, Betrag(stunde, 5200), 2);
             Assert.Equal(2433.60, Betrag(stunde, 6500), 2);
             calculation.Close();
+        }
+
+        [Fact]
+        public void PaymentFileOfTheCalculatedMonthOnThePaymentsPage()
+        {
+            WageTypes();
+            var db = _program.Master.Client;
+            var stellen = new[] { Employee("Z1", 6000, 0), Employee("Z2", 4000, 0) };
+            var ibans = new[] { "CH9300762011623852957", "CH4431999123000889012" };
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmakonto")) == 0)
+                db.Execute("INSERT INTO sal_firmakonto (kontonr, auszahlungstyp) VALUES ('CH5604835012345678009', 5)");
+            var personen = stellen.Select(s => new PersBrowserStruct { key_mitarbeiter = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", s))), FK_Stelle_Key = s }).ToList();
+            for (var i = 0; i < 2; i++)
+                db.Execute("INSERT INTO sal_mitarbeiterauszahlung (fk_mitarbeiter, auszahlungsid, prioritaet, kontonr) VALUES (@m, 1, 1, @k)",
+                    new SqlParameter("@m", personen[i].key_mitarbeiter), new SqlParameter("@k", ibans[i]));
+            Assert.True(new Loer().BerechneLohnLaufUI(personen, -1));
+
+            // the payouts of the run prepared with their dates, the valid ones chosen, their pain.001 file written
+            var payments = Open<PaymentsForm>("accordionControlElementPayments_Click");
+            var valuta = DateTime.Today.AddDays(3);
+            using (new MainProgram.Dialogs(DialogResult.Yes))
+                WhileDialog<CreatePaymentDialog>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), dialog =>
+                {
+                    Field<DateEdit>(dialog, "dateEditValuta").EditValue = valuta;
+                    Field<DateEdit>(dialog, "dateEditUnterschrift").EditValue = DateTime.Today;
+                    MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
+                });
+            MainProgram.Click(payments, "barButtonItemSelectValid_ItemClick");
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            WhileDialog<PaymentFileDialog>(() => MainProgram.Click(payments, "barButtonItemFile_ItemClick"), dialog =>
+            {
+                Field<CommonsUI.UserControls.DirectoryBrowserControl1>(dialog, "directoryBrowserCtrl").buttonEditPath.Text = folder;
+                MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
+            });
+            payments.Close();
+
+            System.Xml.Linq.XNamespace ns = "urn:iso:std:iso:20022:tech:xsd:pain.001.001.09";
+            var transfers = System.IO.Directory.GetFiles(folder, "*.xml").Select(System.Xml.Linq.XDocument.Load)
+                .SelectMany(d => d.Descendants(ns + "CdtTrfTxInf"))
+                .Select(t => (iban: t.Descendants(ns + "IBAN").Single().Value, amount: t.Descendants(ns + "InstdAmt").Single().Value)).ToList();
+            System.IO.Directory.Delete(folder, true);
+            // net: 6000 - 318 - 66 = 5616; 4000 - 212 - 44 = 3744
+            Assert.Contains(("CH9300762011623852957", "5616.00"), transfers);
+            Assert.Contains(("CH4431999123000889012", "3744.00"), transfers);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahrauszahlung WHERE kontonr IN ('CH9300762011623852957', 'CH4431999123000889012') AND bezahlt = 0")));
         }
 
         /// <summary>
