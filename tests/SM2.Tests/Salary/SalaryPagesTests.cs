@@ -6,12 +6,14 @@ using System.Reflection;
 using System.Windows.Forms;
 using Payroll.Model;
 using SM2.BIZ;
+using Commons;
 using DevExpress.XtraEditors;
 using SM2.Dialogs;
 using SM2.Forms.Lohnarten;
 using SM2.Forms.Lohnerstellung;
 using SM2.Forms.Lohnlaufplanung;
 using SM2.Forms.Payments;
+using SM2.Forms.SalaryCycleFix;
 using SM2.Forms.Vorerfassung;
 using SM2.UserControls;
 using Xunit;
@@ -167,6 +169,62 @@ namespace SM2.Tests.Salary
             Assert.Contains(("CH9300762011623852957", "5616.00"), transfers);
             Assert.Contains(("CH4431999123000889012", "3744.00"), transfers);
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahrauszahlung WHERE kontonr IN ('CH9300762011623852957', 'CH4431999123000889012') AND bezahlt = 0")));
+        }
+
+        [Fact]
+        public void SalaryCycleEnd_BackupMade_RunFixed_NextRunActive_FixedRunNotCalculatedAgain()
+        {
+            WageTypes();
+            var stelle = Employee("F1", 5000, 0);
+            var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
+            var lohnlauf = new Lohnlauf();
+            var januar = Lohnlauf.AktuellerKey;
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, -1));
+            if (lohnlauf.NextLL(januar) <= 0)
+                lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(lohnlauf.GetNextLLDate()));
+            // the options of the salary run: a backup before fixing, into this folder
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            Config("lohnlauf.backup.erstellen", "True");
+            Config("lohnlauf.backup.path", folder);
+            try
+            {
+                // data check, next run chosen, fixed; the form closes after the last step
+                WhileDialog<SalaryCycleFixForm>(() => MainProgram.Click(_program.Window, "accordionControlElementSalaryCycleEndProcess_Click"), form =>
+                {
+                    using (new MainProgram.Dialogs(DialogResult.No))
+                    {
+                        MainProgram.Click(form, "NextButtonOnClick");
+                        MainProgram.Click(form, "NextButtonOnClick");
+                        MainProgram.Click(Field<object>(form, "_currentPage"), "simpleButtonFix_Click");
+                        MainProgram.Click(form, "NextButtonOnClick");
+                    }
+                });
+
+                Assert.Single(System.IO.Directory.GetFiles(folder, "*.bak"));
+                Assert.True(new Jahr().IstFixiert(januar));
+                Assert.Equal(lohnlauf.NextLL(januar), Lohnlauf.AktuellerKey);
+                Assert.NotEqual(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, januar));
+            }
+            finally
+            {
+                // January is the current, open run again for the other tests of the main window
+                var db = _program.Master.Client;
+                db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = CASE WHEN key_Lohnlauf = @j THEN 1 ELSE 0 END", new SqlParameter("@j", januar));
+                db.Execute("UPDATE sal_firmaLohnlaeufe SET fixdatum = '1900-01-01' WHERE key_Lohnlauf = @j", new SqlParameter("@j", januar));
+                db.Execute("UPDATE sal_jahr SET Fixiert = '0' WHERE FK_LohnLauf = @j", new SqlParameter("@j", januar));
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+                Lohnlauf.ResetAbrechnungsDatum();
+                System.IO.Directory.Delete(folder, true);
+            }
+        }
+
+        private void Config(string key, string value)
+        {
+            var db = _program.Master.Client;
+            db.Execute("DELETE FROM sal_config WHERE [Key] = @k", new SqlParameter("@k", key));
+            db.Execute("INSERT INTO sal_config (sal_config_id, [Key], [Value]) SELECT COALESCE(MAX(sal_config_id), 0) + 1, @k, @v FROM sal_config",
+                new SqlParameter("@k", key), new SqlParameter("@v", value));
         }
 
         /// <summary>
