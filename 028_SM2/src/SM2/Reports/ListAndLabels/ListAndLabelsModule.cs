@@ -9,7 +9,19 @@ public static class ListAndLabelsModule
 {
     private static bool _inited;
 
-    public static LL? LLInstance { get; private set; }
+    private static LL? _instance;
+
+    /// <summary>The List &amp; Label instance; made (Init) on the first use after the start or a Close.</summary>
+    public static LL? LLInstance
+    {
+        get
+        {
+            if (!_inited)
+                Init();
+            return _instance;
+        }
+        private set => _instance = value;
+    }
 
     public static void Init()
     {
@@ -23,7 +35,7 @@ public static class ListAndLabelsModule
                 MaximumIdleIterationsPerObject = 1000
             };
 
-            LLInstance.Core.LlSetOption((LlOption)137, 1);
+            _instance.Core.LlSetOption((LlOption)137, 1);
         });
         if (!task.Wait(TimeSpan.FromSeconds(15)))
             throw new Exception("List and labels initalization timed out");
@@ -38,7 +50,7 @@ public static class ListAndLabelsModule
 
     public static void Close()
     {
-        LLInstance?.Dispose();
+        _instance?.Dispose();
         LLInstance = null;
 
         _inited = false;

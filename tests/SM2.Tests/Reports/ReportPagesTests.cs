@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Commons;
+using DevExpress.Xpo;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.WinExplorer;
+using DevExpress.XtraPdfViewer;
+using SM2.BIZ;
+using SM2.BIZ.Model;
+using SM2.Dialogs;
+using SM2.Dialogs.Report.V2;
+using SM2.Forms;
+using SM2.Forms.Reports;
+using SM2.UIModel;
+using PayrollAdminBIZ.API.Model;
+using PayrollAdminBIZ.API.Service;
+using PayrollAdminBIZ.BIZ.Model;
+using Xunit;
+using combit.Reporting.DataProviders;
+using SM2.Reports.ListAndLabels;
+using JournalEmployee = Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal.Model.Employee;
+using AdminBootstrapper = PayrollAdminBIZ.IOC.Bootstrapper;
+
+namespace SM2.Tests.Reports
+{
+    /// <summary>
+    /// The reports of the main window used as the user uses them (B15-B17): the report search opened from the accordion,
+    /// a favourite marked on its card, a report of a calculated month run from its dialog to the preview, and the standard
+    /// reports exported and imported again (Extras).
+    /// </summary>
+    [Collection("main")]
+    public class ReportPagesTests
+    {
+        private readonly MainProgram _program;
+
+        public ReportPagesTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        [Fact]
+        public void FavouriteMarkedOnItsCardShowsOnTheFavouritesPage()
+        {
+            var all = Open("accordionControlElementAll_Click");
+            var reports = Reports(all);
+            Assert.Contains(reports, x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+            var journal = reports.First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+
+            // the star on the report's card
+            var view = Field<WinExplorerView>(all, "winExplorerView1");
+            var row = Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == journal);
+            var star = new DevExpress.Utils.Html.DxHtmlImageElement { Id = "FavoriteImageId" };
+            Raise(view, "HtmlElementMouseClick", new WinExplorerViewHtmlElementEventArgs(row, star, null) { Row = journal });
+            all.Close();
+
+            var favourites = Open("accordionControlElementFavorit_Click");
+            Assert.Equal(new[] { journal.Report.KeyReport }, Reports(favourites).Select(x => x.Report.KeyReport));
+            favourites.Close();
+        }
+
+        [Fact]
+        public void SalaryRunJournalOfTheCalculatedMonthShowsItsFiguresInThePreview()
+        {
+            // a user whose role may view reports (the role "User" of the fixture may not: its print button stays disabled)
+            Assert.NotNull(_program.Window);
+            var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            var employees = CalculatedJanuary();
+            var page = Open("accordionControlElementReportSalary_Click");
+            var journal = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+
+            page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { journal });
+            var container = Application.OpenForms.OfType<PdfReportContainerForm>().Last();
+            var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<LohnlaufJournalDialogV2>().Single();
+            var selector = Field<SM2.UserControls.MitarbeiterSelectorMulti>(dialog, "mitarbeiterSelectorMulti1");
+            Field<DevExpress.XtraEditors.RadioGroup>(selector, "radioGroupFilter").SelectedIndex = 0; // all employees
+            MainProgram.Pump(() =>
+            {
+                selector.SetSelected(employees);
+                return selector.Selected.Count == employees.Count;
+            });
+            Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonDrucken").PerformClick();
+            MainProgram.Pump(() => container.Controls.Find("tabControlDocuments", true).Single().Controls.Count > 0);
+
+            var viewer = container.Controls.Find("tabControlDocuments", true).Single().Controls[0].Controls.OfType<PdfViewer>().Single();
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(viewer.DocumentFilePath).Take(4).ToArray()));
+            // the rows the preview was printed from: each employee's positions of the run as the calculation wrote them
+            var printed = ((DataProviderCollection)ListAndLabelsModule.LLInstance.DataSource).OfType<ObjectDataProvider>().Single().Rows.Cast<JournalEmployee>().ToList();
+            Assert.Equal(new[] { "RA1", "RA2" }, printed.Select(x => x.EmplNo));
+            var first = printed[0].SalaryPositions.ToDictionary(x => x.SalCodeKey, x => Amount(x.Amount));
+            Assert.Equal(6000, first[1000]);
+            Assert.Equal(-318, first[5100]);
+            Assert.Equal(5682, first[6500]);
+            Assert.Equal(4261.5m, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 6500).Amount));
+            container.Close();
+            page.Close();
+            role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+        }
+
+        [Fact]
+        public void StandardReportsExportedAndImportedAgainComeBackWithTheirVersion()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "rep_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var journal = new SqlParameter("@t", (int)ReportDataType.LohnlaufJournalV2);
+            var project = (byte[])Scalar("SELECT report_fileSM2 FROM sal_report WHERE reportDataSource = @t AND originalreport = 1", journal);
+            {
+                MainProgram.Click(_program.Window, "barButtonItemExtrasStdReports_ItemClick");
+                var dialog = Application.OpenForms.OfType<ImportExportReportsDialog1>().Single();
+                Field<CommonsUI.UserControls.DirectoryBrowserControl1>(dialog, "directoryBrowserControlExport").InitialPath(folder);
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditVersion").Text = "9.1";
+                MainProgram.Click(dialog, "simpleButtonExport_Click_1");
+                Assert.True(File.Exists(Path.Combine(folder, "OrgReports.zip")));
+
+                // the standard report spoilt, then the package imported
+                Scalar("UPDATE sal_report SET report_fileSM2 = 0x00 WHERE reportDataSource = @t AND originalreport = 1", new SqlParameter("@t", (int)ReportDataType.LohnlaufJournalV2));
+                Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(dialog, "fileBrowserControlNoLabel1").InitialPath(Path.Combine(folder, "OrgReports.zip"));
+                MainProgram.Click(dialog, "simpleButtonImport_Click_1");
+                dialog.Close();
+            }
+
+            Assert.Equal(project, (byte[])Scalar("SELECT report_fileSM2 FROM sal_report WHERE reportDataSource = @t AND originalreport = 1",
+                new SqlParameter("@t", (int)ReportDataType.LohnlaufJournalV2)));
+            Assert.Equal(9.1, new SM2.BIZ.Version().ReportVersion);
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>Two employees (6000 and 4500 a month) and their January calculated by the program's calculation.</summary>
+        private List<int> CalculatedJanuary()
+        {
+            var lohnart = new Lohnart();
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
+            {
+                Loa(lohnart, 1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
+                Loa(lohnart, 5000, "Bruttolohn", "", "", aufrech: 6500);
+                Loa(lohnart, 5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
+                Loa(lohnart, 6500, "Nettolohn", "", "", netto: true);
+                // as the wage-type form saves them: no auxiliary type, amounts on the salary sheet with two decimals
+                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0, loblabetraganzkomma = 2 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
+            }
+            var run = new Lohnlauf().GetList().First(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
+            // the salutation every employee of the program has (the employee pickers list only employees with one)
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_anreden")) == 0)
+                Scalar("INSERT INTO sal_anreden (bezeichnung0, kuerzel, geschlecht) VALUES (N'Frau', N'F', N'W')");
+            var employees = new List<int>();
+            foreach (var (persNr, salary) in new[] { ("RA1", 6000.0), ("RA2", 4500.0) })
+            {
+                Scalar("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Anrede) SELECT 1, @p, @p, 'Test', MIN(key_anrede) FROM sal_anreden", new SqlParameter("@p", persNr));
+                var ma = Convert.ToInt32(Scalar("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+                Scalar("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+                var stelle = Convert.ToInt32(Scalar("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
+                Scalar("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w)", new SqlParameter("@s", stelle), new SqlParameter("@w", salary));
+                XpoDefault.Session.DropIdentityMap();
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, run));
+                employees.Add(ma);
+            }
+            return employees;
+        }
+
+        private static decimal Amount(string printed) => decimal.Parse(printed, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture);
+
+        private static void Loa(Lohnart lohnart, int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false) =>
+            lohnart.Save(new LoaStruct
+            {
+                Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, ansatz = ansatz,
+                fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0, b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null,
+                b_netto = netto ? 1 : 0
+            }, true);
+
+        private MainReportSearchForm Open(string handler)
+        {
+            var before = Application.OpenForms.OfType<MainReportSearchForm>().ToList();
+            MainProgram.Click(_program.Window, handler);
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainReportSearchForm>().Except(before).Any());
+            var page = Application.OpenForms.OfType<MainReportSearchForm>().Except(before).First();
+            MainProgram.Pump(() => Field<GridControl>(page, "gridControlReports").DataSource != null);
+            return page;
+        }
+
+        private static List<ReportView> Reports(MainReportSearchForm page) => (List<ReportView>)Field<GridControl>(page, "gridControlReports").DataSource;
+
+        private static void Raise(object sender, string eventName, EventArgs args)
+        {
+            var field = sender.GetType().GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic);
+            ((Delegate)field.GetValue(sender))?.DynamicInvoke(sender, args);
+        }
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        private object Scalar(string sql, params SqlParameter[] parameters) => _program.Master.Client.Execute(sql, parameters);
+    }
+}
