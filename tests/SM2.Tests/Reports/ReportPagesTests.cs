@@ -132,6 +132,34 @@ namespace SM2.Tests.Reports
             Directory.Delete(folder, true);
         }
 
+        [Fact]
+        public void ReportLabelAddedAndEditedOnTheLookupTablesPage()
+        {
+            var tables = (Form)OpenForm("SM2.Forms.HilfsTabellen.MainHilfstabellenForm", "accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementReportLabels_Click");
+            var page = (SM2.Forms.ReportLabels.MainReportLabelsForm)tables.GetType().GetProperty("CurrentControl").GetValue(tables);
+
+            WhileDialog<SM2.Forms.ReportLabels.ReportLabelNewForm>(() => Field<DevExpress.XtraBars.BarButtonItem>(page, "barButtonItemAdd").PerformClick(), dialog =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditKey").Text = "Unterschrift";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditGerman").Text = "Visum";
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditFrench").Text = "Visa";
+                MainProgram.Click(dialog, "simpleButtonOk_Click");
+            });
+            Assert.Equal("Visa", Scalar("SELECT Bezeichnung1 FROM sal_report_label WHERE [Key] = 'Unterschrift'"));
+
+            // the new row clicked in the grid
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewLabels");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((ReportLabel)view.GetRow(i)).Key == "Unterschrift");
+            WhileDialog<SM2.Forms.ReportLabels.ReportLabelEditForm>(() => Field<DevExpress.XtraBars.BarButtonItem>(page, "barButtonItemEdit").PerformClick(), dialog =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditGerman").Text = "Unterschrift";
+                MainProgram.Click(dialog, "simpleButtonOk_Click");
+            });
+            Assert.Equal("Unterschrift", Scalar("SELECT Bezeichnung0 FROM sal_report_label WHERE [Key] = 'Unterschrift'"));
+            tables.Close();
+        }
+
         /// <summary>Two employees (6000 and 4500 a month) and their January calculated by the program's calculation.</summary>
         private List<int> CalculatedJanuary()
         {
@@ -182,6 +210,43 @@ namespace SM2.Tests.Reports
             var page = Application.OpenForms.OfType<MainReportSearchForm>().Except(before).First();
             MainProgram.Pump(() => Field<GridControl>(page, "gridControlReports").DataSource != null);
             return page;
+        }
+
+        private object OpenForm(string typeName, string handler)
+        {
+            MainProgram.Click(_program.Window, handler);
+            MainProgram.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().FullName == typeName));
+            return Application.OpenForms.Cast<Form>().First(f => f.GetType().FullName == typeName);
+        }
+
+        /// <summary>Runs the action that opens a modal dialog and fills it (from a timer of the UI thread) while it shows; the fill closes it.</summary>
+        private static void WhileDialog<TDialog>(Action open, Action<TDialog> fill) where TDialog : Form
+        {
+            var done = new List<TDialog>();
+            Exception error = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                    if (dialog == null)
+                        return;
+                    done.Add(dialog);
+                    try
+                    {
+                        fill(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        dialog.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            Assert.Null(error);
+            Assert.NotEmpty(done);
         }
 
         private static List<ReportView> Reports(MainReportSearchForm page) => (List<ReportView>)Field<GridControl>(page, "gridControlReports").DataSource;
