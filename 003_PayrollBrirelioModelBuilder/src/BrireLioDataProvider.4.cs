@@ -363,6 +363,6 @@ namespace Payroll.Brirelio.ModelBuilder
         }
 
         public IEmployeeAddress LohnblattAdresse(IEmployee key)
-            => _adressenCache.Get(key.Id).FirstOrDefault(x => x.IsPayrollSheetAddress);
+            => _adressenCache.Get(key.Id)?.FirstOrDefault(x => x.IsPayrollSheetAddress);
     }
 }

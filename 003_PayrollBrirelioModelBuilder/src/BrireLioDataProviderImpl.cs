@@ -82,7 +82,7 @@ namespace Payroll.Brirelio.ModelBuilder
                            .OrderBy(x => x.SalaryCycle.AccountingDate)
                            .ToList();
                 var history = _mitarbeiterStelleHistoryDao.GetLatest(employeeId);
-                return _modelConverter.Convert(history).AsList();
+                return history == null ? new List<IEmploymentHistory>() : _modelConverter.Convert(history).AsList();
             }
         }
 

@@ -20,7 +20,7 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
         public ModelOverrider(BrirelioXmlInputParams inputParams)
         {
             _inputParams = inputParams;
-            _isCertificationRound = (2 == _transmitterProvider.GetActive().Config.Typ);
+            _isCertificationRound = (2 == _transmitterProvider.GetActive()?.Config.Typ);
             Logger.Debug(_isCertificationRound ? " --> Brirelio Model Overrider active" : " --> Brirelio Model Overrider inactive");
         }
 

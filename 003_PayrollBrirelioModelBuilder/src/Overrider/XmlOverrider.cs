@@ -33,7 +33,7 @@ namespace Payroll.Brirelio.ModelBuilder.Overrider
 
         public XmlOverrider()
         {
-            _isCertificationRound = (2 == _transmitterProvider.GetActive().Config.Typ);
+            _isCertificationRound = (2 == _transmitterProvider.GetActive()?.Config.Typ);
     
             Logger.Debug(_isCertificationRound ? " --> Brirelio xml Model Overrider active" : " --> Brirelio xml Model Overrider inactive");
         }

@@ -42,7 +42,7 @@ namespace SM2.BIZ.Elm
         /// <summary>Forgets the loaded transmitters (the settings are read again on the next call).</summary>
         public static void Reset() => _transmitters = null;
 
-        internal static List<BrirelioTransmitter20200220> Load(IDictionary<string, string> settings)
+        public static List<BrirelioTransmitter20200220> Load(IDictionary<string, string> settings)
         {
             var result = new List<BrirelioTransmitter20200220>();
             for (var n = 1; n <= 9; n++)
