@@ -313,7 +313,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Common)]
     public partial class CompanyWorkingTimeIDType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("WeeklyHoursAndLessons", typeof(WeeklyHoursAndLessonsIDType))] [XmlElement("WeeklyLessons", typeof(WeeklyLessonsIDType))] [XmlElement("WeeklyHours", typeof(WeeklyHoursIDType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Common)]
@@ -955,7 +955,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Common)]
     public partial class SocialInsuranceIdentificationType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("SV-AS-Number", typeof(string))] [XmlElement("unknown", typeof(EmptyType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
@@ -1293,7 +1293,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(TypeName = "UID-BFSUnknownType", Namespace = Ns.Common)]
     public partial class UIDBFSUnknownType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("UID-BFS", typeof(string))] [XmlElement("unknown", typeof(EmptyType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(TypeName = "UVG-LAA-BranchTotalType", Namespace = Ns.Declaration)]
@@ -1400,7 +1400,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Declaration)]
     public partial class WorkTypeWorkingTime : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("Steady", typeof(WorkTypeWorkingTimeSteady))] [XmlElement("Irregular", typeof(EmptyType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]

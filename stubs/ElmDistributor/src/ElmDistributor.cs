@@ -93,7 +93,7 @@ namespace ElmDistributor
             catch (Exception ex)
             {
                 status = 500;
-                answer = Fault(ex.Message);
+                answer = Fault(ex.GetBaseException().Message);
             }
 
             var bytes = Encoding.UTF8.GetBytes(answer);
@@ -115,30 +115,31 @@ namespace ElmDistributor
             }
 
             var operation = message.SoapBody.ChildNodes.OfType<XmlElement>().FirstOrDefault()?.LocalName;
-            object response;
+            XmlDocument response;
+            XmlDocument Xml<T>(T answer) => _utils.SerializeToXml(answer, _utils.Get20200220Namespaces());
             switch (operation)
             {
                 case "Ping":
-                    response = new PingResponse { UserAgent = _utils.GetType<PingRequest>(message)?.UserAgent, SystemDateTime = DateTime.Now };
+                    response = Xml(new PingResponse { UserAgent = _utils.GetType<PingRequest>(message)?.UserAgent, SystemDateTime = DateTime.Now });
                     break;
                 case "CheckInteroperability":
-                    response = CheckInteroperability(_utils.GetType<CheckInteroperabilityRequest>(message));
+                    response = Xml(CheckInteroperability(_utils.GetType<CheckInteroperabilityRequest>(message)));
                     break;
                 case "DeclareSalary":
-                    response = Declare(_utils.GetType<DeclareSalaryRequest>(message), message.SoapBody.InnerXml);
+                    response = Xml(Declare(_utils.GetType<DeclareSalaryRequest>(message), message.SoapBody.InnerXml));
                     break;
                 case "GetStatusFromDeclareSalary":
-                    response = Status(_utils.GetType<GetStatusFromDeclareSalaryRequest>(message));
+                    response = Xml(Status(_utils.GetType<GetStatusFromDeclareSalaryRequest>(message)));
                     break;
                 case "GetResultFromDeclareSalary":
-                    response = Result(_utils.GetType<GetResultFromDeclareSalaryRequest>(message));
+                    response = Xml(Result(_utils.GetType<GetResultFromDeclareSalaryRequest>(message)));
                     break;
                 default:
                     throw new InvalidOperationException($"operation {operation} is not offered");
             }
 
             var answer = new SoapMessage();
-            answer.SoapBody.AppendChild(answer.ImportNode(_utils.SerializeToXml(response, _utils.Get20200220Namespaces()).DocumentElement, true));
+            answer.SoapBody.AppendChild(answer.ImportNode(response.DocumentElement, true));
             if (secured)
                 WsSecurity.SignAndEncrypt(answer, _service, sender);
             return answer.OuterXml;
