@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Commons;
+using CommonsUI.Controllers.Grid;
+using DevExpress.Xpo;
+using DevExpress.XtraEditors;
+using Payroll.EmailService.Enums;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Mail;
+using SM2.BIZ.Model;
+using SM2.Forms.Publish.SalarySheet;
+using SM2.UIModel;
+using Xunit;
+
+namespace SM2.Tests.Publishing
+{
+    /// <summary>
+    /// Processing - Salary sheet publish on the connected client: the salary sheets of the calculated current month are
+    /// generated for the chosen employees, then published on the chosen channel (mail to the local SMTP server, or
+    /// files in a folder); the page shows each employee's status.
+    /// </summary>
+    [Collection("main")]
+    public class SalarySheetPublishTests
+    {
+        private readonly MainProgram _program;
+        private readonly string _maildir = Environment.GetEnvironmentVariable("PAYROLL_SMTP_MAILDIR") ?? "/tmp/mail0";
+
+        public SalarySheetPublishTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        /// <summary>January (the current run) calculated for employees with a monthly wage, a language and a mail address.</summary>
+        private void CalculatedMonth(params (string persNr, string mail)[] employees)
+        {
+            var db = _program.Master.Client;
+            var lohnart = new Lohnart();
+            if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
+            {
+                foreach (var (key, name, ansatz, aufrech, netto) in new[] { (1000, "Monatslohn", "SALAER(1)", (int?)5000, 0), (5000, "Bruttolohn", "", 6500, 0), (6500, "Nettolohn", "", null, 1) })
+                    lohnart.Save(new LoaStruct { Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = "", ansatz = ansatz, fk_aufrechloa = aufrech, b_netto = netto }, true);
+            }
+            foreach (var (persNr, mail) in employees)
+            {
+                db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Sprache, persinfo5) VALUES (1, @p, @p, N'Eva', 1, @m)", new SqlParameter("@p", persNr), new SqlParameter("@m", (object)mail ?? DBNull.Value));
+                var ma = Convert.ToInt32(db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
+                db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+                var stelle = Convert.ToInt32(db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
+                db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, 6000)", new SqlParameter("@s", stelle));
+                XpoDefault.Session.DropIdentityMap();
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, Lohnlauf.AktuellerKey));
+            }
+            XpoDefault.Session.DropIdentityMap();
+        }
+
+        /// <summary>The mail options and the salary-sheet mail text as the option pages store them.</summary>
+        private static void MailOptions(string subject)
+        {
+            var configDao = new ConfigDao();
+            var options = SMTPConfig.EmptySMTPConfig();
+            options.IsActive = true;
+            options.EmailServiceType = EmailServiceType.ClassicSMTP;
+            options.Host = "127.0.0.1";
+            options.Port = int.Parse(Environment.GetEnvironmentVariable("PAYROLL_SMTP_PORT") ?? "2530");
+            options.SendTimeout = 30;
+            options.From = "Lohnbuero";
+            options.FromAddress = "lohn@example.org";
+            foreach (var item in options.Items)
+                configDao.SetValue(item.Key, item.Value, XpoDefault.Session);
+            var text = new MailTexteDao().Get(Language.DE, ReportDataType.LohnblattPerson) ?? new MailTextModel { Language = Language.DE, ReportDataType = ReportDataType.LohnblattPerson };
+            text.Subject = subject + " {$4} {$3}";
+            text.Body = "Guten Tag {$4} {$3}, anbei Ihr Lohnblatt.";
+            new MailTexteDao().Save(text);
+        }
+
+        private static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+        private SalarySheetPublishForm OpenPage()
+        {
+            MainProgram.Click(_program.Window, "accordionControlElementEndOfMonth_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<SalarySheetPublishForm>().Any(f => f.Visible));
+            var form = Application.OpenForms.OfType<SalarySheetPublishForm>().First();
+            form.ReportSelector.EditValue = ((List<ReportModel>)form.ReportSelector.Properties.DataSource).First();
+            return form;
+        }
+
+        private static void Channel(SalarySheetPublishForm form, LinkServiceType channel)
+        {
+            form.ServiceTypeSelector.SelectedIndex = form.ServiceTypeSelector.Properties.Items.IndexOf(Utils.GetDisplayValues(typeof(LinkServiceType))[channel]);
+            Application.DoEvents();
+        }
+
+        /// <summary>Chooses the employees' rows, then runs the toolbar button (publishing runs on until each row has its status).</summary>
+        private static void Run(SalarySheetPublishForm form, string button, params string[] persNr)
+        {
+            var grid = Field<GridWithMultiSelectionController<PublishedReportDataModel>>(form, "_gridWithMultiSelectionController");
+            grid.Refresh();
+            grid.SetSelectedItems(grid.GetData().Where(x => persNr.Contains(x.Employee.PersNr)).ToList());
+            Application.DoEvents();
+            using (new MainProgram.Dialogs(DialogResult.OK))
+            {
+                MainProgram.Click(form, button);
+                MainProgram.Pump(() => button.Contains("Generate") || persNr.Select(x => Row(form, x).Status).All(x => x.Published || !string.IsNullOrEmpty(x.Errors)));
+            }
+        }
+
+        private static PublishedReportDataModel Row(SalarySheetPublishForm form, string persNr) =>
+            Field<SalarySheetController>(form, "_controller").LoadEmployeeData().Single(x => x.Employee.PersNr == persNr);
+
+        [Fact]
+        public void SalarySheets_PublishedByMailAndToAFile_StatusesShown()
+        {
+            CalculatedMonth(("P101", "eva.p101@example.org"), ("P102", null));
+            var subject = "Lohnblatt " + Guid.NewGuid().ToString("N");
+            MailOptions(subject);
+            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sm2pub-" + Guid.NewGuid().ToString("N"))).FullName;
+            var form = OpenPage();
+
+            Channel(form, LinkServiceType.File);
+            Run(form, "barButtonItemGenerateReports_ItemClick", "P101", "P102");
+            Assert.All(new[] { Row(form, "P101"), Row(form, "P102") }, x => Assert.True(x.HasReportData, x.Status.PublishingData.Errors));
+
+            Channel(form, LinkServiceType.Mail);
+            MainProgram.Find<ButtonEdit>(form, "buttonEditToken").Text = "Lohnblatt_{$1}";
+            Run(form, "barButtonItemPublish_ItemClick", "P101");
+            var mailed = Row(form, "P101");
+            Assert.True(mailed.Status.Published, mailed.Status.Errors);
+
+            Channel(form, LinkServiceType.File);
+            MainProgram.Find<ButtonEdit>(form, "buttonEditPath").Text = folder;
+            foreach (var token in form.Controls.Find("buttonEditToken", true).OfType<ButtonEdit>())
+                token.Text = "Lohnblatt_{$1}";
+            Run(form, "barButtonItemPublish_ItemClick", "P102");
+            var filed = Row(form, "P102");
+            Assert.True(filed.Status.Published, filed.Status.Errors);
+            form.Close();
+
+            var mail = Directory.GetFiles(Path.Combine(_maildir, "new")).Select(File.ReadAllText).Single(x => x.Contains(subject));
+            Assert.Contains("To: eva.p101@example.org", mail);
+            Assert.Contains("Lohnblatt_P101.pdf", mail);
+            var file = Directory.GetFiles(folder, "*.pdf", SearchOption.AllDirectories).Single();
+            Assert.Equal("Lohnblatt_P102.pdf", Path.GetFileName(file));
+            Assert.StartsWith("%PDF", File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void WrongMailAddress_IsShownAsNotPublishedWithItsError()
+        {
+            CalculatedMonth(("P201", "keine-adresse"));
+            MailOptions("Lohnblatt falsch");
+            var form = OpenPage();
+            Channel(form, LinkServiceType.Mail);
+            MainProgram.Find<ButtonEdit>(form, "buttonEditToken").Text = "Lohnblatt_{$1}";
+            Run(form, "barButtonItemGenerateReports_ItemClick", "P201");
+
+            Run(form, "barButtonItemPublish_ItemClick", "P201");
+
+            var row = Row(form, "P201");
+            form.Close();
+            Assert.False(row.Status.Published);
+            Assert.False(string.IsNullOrEmpty(row.Status.Errors));
+        }
+    }
+}
