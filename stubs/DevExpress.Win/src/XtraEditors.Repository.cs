@@ -186,7 +186,12 @@ namespace DevExpress.XtraEditors.Repository
             return RaiseCustomDisplayText(editValue, text);
         }
         /// <summary>The text a row shows in the list (its display member, as CustomDisplayText handlers change it for the row's key).</summary>
-        internal string GetRowDisplayText(object row) => RaiseCustomDisplayText(GetKey(row), Convert.ToString(GetDisplay(row)));
+        internal string GetRowDisplayText(object row)
+        {
+            var text = Convert.ToString(GetDisplay(row));
+            // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen
+            try { return RaiseCustomDisplayText(GetKey(row), text); } catch (NullReferenceException) { return text; }
+        }
     }
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
@@ -403,6 +408,7 @@ namespace DevExpress.XtraEditors
             foreach (var part in member.Split('.'))
             {
                 if (cur == null) return null;
+                if (part.Equals("this", StringComparison.OrdinalIgnoreCase) && TypeDescriptor.GetProperties(cur).Find(part, true) == null) continue; // the row itself
                 if (cur is System.Data.DataRowView drv) { cur = drv.Row.Table.Columns.Contains(part) ? drv[part] : null; if (cur == DBNull.Value) cur = null; continue; }
                 if (cur is System.Data.DataRow dr) { cur = dr.Table.Columns.Contains(part) ? dr[part] : null; if (cur == DBNull.Value) cur = null; continue; }
                 if (cur is IDictionary dict) { cur = dict.Contains(part) ? dict[part] : null; continue; }

@@ -7,6 +7,9 @@ using Commons;
 using DevExpress.XtraEditors;
 using Payroll.Model;
 using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Model;
+using SM2.Forms.GlobalAction;
 using SM2.Forms.Personal;
 using SM2.UserControls;
 using Xunit;
@@ -14,7 +17,7 @@ using Xunit;
 namespace SM2.Tests.Employees
 {
     /// <summary>
-    /// The employee pages of the main window (job B2), used as the user uses them behind the refused licence: the new
+    /// The employee pages and the global mutations of the main window (jobs B2, B9), used as the user uses them behind the refused licence: the new
     /// employee form filled and confirmed (its save path; showing it runs the licence's person-count check, which refuses),
     /// then the employee found on the employee search page; what was saved is read back from the client database.
     /// </summary>
@@ -71,6 +74,70 @@ namespace SM2.Tests.Employees
             var found = Assert.Single(list.GetData(), x => x.key_mitarbeiter == form.NeuerPersKey);
             Assert.Equal(("Gerber", "Lena", persNr), (found.Name.Trim(), found.Vorname.Trim(), found.PersNr.Trim()));
             search.Close();
+        }
+
+        [Fact]
+        public void UvgMutationAppliedToTwoEmployees()
+        {
+            var window = _program.Window;
+            var chosen = new[] { Employee("UV1", "Ammann"), Employee("UV2", "Brunner") };
+            var other = Employee("UV3", "Caflisch");
+            var uvg = Insert("SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @t", new SqlParameter("@t", (int)LohncodePerson.VERS_ABZUG_GEB));
+            var history = VersicherungsHistory.GetActualData(uvg, Lohnlauf.Abrechnungsdatum).key_versicherungshist;
+            Insert("INSERT INTO sal_dynsuva (fk_versichhist, Zeile, Code, Bezeichnung0) OUTPUT INSERTED.Key_dynsuva VALUES (@h, 1, N'A', N'Werkstatt')", new SqlParameter("@h", history));
+            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'nicht versichert'), (@g, 2, 1, N'BU und NBU')",
+                new SqlParameter("@g", (int)LohncodePerson.VERS_ANM_GEB));
+
+            MainProgram.Click(window, "accordionControlElementGlobalMutations_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
+            var mutations = Application.OpenForms.OfType<MainGlobalActionForm>().First();
+            MainProgram.Click(mutations, "accordionControlElementUvg_Click");
+            var page = (UvgForm)mutations.CurrentControl;
+            Choose(Field<GridLookUpEdit>(page, "lookUpVersicherungen"), (VersicherungModel x) => x.key_versicherung == uvg);
+            MainProgram.Click(page, "lookUpVersicherungen_EditValueChanged");
+            Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
+            MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
+            Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
+            Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.Abrechnungsdatum.AddDays(-3);
+            var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
+            employees.Refresh();
+            employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
+
+            MainProgram.Click(page, "simpleButtonExecute_Click");
+            MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
+
+            foreach (var key in chosen)
+            {
+                var hist = LohncodeHistory.GetActualData(key, Lohnlauf.Abrechnungsdatum);
+                Assert.Equal(Lohnlauf.Abrechnungsdatum.FirstDayOfMonth(), hist.Von);
+                Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+            }
+            Assert.Null(Mapping(other));
+            mutations.Close();
+        }
+
+        private int Employee(string persNr, string name)
+        {
+            var p = new PersStruct { PersNr = persNr, Name = name, Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1) };
+            new Mitarbeiter().Save(p);
+            new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
+            return p.Key_mitarbeiter;
+        }
+
+        /// <summary>The employee's UVG entry in the wage-code history that holds at the current run; null without one.</summary>
+        private static LohncodeHistMappingModelEntry Mapping(int employee)
+        {
+            var hist = LohncodeHistory.GetActualData(employee, Lohnlauf.Abrechnungsdatum);
+            return hist == null ? null : new LohncodeMAHistMappingDao().Load(DevExpress.Xpo.XpoDefault.Session, hist.key_lohncodeHist).FindByVersCtrl(LohncodePerson.Lohncode_UVG).FirstOrDefault();
+        }
+
+        /// <summary>Chooses the look-up's row that matches, as a click in its list does.</summary>
+        private static void Choose<TRow>(LookUpEditBase lookUp, Func<TRow, bool> match)
+        {
+            var rows = ((System.Collections.IEnumerable)lookUp.Properties.DataSource).Cast<object>().ToList();
+            var row = rows.OfType<TRow>().FirstOrDefault(match);
+            Assert.True(row != null, $"{lookUp.Name}: no such row among {rows.Count}");
+            lookUp.ItemIndex = rows.IndexOf(row);
         }
 
         /// <summary>The error texts the form's fields show (what its check refused).</summary>
