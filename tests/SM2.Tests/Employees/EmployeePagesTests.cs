@@ -103,8 +103,11 @@ namespace SM2.Tests.Employees
             employees.Refresh();
             employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
 
+            Assert.Equal(2, employees.GetSelectedItems().Count);
+
             MainProgram.Click(page, "simpleButtonExecute_Click");
             MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
+            Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
 
             foreach (var key in chosen)
             {
