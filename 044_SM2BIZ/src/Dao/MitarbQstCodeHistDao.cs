@@ -22,7 +22,7 @@ namespace SM2.BIZ.Dao
 
         /// <summary>
         /// The row that holds in the payroll run: the row of that run, else the row of the latest earlier
-        /// run (by accounting date). Null when the employee has none.
+        /// run (by accounting date); an empty row of the run when the employee has none (null without the run).
         /// </summary>
         public MitQstCodeHistoryModel GetCurrent(int mitarbeiter, int lohnlauf)
         {
@@ -38,7 +38,8 @@ namespace SM2.BIZ.Dao
                 .ThenByDescending(RunDate)
                 .ThenByDescending(x => x.Key_mitarbQst)
                 .FirstOrDefault();
-            return row == null ? null : ToModel(row);
+            // without a row yet, an empty one of the run that the QST page fills and Save stores
+            return row == null ? new MitQstCodeHistoryModel { Fklohnlauf = lohnlauf, FkMitarbeiter = mitarbeiter } : ToModel(row);
         }
 
         /// <summary>The row of the current run, else the employee's latest row; null when there is none.</summary>

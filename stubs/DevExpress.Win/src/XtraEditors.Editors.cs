@@ -631,6 +631,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
         public void SetEditValue(object value) => EditValue = value;
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; }
+        /// <summary>The edit value becomes the checked items' values joined by the separator ("" when none is checked).</summary>
+        public new void RefreshEditValue() => EditValue = string.Join(Properties.SeparatorChar + " ", Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => Convert.ToString(i.Value)));
     }
 }
 

@@ -25,8 +25,8 @@ namespace SM2.UserControls
         private readonly BURStelle _burStelleDao = Bootstrapper.GetInstance<BURStelle>();
         private readonly GridControl _grid = new GridControl { Dock = DockStyle.Fill, Name = "gridControlBurStelle" };
         private readonly GridView _view = new GridView();
-        private readonly GridColumn _colVon = new GridColumn { FieldName = nameof(BurStelleModel.Von), Caption = "Von", Visible = true, VisibleIndex = 0 };
-        private readonly GridColumn _colBur = new GridColumn { FieldName = nameof(BurStelleModel.Bur), Caption = "BUR", Visible = true, VisibleIndex = 1 };
+        private readonly GridColumn _colVon = new GridColumn { Name = "_colVon", FieldName = nameof(BurStelleModel.Von), Caption = "Von", Visible = true, VisibleIndex = 0 };
+        private readonly GridColumn _colBur = new GridColumn { Name = "_colBur", FieldName = nameof(BurStelleModel.Bur), Caption = "BUR", Visible = true, VisibleIndex = 1 };
         private readonly SimpleButton _add = new SimpleButton { Text = "+", Name = "simpleButtonAdd", Width = 28 };
         private readonly SimpleButton _edit = new SimpleButton { Text = "...", Name = "simpleButtonEdit", Width = 28 };
         private readonly SimpleButton _delete = new SimpleButton { Text = "-", Name = "simpleButtonDelete", Width = 28 };

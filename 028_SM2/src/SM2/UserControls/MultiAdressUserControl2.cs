@@ -25,10 +25,10 @@ namespace SM2.UserControls
         private readonly MitarbeiterAdressen _adressenDao = Bootstrapper.GetInstance<MitarbeiterAdressen>();
         private readonly GridControl _grid = new GridControl { Dock = DockStyle.Fill, Name = "gridControlAdressen" };
         private readonly GridView _view = new GridView();
-        private readonly GridColumn _colStrasse = new GridColumn { FieldName = nameof(MitarbeiterAdressenStruct.strasse), Caption = "Strasse", Visible = true, VisibleIndex = 0 };
-        private readonly GridColumn _colHausNr = new GridColumn { FieldName = nameof(MitarbeiterAdressenStruct.houseNr), Caption = "Nr.", Visible = true, VisibleIndex = 1 };
-        private readonly GridColumn _colOrt = new GridColumn { FieldName = nameof(MitarbeiterAdressenStruct.fk_plzort), Caption = "PLZ / Ort", Visible = true, VisibleIndex = 2 };
-        private readonly GridColumn _colLohnblatt = new GridColumn { FieldName = nameof(MitarbeiterAdressenStruct.IsLohnblattAdresse), Caption = "Lohnblatt", Visible = true, VisibleIndex = 3 };
+        private readonly GridColumn _colStrasse = new GridColumn { Name = "_colStrasse", FieldName = nameof(MitarbeiterAdressenStruct.strasse), Caption = "Strasse", Visible = true, VisibleIndex = 0 };
+        private readonly GridColumn _colHausNr = new GridColumn { Name = "_colHausNr", FieldName = nameof(MitarbeiterAdressenStruct.houseNr), Caption = "Nr.", Visible = true, VisibleIndex = 1 };
+        private readonly GridColumn _colOrt = new GridColumn { Name = "_colOrt", FieldName = nameof(MitarbeiterAdressenStruct.fk_plzort), Caption = "PLZ / Ort", Visible = true, VisibleIndex = 2 };
+        private readonly GridColumn _colLohnblatt = new GridColumn { Name = "_colLohnblatt", FieldName = nameof(MitarbeiterAdressenStruct.IsLohnblattAdresse), Caption = "Lohnblatt", Visible = true, VisibleIndex = 3 };
         private readonly SimpleButton _add = new SimpleButton { Text = "+", Name = "simpleButtonAdd", Width = 28 };
         private readonly SimpleButton _edit = new SimpleButton { Text = "...", Name = "simpleButtonEdit", Width = 28 };
         private readonly SimpleButton _delete = new SimpleButton { Text = "-", Name = "simpleButtonDelete", Width = 28 };

@@ -31,7 +31,7 @@ namespace SM2.Forms.Personal
         {
             InitializeComponent();
 
-            MouseController.Add(imageComboBoxEditFAKKanton);
+            (MouseController ??= new CommonsUI.Controllers.MouseScrollController(this)).Add(imageComboBoxEditFAKKanton);
 
             xtraUserControlMitarbeiterAHV1.OnVersicherungChanged += ChildControl_OnVersicherungChanged;
             xtraUserControlMitarbeiterUVG1.OnVersicherungChanged += ChildControl_OnVersicherungChanged;

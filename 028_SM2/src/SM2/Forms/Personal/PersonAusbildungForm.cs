@@ -23,12 +23,12 @@ namespace SM2.Forms.Personal
         private readonly MitarbeiterAusbildungDao _ausbildungDao = Bootstrapper.GetInstance<MitarbeiterAusbildungDao>();
         private readonly GridControl gridControlAusbildung = new GridControl { Dock = DockStyle.Fill, Name = "gridControlAusbildung" };
         private readonly GridView gridViewAusbildung = new GridView();
-        private readonly GridColumn colAusbildung = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.AusbildungBezeichnung), Caption = "Ausbildung", Visible = true, VisibleIndex = 0 };
-        private readonly GridColumn colInstitut = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.Institut), Caption = "Institut", Visible = true, VisibleIndex = 1 };
-        private readonly GridColumn colVon = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.AusbildungVon), Caption = "Von", Visible = true, VisibleIndex = 2 };
-        private readonly GridColumn colBis = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.AusbildungBis), Caption = "Bis", Visible = true, VisibleIndex = 3 };
-        private readonly GridColumn colAbgeschlossen = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.Abgeschlossen), Caption = "Abgeschlossen", Visible = true, VisibleIndex = 4 };
-        private readonly GridColumn colDiplom = new GridColumn { FieldName = nameof(MitarbeiterAusbildung.Diplom), Caption = "Diplom", Visible = true, VisibleIndex = 5 };
+        private readonly GridColumn colAusbildung = new GridColumn { Name = "colAusbildung", FieldName = nameof(MitarbeiterAusbildung.AusbildungBezeichnung), Caption = "Ausbildung", Visible = true, VisibleIndex = 0 };
+        private readonly GridColumn colInstitut = new GridColumn { Name = "colInstitut", FieldName = nameof(MitarbeiterAusbildung.Institut), Caption = "Institut", Visible = true, VisibleIndex = 1 };
+        private readonly GridColumn colVon = new GridColumn { Name = "colVon", FieldName = nameof(MitarbeiterAusbildung.AusbildungVon), Caption = "Von", Visible = true, VisibleIndex = 2 };
+        private readonly GridColumn colBis = new GridColumn { Name = "colBis", FieldName = nameof(MitarbeiterAusbildung.AusbildungBis), Caption = "Bis", Visible = true, VisibleIndex = 3 };
+        private readonly GridColumn colAbgeschlossen = new GridColumn { Name = "colAbgeschlossen", FieldName = nameof(MitarbeiterAusbildung.Abgeschlossen), Caption = "Abgeschlossen", Visible = true, VisibleIndex = 4 };
+        private readonly GridColumn colDiplom = new GridColumn { Name = "colDiplom", FieldName = nameof(MitarbeiterAusbildung.Diplom), Caption = "Diplom", Visible = true, VisibleIndex = 5 };
         private readonly BarManager barManager = new BarManager();
         private readonly Bar bar = new Bar { BarName = "Tools", DockStyle = BarDockStyle.Top };
         private readonly BarButtonItem barButtonItemAdd = new BarButtonItem { Caption = "Neu", Name = "barButtonItemAdd" };

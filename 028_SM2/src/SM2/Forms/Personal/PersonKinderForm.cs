@@ -24,12 +24,12 @@ namespace SM2.Forms.Personal
         private readonly MitarbeiterKinderDao _kinderDao = Bootstrapper.GetInstance<MitarbeiterKinderDao>();
         private readonly GridControl gridControlKinder = new GridControl { Dock = DockStyle.Fill, Name = "gridControlKinder" };
         private readonly GridView gridViewKinder = new GridView();
-        private readonly GridColumn colName = new GridColumn { FieldName = nameof(MitKinderModel.name), Caption = "Name", Visible = true, VisibleIndex = 0 };
-        private readonly GridColumn colVorname = new GridColumn { FieldName = nameof(MitKinderModel.vorname), Caption = "Vorname", Visible = true, VisibleIndex = 1 };
-        private readonly GridColumn colGebdatum = new GridColumn { FieldName = nameof(MitKinderModel.gebdatum), Caption = "Geburtsdatum", Visible = true, VisibleIndex = 2 };
-        private readonly GridColumn colGeschlecht = new GridColumn { FieldName = nameof(MitKinderModel.Maennlich), Caption = "Geschlecht", Visible = true, VisibleIndex = 3 };
-        private readonly GridColumn colSozVersNr = new GridColumn { FieldName = nameof(MitKinderModel.SozVersNr), Caption = "AHV-Nr.", Visible = true, VisibleIndex = 4 };
-        private readonly GridColumn colKzBis = new GridColumn { FieldName = nameof(MitKinderModel.kz_bis), Caption = "Kinderzulage bis", Visible = true, VisibleIndex = 5 };
+        private readonly GridColumn colName = new GridColumn { Name = "colName", FieldName = nameof(MitKinderModel.name), Caption = "Name", Visible = true, VisibleIndex = 0 };
+        private readonly GridColumn colVorname = new GridColumn { Name = "colVorname", FieldName = nameof(MitKinderModel.vorname), Caption = "Vorname", Visible = true, VisibleIndex = 1 };
+        private readonly GridColumn colGebdatum = new GridColumn { Name = "colGebdatum", FieldName = nameof(MitKinderModel.gebdatum), Caption = "Geburtsdatum", Visible = true, VisibleIndex = 2 };
+        private readonly GridColumn colGeschlecht = new GridColumn { Name = "colGeschlecht", FieldName = nameof(MitKinderModel.Maennlich), Caption = "Geschlecht", Visible = true, VisibleIndex = 3 };
+        private readonly GridColumn colSozVersNr = new GridColumn { Name = "colSozVersNr", FieldName = nameof(MitKinderModel.SozVersNr), Caption = "AHV-Nr.", Visible = true, VisibleIndex = 4 };
+        private readonly GridColumn colKzBis = new GridColumn { Name = "colKzBis", FieldName = nameof(MitKinderModel.kz_bis), Caption = "Kinderzulage bis", Visible = true, VisibleIndex = 5 };
         private readonly BarManager barManager = new BarManager();
         private readonly Bar bar = new Bar { BarName = "Tools", DockStyle = BarDockStyle.Top };
         private readonly BarButtonItem barButtonItemAdd = new BarButtonItem { Caption = "Neu", Name = "barButtonItemAdd" };
