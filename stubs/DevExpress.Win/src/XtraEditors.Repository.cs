@@ -337,7 +337,21 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public object DataSource { get; set; }
+        private object _dataSource;
+        /// <summary>A bound list fills Items: each row's ValueMember as the value, its DisplayMember as the text.</summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                Items.Clear();
+                if (value is System.Collections.IEnumerable rows)
+                    foreach (var row in rows)
+                        Items.Add(new CheckedListBoxItem(Member(row, ValueMember), Convert.ToString(Member(row, DisplayMember))));
+            }
+        }
+        private static object Member(object row, string name) => string.IsNullOrEmpty(name) ? row : row?.GetType().GetProperty(name)?.GetValue(row);
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
     }
@@ -422,6 +436,8 @@ namespace DevExpress.XtraEditors
         {
             if (row == null || string.IsNullOrEmpty(member)) return false;
             if (row is System.Data.DataRowView drv) { drv[member] = value ?? DBNull.Value; return true; }
+            var dot = member.LastIndexOf('.');
+            if (dot > 0) return SetValue(GetValue(row, member.Substring(0, dot)), member.Substring(dot + 1), value);
             var p = TypeDescriptor.GetProperties(row).Find(member, false);
             if (p == null || p.IsReadOnly) return false;
             p.SetValue(row, ChangeType(value, p.PropertyType));

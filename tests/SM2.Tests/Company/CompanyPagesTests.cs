@@ -56,6 +56,63 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void CompanyAccountChangedIsNoDuplicateOfItself()
+        {
+            var bank = AddBank("4835", "CRESCHZZ80A");
+            var euro = (int)Scalar("SELECT key_waehrung FROM sal_waehrung WHERE isocode = 'EUR'");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH5604835012345678009', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var konto = (int)Scalar("SELECT kontoid FROM sal_firmakonto WHERE kontonr = 'CH5604835012345678009'");
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementAuszahlung_Click");
+            var accounts = (FirmaAuszahlungForm)company.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.WinExplorer.WinExplorerView>(accounts, "winExplorerView1");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => Property<SM2.BIZ.Model.FirmakontoStruct>(view.GetRow(i), "Firmakonto").kontoid == konto);
+
+            WhileDialog<FirmaKontoEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(accounts, "barButtonItemEdit").PerformClick(), dialog =>
+            {
+                Field<SM2.UserControls.XtraUserControlWaehrung>(dialog, "xtraUserControlWaehrung1").Selected = euro;
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(euro, Scalar("SELECT fk_waehrung FROM sal_firmakonto WHERE kontoid = @k", new SqlParameter("@k", konto)));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH5604835012345678009'"));
+            company.Close();
+        }
+
+        [Fact]
+        public void CompanyAddressChangedAndSaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaInfo_Click");
+            var page = (FirmaInfoForm)company.CurrentControl;
+            Field<TextEdit>(page, "textEditName").Text = "Muster AG";
+            Field<TextEdit>(page, "textEditStrasse").Text = "Bahnhofstrasse 1";
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal("Muster AG", ((string)Scalar("SELECT bezeichnung FROM sal_firma")).Trim());
+            Assert.Equal("Bahnhofstrasse 1", ((string)Scalar("SELECT strasse FROM sal_firma")).Trim());
+            company.Close();
+        }
+
+        [Fact]
+        public void SalaryCertificateSettingOfTheCompanySaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaLw_Click");
+            var page = (FirmaLohnausweisForm)company.CurrentControl;
+            Field<CheckEdit>(page, "checkEditF").Checked = true;
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal(true, Scalar("SELECT F_UnentBefoerderung FROM sal_NLA2 WHERE FK_Stelle = -1"));
+            company.Close();
+        }
+
+        [Fact]
         public void AhvTimeLineAddedCopiesTheRatesOfTheLastOne()
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
@@ -100,6 +157,29 @@ namespace SM2.Tests.Company
             });
 
             Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("06300")?.Bank_Institut.Trim());
+            tables.Close();
+        }
+
+        [Fact]
+        public void BankOfACompanyAccountStaysOnTheLookupPage()
+        {
+            var bank = AddBank("8080", "RAIFCH22XXX");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7080808001234567890', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
+            var page = (Control)tables.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((SM2.BIZ.Model.BankenstammModel)view.GetRow(i)).Id == bank);
+
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+            {
+                Field<SimpleButton>(page, "simpleButtonDelete").PerformClick();
+                MainProgram.Pump(() => dialogs.Seen.Any(x => x.Caption == SM2.Properties.Resources.Fehler));
+                Assert.Contains(dialogs.Seen, x => x.Caption == SM2.Properties.Resources.Fehler);
+            }
+
+            Assert.Equal(false, Scalar("SELECT isdeleted FROM sal_bankenstamm WHERE key_bank = @b", new SqlParameter("@b", bank)));
             tables.Close();
         }
 
@@ -203,6 +283,8 @@ namespace SM2.Tests.Company
             }
             return null;
         }
+
+        private static T Property<T>(object owner, string name) => (T)owner.GetType().GetProperty(name).GetValue(owner);
 
         private static T Field<T>(object owner, string name) where T : class
         {
