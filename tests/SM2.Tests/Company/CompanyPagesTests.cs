@@ -98,6 +98,30 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void FirstRowAddedToAnEmptyIndividualTable()
+        {
+            var table = 900 + (int)Scalar("SELECT COUNT(*) FROM sal_individualtabellen");
+            _program.Master.Client.Execute("INSERT INTO sal_individualtabellen (key_individual, fk_firma, bezeichnung, Bezeichnung0, fromdate, todate, insertdate) VALUES (@t, 1, 'Schichtzulagen', 'Schichtzulagen', '2026-01-01', '2026-12-31', GETDATE())",
+                new SqlParameter("@t", table));
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementIndTabellen_Click");
+            var page = (SM2.Forms.MandBasisTabelle.IndTabelleListForm)company.CurrentControl;
+            var tables = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewIndTabelle");
+            tables.FocusedRowHandle = Enumerable.Range(0, tables.RowCount).First(i => Property<int>(tables.GetRow(i), "Id") == table);
+
+            WhileDialog<IndTabelleItemEditDialog>(() => Field<SimpleButton>(page, "simpleButtonDetailsAdd").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditVonWert").Text = "0";
+                Field<TextEdit>(dialog, "textEditBisWert").Text = "100";
+                Field<TextEdit>(dialog, "textEditWert").Text = "12.5";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(12.5, Scalar("SELECT wert FROM sal_firmaindividualtabellen WHERE fk_individual = @t", new SqlParameter("@t", table)));
+            company.Close();
+        }
+
+        [Fact]
         public void SalaryCertificateSettingOfTheCompanySaved()
         {
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");

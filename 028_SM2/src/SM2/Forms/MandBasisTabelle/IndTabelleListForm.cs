@@ -215,6 +215,8 @@ namespace SM2.Forms.MandBasisTabelle
                     gridControlIndTabelleDetails.DataSource = _list;
                     gridControlIndTabelleDetails.EndUpdate();
                 }
+            // Add needs only a table: a table without rows gives the detail grid no focus change.
+            simpleButtonDetailsAdd.Enabled = true;
         }
 
         private IndTabelleItem GetSelectedDetails()
