@@ -166,6 +166,41 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void TimeLineInAMonthThatHasOneOrBeforeTheLatestIsRefused()
+        {
+            var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
+            var first = (DateTime)Scalar("SELECT MIN(Von) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
+            var count = Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
+            var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
+            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var errors = new List<string>();
+
+            WhileDialog<VersHistoryListEditDialog>(() => MainProgram.Click(rates, "simpleButtonEdit_Click"), list =>
+            {
+                WhileDialog<VersHistEditDialog>(() => MainProgram.Click(list, "simpleButtonNew_Click"), entry =>
+                {
+                    var von = Field<DateEdit>(entry, "dateEditVon");
+                    foreach (var date in new[] { first.AddDays(14), first.AddMonths(-1) })
+                    {
+                        von.EditValue = date;
+                        MainProgram.Click(entry, "simpleButtonOK_Click");
+                        errors.Add(von.ErrorText);
+                    }
+                    entry.DialogResult = DialogResult.Cancel;
+                });
+                MainProgram.Click(list, "simpleButtonClose_Click");
+            });
+
+            Assert.Equal(new[] { SM2.Properties.Resources.VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits,
+                SM2.Properties.Resources.VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen }, errors);
+            Assert.Equal(count, Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv)));
+            insurances.Close();
+        }
+
+        [Fact]
         public void BankAddedOnTheLookupPage()
         {
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
