@@ -140,7 +140,7 @@ namespace SM2.Tests.Company
         public void AhvTimeLineAddedCopiesTheRatesOfTheLastOne()
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
-            var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
+            var insurances = OpenInsurancesShowingAll();
             var accordion = Field<AccordionControl>(insurances, "accordionControl");
             MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
             accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
@@ -171,7 +171,7 @@ namespace SM2.Tests.Company
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var first = (DateTime)Scalar("SELECT MIN(Von) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
             var count = Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
-            var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
+            var insurances = OpenInsurancesShowingAll();
             var accordion = Field<AccordionControl>(insurances, "accordionControl");
             MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
             accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
@@ -240,6 +240,16 @@ namespace SM2.Tests.Company
 
             Assert.Equal(false, Scalar("SELECT isdeleted FROM sal_bankenstamm WHERE key_bank = @b", new SqlParameter("@b", bank)));
             tables.Close();
+        }
+
+        /// <summary>
+        /// The insurance page with its "active only" filter turned off (a new client's default shows only the insurances
+        /// its employees use, and the client of these tests has none).
+        /// </summary>
+        private InsuranceTabelleForm OpenInsurancesShowingAll()
+        {
+            SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IConfigDao>().SetValue(ConfigKeys.InsurancesShowActiveOnly, false.ToString());
+            return Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
         }
 
         private T Open<T>(string handler) where T : Form
