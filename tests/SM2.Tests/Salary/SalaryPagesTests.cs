@@ -25,9 +25,10 @@ namespace SM2.Tests.Salary
     /// window's accordion, its toolbar button or dialog run, the result read back from the client database.
     /// </summary>
     [Collection("main")]
-    public class SalaryPagesTests
+    public class SalaryPagesTests : IDisposable
     {
         private readonly MainProgram _program;
+        private readonly List<int> _stellen = new List<int>();
 
         public SalaryPagesTests(MainProgram program)
         {
@@ -51,8 +52,7 @@ namespace SM2.Tests.Salary
         [Fact]
         public void WageTypeAddedOnTheSalaryRulesPage_FormulaCheckedAndSaved()
         {
-            if (!new Lohnart().Data(false).Any())
-                new Lohnart().Save(new LoaStruct { Key_Lohnart = 1000, Bezeichnung0 = "Monatslohn", ansatz = "SALAER(1)" }, true);
+            WageTypes();
             var search = Open<LohnartenSearchForm>("accordionControlElementSalaryRules_Click");
             MainProgram.Pump(() => Field<DevExpress.XtraBars.BarButtonItem>(search, "barButtonItemAdd").Enabled);
 
@@ -94,33 +94,34 @@ namespace SM2.Tests.Salary
             MainProgram.Click(table, "simpleButtonAktualisierung_Click_1");
             MainProgram.Click(table, "barButtonItemNew_ItemClick");
             var entries = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList");
-            entries.SetFocusedRowCellValue("PersNr", "W2 (W2 W2 Test )");
-            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 2)
+            entries.SetFocusedRowCellValue("PersNr", "W2 (W2 W2 Lohntest )");
+            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 4)
             var loa = new GridLookUpEdit();
             loa.Properties.DataSource = Field<DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit>(table, "repositoryItemGridLookUpEditLoa").DataSource;
-            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1100);
+            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1110);
             table.GetType().GetMethod("repositoryItemGridLookUpEditLoa_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { loa, EventArgs.Empty });
             entries.SetFocusedRowCellValue("Vorerfassung.einheit", 80.0);
             Assert.True(entries.UpdateCurrentRow());
-            Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1100", new SqlParameter("@s", stunde)));
+            Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1110", new SqlParameter("@s", stunde)));
             table.Close();
 
-            // all employees of the run calculated (warnings answered with OK)
+            // the employees of the run found by the search box all calculated (warnings answered with OK)
             var calculation = Open<LohnerstellungForm>("accordionControlElementCalculation_Click");
             var employees = Field<DevExpress.XtraGrid.Views.Grid.GridView>(calculation, "gridViewPersonal");
             MainProgram.Pump(() => employees.DataRowCount >= 2);
+            employees.ApplyFindFilter("Lohntest");
             using (new MainProgram.Dialogs(DialogResult.OK))
                 MainProgram.Click(calculation, "barButtonItemCalculateAll_ItemClick");
 
             // monthly: 6000; AHV 6000 x 5.3 % = 318.00; ALV 6000 x 1.1 % = 66.00; net 5616.00
-            Assert.Equal(6000, Betrag(monat, 5000), 2);
-            Assert.Equal(-318.00, Betrag(monat, 5100), 2);
-            Assert.Equal(-66.00, Betrag(monat, 5200), 2);
+            Assert.Equal(6000, Betrag(monat, 5010), 2);
+            Assert.Equal(-318.00, Betrag(monat, 5110), 2);
+            Assert.Equal(-66.00, Betrag(monat, 5210), 2);
             Assert.Equal(5616.00, Betrag(monat, 6500), 2);
             // hourly: 80 h x 32.50 = 2600; AHV 137.80; ALV 28.60; net 2433.60
-            Assert.Equal(2600, Betrag(stunde, 1100), 2);
-            Assert.Equal(-137.80, Betrag(stunde, 5100), 2);
-            Assert.Equal(-28.60, Betrag(stunde, 5200), 2);
+            Assert.Equal(2600, Betrag(stunde, 1110), 2);
+            Assert.Equal(-137.80, Betrag(stunde, 5110), 2);
+            Assert.Equal(-28.60, Betrag(stunde, 5210), 2);
             Assert.Equal(2433.60, Betrag(stunde, 6500), 2);
             calculation.Close();
         }
@@ -228,7 +229,7 @@ namespace SM2.Tests.Salary
         }
 
         /// <summary>
-        /// The wage types of a small salary: monthly and hourly wage (salaries 1 and 2 of the position), gross, AHV and ALV
+        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position; other tests of the main window pay salary 1), gross, AHV and ALV
         /// deductions at the rates of the client's AHV table (5.3 %, 1.1 % up to 148'200 a year), net.
         /// </summary>
         private static void WageTypes()
@@ -243,28 +244,31 @@ namespace SM2.Tests.Salary
                     rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0, QSTTyp = 1
                 }, lohnart.DataStru(key) == null);
             }
-            Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
-            Loa(1100, "Stundenlohn", "", "SALAER(2)", aufrech: 5000, pflicht: true);
-            Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
-            Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-            Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
-            Loa(6500, "Nettolohn", "", "", netto: true);
+            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010, pflicht: true);
+            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010, pflicht: true);
+            Loa(5010, "Bruttolohn", "", "", aufrech: 6500);
+            Loa(5110, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
+            Loa(5210, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+            // the net wage is the client's one payout wage type (the accounting books it): made once
+            if (new Lohnart().DataStru(6500) == null)
+                Loa(6500, "Auszahlung", "", "", netto: true);
         }
 
-        /// <summary>An employee with an active position since 2020 and its monthly (salary 1) and hourly wage (salary 2); the position's key.</summary>
+        /// <summary>An employee with an active position since 2020 and its monthly (salary 3) and hourly wage (salary 4); the position's key.</summary>
         private int Employee(string persNr, double monatslohn, double stundenlohn)
         {
             var db = _program.Master.Client;
             if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_anreden WHERE kuerzel = 'Herr'")) == 0)
                 db.Execute("INSERT INTO sal_anreden (bezeichnung0, kuerzel, geschlecht) VALUES ('Herr', 'Herr', 'm')");
-            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Anrede) SELECT 1, @p, @p, 'Test', MIN(key_anrede) FROM sal_anreden WHERE kuerzel = 'Herr'",
+            db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Anrede) SELECT 1, @p, @p, 'Lohntest', MIN(key_anrede) FROM sal_anreden WHERE kuerzel = 'Herr'",
                 new SqlParameter("@p", persNr));
             var ma = Convert.ToInt32(db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
             db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
             var stelle = Convert.ToInt32(db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
-            db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w1), (@s, 5002, @w2)",
+            db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5003, @w1), (@s, 5004, @w2)",
                 new SqlParameter("@s", stelle), new SqlParameter("@w1", monatslohn), new SqlParameter("@w2", stundenlohn));
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            _stellen.Add(stelle);
             return stelle;
         }
 
@@ -273,6 +277,24 @@ namespace SM2.Tests.Salary
             var v = Scalar("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_PersStelle = @s AND FK_LohnLauf = @l AND FK_Lohnart = @a",
                 new SqlParameter("@s", stelle), new SqlParameter("@l", Lohnlauf.AktuellerKey), new SqlParameter("@a", lohnart));
             return v is DBNull || v == null ? 0 : Convert.ToDouble(v);
+        }
+
+        /// <summary>
+        /// The employees of a test leave the client's current run as they found it: their results, payouts and pre-entries
+        /// are removed and their positions closed, so that the other tests of the main window calculate and book only theirs.
+        /// </summary>
+        public void Dispose()
+        {
+            var db = _program.Master.Client;
+            foreach (var stelle in _stellen)
+            {
+                var s = new SqlParameter("@s", stelle);
+                db.Execute("DELETE FROM sal_jahrauszahlung WHERE fk_mitarbeiter IN (SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s)", s);
+                db.Execute("DELETE FROM sal_jahr WHERE FK_PersStelle = @s; DELETE FROM sal_vorerfassung WHERE fk_mastelle = @s; "
+                           + "UPDATE sal_xxmitarbeiterstelle SET Stelle_Aktiv = 0 WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+            }
+            db.Execute("DELETE FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)");
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
         }
 
         private T Open<T>(string handler) where T : Form
