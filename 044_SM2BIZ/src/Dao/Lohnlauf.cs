@@ -290,7 +290,7 @@ namespace SM2.BIZ
                 erfasstAm = DateTime.Now,
                 erfasstVon = user,
                 visible = 1,
-                lohnlauftyp = LohnlaufTyp.Planung,
+                lohnlauftyp = LohnlaufTyp.Default,
                 Bezeichnung0 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("de-CH")),
                 Bezeichnung1 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("fr-CH")),
                 Bezeichnung2 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("it-CH")),

@@ -80,7 +80,7 @@ namespace SM2.Forms.SalaryCycleFix.Pages
             NextButton.Enabled = false;
             // A missing key or value converts to false, which leaves out the backup row.
             _hasToCreateBackup = Convert.ToBoolean(_configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Erstellen_Key)?.Value);
-            _backupFolder = _configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Path_Key).Value;
+            _backupFolder = _configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Path_Key)?.Value;
             _gridControllerCheck = new SimpleGridController<CheckItem>(gridControlPruefung, SessionManager.Current)
                 .DataSourceAction(LoadCheckItems)
                 .FocusedRowChangedAction((rowhandle, item) =>

@@ -71,7 +71,7 @@ namespace SM2.Forms.SalaryCycleFix.Pages
 
 			_hasToCreateBackup = Convert.ToBoolean(_configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Erstellen_Key)?.Value);
 
-			_backupFolder = _configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Path_Key).Value;
+			_backupFolder = _configDao.ByKey(OptionenLohnlaufForm.LL_Backup_Path_Key)?.Value;
 
 			// The status column is unbound with expression [Checked]; this handler swaps that
 			// boolean for an icon whenever the grid fetches the value.
