@@ -144,13 +144,18 @@ namespace SM2.Tests.Salary
             // the payouts of the run prepared with their dates, the valid ones chosen, their pain.001 file written
             var payments = Open<PaymentsForm>("accordionControlElementPayments_Click");
             var valuta = DateTime.Today.AddDays(3);
-            using (new MainProgram.Dialogs(DialogResult.Yes))
-                WhileDialog<CreatePaymentDialog>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), dialog =>
+            // (prepared payouts of the run already there: the question whether to prepare them again is answered Yes)
+            WhileDialog<Form>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), form =>
+            {
+                if (!(form is CreatePaymentDialog dialog))
                 {
-                    Field<DateEdit>(dialog, "dateEditValuta").EditValue = valuta;
-                    Field<DateEdit>(dialog, "dateEditUnterschrift").EditValue = DateTime.Today;
-                    MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
-                });
+                    form.DialogResult = DialogResult.Yes;
+                    return;
+                }
+                Field<DateEdit>(dialog, "dateEditValuta").EditValue = valuta;
+                Field<DateEdit>(dialog, "dateEditUnterschrift").EditValue = DateTime.Today;
+                MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
+            });
             MainProgram.Click(payments, "barButtonItemSelectValid_ItemClick");
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
