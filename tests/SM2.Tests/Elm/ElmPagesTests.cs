@@ -1,7 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using SM2.BIZ;
+using SM2.BIZ.Elm;
+using SM2.BIZ.Tests.Elm;
 using SM2.Forms.ELM;
 using Xunit;
 
@@ -45,5 +53,78 @@ namespace SM2.Tests.Elm
             Assert.Equal(page, elm.CurrentControl?.GetType().Name);
             Assert.True(((Control)elm.CurrentControl).Visible);
         }
+    
+        [Fact]
+        public void YearlyDeclaration_SentFromTheWizard_IsStoredWithItsDomainResult()
+        {
+            new ElmClient(_program.Master.Client).CalculatedMonth();
+            _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            using (var distributor = new ElmDistributor.ElmDistributor(port, data))
+            {
+                distributor.Start();
+                // the transmitters as the program's settings (appSettings Elm.Transmitter.1.*) give them, naming the distributor
+                typeof(ElmTransmitterProvider).GetField("_transmitters", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ElmTransmitterProvider.Load(new Dictionary<string, string>
+                {
+                    ["Elm.Transmitter.1.Url"] = $"http://127.0.0.1:{port}/", ["Elm.Transmitter.1.ClientCertificate"] = Path.Combine(data, "client.pfx"),
+                    ["Elm.Transmitter.1.ClientCertificatePassword"] = ElmDistributor.TestCertificates.Password,
+                    ["Elm.Transmitter.1.ServiceCertificate"] = Path.Combine(data, "service.cer")
+                }));
+                Assert.Equal($"http://127.0.0.1:{port}/", new ElmTransmitterProvider().GetActive()?.Config.Url);
+
+                var elm = OpenElmWindow();
+                MainProgram.Click(elm, "accordionControlElementJahresmeldung_Click");
+                var wizard = (Control)elm.CurrentControl;
+                var param = wizard.Controls.Find("panelControlContent", true).Single().Controls.OfType<SM2.Forms.ELM.YearlyPages.ParamInputPage>().Single();
+                Field<CommonsUI.UserControls.XtraUserControlJahrSelektion>(param, "xtraUserControlJahrSelektion1").SetJahr(2026);
+                Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
+                Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
+                Field<CheckEdit>(param, "checkEditAHV").Checked = true;
+                var send = wizard.Controls.Find("panelControlContent", true).Single();
+                Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
+                Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
+                // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
+                // under the test runner that is the runner's folder, so the test builds it with the page's parameters
+                // and the schemas of the test's folder.
+                if (string.IsNullOrEmpty(sendPage.Model.Xml))
+                    sendPage.Model.Xml = new Payroll.Brirelio.ModelBuilder.BrireLioModelFactory(sendPage.Model.BrirelioXmlInputParams, typeof(ElmPagesTests).Assembly.Location).Build();
+                Assert.Contains("AHV-AVS-Salary", sendPage.Model.Xml);
+
+                var transmissions = new List<Form>();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
+                        {
+                            if (!transmissions.Contains(form))
+                                transmissions.Add(form);
+                            // the send has ended when the dialog has the sent XML (empty after an error)
+                            if (form.GetXml() != null && Field<SimpleButton>(form, "simpleButtonClose").Enabled)
+                                form.Close();
+                        }
+                    };
+                    timer.Start();
+                    MainProgram.Click(sendPage, "simpleButtonSend_Click");
+                }
+
+                Assert.True(transmissions.Count == 1, "transmission dialogs: " + transmissions.Count);
+                Assert.Single(distributor.Declarations);
+                var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).GroupBy(x => x.Id).Select(x => x.First()).Single(x => x.DeclarationsId != null);
+                Assert.True(status.JobFinished);
+                Assert.Single(new ELMResult().GetElmResults(status));
+            }
+        }
+
+        private static void Press(SimpleButton button) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
     }
 }
