@@ -55,7 +55,7 @@ namespace SM2.Tests.Elm
         }
     
         [Fact]
-        public void YearlyDeclaration_SentFromTheWizard_IsStoredWithItsDomainResult()
+        public void YearlyDeclaration_SentFromTheWizard_AndItsResponseFetched()
         {
             new ElmClient(_program.Master.Client).CalculatedMonth();
             _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
@@ -118,6 +118,17 @@ namespace SM2.Tests.Elm
                 var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).GroupBy(x => x.Id).Select(x => x.First()).Single(x => x.DeclarationsId != null);
                 Assert.True(status.JobFinished);
                 Assert.Single(new ELMResult().GetElmResults(status));
+
+                // the response fetched on the responses page: the domain's result is stored as fetched
+                MainProgram.Click(elm, "accordionControlElementRückmeldungenAbholen_Click");
+                var responses = (Control)elm.CurrentControl;
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(responses, "gridViewELMRueckmeldung");
+                MainProgram.Pump(() => grid.RowCount > 0);
+                grid.FocusedRowHandle = 0;
+                MainProgram.Click(responses, "barButtonItemGetResult_ItemClick");
+                var result = new ELMResult().GetElmResults(status).Single();
+                Assert.True(result.Abgeholt, result.Status + " " + result.Warnungen);
+                Assert.Contains("2 person(s) received", result.Warnungen ?? "");
             }
         }
 
