@@ -319,7 +319,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Common)]
     public partial class CompanyWorkingTimeRefType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("WeeklyHoursAndLessons", typeof(WeeklyHoursAndLessonsRefType))] [XmlElement("WeeklyHours", typeof(HoursRefType))] [XmlElement("WeeklyLessons", typeof(LessonsRefType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
@@ -720,7 +720,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Declaration)]
     public partial class KindOfWagePaymentType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("Monthly", typeof(StatisticMonthlyType))] [XmlElement("Hourly", typeof(StatisticHourlyType))] [XmlElement("NoTimeConstraint", typeof(NoTimeConstraintType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Common)]
@@ -1287,7 +1287,7 @@ namespace Payroll.Brirelio.Model
     [Serializable, XmlType(Namespace = Ns.Declaration)]
     public partial class TotallyWorkedType : NotifyingType
     {
-        public object Item { get; set; }
+        [XmlElement("WeeklyHours", typeof(HoursRefType))] [XmlElement("WeeklyLessons", typeof(LessonsRefType))] [XmlElement("WeeklyHoursAndLessons", typeof(TotalHoursAndLessonsOfWorkRefType))] public object Item { get; set; }
     }
 
     [Serializable, XmlType(TypeName = "UID-BFSUnknownType", Namespace = Ns.Common)]

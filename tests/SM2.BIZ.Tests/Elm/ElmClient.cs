@@ -70,5 +70,19 @@ namespace SM2.BIZ.Tests.Elm
             new SM2.BIZ.Service.HistoryService().AddHistory(ll);
             XpoDefault.Session.DropIdentityMap();
         }
+
+        // The monthly statistics: both employees with AHV number, the positions' statistic data and the company's pay agreement.
+        public void StatisticsData()
+        {
+            _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            _db.Execute("UPDATE sal_firma SET Lohnvereinbarung = 1");
+            _db.Execute("DELETE FROM sal_stellestat");
+            // education A (university), position: employee (Angestellte)
+            _db.Execute("INSERT INTO sal_stellestat (Bezeichnung0, Bezeichnung1, Bezeichnung2, Bezeichnung3, fk_Stelle_Key, Lohnvereinbarung, Lohnart, Ausbildung, "
+                + "BeruflicheStellung, Vertragsart, Monatslohn, P_13Monatslohn, P_14Monatslohn, Stdlohn, FeiertagsEntsch, FerienVergütung, WeitereLohnbestandsteile, "
+                + "VerliehenesPersonal, StammPersonal) SELECT N'Sachbearbeiter', N'Employé', N'Impiegato', N'Clerk', Key_MaStelle, 1, 1, @a, @p, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1 FROM sal_xxmitarbeiterstelle",
+                new SqlParameter("@a", (int)AusbildungType.A), new SqlParameter("@p", (int)BeruflicheStellungType.Angestellte));
+            XpoDefault.Session.DropIdentityMap();
+        }
     }
 }
