@@ -190,8 +190,8 @@ namespace SM2.BIZ
             return Data(bis, LohnlaufTyp.Normal).LastOrDefault()?.abrechnungsdatum;
         }
 
-        /// <summary>Der letzte Lohnlauf des Typs, null wenn es keinen gibt.</summary>
-        public sal_firmaLohnlaeufe GetLastLL(LohnlaufTyp typ) => Data(typ).LastOrDefault();
+        /// <summary>Der letzte Lohnlauf des Typs vor dem aktuellen, null wenn es keinen gibt.</summary>
+        public sal_firmaLohnlaeufe GetLastLL(LohnlaufTyp typ) => Data(typ).LastOrDefault(x => AktuellerLL == null || x.abrechnungsdatum.Date < AktuellerLL.abrechnungsdatum.Date);
 
         /// <summary>Der letzte Lohnlauf des Typs im Jahr des Datums, null wenn es keinen gibt.</summary>
         public sal_firmaLohnlaeufe GetLastLLImJahr(DateTime datum, LohnlaufTyp typ)

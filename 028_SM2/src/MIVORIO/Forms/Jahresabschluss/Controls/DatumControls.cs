@@ -103,7 +103,7 @@ namespace SM2.Forms.Jahresabschluss.Controls
                 _jahresAbschlussModel.Lohnlauf != null &&
                 lastLL.Id == _jahresAbschlussModel.Lohnlauf.Id;
             var isLLOlderThanLastLL = lastLL != null &&
-                dateEditAbrDatum.DateTime.JustBeforeMidnightTime() <= lastLL.abrechnungsdatum.JustBeforeMidnightTime();
+                dateEditAbrDatum.DateTime.JustBeforeMidnightTime() < lastLL.abrechnungsdatum.JustBeforeMidnightTime();
 
             if (!dateEditAbrDatum.ReadOnly && !ll && isLLOlderThanLastLL)
             {
