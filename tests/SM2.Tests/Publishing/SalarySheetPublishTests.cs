@@ -36,29 +36,6 @@ namespace SM2.Tests.Publishing
             _program = program;
         }
 
-        /// <summary>January (the current run) calculated for employees with a monthly wage, a language and a mail address.</summary>
-        private void CalculatedMonth(params (string persNr, string mail)[] employees)
-        {
-            var db = _program.Master.Client;
-            var lohnart = new Lohnart();
-            if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
-            {
-                foreach (var (key, name, ansatz, aufrech, netto) in new[] { (1000, "Monatslohn", "SALAER(1)", (int?)5000, 0), (5000, "Bruttolohn", "", 6500, 0), (6500, "Nettolohn", "", null, 1) })
-                    lohnart.Save(new LoaStruct { Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = "", ansatz = ansatz, fk_aufrechloa = aufrech, b_netto = netto }, true);
-            }
-            foreach (var (persNr, mail) in employees)
-            {
-                db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Sprache, persinfo5) VALUES (1, @p, @p, N'Eva', 1, @m)", new SqlParameter("@p", persNr), new SqlParameter("@m", (object)mail ?? DBNull.Value));
-                var ma = Convert.ToInt32(db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
-                db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
-                var stelle = Convert.ToInt32(db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
-                db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, 6000)", new SqlParameter("@s", stelle));
-                XpoDefault.Session.DropIdentityMap();
-                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, Lohnlauf.AktuellerKey));
-            }
-            XpoDefault.Session.DropIdentityMap();
-        }
-
         /// <summary>The mail options and the salary-sheet mail text as the option pages store them.</summary>
         private static void MailOptions(string subject)
         {
@@ -117,7 +94,7 @@ namespace SM2.Tests.Publishing
         [Fact]
         public void SalarySheets_PublishedByMailAndToAFile_StatusesShown()
         {
-            CalculatedMonth(("P101", "eva.p101@example.org"), ("P102", null));
+            PublishingData.CalculatedMonth(_program.Master.Client, Lohnlauf.AktuellerKey, ("P101", "eva.p101@example.org"), ("P102", null));
             var subject = "Lohnblatt " + Guid.NewGuid().ToString("N");
             MailOptions(subject);
             var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sm2pub-" + Guid.NewGuid().ToString("N"))).FullName;
@@ -153,7 +130,7 @@ namespace SM2.Tests.Publishing
         [Fact]
         public void WrongMailAddress_IsShownAsNotPublishedWithItsError()
         {
-            CalculatedMonth(("P201", "keine-adresse"));
+            PublishingData.CalculatedMonth(_program.Master.Client, Lohnlauf.AktuellerKey, ("P201", "keine-adresse"));
             MailOptions("Lohnblatt falsch");
             var form = OpenPage();
             Channel(form, LinkServiceType.Mail);
