@@ -86,6 +86,10 @@ namespace SM2.Tests.Publishing
                 MainProgram.Click(form, button);
                 MainProgram.Pump(() => button.Contains("Generate") || persNr.Select(x => Row(form, x).Status).All(x => x.Published || !string.IsNullOrEmpty(x.Errors)));
             }
+            // the notification of the result is closed as the user closes it
+            MainProgram.Pump(() => form.MdiParent.OwnedForms.Length > 0 || button.Contains("Generate"));
+            foreach (var notification in form.MdiParent.OwnedForms)
+                notification.Close();
         }
 
         private static PublishedReportDataModel Row(SalarySheetPublishForm form, string persNr) =>
