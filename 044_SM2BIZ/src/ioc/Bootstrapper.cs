@@ -33,6 +33,10 @@ namespace SM2.BIZ.ioc
                 c.For<Commons.API.Service.INotificationsService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.INotificationsService>());
                 // The withholding-tax tariffs live in the master database (024 registers the tariff service with its connection).
                 c.For<Payroll.QstTarifService.API.Service.IQstTarifService>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Payroll.QstTarifService.API.Service.IQstTarifService>());
+                // The licence manager of 023, registered in 024's container (the licence check itself reads the licence there).
+                c.For<Payroll.LicenseService.API.ILicenseManager>().Use(() => PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Payroll.LicenseService.API.ILicenseManager>());
+                // ELM response dialogs (030) that fetching a response shows.
+                c.IncludeRegistry(new Payroll.Brirelio.Dialog.IOC.BrirelioDialogRegistry());
                 // Publishing: mail and e-post options, report state store, mail service over the client's mail options,
                 // report passwords with the company owner password kept encrypted in sal_config.
                 c.For<Mail.ISMTPConfig>().Use<Mail.SMTPConfig>();
