@@ -82,7 +82,7 @@ namespace SM2.Tests.Core
         {
             var window = _program.Window;
             // Each entry starts from the main window without open pages (some entries first ask to close them).
-            foreach (var page in window.MdiChildren)
+            foreach (var page in window.MdiChildren.Concat(window.OwnedForms).ToList())
                 page.Close();
             Application.DoEvents();
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
