@@ -28,18 +28,22 @@ namespace SM2.BIZ.Service
             try
             {
                 var connectionProvider = AdminBootstrapper.GetInstance<IConnectionProvider>();
-                connectionProvider.AddConnection(new ConnectionConfig
-                {
-                    Database = Database.Master,
-                    Assemblies = PayrollAdminBIZ.AssemblyProvider.Assemblies,
-                    ConnectionString = masterConnectionString
-                });
+                // 024's static service provider (the users the document control lists) keeps connections of its own.
+                var serviceConnections = PayrollAdminBIZ.BIZ.Service.ServiceProvider.GetConnectionProvider();
+                foreach (var provider in new[] { connectionProvider, serviceConnections })
+                    provider.AddConnection(new ConnectionConfig
+                    {
+                        Database = Database.Master,
+                        Assemblies = PayrollAdminBIZ.AssemblyProvider.Assemblies,
+                        ConnectionString = masterConnectionString
+                    });
 
                 Logger.Debug("Authenticating " + credentials.PayrollLogin + "@" + credentials.MasterDatabase);
                 var context = AdminBootstrapper.GetInstance<IAuthenticationService>().Authenticate(credentials.PayrollLogin, credentials.PayrollPassword);
                 if (context.IsAuthorized)
                 {
                     connectionProvider.CurrentUser = context.User;
+                    serviceConnections.CurrentUser = context.User;
                     Bootstrapper().CurrentUser = context.User;
                 }
 

@@ -151,6 +151,12 @@ internal partial class MainForm : XtraForm
             Assemblies = AssemblyProvider.Assemblies,
             ConnectionString = ConnectionFactory.GetConnectionString()
         });
+        // The document pages (001) keep connections of their own: the client database holds the documents.
+        DocumentService.BIZ.DocumentServiceProvider.GetConnectionProvider().AddConnection(new()
+        {
+            Database = Database.Main,
+            ConnectionString = ConnectionFactory.GetConnectionString()
+        });
 
         Logger.Debug($"SessionManager.Current.Credentials:{SessionManager.Current.Credentials}");
         SessionManager.Current.Credentials.Client = client;
