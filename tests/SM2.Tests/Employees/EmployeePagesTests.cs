@@ -91,32 +91,38 @@ namespace SM2.Tests.Employees
             MainProgram.Click(window, "accordionControlElementGlobalMutations_Click");
             MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
             var mutations = Application.OpenForms.OfType<MainGlobalActionForm>().First();
-            MainProgram.Click(mutations, "accordionControlElementUvg_Click");
-            var page = (UvgForm)mutations.CurrentControl;
-            Choose(Field<GridLookUpEdit>(page, "lookUpVersicherungen"), (VersicherungModel x) => x.key_versicherung == uvg);
-            MainProgram.Click(page, "lookUpVersicherungen_EditValueChanged");
-            Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
-            MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
-            Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
-            Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.Abrechnungsdatum.AddDays(-3);
-            var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
-            employees.Refresh();
-            employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
-
-            Assert.Equal(2, employees.GetSelectedItems().Count);
-
-            MainProgram.Click(page, "simpleButtonExecute_Click");
-            MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
-            Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
-
-            foreach (var key in chosen)
+            try
             {
-                var hist = LohncodeHistory.GetActualData(key, Lohnlauf.Abrechnungsdatum);
-                Assert.Equal(Lohnlauf.Abrechnungsdatum.FirstDayOfMonth(), hist.Von);
-                Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+                MainProgram.Click(mutations, "accordionControlElementUvg_Click");
+                var page = (UvgForm)mutations.CurrentControl;
+                Choose(Field<GridLookUpEdit>(page, "lookUpVersicherungen"), (VersicherungModel x) => x.key_versicherung == uvg);
+                MainProgram.Click(page, "lookUpVersicherungen_EditValueChanged");
+                Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
+                MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
+                Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
+                Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.Abrechnungsdatum.AddDays(-3);
+                var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
+                employees.Refresh();
+                employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
+
+                Assert.Equal(2, employees.GetSelectedItems().Count);
+
+                MainProgram.Click(page, "simpleButtonExecute_Click");
+                MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
+                Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
+
+                foreach (var key in chosen)
+                {
+                    var hist = LohncodeHistory.GetActualData(key, Lohnlauf.Abrechnungsdatum);
+                    Assert.Equal(Lohnlauf.Abrechnungsdatum.FirstDayOfMonth(), hist.Von);
+                    Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+                }
+                Assert.Null(Mapping(other));
             }
-            Assert.Null(Mapping(other));
-            mutations.Close();
+            finally
+            {
+                mutations.Close();
+            }
         }
 
         private int Employee(string persNr, string name)
