@@ -9,7 +9,8 @@ using Xunit;
 namespace SM2.BIZ.Tests.Employees
 {
     // Rules the personnel pages rest on: an organisation code set in a salary run holds in the later runs until changed,
-    // and children taken off the page's list are deleted when the person is saved.
+    // children taken off the page's list are deleted when the person is saved, and the QST data of an employee without a
+    // code-history row yet are stored as the run's row.
     public class EmployeeRulesTests : IClassFixture<ClientDatabase>
     {
         private readonly ClientDatabase _db;
@@ -60,6 +61,22 @@ namespace SM2.BIZ.Tests.Employees
             dao.Save(kinder, key);
 
             Assert.Equal(new[] { "Tim" }, dao.DataModel(key).Select(x => x.vorname.Trim()).ToArray());
+        }
+
+        [Fact]
+        public void QstDataOfAnEmployeeWithoutHistoryAreStoredAsTheRunsRow()
+        {
+            var key = NeuerMitarbeiter("402");
+            var run = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-07-31', 0)"));
+            var dao = new Dao.MitarbQstCodeHistDao();
+
+            var model = dao.GetCurrent(key, run);
+            model.QstCode = "B1Y";
+            model.FK_qst = 1;
+            dao.Save(model);
+
+            Assert.Equal("B1Y", dao.ByLL(key, run).QstCode);
+            Assert.Equal((run, "B1Y"), (dao.GetCurrent(key, run).Fklohnlauf, dao.GetCurrent(key, run).QstCode));
         }
     }
 }
