@@ -190,8 +190,8 @@ namespace SM2.BIZ
             return Data(bis, LohnlaufTyp.Normal).LastOrDefault()?.abrechnungsdatum;
         }
 
-        /// <summary>Der letzte Lohnlauf des Typs, null wenn es keinen gibt.</summary>
-        public sal_firmaLohnlaeufe GetLastLL(LohnlaufTyp typ) => Data(typ).LastOrDefault();
+        /// <summary>Der letzte Lohnlauf des Typs vor dem aktuellen, null wenn es keinen gibt.</summary>
+        public sal_firmaLohnlaeufe GetLastLL(LohnlaufTyp typ) => Data(typ).LastOrDefault(x => AktuellerLL == null || x.abrechnungsdatum.Date < AktuellerLL.abrechnungsdatum.Date);
 
         /// <summary>Der letzte Lohnlauf des Typs im Jahr des Datums, null wenn es keinen gibt.</summary>
         public sal_firmaLohnlaeufe GetLastLLImJahr(DateTime datum, LohnlaufTyp typ)
@@ -290,7 +290,7 @@ namespace SM2.BIZ
                 erfasstAm = DateTime.Now,
                 erfasstVon = user,
                 visible = 1,
-                lohnlauftyp = LohnlaufTyp.Planung,
+                lohnlauftyp = LohnlaufTyp.Default,
                 Bezeichnung0 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("de-CH")),
                 Bezeichnung1 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("fr-CH")),
                 Bezeichnung2 = datum.ToString("MMMM yyyy", new System.Globalization.CultureInfo("it-CH")),
