@@ -36,7 +36,7 @@ namespace SM2.Tests.Company
         [Fact]
         public void CompanyAccountAddedWithTheBankOfItsIban()
         {
-            var bank = AddBank("762", "UBSWCHZH80A");
+            var bank = AddBank("97531", "UBSWCHZH80A");
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
             MainProgram.Click(company, "accordionControlElementAuszahlung_Click");
             var accounts = (FirmaAuszahlungForm)company.CurrentControl;
@@ -44,13 +44,13 @@ namespace SM2.Tests.Company
             WhileDialog<FirmaKontoEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(accounts, "barButtonItemAdd").PerformClick(), dialog =>
             {
                 var number = Field<TextEdit>(dialog, "textEditKontoNr");
-                number.Text = "CH93 0076 2011 6238 5295 7";
+                number.Text = "CH32 9753 1000 0123 4567 8";
                 MainProgram.Click(dialog, "textEditKontoNr_Leave");
-                Field<SM2.UserControls.XtraUserControlWaehrung>(dialog, "xtraUserControlWaehrung1").Selected = Waehrung.GetVorgabe();
+                Field<SM2.UserControls.XtraUserControlWaehrung>(dialog, "xtraUserControlWaehrung1").Selected = Currency("CHF");
                 MainProgram.Click(dialog, "simpleButtonApply_Click");
             });
 
-            Assert.Equal(bank, Scalar("SELECT fk_clearing FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH9300762011623852957'"));
+            Assert.Equal(bank, Scalar("SELECT fk_clearing FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH3297531000012345678'"));
             Assert.Contains(new FirmaKonto().Data(), x => x.fk_clearing?.key_bank == bank);
             company.Close();
         }
@@ -58,11 +58,11 @@ namespace SM2.Tests.Company
         [Fact]
         public void CompanyAccountChangedIsNoDuplicateOfItself()
         {
-            var bank = AddBank("4835", "CRESCHZZ80A");
-            var euro = (int)Scalar("SELECT key_waehrung FROM sal_waehrung WHERE isocode = 'EUR'");
-            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH5604835012345678009', 5, @w)",
-                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
-            var konto = (int)Scalar("SELECT kontoid FROM sal_firmakonto WHERE kontonr = 'CH5604835012345678009'");
+            var bank = AddBank("97532", "CRESCHZZ80A");
+            var euro = Currency("EUR");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7997532000087654321', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Currency("CHF")));
+            var konto = (int)Scalar("SELECT kontoid FROM sal_firmakonto WHERE kontonr = 'CH7997532000087654321'");
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
             MainProgram.Click(company, "accordionControlElementAuszahlung_Click");
             var accounts = (FirmaAuszahlungForm)company.CurrentControl;
@@ -76,7 +76,7 @@ namespace SM2.Tests.Company
             });
 
             Assert.Equal(euro, Scalar("SELECT fk_waehrung FROM sal_firmakonto WHERE kontoid = @k", new SqlParameter("@k", konto)));
-            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH5604835012345678009'"));
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM sal_firmakonto WHERE REPLACE(kontonr, ' ', '') = 'CH7997532000087654321'"));
             company.Close();
         }
 
@@ -101,7 +101,7 @@ namespace SM2.Tests.Company
         public void FirstRowAddedToAnEmptyIndividualTable()
         {
             var table = 900 + (int)Scalar("SELECT COUNT(*) FROM sal_individualtabellen");
-            _program.Master.Client.Execute("INSERT INTO sal_individualtabellen (key_individual, fk_firma, bezeichnung, Bezeichnung0, fromdate, todate, insertdate) VALUES (@t, 1, 'Schichtzulagen', 'Schichtzulagen', '2026-01-01', '2026-12-31', GETDATE())",
+            _program.Master.Client.Execute("INSERT INTO sal_individualtabellen (key_individual, fk_firma, bezeichnung, Bezeichnung0, fromdate, todate, insertdate) VALUES (@t, 1, 'Schichtzulagen', 'Schichtzulagen', '2000-01-01', '2099-12-31', GETDATE())",
                 new SqlParameter("@t", table));
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
             MainProgram.Click(company, "accordionControlElementIndTabellen_Click");
@@ -210,21 +210,21 @@ namespace SM2.Tests.Company
             WhileDialog<BankenstammEditDialog>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), dialog =>
             {
                 Field<TextEdit>(dialog, "textEditInstitut").Text = "Testbank Seeland";
-                Field<TextEdit>(dialog, "textEditBCNr").Text = "6300";
+                Field<TextEdit>(dialog, "textEditBCNr").Text = "97534";
                 Field<TextEdit>(dialog, "textEditOrt").Text = "Biel";
                 MainProgram.Click(dialog, "simpleButtonApply_Click");
             });
 
-            Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("06300")?.Bank_Institut.Trim());
+            Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("97534")?.Bank_Institut.Trim());
             tables.Close();
         }
 
         [Fact]
         public void BankOfACompanyAccountStaysOnTheLookupPage()
         {
-            var bank = AddBank("8080", "RAIFCH22XXX");
-            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7080808001234567890', 5, @w)",
-                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var bank = AddBank("97533", "RAIFCH22XXX");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH5997533000011112222', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Currency("CHF")));
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
             MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
             var page = (Control)tables.CurrentControl;
@@ -299,7 +299,7 @@ namespace SM2.Tests.Company
                 timer.Start();
                 open();
             }
-            Assert.Null(error);
+            Assert.True(error == null, error);
             Assert.NotEmpty(done);
         }
 
@@ -337,6 +337,8 @@ namespace SM2.Tests.Company
                 return rows;
             }
         }
+
+        private int Currency(string iso) => (int)Scalar("SELECT key_waehrung FROM sal_waehrung WHERE isocode = @iso", new SqlParameter("@iso", iso));
 
         private object Scalar(string sql, params SqlParameter[] parameters) => _program.Master.Client.Execute(sql, parameters);
 
