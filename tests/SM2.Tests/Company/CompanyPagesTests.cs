@@ -81,6 +81,47 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void CompanyAddressChangedAndSaved()
+        {
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementFirmaInfo_Click");
+            var page = (FirmaInfoForm)company.CurrentControl;
+            Field<TextEdit>(page, "textEditName").Text = "Muster AG";
+            Field<TextEdit>(page, "textEditStrasse").Text = "Bahnhofstrasse 1";
+
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal("Muster AG", ((string)Scalar("SELECT bezeichnung FROM sal_firma")).Trim());
+            Assert.Equal("Bahnhofstrasse 1", ((string)Scalar("SELECT strasse FROM sal_firma")).Trim());
+            company.Close();
+        }
+
+        [Fact]
+        public void FirstRowAddedToAnEmptyIndividualTable()
+        {
+            var table = 900 + (int)Scalar("SELECT COUNT(*) FROM sal_individualtabellen");
+            _program.Master.Client.Execute("INSERT INTO sal_individualtabellen (key_individual, fk_firma, bezeichnung, Bezeichnung0, fromdate, todate, insertdate) VALUES (@t, 1, 'Schichtzulagen', 'Schichtzulagen', '2026-01-01', '2026-12-31', GETDATE())",
+                new SqlParameter("@t", table));
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementIndTabellen_Click");
+            var page = (SM2.Forms.MandBasisTabelle.IndTabelleListForm)company.CurrentControl;
+            var tables = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewIndTabelle");
+            tables.FocusedRowHandle = Enumerable.Range(0, tables.RowCount).First(i => Property<int>(tables.GetRow(i), "Id") == table);
+
+            WhileDialog<IndTabelleItemEditDialog>(() => Field<SimpleButton>(page, "simpleButtonDetailsAdd").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditVonWert").Text = "0";
+                Field<TextEdit>(dialog, "textEditBisWert").Text = "100";
+                Field<TextEdit>(dialog, "textEditWert").Text = "12.5";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(12.5, Scalar("SELECT wert FROM sal_firmaindividualtabellen WHERE fk_individual = @t", new SqlParameter("@t", table)));
+            company.Close();
+        }
+
+        [Fact]
         public void SalaryCertificateSettingOfTheCompanySaved()
         {
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
@@ -99,7 +140,7 @@ namespace SM2.Tests.Company
         public void AhvTimeLineAddedCopiesTheRatesOfTheLastOne()
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
-            var insurances = Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
+            var insurances = OpenInsurancesShowingAll();
             var accordion = Field<AccordionControl>(insurances, "accordionControl");
             MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
             accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
@@ -125,6 +166,41 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void TimeLineInAMonthThatHasOneOrBeforeTheLatestIsRefused()
+        {
+            var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
+            var first = (DateTime)Scalar("SELECT MIN(Von) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
+            var count = Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
+            var insurances = OpenInsurancesShowingAll();
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
+            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var errors = new List<string>();
+
+            WhileDialog<VersHistoryListEditDialog>(() => MainProgram.Click(rates, "simpleButtonEdit_Click"), list =>
+            {
+                WhileDialog<VersHistEditDialog>(() => MainProgram.Click(list, "simpleButtonNew_Click"), entry =>
+                {
+                    var von = Field<DateEdit>(entry, "dateEditVon");
+                    foreach (var date in new[] { first.AddDays(14), first.AddMonths(-1) })
+                    {
+                        von.EditValue = date;
+                        MainProgram.Click(entry, "simpleButtonOK_Click");
+                        errors.Add(von.ErrorText);
+                    }
+                    entry.DialogResult = DialogResult.Cancel;
+                });
+                MainProgram.Click(list, "simpleButtonClose_Click");
+            });
+
+            Assert.Equal(new[] { SM2.Properties.Resources.VersHistEditDialog_ValidateUI_Datum__Abrechnungsperiode__existiert_bereits,
+                SM2.Properties.Resources.VersHistEditDialog_ValidateUI_Bitte_grösseres_Datum_wählen }, errors);
+            Assert.Equal(count, Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv)));
+            insurances.Close();
+        }
+
+        [Fact]
         public void BankAddedOnTheLookupPage()
         {
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
@@ -141,6 +217,39 @@ namespace SM2.Tests.Company
 
             Assert.Equal("Testbank Seeland", new Clearing().FindByClearing("06300")?.Bank_Institut.Trim());
             tables.Close();
+        }
+
+        [Fact]
+        public void BankOfACompanyAccountStaysOnTheLookupPage()
+        {
+            var bank = AddBank("8080", "RAIFCH22XXX");
+            _program.Master.Client.Execute("INSERT INTO sal_firmakonto (fk_clearing, kontonr, auszahlungstyp, fk_waehrung) VALUES (@b, 'CH7080808001234567890', 5, @w)",
+                new SqlParameter("@b", bank), new SqlParameter("@w", Waehrung.GetVorgabe()));
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementBankenstamm_Click");
+            var page = (Control)tables.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => ((SM2.BIZ.Model.BankenstammModel)view.GetRow(i)).Id == bank);
+
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+            {
+                Field<SimpleButton>(page, "simpleButtonDelete").PerformClick();
+                MainProgram.Pump(() => dialogs.Seen.Any(x => x.Caption == SM2.Properties.Resources.Fehler));
+                Assert.Contains(dialogs.Seen, x => x.Caption == SM2.Properties.Resources.Fehler);
+            }
+
+            Assert.Equal(false, Scalar("SELECT isdeleted FROM sal_bankenstamm WHERE key_bank = @b", new SqlParameter("@b", bank)));
+            tables.Close();
+        }
+
+        /// <summary>
+        /// The insurance page with its "active only" filter turned off (a new client's default shows only the insurances
+        /// its employees use, and the client of these tests has none).
+        /// </summary>
+        private InsuranceTabelleForm OpenInsurancesShowingAll()
+        {
+            SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IConfigDao>().SetValue(ConfigKeys.InsurancesShowActiveOnly, false.ToString());
+            return Open<InsuranceTabelleForm>("accordionControlElementInsurances_Click");
         }
 
         private T Open<T>(string handler) where T : Form
