@@ -39,6 +39,7 @@ namespace SM2.Tests.Salary
         public void RunAddedOnTheSalaryCyclePageFollowsTheLastOne()
         {
             var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
+            MainProgram.Click(planning, "accordionControlElementLohnläufe_Click");
             var page = (Control)planning.CurrentControl;
             var next = new Lohnlauf().GetNextLLDate();
 
@@ -46,6 +47,38 @@ namespace SM2.Tests.Salary
                 dialog => MainProgram.Click(dialog, "simpleButtonApply_Click"));
 
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = @d", new SqlParameter("@d", next))));
+            planning.Close();
+        }
+
+        [Fact]
+        public void SpecialRunTemplateAddedWithItsWageTypes()
+        {
+            WageTypes();
+            var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
+            MainProgram.Click(planning, "accordionControlElementSpezLL_Click");
+            var page = Assert.IsType<SpezLohnläufeForm>(planning.CurrentControl);
+
+            // the template named, then its wage types chosen (the monthly wage and its AHV deduction)
+            WhileDialog<Form>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), form =>
+            {
+                if (form is LohnlaufTemplateEditDialog template)
+                {
+                    Field<CommonsUI.UserControls.MultiLanguageInputControl>(template, "multiLanguageInputControlBezeichnung").MultiLanguageItem =
+                        new CommonsUI.UIModel.MultiLanguageItem("Bezeichnung").Add(Language.DE, "Bonus").Add(Language.FR, "Bonus").Add(Language.IT, "Bonus").Add(Language.EN, "Bonus");
+                    MainProgram.Click(template, "simpleButtonApply_Click");
+                }
+                else if (form is LohnlaufLoaMappingsEditDialog mappings)
+                {
+                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mappings, "gridViewMappings");
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 1010));
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 5110));
+                    MainProgram.Click(mappings, "simpleButtonApply_Click");
+                }
+            });
+
+            var id = Convert.ToInt32(Scalar("SELECT MAX(Id) FROM sal_spezlohnlauftemplate WHERE Bezeichnung0 = 'Bonus'"));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t", new SqlParameter("@t", id))));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t AND FKLohnart IN (1010, 5110)", new SqlParameter("@t", id))));
             planning.Close();
         }
 
