@@ -83,6 +83,34 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
+        public void FormulaCheckOfTheOptionsFindsTheWrongFormula()
+        {
+            WageTypes();
+            // a wage type paid only on pre-entry (loastatus 1, never calculated by itself) whose rate formula lacks a bracket
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 1099, Bezeichnung0 = "Fehlerhaft", ansatz = "SALAER(3) * (1 + 5", loastatus = 1 }, new Lohnart().DataStru(1099) == null);
+            try
+            {
+                MainProgram.Click(_program.Window, "barButtonItemExtrasOptions_ItemClick");
+                MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Optionen.MainOptionForm>().Any());
+                var options = Application.OpenForms.OfType<SM2.Forms.Optionen.MainOptionForm>().First();
+                MainProgram.Click(options, "accordionControlElementFormulaCheck_Click");
+                MainProgram.Click(options.CurrentControl, "simpleButtonCheck_Click");
+                var check = Application.OpenForms.OfType<SM2.Forms.FormulaCheckForm>().Single();
+                MainProgram.Click(check, "simpleButtonCheck_Click");
+
+                var formulas = Field<System.ComponentModel.BindingList<SM2.UIModel.LohnartFormula>>(check, "_lohnarten");
+                Assert.Equal(new[] { 1099 }, formulas.Where(x => x.Valid == false).Select(x => x.Key_Lohnart).ToArray());
+                Assert.Contains(formulas, x => x.Key_Lohnart == 5210 && x.Valid == true);
+                check.Close();
+                options.Close();
+            }
+            finally
+            {
+                new Lohnart().Delete(1099);
+            }
+        }
+
+        [Fact]
         public void WageTypeAddedOnTheSalaryRulesPage_FormulaCheckedAndSaved()
         {
             WageTypes();
@@ -254,6 +282,7 @@ namespace SM2.Tests.Salary
                 db.Execute("UPDATE sal_jahr SET Fixiert = '0' WHERE FK_LohnLauf = @j", new SqlParameter("@j", januar));
                 DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
                 Lohnlauf.ResetAbrechnungsDatum();
+                _program.Window.RefreshStatusBar();
                 System.IO.Directory.Delete(folder, true);
             }
         }
@@ -267,26 +296,28 @@ namespace SM2.Tests.Salary
         }
 
         /// <summary>
-        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position; other tests of the main window pay salary 1), gross, AHV and ALV
-        /// deductions at the rates of the client's AHV table (5.3 %, 1.1 % up to 148'200 a year), net.
+        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position), gross, AHV and ALV
+        /// deductions (5.3 %, and the ALV rate of the client's AHV table, 1.1 %) of this gross, net. The other tests of the main
+        /// window pay salary 1 in the same client: these wage types give their employees nothing, and theirs give this test's
+        /// employees nothing (the deductions take this gross, not the client's AHV base).
         /// </summary>
         private static void WageTypes()
         {
-            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false)
+            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool abzug = false, bool netto = false)
             {
                 var lohnart = new Lohnart();
                 lohnart.Save(new LoaStruct
                 {
                     Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, ansatz = ansatz,
-                    fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0, b_abzug = abzug ? 1 : 0,
+                    fk_aufrechloa = aufrech, b_abzug = abzug ? 1 : 0,
                     rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0, QSTTyp = 1
                 }, lohnart.DataStru(key) == null);
             }
-            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010, pflicht: true);
-            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010, pflicht: true);
+            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010);
+            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010);
             Loa(5010, "Bruttolohn", "", "", aufrech: 6500);
-            Loa(5110, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-            Loa(5210, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+            Loa(5110, "AHV", "B_P(5010)", "-5.3/100", aufrech: 6500, abzug: true);
+            Loa(5210, "ALV", "B_P(5010)", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
             // the net wage is the client's one payout wage type (the accounting books it): made once
             if (new Lohnart().DataStru(6500) == null)
                 Loa(6500, "Auszahlung", "", "", netto: true);
