@@ -349,18 +349,20 @@ namespace SM2.Tests.Salary
         }
 
         /// <summary>
-        /// The employees of a test leave the client's current run as they found it: their results, payouts and pre-entries
-        /// are removed and their positions closed, so that the other tests of the main window calculate and book only theirs.
+        /// The employees of a test leave the client as they found it: they are removed with their positions, salaries,
+        /// payout accounts, results, payouts, pre-entries and run errors, so that the other tests of the main window calculate,
+        /// book and report only theirs.
         /// </summary>
         public void Dispose()
         {
             var db = _program.Master.Client;
             foreach (var stelle in _stellen)
             {
-                var s = new SqlParameter("@s", stelle);
-                db.Execute("DELETE FROM sal_jahrauszahlung WHERE fk_mitarbeiter IN (SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s)", s);
-                db.Execute("DELETE FROM sal_jahr WHERE FK_PersStelle = @s; DELETE FROM sal_vorerfassung WHERE fk_mastelle = @s; "
-                           + "UPDATE sal_xxmitarbeiterstelle SET Stelle_Aktiv = 0 WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                var ma = db.Execute("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                db.Execute("DELETE FROM sal_jahrauszahlung WHERE fk_mitarbeiter = @m; DELETE FROM sal_mitarbeiterauszahlung WHERE fk_mitarbeiter = @m", new SqlParameter("@m", ma));
+                db.Execute("DELETE FROM sal_jahr WHERE FK_PersStelle = @s; DELETE FROM sal_vorerfassung WHERE fk_mastelle = @s; DELETE FROM sal_lohnlauferrors WHERE fk_persstelle = @s; "
+                           + "DELETE FROM sal_mitarbeitersalaer WHERE FK_MaStelle = @s; DELETE FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                db.Execute("DELETE FROM sal_mitarbeiter WHERE key_mitarbeiter = @m", new SqlParameter("@m", ma));
             }
             db.Execute("DELETE FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)");
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
