@@ -217,11 +217,12 @@ namespace SM2.Tests.Accounting
 
         /// <summary>
         /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
-        /// shown; the fill closes it. Other modal windows meanwhile (messages) are confirmed with OK.
+        /// shown; the fill closes it. A question before the dialog opens (e.g. whether to close the open pages) is answered Yes.
         /// </summary>
         internal static void WhileDialog<TDialog>(System.Action open, System.Action<TDialog> fill) where TDialog : Form
         {
             var done = new List<TDialog>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             string error = null;
             using (var timer = new Timer { Interval = 100 })
             {
@@ -229,7 +230,10 @@ namespace SM2.Tests.Accounting
                 {
                     timer.Stop();
                     var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                    if (dialog != null)
+                    var question = done.Count == 0 ? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is TDialog) && !known.Contains(f)) : null;
+                    if (question != null)
+                        question.DialogResult = DialogResult.Yes;
+                    else if (dialog != null)
                     {
                         done.Add(dialog);
                         try
@@ -247,7 +251,7 @@ namespace SM2.Tests.Accounting
                 timer.Start();
                 open();
             }
-            Assert.Null(error);
+            Assert.True(error == null, error);
             Assert.NotEmpty(done);
         }
 

@@ -130,5 +130,74 @@ namespace SM2.Tests.Accounting
             Assert.Equal("SO", Scalar("SELECT kt FROM sal_ortschaften WHERE plz = '4600' AND ort = 'Olten'"));
             Assert.Equal(5192, Convert.ToInt32(Scalar("SELECT GDENr FROM sal_ortschaften WHERE plz = '6900'")));
         }
+        [Fact]
+        public void EmployeeExportedAndImportedAgainUnderANewNumber()
+        {
+            // (the employee list shows employees with a salutation; an import needs a workplace of the company)
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_bur")) == 0)
+                Scalar("INSERT INTO sal_bur (Nr, Name) VALUES ('1', N'Hauptsitz')");
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_anreden")) == 0)
+                Scalar("INSERT INTO sal_anreden (bezeichnung0, kuerzel, geschlecht) VALUES (N'Frau', N'F', N'W')");
+            var ma = Convert.ToInt32(Scalar("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, template, FK_Anrede) OUTPUT INSERTED.key_mitarbeiter " +
+                                                        "VALUES (1, 'EXP1', 'Exportmuster', 'Eva', 0, (SELECT MIN(key_anrede) FROM sal_anreden))"));
+            Scalar("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+            var ort = Convert.ToInt32(Scalar("INSERT INTO sal_ortschaften (plz, ort, kt, land) OUTPUT INSERTED.key_plzortnr VALUES ('2502', 'Biel/Bienne', 'BE', 'CH')"));
+            Scalar("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, houseNr, fk_plzort, fk_adresstyp, lohnblattadresse) VALUES (@m, 1, N'Seevorstadt', '7', @o, 1, 1)",
+                new SqlParameter("@m", ma), new SqlParameter("@o", ort));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var file = Path.Combine(_dir, "personen.csv");
+
+            // Export menu: the employee chosen in the list, saved as CSV.
+            WhileDialog<SM2.Forms.ImpExport.ExportPersonForm>(() => MainProgram.Click(_program.Window, "barButtonItemExportEmployeeData_ItemClick", null), dialog =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewPersonal");
+                Field<TextEdit>(dialog, "textEditCsvDelimiter").Text = ";";
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.DataRowCount).Single(i => ((Payroll.Model.PersBrowserStruct)view.GetRow(i)).PersNr == "EXP1"));
+                SaveFileAs(file, () => Field<DevExpress.XtraBars.BarButtonItem>(dialog, "barButtonItemExport").PerformClick());
+                dialog.Close();
+            });
+            var exported = File.ReadAllLines(file);
+            Assert.Equal(2, exported.Length);
+            Assert.Contains("Exportmuster", exported[1]);
+            Assert.Contains("2502", exported[1]);
+
+            // Import menu: the same file read and imported with new personnel numbers.
+            WhileDialog<SM2.Forms.ImpExport.ImportPersonForm>(() => MainProgram.Click(_program.Window, "barButtonItemImportEmployeeData_ItemClick", null), dialog =>
+            {
+                Field<CheckEdit>(dialog, "checkEditMANeuNewNr").Checked = true;
+                Field<TextEdit>(dialog, "textEditCsvDelimiter").Text = ";";
+                Field<ButtonEdit>(dialog, "buttonEditImportDatei").Text = file;
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewPers");
+                view.SelectAll();
+                Field<DevExpress.XtraBars.BarButtonItem>(dialog, "barButtonItemImport").PerformClick();
+                dialog.Close();
+            });
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_mitarbeiter WHERE Name = 'Exportmuster' AND Vorname = 'Eva'")));
+        }
+
+        /// <summary>Runs the action that asks for a file to save (the file dialog) and answers it with the path.</summary>
+        private static void SaveFileAs(string path, System.Action save)
+        {
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms"
+                                                                                      && All(f).OfType<Button>().Any(x => x.Text.Replace("&", "") == "Save"));
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    var controls = All(dialog).ToList();
+                    controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                };
+                timer.Start();
+                save();
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
     }
 }
