@@ -23,6 +23,7 @@ namespace SM2.BIZ.ioc
                 c.For<IOptionenDao>().Use<Optionen>();
                 c.For<IVersicherungDao>().Use<VersicherungDao>();
                 c.For<IFibuGateway>().Use<FibuGateway>();
+                c.For<Qst2021.API.IQstModelService>().Use<Qst2021.Impl.QstModelService>();
                 c.For<Model.API.IBankMasterService>().Use<BankMasterService>();
                 // The main program's own connections (master DB at login, the client DB when it is loaded).
                 c.For<Commons.API.Service.IConnectionProvider>().Singleton().Use(() => new Commons.DAL.ConnectionProvider());
@@ -39,6 +40,7 @@ namespace SM2.BIZ.ioc
                 c.For<Commons.API.Service.IReportStateStoreService>().Use<Service.ReportStateStoreService>();
                 c.For<Payroll.EPostService.API.IEPostService>().Use<Payroll.EPostService.API.EPostService>();
                 c.IncludeRegistry(new Payroll.EmailService.IOC.EmailServiceRegistry(ctx => ctx.GetInstance<Mail.ISMTPConfig>()));
+                c.For<Commons.API.Service.IAppInfoService>().Use<Commons.Service.AppInfoService>();
                 c.For<Commons.API.Service.IFilePwdService>().Use(ctx => NewFilePwdService(ctx));
                 c.For<Payroll.ReportGenerator.Impl.FilePwdService>().Use(ctx => NewFilePwdService(ctx));
             });

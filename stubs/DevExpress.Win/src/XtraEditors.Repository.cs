@@ -186,7 +186,12 @@ namespace DevExpress.XtraEditors.Repository
             return RaiseCustomDisplayText(editValue, text);
         }
         /// <summary>The text a row shows in the list (its display member, as CustomDisplayText handlers change it for the row's key).</summary>
-        internal string GetRowDisplayText(object row) => RaiseCustomDisplayText(GetKey(row), Convert.ToString(GetDisplay(row)));
+        internal string GetRowDisplayText(object row)
+        {
+            var text = Convert.ToString(GetDisplay(row));
+            // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen
+            try { return RaiseCustomDisplayText(GetKey(row), text); } catch (NullReferenceException) { return text; }
+        }
     }
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
@@ -332,7 +337,21 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
-        public object DataSource { get; set; }
+        private object _dataSource;
+        /// <summary>A bound list fills Items: each row's ValueMember as the value, its DisplayMember as the text.</summary>
+        public object DataSource
+        {
+            get => _dataSource;
+            set
+            {
+                _dataSource = value;
+                Items.Clear();
+                if (value is System.Collections.IEnumerable rows)
+                    foreach (var row in rows)
+                        Items.Add(new CheckedListBoxItem(Member(row, ValueMember), Convert.ToString(Member(row, DisplayMember))));
+            }
+        }
+        private static object Member(object row, string name) => string.IsNullOrEmpty(name) ? row : row?.GetType().GetProperty(name)?.GetValue(row);
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
     }
@@ -403,6 +422,7 @@ namespace DevExpress.XtraEditors
             foreach (var part in member.Split('.'))
             {
                 if (cur == null) return null;
+                if (part.Equals("this", StringComparison.OrdinalIgnoreCase) && TypeDescriptor.GetProperties(cur).Find(part, true) == null) continue; // the row itself
                 if (cur is System.Data.DataRowView drv) { cur = drv.Row.Table.Columns.Contains(part) ? drv[part] : null; if (cur == DBNull.Value) cur = null; continue; }
                 if (cur is System.Data.DataRow dr) { cur = dr.Table.Columns.Contains(part) ? dr[part] : null; if (cur == DBNull.Value) cur = null; continue; }
                 if (cur is IDictionary dict) { cur = dict.Contains(part) ? dict[part] : null; continue; }
@@ -416,6 +436,8 @@ namespace DevExpress.XtraEditors
         {
             if (row == null || string.IsNullOrEmpty(member)) return false;
             if (row is System.Data.DataRowView drv) { drv[member] = value ?? DBNull.Value; return true; }
+            var dot = member.LastIndexOf('.');
+            if (dot > 0) return SetValue(GetValue(row, member.Substring(0, dot)), member.Substring(dot + 1), value);
             var p = TypeDescriptor.GetProperties(row).Find(member, false);
             if (p == null || p.IsReadOnly) return false;
             p.SetValue(row, ChangeType(value, p.PropertyType));

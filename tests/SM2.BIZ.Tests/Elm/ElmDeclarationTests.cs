@@ -1,0 +1,116 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Commons;
+using DevExpress.Xpo;
+using Payroll.Brirelio.Model;
+using Payroll.Brirelio.ModelBuilder;
+using Payroll.Brirelio.Transmitter;
+using SM2.BIZ.Elm;
+using SM2.BIZ.Tests.Salary;
+using Xunit;
+
+namespace SM2.BIZ.Tests.Elm
+{
+    // A declaration of a calculated month, built by the model builder (003), sent with the program's transmitter to the
+    // distributor stand-in, its status stored as the program stores it (one result row per addressed domain) and the
+    // results fetched with the credentials of the status.
+    public class ElmDeclarationTests : IClassFixture<ClientDatabase>
+    {
+        private readonly ClientDatabase _db;
+
+        public ElmDeclarationTests(ClientDatabase db)
+        {
+            _db = db;
+        }
+
+        private static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        private List<IErrorLog> _validationErrors;
+        private List<IXmlError> _schemaErrors;
+
+        private string Build(DateTime month, BrirelioAuswahl domains, params int[] excluded)
+        {
+            _validationErrors = null;
+            var input = new BrirelioXmlInputParams(month.FirstDayOfMonth(), month.LastDayOfMonth())
+            {
+                Uart = (uint)domains, ReportDataType = ReportDataType.Elm, Language = Language.DE, EmployeeToBeExcluded = excluded.ToList()
+            };
+            return new BrireLioModelFactory(input, typeof(ElmDeclarationTests).Assembly.Location)
+                .WhenValidationFailed(errors => _validationErrors = errors)
+                .WhenHasErrors((xml, errors) => _schemaErrors = errors)
+                .Build();
+        }
+
+        [Fact]
+        public void EmployeeWithoutAhvNumber_IsReportedByTheDeclarationsValidation()
+        {
+            new ElmClient(_db).CalculatedMonth();
+            Build(new DateTime(2026, 1, 31), BrirelioAuswahl.AHV);
+            Assert.Contains(_validationErrors, e => e.Source.StartsWith("E2") && e.Error == "Die AHV-Nummer fehlt." && e.Path == "Personal/Personalien");
+            Assert.DoesNotContain(_validationErrors, e => e.Source.StartsWith("E1") && e.Path == "Personal/Personalien");
+        }
+
+        [Fact]
+        public void Declaration_SentToTheDistributor_StatusStoredPerDomain_AndResultsFetched()
+        {
+            new ElmClient(_db).CalculatedMonth();
+            // the employee without AHV number is left out of the declaration, as the declaration pages offer it
+            var e2 = Convert.ToInt32(_db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
+            var xml = Build(new DateTime(2026, 1, 31), BrirelioAuswahl.AHV, e2);
+            Assert.True(_validationErrors == null, string.Join(" | ", _validationErrors?.Select(e => e.Source + ": " + e.Error + " @" + e.Path) ?? new string[0]));
+            Assert.Null(_schemaErrors);
+            var declaration = new Utils20200220().GetType<DeclareSalaryRequest>(xml);
+            Assert.Equal("E1", declaration.SalaryDeclaration.Company.Staff.Single().Particulars.EmployeeNumber);
+
+            var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
+            var port = FreePort();
+            using (var distributor = new ElmDistributor.ElmDistributor(port, data))
+            {
+                distributor.Start();
+                var transmitter = ElmTransmitterProvider.Load(new Dictionary<string, string>
+                {
+                    ["Elm.Transmitter.1.Url"] = $"http://127.0.0.1:{port}/", ["Elm.Transmitter.1.ClientCertificate"] = Path.Combine(data, "client.pfx"),
+                    ["Elm.Transmitter.1.ClientCertificatePassword"] = ElmDistributor.TestCertificates.Password,
+                    ["Elm.Transmitter.1.ServiceCertificate"] = Path.Combine(data, "service.cer")
+                }).Single();
+
+                var response = transmitter.DeclareSalary(declaration);
+                Assert.NotNull(response.JobKey);
+                var statusRequest = new GetStatusFromDeclareSalaryRequest(Utils20200220.CreateRequestContext(declaration.RequestContext), response.JobKey);
+                var status = transmitter.GetStatusFromDeclareSalary(statusRequest);
+                Assert.True(status.JobFinished);
+
+                var model = new ELMStatus().Speichern(response, status, statusRequest, (int)BrirelioAuswahl.AHV, false, false, xml, null, null, "Test");
+                Assert.Equal(response.ResponseContext.DeclarationID, model.DeclarationsId);
+                Assert.Single(new ELMResult().GetElmResults(model));
+
+                var ahv = ((PlausibleNotificationsType)status.PlausibilityState.Item).JobState.AHVAVS.Single();
+                var credentials = ((SuccessResponseType)ahv.Item).Result.Credentials;
+                var result = transmitter.GetResultFromDeclareSalary(new GetResultFromDeclareSalaryRequest
+                {
+                    RequestContext = Utils20200220.CreateRequestContext(declaration.RequestContext),
+                    Domain = new DomainIdentificationType
+                    {
+                        ItemElementName = ItemChoiceType11.AHVAVSIdentification,
+                        Item = new AHVAVSIdentificationType { Key = credentials.Key, Password = credentials.Password }
+                    }
+                });
+                var ahvResult = Assert.IsType<AHVAVSSalaryResultType>(result.SalaryResult.Item);
+                Assert.Equal(ItemChoiceType14.Success, ahvResult.ItemElementName);
+                Assert.Contains("1 person(s) received", ahvResult.Info.Single().Description);
+            }
+        }
+    }
+}
