@@ -47,7 +47,7 @@ namespace SM2.Tests.Accounting
             MainProgram.Click(rewe.CurrentControl, "barButtonItemStandard_ItemClick");
             MainProgram.Click(rewe, "accordionControlElementLohnarten_Click");
             var lohnarten = rewe.CurrentControl;
-            foreach (var (loa, soll, haben) in new[] { (1000, "5000", "2200"), (6500, "2200", "1020") })
+            foreach (var (loa, soll, haben) in new[] { (1090, "5000", "2200"), (6500, "2200", "1020") })
             {
                 WhileDialog<FibuConfigLoaEditDialog>(() => Field<BarButtonItem>(lohnarten, "barButtonItemAdd").PerformClick(), dialog =>
                 {
@@ -70,7 +70,7 @@ namespace SM2.Tests.Accounting
                 dialog.Close();
             });
             accounting.Close();
-            var salaries = Bookings(ll, 1000).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
+            var salaries = Bookings(ll, 1090).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
             Assert.Equal(new[] { 5000.0, 6000.0 }, salaries.Select(x => x.Betrag).OrderBy(x => x));
             Assert.All(salaries, x => Assert.Equal((Konto(ll, "5000"), Konto(ll, "2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
             _stellen = stellen;
@@ -144,20 +144,20 @@ namespace SM2.Tests.Accounting
         }
 
         /// <summary>
-        /// The current run (January) calculated for two employees of this test (monthly salaries 6000 and 5000) with the
+        /// The current run calculated for two employees of this test (monthly salaries 6000 and 5000) with the
         /// wage types salary, gross salary and payout; returns the run and the two positions.
         /// </summary>
         private int CalculatedMonth(out int[] stellen)
         {
             var db = _program.Master.Client;
-            var ll = Convert.ToInt32(db.Execute("SELECT key_Lohnlauf FROM sal_firmaLohnlaeufe WHERE aktiv = 1"));
-            foreach (var (key, name, aufrech, netto) in new[] { (1000, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
+            var ll = Lohnlauf.AktuellerKey;
+            foreach (var (key, name, aufrech, netto) in new[] { (1090, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
             {
                 if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
                     new Lohnart().Save(new LoaStruct
                     {
                         Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
-                        einheit = "", ansatz = key == 1000 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0
+                        einheit = "", ansatz = key == 1090 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0
                     }, true);
             }
             var neu = new[] { ("ACC1", 6000), ("ACC2", 5000) }.Select(x =>
