@@ -101,7 +101,11 @@ namespace SM2.Tests.Accounting
                     dialog => MainProgram.Click(dialog, "simpleButtonKontieren_Click"));
             }
 
-            var beleg = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"].Single();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            MainProgram.Pump(() => watch.ElapsedMilliseconds > 500);
+            var documents = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"];
+            Assert.True(documents != null, string.Join(" | ", Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().Select(f => string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))));
+            var beleg = documents.Single();
             var zeilen = beleg["Lines"].ToList();
             Assert.Equal((7, "LO"), ((int)beleg["NumRangeID"], (string)beleg["Group"]));
             Assert.Equal(zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]), zeilen.Where(z => (string)z["Side"] == "H").Sum(z => (decimal)z["Amount"]));
@@ -129,12 +133,12 @@ namespace SM2.Tests.Accounting
 
             var lines = File.ReadAllLines(file);
             File.Delete(file);
-            // one row per booking: employee, wage type, debit and credit account, amount
-            var salary = Assert.Single(lines, x => x.Contains("ACC1") && x.Contains("Monatslohn"));
+            // one row per booking: wage type, amount, employee, debit and credit account
+            var salary = Assert.Single(lines, x => x.Split(';').Contains("ACC1") && x.Split(';').Contains("1090")).Split(';');
             Assert.Contains("6000", salary);
             Assert.Contains("5000", salary);
             Assert.Contains("2200", salary);
-            Assert.Contains(lines, x => x.Contains("ACC2") && x.Contains("Auszahlung") && x.Contains("1020"));
+            Assert.Contains(lines, x => x.Split(';').Contains("ACC2") && x.Split(';').Contains("6500") && x.Split(';').Contains("1020"));
         }
 
         private static List<sal_jahrfibu> Bookings(int ll, int lohnart)
@@ -151,15 +155,7 @@ namespace SM2.Tests.Accounting
         {
             var db = _program.Master.Client;
             var ll = Lohnlauf.AktuellerKey;
-            foreach (var (key, name, aufrech, netto) in new[] { (1090, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
-            {
-                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
-                    new Lohnart().Save(new LoaStruct
-                    {
-                        Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
-                        einheit = "", ansatz = key == 1090 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0
-                    }, true);
-            }
+            WageTypes(db);
             var neu = new[] { ("ACC1", 6000), ("ACC2", 5000) }.Select(x =>
             {
                 var ma = Convert.ToInt32(db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) OUTPUT INSERTED.key_mitarbeiter VALUES (1, @p, @p, 'Konto')",
@@ -175,6 +171,21 @@ namespace SM2.Tests.Accounting
                 .Select(x => new Payroll.Model.PersBrowserStruct { key_mitarbeiter = x.fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = x.Key_MaStelle }).ToList();
             Assert.True(new Loer().BerechneLohnLaufUI(personen, ll));
             return ll;
+        }
+
+        /// <summary>The wage types of these tests where they are missing: salary 1090 (salary field 1, its units and rate may be entered), gross salary 5000, payout 6500.</summary>
+        internal static void WageTypes(SM2.BIZ.Tests.ClientDatabase db)
+        {
+            foreach (var (key, name, aufrech, netto) in new[] { (1090, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
+            {
+                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
+                    new Lohnart().Save(new LoaStruct
+                    {
+                        Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
+                        einheit = "", ansatz = key == 1090 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0,
+                        b_einheitenable = key == 1090 ? 1 : 0, b_ansatzenable = key == 1090 ? 1 : 0
+                    }, true);
+            }
         }
 
         /// <summary>

@@ -176,6 +176,34 @@ namespace SM2.Tests.Accounting
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_mitarbeiter WHERE Name = 'Exportmuster' AND Vorname = 'Eva'")));
         }
 
+        [Fact]
+        public void PreEnteredDataImportedForKnownEmployeesOnly()
+        {
+            WageTypes(_program.Master.Client);
+            var ma = Convert.ToInt32(Scalar("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, template) OUTPUT INSERTED.key_mitarbeiter VALUES (1, 'VOX1', 'Vorerfasst', 'Vera', 0)"));
+            Scalar("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var file = Path.Combine(_dir, "vorerfassung.csv");
+            File.WriteAllLines(file, new[] { "Mitarbeiter;Lohnart;Einheit;Ansatz", "VOX1;1090;1;250", "NIEMAND;1090;1;99" });
+            string readErrors = null;
+
+            WhileDialog<SM2.Forms.ImpExport.ImportVorerfassung>(() => MainProgram.Click(_program.Window, "barButtonItemImportPrerecordedData_ItemClick", null), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditCsvDelimiter").Text = ";";
+                Field<ButtonEdit>(dialog, "buttonEditImportDatei").Text = file;
+                readErrors = string.Join(",", ((System.Collections.IEnumerable)Field<object>(dialog, "_readingErrors")).Cast<Commons.IErrorLog>().Select(x => x.Error));
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewVorerfassung");
+                view.SelectRow(Enumerable.Range(0, view.DataRowCount).Single(i => ((ImportExportService.API.Model.Vorerfassung)view.GetRow(i)).MitarbeiterPersNr == "VOX1"));
+                Field<DevExpress.XtraBars.BarButtonItem>(dialog, "barButtonItemImport").PerformClick();
+            });
+
+            // the unknown employee's row is reported when the file is read, and only the known one's is imported
+            Assert.Equal("Pers.-Nr. nicht gefunden", readErrors);
+            Assert.Equal(250.0, Convert.ToDouble(Scalar("SELECT v.ansatz FROM sal_vorerfassung v JOIN sal_xxmitarbeiterstelle s ON s.Key_MaStelle = v.fk_mastelle " +
+                                                        "WHERE s.fk_mitarbeiter = @m AND v.fk_lohnart = 1090 AND v.FK_LohnLauf = @l", new SqlParameter("@m", ma), new SqlParameter("@l", Lohnlauf.AktuellerKey))));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_vorerfassung WHERE ansatz = 99")));
+        }
+
         /// <summary>Runs the action that asks for a file to save (the file dialog) and answers it with the path.</summary>
         private static void SaveFileAs(string path, System.Action save)
         {
