@@ -105,6 +105,40 @@ namespace SM2.Tests.Reports
         }
 
         [Fact]
+        public void EachReportOfTheSearchOpensItsDialog()
+        {
+            Assert.NotNull(_program.Window);
+            var page = Open("accordionControlElementAll_Click");
+            var failed = new List<string>();
+            foreach (var report in Reports(page))
+            {
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                using (var dialogs = new MainProgram.Dialogs(DialogResult.Cancel))
+                {
+                    try
+                    {
+                        page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { report });
+                        MainProgram.Pump(() => dialogs.Seen.Count > 0 || Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible));
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        failed.Add($"{report.Report.ReportDataSource}: {ex.InnerException?.InnerException?.Message ?? ex.InnerException?.Message}");
+                    }
+                    // a message instead of the dialog (an ELM report without its data source, ...) counts as a failure too
+                    failed.AddRange(dialogs.Seen.Select(x => $"{report.Report.ReportDataSource}: {x.Type} {x.Caption}"));
+                }
+                var opened = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList();
+                if (!opened.Any(f => f is PdfReportContainerForm || f is ReportContainerForm))
+                    failed.Add($"{report.Report.ReportDataSource}: no report page");
+                foreach (var form in opened)
+                    form.Close();
+                Application.DoEvents();
+            }
+            page.Close();
+            Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        [Fact]
         public void StandardReportsExportedAndImportedAgainComeBackWithTheirVersion()
         {
             var folder = Path.Combine(Path.GetTempPath(), "rep_" + Guid.NewGuid().ToString("N"));
