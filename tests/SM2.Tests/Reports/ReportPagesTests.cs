@@ -139,6 +139,22 @@ namespace SM2.Tests.Reports
         }
 
         [Fact]
+        public void UserWithoutTheReportViewPermissionCannotPrint()
+        {
+            // the fixture's user has the role "User", which may open report dialogs but not print them
+            var page = Open("accordionControlElementReportSalary_Click");
+            var journal = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+            page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { journal });
+            var container = Application.OpenForms.OfType<PdfReportContainerForm>().Last();
+            var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<LohnlaufJournalDialogV2>().Single();
+            MainProgram.Pump(() => dialog.Visible);
+
+            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonDrucken").Enabled);
+            container.Close();
+            page.Close();
+        }
+
+        [Fact]
         public void StandardReportsExportedAndImportedAgainComeBackWithTheirVersion()
         {
             var folder = Path.Combine(Path.GetTempPath(), "rep_" + Guid.NewGuid().ToString("N"));
