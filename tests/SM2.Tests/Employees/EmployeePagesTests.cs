@@ -1,0 +1,170 @@
+using System;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Commons;
+using DevExpress.XtraEditors;
+using Payroll.Model;
+using SM2.BIZ;
+using SM2.BIZ.Dao;
+using SM2.BIZ.Model;
+using SM2.Forms.GlobalAction;
+using SM2.Forms.Personal;
+using SM2.UserControls;
+using Xunit;
+
+namespace SM2.Tests.Employees
+{
+    /// <summary>
+    /// The employee pages and the global mutations of the main window (jobs B2, B9), used as the user uses them behind the refused licence: the new
+    /// employee form filled and confirmed (its save path; showing it runs the licence's person-count check, which refuses),
+    /// then the employee found on the employee search page; what was saved is read back from the client database.
+    /// </summary>
+    [Collection("main")]
+    public class EmployeePagesTests
+    {
+        private readonly MainProgram _program;
+
+        public EmployeePagesTests(MainProgram program)
+        {
+            _program = program;
+        }
+
+        [Fact]
+        public void NewEmployeeSavedAndFoundByTheSearch()
+        {
+            var window = _program.Window;
+            var place = Insert("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) OUTPUT INSERTED.key_plzortnr VALUES (N'2502', N'Biel/Bienne', N'BE', N'CH', 371)");
+            var bur = Insert("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) OUTPUT INSERTED.BUR_ID VALUES (N'87654321', N'Werk Biel', @p, 42)", new SqlParameter("@p", place));
+            var title = Insert("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0, kuerzel) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Mechaniker', N'MECH')");
+            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'Monatslohn')",
+                new SqlParameter("@g", (int)LohncodePerson.Lohnstatus));
+
+            var form = new NewEmployeeForm();
+            Field<RadioGroup>(form, "radioGroupDatensatzwahl").SelectedIndex = 0;
+            Field<AnredeControl>(form, "xtraUserControlAnreden1").Value = Anrede.Frau;
+            Field<TextEdit>(form, "textEditName").Text = "Gerber";
+            Field<TextEdit>(form, "textEditVorname").Text = "Lena";
+            Field<DateEdit>(form, "dateEditGebDat").DateTime = new DateTime(1990, 5, 5);
+            var zivilstand = Field<ZivilstandSelector>(form, "xtraUserControlZivilstand1");
+            MainProgram.Click(zivilstand, "ZivilstandSelector_Load");
+            zivilstand.Selected = Zivilstand.Ledig;
+            Field<DateEdit>(form, "dateEditZivilStandGueltigAb").DateTime = new DateTime(1990, 5, 5);
+            Field<DateEdit>(form, "dateEditEintritt").DateTime = new DateTime(2026, 1, 1);
+            var plzOrt = Field<XtraUserControlPLZOrt2>(form, "xtraUserControlPLZOrt1");
+            MainProgram.Click(plzOrt, "XtraUserControlPLZOrt2_Load");
+            plzOrt.SetValue(place);
+            Field<XtraUserControlStelle>(form, "xtraUserControlStelle1").Value = title;
+            Field<XtraUserControlLohncode>(form, "xtraUserControlLohncodeLohnstatus").SetValue(1);
+            Field<BurSelector>(form, "burSelector1").Selected = bur;
+            var persNr = Field<TextEdit>(form, "textEditPNR").Text;
+
+            MainProgram.Click(form, "simpleButtonApply_Click");
+            MainProgram.Pump(() => form.NeuerPersKey > 0 && Insert("SELECT COUNT(*) FROM sal_burstelle WHERE fk_bur = @b", new SqlParameter("@b", bur)) > 0);
+
+            Assert.True(Field<SimpleButton>(form, "simpleButtonApply").SuperTip == null, string.Join("; ", ErrorTexts(form)));
+            Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m AND FK_Stelle = @s AND Stelle_Eintritt = '2026-01-01'",
+                new SqlParameter("@m", form.NeuerPersKey), new SqlParameter("@s", title)));
+            MainProgram.Click(window, "accordionControlElementEmployee_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<PersonalSearchForm>().Any());
+            var search = Application.OpenForms.OfType<PersonalSearchForm>().First();
+            var list = Field<CommonsUI.Controllers.Grid.GridWithActionsController<PersBrowserStruct>>(search, "_gridController");
+            list.Refresh();
+            var found = Assert.Single(list.GetData(), x => x.key_mitarbeiter == form.NeuerPersKey);
+            Assert.Equal(("Gerber", "Lena", persNr), (found.Name.Trim(), found.Vorname.Trim(), found.PersNr.Trim()));
+            search.Close();
+        }
+
+        [Fact]
+        public void UvgMutationAppliedToTwoEmployees()
+        {
+            var window = _program.Window;
+            var chosen = new[] { Employee("UV1", "Ammann"), Employee("UV2", "Brunner") };
+            var other = Employee("UV3", "Caflisch");
+            var uvg = Insert("SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @t", new SqlParameter("@t", (int)LohncodePerson.VERS_ABZUG_GEB));
+            var history = VersicherungsHistory.GetActualData(uvg, Lohnlauf.Abrechnungsdatum).key_versicherungshist;
+            Insert("INSERT INTO sal_dynsuva (fk_versichhist, Zeile, Code, Bezeichnung0) OUTPUT INSERTED.Key_dynsuva VALUES (@h, 1, N'A', N'Werkstatt')", new SqlParameter("@h", history));
+            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'nicht versichert'), (@g, 2, 1, N'BU und NBU')",
+                new SqlParameter("@g", (int)LohncodePerson.VERS_ANM_GEB));
+
+            MainProgram.Click(window, "accordionControlElementGlobalMutations_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
+            var mutations = Application.OpenForms.OfType<MainGlobalActionForm>().First();
+            MainProgram.Click(mutations, "accordionControlElementUvg_Click");
+            var page = (UvgForm)mutations.CurrentControl;
+            Choose(Field<GridLookUpEdit>(page, "lookUpVersicherungen"), (VersicherungModel x) => x.key_versicherung == uvg);
+            MainProgram.Click(page, "lookUpVersicherungen_EditValueChanged");
+            Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
+            MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
+            Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
+            Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.Abrechnungsdatum.AddDays(-3);
+            var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
+            employees.Refresh();
+            employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
+
+            Assert.Equal(2, employees.GetSelectedItems().Count);
+
+            MainProgram.Click(page, "simpleButtonExecute_Click");
+            MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
+            Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
+
+            foreach (var key in chosen)
+            {
+                var hist = LohncodeHistory.GetActualData(key, Lohnlauf.Abrechnungsdatum);
+                Assert.Equal(Lohnlauf.Abrechnungsdatum.FirstDayOfMonth(), hist.Von);
+                Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+            }
+            Assert.Null(Mapping(other));
+            mutations.Close();
+        }
+
+        private int Employee(string persNr, string name)
+        {
+            var p = new PersStruct { PersNr = persNr, Name = name, Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1) };
+            new Mitarbeiter().Save(p);
+            new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
+            return p.Key_mitarbeiter;
+        }
+
+        /// <summary>The employee's UVG entry in the wage-code history that holds at the current run; null without one.</summary>
+        private static LohncodeHistMappingModelEntry Mapping(int employee)
+        {
+            var hist = LohncodeHistory.GetActualData(employee, Lohnlauf.Abrechnungsdatum);
+            return hist == null ? null : new LohncodeMAHistMappingDao().Load(DevExpress.Xpo.XpoDefault.Session, hist.key_lohncodeHist).FindByVersCtrl(LohncodePerson.Lohncode_UVG).FirstOrDefault();
+        }
+
+        /// <summary>Chooses the look-up's row that matches, as a click in its list does.</summary>
+        private static void Choose<TRow>(LookUpEditBase lookUp, Func<TRow, bool> match)
+        {
+            var rows = ((System.Collections.IEnumerable)lookUp.Properties.DataSource).Cast<object>().ToList();
+            var row = rows.OfType<TRow>().FirstOrDefault(match);
+            Assert.True(row != null, $"{lookUp.Name}: no such row among {rows.Count}");
+            lookUp.ItemIndex = rows.IndexOf(row);
+        }
+
+        /// <summary>The error texts the form's fields show (what its check refused).</summary>
+        private static System.Collections.Generic.IEnumerable<string> ErrorTexts(Control control)
+        {
+            var text = control.GetType().GetProperty("ErrorText")?.GetValue(control) as string;
+            if (!string.IsNullOrEmpty(text))
+                yield return control.Name + ": " + text;
+            foreach (Control child in control.Controls)
+                foreach (var inner in ErrorTexts(child))
+                    yield return inner;
+        }
+
+        private int Insert(string sql, params SqlParameter[] parameters) => Convert.ToInt32(_program.Master.Client.Execute(sql, parameters));
+
+        private static T Field<T>(object owner, string name) where T : class
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}
