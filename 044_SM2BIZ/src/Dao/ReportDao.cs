@@ -57,14 +57,14 @@ namespace SM2.BIZ.Dao
                 .Select(ToModel).ToList();
         }
 
-        /// <summary>The List &amp; Label reports (data kinds of ReportDataTypeV2) of the given kinds, by sort order.</summary>
+        /// <summary>The new-generation reports (List &amp; Label and ELM, not the old ones) of the given kinds, by sort order.</summary>
         public List<ReportModel> GetV2Reports(List<ReportDataType> reportDataTypes)
         {
             var kinds = reportDataTypes.ConvertAll(x => (int)x);
-            return XpoDefault.Session.Query<sal_report>().Where(x => x.reportDataSource >= FirstV2DataSource).ToList()
+            return XpoDefault.Session.Query<sal_report>().ToList()
                 .Where(x => kinds.Contains(x.reportDataSource))
                 .OrderBy(x => x.sortorder).ThenBy(x => x.key_report)
-                .Select(ToModel).ToList();
+                .Select(ToModel).Where(x => !x.IsLegacyReport()).ToList();
         }
 
         /// <summary>The delivered List &amp; Label reports with their layouts: the package of standard reports.</summary>

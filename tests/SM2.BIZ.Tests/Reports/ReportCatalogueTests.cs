@@ -43,6 +43,17 @@ namespace SM2.BIZ.Tests.Reports
         }
 
         [Fact]
+        public void ReportsOfTheNewGenerations_ListAndLabelAndElm_NotTheOldOnes()
+        {
+            // the salary sheets and the certificate the publishing pages offer
+            var reports = _reportDao.GetV2Reports(new List<ReportDataType> { ReportDataType.LohnblattPerson, ReportDataType.LohnblattPersonV2, ReportDataType.Brirelio_NLA });
+
+            Assert.Contains(reports, x => x.ReportDataSource == ReportDataType.LohnblattPersonV2);
+            Assert.Contains(reports, x => x.ReportDataSource == ReportDataType.Brirelio_NLA);
+            Assert.DoesNotContain(reports, x => x.ReportDataSource == ReportDataType.LohnblattPerson);
+        }
+
+        [Fact]
         public void UserReport_ExportedAndImported_IsANewReportWithItsLayoutAndLabels_StandardLabelsStay()
         {
             var labels = new ReportLabelsService();
