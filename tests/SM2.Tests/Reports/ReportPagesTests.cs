@@ -72,6 +72,7 @@ namespace SM2.Tests.Reports
             var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
             SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
             var employees = CalculatedJanuary();
+            var run = new Lohnlauf().GetList().First(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
             var page = Open("accordionControlElementReportSalary_Click");
             var journal = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
 
@@ -93,11 +94,18 @@ namespace SM2.Tests.Reports
             // the rows the preview was printed from: each employee's positions of the run as the calculation wrote them
             var printed = ((DataProviderCollection)ListAndLabelsModule.LLInstance.DataSource).OfType<ObjectDataProvider>().Single().Rows.Cast<JournalEmployee>().ToList();
             Assert.Equal(new[] { "RA1", "RA2" }, printed.Select(x => x.EmplNo));
-            var first = printed[0].SalaryPositions.ToDictionary(x => x.SalCodeKey, x => Amount(x.Amount));
-            Assert.Equal(6000, first[1000]);
-            Assert.Equal(-318, first[5100]);
-            Assert.Equal(5682, first[6500]);
-            Assert.Equal(4261.5m, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 6500).Amount));
+            // each printed amount is the one the calculation wrote (times the wage type's salary-sheet factor)
+            for (var i = 0; i < employees.Count; i++)
+            {
+                foreach (var position in printed[i].SalaryPositions)
+                {
+                    var written = Scalar("SELECT SUM(j.Betrag * l.loblabetragfaktor) FROM sal_jahr j JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart WHERE j.FK_Pers = @m AND j.FK_LohnLauf = @l AND j.FK_Lohnart = @a",
+                        new SqlParameter("@m", employees[i]), new SqlParameter("@l", run), new SqlParameter("@a", position.SalCodeKey));
+                    Assert.Equal(Math.Round(Convert.ToDecimal(written), 2), Amount(position.Amount));
+                }
+            }
+            Assert.Equal(6000, Amount(printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
+            Assert.Equal(4500, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
             container.Close();
             page.Close();
             role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
@@ -220,9 +228,10 @@ namespace SM2.Tests.Reports
                 Loa(lohnart, 5000, "Bruttolohn", "", "", aufrech: 6500);
                 Loa(lohnart, 5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
                 Loa(lohnart, 6500, "Nettolohn", "", "", netto: true);
-                // as the wage-type form saves them: no auxiliary type, amounts on the salary sheet with two decimals
-                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0, loblabetraganzkomma = 2 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
+                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
             }
+            // amounts on the salary sheet with two decimals, as set on the wage-type form
+            Scalar("UPDATE sal_lohnarten SET loblabetraganzkomma = 2");
             var run = new Lohnlauf().GetList().First(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
             // the salutation every employee of the program has (the employee pickers list only employees with one)
             if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_anreden")) == 0)
