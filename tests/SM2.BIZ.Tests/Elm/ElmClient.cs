@@ -16,6 +16,8 @@ namespace SM2.BIZ.Tests.Elm
         public ElmClient(ClientDatabase db)
         {
             _db = db;
+            // the calculation's caches hold the data of the client loaded before (as when the program opens another client)
+            LoerCache.DeleteAllCache();
         }
 
         private int Employee(string persNr, double monatslohn)
@@ -37,7 +39,7 @@ namespace SM2.BIZ.Tests.Elm
             var ll = lohnlauf.GetList().FirstOrDefault(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31))?.key_Lohnlauf
                      ?? lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, 1, 31)));
             // the monthly wage (AHV-liable, the AHV wage of the declaration)
-            if (new Lohnart().DataStru(1000) == null)
+            if (Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
                 new Lohnart().Save(new LoaStruct { Key_Lohnart = 1000, Bezeichnung0 = "Monatslohn", ansatz = "SALAER(1)" }, true);
             _db.Execute("UPDATE sal_lohnarten SET b_pflichtahv = 1, TypJahresAuswertung = @t WHERE Key_Lohnart = 1000", new SqlParameter("@t", (int)TypJahresAuswertung.AHV));
             var stellen = new[] { ("E1", 6000.0), ("E2", 4500.0) }.Select(x => Employee(x.Item1, x.Item2)).ToList();
