@@ -1264,6 +1264,81 @@ CREATE TABLE [dbo].[sal_filter] (
 );
 GO
 
+-- The configuration values a client has from the start, with their defaults (the keys and defaults of the client migration's
+-- CheckMissingConfig, which adds them to older databases).
+INSERT INTO [dbo].[sal_config] ([sal_config_id], [Key], [Value]) VALUES
+(2, N'FirmaLohnblattPwdKey', NULL),
+(3, N'lohnlauf.backup.erstellen', NULL),
+(4, N'lohnlauf.backup.path', NULL),
+(5, N'QstBerechungInactiveKeyKey', N'False'),
+(6, N'MailSmtpFromKey', NULL),
+(7, N'MailSmtpFromAddressKey', NULL),
+(8, N'MailSmtpServiceTypeKey', NULL),
+(9, N'MailSmtpActiveKey', NULL),
+(10, N'MailSmtpHostNameKey', NULL),
+(11, N'MailSmtpHostPortKey', NULL),
+(12, N'MailSmtpUsernameKey', NULL),
+(13, N'MailSmtpPasswordKey', NULL),
+(14, N'MailSmtpAuthKey', NULL),
+(15, N'MailSmtpStarttlsEnableKey', NULL),
+(16, N'MailSmtpTimeoutSendKey', NULL),
+(17, N'MailSmtpTimeoutReceiveKey', NULL),
+(18, N'MailSmtpBriefButlerParamsKey', NULL),
+(19, N'MailSmtpBriefButlerHostNameKey', NULL),
+(20, N'MailSmtpBriefButlerHostPortKey', NULL),
+(21, N'MailSmtpBriefButlerUsernameKey', NULL),
+(22, N'MailSmtpBriefButlerPasswordKey', NULL),
+(23, N'MailSmtpBriefButlerAuthKey', NULL),
+(24, N'MailSmtpBriefButlerStarttlsEnableKey', NULL),
+(25, N'MailSmtpBriefButlerTimeoutSendKey', N'200'),
+(26, N'MailSmtpBriefButlerTimeoutReceiveKey', N'200'),
+(27, N'MailSmtpGoogleBrowserRedirectPortKey', N'8888'),
+(28, N'MailSmtpGoogleClientIdKey', NULL),
+(29, N'MailSmtpGoogleClientSecretKey', NULL),
+(30, N'MailSmtpGoogleBrowserTimeoutKey', N'200'),
+(31, N'MailSmtpMicrosoftClientIdKey', NULL),
+(32, N'MailSmtpMicrosoftTenantIdKey', NULL),
+(33, N'MailSmtpMicrosoftAdApptypeIdKey', NULL),
+(34, N'AhvCentralServiceActiveKey', NULL),
+(35, N'InsurancesShowDeletedKey', NULL),
+(36, N'TranslatorDeeplUrlKey', NULL),
+(37, N'TranslatorDeeplApiKeyKey', NULL),
+(38, N'KeyJahresabschlussVisibleKey', NULL),
+(39, N'FaBookingTextKey', NULL),
+(40, N'ElmEnableMonthInYearlyProcess', N'False'),
+(41, N'ActivateVorerfassungSalaryItemFilter', N'False'),
+(42, N'ActivateVorerfassungDistribution', N'False'),
+(43, N'InsurancesShowActiveOnly', N'True'),
+(44, N'PublishingSalarySheetReportKey', NULL),
+(45, N'EPostActiveKey', N'False'),
+(46, N'EPostHostKey', N'https://api.epost.ch'),
+(47, N'EPostUserKey', NULL),
+(48, N'EPostPasswordKey', NULL),
+(49, N'EPostTenantIdKey', NULL),
+(50, N'EPostCompanyIdKey', NULL),
+(51, N'EPostCompanyNameKey', NULL),
+(52, N'EPostCostCenterKey', NULL),
+(53, N'EPostAllCredentialShouldMatchKey', N'False'),
+(54, N'EPostAllRecipientsRequiredKey', N'False'),
+(55, N'EPostDisplayDeliveredDocumentKey', N'True'),
+(56, N'EPostSendernamedKey', NULL),
+(57, N'EPostDeliveryChannelPreferencesKey', NULL),
+(58, N'EPostForcedOnboardingKey', NULL),
+(59, N'EPostPhysicalAdditionalInfoKey', NULL),
+(60, N'EPostDuplexKey', NULL),
+(61, N'EPostEnvelopeSizeKey', NULL),
+(62, N'EPostPostageKey', NULL),
+(63, N'EPostWindowLocationKey', NULL),
+(64, N'EPostReplyToEmailKey', N'noreply@epost.ch'),
+(65, N'EPostReplyToNameKey', N'noreply@epost.ch'),
+(66, N'SalaryCertificatePublishingChannelDefault', NULL),
+(67, N'SalarySheetPublishingChannelDefault', NULL),
+(68, N'ReportSqlTimeout', N'30'),
+(69, N'ValidateBrirelioReports', N'False'),
+(70, N'ReWeMaxVisibleItems', N'12'),
+(71, N'SalaryCycleMaxVisibleItems', N'12');
+GO
+
 -- ==== end of core ====
 
 
@@ -1469,6 +1544,12 @@ CREATE TABLE [dbo].[sal_mitarbeiterausbildung] (
     [insertdate] datetime NULL,
     [insertuser] nvarchar(255) NULL
 );
+GO
+-- The salutations the personnel pages store as FK_Anrede (the values of Commons.Anrede: 0 = Frau, 2 = Herr).
+SET IDENTITY_INSERT [dbo].[sal_anreden] ON;
+INSERT INTO [dbo].[sal_anreden] ([key_anrede], [bezeichnung0], [bezeichnung1], [bezeichnung2], [bezeichnung3], [kuerzel], [geschlecht])
+    VALUES (0, N'Frau', N'Madame', N'Signora', N'Mrs', N'Fr', N'W'), (2, N'Herr', N'Monsieur', N'Signore', N'Mr', N'Hr', N'M');
+SET IDENTITY_INSERT [dbo].[sal_anreden] OFF;
 GO
 -- ==== end of emp ====
 
