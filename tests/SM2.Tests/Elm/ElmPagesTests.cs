@@ -84,8 +84,16 @@ namespace SM2.Tests.Elm
                 Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
                 Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
                 Field<CheckEdit>(param, "checkEditAHV").Checked = true;
+                // the other employees of the shared client are left out, as the page offers it
+                var others = new Mitarbeiter().AllePersonenData().Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList();
+                Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
+                Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(others);
                 var send = wizard.Controls.Find("panelControlContent", true).Single();
-                Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+                {
+                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                    Assert.True(dialogs.Seen.Count == 0, string.Join("; ", dialogs.Seen.Select(d => d.Type + " " + d.Caption)));
+                }
                 var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
                 Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
                 // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
