@@ -30,6 +30,32 @@ namespace SM2.BIZ.Tests.Elm
             return stelle;
         }
 
+        /// <summary>
+        /// What <see cref="CalculatedMonth"/> changes of a client that other tests share (the monthly wage's AHV flags, the
+        /// insurances' numbers, the company's address and UID): call before it, run the returned action when done.
+        /// </summary>
+        public Action SharedDataRestorer()
+        {
+            object Value(string sql) => _db.Execute(sql);
+            var ahv = Value("SELECT b_pflichtahv FROM sal_lohnarten WHERE Key_Lohnart = 1000");
+            var typ = Value("SELECT TypJahresAuswertung FROM sal_lohnarten WHERE Key_Lohnart = 1000");
+            var vers = Value("SELECT MIN(key_versicherung) FROM sal_versicherungen");
+            var police = Value("SELECT policenr FROM sal_versicherungen WHERE key_versicherung = (SELECT MIN(key_versicherung) FROM sal_versicherungen)");
+            var nr1 = Value("SELECT versNr1 FROM sal_versicherungen WHERE key_versicherung = (SELECT MIN(key_versicherung) FROM sal_versicherungen)");
+            var uid = Value("SELECT MIN(UID) FROM sal_firma");
+            var ort = Value("SELECT MIN(fk_plzortnr) FROM sal_firma");
+            SqlParameter P(string name, object value) => new SqlParameter(name, value ?? DBNull.Value);
+            return () =>
+            {
+                _db.Execute("UPDATE sal_lohnarten SET b_pflichtahv = @a, TypJahresAuswertung = @t WHERE Key_Lohnart = 1000", P("@a", ahv), P("@t", typ));
+                _db.Execute("UPDATE sal_versicherungen SET NoneReason0 = NULL WHERE NoneReason0 = N'keine Versicherung'");
+                _db.Execute("UPDATE sal_versicherungen SET policenr = @p, versNr1 = @n WHERE key_versicherung = @v", P("@p", police), P("@n", nr1), P("@v", vers));
+                _db.Execute("UPDATE sal_firma SET UID = @u, fk_plzortnr = @o", P("@u", uid), P("@o", ort));
+                XpoDefault.Session.DropIdentityMap();
+                LoerCache.DeleteAllCache();
+            };
+        }
+
         // Two employees (E2 without AHV number) of a company with address and UID, their January 2026 calculated.
         public void CalculatedMonth()
         {
@@ -52,7 +78,7 @@ namespace SM2.BIZ.Tests.Elm
             _db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) SELECT N'1', N'Hauptsitz', MAX(key_plzortnr), 42 FROM sal_ortschaften");
             foreach (var stelle in stellen)
                 _db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) SELECT '2020-01-01', @s, MAX(BUR_ID) FROM sal_bur", new SqlParameter("@s", stelle));
-            _db.Execute("UPDATE sal_xxmitarbeiterstelle SET Wochenstunden = 42");
+            _db.Execute("UPDATE sal_xxmitarbeiterstelle SET Wochenstunden = 42 WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr IN (N'E1', N'E2'))");
             // the AHV institution's numbers; BVG and UVG: no insurance (with the reason)
             _db.Execute("UPDATE sal_versicherungen SET policenr = N'100.000', versNr1 = N'4711' WHERE key_versicherung = (SELECT MIN(key_versicherung) FROM sal_versicherungen)");
             _db.Execute("UPDATE sal_versicherungen SET NoneReason0 = N'keine Versicherung' WHERE policenr IS NULL");

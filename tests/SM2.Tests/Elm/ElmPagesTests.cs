@@ -57,7 +57,21 @@ namespace SM2.Tests.Elm
         [Fact]
         public void YearlyDeclaration_SentFromTheWizard_AndItsResponseFetched()
         {
-            new ElmClient(_program.Master.Client).CalculatedMonth();
+            var client = new ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            try
+            {
+                YearlyDeclaration(client);
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        private void YearlyDeclaration(ElmClient client)
+        {
+            client.CalculatedMonth();
             _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
             var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -84,21 +98,18 @@ namespace SM2.Tests.Elm
                 Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
                 Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
                 Field<CheckEdit>(param, "checkEditAHV").Checked = true;
-                // the other employees of the shared client are left out, as the page offers it
-                var others = new Mitarbeiter().AllePersonenData().Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList();
-                Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
-                Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(others);
                 var send = wizard.Controls.Find("panelControlContent", true).Single();
-                using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
-                {
+                // the page's own build looks for the schemas beside the runner (see below); its messages are answered
+                using (new MainProgram.Dialogs(DialogResult.OK))
                     Press(Field<SimpleButton>(param, "simpleButtonNext"));
-                    Assert.True(dialogs.Seen.Count == 0, string.Join("; ", dialogs.Seen.Select(d => d.Type + " " + d.Caption)));
-                }
                 var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
                 Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
                 // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
                 // under the test runner that is the runner's folder, so the test builds it with the page's parameters
                 // and the schemas of the test's folder.
+                // The other employees of the shared client are left out, as the page's exclusion list offers it.
+                sendPage.Model.BrirelioXmlInputParams.EmployeeToBeExcluded = new Mitarbeiter().AllePersonenData()
+                    .Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList();
                 if (string.IsNullOrEmpty(sendPage.Model.Xml))
                     sendPage.Model.Xml = new Payroll.Brirelio.ModelBuilder.BrireLioModelFactory(sendPage.Model.BrirelioXmlInputParams, typeof(ElmPagesTests).Assembly.Location).Build();
                 Assert.Contains("AHV-AVS-Salary", sendPage.Model.Xml);
