@@ -17,10 +17,11 @@ namespace SM2.Tests.Publishing
         {
             var stellen = new List<int>();
             var lohnart = new Lohnart();
-            if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
+            // the same wage types as the accounting tests make (whichever runs first)
+            foreach (var (key, name, ansatz, aufrech, netto) in new[] { (1000, "Monatslohn", "SALAER(1)", (int?)5000, 0), (5000, "Bruttolohn", "", 6500, 0), (6500, "Auszahlung", "", null, 1) })
             {
-                foreach (var (key, name, ansatz, aufrech, netto) in new[] { (1000, "Monatslohn", "SALAER(1)", (int?)5000, 0), (5000, "Bruttolohn", "", 6500, 0), (6500, "Nettolohn", "", null, 1) })
-                    lohnart.Save(new LoaStruct { Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = "", ansatz = ansatz, fk_aufrechloa = aufrech, b_netto = netto }, true);
+                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
+                    lohnart.Save(new LoaStruct { Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = "", ansatz = ansatz, fk_aufrechloa = aufrech, b_netto = netto }, true);
             }
             foreach (var (persNr, mail) in employees)
             {
