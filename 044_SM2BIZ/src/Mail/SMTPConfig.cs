@@ -98,7 +98,10 @@ namespace SM2.BIZ.Mail
                 return;
             }
 
-            var values = _configDao.GetModels().GroupBy(x => x.Key).ToDictionary(x => x.Key, x => x.First().Value);
+            // read from the database (the options page stores them through a session of its own)
+            Dictionary<string, string> values;
+            using (var session = new DevExpress.Xpo.Session(DevExpress.Xpo.XpoDefault.DataLayer))
+                values = _configDao.GetModels(session).GroupBy(x => x.Key).ToDictionary(x => x.Key, x => x.First().Value);
             string Text(string key) => values.TryGetValue(key, out var value) ? value : null;
             bool Flag(string key) => bool.TryParse(Text(key), out var flag) && flag;
             int? Number(string key) => int.TryParse(Text(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var number) ? number : (int?)null;

@@ -301,7 +301,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal object GetListSourceValue(int listIndex, GridColumn c)
         {
             var row = listIndex >= 0 && listIndex < _rows.Count ? _rows[listIndex] : null;
-            if (c.UnboundType != UnboundColumnType.Bound || (CustomUnboundColumnData != null && _props.Find(c.FieldName ?? "", false) == null && !(row is IDictionary)))
+            if (c.UnboundType != UnboundColumnType.Bound || (CustomUnboundColumnData != null && _props.Find((c.FieldName ?? "").Split('.')[0], false) == null && !(row is IDictionary)))
             {
                 var e = new CustomColumnDataEventArgs(c, listIndex, row, null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
