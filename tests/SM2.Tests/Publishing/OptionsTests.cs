@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SM2.Forms.Optionen;
@@ -52,5 +53,27 @@ namespace SM2.Tests.Publishing
             Close(form);
             Assert.Equal(4500, new SM2.BIZ.Optionen().DataStru().NotifWarnDelay);
         }
-    }
+    
+        [Fact]
+        public void MailOptions_SavedOnTheirPage_OfferTheMailChannelOnThePublishingPage()
+        {
+            Assert.NotNull(_program.Window);
+            var form = Open(OptionPages.EmailServer);
+            MainProgram.Find<CheckEdit>(form, "checkEditSMTPAktivieren").Checked = true;
+            MainProgram.Find<TextEdit>(form, "textEditSender").Text = "Lohnbuero";
+            MainProgram.Find<TextEdit>(form, "textEditEmail").Text = "lohn@example.org";
+            MainProgram.Find<TextEdit>(form, "textEditServer").Text = "127.0.0.1";
+            MainProgram.Find<SpinEdit>(form, "spinEditPort").Value = 25;
+            MainProgram.Find<SpinEdit>(form, "spinEditTimeout").Value = 30;
+            form.SaveData();
+            Close(form);
+
+            MainProgram.Click(_program.Window, "accordionControlElementEndOfMonth_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Publish.SalarySheet.SalarySheetPublishForm>().Any(f => f.Visible));
+            var page = Application.OpenForms.OfType<SM2.Forms.Publish.SalarySheet.SalarySheetPublishForm>().First();
+            var channels = page.ServiceTypeSelector.Properties.Items.Cast<object>().ToList();
+            page.Close();
+            Assert.Contains(Commons.Utils.GetDisplayValues(typeof(Commons.LinkServiceType))[Commons.LinkServiceType.Mail], channels);
+        }
+}
 }
