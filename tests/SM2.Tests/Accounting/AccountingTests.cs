@@ -47,7 +47,7 @@ namespace SM2.Tests.Accounting
             MainProgram.Click(rewe.CurrentControl, "barButtonItemStandard_ItemClick");
             MainProgram.Click(rewe, "accordionControlElementLohnarten_Click");
             var lohnarten = rewe.CurrentControl;
-            foreach (var (loa, soll, haben) in new[] { (1000, "5000", "2200"), (6500, "2200", "1020") })
+            foreach (var (loa, soll, haben) in new[] { (1090, "5000", "2200"), (6500, "2200", "1020") })
             {
                 WhileDialog<FibuConfigLoaEditDialog>(() => Field<BarButtonItem>(lohnarten, "barButtonItemAdd").PerformClick(), dialog =>
                 {
@@ -70,7 +70,7 @@ namespace SM2.Tests.Accounting
                 dialog.Close();
             });
             accounting.Close();
-            var salaries = Bookings(ll, 1000).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
+            var salaries = Bookings(ll, 1090).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
             Assert.Equal(new[] { 5000.0, 6000.0 }, salaries.Select(x => x.Betrag).OrderBy(x => x));
             Assert.All(salaries, x => Assert.Equal((Konto(ll, "5000"), Konto(ll, "2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
             _stellen = stellen;
@@ -101,7 +101,11 @@ namespace SM2.Tests.Accounting
                     dialog => MainProgram.Click(dialog, "simpleButtonKontieren_Click"));
             }
 
-            var beleg = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"].Single();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            MainProgram.Pump(() => watch.ElapsedMilliseconds > 500);
+            var documents = JObject.Parse(File.ReadAllText(Path.Combine(dir, "fibu.json")))["Clients"][0]["Documents"];
+            Assert.True(documents != null, string.Join(" | ", Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().Select(f => string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)))));
+            var beleg = documents.Single();
             var zeilen = beleg["Lines"].ToList();
             Assert.Equal((7, "LO"), ((int)beleg["NumRangeID"], (string)beleg["Group"]));
             Assert.Equal(zeilen.Where(z => (string)z["Side"] == "S").Sum(z => (decimal)z["Amount"]), zeilen.Where(z => (string)z["Side"] == "H").Sum(z => (decimal)z["Amount"]));
@@ -129,12 +133,12 @@ namespace SM2.Tests.Accounting
 
             var lines = File.ReadAllLines(file);
             File.Delete(file);
-            // one row per booking: employee, wage type, debit and credit account, amount
-            var salary = Assert.Single(lines, x => x.Contains("ACC1") && x.Contains("Monatslohn"));
+            // one row per booking: wage type, amount, employee, debit and credit account
+            var salary = Assert.Single(lines, x => x.Split(';').Contains("ACC1") && x.Split(';').Contains("1090")).Split(';');
             Assert.Contains("6000", salary);
             Assert.Contains("5000", salary);
             Assert.Contains("2200", salary);
-            Assert.Contains(lines, x => x.Contains("ACC2") && x.Contains("Auszahlung") && x.Contains("1020"));
+            Assert.Contains(lines, x => x.Split(';').Contains("ACC2") && x.Split(';').Contains("6500") && x.Split(';').Contains("1020"));
         }
 
         private static List<sal_jahrfibu> Bookings(int ll, int lohnart)
@@ -144,22 +148,14 @@ namespace SM2.Tests.Accounting
         }
 
         /// <summary>
-        /// The current run (January) calculated for two employees of this test (monthly salaries 6000 and 5000) with the
+        /// The current run calculated for two employees of this test (monthly salaries 6000 and 5000) with the
         /// wage types salary, gross salary and payout; returns the run and the two positions.
         /// </summary>
         private int CalculatedMonth(out int[] stellen)
         {
             var db = _program.Master.Client;
-            var ll = Convert.ToInt32(db.Execute("SELECT key_Lohnlauf FROM sal_firmaLohnlaeufe WHERE aktiv = 1"));
-            foreach (var (key, name, aufrech, netto) in new[] { (1000, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
-            {
-                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
-                    new Lohnart().Save(new LoaStruct
-                    {
-                        Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
-                        einheit = "", ansatz = key == 1000 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0
-                    }, true);
-            }
+            var ll = Lohnlauf.AktuellerKey;
+            WageTypes(db);
             var neu = new[] { ("ACC1", 6000), ("ACC2", 5000) }.Select(x =>
             {
                 var ma = Convert.ToInt32(db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) OUTPUT INSERTED.key_mitarbeiter VALUES (1, @p, @p, 'Konto')",
@@ -175,6 +171,21 @@ namespace SM2.Tests.Accounting
                 .Select(x => new Payroll.Model.PersBrowserStruct { key_mitarbeiter = x.fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = x.Key_MaStelle }).ToList();
             Assert.True(new Loer().BerechneLohnLaufUI(personen, ll));
             return ll;
+        }
+
+        /// <summary>The wage types of these tests where they are missing: salary 1090 (salary field 1, its units and rate may be entered), gross salary 5000, payout 6500.</summary>
+        internal static void WageTypes(SM2.BIZ.Tests.ClientDatabase db)
+        {
+            foreach (var (key, name, aufrech, netto) in new[] { (1090, "Monatslohn", (int?)5000, false), (5000, "Bruttolohn", (int?)6500, false), (6500, "Auszahlung", (int?)null, true) })
+            {
+                if (Convert.ToInt32(db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = @k", new SqlParameter("@k", key))) == 0)
+                    new Lohnart().Save(new LoaStruct
+                    {
+                        Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
+                        einheit = "", ansatz = key == 1090 ? "SALAER(1)" : "", fk_aufrechloa = aufrech, b_netto = netto ? 1 : 0,
+                        b_einheitenable = key == 1090 ? 1 : 0, b_ansatzenable = key == 1090 ? 1 : 0
+                    }, true);
+            }
         }
 
         /// <summary>
@@ -217,11 +228,12 @@ namespace SM2.Tests.Accounting
 
         /// <summary>
         /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
-        /// shown; the fill closes it. Other modal windows meanwhile (messages) are confirmed with OK.
+        /// shown; the fill closes it. A question before the dialog opens (e.g. whether to close the open pages) is answered Yes.
         /// </summary>
         internal static void WhileDialog<TDialog>(System.Action open, System.Action<TDialog> fill) where TDialog : Form
         {
             var done = new List<TDialog>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             string error = null;
             using (var timer = new Timer { Interval = 100 })
             {
@@ -229,7 +241,10 @@ namespace SM2.Tests.Accounting
                 {
                     timer.Stop();
                     var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                    if (dialog != null)
+                    var question = done.Count == 0 ? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !(f is TDialog) && !known.Contains(f)) : null;
+                    if (question != null)
+                        question.DialogResult = DialogResult.Yes;
+                    else if (dialog != null)
                     {
                         done.Add(dialog);
                         try
@@ -247,7 +262,7 @@ namespace SM2.Tests.Accounting
                 timer.Start();
                 open();
             }
-            Assert.Null(error);
+            Assert.True(error == null, error);
             Assert.NotEmpty(done);
         }
 
