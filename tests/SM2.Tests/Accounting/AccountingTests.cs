@@ -216,6 +216,7 @@ namespace SM2.Tests.Accounting
             _program.Master.Client.Execute("UPDATE sal_optionen SET ObbenixAktiv = 1, ObbenixConnType = 1, ObbenixIP = @ip, ObbenixLogin = 'lohn', ObbenixPW = 'geheim', " +
                                            "ObbenixNumKreisID = 7, ObbenixBelegGrp = 'LO', PelriDorD = @guid",
                 new SqlParameter("@ip", $"http://127.0.0.1:{port}"), new SqlParameter("@guid", mandant));
+            XpoDefault.Session.DropIdentityMap();
             return dir;
         }
 
