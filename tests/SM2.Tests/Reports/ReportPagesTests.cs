@@ -72,6 +72,7 @@ namespace SM2.Tests.Reports
             var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
             SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
             var employees = CalculatedJanuary();
+            var run = new Lohnlauf().GetList().First(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
             var page = Open("accordionControlElementReportSalary_Click");
             var journal = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
 
@@ -93,15 +94,72 @@ namespace SM2.Tests.Reports
             // the rows the preview was printed from: each employee's positions of the run as the calculation wrote them
             var printed = ((DataProviderCollection)ListAndLabelsModule.LLInstance.DataSource).OfType<ObjectDataProvider>().Single().Rows.Cast<JournalEmployee>().ToList();
             Assert.Equal(new[] { "RA1", "RA2" }, printed.Select(x => x.EmplNo));
-            var first = printed[0].SalaryPositions.ToDictionary(x => x.SalCodeKey, x => Amount(x.Amount));
-            Assert.Equal(6000, first[1000]);
-            Assert.Equal(-318, first[5100]);
-            Assert.Equal(5682, first[6500]);
-            Assert.Equal(4261.5m, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 6500).Amount));
+            // each printed amount is the one the calculation wrote (times the wage type's salary-sheet factor)
+            for (var i = 0; i < employees.Count; i++)
+            {
+                foreach (var position in printed[i].SalaryPositions)
+                {
+                    var written = Scalar("SELECT SUM(j.Betrag * l.loblabetragfaktor) FROM sal_jahr j JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart WHERE j.FK_Pers = @m AND j.FK_LohnLauf = @l AND j.FK_Lohnart = @a",
+                        new SqlParameter("@m", employees[i]), new SqlParameter("@l", run), new SqlParameter("@a", position.SalCodeKey));
+                    Assert.Equal(Math.Round(Convert.ToDecimal(written), 2), Amount(position.Amount));
+                }
+            }
+            Assert.Equal(6000, Amount(printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
+            Assert.Equal(4500, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
             container.Close();
             page.Close();
             role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
             SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+        }
+
+        [Fact]
+        public void EachReportOfTheSearchOpensItsDialog()
+        {
+            Assert.NotNull(_program.Window);
+            var page = Open("accordionControlElementAll_Click");
+            var failed = new List<string>();
+            foreach (var report in Reports(page))
+            {
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                using (var dialogs = new MainProgram.Dialogs(DialogResult.Cancel))
+                {
+                    try
+                    {
+                        page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { report });
+                        MainProgram.Pump(() => dialogs.Seen.Count > 0 || Application.OpenForms.Cast<Form>().Any(f => !before.Contains(f) && f.Visible));
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        failed.Add($"{report.Report.ReportDataSource}: {ex.InnerException?.InnerException?.Message ?? ex.InnerException?.Message}");
+                    }
+                    // a message instead of the dialog (an ELM report without its data source, ...) counts as a failure too
+                    failed.AddRange(dialogs.Seen.Select(x => $"{report.Report.ReportDataSource}: {x.Type} {x.Caption}"));
+                }
+                var opened = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList();
+                if (!opened.Any(f => f is PdfReportContainerForm || f is ReportContainerForm))
+                    failed.Add($"{report.Report.ReportDataSource}: no report page");
+                foreach (var form in opened)
+                    form.Close();
+                Application.DoEvents();
+            }
+            page.Close();
+            Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
+        }
+
+        [Fact]
+        public void UserWithoutTheReportViewPermissionCannotPrint()
+        {
+            // the fixture's user has the role "User", which may open report dialogs but not print them
+            var page = Open("accordionControlElementReportSalary_Click");
+            var journal = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+            page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { journal });
+            var container = Application.OpenForms.OfType<PdfReportContainerForm>().Last();
+            var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<LohnlaufJournalDialogV2>().Single();
+            MainProgram.Pump(() => dialog.Visible);
+
+            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonDrucken").Enabled);
+            container.Close();
+            page.Close();
         }
 
         [Fact]
@@ -170,9 +228,10 @@ namespace SM2.Tests.Reports
                 Loa(lohnart, 5000, "Bruttolohn", "", "", aufrech: 6500);
                 Loa(lohnart, 5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
                 Loa(lohnart, 6500, "Nettolohn", "", "", netto: true);
-                // as the wage-type form saves them: no auxiliary type, amounts on the salary sheet with two decimals
-                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0, loblabetraganzkomma = 2 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
+                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
             }
+            // amounts on the salary sheet with two decimals, as set on the wage-type form
+            Scalar("UPDATE sal_lohnarten SET loblabetraganzkomma = 2");
             var run = new Lohnlauf().GetList().First(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
             // the salutation every employee of the program has (the employee pickers list only employees with one)
             if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_anreden")) == 0)

@@ -39,6 +39,7 @@ namespace SM2.Tests.Salary
         public void RunAddedOnTheSalaryCyclePageFollowsTheLastOne()
         {
             var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
+            MainProgram.Click(planning, "accordionControlElementLohnläufe_Click");
             var page = (Control)planning.CurrentControl;
             var next = new Lohnlauf().GetNextLLDate();
 
@@ -47,6 +48,66 @@ namespace SM2.Tests.Salary
 
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = @d", new SqlParameter("@d", next))));
             planning.Close();
+        }
+
+        [Fact]
+        public void SpecialRunTemplateAddedWithItsWageTypes()
+        {
+            WageTypes();
+            var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
+            MainProgram.Click(planning, "accordionControlElementSpezLL_Click");
+            var page = Assert.IsType<SpezLohnläufeForm>(planning.CurrentControl);
+
+            // the template named, then its wage types chosen (the monthly wage and its AHV deduction)
+            WhileDialog<Form>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), form =>
+            {
+                if (form is LohnlaufTemplateEditDialog template)
+                {
+                    Field<CommonsUI.UserControls.MultiLanguageInputControl>(template, "multiLanguageInputControlBezeichnung").MultiLanguageItem =
+                        new CommonsUI.UIModel.MultiLanguageItem("Bezeichnung").Add(Language.DE, "Bonus").Add(Language.FR, "Bonus").Add(Language.IT, "Bonus").Add(Language.EN, "Bonus");
+                    MainProgram.Click(template, "simpleButtonApply_Click");
+                }
+                else if (form is LohnlaufLoaMappingsEditDialog mappings)
+                {
+                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mappings, "gridViewMappings");
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 1010));
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 5110));
+                    MainProgram.Click(mappings, "simpleButtonApply_Click");
+                }
+            });
+
+            var id = Convert.ToInt32(Scalar("SELECT MAX(Id) FROM sal_spezlohnlauftemplate WHERE Bezeichnung0 = 'Bonus'"));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t", new SqlParameter("@t", id))));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t AND FKLohnart IN (1010, 5110)", new SqlParameter("@t", id))));
+            planning.Close();
+        }
+
+        [Fact]
+        public void FormulaCheckOfTheOptionsFindsTheWrongFormula()
+        {
+            WageTypes();
+            // a wage type paid only on pre-entry (loastatus 1, never calculated by itself) whose rate formula lacks a bracket
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 1099, Bezeichnung0 = "Fehlerhaft", ansatz = "SALAER(3) * (1 + 5", loastatus = 1 }, new Lohnart().DataStru(1099) == null);
+            try
+            {
+                MainProgram.Click(_program.Window, "barButtonItemExtrasOptions_ItemClick");
+                MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Optionen.MainOptionForm>().Any());
+                var options = Application.OpenForms.OfType<SM2.Forms.Optionen.MainOptionForm>().First();
+                MainProgram.Click(options, "accordionControlElementFormulaCheck_Click");
+                MainProgram.Click(options.CurrentControl, "simpleButtonCheck_Click");
+                var check = Application.OpenForms.OfType<SM2.Forms.FormulaCheckForm>().Single();
+                MainProgram.Click(check, "simpleButtonCheck_Click");
+
+                var formulas = Field<System.ComponentModel.BindingList<SM2.UIModel.LohnartFormula>>(check, "_lohnarten");
+                Assert.Equal(new[] { 1099 }, formulas.Where(x => x.Valid == false).Select(x => x.Key_Lohnart).ToArray());
+                Assert.Contains(formulas, x => x.Key_Lohnart == 5210 && x.Valid == true);
+                check.Close();
+                options.Close();
+            }
+            finally
+            {
+                new Lohnart().Delete(1099);
+            }
         }
 
         [Fact]
@@ -221,6 +282,7 @@ namespace SM2.Tests.Salary
                 db.Execute("UPDATE sal_jahr SET Fixiert = '0' WHERE FK_LohnLauf = @j", new SqlParameter("@j", januar));
                 DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
                 Lohnlauf.ResetAbrechnungsDatum();
+                _program.Window.RefreshStatusBar();
                 System.IO.Directory.Delete(folder, true);
             }
         }
@@ -234,26 +296,28 @@ namespace SM2.Tests.Salary
         }
 
         /// <summary>
-        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position; other tests of the main window pay salary 1), gross, AHV and ALV
-        /// deductions at the rates of the client's AHV table (5.3 %, 1.1 % up to 148'200 a year), net.
+        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position), gross, AHV and ALV
+        /// deductions (5.3 %, and the ALV rate of the client's AHV table, 1.1 %) of this gross, net. The other tests of the main
+        /// window pay salary 1 in the same client: these wage types give their employees nothing, and theirs give this test's
+        /// employees nothing (the deductions take this gross, not the client's AHV base).
         /// </summary>
         private static void WageTypes()
         {
-            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false)
+            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool abzug = false, bool netto = false)
             {
                 var lohnart = new Lohnart();
                 lohnart.Save(new LoaStruct
                 {
                     Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, ansatz = ansatz,
-                    fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0, b_abzug = abzug ? 1 : 0,
+                    fk_aufrechloa = aufrech, b_abzug = abzug ? 1 : 0,
                     rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0, QSTTyp = 1
                 }, lohnart.DataStru(key) == null);
             }
-            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010, pflicht: true);
-            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010, pflicht: true);
+            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010);
+            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010);
             Loa(5010, "Bruttolohn", "", "", aufrech: 6500);
-            Loa(5110, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-            Loa(5210, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
+            Loa(5110, "AHV", "B_P(5010)", "-5.3/100", aufrech: 6500, abzug: true);
+            Loa(5210, "ALV", "B_P(5010)", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
             // the net wage is the client's one payout wage type (the accounting books it): made once
             if (new Lohnart().DataStru(6500) == null)
                 Loa(6500, "Auszahlung", "", "", netto: true);
@@ -285,18 +349,20 @@ namespace SM2.Tests.Salary
         }
 
         /// <summary>
-        /// The employees of a test leave the client's current run as they found it: their results, payouts and pre-entries
-        /// are removed and their positions closed, so that the other tests of the main window calculate and book only theirs.
+        /// The employees of a test leave the client as they found it: they are removed with their positions, salaries,
+        /// payout accounts, results, payouts, pre-entries and run errors, so that the other tests of the main window calculate,
+        /// book and report only theirs.
         /// </summary>
         public void Dispose()
         {
             var db = _program.Master.Client;
             foreach (var stelle in _stellen)
             {
-                var s = new SqlParameter("@s", stelle);
-                db.Execute("DELETE FROM sal_jahrauszahlung WHERE fk_mitarbeiter IN (SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s)", s);
-                db.Execute("DELETE FROM sal_jahr WHERE FK_PersStelle = @s; DELETE FROM sal_vorerfassung WHERE fk_mastelle = @s; "
-                           + "UPDATE sal_xxmitarbeiterstelle SET Stelle_Aktiv = 0 WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                var ma = db.Execute("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                db.Execute("DELETE FROM sal_jahrauszahlung WHERE fk_mitarbeiter = @m; DELETE FROM sal_mitarbeiterauszahlung WHERE fk_mitarbeiter = @m", new SqlParameter("@m", ma));
+                db.Execute("DELETE FROM sal_jahr WHERE FK_PersStelle = @s; DELETE FROM sal_vorerfassung WHERE fk_mastelle = @s; DELETE FROM sal_lohnlauferrors WHERE fk_persstelle = @s; "
+                           + "DELETE FROM sal_mitarbeitersalaer WHERE FK_MaStelle = @s; DELETE FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle));
+                db.Execute("DELETE FROM sal_mitarbeiter WHERE key_mitarbeiter = @m", new SqlParameter("@m", ma));
             }
             db.Execute("DELETE FROM sal_jahrberkoord WHERE fk_jahr NOT IN (SELECT Key_Jahr FROM sal_jahr)");
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
