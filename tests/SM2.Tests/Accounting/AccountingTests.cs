@@ -118,27 +118,50 @@ namespace SM2.Tests.Accounting
         public void ReWeExportOfTheAssignedMonthReadBack()
         {
             AssignedMonth();
-            var export = Open<SM2.Forms.Export.MainExportForm>("accordionControlElementExport_Click");
-            MainProgram.Click(export, "accordionControlElementRewe_Click");
-            var page = export.CurrentControl;
-            var file = Path.Combine(Path.GetTempPath(), "rewe_" + Guid.NewGuid().ToString("N") + ".csv");
+            var lines = ExportPage("accordionControlElementRewe_Click", "barButtonItemCSVExport_ItemClick");
 
-            WhileDialog<CommonsUI.Dialogs.CsvExportOptionsDialog>(() => MainProgram.Click(page, "barButtonItemCSVExport_ItemClick"), dialog =>
-            {
-                Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(dialog, "fileBrowserControlNoLabel1").InitialPath(file);
-                Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditOpenFile").Checked = false;
-                MainProgram.Click(dialog, "simpleButtonOk_Click");
-            });
-            export.Close();
-
-            var lines = File.ReadAllLines(file);
-            File.Delete(file);
             // one row per booking: wage type, amount, employee, debit and credit account
             var salary = Assert.Single(lines, x => x.Split(';').Contains("ACC1") && x.Split(';').Contains("1090")).Split(';');
             Assert.Contains("6000", salary);
             Assert.Contains("5000", salary);
             Assert.Contains("2200", salary);
             Assert.Contains(lines, x => x.Split(';').Contains("ACC2") && x.Split(';').Contains("6500") && x.Split(';').Contains("1020"));
+        }
+
+        [Fact]
+        public void Cytarel50ExportOfTheAssignedMonthReadBack()
+        {
+            AssignedMonth();
+            var lines = ExportPage("accordionControlElementCytarel50_Click", "barButtonItemExport_ItemClick").Select(x => x.Split(';')).ToList();
+            var columns = lines[0].ToList();
+            string Field(string[] line, string column) => line[columns.IndexOf(column)];
+
+            // the salary of 6000 is a document of its own: expense account in debit, clearing account in credit
+            var soll = Assert.Single(lines.Skip(1), x => Field(x, "Acc ID") == "5000" && Field(x, "Type") == "S"
+                                                        && double.Parse(Field(x, "Val Nt"), System.Globalization.NumberStyles.Any) == 6000);
+            Assert.Equal("2200", Field(soll, "C Acc"));
+            var haben = Assert.Single(lines.Skip(1), x => Field(x, "Blg Nr") == Field(soll, "Blg Nr") && Field(x, "Type") == "H");
+            Assert.Equal(("2200", "5000", Field(soll, "Val Nt")), (Field(haben, "Acc ID"), Field(haben, "C Acc"), Field(haben, "Val Nt")));
+        }
+
+        /// <summary>The lines of the CSV file that an export page of the Export page writes (its file chosen in the CSV options dialog).</summary>
+        private string[] ExportPage(string element, string handler)
+        {
+            var export = Open<SM2.Forms.Export.MainExportForm>("accordionControlElementExport_Click");
+            MainProgram.Click(export, element);
+            var page = export.CurrentControl;
+            var file = Path.Combine(Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N") + ".csv");
+
+            WhileDialog<CommonsUI.Dialogs.CsvExportOptionsDialog>(() => MainProgram.Click(page, handler), dialog =>
+            {
+                Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(dialog, "fileBrowserControlNoLabel1").InitialPath(file);
+                Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditOpenFile").Checked = false;
+                MainProgram.Click(dialog, "simpleButtonOk_Click");
+            });
+            export.Close();
+            var lines = File.ReadAllLines(file);
+            File.Delete(file);
+            return lines;
         }
 
         private static List<sal_jahrfibu> Bookings(int ll, int lohnart)
