@@ -104,8 +104,8 @@ namespace SM2.Tests.Reports
                     Assert.Equal(Math.Round(Convert.ToDecimal(written), 2), Amount(position.Amount));
                 }
             }
-            Assert.Equal(6000, Amount(printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
-            Assert.Equal(4500, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1000).Amount));
+            Assert.Equal(6000, Amount(printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1060).Amount));
+            Assert.Equal(4500, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1060).Amount));
             container.Close();
             page.Close();
             role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
@@ -218,17 +218,20 @@ namespace SM2.Tests.Reports
             tables.Close();
         }
 
-        /// <summary>Two employees (6000 and 4500 a month) and their January calculated by the program's calculation.</summary>
+        /// <summary>
+        /// Two employees (6000 and 4500 a month in salary field 6) and their January calculated by the program's calculation,
+        /// with wage types of their own numbers (the other tests of the shared client keep theirs; the net 6500 is shared).
+        /// </summary>
         private List<int> CalculatedJanuary()
         {
             var lohnart = new Lohnart();
-            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1060")) == 0)
             {
-                Loa(lohnart, 1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
-                Loa(lohnart, 5000, "Bruttolohn", "", "", aufrech: 6500);
-                Loa(lohnart, 5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-                Loa(lohnart, 6500, "Nettolohn", "", "", netto: true);
-                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0 WHERE Key_Lohnart IN (1000, 5000, 5100, 6500)");
+                Loa(lohnart, 1060, "Monatslohn Bericht", "", "SALAER(6)", aufrech: 5060, pflicht: true);
+                Loa(lohnart, 5060, "Bruttolohn Bericht", "", "", aufrech: 6500);
+                if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 6500")) == 0)
+                    Loa(lohnart, 6500, "Nettolohn", "", "", netto: true);
+                Scalar("UPDATE sal_lohnarten SET b_hilfslohnart = 0 WHERE Key_Lohnart IN (1060, 5060, 6500)");
             }
             // amounts on the salary sheet with two decimals, as set on the wage-type form
             Scalar("UPDATE sal_lohnarten SET loblabetraganzkomma = 2");
@@ -243,7 +246,7 @@ namespace SM2.Tests.Reports
                 var ma = Convert.ToInt32(Scalar("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
                 Scalar("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
                 var stelle = Convert.ToInt32(Scalar("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
-                Scalar("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w)", new SqlParameter("@s", stelle), new SqlParameter("@w", salary));
+                Scalar("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5006, @w)", new SqlParameter("@s", stelle), new SqlParameter("@w", salary));
                 XpoDefault.Session.DropIdentityMap();
                 Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, run));
                 employees.Add(ma);
