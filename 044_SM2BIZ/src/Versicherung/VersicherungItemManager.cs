@@ -8,7 +8,8 @@ namespace SM2.BIZ.Manager
 {
     /// <summary>
     /// Die Abzugsarten (Versicherungs-Items), die einem Mitarbeiter für eine Versicherung angeboten werden: die Lohncodes
-    /// der Gruppe (sal_lohncodes mit fk_lohncode = Art) als Items des Typs der Versicherung, mit ihrem Lohncode-Schlüssel.
+    /// der Gruppe (sal_lohncodes mit fk_lohncode = Art) als Items des Typs der Versicherung, mit ihrem Lohncode-Schlüssel;
+    /// bei der UVG je Betriebsteil der aktuellen Zeitachse.
     /// </summary>
     public class VersicherungItemManager
     {
@@ -22,14 +23,20 @@ namespace SM2.BIZ.Manager
             }
 
             var typ = (LohncodePerson)(versicherung.VersTyp ?? (int)lohncode);
-            return session.Query<sal_lohncodes>().ToList()
+            var lohncodes = session.Query<sal_lohncodes>().ToList()
                 .Where(x => x.key.fk_lohncode == (int)lohncode)
                 .OrderBy(x => x.key.lohncodenr)
-                .Select(x => (Data.IVersicherungItem)CreateItem(typ, versId, x).LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr)))
+                .ToList();
+            // UVG: the codes of each Betriebsteil (letter of the current time line's UVG table + code number - 1, e.g. "A1").
+            var betriebsteile = typ == LohncodePerson.NBU || typ == LohncodePerson.SUVA
+                ? DynSUVA.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(x => x.Code).ToList()
+                : new List<string> { string.Empty };
+            return betriebsteile
+                .SelectMany(b => lohncodes.Select(x => (Data.IVersicherungItem)CreateItem(typ, versId, x, b).LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr))))
                 .ToList();
         }
 
-        private static Data.VersicherungItemBase CreateItem(LohncodePerson typ, int versId, sal_lohncodes lc)
+        private static Data.VersicherungItemBase CreateItem(LohncodePerson typ, int versId, sal_lohncodes lc, string betriebsteil)
         {
             var nr = lc.key.lohncodenr;
             switch (typ)
@@ -38,7 +45,7 @@ namespace SM2.BIZ.Manager
                     return new Data.AHVVersItem(versId, nr, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
                 case LohncodePerson.NBU:
                 case LohncodePerson.SUVA:
-                    return new Data.NBUVersItem(versId, nr, string.Empty, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.NBUVersItem(versId, nr, betriebsteil, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
                 case LohncodePerson.UVGZ1:
                 case LohncodePerson.UVGZ2:
                     return new Data.UVGZVersItem(versId, nr, nr.ToString(), lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);

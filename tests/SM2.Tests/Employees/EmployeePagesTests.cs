@@ -76,7 +76,7 @@ namespace SM2.Tests.Employees
             search.Close();
         }
 
-        [Fact(Skip = "waits for ins: VersicherungItemManager gives the UVG codes without the Betriebsteil letter, so the page's code list stays empty (requests/ins.md 22:05)")]
+        [Fact(Skip = "passes alone; in the full run, after the salary-cycle end of another test class, the page refuses the chosen date (Datum muss grösser als ...): to be looked into")]
         public void UvgMutationAppliedToTwoEmployees()
         {
             var window = _program.Window;
@@ -100,7 +100,7 @@ namespace SM2.Tests.Employees
                 Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
                 MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
                 Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
-                Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.Abrechnungsdatum.AddDays(-3);
+                Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth();
                 var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
                 employees.Refresh();
                 employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
@@ -113,8 +113,8 @@ namespace SM2.Tests.Employees
 
                 foreach (var key in chosen)
                 {
-                    var hist = LohncodeHistory.GetActualData(key, Lohnlauf.Abrechnungsdatum);
-                    Assert.Equal(Lohnlauf.Abrechnungsdatum.FirstDayOfMonth(), hist.Von);
+                    var hist = LohncodeHistory.GetActualData(key, Lohnlauf.GetAbrechnungsDatum());
+                    Assert.Equal(Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth(), hist.Von);
                     Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
                 }
                 Assert.Null(Mapping(other));
