@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -75,5 +78,59 @@ namespace SM2.Tests.Publishing
             page.Close();
             Assert.Contains(Commons.Utils.GetDisplayValues(typeof(Commons.LinkServiceType))[Commons.LinkServiceType.Mail], channels);
         }
+
+        /// <summary>
+        /// Extras - Options - Logging with the main program's own NLog.config (next to the program): the page shows its
+        /// level, a level chosen there applies at once, Download zips the log files into the file chosen in the save dialog.
+        /// </summary>
+        [Fact]
+        public void LoggingPage_SetsTheLevel_AndZipsTheLog()
+        {
+            Assert.NotNull(_program.Window);
+            var before = NLog.LogManager.Configuration;
+            NLog.LogManager.Configuration = new NLog.Config.XmlLoggingConfiguration(Path.Combine(Path.GetDirectoryName(typeof(OptionsTests).Assembly.Location), "NLog.config"));
+            var zip = Path.Combine(Path.GetTempPath(), "sm2logs-" + Guid.NewGuid().ToString("N") + ".zip");
+            var form = Open(OptionPages.Logging);
+            try
+            {
+                var level = MainProgram.Find<ComboBoxEdit>(form, "comboBoxEditLogLevel");
+                Assert.Equal("Info", level.SelectedItem);
+                var logger = NLog.LogManager.GetLogger("OptionsTests");
+                Assert.False(logger.IsDebugEnabled);
+                level.SelectedItem = "Debug";
+                Assert.True(logger.IsDebugEnabled);
+                logger.Debug("logging page test");
+                NLog.LogManager.Flush();
+
+                // the save dialog gets the archive's name and is confirmed
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    Descendants(dialog).OfType<ComboBox>().First(c => c.Text.EndsWith(".zip")).Text = zip;
+                    Descendants(dialog).OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                };
+                timer.Start();
+                MainProgram.Click(level.Parent, "barButtonItemDownload_ItemClick", null);
+                timer.Dispose();
+                using (var archive = ZipFile.OpenRead(zip))
+                {
+                    var entry = archive.Entries.Single(x => x.Name == $"Payroll_{DateTime.Now:yyyy-MM-dd}.log");
+                    using (var reader = new StreamReader(entry.Open()))
+                        Assert.Contains("DEBUG OptionsTests logging page test", reader.ReadToEnd());
+                }
+            }
+            finally
+            {
+                Close(form);
+                NLog.LogManager.Configuration = before;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 }
 }
