@@ -19,14 +19,14 @@ namespace SM2.Forms.Publish;
 public class EPostOptionsPanel : XtraUserControl, IPublishingDataControl
 {
     private readonly PublishingProfileDao _publishingProfileDao = Bootstrapper.GetInstance<PublishingProfileDao>();
-    private readonly LabelControl labelControlFileName = new LabelControl { Text = "Dateiname", Location = new System.Drawing.Point(10, 14), AutoSize = true };
-    private readonly LinkedServiceTokenEditor linkedServiceTokenEditorFileName = new LinkedServiceTokenEditor { Location = new System.Drawing.Point(120, 10), Width = 320, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+    private readonly LabelControl labelControlFileName = new LabelControl { Text = "Dateiname", Location = new System.Drawing.Point(12, 6), AutoSize = true };
+    private readonly LinkedServiceTokenEditor linkedServiceTokenEditorFileName = new LinkedServiceTokenEditor { Location = new System.Drawing.Point(0, 22), Width = 325, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
     private readonly MouseScrollController _mouseController;
 
     public EPostOptionsPanel()
     {
         Name = "EPostOptionsPanel";
-        Size = new System.Drawing.Size(460, 50);
+        Size = new System.Drawing.Size(325, 70);
         Controls.Add(linkedServiceTokenEditorFileName);
         Controls.Add(labelControlFileName);
         _mouseController = new MouseScrollController(this);
