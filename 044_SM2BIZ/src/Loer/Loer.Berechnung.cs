@@ -112,7 +112,7 @@ namespace SM2.BIZ
 
         /// <summary>
         /// Berechnet die Stellen der Liste im Lohnlauf <paramref name="lohnlauf"/> (z.B. dem des Jahresabschlusses) und gibt
-        /// für jede ihre Fehler dieses Lohnlaufs zurück, eine Stelle ohne Fehler als Eintrag ohne Fehlertyp.
+        /// für jede ihre Fehler dieses Lohnlaufs zurück, eine Stelle ohne Fehler als Eintrag mit dem Ergebnis ihrer Berechnung.
         /// </summary>
         public List<LohnLaufErrorDao.LohnlaufError> BerechneJahresLohnlauf(sal_firmaLohnlaeufe lohnlauf, List<Model.StellPersKey> stellen)
         {
@@ -125,7 +125,7 @@ namespace SM2.BIZ
                     break;
                 ProgressChangedAll?.Invoke(stellen.Count, i++);
                 ProgressPersonChanged?.Invoke(Mitarbeiter.Data(item.PersKey));
-                Berechne(item.StellKey, item.PersKey, lohnlauf.key_Lohnlauf);
+                var ergebnis = Berechne(item.StellKey, item.PersKey, lohnlauf.key_Lohnlauf);
                 var fehler = _errorDao.DataAll(lohnlauf.key_Lohnlauf)
                     .Where(x => x.FkPersStelle?.Key_MaStelle == item.StellKey && x.FkPers?.key_mitarbeiter == item.PersKey)
                     .Select(x => new LohnLaufErrorDao.LohnlaufError(x)).ToList();
@@ -135,7 +135,8 @@ namespace SM2.BIZ
                     {
                         FkLohnlauf = Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf.key_Lohnlauf),
                         FkPers = Session.GetObjectByKey<sal_mitarbeiter>(item.PersKey),
-                        FkPersStelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(item.StellKey)
+                        FkPersStelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(item.StellKey),
+                        ErrorTyp = (int)ergebnis
                     }
                 });
             }

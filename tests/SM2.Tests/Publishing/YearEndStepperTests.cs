@@ -72,6 +72,9 @@ namespace SM2.Tests.Publishing
             forward.PerformClick();
             var berechnung = Page<BerechnungControls>(stepper);
             MainProgram.Click(berechnung, "barButtonItemCalculate_ItemClick", null);
+            // the step lists the position as calculated (status OK)
+            var calculated = (System.Collections.Generic.List<SM2.BIZ.Dao.LohnLaufErrorDao.LohnlaufError>)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlAutomatisch").DataSource;
+            Assert.Equal((int)Commons.BerechnungErrors.Ok, calculated.Single(x => x.FkPersStelle.Key_MaStelle == stelle).ErrorTyp);
             forward.PerformClick();
             Assert.NotNull(Page<AuszahlungControls>(stepper));
             forward.PerformClick();
