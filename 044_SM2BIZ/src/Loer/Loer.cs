@@ -62,7 +62,18 @@ namespace SM2.BIZ
         {
             var zeilen = Session.Query<sal_jahr>().Where(x => x.FK_PersStelle == stelle && x.FK_LohnLauf == lohnlauf).ToList();
             var lohnart = new Lohnart();
-            return zeilen.Select(z => lohnart.DataStru(z.FK_Lohnart)).Where(x => x != null).GroupBy(x => x.Key_Lohnart).Select(g => g.First()).ToList();
+            // eine Zeile je Lohnart, mit der Summe ihrer Einheiten und Beträge
+            return zeilen.GroupBy(z => z.FK_Lohnart).Select(g =>
+            {
+                var loa = lohnart.DataStru(g.Key);
+                if (loa != null)
+                {
+                    loa.deinheit = g.Sum(z => z.Einheit);
+                    loa.dansatz = g.First().Ansatz;
+                    loa.dbetrag = g.Sum(z => z.Betrag);
+                }
+                return loa;
+            }).Where(x => x != null).ToList();
         }
     }
 

@@ -22,6 +22,10 @@ namespace SM2.BIZ
         public bool Deleted { get; set; }
         /// <summary>Nicht auf dem Lohnblatt (b_unsichtbar = 1).</summary>
         public bool Unsichtbar => b_unsichtbar == 1;
+        /// <summary>Einheit, Ansatz und Betrag der berechneten Zeilen (sal_jahr) der Lohnart, wo sie aus Loer.GetData kommt (nicht exportiert).</summary>
+        [Newtonsoft.Json.JsonIgnore] public double deinheit { get; set; }
+        [Newtonsoft.Json.JsonIgnore] public double dansatz { get; set; }
+        [Newtonsoft.Json.JsonIgnore] public double dbetrag { get; set; }
         public bool ConsiderCHTageJahr { get; set; }
         public bool Standard { get; set; }
         public bool Jahresabschluss { get; set; }

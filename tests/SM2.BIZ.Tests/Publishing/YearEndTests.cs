@@ -71,8 +71,8 @@ namespace SM2.BIZ.Tests.Publishing
             var fehler = loer.BerechneJahresLohnlauf(ll, new System.Collections.Generic.List<SM2.BIZ.Model.StellPersKey> { new SM2.BIZ.Model.StellPersKey(stelle, ma.key_mitarbeiter) });
 
             Assert.Equal(new[] { ma.PersNr }, gemeldet);
-            var eintrag = Assert.Single(fehler); // the position, without error
-            Assert.Equal((stelle, 0), (eintrag.FkPersStelle.Key_MaStelle, eintrag.ErrorTyp));
+            var eintrag = Assert.Single(fehler); // the position, calculated without error
+            Assert.Equal((stelle, (int)Commons.BerechnungErrors.Ok), (eintrag.FkPersStelle.Key_MaStelle, eintrag.ErrorTyp));
             Assert.True(Betrag(stelle, january, 6500) > 0); // January stays as it was
         }
 
