@@ -96,6 +96,13 @@ namespace SM2.Forms.Optionen
             text.Body = memoEditBody.Text;
         }
 
+        /// <summary>The text box of the body fills its editor once the page is shown (its size was set before).</summary>
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            memoEditBody.PerformLayout();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
