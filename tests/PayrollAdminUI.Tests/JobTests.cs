@@ -79,8 +79,10 @@ namespace PayrollAdminUI.Tests
                 Find<TextEdit>(edit, "textEditLastname").Text = "Muster";
                 Find<TextEdit>(edit, "textEditPWD1").Text = "Muster.Pass1";
                 Find<TextEdit>(edit, "textEditPWD2").Text = "Muster.Pass1";
-                Find<RoleSelector>(edit, "roleSelector1").Selected =
-                    Bootstrapper.GetInstance<IRoleService>().GetAll().First(r => r.Name == StandardRoles.Admin.Name);
+                // the role is picked from the selector's list, whose editor the user sees whole
+                var role = Find<LookUpEdit>(edit, "lookUpEditRole");
+                Assert.True(role.Parent.ClientRectangle.Contains(role.Bounds));
+                role.ItemIndex = ((IList)role.Properties.DataSource).Cast<IRole>().ToList().FindIndex(r => r.Name == StandardRoles.Admin.Name);
                 AdminFixture.Click(edit, "simpleButtonOk_Click");
                 Assert.Equal(DialogResult.OK, edit.DialogResult);
             }
