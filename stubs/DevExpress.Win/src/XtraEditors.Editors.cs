@@ -340,6 +340,16 @@ namespace DevExpress.XtraEditors
         protected override string ItemText(object item) => Properties.GetRowDisplayText(item);
         protected override string NullText => Properties.NullText;
         protected internal override void OnPropertiesChanged() { _rows = Properties.GetRows(); base.OnPropertiesChanged(); }
+        /// <summary>A row object set as the value that is not in the list (another instance of the same record) shows as the row of its display text.</summary>
+        protected override void UpdateInner()
+        {
+            base.UpdateInner();
+            if (Combo.SelectedIndex < 0 && EditValue != null && string.IsNullOrEmpty(Properties.ValueMember))
+            {
+                var text = Properties.GetDisplayText(EditValue);
+                for (int i = 0; i < _rows.Count; i++) if (ItemText(_rows[i]) == text) { Combo.SelectedIndex = i; break; }
+            }
+        }
         public object GetSelectedDataRow() { var i = IndexOfValue(EditValue); return i >= 0 ? _rows[i] : null; }
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : ListBinding.GetValue(r, fieldName); }
         public int ItemIndex { get => IndexOfValue(EditValue); set => EditValue = value >= 0 && value < _rows.Count ? ItemValue(_rows[value]) : null; }
