@@ -76,7 +76,7 @@ namespace SM2.Tests.Employees
             search.Close();
         }
 
-        [Fact(Skip = "passes alone; in the full run, after the salary-cycle end of another test class, the page refuses the chosen date (Datum muss grösser als ...): to be looked into")]
+        [Fact]
         public void UvgMutationAppliedToTwoEmployees()
         {
             var window = _program.Window;
@@ -100,7 +100,9 @@ namespace SM2.Tests.Employees
                 Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
                 MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
                 Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
-                Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth();
+                // from the next month: the page refuses the current run's month once the run was calculated (other tests calculate it)
+                var von = Lohnlauf.GetAbrechnungsDatum().FirstDayOfNextMonth();
+                Field<DateEdit>(page, "dateEditVon").DateTime = von;
                 var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
                 employees.Refresh();
                 employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
@@ -108,16 +110,15 @@ namespace SM2.Tests.Employees
                 Assert.Equal(2, employees.GetSelectedItems().Count);
 
                 MainProgram.Click(page, "simpleButtonExecute_Click");
-                MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
-                Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
+                MainProgram.Pump(() => chosen.All(x => Mapping(x, von) != null));
+                Assert.True(chosen.All(x => Mapping(x, von) != null), string.Join("; ", ErrorTexts(page)));
 
                 foreach (var key in chosen)
                 {
-                    var hist = LohncodeHistory.GetActualData(key, Lohnlauf.GetAbrechnungsDatum());
-                    Assert.Equal(Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth(), hist.Von);
-                    Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+                    Assert.Equal(von, LohncodeHistory.GetActualData(key, von).Von);
+                    Assert.Equal((uvg, "A1"), (Mapping(key, von).FkVersicherung.key_versicherung, Mapping(key, von).VersCode));
                 }
-                Assert.Null(Mapping(other));
+                Assert.Null(Mapping(other, von));
             }
             finally
             {
@@ -133,10 +134,10 @@ namespace SM2.Tests.Employees
             return p.Key_mitarbeiter;
         }
 
-        /// <summary>The employee's UVG entry in the wage-code history that holds at the current run; null without one.</summary>
-        private static LohncodeHistMappingModelEntry Mapping(int employee)
+        /// <summary>The employee's UVG entry in the wage-code history that holds at the date; null without one.</summary>
+        private static LohncodeHistMappingModelEntry Mapping(int employee, DateTime date)
         {
-            var hist = LohncodeHistory.GetActualData(employee, Lohnlauf.Abrechnungsdatum);
+            var hist = LohncodeHistory.GetActualData(employee, date);
             return hist == null ? null : new LohncodeMAHistMappingDao().Load(DevExpress.Xpo.XpoDefault.Session, hist.key_lohncodeHist).FindByVersCtrl(LohncodePerson.Lohncode_UVG).FirstOrDefault();
         }
 
