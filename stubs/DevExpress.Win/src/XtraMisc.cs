@@ -397,37 +397,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
 namespace DevExpress.XtraVerticalGrid
 {
     using DevExpress.XtraVerticalGrid.Rows;
-    /// <summary>Property grid: shows the selected object in a WinForms PropertyGrid.</summary>
-    public partial class VGridControlBase : PropertyGrid
-    {
-        public VGridRows Rows { get; } = new VGridRows();
-        public object DataSource { get => SelectedObject; set => SelectedObject = value is System.Collections.IList l && l.Count > 0 ? l[0] : value; }
-        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
-        public VGridOptionsBehavior OptionsBehavior { get; } = new VGridOptionsBehavior();
-        public VGridOptionsView OptionsView { get; } = new VGridOptionsView();
-        public int RecordWidth { get; set; }
-        public int RowHeaderWidth { get; set; }
-        public BaseRow FocusedRow { get; set; }
-        public void BeginUpdate() { } public void EndUpdate() => Refresh();
-        public object GetRecordObject(int index) => SelectedObject;
-        private void ExportLines(string path, bool pdf)
-        {
-            var lines = new List<string>();
-            if (SelectedObject != null) foreach (System.ComponentModel.PropertyDescriptor p in System.ComponentModel.TypeDescriptor.GetProperties(SelectedObject)) if (p.IsBrowsable) lines.Add(p.DisplayName + ": " + Convert.ToString(p.GetValue(SelectedObject)));
-            if (pdf) DevExpress.XtraPrinting.SimpleDocument.WritePdf(path, lines); else System.IO.File.WriteAllLines(path, lines);
-        }
-        public void ExportToPdf(string path) => ExportLines(path, true);
-        public void ExportToXlsx(string path) => ExportLines(path, false);
-        public void ExportToXls(string path) => ExportLines(path, false);
-        public void ExportToHtml(string path) => ExportLines(path, false);
-        public void ExportToRtf(string path) => ExportLines(path, false);
-        public void ForceInitialize() { }
-        public void RetrieveFields() { }
-        public void PostEditor() { }
-        public void CloseEditor() { }
-        public event DevExpress.XtraVerticalGrid.Events.CellValueChangedEventHandler CellValueChanged;
-        protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e) { base.OnPropertyValueChanged(e); CellValueChanged?.Invoke(this, new DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs(null, e.ChangedItem?.Value)); }
-    }
     public partial class VGridControl : VGridControlBase { }
     /// <summary>The grid's rows; a row is also found by its name (null when there is none).</summary>
     public partial class VGridRows : List<BaseRow> { public BaseRow this[string name] => Find(r => r.Name == name); }
