@@ -569,7 +569,6 @@ namespace CommonsUI.UserControls
             // Users are loaded before the first refresh, because the creator and updater columns
             // look them up while the grid fills.
             _allUsers = _userService.GetAll();
-            base.OnLoad(e);
             gridControl.ForceInitialize();
             RefreshDatasource();
         }
