@@ -189,8 +189,9 @@ namespace DevExpress.XtraEditors.Repository
         internal string GetRowDisplayText(object row)
         {
             var text = Convert.ToString(GetDisplay(row));
-            // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen
-            try { return RaiseCustomDisplayText(GetKey(row), text); } catch (NullReferenceException) { return text; }
+            // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen, or on a row
+            // of another type (the "none" row of a DatasourceWithNullableEntry)
+            try { return RaiseCustomDisplayText(GetKey(row), text); } catch (Exception e) when (e is NullReferenceException || e is InvalidCastException) { return text; }
         }
     }
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
