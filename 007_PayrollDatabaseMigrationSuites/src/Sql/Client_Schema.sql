@@ -1551,6 +1551,34 @@ INSERT INTO [dbo].[sal_anreden] ([key_anrede], [bezeichnung0], [bezeichnung1], [
     VALUES (0, N'Frau', N'Madame', N'Signora', N'Mrs', N'Fr', N'W'), (2, N'Herr', N'Monsieur', N'Signore', N'Mr', N'Hr', N'M');
 SET IDENTITY_INSERT [dbo].[sal_anreden] OFF;
 GO
+-- The wage codes (sal_lohncodes: code group = Commons.LohncodePerson, number) a new client starts with: the code lists of
+-- the personnel pages, the new-employee form and the global mutations. UVG (5002): the stored code is the Betriebsteil
+-- letter + number - 1 (A0 not insured ... A3 occupational accidents only); QST (5010): 0 = not liable; salary status
+-- (7001) as the importers store it (0 monthly, 1 hourly, 3 yearly); 7002: 11 = monthly salary, the default of new positions.
+INSERT INTO [dbo].[sal_lohncodes] ([fk_lohncode], [lohncodenr], [fk_firma], [bezeichnung0], [bezeichnung1], [bezeichnung2], [bezeichnung3]) VALUES
+    (5001, 1, 1, N'AHV-pflichtig', N'Soumis à l''AVS', N'Soggetto all''AVS', N'Subject to OASI'),
+    (5001, 2, 1, N'Rentner/in mit Freibetrag', N'Rentier avec franchise', N'Pensionato con franchigia', N'Pensioner with allowance'),
+    (5001, 3, 1, N'Nicht AHV-pflichtig', N'Non soumis à l''AVS', N'Non soggetto all''AVS', N'Not subject to OASI'),
+    (5002, 1, 1, N'Nicht UVG-versichert', N'Non assuré LAA', N'Non assicurato LAINF', N'Not insured (accident)'),
+    (5002, 2, 1, N'BU und NBU versichert, mit NBU-Abzug', N'AP et ANP assurés, avec déduction ANP', N'INP e IP assicurati, con deduzione INP', N'OA and NOA insured, NOA deducted'),
+    (5002, 3, 1, N'BU und NBU versichert, ohne NBU-Abzug', N'AP et ANP assurés, sans déduction ANP', N'INP e IP assicurati, senza deduzione INP', N'OA and NOA insured, NOA not deducted'),
+    (5002, 4, 1, N'Nur BU versichert', N'Seulement AP assuré', N'Solo IP assicurato', N'OA insured only'),
+    (5003, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5003, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5004, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5004, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5005, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5005, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5006, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5006, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5014, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5014, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5015, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5015, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5016, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5016, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5017, 1, 1, N'Nicht versichert', N'Non assuré', N'Non assicurato', N'Not insured'), (5017, 2, 1, N'Versichert', N'Assuré', N'Assicurato', N'Insured'),
+    (5010, 0, 1, N'Nicht quellensteuerpflichtig', N'Non soumis à l''impôt à la source', N'Non soggetto all''imposta alla fonte', N'Not subject to withholding tax'),
+    (5010, 1, 1, N'Quellensteuerpflichtig', N'Soumis à l''impôt à la source', N'Soggetto all''imposta alla fonte', N'Subject to withholding tax'),
+    (7001, 0, 1, N'Monatslohn', N'Salaire mensuel', N'Salario mensile', N'Monthly salary'),
+    (7001, 1, 1, N'Stundenlohn', N'Salaire horaire', N'Salario orario', N'Hourly wage'),
+    (7001, 3, 1, N'Jahreslohn', N'Salaire annuel', N'Salario annuo', N'Annual salary'),
+    (7002, 11, 1, N'Monatslohn', N'Salaire mensuel', N'Salario mensile', N'Monthly salary'),
+    (7004, 0, 1, N'Nein', N'Non', N'No', N'No'), (7004, 1, 1, N'Ja', N'Oui', N'Sì', N'Yes');
+GO
 -- ==== end of emp ====
 
 

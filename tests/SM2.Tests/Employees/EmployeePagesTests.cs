@@ -38,8 +38,6 @@ namespace SM2.Tests.Employees
             var place = Insert("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) OUTPUT INSERTED.key_plzortnr VALUES (N'2502', N'Biel/Bienne', N'BE', N'CH', 371)");
             var bur = Insert("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) OUTPUT INSERTED.BUR_ID VALUES (N'87654321', N'Werk Biel', @p, 42)", new SqlParameter("@p", place));
             var title = Insert("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0, kuerzel) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Mechaniker', N'MECH')");
-            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'Monatslohn')",
-                new SqlParameter("@g", (int)LohncodePerson.Lohnstatus));
 
             var form = new NewEmployeeForm();
             Field<RadioGroup>(form, "radioGroupDatensatzwahl").SelectedIndex = 0;
@@ -85,8 +83,6 @@ namespace SM2.Tests.Employees
             var uvg = Insert("SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @t", new SqlParameter("@t", (int)LohncodePerson.VERS_ABZUG_GEB));
             var history = VersicherungsHistory.GetActualData(uvg, Lohnlauf.Abrechnungsdatum).key_versicherungshist;
             Insert("INSERT INTO sal_dynsuva (fk_versichhist, Zeile, Code, Bezeichnung0) OUTPUT INSERTED.Key_dynsuva VALUES (@h, 1, N'A', N'Werkstatt')", new SqlParameter("@h", history));
-            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'nicht versichert'), (@g, 2, 1, N'BU und NBU')",
-                new SqlParameter("@g", (int)LohncodePerson.VERS_ANM_GEB));
 
             MainProgram.Click(window, "accordionControlElementGlobalMutations_Click");
             MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
