@@ -220,6 +220,7 @@ namespace SM2.BIZ
             new Service.JahrBerKoordRestorer { Lohnlauf = llKey, MitarbeiterKeys = new List<int> { Person?.key_mitarbeiter ?? 0 } }.Restore();
             if (!zeilen.Any())
                 _errorDao.Add(llKey, _stelle, BerechnungErrors.Berechnung_0, null);
+            QstFehlerSchreiben(llKey);
             LoerCache.DeleteStelleCache(stellenKey);
             return BerechnungErrors.Ok;
         }
@@ -257,6 +258,8 @@ namespace SM2.BIZ
             _aufgerechnet = new Dictionary<int, double>();
             _basen = new Dictionary<string, double>();
             _lohncodes = null;
+            _qstGeladen = false;
+            _qstFehler.Clear();
             _indivBasen ??= new LohnartIndivBasen().BasenByLohnarten();
             _salaer = SalaerDerStelle(StellenKey);
             _vorerfassungen = Session.Query<sal_vorerfassung>().ToList()

@@ -95,6 +95,12 @@ namespace SM2.BIZ.Parser
                 ["JLOHN_S"] = new FormulaFunction(1, 2, (l, a) => l?.JahresSumme((int)a[0], true) ?? 0, "Jahressumme einer Lohnart der Stelle"),
                 ["JL_P"] = new FormulaFunction(1, 4, (l, a) => l?.JahresSumme((int)a[0], false, a.Length > 1 ? (int)a[1] : 1, a.Length > 2 ? (int)a[2] : 12) ?? 0, "Summe einer Lohnart der Person von Monat bis Monat"),
                 ["JL_S"] = new FormulaFunction(1, 4, (l, a) => l?.JahresSumme((int)a[0], true, a.Length > 1 ? (int)a[1] : 1, a.Length > 2 ? (int)a[2] : 12) ?? 0, "Summe einer Lohnart der Stelle von Monat bis Monat"),
+                ["QUELL"] = new FormulaFunction(0, 0, (l, a) => l != null && l.QstPflichtig ? 1 : 0, "1, wenn die Person quellensteuerpflichtig ist"),
+                ["QSPFLICHT"] = new FormulaFunction(0, 0, (l, a) => l?.QstLohn() ?? 0, "QST-pflichtiger Lohn"),
+                ["QSM"] = new FormulaFunction(0, 0, (l, a) => l?.QstSatz() ?? 0, "QST-Satz in % nach Tarif auf dem QST-pflichtigen Lohn des Monats"),
+                ["QS"] = new FormulaFunction(1, 2, (l, a) => l?.QstBetrag(a[0], a.Length > 1 ? a[1] : a[0]) ?? 0, "QST nach Tarif: QS(Einkommen, satzbestimmendes Einkommen)"),
+                ["QSKANTON"] = new FormulaFunction(1, 1, (l, a) => l != null && l.QstKanton == (Enum.IsDefined(typeof(Commons.Canton), (int)a[0]) ? ((Commons.Canton)(int)a[0]).ToString() : null) ? 1 : 0, "1, wenn der QST-Kanton der Person der Kanton (Nummer) ist"),
+                ["QSTKORREKTUR"] = new FormulaFunction(0, 0, (l, a) => l?.QstKorrektur() ?? 0, "QST-Korrekturen des Lohnlaufs (neuer minus alter Abzug)"),
                 ["DATUM_LL"] = new FormulaFunction(0, 0, (l, a) => Formulas.Num(l?.Datum ?? DateTime.Today), "Abrechnungsdatum"),
             };
         }

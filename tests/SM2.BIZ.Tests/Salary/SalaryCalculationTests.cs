@@ -282,4 +282,73 @@ namespace SM2.BIZ.Tests.Salary
             System.IO.File.Delete(bak);
         }
     }
+    // The withholding tax (QST) from the canton tariffs of the master database, imported as the admin program imports them
+    // (ZH, code A0N, 2026: from 0 0 %, from 5000 8.50 %, from 7000 10.25 %; a fixed-amount code B0N of 120.00).
+    public class QstCalculationTests : SalaryTestBase, IClassFixture<Core.MasterDatabase>
+    {
+        public QstCalculationTests(Core.MasterDatabase master) : base(master.Client) { }
+
+        private static string Tarif(string code, string einkommenAb, string steuerFr, string steuerPr) =>
+            "0601ZH" + code.PadRight(10) + "20260101" + einkommenAb + "000010000" + "M" + "00" + steuerFr + steuerPr + "ABC";
+
+        [Fact]
+        public void QstDeduction_FromTheCantonTariffOfTheEmployeesCode_OnlyForLiableEmployees()
+        {
+            var zip = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
+            using (var archive = System.IO.Compression.ZipFile.Open(zip, System.IO.Compression.ZipArchiveMode.Create))
+            using (var writer = new System.IO.StreamWriter(archive.CreateEntry("tar26zh.txt").Open()))
+            {
+                writer.WriteLine("00ZH header");
+                writer.WriteLine(Tarif("A0N", "000000000", "000000000", "00000"));
+                writer.WriteLine(Tarif("A0N", "000500000", "000000000", "00850"));
+                writer.WriteLine(Tarif("A0N", "000700000", "000000000", "01025"));
+                writer.WriteLine(Tarif("B0N", "000000000", "000012000", "00000"));
+                writer.WriteLine("99ZH trailer");
+            }
+            var provider = PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Commons.API.Service.IConnectionProvider>();
+            Assert.True(PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<Payroll.QstTarifService.API.Service.IQstTarifService>()
+                .ImportQstTarife(zip, 2026, null, provider.CurrentUser, out var errors), string.Join("; ", errors));
+            System.IO.File.Delete(zip);
+            _db.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 1 WHERE Key_Lohnart = 1000");
+            Loa(5300, "Quellensteuer", "QSPFLICHT()", "-QSM()/100", aufrech: 6500, abzug: true);
+            Loa((int)QstLohnarten.QST_ANSATZ_PERC, "QST Ansatz %", "1", "QSM()");
+            var ll = Run(new DateTime(2026, 1, 31));
+            (int stelle, int ma) Person(string persNr, double lohn, string code)
+            {
+                var stelle = Employee(persNr, lohn, 0, new DateTime(2020, 1, 1));
+                var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter;
+                if (code != null)
+                    _db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, QstCode, fk_kanton, FK_qst) VALUES (@l, @m, @c, @k, 1)",
+                        new SqlParameter("@l", ll), new SqlParameter("@m", ma), new SqlParameter("@c", code), new SqlParameter("@k", (int)Canton.ZH));
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, ll));
+                return (stelle, ma);
+            }
+
+            var a = Person("Q1", 6000, "A0N");
+            var b = Person("Q2", 7333.33, "A0N");
+            var fix = Person("Q3", 6000, "B0N");
+            var keine = Person("Q4", 6000, null);
+            var unbekannt = Person("Q5", 6000, "C9Y");
+
+            // 6000 x 8.50 % = 510.00; net 6000 - 318.00 - 66.00 - 510.00 = 5106.00; the rate booked as 100730
+            Assert.Equal(-510.00, Betrag(a.stelle, ll, 5300), 2);
+            Assert.Equal(8.5, Betrag(a.stelle, ll, (int)QstLohnarten.QST_ANSATZ_PERC), 2);
+            Assert.Equal(5106.00, Betrag(a.stelle, ll, 6500), 2);
+            // 7333.33 x 10.25 % = 751.666 -> 751.65
+            Assert.Equal(-751.65, Betrag(b.stelle, ll, 5300), 2);
+            // the fixed amount of the code
+            Assert.Equal(-120.00, Betrag(fix.stelle, ll, 5300), 2);
+            Assert.Equal(0, Betrag(keine.stelle, ll, 5300));
+            // a code without a tariff: no deduction, the calculation reports it
+            Assert.Equal(0, Betrag(unbekannt.stelle, ll, 5300));
+            Assert.Contains(new Dao.LohnLaufErrorDao().DataAll(ll), e => e.FkPersStelle.Key_MaStelle == unbekannt.stelle && e.ErrorTyp == (int)BerechnungErrors.Qst_Tarif_Nicht_Gefunden);
+
+            // switched off in the options: no QST calculated
+            new Dao.ConfigDao().SetValue(ConfigKeys.QstBerechungInactiveKeyKey, bool.TrueString);
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(a.stelle, a.ma, ll));
+            new Dao.ConfigDao().SetValue(ConfigKeys.QstBerechungInactiveKeyKey, bool.FalseString);
+            Assert.Equal(0, Betrag(a.stelle, ll, 5300));
+            Assert.Equal(5616.00, Betrag(a.stelle, ll, 6500), 2);
+        }
+    }
 }
