@@ -188,6 +188,47 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
+        public void SequentialCalculation_PlannedRunsOfTheYearOneAfterAnother_ThenRestored()
+        {
+            WageTypes();
+            var stelle = Employee("S1", 6000, 0);
+            var lohnlauf = new Lohnlauf();
+            var aktiv = Lohnlauf.AktuellerKey;
+            if (lohnlauf.NextLL(aktiv) <= 0)
+                lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(lohnlauf.GetNextLLDate()));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var laeufe = new List<int>();
+
+            // Extras > sequential calculation: the year chosen, its planned runs without results calculated in order
+            WhileDialog<SM2.Forms.SeqLLCalculation.SequentialLLCalculationForm>(() => MainProgram.Click(_program.Window, "barButtonItemExtrasSeqLL_ItemClick"), form =>
+            {
+                Field<ComboBoxEdit>(form, "comboBoxEditYears").SelectedItem = "2026";
+                MainProgram.Click(form, "comboBoxEditYears_SelectedValueChanged");
+                var items = ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLL").DataSource).Cast<object>().ToList();
+                laeufe.AddRange(items.Select(x => ((sal_firmaLohnlaeufe)x.GetType().GetProperty("Lohnlauf").GetValue(x)).key_Lohnlauf));
+                MainProgram.Click(form, "simpleButtonStart_Click");
+                MainProgram.Pump(() => Field<SimpleButton>(form, "simpleButtonStart").Enabled);
+                Assert.All(items, x => Assert.Equal(string.Empty, x.GetType().GetProperty("Errors").GetValue(x)));
+
+                // net 6000 - 318 - 66 in each run; the last run is the current one
+                foreach (var ll in laeufe)
+                    Assert.Equal(5616.00, Convert.ToDouble(Scalar("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_PersStelle = @s AND FK_LohnLauf = @l AND FK_Lohnart = 6500",
+                        new SqlParameter("@s", stelle), new SqlParameter("@l", ll))), 2);
+                Assert.Equal(laeufe.Last(), Lohnlauf.AktuellerKey);
+
+                // Restore: the results of these runs deleted, the run current before is current again
+                MainProgram.Click(form, "simpleButtonRestore_Click");
+                MainProgram.Click(form, "simpleButtonClose_Click");
+            });
+
+            Assert.Contains(laeufe, x => x != aktiv);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahr WHERE FK_PersStelle = @s", new SqlParameter("@s", stelle))));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            Lohnlauf.ResetAbrechnungsDatum();
+            Assert.Equal(aktiv, Lohnlauf.AktuellerKey);
+        }
+
+        [Fact]
         public void PaymentFileOfTheCalculatedMonthOnThePaymentsPage()
         {
             WageTypes();
