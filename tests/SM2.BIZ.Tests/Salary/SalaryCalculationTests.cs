@@ -200,6 +200,30 @@ namespace SM2.BIZ.Tests.Salary
         }
 
         [Fact]
+        public void SpecialRun_CalculatesOnlyTheWageTypesOfItsTemplate()
+        {
+            Run(new DateTime(2026, 1, 31));
+            _db.Execute("INSERT INTO sal_spezlohnlauftemplate (Name0, Bezeichnung0, Deleted) VALUES ('Stunden', 'Stunden', 0)");
+            var template = Convert.ToInt32(_db.Execute("SELECT MAX(Id) FROM sal_spezlohnlauftemplate"));
+            foreach (var loa in new[] { 1100, 5000, 5100, 6500 })
+                _db.Execute("INSERT INTO sal_spezlohnlauflohnartmapping (FKLohnlaufTemplate, FKLohnart, Insertdate) VALUES (@t, @l, '2026-01-01')",
+                    new SqlParameter("@t", template), new SqlParameter("@l", loa));
+            var spezial = _lohnlauf.CreateLL(new DateTime(2026, 1, 25));
+            spezial.fk_template = template;
+            var ll = _lohnlauf.AddSalaryCycle(spezial);
+            var stelle = Employee("SP1", 6000, 32.50, new DateTime(2020, 1, 1));
+            Stunden(stelle, ll, 20);
+
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter, ll));
+
+            // 20 h x 32.50 = 650; AHV 34.45; no monthly wage, no ALV (not in the template); net 615.55
+            Assert.Equal(0, Betrag(stelle, ll, 1000));
+            Assert.Equal(-34.45, Betrag(stelle, ll, 5100), 2);
+            Assert.Equal(0, Betrag(stelle, ll, 5200));
+            Assert.Equal(615.55, Betrag(stelle, ll, 6500), 2);
+        }
+
+        [Fact]
         public void RunData_SalarySheetRemarksOfTheRunDeleted_AlwaysShownOnesKept()
         {
             var ll = Run(new DateTime(2026, 1, 31));
