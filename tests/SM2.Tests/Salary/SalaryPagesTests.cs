@@ -51,6 +51,83 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
+        public void RunReset_OnTheSalaryCyclePage_EarlierRunActiveAgain_LaterResultsDeleted()
+        {
+            WageTypes();
+            var stelle = Employee("R1", 6000, 0);
+            var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
+            var lohnlauf = new Lohnlauf();
+            var januar = Lohnlauf.AktuellerKey;
+            if (lohnlauf.NextLL(januar) <= 0)
+                lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(lohnlauf.GetNextLLDate()));
+            var februar = lohnlauf.NextLL(januar);
+            var backup = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N") + ".bak");
+            try
+            {
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, januar));
+                lohnlauf.AktiviereLL(februar);
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, februar));
+                var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
+                MainProgram.Click(planning, "accordionControlElementLohnläufe_Click");
+                var page = (Control)planning.CurrentControl;
+                var runs = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewLL");
+                runs.FocusedRowHandle = runs.LocateByValue("key_Lohnlauf", januar);
+
+                // the warning confirmed, a backup asked for, the reset confirmed and its message answered
+                WhileDialog<Form>(() => MainProgram.Click(page, "barButtonItemLLReset_ItemClick"), form =>
+                {
+                    if (form is LLZurücksetzenDlg reset)
+                    {
+                        Field<CheckEdit>(reset, "checkEditDBBackupErstellen").Checked = true;
+                        Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(reset, "fileBrowserControlNoLabel1").InitialPath(backup);
+                        using (new MainProgram.Dialogs(DialogResult.OK))
+                            MainProgram.Click(reset, "simpleButtonOK_Click");
+                    }
+                    else
+                        form.DialogResult = DialogResult.OK;
+                });
+                planning.Close();
+
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+                Assert.Equal(januar, Lohnlauf.AktuellerKey);
+                Assert.True(System.IO.File.Exists(backup));
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahr WHERE FK_PersStelle = @s", new SqlParameter("@s", stelle))));
+            }
+            finally
+            {
+                lohnlauf.AktiviereLL(januar);
+                System.IO.File.Delete(backup);
+            }
+        }
+
+        [Fact]
+        public void RunDataDeleted_ResultsAndPreEntriesOfTheCurrentRun()
+        {
+            WageTypes();
+            var stelle = Employee("D1", 6000, 32.50);
+            var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
+            var key = Convert.ToInt32(Scalar("SELECT COALESCE(MAX(key_vorerfassung), 0) + 1 FROM sal_vorerfassung"));
+            Scalar("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit) VALUES (@k, 1, 1110, @s, @l, 10)",
+                new SqlParameter("@k", key), new SqlParameter("@s", stelle), new SqlParameter("@l", Lohnlauf.AktuellerKey));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, -1));
+            Assert.Equal(325, Betrag(stelle, 1110), 2);
+
+            // Processing > delete data: results and pre-entries ticked, the question answered Yes
+            WhileDialog<XtraFormDataLöschen>(() => MainProgram.Click(_program.Window, "accordionControlElementDataDelete_Click"), delete =>
+            {
+                Field<CheckEdit>(delete, "checkEditBerechnungen").Checked = true;
+                Field<CheckEdit>(delete, "checkEditVorerfassungen").Checked = true;
+                using (new MainProgram.Dialogs(DialogResult.Yes))
+                    MainProgram.Click(delete, "simpleButtonOk_Click");
+            });
+
+            MainProgram.Pump(() => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_vorerfassung WHERE fk_mastelle = @s", new SqlParameter("@s", stelle))) == 0);
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahr WHERE FK_LohnLauf = @l", new SqlParameter("@l", Lohnlauf.AktuellerKey))));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_vorerfassung WHERE fk_mastelle = @s", new SqlParameter("@s", stelle))));
+        }
+
+        [Fact]
         public void SpecialRunTemplateAddedWithItsWageTypes()
         {
             WageTypes();
@@ -200,8 +277,14 @@ namespace SM2.Tests.Salary
             var laeufe = new List<int>();
 
             // Extras > sequential calculation: the year chosen, its planned runs without results calculated in order
-            WhileDialog<SM2.Forms.SeqLLCalculation.SequentialLLCalculationForm>(() => MainProgram.Click(_program.Window, "barButtonItemExtrasSeqLL_ItemClick"), form =>
+            // (pages still open: the question whether to close them answered Yes)
+            WhileDialog<Form>(() => MainProgram.Click(_program.Window, "barButtonItemExtrasSeqLL_ItemClick"), form =>
             {
+                if (!(form is SM2.Forms.SeqLLCalculation.SequentialLLCalculationForm))
+                {
+                    form.DialogResult = DialogResult.Yes;
+                    return;
+                }
                 Field<ComboBoxEdit>(form, "comboBoxEditYears").SelectedItem = "2026";
                 MainProgram.Click(form, "comboBoxEditYears_SelectedValueChanged");
                 var items = ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewLL").DataSource).Cast<object>().ToList();
