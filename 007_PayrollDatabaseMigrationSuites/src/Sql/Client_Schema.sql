@@ -3197,7 +3197,8 @@ GO
 -- ==== end of pub ====
 
 
-INSERT INTO [dbo].[sal_version] ([DBVersion], [hashid]) VALUES (8.776, '');
+-- LohnartVersion: the version of the client's wage types, which the wage-type export writes into its package.
+INSERT INTO [dbo].[sal_version] ([DBVersion], [hashid], [LohnartVersion]) VALUES (8.776, '', 1);
 GO
 -- A new database has its addresses in street + house number already (ConfigKeys.MigrateStructuredAddressesKey).
 INSERT INTO [dbo].[sal_config] ([sal_config_id], [Key], [Value]) VALUES (1, N'MigrateStructuredAddressesKey', N'True');

@@ -16,7 +16,8 @@ namespace SM2.Tests.Accounting
     /// <summary>
     /// The main menu's imports and exports as the user runs them: banks from the bank master data service and places from
     /// the municipalities list (both at the addresses of the master database's settings, served by stubs/BankMasterServer
-    /// from a file the test writes); a faulty file is reported and imports nothing.
+    /// from a file the test writes); a faulty file is reported and imports nothing; employees, pre-entered data and wage types
+    /// from files the file dialogs are answered with.
     /// </summary>
     [Collection("main")]
     public class ImportExportTests : IDisposable
@@ -154,7 +155,7 @@ namespace SM2.Tests.Accounting
                 Field<TextEdit>(dialog, "textEditCsvDelimiter").Text = ";";
                 view.ClearSelection();
                 view.SelectRow(Enumerable.Range(0, view.DataRowCount).Single(i => ((Payroll.Model.PersBrowserStruct)view.GetRow(i)).PersNr == "EXP1"));
-                SaveFileAs(file, () => Field<DevExpress.XtraBars.BarButtonItem>(dialog, "barButtonItemExport").PerformClick());
+                FileDialog("Save", file, () => Field<DevExpress.XtraBars.BarButtonItem>(dialog, "barButtonItemExport").PerformClick());
                 dialog.Close();
             });
             var exported = File.ReadAllLines(file);
@@ -174,6 +175,41 @@ namespace SM2.Tests.Accounting
                 dialog.Close();
             });
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_mitarbeiter WHERE Name = 'Exportmuster' AND Vorname = 'Eva'")));
+        }
+
+        [Fact]
+        public void WageTypesExportedAndImportedAgain()
+        {
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 1777, Loa_Nr = "1777", Bezeichnung0 = "Schichtzulage", Bezeichnung1 = "Schichtzulage",
+                                               Bezeichnung2 = "Schichtzulage", Bezeichnung3 = "Schichtzulage", einheit = "", ansatz = "25" }, true);
+            var file = Path.Combine(_dir, "Lohnarten.zip");
+            var messages = new System.Collections.Generic.List<string>();
+
+            // Export menu: the wage type chosen in the list, saved as a wage-type archive.
+            WhileDialog<XtraFormLoaExport>(() => MainProgram.Click(_program.Window, "barButtonItemExportSalaryRules_ItemClick", null), dialog =>
+            {
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewExportLoa");
+                view.ClearSelection();
+                view.SelectRow(Enumerable.Range(0, view.DataRowCount).Single(i => ((sal_lohnarten)view.GetRow(i)).key.Key_Lohnart == 1777));
+                messages = FileDialog("Save", file, () => MainProgram.Click(dialog, "simpleButtonExport_Click"));
+                if (dialog.Visible)
+                    dialog.Close();
+            });
+            Assert.Equal(new[] { "Info" }, messages);
+            using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+            using (var reader = new StreamReader(zip.Entries.Single().Open()))
+                Assert.Equal("Schichtzulage", (string)Newtonsoft.Json.Linq.JObject.Parse(reader.ReadToEnd())["SalaryItems"].Single()["Bezeichnung0"]);
+
+            // The wage type deleted, then the archive read on the Import menu's page and its wage type saved again.
+            new Lohnart().Delete(1777);
+            WhileDialog<XtraFormLoaImport>(() => MainProgram.Click(_program.Window, "barButtonItemImportSalaryRules_ItemClick", null), dialog =>
+            {
+                FileDialog("Open", file, () => MainProgram.Click(dialog, "simpleButtonImport_Click"));
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewImportLoa").SelectAll();
+                MainProgram.Click(dialog, "simpleButtonSave_Click");
+                dialog.Close();
+            });
+            Assert.Equal("25", Scalar("SELECT ansatz FROM sal_lohnarten WHERE Key_Lohnart = 1777 AND bezeichnung0 = 'Schichtzulage'"));
         }
 
         [Fact]
@@ -204,25 +240,32 @@ namespace SM2.Tests.Accounting
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_vorerfassung WHERE ansatz = 99")));
         }
 
-        /// <summary>Runs the action that asks for a file to save (the file dialog) and answers it with the path.</summary>
-        private static void SaveFileAs(string path, System.Action save)
+        /// <summary>
+        /// Runs the action that asks for a file (the file dialog with its button Save or Open) and answers it with the path;
+        /// returns the captions of the message boxes that follow (answered OK).
+        /// </summary>
+        private static System.Collections.Generic.List<string> FileDialog(string button, string path, System.Action action)
         {
+            MainProgram.Dialogs messages = null;
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
                     var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Namespace == "System.Windows.Forms"
-                                                                                      && All(f).OfType<Button>().Any(x => x.Text.Replace("&", "") == "Save"));
+                                                                                      && All(f).OfType<Button>().Any(x => x.Text.Replace("&", "") == button));
                     if (dialog == null)
                         return;
                     timer.Stop();
                     var controls = All(dialog).ToList();
                     controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                    controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    controls.OfType<Button>().First(x => x.Text.Replace("&", "") == button).PerformClick();
+                    messages = new MainProgram.Dialogs(DialogResult.OK);
                 };
                 timer.Start();
-                save();
+                action();
             }
+            messages?.Dispose();
+            return messages?.Seen.Select(x => x.Caption).ToList() ?? new System.Collections.Generic.List<string>();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
