@@ -144,12 +144,47 @@ namespace SM2.Tests.Accounting
             Assert.Equal(("2200", "5000", Field(soll, "Val Nt")), (Field(haben, "Acc ID"), Field(haben, "C Acc"), Field(haben, "Val Nt")));
         }
 
-        /// <summary>The lines of the CSV file that an export page of the Export page writes (its file chosen in the CSV options dialog).</summary>
-        private string[] ExportPage(string element, string handler)
+        [Fact]
+        public void PersonalHistoryExportOfTheCalculatedMonthReadBack()
+        {
+            AssignedMonth();
+            var employees = new[] { "ACC1", "ACC2" }.Select(x => Convert.ToInt32(_program.Master.Client.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = @p",
+                new SqlParameter("@p", x)))).ToList();
+            // (the employee selector lists employees with a salutation)
+            _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET FK_Anrede = (SELECT MIN(key_anrede) FROM sal_anreden) WHERE PersNr IN ('ACC1', 'ACC2')");
+
+            // the two employees chosen in the selector, the run's month as period
+            var lines = ExportPage("accordionControlElementPersonalHistory_Click", "barButtonItemCSVExport_ItemClick", page =>
+            {
+                var selector = Field<SM2.UserControls.MitarbeiterSelectorMulti>(page, "mitarbeiterSelectorMulti1");
+                Field<DevExpress.XtraEditors.RadioGroup>(selector, "radioGroupFilter").SelectedIndex = 0; // all employees
+                MainProgram.Pump(() =>
+                {
+                    selector.SetSelected(employees);
+                    return selector.Selected.Count == employees.Count;
+                });
+                Field<DevExpress.XtraEditors.DateEdit>(page, "dateEditVon").EditValue = new DateTime(2026, 1, 1);
+                Field<DevExpress.XtraEditors.DateEdit>(page, "dateEditBis").EditValue = new DateTime(2026, 1, 31);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewPersonalHistoryExpData");
+                MainProgram.Pump(() => view.DataRowCount >= 2);
+            });
+
+            // one row per employee and salary field of the calculated run: the monthly salaries of salary field 1
+            Assert.Equal(2, lines.Length - 1);
+            Assert.Contains(lines, x => x.Contains("ACC1") && x.Contains("6000"));
+            Assert.Contains(lines, x => x.Contains("ACC2") && x.Contains("5000"));
+        }
+
+        /// <summary>
+        /// The lines of the CSV file that an export page of the Export page writes (its file chosen in the CSV options dialog),
+        /// after <paramref name="prepare"/> has made the page's choices.
+        /// </summary>
+        private string[] ExportPage(string element, string handler, Action<object> prepare = null)
         {
             var export = Open<SM2.Forms.Export.MainExportForm>("accordionControlElementExport_Click");
             MainProgram.Click(export, element);
             var page = export.CurrentControl;
+            prepare?.Invoke(page);
             var file = Path.Combine(Path.GetTempPath(), "export_" + Guid.NewGuid().ToString("N") + ".csv");
 
             WhileDialog<CommonsUI.Dialogs.CsvExportOptionsDialog>(() => MainProgram.Click(page, handler), dialog =>
@@ -158,7 +193,9 @@ namespace SM2.Tests.Accounting
                 Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditOpenFile").Checked = false;
                 MainProgram.Click(dialog, "simpleButtonOk_Click");
             });
-            export.Close();
+            // (a page whose choices were changed asks whether to save them: no)
+            using (new MainProgram.Dialogs(DialogResult.No))
+                export.Close();
             var lines = File.ReadAllLines(file);
             File.Delete(file);
             return lines;
