@@ -215,14 +215,11 @@ namespace Commons
         QSTBESTÄTIGUNG = 93,
         [LocalizedDescription("TypJahresAuswertung_PersonalKreditoren30Tage", typeof(Resources))]
         PersonalKreditoren30Tage = 94,
-        [LocalizedDescription("TypJahresAuswertung_kurzarbeitEntschaedigung", typeof(Resources))]
-        kurzarbeitEntschaedigung = 95,
-        [LocalizedDescription("TypJahresAuswertung_kurzarbeitNebenkosten", typeof(Resources))]
-        kurzarbeitNebenkosten = 96,
-        [LocalizedDescription("TypJahresAuswertung_kurzarbeitMinustage", typeof(Resources))]
-        kurzarbeitMinustage = 97,
 
         // Other names callers use for the same values.
-        AHV = AHV_Lohn, Bruttolohn_AHV_AVS_UV = AHV_Lohn, Bruttolohn_AHV_AVS = AHV_Basis, Bruttolohn_ALVZ = ALVZ_Lohn, Bruttolohn_UVG_ALV_KTG = ALV_Lohn, Nachzahlung_BVG_AHV = AHV_Frei, Nachzahlung_AHV_ALV_UV = ALV_Frei, UVG = UVG_Lohn, UVG_Zeit = UVG_Lohn, UVGZ = UVGZ_Lohn, UVGZ_Pflichtig = UVGZ_Lohn, KTG = KTG_Lohn, Ktg = KTG_Lohn, BVG = BVG_Lohn, Fak = FAK, QSTSteuerbarerLohn = QST_Lohn, SteuerbetragQST_QSKanton = QST_Beitrag, Quellensteuer = QST_Beitrag, JahresTotal = QST_SatzBest, _31QSTSB = QST_SatzBest, KTG_BETRAG = KTG_Beitrag, UVZ = UVGZ_Lohn, UVZ_BETRAG = UVGZ_Beitrag, QstTrans = QST_Lohn, QstEven = QST_SatzBest
+        AHV = AHV_Lohn, Bruttolohn_AHV_AVS_UV = AHV_Lohn, Bruttolohn_AHV_AVS = AHV_Basis, Bruttolohn_ALVZ = ALVZ_Lohn, Bruttolohn_UVG_ALV_KTG = ALV_Lohn, Nachzahlung_BVG_AHV = AHV_Frei, Nachzahlung_AHV_ALV_UV = ALV_Frei, UVG = UVG_Lohn, UVG_Zeit = UVG_Lohn, UVGZ = UVGZ_Lohn, UVGZ_Pflichtig = UVGZ_Lohn, KTG = KTG_Lohn, Ktg = KTG_Lohn, BVG = BVG_Lohn, Fak = FAK, QSTSteuerbarerLohn = QST_Lohn, SteuerbetragQST_QSKanton = QST_Beitrag, Quellensteuer = QST_Beitrag, JahresTotal = QST_SatzBest, _31QSTSB = QST_SatzBest, KTG_BETRAG = KTG_Beitrag, UVZ = UVGZ_Lohn, UVZ_BETRAG = UVGZ_Beitrag, QstTrans = QST_Lohn, QstEven = QST_SatzBest,
+        // the short-time work report (020 KAEntschädigungs) selects its rows by AHV, ALV_KA and KK_Versichert and reads them as these:
+        // the AHV wage (compensation basis), the ALV liability, an employee left out
+        kurzarbeitEntschaedigung = AHV_Lohn, kurzarbeitNebenkosten = ALV_KA, kurzarbeitMinustage = KK_Versichert
     }
 }

@@ -216,14 +216,17 @@ namespace SM2.BIZ.Tests.Reports
         }
 
         [Fact]
-        public void ShortTimeWorkReport_OfARunWithoutShortTimeWork_IsEmpty()
+        public void ShortTimeWorkReport_ListsEachEmployeeWithTheAhvWageOfTheRun()
         {
+            // the short-time work report reads the wage types by their yearly-evaluation type: AHV wage (5000), ALV liability
             var model = new ReportModel { ReportDataSource = ReportDataType.KurzarbeitEntschädigungV2 };
             var input = new KurzarbeitReportParams { LohnlaufKey = SalaryRunData.Run, MitarbeiterSelection = SalaryRunData.Employees, Language = Language.DE };
             var (tables, _) = _listAndLabels.GetDataProviderAsync(model, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
 
             Assert.Equal("KurzarbeitEntschädigungV2", tables.Single().RootTableName);
-            Assert.Empty(tables.Single().Rows.Cast<object>());
+            var rows = tables.Single().Rows.Cast<Payroll.DataAccess.Reports.DataProviders.KAEntschadigungs.Model.KurzarbeitEntry>().OrderBy(x => x.Name).ToList();
+            Assert.Equal(new[] { ("Huber", 5000.0), ("Meier", 6000.0) }, rows.Select(x => (x.Name, x.AHVLohnSumme)));
+            Assert.All(rows, x => Assert.False(x.ALVPflichtig));
         }
 
         [Fact]

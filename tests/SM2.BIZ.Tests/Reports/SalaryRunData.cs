@@ -16,6 +16,7 @@ namespace SM2.BIZ.Tests.Reports
         internal static void Insert(ClientDatabase db)
         {
             db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land) VALUES (N'8000', N'Zürich', N'ZH', N'CH'), (N'3000', N'Bern', N'BE', N'CH')");
+            db.Execute("UPDATE sal_firma SET strasse = N'Bahnhofstrasse 1', fk_plzortnr = 1");
             db.Execute("INSERT INTO sal_anreden (bezeichnung0, bezeichnung1, kuerzel, geschlecht) VALUES (N'Frau', N'Madame', N'F', N'W'), (N'Herr', N'Monsieur', N'H', N'M')");
             var frau = System.Convert.ToInt32(db.Execute("SELECT key_anrede FROM sal_anreden WHERE kuerzel = N'F'"));
             var herr = System.Convert.ToInt32(db.Execute("SELECT key_anrede FROM sal_anreden WHERE kuerzel = N'H'"));
