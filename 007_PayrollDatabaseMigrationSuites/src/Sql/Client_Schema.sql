@@ -2340,6 +2340,10 @@ GO
 
 
 -- ==== Tables and views of the reports (rep) ====
+-- The client's options row (sal_optionen, one row: Optionen.Data reads the first; the options page edits it): the ELM
+-- report dialogs read its address alignment (LALinks), so a new client starts with it.
+INSERT INTO [dbo].[sal_optionen] DEFAULT VALUES;
+GO
 -- The insurance coordination of a calculated salary position (sal_jahr): which insurance (fk_vers, VersTyp), code
 -- (Lohncode, with its history row fk_lchist) and whether it is the part above the ceiling (IsUeberschuss). The
 -- calculation writes it; the payroll account and the salary declaration read it.

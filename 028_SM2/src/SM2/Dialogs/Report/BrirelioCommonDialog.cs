@@ -66,7 +66,7 @@ namespace SM2.Dialogs.Report
         private readonly ReportBookmarksService _reportBookmarksService = Bootstrapper.GetInstance<ReportBookmarksService>();
         private readonly ReportDao _reportDao = Bootstrapper.GetInstance<ReportDao>();
         private readonly Stelle _stelleDao = Bootstrapper.GetInstance<Stelle>();
-        private readonly ILicenseManager _lizenzManager = Bootstrapper.GetInstance<ILicenseManager>();
+        private readonly LicenseCache _licenseCache = Bootstrapper.GetInstance<LicenseCache>();
         /// <summary>
         /// Report description handed in by the caller; its ReportDataSource picks both the Uart
         /// bitmask and the Viewgen report class, and its KeyReport picks the dialog title.
@@ -333,15 +333,15 @@ namespace SM2.Dialogs.Report
                         reportFile = System.IO.Path.Combine(Application.LocalUserAppDataPath, $"{reportType}_1.pdf");
                     }
                     // Alignment is Left when the LALinks option is set and Right otherwise. Demo
-                    // licences set HasSpecimen, and the built-in viewer is turned off because the
-                    // file is opened with the shell afterwards.
+                    // licences (and a client without one) set HasSpecimen, and the built-in viewer is
+                    // turned off because the file is opened with the shell afterwards.
                     var reportInfo = new TaxReportInfo
                     {
                         Alignment = Optionen.Data().LALinks ? Brirelio.Elm.Viewgen.Shared.Alignment.LEFT : Brirelio.Elm.Viewgen.Shared.Alignment.RIGHT,
                         OutputFilename = reportFile,
                         Language = ConvertLanguage(_ci),
                         Viewer = false,
-                        HasSpecimen = _lizenzManager.LicenseModel.Demo
+                        HasSpecimen = _licenseCache.License?.IsDemo ?? true
                     };
                     NotifyProgress(null, Resources.BrirelioReport_CreateReport_Report_s__generieren__);
                     // CreateReport returns null for report types it does not list, and calling
@@ -359,7 +359,7 @@ namespace SM2.Dialogs.Report
             }
             catch (Exception e)
             {
-                throw new ManagedException(String.Format(Resources.BrirelioReport_CreateReport_Fehler_beim_Report_generieren__0_, e.Message));
+                throw new ManagedException(String.Format(Resources.BrirelioReport_CreateReport_Fehler_beim_Report_generieren__0_, e.Message));;
             }
         }
 

@@ -98,11 +98,11 @@ namespace SM2.Dialogs.Report.brirelio
                     break;
 
                 case ReportDataType.Brirelio_UVGZ:
-                    returnValue = Convert.ToUInt32(BrirelioAuswahl.FAK);
+                    returnValue = Convert.ToUInt32(BrirelioAuswahl.UVGZ);
                     break;
 
                 case ReportDataType.Brirelio_NLA:
-                    returnValue = Convert.ToUInt32(BrirelioAuswahl.QST);
+                    returnValue = Convert.ToUInt32(BrirelioAuswahl.STEUER);
                     break;
 
                 case ReportDataType.Brirelio_KTG:
