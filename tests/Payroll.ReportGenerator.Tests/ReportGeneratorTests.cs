@@ -52,22 +52,25 @@ namespace Payroll.ReportGenerator.Tests
         }
 
         [Fact]
-        public void A_failing_report_is_stored_as_error_and_the_next_employee_still_gets_his_pdf()
+        public void A_failing_or_invalid_report_is_stored_as_error_and_the_next_employees_still_get_their_pdf()
         {
             var store = new FileReportStateStoreService(_folder);
             var period = new SalarySheetReportPeriod(7);
             var employees = new List<IEmployee>
             {
                 new Employee { Id = 1, PersNr = "1", LastName = "A", FirstName = "A" },
-                new Employee { Id = 2, PersNr = "2", LastName = "B", FirstName = "B" }
+                new Employee { Id = 2, PersNr = "2", LastName = "B", FirstName = "B" },
+                new Employee { Id = 3, PersNr = "3", LastName = "C", FirstName = "C" }
             };
 
-            new Impl.ReportGenerator(PwdService(), store, (options, empl) => empl.Id == 1 ? throw new InvalidOperationException("Keine Daten") : new BlankReport())
+            new Impl.ReportGenerator(PwdService(), store, (options, empl) => empl.Id == 1 ? throw new InvalidOperationException("Keine Daten") : empl.Id == 2 ? null : new BlankReport())
                 .GenerateReports(new ReportOptions { Period = period }, employees);
 
             Assert.Equal("Keine Daten", store.Get(1, period).Error);
             Assert.Null(store.Get(1, period).ReportData);
-            Assert.Equal(1, PdfReader.Open(new MemoryStream(store.Get(2, period).ReportData), PdfDocumentOpenMode.Import).PageCount);
+            // a report that its check refused (none made)
+            Assert.Equal(Commons.Properties.Resources.ReportGenerator_GenerateReports_Validierung_fehlgeschlagen, store.Get(2, period).Error);
+            Assert.Equal(1, PdfReader.Open(new MemoryStream(store.Get(3, period).ReportData), PdfDocumentOpenMode.Import).PageCount);
         }
     }
 }

@@ -59,7 +59,8 @@ namespace Payroll.ReportGenerator.Impl
                             ReportPeriod = options.Period,
                             Error = Commons.Properties.Resources.ReportGenerator_GenerateReports_Validierung_fehlgeschlagen
                         });
-                        return;
+                        i++;
+                        continue;
                     }
                     report.ExportToPdf(exportStream);
                     exportStream.Seek(0, SeekOrigin.Begin);
