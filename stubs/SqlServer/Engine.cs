@@ -366,7 +366,7 @@ public sealed partial class Session
                 if (c.Type == ColType.NVarChar && c.Length >= 0 && result.Rows.Any(x => x[i] is string s && s.Length > Math.Min(4000, Math.Max(c.Length, 1)))) c.Length = -1;
                 if (c.Type == ColType.VarBinary && c.Length >= 0 && result.Rows.Any(x => x[i] is byte[] b && b.Length > Math.Min(8000, Math.Max(c.Length, 1)))) c.Length = -1;
                 if (c.Type == ColType.DateTime && result.Rows.Any(x => x[i] is string s && s.Length >= 4 && string.CompareOrdinal(s, "1753") < 0)) c.Type = ColType.DateTime2;
-                c.Name = rw.ColumnNames.TryGetValue(name, out var shown) ? shown : name;
+                c.Name = rw.ColumnNames.TryGetValue(name, out var shown) ? shown : rw.SpelledColumns.TryGetValue(name, out var spelled) ? spelled : name;
                 result.Columns.Add(c);
             }
         }

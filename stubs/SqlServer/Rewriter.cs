@@ -12,6 +12,8 @@ public sealed class Rewriter
     public readonly HashSet<string> SysViews = new(StringComparer.OrdinalIgnoreCase);
     public readonly Dictionary<string, ColumnInfo> TypeHints = new();
     public readonly Dictionary<string, string> ColumnNames = new();
+    /// <summary>Unaliased plain columns of the select list as spelled there (SQL Server names the result column so; SQLite gives the table's spelling).</summary>
+    public readonly Dictionary<string, string> SpelledColumns = new(StringComparer.OrdinalIgnoreCase);
     public List<Token> Returning;
     /// <summary>SUM/MIN/MAX/AVG items of the select list: their type follows the declared type of the argument.</summary>
     public readonly List<(string key, string fn, List<Token> arg)> Aggregates = new();
@@ -416,6 +418,7 @@ public sealed class Rewriter
             if (hint != null && hint.Type == ColType.NVarChar && hint.Length == 1 && !expr[2].Text.Contains('(')) hint.Length = 30;
             if (hint != null) TypeHints[key] = hint;
             if (alias == null && !plainColumn) ColumnNames[key] = "";
+            else if (alias == null) SpelledColumns[key] = key;
         }
     }
 }

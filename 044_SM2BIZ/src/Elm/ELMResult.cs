@@ -110,6 +110,9 @@ namespace SM2.BIZ
             var institutions = declaration?.SalaryDeclaration?.Company?.Institutions;
             if (institutions == null)
                 return;
+            // an entries/exits declaration (EA) goes to the AHV, FAK and BVG institutions of its reports
+            if (((uint)uart & (uint)BrirelioAuswahl.EA) != 0)
+                uart |= (int)(BrirelioAuswahl.AHV | BrirelioAuswahl.FAK | BrirelioAuswahl.BVG);
 
             void Add(BrirelioAuswahl domain, string institutionId, string name)
             {

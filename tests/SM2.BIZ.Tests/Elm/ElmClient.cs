@@ -22,7 +22,7 @@ namespace SM2.BIZ.Tests.Elm
 
         private int Employee(string persNr, double monatslohn)
         {
-            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname) VALUES (1, @p, @p, 'Test')", new SqlParameter("@p", persNr));
+            _db.Execute("INSERT INTO sal_mitarbeiter (FK_Firma, PersNr, Name, Vorname, FK_Anrede) VALUES (1, @p, @p, 'Test', 2)", new SqlParameter("@p", persNr));
             var ma = Convert.ToInt32(_db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
             _db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
             var stelle = Convert.ToInt32(_db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
@@ -59,29 +59,32 @@ namespace SM2.BIZ.Tests.Elm
         // Two employees (E2 without AHV number) of a company with address and UID, their January 2026 calculated.
         public void CalculatedMonth()
         {
+            // what SharedDataRestorer's action undoes is set on each call; the employees and their month once
+            // the monthly wage (AHV-liable, the AHV wage of the declaration)
+            if (Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
+                new Lohnart().Save(new LoaStruct { Key_Lohnart = 1000, Bezeichnung0 = "Monatslohn", ansatz = "SALAER(1)" }, true);
+            _db.Execute("UPDATE sal_lohnarten SET b_pflichtahv = 1, TypJahresAuswertung = @t WHERE Key_Lohnart = 1000", new SqlParameter("@t", (int)TypJahresAuswertung.AHV));
+            if (Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_ortschaften WHERE plz = N'3000' AND GDENr = 351")) == 0)
+                _db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) VALUES (N'3000', N'Bern', N'BE', N'CH', 351)");
+            _db.Execute("UPDATE sal_firma SET UID = N'CHE-123.456.789', fk_plzortnr = (SELECT MAX(key_plzortnr) FROM sal_ortschaften WHERE plz = N'3000' AND GDENr = 351)");
+            // the AHV institution's numbers; BVG and UVG: no insurance (with the reason)
+            _db.Execute("UPDATE sal_versicherungen SET policenr = N'100.000', versNr1 = N'4711' WHERE key_versicherung = (SELECT MIN(key_versicherung) FROM sal_versicherungen)");
+            _db.Execute("UPDATE sal_versicherungen SET NoneReason0 = N'keine Versicherung' WHERE policenr IS NULL");
+            XpoDefault.Session.DropIdentityMap();
             if (Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_mitarbeiter WHERE PersNr = N'E1'")) > 0)
                 return;
             var lohnlauf = new Lohnlauf();
             var ll = lohnlauf.GetList().FirstOrDefault(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31))?.key_Lohnlauf
                      ?? lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, 1, 31)));
-            // the monthly wage (AHV-liable, the AHV wage of the declaration)
-            if (Convert.ToInt32(_db.Execute("SELECT COUNT(*) FROM sal_lohnarten WHERE Key_Lohnart = 1000")) == 0)
-                new Lohnart().Save(new LoaStruct { Key_Lohnart = 1000, Bezeichnung0 = "Monatslohn", ansatz = "SALAER(1)" }, true);
-            _db.Execute("UPDATE sal_lohnarten SET b_pflichtahv = 1, TypJahresAuswertung = @t WHERE Key_Lohnart = 1000", new SqlParameter("@t", (int)TypJahresAuswertung.AHV));
             var stellen = new[] { ("E1", 6000.0), ("E2", 4500.0) }.Select(x => Employee(x.Item1, x.Item2)).ToList();
             _db.Execute("UPDATE sal_mitarbeiter SET GebDatum = '1980-05-05' WHERE PersNr IN (N'E1', N'E2')");
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.1234.5678.97', Militaereinteilung = N'756.1234.5678.97' WHERE PersNr = N'E1'");
-            _db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) VALUES (N'3000', N'Bern', N'BE', N'CH', 351)");
-            _db.Execute("UPDATE sal_firma SET UID = N'CHE-123.456.789', fk_plzortnr = (SELECT MAX(key_plzortnr) FROM sal_ortschaften)");
             _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) "
                 + "SELECT m.key_mitarbeiter, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");
             _db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) SELECT N'1', N'Hauptsitz', MAX(key_plzortnr), 42 FROM sal_ortschaften");
             foreach (var stelle in stellen)
                 _db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) SELECT '2020-01-01', @s, MAX(BUR_ID) FROM sal_bur", new SqlParameter("@s", stelle));
             _db.Execute("UPDATE sal_xxmitarbeiterstelle SET Wochenstunden = 42 WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr IN (N'E1', N'E2'))");
-            // the AHV institution's numbers; BVG and UVG: no insurance (with the reason)
-            _db.Execute("UPDATE sal_versicherungen SET policenr = N'100.000', versNr1 = N'4711' WHERE key_versicherung = (SELECT MIN(key_versicherung) FROM sal_versicherungen)");
-            _db.Execute("UPDATE sal_versicherungen SET NoneReason0 = N'keine Versicherung' WHERE policenr IS NULL");
             // both employees have AHV code 1 of the company's AHV institution
             var vers = Convert.ToInt32(_db.Execute("SELECT MIN(key_versicherung) FROM sal_versicherungen"));
             XpoDefault.Session.DropIdentityMap();

@@ -8,7 +8,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using SM2.BIZ;
+using SM2.BIZ.Dao;
 using SM2.BIZ.Elm;
+using SM2.BIZ.Model;
 using SM2.BIZ.Tests.Elm;
 using SM2.Forms.ELM;
 using Xunit;
@@ -73,23 +75,8 @@ namespace SM2.Tests.Elm
         {
             client.CalculatedMonth();
             _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
-            var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            using (var distributor = new ElmDistributor.ElmDistributor(port, data))
+            using (var distributor = Distributor())
             {
-                distributor.Start();
-                // the transmitters as the program's settings (appSettings Elm.Transmitter.1.*) give them, naming the distributor
-                typeof(ElmTransmitterProvider).GetField("_transmitters", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ElmTransmitterProvider.Load(new Dictionary<string, string>
-                {
-                    ["Elm.Transmitter.1.Url"] = $"http://127.0.0.1:{port}/", ["Elm.Transmitter.1.ClientCertificate"] = Path.Combine(data, "client.pfx"),
-                    ["Elm.Transmitter.1.ClientCertificatePassword"] = ElmDistributor.TestCertificates.Password,
-                    ["Elm.Transmitter.1.ServiceCertificate"] = Path.Combine(data, "service.cer")
-                }));
-                Assert.Equal($"http://127.0.0.1:{port}/", new ElmTransmitterProvider().GetActive()?.Config.Url);
-
                 var elm = OpenElmWindow();
                 MainProgram.Click(elm, "accordionControlElementJahresmeldung_Click");
                 var wizard = (Control)elm.CurrentControl;
@@ -114,41 +101,143 @@ namespace SM2.Tests.Elm
                     sendPage.Model.Xml = new Payroll.Brirelio.ModelBuilder.BrireLioModelFactory(sendPage.Model.BrirelioXmlInputParams, typeof(ElmPagesTests).Assembly.Location).Build();
                 Assert.Contains("AHV-AVS-Salary", sendPage.Model.Xml);
 
-                var transmissions = new List<Form>();
-                using (var timer = new Timer { Interval = 200 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
-                        {
-                            if (!transmissions.Contains(form))
-                                transmissions.Add(form);
-                            // the send has ended when the dialog has the sent XML (empty after an error)
-                            if (form.GetXml() != null && Field<SimpleButton>(form, "simpleButtonClose").Enabled)
-                                form.Close();
-                        }
-                    };
-                    timer.Start();
-                    MainProgram.Click(sendPage, "simpleButtonSend_Click");
-                }
-
-                Assert.True(transmissions.Count == 1, "transmission dialogs: " + transmissions.Count);
+                var transmissions = Send(sendPage, "simpleButtonSend_Click");
+                Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
-                var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).GroupBy(x => x.Id).Select(x => x.First()).Single(x => x.DeclarationsId != null);
-                Assert.True(status.JobFinished);
-                Assert.Single(new ELMResult().GetElmResults(status));
-
                 // the response fetched on the responses page: the domain's result is stored as fetched
-                MainProgram.Click(elm, "accordionControlElementRückmeldungenAbholen_Click");
-                var responses = (Control)elm.CurrentControl;
-                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(responses, "gridViewELMRueckmeldung");
-                MainProgram.Pump(() => grid.RowCount > 0);
-                grid.FocusedRowHandle = 0;
-                MainProgram.Click(responses, "barButtonItemGetResult_ItemClick");
-                var result = new ELMResult().GetElmResults(status).Single();
-                Assert.True(result.Abgeholt, result.Status + " " + result.Warnungen);
-                Assert.Contains("2 person(s) received", result.Warnungen ?? "");
+                Assert.Contains("2 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
             }
+        }
+
+        /// <summary>The distributor stand-in on a free port, named by the transmitters as the program's settings (appSettings Elm.Transmitter.1.*) give them.</summary>
+        private static ElmDistributor.ElmDistributor Distributor()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var distributor = new ElmDistributor.ElmDistributor(port, data);
+            distributor.Start();
+            typeof(ElmTransmitterProvider).GetField("_transmitters", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, ElmTransmitterProvider.Load(new Dictionary<string, string>
+            {
+                ["Elm.Transmitter.1.Url"] = $"http://127.0.0.1:{port}/", ["Elm.Transmitter.1.ClientCertificate"] = Path.Combine(data, "client.pfx"),
+                ["Elm.Transmitter.1.ClientCertificatePassword"] = ElmDistributor.TestCertificates.Password,
+                ["Elm.Transmitter.1.ServiceCertificate"] = Path.Combine(data, "service.cer")
+            }));
+            Assert.Equal($"http://127.0.0.1:{port}/", new ElmTransmitterProvider().GetActive()?.Config.Url);
+            return distributor;
+        }
+
+        /// <summary>
+        /// Runs a page's send handler as a click runs it; the transmission dialog it opens is closed once the send has
+        /// ended (it has the sent XML, empty after an error). Returns the number of transmission dialogs seen.
+        /// </summary>
+        private static int Send(object page, string handler)
+        {
+            var transmissions = new List<Form>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
+                    {
+                        if (!transmissions.Contains(form))
+                            transmissions.Add(form);
+                        if (form.GetXml() != null && Field<SimpleButton>(form, "simpleButtonClose").Enabled)
+                            form.Close();
+                    }
+                };
+                timer.Start();
+                MainProgram.Click(page, handler);
+            }
+            return transmissions.Count;
+        }
+
+        /// <summary>
+        /// The schemas beside the running program, where the pages' own build looks for them (Application.ExecutablePath):
+        /// under the test runner that is the runner's folder, so they are put there for the test (removed afterwards).
+        /// </summary>
+        private static Action SchemasBesideTheProgram()
+        {
+            var target = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Validation");
+            if (Directory.Exists(target))
+                return () => { };
+            Directory.CreateDirectory(target);
+            foreach (var file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ElmPagesTests).Assembly.Location), "Validation")))
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            return () => Directory.Delete(target, true);
+        }
+
+        [Fact]
+        public void EntryDeclaration_SentFromTheEntriesExitsPage_AndItsResponseFetched()
+        {
+            var client = new ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            var schemas = SchemasBesideTheProgram();
+            try
+            {
+                client.CalculatedMonth();
+                EntryDeclaration();
+            }
+            finally
+            {
+                _program.Master.Client.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+                _program.Master.Client.Execute("DELETE FROM sal_ema");
+                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5020");
+                schemas();
+                restore();
+            }
+        }
+
+        private void EntryDeclaration()
+        {
+            var db = _program.Master.Client;
+            // E2 (with AHV number) entered on 5 January
+            db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            db.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2026-01-05' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+            // the FAK association's numbers (the FAK report's institution)
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'200.000', versNr1 = N'4712', NoneReason0 = NULL WHERE VersTyp = 5020");
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var e2 = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
+            using (var distributor = Distributor())
+            {
+                var elm = OpenElmWindow();
+                MainProgram.Click(elm, "accordionControlElementEma_Click");
+                var page = (EinAustrittForm)elm.CurrentControl;
+                // the AHV and FAK reports (E2 has no BVG: its BVG report is the validation's error)
+                Field<CheckEdit>(page, "checkEditAhv").Checked = Field<CheckEdit>(page, "checkEditFak").Checked = true;
+                Field<CheckEdit>(page, "checkEditBvg").Checked = false;
+                // the month's reports are prepared from the positions when the month is chosen
+                Field<DateEdit>(page, "dateEditSelector").DateTime = new DateTime(2026, 1, 31);
+                var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewPersonal");
+                MainProgram.Pump(() => grid.RowCount >= 2);
+                foreach (var row in Enumerable.Range(0, grid.RowCount).Where(x => ((EinAustrittForm.EmaPerson)grid.GetRow(x)).Ema.FkEmployeeId == e2))
+                    grid.SelectRow(row);
+
+                var transmissions = Send(page, "barButtonItemSend_ItemClick");
+                Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
+                Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
+                Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
+                Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3).Warnungen);
+            }
+        }
+
+        /// <summary>The latest sent declaration of the domain(s) is finished; its result fetched on the responses page is stored as fetched.</summary>
+        private static ElmResultModel FetchResponse(MainElmForm elm, int uart)
+        {
+            var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).Where(x => x.DeclarationsId != null && x.VersicherungsTyp == uart).OrderBy(x => x.Id).Last();
+            Assert.True(status.JobFinished);
+            var id = new ELMResult().GetElmResults(status).First().Id;
+            MainProgram.Click(elm, "accordionControlElementRückmeldungenAbholen_Click");
+            var responses = (Control)elm.CurrentControl;
+            var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(responses, "gridViewELMRueckmeldung");
+            MainProgram.Pump(() => grid.RowCount > 0);
+            grid.FocusedRowHandle = Enumerable.Range(0, grid.RowCount).Single(x => grid.GetRow(x) is ElmResultModel m && m.Id == id);
+            MainProgram.Click(responses, "barButtonItemGetResult_ItemClick");
+            var result = new ELMResult().GetElmResults(status).Single(x => x.Id == id);
+            Assert.True(result.Abgeholt, result.Status + " " + result.Warnungen);
+            return result;
         }
 
         private static void Press(SimpleButton button) =>
