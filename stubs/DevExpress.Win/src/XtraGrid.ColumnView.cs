@@ -175,11 +175,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- data ----
         protected override void OnGridControlChanged() { if (GridControl != null && GridControl.MainViewOrNull == null) GridControl.MainView = this; }
-        // the focused row object before a new data source (its row at the same handle is another row: focus changed)
-        private object _focusedBeforeDataSource;
         internal void SetDataSource(object ds)
         {
-            if (_focusedBeforeDataSource == null && IsValidRowHandle(_focused)) _focusedBeforeDataSource = GetRow(_focused);
             _rows = ListBinding.ToList(ds);
             _props = ListBinding.GetProperties(ds);
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumnsCore();
@@ -235,15 +232,7 @@ namespace DevExpress.XtraGrid.Views.Base
             Grid?.ShowView(this);
             int newFocus = focusedRow != null ? GetRowHandleOfRow(focusedRow) : InvalidRowHandle;
             if (newFocus == InvalidRowHandle && _handles.Count > 0) newFocus = Math.Max(0, Math.Min(_focused == InvalidRowHandle ? 0 : _focused, _handles.Count - 1));
-            var prevFocus = _focused;
             SetFocusedRow(newFocus, true);
-            var before = _focusedBeforeDataSource;
-            _focusedBeforeDataSource = null;
-            if (before != null && prevFocus == _focused && IsValidRowHandle(_focused) && !ReferenceEquals(before, GetRow(_focused)))
-            {
-                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(InvalidRowHandle, _focused));
-                FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(_focused, GetRow(_focused)));
-            }
             if (prevCount != _handles.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
         private int GetRowHandleOfRow(object row) { for (int h = 0; h < _handles.Count; h++) if (ReferenceEquals(_rows[_handles[h]], row) || Equals(_rows[_handles[h]], row)) return h; return InvalidRowHandle; }

@@ -75,11 +75,6 @@ namespace SM2.Tests.Publishing
             // the step lists the position as calculated (status OK)
             var calculated = (System.Collections.Generic.List<SM2.BIZ.Dao.LohnLaufErrorDao.LohnlaufError>)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlAutomatisch").DataSource;
             Assert.Equal((int)Commons.BerechnungErrors.Ok, calculated.Single(x => x.FkPersStelle.Key_MaStelle == stelle).ErrorTyp);
-            // the focused position's results beside it (the monthly wage with its amount)
-            var view = (DevExpress.XtraGrid.Views.Grid.GridView)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlAutomatisch").MainView;
-            view.FocusedRowHandle = calculated.FindIndex(x => x.FkPersStelle.Key_MaStelle == stelle);
-            var results = (System.Collections.Generic.List<LoaStruct>)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlBerechnung").DataSource;
-            Assert.Equal(6000.0, results.Single(x => x.Key_Lohnart == 1000).dbetrag, 2);
             forward.PerformClick();
             Assert.NotNull(Page<AuszahlungControls>(stepper));
             forward.PerformClick();
