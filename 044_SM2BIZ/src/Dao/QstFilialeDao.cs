@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Xpo;
+using Commons;
 using Payroll.Model.Impl;
 
 namespace SM2.BIZ.Dao
@@ -90,7 +91,9 @@ namespace SM2.BIZ.Dao
                 SslNr = row.SslNr,
                 CompanyCode = row.CompanyCode,
                 Company = row.Company,
-                Address = new Address { Street = row.Street, AdditionalText = row.AdditionalText, Locality = new Locality { Zip = row.Zip, Location = row.Location } },
+                // a branch lies in the canton of its withholding-tax insurance (sal_versicherungen.fk_kanton = Commons.Canton)
+                Address = new Address { Street = row.Street, AdditionalText = row.AdditionalText, Locality = new Locality { Zip = row.Zip, Location = row.Location,
+                    Canton = (Canton?)row.Session.GetObjectByKey<sal_versicherungen>(row.FkInsuranceId)?.fk_kanton } },
                 CreatedOn = row.CreatedOn,
                 UpdatedOn = row.UpdatedOn,
                 CreatedBy = row.CreatedBy,

@@ -79,8 +79,8 @@ namespace SM2.BIZ.Tests.Elm
             var stellen = new[] { ("E1", 6000.0), ("E2", 4500.0) }.Select(x => Employee(x.Item1, x.Item2)).ToList();
             _db.Execute("UPDATE sal_mitarbeiter SET GebDatum = '1980-05-05' WHERE PersNr IN (N'E1', N'E2')");
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.1234.5678.97', Militaereinteilung = N'756.1234.5678.97' WHERE PersNr = N'E1'");
-            _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) "
-                + "SELECT m.key_mitarbeiter, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");
+            _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, fk_adresstyp, strasse, HouseNr, fk_plzort, lohnblattadresse) "
+                + "SELECT m.key_mitarbeiter, 1, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");
             _db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) SELECT N'1', N'Hauptsitz', MAX(key_plzortnr), 42 FROM sal_ortschaften");
             foreach (var stelle in stellen)
                 _db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) SELECT '2020-01-01', @s, MAX(BUR_ID) FROM sal_bur", new SqlParameter("@s", stelle));

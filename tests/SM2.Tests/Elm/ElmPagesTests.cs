@@ -223,6 +223,83 @@ namespace SM2.Tests.Elm
             }
         }
 
+        [Fact]
+        public void MonthlyQstDeclaration_SentFromTheWizard_AndItsResponseFetched()
+        {
+            var client = new ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            var schemas = SchemasBesideTheProgram();
+            try
+            {
+                client.CalculatedMonth();
+                MonthlyQstDeclaration();
+            }
+            finally
+            {
+                _program.Master.Client.Execute("DELETE FROM sal_mitarbQstCodeHist WHERE FK_Mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
+                _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 0 WHERE PersNr = N'E2'");
+                _program.Master.Client.Execute("DELETE FROM sal_qstfiliale");
+                schemas();
+                restore();
+            }
+        }
+
+        private void MonthlyQstDeclaration()
+        {
+            var db = _program.Master.Client;
+            db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            var run = new Lohnlauf().GetList().Single(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
+            // the withholding-tax institution of Bern with its branch
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'300.000', versNr1 = N'4713', NoneReason0 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
+            var branch = db.Execute("INSERT INTO sal_qstfiliale (FkInsuranceId, SslNr, Company, Street, Zip, Location) OUTPUT INSERTED.Id "
+                + "SELECT key_versicherung, N'1', N'Hauptsitz', N'Bundesgasse 1', N'3000', N'Bern' FROM sal_versicherungen WHERE VersTyp = 5010 AND fk_kanton = 4");
+            db.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 1 WHERE PersNr = N'E2'");
+            // E2 liable to withholding tax in Bern (code A0N) in the month, as the employee's QST page stores it
+            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, fk_kanton, FK_qst, FK_Filiale) SELECT @r, key_mitarbeiter, "
+                + "(SELECT MAX(key_plzortnr) FROM sal_ortschaften WHERE plz = N'3000'), N'A0N', (SELECT key_kanton FROM sal_kantone WHERE Kanton_kurz = N'BE'), 1, @b FROM sal_mitarbeiter WHERE PersNr = N'E2'",
+                new System.Data.SqlClient.SqlParameter("@r", run), new System.Data.SqlClient.SqlParameter("@b", branch));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            using (var distributor = Distributor())
+            {
+                var elm = OpenElmWindow();
+                MainProgram.Click(elm, "accordionControlElementMonatlicheMeldungen_Click");
+                var wizard = (Control)elm.CurrentControl;
+                var content = wizard.Controls.Find("panelControlContent", true).Single();
+                var param = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.ParamInputPage>().Single();
+                Field<CommonsUI.UserControls.XtraUserControlLLDate>(param, "xtraUserControlLL1").SetValueAsInt(run);
+                Field<CheckEdit>(param, "checkEditQst").Checked = true;
+                // the other employees of the shared client are left out
+                Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
+                Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(new Mitarbeiter().AllePersonenData()
+                    .Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList());
+                // the declaration is built when the send page opens; the program's validation errors would show in its error list
+                var errors = new List<string>();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (o, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                        {
+                            var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
+                            errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
+                            f.Close();
+                        }
+                    };
+                    timer.Start();
+                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                    MainProgram.Pump(() => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml)) || errors.Count > 0);
+                }
+                Assert.Empty(errors);
+                var sendPage = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Single();
+                Assert.Contains("TaxAtSourceSalary institutionIDRef=\"#QST-BE-1\"", sendPage.Model.Xml);
+                var transmissions = Send(sendPage, "simpleButtonSend_Click_1");
+                Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
+                Assert.Single(distributor.Declarations);
+                FetchResponse(elm, (int)Commons.BrirelioAuswahl.QST);
+            }
+        }
+
         /// <summary>The latest sent declaration of the domain(s) is finished; its result fetched on the responses page is stored as fetched.</summary>
         private static ElmResultModel FetchResponse(MainElmForm elm, int uart)
         {
