@@ -186,7 +186,9 @@ namespace Payroll.Brirelio.ModelBuilder
                     return EducationType.Item12; // none
             }
 
-            return null;
+            // the levels the statistics page stores (doctorate ... mandatorySchoolOnly) go by their names
+            var name = ausbildung.Value.ToString();
+            return Enum.IsDefined(typeof(EducationType), name) ? (EducationType)Enum.Parse(typeof(EducationType), name) : (EducationType?)null;
         }
 
         public static EmploymentHourlyContractType? ConvertHourlyContractType(int? type)
@@ -292,6 +294,9 @@ namespace Payroll.Brirelio.ModelBuilder
                     return PositionType.HomeWorker;
                 case BeruflicheStellungType.AngestellterImmobilienmakler:
                     return PositionType.Makoklerangestellter;
+                // the cadre levels the statistics page stores go by their names
+                case var cadre when Enum.IsDefined(typeof(PositionType), cadre.ToString()):
+                    return (PositionType)Enum.Parse(typeof(PositionType), cadre.ToString());
                 default:
                     throw new ArgumentOutOfRangeException(nameof(sort), sort, null);
             }

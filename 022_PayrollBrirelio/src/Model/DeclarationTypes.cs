@@ -500,6 +500,10 @@ namespace Payroll.Brirelio.Model
         [XmlEnum("10")] Item10 = 10,
         [XmlEnum("11")] Item11 = 11,
         [XmlEnum("12")] Item12 = 12,
+        // the education levels the position's statistics page stores (Commons.AusbildungType), by their names
+        doctorate = 13, universityMaster, universityBachelor, higherEducationMaster, higherEducationBachelor, higherVocEducation,
+        higherVocEducationMaster, higherVocEducationBachelor, teacherCertificate, universityEntranceCertificate, vocEducationCompl,
+        enterpriseEducation, mandatorySchoolOnly,
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]
@@ -849,6 +853,8 @@ namespace Payroll.Brirelio.Model
         [XmlEnum("Learner")] Learner,
         [XmlEnum("HomeWorker")] HomeWorker,
         [XmlEnum("Makoklerangestellter")] Makoklerangestellter,
+        // the positions the position's statistics page stores (Commons.BeruflicheStellungType), by their names
+        highestCadre, middleCadre, lowerCadre, lowestCadre, noCadre,
     }
 
     [Serializable, XmlType(Namespace = Ns.Declaration)]

@@ -108,11 +108,11 @@ namespace SM2.BIZ.Tests.Elm
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
             _db.Execute("UPDATE sal_firma SET Lohnvereinbarung = 1");
             _db.Execute("DELETE FROM sal_stellestat");
-            // education A (university), position: employee (Angestellte)
+            // education and position as the position's statistics page stores them
             _db.Execute("INSERT INTO sal_stellestat (Bezeichnung0, Bezeichnung1, Bezeichnung2, Bezeichnung3, fk_Stelle_Key, Lohnvereinbarung, Lohnart, Ausbildung, "
                 + "BeruflicheStellung, Vertragsart, Monatslohn, P_13Monatslohn, P_14Monatslohn, Stdlohn, FeiertagsEntsch, FerienVergütung, WeitereLohnbestandsteile, "
                 + "VerliehenesPersonal, StammPersonal) SELECT N'Sachbearbeiter', N'Employé', N'Impiegato', N'Clerk', Key_MaStelle, 1, 1, @a, @p, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1 FROM sal_xxmitarbeiterstelle",
-                new SqlParameter("@a", (int)AusbildungType.A), new SqlParameter("@p", (int)BeruflicheStellungType.Angestellte));
+                new SqlParameter("@a", (int)AusbildungType.universityMaster), new SqlParameter("@p", (int)BeruflicheStellungType.noCadre));
             XpoDefault.Session.DropIdentityMap();
         }
     }

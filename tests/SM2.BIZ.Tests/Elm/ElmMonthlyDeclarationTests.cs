@@ -41,6 +41,8 @@ namespace SM2.BIZ.Tests.Elm
             var declaration = new Utils20200220().GetType<DeclareSalaryRequest>(xml);
             Assert.Equal(new[] { "E1", "E2" }, declaration.SalaryDeclaration.Company.Staff.Select(x => x.Particulars.EmployeeNumber).OrderBy(x => x));
             Assert.All(declaration.SalaryDeclaration.Company.Staff, x => Assert.NotNull(x.StatisticSalaries));
+            Assert.Contains(">universityMaster<", xml);
+            Assert.Contains(">noCadre<", xml);
 
             var data = Path.Combine(Path.GetTempPath(), "elm-distributor-" + Guid.NewGuid().ToString("N"));
             var listener = new TcpListener(IPAddress.Loopback, 0);

@@ -136,10 +136,17 @@ namespace SM2.Tests.Elm
         private static int Send(object page, string handler)
         {
             var transmissions = new List<Form>();
+            var errorLogs = 0;
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    // the program's validation errors (a declaration that is not sent) end the send
+                    foreach (var log in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                    {
+                        errorLogs++;
+                        log.Close();
+                    }
                     foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
                     {
                         if (!transmissions.Contains(form))
@@ -151,6 +158,7 @@ namespace SM2.Tests.Elm
                 timer.Start();
                 MainProgram.Click(page, handler);
             }
+            Assert.Equal(0, errorLogs);
             return transmissions.Count;
         }
 
@@ -183,7 +191,7 @@ namespace SM2.Tests.Elm
             finally
             {
                 _program.Master.Client.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-                _program.Master.Client.Execute("DELETE FROM sal_ema");
+                _program.Master.Client.Execute("DELETE FROM sal_ema WHERE FkEmployeeId IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
                 _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5020");
                 schemas();
                 restore();
@@ -208,17 +216,21 @@ namespace SM2.Tests.Elm
                 // the AHV and FAK reports (E2 has no BVG: its BVG report is the validation's error)
                 Field<CheckEdit>(page, "checkEditAhv").Checked = Field<CheckEdit>(page, "checkEditFak").Checked = true;
                 Field<CheckEdit>(page, "checkEditBvg").Checked = false;
-                // the month's reports are prepared from the positions when the month is chosen
+                // the month's reports are prepared from the positions when the month is chosen; a month that has reports
+                // already (of other employees) gets the missing ones with "Merge Emas"
                 Field<DateEdit>(page, "dateEditSelector").DateTime = new DateTime(2026, 1, 31);
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewPersonal");
-                MainProgram.Pump(() => grid.RowCount >= 2);
-                foreach (var row in Enumerable.Range(0, grid.RowCount).Where(x => ((EinAustrittForm.EmaPerson)grid.GetRow(x)).Ema.FkEmployeeId == e2))
+                bool OfE2(int row) => ((EinAustrittForm.EmaPerson)grid.GetRow(row)).Ema.FkEmployeeId == e2;
+                MainProgram.Click(page, "barButtonItemMergeEmas_ItemClick");
+                MainProgram.Pump(() => Enumerable.Range(0, grid.RowCount).Count(OfE2) >= 2);
+                grid.ClearSelection();
+                foreach (var row in Enumerable.Range(0, grid.RowCount).Where(OfE2))
                     grid.SelectRow(row);
 
                 var transmissions = Send(page, "barButtonItemSend_ItemClick");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
-                Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.FkEmployeeId == e2 && x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
                 Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3).Warnungen);
             }
         }
