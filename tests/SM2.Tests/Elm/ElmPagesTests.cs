@@ -136,16 +136,17 @@ namespace SM2.Tests.Elm
         private static int Send(object page, string handler)
         {
             var transmissions = new List<Form>();
-            var errorLogs = 0;
+            var errorLogs = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    // the program's validation errors (a declaration that is not sent) end the send
-                    foreach (var log in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                    // any other window the send opens (validation errors, messages) fails the test instead of waiting
+                    foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is ElmTransmissionForm) && known.Add(f)).ToList())
                     {
-                        errorLogs++;
-                        log.Close();
+                        errorLogs.Add(other.GetType().Name + " " + other.Text);
+                        other.DialogResult = DialogResult.OK;
                     }
                     foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
                     {
@@ -158,7 +159,7 @@ namespace SM2.Tests.Elm
                 timer.Start();
                 MainProgram.Click(page, handler);
             }
-            Assert.Equal(0, errorLogs);
+            Assert.Empty(errorLogs);
             return transmissions.Count;
         }
 
