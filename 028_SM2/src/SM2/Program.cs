@@ -58,6 +58,11 @@ namespace SM2
                         loginForm.PasswordText = pwd as string;
                     }
 
+                    if (_parameters.TryGetValue(InputParameters.MASTERDB, out var masterDb))
+                    {
+                        loginForm.MasterDatabaseText = masterDb as string;
+                    }
+
                     if (loginForm.ShowDialog() != DialogResult.OK)
                     {
                         return;

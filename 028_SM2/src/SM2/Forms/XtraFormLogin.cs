@@ -48,6 +48,9 @@ namespace SM2.Forms
             set => this.textEditPW.Text = value;
         }
 
+        /// <summary>The master-DB server given on the command line (restart with another client); it is preselected.</summary>
+        public string MasterDatabaseText { get; set; }
+
         public IUserAuthContext AuthContext { get; private set; }
 
         public Credentials Credentials { get; private set; }
@@ -65,6 +68,10 @@ namespace SM2.Forms
 
             // The master-DB servers of the saved logins and those the admin program knows on this machine.
             var masterServers = _credentialList.Select(x => x.MasterDatabase).Union(_credentialsService.GetMasterServers()).Distinct().ToList();
+            if (!string.IsNullOrEmpty(MasterDatabaseText) && !masterServers.Contains(MasterDatabaseText))
+            {
+                masterServers.Add(MasterDatabaseText);
+            }
             if (masterServers.IsNotNullOrEmpty())
             {
                 lookUpEditMdb.Properties.DataSource = masterServers;
@@ -78,6 +85,10 @@ namespace SM2.Forms
             {
                 LoginText = login;
                 PasswordText = password;
+            }
+            if (!string.IsNullOrEmpty(MasterDatabaseText))
+            {
+                lookUpEditMdb.EditValue = MasterDatabaseText;
             }
         }
 
