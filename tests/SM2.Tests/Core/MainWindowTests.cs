@@ -33,6 +33,37 @@ namespace SM2.Tests.Core
             Assert.False(window.IsDisposed);
         }
 
+        [Fact]
+        public void ExtrasBackupWritesTheClientDatabaseToTheChosenFile()
+        {
+            var window = _program.Window;
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Sicherung-" + System.Guid.NewGuid().ToString("N") + ".bak");
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            // the save dialog answered as the user answers it: the file name typed, Save pressed
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && !before.Contains(f));
+                    if (dialog == null)
+                        return;
+                    timer.Stop();
+                    All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                MainProgram.Click(window, "barButtonItemExtrasBackup_ItemClick");
+            }
+            MainProgram.Pump(() => System.IO.File.Exists(file));
+            Assert.True(new System.IO.FileInfo(file).Length > 0);
+            foreach (var note in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                note.Close();
+            System.IO.File.Delete(file);
+        }
+
+        private static IEnumerable<Control> All(Control root) =>
+            root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
         [Theory]
         [InlineData("accordionControlElementPrerecordedData_Click", "VorerfassungTabelleForm")]
         [InlineData("accordionControlElementCalculation_Click", "LohnerstellungForm")]
