@@ -9,7 +9,8 @@ namespace SM2.BIZ.Manager
     /// <summary>
     /// Die Abzugsarten (Versicherungs-Items), die einem Mitarbeiter für eine Versicherung angeboten werden: die Lohncodes
     /// der Gruppe (sal_lohncodes mit fk_lohncode = Art) als Items des Typs der Versicherung, mit ihrem Lohncode-Schlüssel;
-    /// bei der UVG je Betriebsteil der aktuellen Zeitachse.
+    /// bei der UVG je Betriebsteil der aktuellen Zeitachse. UVGZ, KTG und BVG bieten die Zeilen ihrer Abzugstabelle
+    /// (sal_dynahv), die PK die ihrer Plantabelle (sal_dynpk) der aktuellen Zeitachse an, je mit dem Schlüssel der Zeile.
     /// </summary>
     public class VersicherungItemManager
     {
@@ -23,6 +24,28 @@ namespace SM2.BIZ.Manager
             }
 
             var typ = (LohncodePerson)(versicherung.VersTyp ?? (int)lohncode);
+            switch (typ)
+            {
+                case LohncodePerson.UVGZ1:
+                case LohncodePerson.UVGZ2:
+                case LohncodePerson.KTG1:
+                case LohncodePerson.KTG2:
+                case LohncodePerson.BVG:
+                case LohncodePerson.BVG2:
+                    return DynAHV.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(r =>
+                    {
+                        var item = CreateItem(typ, versId, r.Zeile, r.Code, r.Bezeichnung0, r.Bezeichnung1, r.Bezeichnung2, r.Bezeichnung3);
+                        item.Archiviert = r.Archived;
+                        return (Data.IVersicherungItem)item.FkDynAhv(r.Key_dynahv).LohnCodeKey(new LohnCodeKey((int)lohncode, r.Zeile));
+                    }).ToList();
+                case LohncodePerson.PK:
+                    return DynPK.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(r =>
+                    {
+                        var item = CreateItem(typ, versId, r.Zeile, r.Code, r.Bezeichnung0, r.Bezeichnung1, r.Bezeichnung2, r.Bezeichnung3);
+                        item.Archiviert = r.Archived;
+                        return (Data.IVersicherungItem)item.FkDynPk(r.Key_dynpk).LohnCodeKey(new LohnCodeKey((int)lohncode, r.Zeile));
+                    }).ToList();
+            }
             var lohncodes = session.Query<sal_lohncodes>().ToList()
                 .Where(x => x.key.fk_lohncode == (int)lohncode)
                 .OrderBy(x => x.key.lohncodenr)
@@ -32,32 +55,33 @@ namespace SM2.BIZ.Manager
                 ? DynSUVA.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(x => x.Code).ToList()
                 : new List<string> { string.Empty };
             return betriebsteile
-                .SelectMany(b => lohncodes.Select(x => (Data.IVersicherungItem)CreateItem(typ, versId, x, b).LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr))))
+                .SelectMany(b => lohncodes.Select(x => (Data.IVersicherungItem)CreateItem(typ, versId, x.key.lohncodenr, b == string.Empty ? x.key.lohncodenr.ToString() : b, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3)
+                    .LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr))))
                 .ToList();
         }
 
-        private static Data.VersicherungItemBase CreateItem(LohncodePerson typ, int versId, sal_lohncodes lc, string betriebsteil)
+        /// <summary>Das Item des Typs: Nummer (Zeile) und Code (UVG: der Betriebsteil, dem die Nummer - 1 angehängt wird).</summary>
+        private static Data.VersicherungItemBase CreateItem(LohncodePerson typ, int versId, int nr, string code, string b0, string b1, string b2, string b3)
         {
-            var nr = lc.key.lohncodenr;
             switch (typ)
             {
                 case LohncodePerson.AHV:
-                    return new Data.AHVVersItem(versId, nr, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.AHVVersItem(versId, nr, b0, b1, b2, b3);
                 case LohncodePerson.NBU:
                 case LohncodePerson.SUVA:
-                    return new Data.NBUVersItem(versId, nr, betriebsteil, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.NBUVersItem(versId, nr, code, b0, b1, b2, b3);
                 case LohncodePerson.UVGZ1:
                 case LohncodePerson.UVGZ2:
-                    return new Data.UVGZVersItem(versId, nr, nr.ToString(), lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.UVGZVersItem(versId, nr, code, b0, b1, b2, b3);
                 case LohncodePerson.KTG1:
                 case LohncodePerson.KTG2:
-                    return new Data.KTGVersItem(versId, nr, nr.ToString(), lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.KTGVersItem(versId, nr, code, b0, b1, b2, b3);
                 case LohncodePerson.PK:
-                    return new Data.PKVersItem(versId, nr.ToString(), nr, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.PKVersItem(versId, code, nr, b0, b1, b2, b3);
                 case LohncodePerson.KK:
-                    return new Data.KKVersItem(versId, nr, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.KKVersItem(versId, nr, b0, b1, b2, b3);
                 default:
-                    return new Data.BVGVersItem(versId, nr.ToString(), nr, lc.Bezeichnung0, lc.Bezeichnung1, lc.Bezeichnung2, lc.Bezeichnung3);
+                    return new Data.BVGVersItem(versId, code, nr, b0, b1, b2, b3);
             }
         }
 

@@ -67,5 +67,21 @@ namespace SM2.BIZ.Tests.Employees
             Assert.Equal(new DateTime(2026, 5, 1), rows[0].Von);
             Assert.Equal(bur, rows[0].fk_bur.BUR_ID);
         }
+
+        [Fact]
+        public void UvgzAndPkCodesAreTheRowsOfTheirRateTablesOfTheCurrentTimeLine()
+        {
+            int Versicherung(string kuerzel) => Convert.ToInt32(_db.Execute("SELECT key_versicherung FROM sal_versicherungen WHERE kuerzel = @k", new SqlParameter("@k", kuerzel)));
+            int Hist(string kuerzel) => VersicherungsHistory.GetActualData(Versicherung(kuerzel), Lohnlauf.Abrechnungsdatum).key_versicherungshist;
+            var uvgz = Convert.ToInt32(_db.Execute("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Bezeichnung0) OUTPUT INSERTED.Key_dynahv VALUES (@h, 1, N'A1', N'Kader')",
+                new SqlParameter("@h", Hist("UVGZ"))));
+            _db.Execute("INSERT INTO sal_dynpk (fk_versichhist, Zeile, Code, Bezeichnung0) VALUES (@h, 2, N'P1', N'Plan 1')", new SqlParameter("@h", Hist("PK")));
+            var manager = new Manager.VersicherungItemManager();
+
+            var item = Assert.Single(manager.GetVersicherungItems(Versicherung("UVGZ"), LohncodePerson.UVGZ1));
+            Assert.Equal(("A1", 1, (int?)uvgz, "Kader"), (item.Code, item.Zeile, item.GetFkDynAhv(), item.Bezeichnung0));
+            var plan = Assert.Single(manager.GetVersicherungItems(Versicherung("PK"), LohncodePerson.PK));
+            Assert.Equal(("P1", 2), (plan.Code, plan.Zeile));
+        }
     }
 }
