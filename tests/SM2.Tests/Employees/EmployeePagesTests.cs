@@ -49,7 +49,8 @@ namespace SM2.Tests.Employees
             MainProgram.Click(zivilstand, "ZivilstandSelector_Load");
             zivilstand.Selected = Zivilstand.Ledig;
             Field<DateEdit>(form, "dateEditZivilStandGueltigAb").DateTime = new DateTime(1990, 5, 5);
-            Field<DateEdit>(form, "dateEditEintritt").DateTime = new DateTime(2026, 1, 1);
+            // entered before the current run's month: the ELM entry reports of January (other tests) stay the other employees'
+            Field<DateEdit>(form, "dateEditEintritt").DateTime = new DateTime(2024, 1, 1);
             var plzOrt = Field<XtraUserControlPLZOrt2>(form, "xtraUserControlPLZOrt1");
             MainProgram.Click(plzOrt, "XtraUserControlPLZOrt2_Load");
             plzOrt.SetValue(place);
@@ -62,7 +63,7 @@ namespace SM2.Tests.Employees
             MainProgram.Pump(() => form.NeuerPersKey > 0 && Insert("SELECT COUNT(*) FROM sal_burstelle WHERE fk_bur = @b", new SqlParameter("@b", bur)) > 0);
 
             Assert.True(Field<SimpleButton>(form, "simpleButtonApply").SuperTip == null, string.Join("; ", ErrorTexts(form)));
-            Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m AND FK_Stelle = @s AND Stelle_Eintritt = '2026-01-01'",
+            Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m AND FK_Stelle = @s AND Stelle_Eintritt = '2024-01-01'",
                 new SqlParameter("@m", form.NeuerPersKey), new SqlParameter("@s", title)));
             MainProgram.Click(window, "accordionControlElementEmployee_Click");
             MainProgram.Pump(() => Application.OpenForms.OfType<PersonalSearchForm>().Any());
