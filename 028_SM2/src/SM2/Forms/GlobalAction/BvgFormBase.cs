@@ -274,7 +274,7 @@ namespace SM2.Forms.GlobalAction
             var onlyItem = GetItemIfIsTheOnlyOne(filteredAbzugsArtItems);
             if (onlyItem != null)
             {
-                lookUpEditAbzugsart.EditValue = onlyItem.Zeile;
+                lookUpEditAbzugsart.EditValue = onlyItem;
             }
 
             UpdateExecuteButtonState();
