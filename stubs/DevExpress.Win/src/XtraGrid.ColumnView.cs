@@ -303,7 +303,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var row = listIndex >= 0 && listIndex < _rows.Count ? _rows[listIndex] : null;
             if (c.UnboundType != UnboundColumnType.Bound || (CustomUnboundColumnData != null && _props.Find((c.FieldName ?? "").Split('.')[0], false) == null && !(row is IDictionary)))
             {
-                var e = new CustomColumnDataEventArgs(c, listIndex, row, null, true);
+                // an unbound expression that names one field ("[Checked]") hands the handler that field's value
+                var field = System.Text.RegularExpressions.Regex.Match(c.UnboundExpression ?? "", @"^\s*\[(\w+)\]\s*$");
+                var e = new CustomColumnDataEventArgs(c, listIndex, row, field.Success && row != null ? ListBinding.GetValue(row, field.Groups[1].Value) : null, true);
                 CustomUnboundColumnData?.Invoke(this, e);
                 return e.Value;
             }
