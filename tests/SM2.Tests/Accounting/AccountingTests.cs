@@ -41,10 +41,20 @@ namespace SM2.Tests.Accounting
                 return _assigned;
             var ll = CalculatedMonth(out var stellen);
 
-            // ReWe page: the standard chart of accounts for the run, then the accounts of the wage types.
+            // ReWe page: the standard chart of accounts for the run, a cost centre, then the accounts of the wage types.
             var rewe = Open<MainReWeForm>("accordionControlElementFA_Click");
             MainProgram.Click(rewe, "accordionControlElementFibuSIcht_Click");
             MainProgram.Click(rewe.CurrentControl, "barButtonItemStandard_ItemClick");
+            MainProgram.Click(rewe, "accordionControlElementKstStelleSicht_Click");
+            var kostenstellen = rewe.CurrentControl;
+            WhileDialog<FibuKostenstelleEditDialog>(() => Field<BarButtonItem>(kostenstellen, "barButtonItemAdd").PerformClick(), dialog =>
+            {
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditFibuKstNr").Text = "K100";
+                Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditEndStufe").Checked = true;
+                Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBezeichnung").MultiLanguageItem =
+                    new CommonsUI.UIModel.MultiLanguageItem("Description").Add(Commons.Language.German, "Verwaltung");
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
             MainProgram.Click(rewe, "accordionControlElementLohnarten_Click");
             var lohnarten = rewe.CurrentControl;
             foreach (var (loa, soll, haben) in new[] { (1090, "5000", "2200"), (6500, "2200", "1020") })
@@ -57,6 +67,19 @@ namespace SM2.Tests.Accounting
                     MainProgram.Click(dialog, "simpleButtonApply_Click");
                 });
             }
+
+            // Ind. Buchungskreis: the first employee's position goes wholly to the cost centre.
+            MainProgram.Click(rewe, "accordionControlElementIndBuchungskreis_Click");
+            var verteilung = rewe.CurrentControl;
+            var stelle = Field<DevExpress.XtraEditors.LookUpEdit>(verteilung, "lookUpEditStelle");
+            stelle.EditValue = ((IEnumerable<FibuConfigStelle.StelleItem>)stelle.Properties.DataSource).Single(x => x.Key_MaStelle == stellen[0]);
+            WhileDialog<IndBuchungskreiseEditDlg>(() => Field<BarButtonItem>(verteilung, "barButtonItemAdd").PerformClick(), dialog =>
+            {
+                Field<DevExpress.XtraEditors.LookUpEdit>(dialog, "lookUpEditKostenstelle").EditValue =
+                    Field<List<SM2.UIModel.KostenstelleModel>>(dialog, "_kostenstelleList").Single(x => x.kstnr.Trim() == "K100");
+                Field<DevExpress.XtraEditors.SpinEdit>(dialog, "spinEditVerteilung").EditValue = 100m;
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
             rewe.Close();
 
             // Accounting page: the run's chart gets its clearing account, then Kontieren.
@@ -73,6 +96,8 @@ namespace SM2.Tests.Accounting
             var salaries = Bookings(ll, 1090).Where(x => stellen.Contains(x.FK_PersStelle)).ToList();
             Assert.Equal(new[] { 5000.0, 6000.0 }, salaries.Select(x => x.Betrag).OrderBy(x => x));
             Assert.All(salaries, x => Assert.Equal((Konto(ll, "5000"), Konto(ll, "2200")), (x.FK_FibuSoll, x.FK_FibuHaben)));
+            var kst = new Kostenstelle().Data(null, ll).Single(x => x.kstnr.Trim() == "K100").key.key_kst;
+            Assert.Equal(new[] { (stellen[0], kst), (stellen[1], 0) }, salaries.Select(x => (x.FK_PersStelle, x.FK_KstSoll)).OrderBy(x => x.FK_PersStelle));
             _stellen = stellen;
             return _assigned = ll;
         }
