@@ -14,6 +14,7 @@ using DevExpress.XtraPdfViewer;
 using SM2.BIZ;
 using SM2.BIZ.Model;
 using SM2.Dialogs;
+using SM2.Dialogs.Report;
 using SM2.Dialogs.Report.V2;
 using SM2.Forms;
 using SM2.Forms.Reports;
@@ -110,6 +111,82 @@ namespace SM2.Tests.Reports
             page.Close();
             role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
             SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+        }
+
+        [Fact]
+        public void AhvStatementOfTheCalculatedMonth_PrintedFromItsDialog_HoldsEachEmployeesAhvWage()
+        {
+            Assert.NotNull(_program.Window);
+            var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            var client = new SM2.BIZ.Tests.Elm.ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            // the declaration is checked against the schemas beside the running program: under the runner, the runner's folder
+            var schemas = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Validation");
+            var ownSchemas = !Directory.Exists(schemas);
+            if (ownSchemas)
+            {
+                Directory.CreateDirectory(schemas);
+                foreach (var file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(ReportPagesTests).Assembly.Location), "Validation")))
+                    File.Copy(file, Path.Combine(schemas, Path.GetFileName(file)));
+            }
+            try
+            {
+                client.CalculatedMonth();
+                var employees = new[] { "E1", "E2" }.Select(p => Convert.ToInt32(Scalar("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = @p", new SqlParameter("@p", p)))).ToList();
+                var page = Open("accordionControlElementAll_Click");
+                var ahv = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.Brirelio_AHVLohnbescheinigung);
+                page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { ahv });
+                var container = Application.OpenForms.OfType<ReportContainerForm>().Last();
+                var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<BrirelioCommonDialog>().Single();
+                Field<CommonsUI.UserControls.XtraUserControlJahrSelektion2>(dialog, "xtraUserControlJahrSelektion1").SetJahr(2026);
+                Field<DevExpress.XtraEditors.SpinEdit>(dialog, "spinEditVonMonat").Value = 1;
+                Field<DevExpress.XtraEditors.SpinEdit>(dialog, "spinEditBisMonat").Value = 1;
+                var selector = Field<SM2.UserControls.MitarbeiterSelectorMulti>(dialog, "mitarbeiterSelectorMulti1");
+                Field<DevExpress.XtraEditors.RadioGroup>(selector, "radioGroupFilter").SelectedIndex = 0; // all employees
+                MainProgram.Pump(() =>
+                {
+                    selector.SetSelected(employees);
+                    return selector.Selected.Count == employees.Count;
+                });
+                var pdf = Path.Combine(Application.LocalUserAppDataPath, $"{ReportDataType.Brirelio_AHVLohnbescheinigung}.pdf");
+                if (File.Exists(pdf))
+                    File.Delete(pdf);
+                var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+                Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonDrucken").PerformClick();
+
+                // the statement lists each employee with the AHV wage the calculation wrote (wage type 1000) and their total
+                var text = PdfText(File.ReadAllBytes(pdf));
+                var wages = employees.Select(m => Convert.ToDecimal(Scalar("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_Pers = @m AND FK_Lohnart = 1000", new SqlParameter("@m", m)))).ToList();
+                Assert.Equal(new[] { 6000m, 4500m }, wages);
+                Assert.Contains("E1 Test, AHV-Nr.: 756.1234.5678.97", text);
+                Assert.Contains($"AHV-AVS-Income: {wages[0]:0.00}", text);
+                Assert.Contains($"AHV-AVS-Income: {wages[1]:0.00}", text);
+                Assert.Contains($"TotalAHV-AVS-Incomes: {wages.Sum():0.00}", text);
+                // (the program then opens the PDF with the desktop's PDF program, which a machine without one reports)
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    form.Close();
+                container.Close();
+                page.Close();
+            }
+            finally
+            {
+                if (ownSchemas)
+                    Directory.Delete(schemas, true);
+                restore();
+                role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
+                SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            }
+        }
+
+        /// <summary>The text lines of a PDF (the ELM report renderer writes each line with one Tj).</summary>
+        private static string PdfText(byte[] pdf)
+        {
+            var text = new StringBuilder();
+            foreach (PdfSharp.Pdf.PdfPage page in PdfSharp.Pdf.IO.PdfReader.Open(new MemoryStream(pdf), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages)
+                foreach (var op in PdfSharp.Pdf.Content.ContentReader.ReadContent(page).OfType<PdfSharp.Pdf.Content.Objects.COperator>().Where(o => o.OpCode.Name == "Tj"))
+                    text.AppendLine(((PdfSharp.Pdf.Content.Objects.CString)op.Operands[0]).Value);
+            return text.ToString();
         }
 
         [Fact]
