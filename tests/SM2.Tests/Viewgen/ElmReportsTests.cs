@@ -49,9 +49,13 @@ namespace SM2.Tests.Viewgen
             Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
             Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
             Field<CheckEdit>(param, "checkEditAHV").Checked = true;
+            Field<CheckEdit>(param, "checkEditSteuer").Checked = true;
             using (new MainProgram.Dialogs(DialogResult.OK))
                 typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<SimpleButton>(param, "simpleButtonNext"), new object[] { EventArgs.Empty });
             var sendPage = content.Controls.OfType<SendDataPage>().Single();
+            // the yearly tax part (salary certificates), not the monthly tax at source
+            Assert.True(sendPage.Model.BrirelioXmlInputParams.IsSteuerSelected);
+            Assert.False(sendPage.Model.BrirelioXmlInputParams.IsQSTSelected);
             sendPage.Model.Xml = Declaration;
 
             using (new MainProgram.Dialogs(DialogResult.OK))
@@ -59,7 +63,8 @@ namespace SM2.Tests.Viewgen
 
             var grid = Field<DevExpress.XtraGrid.GridControl>(sendPage, "gridControlReports");
             var reports = ((System.Collections.IEnumerable)grid.DataSource).Cast<ElmReportView>().ToList();
-            Assert.Equal(new[] { "AHV Lohnbescheinigung", "AHV Lohnbescheinigung (Freie Eingabe)" }, reports.Select(x => x.Title));
+            // (the salary certificates "Lohnausweise" are signed with the active transmitter's certificate first: listed where one is set up)
+            Assert.Equal(new[] { "AHV Lohnbescheinigung", "AHV Lohnbescheinigung (Freie Eingabe)" }, reports.Select(x => x.Title).Take(2));
             // the report's double click (the list's action) opens it in the PDF viewer
             sendPage.GetType().GetMethod("DoPreview", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sendPage, new object[] { reports[0] });
             var viewer = Application.OpenForms.OfType<CommonsUI.PdfViewer>().Single(x => x.Visible);

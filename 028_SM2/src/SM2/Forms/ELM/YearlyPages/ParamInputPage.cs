@@ -272,7 +272,7 @@ namespace SM2.Forms.ELM.YearlyPages
             {
                 uart = checkEditAHV.Checked ? (uint)Commons.BrirelioAuswahl.AHV : 0;
                 uart |= checkEditUVG.Checked ? (uint)Commons.BrirelioAuswahl.UVG : 0;
-                uart |= checkEditSteuer.Checked ? (uint)Commons.BrirelioAuswahl.QST : 0;
+                uart |= checkEditSteuer.Checked ? (uint)Commons.BrirelioAuswahl.STEUER : 0;
                 uart |= checkEditKTG.Checked ? (uint)Commons.BrirelioAuswahl.KTG : 0;
                 uart |= checkEditFAK.Checked ? (uint)Commons.BrirelioAuswahl.FAK : 0;
                 uart |= checkEditUVGZ.Checked ? (uint)Commons.BrirelioAuswahl.UVGZ : 0;
