@@ -168,7 +168,8 @@ namespace DevExpress.XtraGrid
             _filling = true;
             try
             {
-                var cols = view.VisibleColumns.ToList();
+                // A WinExplorerView draws tiles of its rows' fields: a column bound to no field of the rows has nothing to show.
+                var cols = view.VisibleColumns.Where(c => !(view is Views.WinExplorer.WinExplorerView) || view.HasField(c.FieldName)).ToList();
                 bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?)));
                 bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c && (Dgv.Columns[i] is DataGridViewCheckBoxColumn) == IsCheck(c)).All(b => b);
                 if (!same)
@@ -211,6 +212,8 @@ namespace DevExpress.XtraGrid
                     if (gv.Appearance.Row.IsFontSet) Dgv.DefaultCellStyle.Font = gv.Appearance.Row.Font;
                     if (!gv.OptionsSelection.EnableAppearanceFocusedRow) { Dgv.DefaultCellStyle.SelectionBackColor = Dgv.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : Dgv.DefaultCellStyle.BackColor; Dgv.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText; }
                 }
+                else if (view is Views.WinExplorer.WinExplorerView)
+                    Dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 // Mono's DataGridView fails on RowCount without columns: a view with no visible column shows no rows.
                 if (Dgv.ColumnCount > 0 && Dgv.RowCount != view.RowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.RowCount; }
                 Dgv.Invalidate();
