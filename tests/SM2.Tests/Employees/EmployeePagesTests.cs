@@ -38,8 +38,6 @@ namespace SM2.Tests.Employees
             var place = Insert("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) OUTPUT INSERTED.key_plzortnr VALUES (N'2502', N'Biel/Bienne', N'BE', N'CH', 371)");
             var bur = Insert("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) OUTPUT INSERTED.BUR_ID VALUES (N'87654321', N'Werk Biel', @p, 42)", new SqlParameter("@p", place));
             var title = Insert("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0, kuerzel) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Mechaniker', N'MECH')");
-            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'Monatslohn')",
-                new SqlParameter("@g", (int)LohncodePerson.Lohnstatus));
 
             var form = new NewEmployeeForm();
             Field<RadioGroup>(form, "radioGroupDatensatzwahl").SelectedIndex = 0;
@@ -76,7 +74,7 @@ namespace SM2.Tests.Employees
             search.Close();
         }
 
-        [Fact(Skip = "passes alone; in the full run, after the salary-cycle end of another test class, the page refuses the chosen date (Datum muss grösser als ...): to be looked into")]
+        [Fact]
         public void UvgMutationAppliedToTwoEmployees()
         {
             var window = _program.Window;
@@ -85,8 +83,6 @@ namespace SM2.Tests.Employees
             var uvg = Insert("SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @t", new SqlParameter("@t", (int)LohncodePerson.VERS_ABZUG_GEB));
             var history = VersicherungsHistory.GetActualData(uvg, Lohnlauf.Abrechnungsdatum).key_versicherungshist;
             Insert("INSERT INTO sal_dynsuva (fk_versichhist, Zeile, Code, Bezeichnung0) OUTPUT INSERTED.Key_dynsuva VALUES (@h, 1, N'A', N'Werkstatt')", new SqlParameter("@h", history));
-            Insert("INSERT INTO sal_lohncodes (fk_lohncode, lohncodenr, fk_firma, bezeichnung0) OUTPUT INSERTED.lohncodenr VALUES (@g, 1, 1, N'nicht versichert'), (@g, 2, 1, N'BU und NBU')",
-                new SqlParameter("@g", (int)LohncodePerson.VERS_ANM_GEB));
 
             MainProgram.Click(window, "accordionControlElementGlobalMutations_Click");
             MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
@@ -100,7 +96,9 @@ namespace SM2.Tests.Employees
                 Choose(Field<GridLookUpEdit>(page, "lookUpEditBetriebsteil"), (sal_dynsuva x) => x.Code == "A");
                 MainProgram.Click(page, "gridLookUpEditBetriebsteil_EditValueChanged");
                 Choose(Field<GridLookUpEdit>(page, "lookUpCodes"), (Commons.API.Data.IVersicherungItem x) => x.Code == "A1");
-                Field<DateEdit>(page, "dateEditVon").DateTime = Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth();
+                // from the next month: the page refuses the current run's month once the run was calculated (other tests calculate it)
+                var von = Lohnlauf.GetAbrechnungsDatum().FirstDayOfNextMonth();
+                Field<DateEdit>(page, "dateEditVon").DateTime = von;
                 var employees = Field<CommonsUI.Controllers.Grid.GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController");
                 employees.Refresh();
                 employees.SetSelectedItems(employees.GetData().Where(x => chosen.Contains(x.KeyMitarbeiter)).ToList());
@@ -108,16 +106,15 @@ namespace SM2.Tests.Employees
                 Assert.Equal(2, employees.GetSelectedItems().Count);
 
                 MainProgram.Click(page, "simpleButtonExecute_Click");
-                MainProgram.Pump(() => chosen.All(x => Mapping(x) != null));
-                Assert.True(chosen.All(x => Mapping(x) != null), string.Join("; ", ErrorTexts(page)));
+                MainProgram.Pump(() => chosen.All(x => Mapping(x, von) != null));
+                Assert.True(chosen.All(x => Mapping(x, von) != null), string.Join("; ", ErrorTexts(page)));
 
                 foreach (var key in chosen)
                 {
-                    var hist = LohncodeHistory.GetActualData(key, Lohnlauf.GetAbrechnungsDatum());
-                    Assert.Equal(Lohnlauf.GetAbrechnungsDatum().FirstDayOfMonth(), hist.Von);
-                    Assert.Equal((uvg, "A1"), (Mapping(key).FkVersicherung.key_versicherung, Mapping(key).VersCode));
+                    Assert.Equal(von, LohncodeHistory.GetActualData(key, von).Von);
+                    Assert.Equal((uvg, "A1"), (Mapping(key, von).FkVersicherung.key_versicherung, Mapping(key, von).VersCode));
                 }
-                Assert.Null(Mapping(other));
+                Assert.Null(Mapping(other, von));
             }
             finally
             {
@@ -133,10 +130,10 @@ namespace SM2.Tests.Employees
             return p.Key_mitarbeiter;
         }
 
-        /// <summary>The employee's UVG entry in the wage-code history that holds at the current run; null without one.</summary>
-        private static LohncodeHistMappingModelEntry Mapping(int employee)
+        /// <summary>The employee's UVG entry in the wage-code history that holds at the date; null without one.</summary>
+        private static LohncodeHistMappingModelEntry Mapping(int employee, DateTime date)
         {
-            var hist = LohncodeHistory.GetActualData(employee, Lohnlauf.Abrechnungsdatum);
+            var hist = LohncodeHistory.GetActualData(employee, date);
             return hist == null ? null : new LohncodeMAHistMappingDao().Load(DevExpress.Xpo.XpoDefault.Session, hist.key_lohncodeHist).FindByVersCtrl(LohncodePerson.Lohncode_UVG).FirstOrDefault();
         }
 
