@@ -69,13 +69,14 @@ namespace CommonsUI
 
 			WaitFormCommand command = (WaitFormCommand)cmd;
 
-			if (command == WaitFormCommand.SetLabel)
+			// "Progress" is a text on the position wage-code mutation screen, a position elsewhere
+			if (command == WaitFormCommand.SetLabel || command == WaitFormCommand.SetProgress && arg is string)
 			{
 				this.labelControl1.Text = (string)arg;
 				this.labelControl1.Refresh();
 			}
 
-			if (command == WaitFormCommand.SetProgress)
+			if (command == WaitFormCommand.SetProgress && !(arg is string))
 			{
 				this.progressBarControl1.EditValue = (int)arg;
 				this.progressBarControl1.Refresh();
