@@ -79,8 +79,8 @@ namespace SM2.BIZ.Tests.Elm
             var stellen = new[] { ("E1", 6000.0), ("E2", 4500.0) }.Select(x => Employee(x.Item1, x.Item2)).ToList();
             _db.Execute("UPDATE sal_mitarbeiter SET GebDatum = '1980-05-05' WHERE PersNr IN (N'E1', N'E2')");
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.1234.5678.97', Militaereinteilung = N'756.1234.5678.97' WHERE PersNr = N'E1'");
-            _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, strasse, HouseNr, fk_plzort, lohnblattadresse) "
-                + "SELECT m.key_mitarbeiter, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");
+            _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, fk_adresstyp, strasse, HouseNr, fk_plzort, lohnblattadresse) "
+                + "SELECT m.key_mitarbeiter, 1, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");
             _db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) SELECT N'1', N'Hauptsitz', MAX(key_plzortnr), 42 FROM sal_ortschaften");
             foreach (var stelle in stellen)
                 _db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) SELECT '2020-01-01', @s, MAX(BUR_ID) FROM sal_bur", new SqlParameter("@s", stelle));
@@ -108,11 +108,11 @@ namespace SM2.BIZ.Tests.Elm
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
             _db.Execute("UPDATE sal_firma SET Lohnvereinbarung = 1");
             _db.Execute("DELETE FROM sal_stellestat");
-            // education A (university), position: employee (Angestellte)
+            // education and position as the position's statistics page stores them
             _db.Execute("INSERT INTO sal_stellestat (Bezeichnung0, Bezeichnung1, Bezeichnung2, Bezeichnung3, fk_Stelle_Key, Lohnvereinbarung, Lohnart, Ausbildung, "
                 + "BeruflicheStellung, Vertragsart, Monatslohn, P_13Monatslohn, P_14Monatslohn, Stdlohn, FeiertagsEntsch, FerienVergütung, WeitereLohnbestandsteile, "
                 + "VerliehenesPersonal, StammPersonal) SELECT N'Sachbearbeiter', N'Employé', N'Impiegato', N'Clerk', Key_MaStelle, 1, 1, @a, @p, 1, 1, 0, 0, 0, 0, 0, 0, 0, 1 FROM sal_xxmitarbeiterstelle",
-                new SqlParameter("@a", (int)AusbildungType.A), new SqlParameter("@p", (int)BeruflicheStellungType.Angestellte));
+                new SqlParameter("@a", (int)AusbildungType.universityMaster), new SqlParameter("@p", (int)BeruflicheStellungType.noCadre));
             XpoDefault.Session.DropIdentityMap();
         }
     }

@@ -136,10 +136,18 @@ namespace SM2.Tests.Elm
         private static int Send(object page, string handler)
         {
             var transmissions = new List<Form>();
+            var errorLogs = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    // any other window the send opens (validation errors, messages) fails the test instead of waiting
+                    foreach (var other in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && !(f is ElmTransmissionForm) && known.Add(f)).ToList())
+                    {
+                        errorLogs.Add(other.GetType().Name + " " + other.Text);
+                        other.DialogResult = DialogResult.OK;
+                    }
                     foreach (var form in Application.OpenForms.OfType<ElmTransmissionForm>().Where(f => f.Visible).ToList())
                     {
                         if (!transmissions.Contains(form))
@@ -151,6 +159,7 @@ namespace SM2.Tests.Elm
                 timer.Start();
                 MainProgram.Click(page, handler);
             }
+            Assert.Empty(errorLogs);
             return transmissions.Count;
         }
 
@@ -183,7 +192,7 @@ namespace SM2.Tests.Elm
             finally
             {
                 _program.Master.Client.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-                _program.Master.Client.Execute("DELETE FROM sal_ema");
+                _program.Master.Client.Execute("DELETE FROM sal_ema WHERE FkEmployeeId IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
                 _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5020");
                 schemas();
                 restore();
@@ -208,18 +217,99 @@ namespace SM2.Tests.Elm
                 // the AHV and FAK reports (E2 has no BVG: its BVG report is the validation's error)
                 Field<CheckEdit>(page, "checkEditAhv").Checked = Field<CheckEdit>(page, "checkEditFak").Checked = true;
                 Field<CheckEdit>(page, "checkEditBvg").Checked = false;
-                // the month's reports are prepared from the positions when the month is chosen
+                // the month's reports are prepared from the positions when the month is chosen; a month that has reports
+                // already (of other employees) gets the missing ones with "Merge Emas"
                 Field<DateEdit>(page, "dateEditSelector").DateTime = new DateTime(2026, 1, 31);
                 var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridViewPersonal");
-                MainProgram.Pump(() => grid.RowCount >= 2);
-                foreach (var row in Enumerable.Range(0, grid.RowCount).Where(x => ((EinAustrittForm.EmaPerson)grid.GetRow(x)).Ema.FkEmployeeId == e2))
+                bool OfE2(int row) => ((EinAustrittForm.EmaPerson)grid.GetRow(row)).Ema.FkEmployeeId == e2;
+                MainProgram.Click(page, "barButtonItemMergeEmas_ItemClick");
+                MainProgram.Pump(() => Enumerable.Range(0, grid.RowCount).Count(OfE2) >= 2);
+                grid.ClearSelection();
+                foreach (var row in Enumerable.Range(0, grid.RowCount).Where(OfE2))
                     grid.SelectRow(row);
 
                 var transmissions = Send(page, "barButtonItemSend_ItemClick");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
-                Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
+                Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.FkEmployeeId == e2 && x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
                 Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3).Warnungen);
+            }
+        }
+
+        [Fact]
+        public void MonthlyQstDeclaration_SentFromTheWizard_AndItsResponseFetched()
+        {
+            var client = new ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            var schemas = SchemasBesideTheProgram();
+            try
+            {
+                client.CalculatedMonth();
+                MonthlyQstDeclaration();
+            }
+            finally
+            {
+                _program.Master.Client.Execute("DELETE FROM sal_mitarbQstCodeHist WHERE FK_Mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
+                _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 0 WHERE PersNr = N'E2'");
+                _program.Master.Client.Execute("DELETE FROM sal_qstfiliale");
+                schemas();
+                restore();
+            }
+        }
+
+        private void MonthlyQstDeclaration()
+        {
+            var db = _program.Master.Client;
+            db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            var run = new Lohnlauf().GetList().Single(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
+            // the withholding-tax institution of Bern with its branch
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'300.000', versNr1 = N'4713', NoneReason0 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
+            var branch = db.Execute("INSERT INTO sal_qstfiliale (FkInsuranceId, SslNr, Company, Street, Zip, Location) OUTPUT INSERTED.Id "
+                + "SELECT key_versicherung, N'1', N'Hauptsitz', N'Bundesgasse 1', N'3000', N'Bern' FROM sal_versicherungen WHERE VersTyp = 5010 AND fk_kanton = 4");
+            db.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 1 WHERE PersNr = N'E2'");
+            // E2 liable to withholding tax in Bern (code A0N) in the month, as the employee's QST page stores it
+            db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, fk_kanton, FK_qst, FK_Filiale) SELECT @r, key_mitarbeiter, "
+                + "(SELECT MAX(key_plzortnr) FROM sal_ortschaften WHERE plz = N'3000'), N'A0N', (SELECT key_kanton FROM sal_kantone WHERE Kanton_kurz = N'BE'), 1, @b FROM sal_mitarbeiter WHERE PersNr = N'E2'",
+                new System.Data.SqlClient.SqlParameter("@r", run), new System.Data.SqlClient.SqlParameter("@b", branch));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            using (var distributor = Distributor())
+            {
+                var elm = OpenElmWindow();
+                MainProgram.Click(elm, "accordionControlElementMonatlicheMeldungen_Click");
+                var wizard = (Control)elm.CurrentControl;
+                var content = wizard.Controls.Find("panelControlContent", true).Single();
+                var param = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.ParamInputPage>().Single();
+                Field<CommonsUI.UserControls.XtraUserControlLLDate>(param, "xtraUserControlLL1").SetValueAsInt(run);
+                Field<CheckEdit>(param, "checkEditQst").Checked = true;
+                // the other employees of the shared client are left out
+                Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
+                Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(new Mitarbeiter().AllePersonenData()
+                    .Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList());
+                // the declaration is built when the send page opens; the program's validation errors would show in its error list
+                var errors = new List<string>();
+                using (var timer = new Timer { Interval = 200 })
+                {
+                    timer.Tick += (o, e) =>
+                    {
+                        foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                        {
+                            var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
+                            errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
+                            f.Close();
+                        }
+                    };
+                    timer.Start();
+                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                    MainProgram.Pump(() => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml)) || errors.Count > 0);
+                }
+                Assert.Empty(errors);
+                var sendPage = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Single();
+                Assert.Contains("TaxAtSourceSalary institutionIDRef=\"#QST-BE-1\"", sendPage.Model.Xml);
+                var transmissions = Send(sendPage, "simpleButtonSend_Click_1");
+                Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
+                Assert.Single(distributor.Declarations);
+                FetchResponse(elm, (int)Commons.BrirelioAuswahl.QST);
             }
         }
 
