@@ -76,7 +76,7 @@ namespace SM2.BIZ
             Payroll.QstTarifService.API.Model.IQstTarif tarif;
             try
             {
-                if (!ioc.Bootstrapper.GetInstance<IQstTarifService>().TryGetQstTarif(Datum.Year, code, kanton, satzbestimmend, out tarif) || tarif == null)
+                if (!ioc.Bootstrapper.GetInstance<IQstTarifService>().TryGetQstTarif(Datum.Year, code, kanton, satzbestimmend, out tarif))
                     tarif = null;
             }
             catch (Exception e)
