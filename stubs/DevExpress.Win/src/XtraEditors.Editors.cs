@@ -607,7 +607,7 @@ namespace DevExpress.XtraEditors
         protected override void UpdateInner()
         {
             var pb = (PictureBox)Inner;
-            pb.Image = EditValue as Image ?? (EditValue is byte[] b && b.Length > 0 ? Image.FromStream(new System.IO.MemoryStream(b)) : null);
+            pb.Image = RepositoryItemPictureEdit.ToImage(EditValue);
         }
     }
 

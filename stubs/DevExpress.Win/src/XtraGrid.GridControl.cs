@@ -171,7 +171,7 @@ namespace DevExpress.XtraGrid
                 // A WinExplorerView draws tiles of its rows' fields: a column bound to no field of the rows has nothing to show.
                 var cols = view.VisibleColumns.Where(c => !(view is Views.WinExplorer.WinExplorerView) || view.HasField(c.FieldName)).ToList();
                 bool IsCheck(GridColumn c) => c.ColumnEdit is RepositoryItemCheckEdit || (c.ColumnEdit == null && (c.ColumnType == typeof(bool) || c.ColumnType == typeof(bool?)));
-                bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c && (Dgv.Columns[i] is DataGridViewCheckBoxColumn) == IsCheck(c)).All(b => b);
+                bool same = Dgv.Columns.Count == cols.Count && cols.Select((c, i) => Dgv.Columns[i].Tag == c && (Dgv.Columns[i] is DataGridViewCheckBoxColumn) == IsCheck(c) && (Dgv.Columns[i] is DataGridViewImageColumn) == c.ColumnEdit is RepositoryItemPictureEdit).All(b => b);
                 if (!same)
                 {
                     if (Dgv.RowCount != 0) Dgv.RowCount = 0;
@@ -179,7 +179,9 @@ namespace DevExpress.XtraGrid
                     foreach (var c in cols)
                     {
                         bool check = IsCheck(c);
-                        DataGridViewColumn dc = check ? (DataGridViewColumn)new DataGridViewCheckBoxColumn { ThreeState = false } : new DataGridViewTextBoxColumn();
+                        // a picture editor's cell draws its value's image (blank without one)
+                        DataGridViewColumn dc = check ? new DataGridViewCheckBoxColumn { ThreeState = false } : c.ColumnEdit is RepositoryItemPictureEdit
+                            ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                         dc.Tag = c; dc.Name = c.Name; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : ""; dc.Width = Math.Max(c.MinWidth, c.Width);
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         dc.ReadOnly = !view.CanEdit(c);
@@ -263,7 +265,8 @@ namespace DevExpress.XtraGrid
             {
                 var v = View; var c = ColumnAt(e.ColumnIndex);
                 if (v == null || c == null || !v.IsValidRowHandle(e.RowIndex)) return;
-                if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(e.RowIndex, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
+                if (Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = RepositoryItemPictureEdit.ToImage(v.GetRowCellValue(e.RowIndex, c));
+                else if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(e.RowIndex, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
                 else e.Value = v.GetRowCellDisplayText(e.RowIndex, c);
             };
             Dgv.CellValuePushed += (s, e) =>
