@@ -98,6 +98,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private List<int> _handles = new List<int>();
         private string _findText = "", _filterString = "";
         private int _focused = InvalidRowHandle;
+        private object _source;
+        private bool _newSourceFocus;
         private GridColumn _focusedColumn;
         private readonly HashSet<int> _selected = new HashSet<int>();
         private readonly Dictionary<(int, GridColumn), string> _columnErrors = new Dictionary<(int, GridColumn), string>();
@@ -177,6 +179,8 @@ namespace DevExpress.XtraGrid.Views.Base
         protected override void OnGridControlChanged() { if (GridControl != null && GridControl.MainViewOrNull == null) GridControl.MainView = this; }
         internal void SetDataSource(object ds)
         {
+            // a new data source announces its focused row (FocusedRowChanged) even where the handle stays the same
+            if (!ReferenceEquals(ds, _source)) { _source = ds; _newSourceFocus = true; }
             _rows = ListBinding.ToList(ds);
             _props = ListBinding.GetProperties(ds);
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumnsCore();
@@ -379,7 +383,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (prev != handle && BeforeLeaveRow != null && IsValidRowHandle(prev)) { var a = new RowAllowEventArgs(prev, true); BeforeLeaveRow(this, a); if (!a.Allow) return; }
             _focused = handle;
             Grid?.FocusDgvRow(this, handle);
-            if (prev != handle)
+            var announce = prev != handle || (_newSourceFocus && handle != InvalidRowHandle);
+            _newSourceFocus = false;
+            if (announce)
             {
                 FocusedRowModified = false;
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
