@@ -75,6 +75,8 @@ namespace SM2.Tests.Publishing
             // the step lists the position as calculated (status OK)
             var calculated = (System.Collections.Generic.List<SM2.BIZ.Dao.LohnLaufErrorDao.LohnlaufError>)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlAutomatisch").DataSource;
             Assert.Equal((int)Commons.BerechnungErrors.Ok, calculated.Single(x => x.FkPersStelle.Key_MaStelle == stelle).ErrorTyp);
+            // beside it, the focused position's wage types
+            Assert.Contains((System.Collections.Generic.List<LoaStruct>)MainProgram.Find<DevExpress.XtraGrid.GridControl>(berechnung, "gridControlBerechnung").DataSource, x => x.Key_Lohnart == 1000);
             forward.PerformClick();
             Assert.NotNull(Page<AuszahlungControls>(stepper));
             forward.PerformClick();
