@@ -181,7 +181,7 @@ namespace DevExpress.XtraGrid
                         bool check = IsCheck(c);
                         // a picture editor's cell draws its value's image (blank without one)
                         DataGridViewColumn dc = check ? new DataGridViewCheckBoxColumn { ThreeState = false } : c.ColumnEdit is RepositoryItemPictureEdit
-                            ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, DefaultCellStyle = { NullValue = null } } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
+                            ? new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                         dc.Tag = c; dc.Name = c.Name; dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : ""; dc.Width = Math.Max(c.MinWidth, c.Width);
                         dc.SortMode = DataGridViewColumnSortMode.Programmatic;
                         dc.ReadOnly = !view.CanEdit(c);
@@ -258,6 +258,7 @@ namespace DevExpress.XtraGrid
 
         // ---- DataGridView events to the view ----
         private ColumnView View => _mainView as ColumnView;
+        private static readonly Image NoImage = new Bitmap(1, 1); // Mono's image cell draws an error cross for null
         private GridColumn ColumnAt(int index) => index >= 0 && index < Dgv.Columns.Count ? Dgv.Columns[index].Tag as GridColumn : null;
         private void WireGrid()
         {
@@ -265,7 +266,7 @@ namespace DevExpress.XtraGrid
             {
                 var v = View; var c = ColumnAt(e.ColumnIndex);
                 if (v == null || c == null || !v.IsValidRowHandle(e.RowIndex)) return;
-                if (Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = RepositoryItemPictureEdit.ToImage(v.GetRowCellValue(e.RowIndex, c));
+                if (Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = RepositoryItemPictureEdit.ToImage(v.GetRowCellValue(e.RowIndex, c)) ?? NoImage;
                 else if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(e.RowIndex, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
                 else e.Value = v.GetRowCellDisplayText(e.RowIndex, c);
             };
