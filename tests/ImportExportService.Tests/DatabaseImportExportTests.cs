@@ -119,9 +119,9 @@ namespace ImportExportService.Tests
         {
             ImpExpServiceProvider.GetPersonenDataImportService(Format.JSON).Import(new List<ImportExportDataItem> { Employee("5", "CH9300762011623852957") }, out _);
             var session = XpoDefault.Session;
-            new sal_lohnarten(session) { key = new LohnartenKey(1000, 1), Loa_Nr = "1000", bezeichnung0 = "Monatslohn", b_einheitenable = 1, b_ansatzenable = 1, ansatz = "2 * 50" }.Save();
+            new sal_lohnarten(session) { key = new LohnartenKey(1010, 1), Loa_Nr = "1010", bezeichnung0 = "Monatslohn", b_einheitenable = 1, b_ansatzenable = 1, ansatz = "2 * 50" }.Save();
             var file = Path.Combine(_dir, "vox.csv");
-            File.WriteAllLines(file, new[] { "Mitarbeiter;Lohnart;Einheit;Ansatz", "5;1000;2;", "9;1000;1;10" }, Encoding.UTF8);
+            File.WriteAllLines(file, new[] { "Mitarbeiter;Lohnart;Einheit;Ansatz", "5;1010;2;", "9;1010;1;10" }, Encoding.UTF8);
             var service = ImpExpServiceProvider.GetVorerfassungImportService();
 
             var items = service.ReadData(new ReaderOptions { File = file, CsvDelimiter = ";" }, out var readErrors);
@@ -130,7 +130,7 @@ namespace ImportExportService.Tests
             Assert.Equal("Pers.-Nr. nicht gefunden", Assert.Single(readErrors).Error);
             Assert.Empty(importErrors);
             var vox = new Session(XpoDefault.DataLayer).Query<sal_vorerfassung>().ToList().Single();
-            Assert.Equal((1000, 2.0, 100.0, "Monatslohn"), (vox.fk_lohnart, vox.einheit, vox.ansatz, vox.Bezeichnung));
+            Assert.Equal((1010, 2.0, 100.0, "Monatslohn"), (vox.fk_lohnart, vox.einheit, vox.ansatz, vox.Bezeichnung));
             // the import is logged for the import log list (menu Import > logs)
             Assert.Contains(new SM2.BIZ.Dao.ImportLogDao().GetModels(), x => x.Filename == file);
         }

@@ -21,20 +21,9 @@ namespace SM2.BIZ.Tests.Accounting
         public KontierungTests(ClientDatabase db)
         {
             _db = db;
-            var lohnart = new Lohnart();
-            if (!lohnart.Data(true).Any())
+            // the client's standard wage types (monthly 1000, gross 5000, AHV 5100, ALV 5200, net 6500) and AHV table
+            if (!XpoDefault.Session.Query<sal_xxmitarbeiterstelle>().ToList().Any())
             {
-                Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
-                Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
-                Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-                Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
-                Loa(6500, "Auszahlung", "", "", netto: true);
-                db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) VALUES (1, 'AK')");
-                var vers = Convert.ToInt32(db.Execute("SELECT MAX(key_versicherung) FROM sal_versicherungen"));
-                db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (@v, '2025-01-01')", new SqlParameter("@v", vers));
-                var hist = Convert.ToInt32(db.Execute("SELECT MAX(key_versicherungshist) FROM sal_versicherungenHist"));
-                db.Execute("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Lohn_ab, Lohn_bis, AN_m, AN_w, AG_m, AG_w) VALUES "
-                           + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
                 Mitarbeiter("A1", 6000);
                 Mitarbeiter("B2", 5000);
             }
@@ -49,16 +38,6 @@ namespace SM2.BIZ.Tests.Accounting
             XpoDefault.Session.DropIdentityMap();
             var personen = stellen.Select(x => new Payroll.Model.PersBrowserStruct { key_mitarbeiter = x.fk_mitarbeiter.key_mitarbeiter, FK_Stelle_Key = x.Key_MaStelle }).ToList();
             Assert.True(new Loer().BerechneLohnLaufUI(personen, _ll));
-        }
-
-        private static void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool netto = false)
-        {
-            new Lohnart().Save(new LoaStruct
-            {
-                Key_Lohnart = key, Loa_Nr = key.ToString(), Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
-                einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0,
-                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0
-            }, true);
         }
 
         private void Mitarbeiter(string persNr, double monatslohn)

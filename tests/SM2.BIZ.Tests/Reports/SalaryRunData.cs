@@ -29,6 +29,8 @@ namespace SM2.BIZ.Tests.Reports
                        "(1, 1, '2020-01-01', 100, 1), (2, 1, '2021-04-01', 80, 1)");
             db.Execute("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID) VALUES (N'1', N'Hauptsitz', 1)");
             db.Execute("INSERT INTO sal_burstelle (Von, fk_Stelle_Key, fk_bur) VALUES ('2020-01-01', 1, 1), ('2021-04-01', 2, 1)");
+            // this month's wage types in place of the client's standard ones
+            db.Execute("DELETE FROM sal_lohnarten WHERE Standard = 1");
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, TypJahresAuswertung) VALUES " +
                        "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 0, 3), " +
                        "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, 0, NULL)");

@@ -11,7 +11,8 @@ using Xunit;
 namespace SM2.BIZ.Tests.Salary
 {
     // The wage types, a salary run and the calculation of one month (January 2026) for two employees through the
-    // business layer, on a client database of the SQL Server stand-in. Rates: AHV 5.3 %, ALV 1.1 % up to 148'200 a year.
+    // business layer, on a client database of the SQL Server stand-in: the client's standard wage types (monthly 1000,
+    // hourly 1100, gross 5000, AHV 5100, ALV 5200, net 6500) and AHV table (AHV 5.3 %, ALV 1.1 % up to 148'200 a year).
     public abstract class SalaryTestBase
     {
         protected readonly ClientDatabase _db;
@@ -21,29 +22,14 @@ namespace SM2.BIZ.Tests.Salary
         protected SalaryTestBase(ClientDatabase db)
         {
             _db = db;
-            if (_lohnart.Data(true).Any())
-                return;
-            Loa(1000, "Monatslohn", "", "SALAER(1)", aufrech: 5000, pflicht: true);
-            Loa(1100, "Stundenlohn", "", "SALAER(2)", aufrech: 5000, pflicht: true, vorgabe: true);
-            Loa(5000, "Bruttolohn", "", "", aufrech: 6500);
-            Loa(5100, "AHV", "F_AHV()", "-5.3/100", aufrech: 6500, abzug: true);
-            Loa(5200, "ALV", "F_ALV()", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
-            Loa(6500, "Nettolohn", "", "", netto: true);
-            _db.Execute("INSERT INTO sal_versicherungen (fk_firma, kuerzel) VALUES (1, 'AK')");
-            var vers = Convert.ToInt32(_db.Execute("SELECT MAX(key_versicherung) FROM sal_versicherungen"));
-            _db.Execute("INSERT INTO sal_versicherungenHist (fk_versicherung, Von) VALUES (@v, '2026-01-20')", new SqlParameter("@v", vers));
-            var hist = Convert.ToInt32(_db.Execute("SELECT MAX(key_versicherungshist) FROM sal_versicherungenHist"));
-            _db.Execute("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Lohn_ab, Lohn_bis, AN_m, AN_w, AG_m, AG_w) VALUES "
-                        + "(@h, 1, '1', 0, 0, 5.3, 5.3, 5.3, 5.3), (@h, 2, '1', 0, 148200, 1.1, 1.1, 1.1, 1.1)", new SqlParameter("@h", hist));
         }
 
-        protected void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool pflicht = false, bool abzug = false, bool vorgabe = false, bool netto = false)
+        protected void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool abzug = false)
         {
             _lohnart.Save(new LoaStruct
             {
                 Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name,
-                einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_pflichtahv = pflicht ? 1 : 0, b_pflichtalv = pflicht ? 1 : 0,
-                b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null, b_vorgabe = vorgabe ? 1 : 0, b_netto = netto ? 1 : 0
+                einheit = einheit, ansatz = ansatz, fk_aufrechloa = aufrech, b_abzug = abzug ? 1 : 0, rundung = abzug ? 2 : (int?)null
             }, true);
         }
 
