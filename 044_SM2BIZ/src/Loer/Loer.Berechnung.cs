@@ -18,7 +18,7 @@ namespace SM2.BIZ
     /// Einheit × Ansatz, gerundet nach rundung/aufabrundungsdelta (RoundingService), ein Abzug (b_abzug) negativ. Eine
     /// Lohnart ohne Formeln ist eine Summe: ihr Betrag ist, was andere Lohnarten über fk_aufrechloa aufrechnen. Die
     /// pflichtigen Beträge (b_pflichtahv, b_pflichtalv, ...) bilden die Basen F_AHV(), F_ALV(), ... Die Resultate stehen
-    /// in sal_jahr (ausser Hilfslohnarten und Beträgen 0), Fehler in sal_lohnlauferrors.
+    /// in sal_jahr (ausser Beträgen 0; Hilfslohnarten auch, die Auswertungen blenden sie aus), Fehler in sal_lohnlauferrors.
     /// </summary>
     public partial class Loer
     {
@@ -198,7 +198,7 @@ namespace SM2.BIZ
                     if (loa.b_abzug == 1 && betrag > 0)
                         betrag = -betrag;
                     Merke(loa, einheit, ansatz, betrag);
-                    if (loa.b_hilfslohnart == 1 || (betrag == 0 && loa.b_immersichtbar != 1))
+                    if (betrag == 0 && loa.b_immersichtbar != 1)
                         continue;
                     zeilen.Add(Zeile(loa, einheit, ansatz, betrag, vorerfassung));
                 }

@@ -322,6 +322,8 @@ namespace SM2.BIZ.Tests.Salary
             _db.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 1 WHERE Key_Lohnart = 1000");
             Loa(5300, "Quellensteuer", "QSPFLICHT()", "-QSM()/100", aufrech: 6500, abzug: true);
             Loa((int)QstLohnarten.QST_ANSATZ_PERC, "QST Ansatz %", "1", "QSM()");
+            // an auxiliary wage type: stored like the others (the reports hide it)
+            _db.Execute("UPDATE sal_lohnarten SET b_hilfslohnart = 1 WHERE Key_Lohnart = @k", new SqlParameter("@k", (int)QstLohnarten.QST_ANSATZ_PERC));
             var ll = Run(new DateTime(2026, 1, 31));
             (int stelle, int ma) Person(string persNr, double lohn, string code)
             {

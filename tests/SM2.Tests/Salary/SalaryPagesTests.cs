@@ -22,7 +22,8 @@ namespace SM2.Tests.Salary
 {
     /// <summary>
     /// The wage pages of the main window used as the user uses them (B4, B5, B10-B13): the page opened from the main
-    /// window's accordion, its toolbar button or dialog run, the result read back from the client database.
+    /// window's accordion, its toolbar button or dialog run, the result read back from the client database. The wage types
+    /// are the standard ones of a new client (monthly 1000, hourly 1100, gross 5000, AHV 5100, ALV 5200, net 6500).
     /// </summary>
     [Collection("main")]
     public class SalaryPagesTests : IDisposable
@@ -53,7 +54,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void RunReset_OnTheSalaryCyclePage_EarlierRunActiveAgain_LaterResultsDeleted()
         {
-            WageTypes();
             var stelle = Employee("R1", 6000, 0);
             var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
             var lohnlauf = new Lohnlauf();
@@ -103,15 +103,14 @@ namespace SM2.Tests.Salary
         [Fact]
         public void RunDataDeleted_ResultsAndPreEntriesOfTheCurrentRun()
         {
-            WageTypes();
             var stelle = Employee("D1", 6000, 32.50);
             var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
             var key = Convert.ToInt32(Scalar("SELECT COALESCE(MAX(key_vorerfassung), 0) + 1 FROM sal_vorerfassung"));
-            Scalar("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit) VALUES (@k, 1, 1110, @s, @l, 10)",
+            Scalar("INSERT INTO sal_vorerfassung (key_vorerfassung, FK_Firma, fk_lohnart, fk_mastelle, FK_LohnLauf, einheit) VALUES (@k, 1, 1100, @s, @l, 10)",
                 new SqlParameter("@k", key), new SqlParameter("@s", stelle), new SqlParameter("@l", Lohnlauf.AktuellerKey));
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, -1));
-            Assert.Equal(325, Betrag(stelle, 1110), 2);
+            Assert.Equal(325, Betrag(stelle, 1100), 2);
 
             // Processing > delete data: results and pre-entries ticked, the question answered Yes
             WhileDialog<XtraFormDataLöschen>(() => MainProgram.Click(_program.Window, "accordionControlElementDataDelete_Click"), delete =>
@@ -130,7 +129,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void SpecialRunTemplateAddedWithItsWageTypes()
         {
-            WageTypes();
             var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
             MainProgram.Click(planning, "accordionControlElementSpezLL_Click");
             var page = Assert.IsType<SpezLohnläufeForm>(planning.CurrentControl);
@@ -147,22 +145,21 @@ namespace SM2.Tests.Salary
                 else if (form is LohnlaufLoaMappingsEditDialog mappings)
                 {
                     var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(mappings, "gridViewMappings");
-                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 1010));
-                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 5110));
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 1000));
+                    grid.SelectRow(grid.LocateByValue("Key_Lohnart", 5100));
                     MainProgram.Click(mappings, "simpleButtonApply_Click");
                 }
             });
 
             var id = Convert.ToInt32(Scalar("SELECT MAX(Id) FROM sal_spezlohnlauftemplate WHERE Bezeichnung0 = 'Bonus'"));
             Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t", new SqlParameter("@t", id))));
-            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t AND FKLohnart IN (1010, 5110)", new SqlParameter("@t", id))));
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_spezlohnlauflohnartmapping WHERE FKLohnlaufTemplate = @t AND FKLohnart IN (1000, 5100)", new SqlParameter("@t", id))));
             planning.Close();
         }
 
         [Fact]
         public void FormulaCheckOfTheOptionsFindsTheWrongFormula()
         {
-            WageTypes();
             // a wage type paid only on pre-entry (loastatus 1, never calculated by itself) whose rate formula lacks a bracket
             new Lohnart().Save(new LoaStruct { Key_Lohnart = 1099, Bezeichnung0 = "Fehlerhaft", ansatz = "SALAER(3) * (1 + 5", loastatus = 1 }, new Lohnart().DataStru(1099) == null);
             try
@@ -177,7 +174,8 @@ namespace SM2.Tests.Salary
 
                 var formulas = Field<System.ComponentModel.BindingList<SM2.UIModel.LohnartFormula>>(check, "_lohnarten");
                 Assert.Equal(new[] { 1099 }, formulas.Where(x => x.Valid == false).Select(x => x.Key_Lohnart).ToArray());
-                Assert.Contains(formulas, x => x.Key_Lohnart == 5210 && x.Valid == true);
+                // the standard wage types are not checked
+                Assert.DoesNotContain(formulas, x => x.Key_Lohnart == 5200);
                 check.Close();
                 options.Close();
             }
@@ -190,9 +188,11 @@ namespace SM2.Tests.Salary
         [Fact]
         public void WageTypeAddedOnTheSalaryRulesPage_FormulaCheckedAndSaved()
         {
-            WageTypes();
             var search = Open<LohnartenSearchForm>("accordionControlElementSalaryRules_Click");
             MainProgram.Pump(() => Field<DevExpress.XtraBars.BarButtonItem>(search, "barButtonItemAdd").Enabled);
+            // the list shows the client's standard wage types (Add takes the focused one's number as its start)
+            var listed = ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.Views.Grid.GridView>(search, "gridViewLohnart").DataSource).Cast<SM2.BIZ.Model.LohnartModel>();
+            Assert.Equal(new[] { 1000, 1100, 5000, 5100, 5200, 6500 }, listed.Where(x => x.Standard).Select(x => x.Key_Lohnart).OrderBy(x => x));
 
             MainProgram.Click(search, "barButtonItemAdd_ItemClick");
             MainProgram.Pump(() => Application.OpenForms.OfType<MainLohnartenForm>().Any(f => f.CurrentControl != null));
@@ -223,7 +223,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void MonthCalculatedOnTheCalculationPage_HoursFromThePreEnteredTable()
         {
-            WageTypes();
             var monat = Employee("W1", 6000, 0);
             var stunde = Employee("W2", 0, 32.50);
 
@@ -233,14 +232,14 @@ namespace SM2.Tests.Salary
             MainProgram.Click(table, "barButtonItemNew_ItemClick");
             var entries = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList");
             entries.SetFocusedRowCellValue("PersNr", "W2 (W2 W2 Lohntest )");
-            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 4)
+            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 2)
             var loa = new GridLookUpEdit();
             loa.Properties.DataSource = Field<DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit>(table, "repositoryItemGridLookUpEditLoa").DataSource;
-            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1110);
+            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1100);
             table.GetType().GetMethod("repositoryItemGridLookUpEditLoa_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { loa, EventArgs.Empty });
             entries.SetFocusedRowCellValue("Vorerfassung.einheit", 80.0);
             Assert.True(entries.UpdateCurrentRow());
-            Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1110", new SqlParameter("@s", stunde)));
+            Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1100", new SqlParameter("@s", stunde)));
             table.Close();
 
             // the employees of the run found by the search box all calculated (warnings answered with OK)
@@ -252,14 +251,14 @@ namespace SM2.Tests.Salary
                 MainProgram.Click(calculation, "barButtonItemCalculateAll_ItemClick");
 
             // monthly: 6000; AHV 6000 x 5.3 % = 318.00; ALV 6000 x 1.1 % = 66.00; net 5616.00
-            Assert.Equal(6000, Betrag(monat, 5010), 2);
-            Assert.Equal(-318.00, Betrag(monat, 5110), 2);
-            Assert.Equal(-66.00, Betrag(monat, 5210), 2);
+            Assert.Equal(6000, Betrag(monat, 5000), 2);
+            Assert.Equal(-318.00, Betrag(monat, 5100), 2);
+            Assert.Equal(-66.00, Betrag(monat, 5200), 2);
             Assert.Equal(5616.00, Betrag(monat, 6500), 2);
             // hourly: 80 h x 32.50 = 2600; AHV 137.80; ALV 28.60; net 2433.60
-            Assert.Equal(2600, Betrag(stunde, 1110), 2);
-            Assert.Equal(-137.80, Betrag(stunde, 5110), 2);
-            Assert.Equal(-28.60, Betrag(stunde, 5210), 2);
+            Assert.Equal(2600, Betrag(stunde, 1100), 2);
+            Assert.Equal(-137.80, Betrag(stunde, 5100), 2);
+            Assert.Equal(-28.60, Betrag(stunde, 5200), 2);
             Assert.Equal(2433.60, Betrag(stunde, 6500), 2);
             calculation.Close();
         }
@@ -267,7 +266,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void SequentialCalculation_PlannedRunsOfTheYearOneAfterAnother_ThenRestored()
         {
-            WageTypes();
             var stelle = Employee("S1", 6000, 0);
             var lohnlauf = new Lohnlauf();
             var aktiv = Lohnlauf.AktuellerKey;
@@ -314,7 +312,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void PaymentFileOfTheCalculatedMonthOnThePaymentsPage()
         {
-            WageTypes();
             var db = _program.Master.Client;
             var stellen = new[] { Employee("Z1", 6000, 0), Employee("Z2", 4000, 0) };
             var ibans = new[] { "CH9300762011623852957", "CH4431999123000889012" };
@@ -365,7 +362,6 @@ namespace SM2.Tests.Salary
         [Fact]
         public void SalaryCycleEnd_BackupMade_RunFixed_NextRunActive_FixedRunNotCalculatedAgain()
         {
-            WageTypes();
             var stelle = Employee("F1", 5000, 0);
             var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
             var lohnlauf = new Lohnlauf();
@@ -419,35 +415,7 @@ namespace SM2.Tests.Salary
                 new SqlParameter("@k", key), new SqlParameter("@v", value));
         }
 
-        /// <summary>
-        /// The wage types of a small salary: monthly and hourly wage (salaries 3 and 4 of the position), gross, AHV and ALV
-        /// deductions (5.3 %, and the ALV rate of the client's AHV table, 1.1 %) of this gross, net. The other tests of the main
-        /// window pay salary 1 in the same client: these wage types give their employees nothing, and theirs give this test's
-        /// employees nothing (the deductions take this gross, not the client's AHV base).
-        /// </summary>
-        private static void WageTypes()
-        {
-            void Loa(int key, string name, string einheit, string ansatz, int? aufrech = null, bool abzug = false, bool netto = false)
-            {
-                var lohnart = new Lohnart();
-                lohnart.Save(new LoaStruct
-                {
-                    Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, ansatz = ansatz,
-                    fk_aufrechloa = aufrech, b_abzug = abzug ? 1 : 0,
-                    rundung = abzug ? 2 : (int?)null, b_netto = netto ? 1 : 0, QSTTyp = 1
-                }, lohnart.DataStru(key) == null);
-            }
-            Loa(1010, "Monatslohn", "", "SALAER(3)", aufrech: 5010);
-            Loa(1110, "Stundenlohn", "", "SALAER(4)", aufrech: 5010);
-            Loa(5010, "Bruttolohn", "", "", aufrech: 6500);
-            Loa(5110, "AHV", "B_P(5010)", "-5.3/100", aufrech: 6500, abzug: true);
-            Loa(5210, "ALV", "B_P(5010)", "-ALVABZUG()/100", aufrech: 6500, abzug: true);
-            // the net wage is the client's one payout wage type (the accounting books it): made once
-            if (new Lohnart().DataStru(6500) == null)
-                Loa(6500, "Auszahlung", "", "", netto: true);
-        }
-
-        /// <summary>An employee with an active position since 2020 and its monthly (salary 3) and hourly wage (salary 4); the position's key.</summary>
+        /// <summary>An employee with an active position since 2020 and its monthly (salary 1) and hourly wage (salary 2); the position's key.</summary>
         private int Employee(string persNr, double monatslohn, double stundenlohn)
         {
             var db = _program.Master.Client;
@@ -458,7 +426,7 @@ namespace SM2.Tests.Salary
             var ma = Convert.ToInt32(db.Execute("SELECT MAX(key_mitarbeiter) FROM sal_mitarbeiter"));
             db.Execute("INSERT INTO sal_xxmitarbeiterstelle (fk_mitarbeiter, Stelle_Aktiv, Stelle_Eintritt, Stelle_Pensum) VALUES (@m, 1, '2020-01-01', 100)", new SqlParameter("@m", ma));
             var stelle = Convert.ToInt32(db.Execute("SELECT MAX(Key_MaStelle) FROM sal_xxmitarbeiterstelle"));
-            db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5003, @w1), (@s, 5004, @w2)",
+            db.Execute("INSERT INTO sal_mitarbeitersalaer (FK_MaStelle, Sortkey, Wert) VALUES (@s, 5001, @w1), (@s, 5002, @w2)",
                 new SqlParameter("@s", stelle), new SqlParameter("@w1", monatslohn), new SqlParameter("@w2", stundenlohn));
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             _stellen.Add(stelle);
