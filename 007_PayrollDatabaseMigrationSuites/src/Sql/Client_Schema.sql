@@ -2149,16 +2149,17 @@ GO
 -- field 1 of the position), hourly wage (pre-entered hours x salary field 2; calculated only with pre-entered data), gross
 -- salary (their total), the AHV/IV/EO deduction (5.3 % of the AHV-liable wage; no formula function reads this rate) and the
 -- ALV deduction (the ALV rate of the client's AHV table, ALVABZUG(), on the ALV-liable wage up to the ceiling, F_ALV()),
--- both rounded to 5 Rappen, and the net salary, the amount paid out (b_netto).
+-- both rounded to 5 Rappen (their rate on the salary sheet in %), and the net salary, the amount paid out (b_netto).
+-- The salary sheet shows units, rates and amounts with 2 decimals.
 INSERT INTO [dbo].[sal_lohnarten] ([Key_Lohnart], [FK_Firma], [Standard], [Loa_Nr], [bezeichnung0], [bezeichnung1], [bezeichnung2], [bezeichnung3],
     [loastatus], [einheit], [ansatz], [fk_aufrechloa], [b_pflichtahv], [b_pflichtalv], [b_abzug], [rundung], [b_netto], [b_hilfslohnart],
-    [b_unsichtbar], [b_einheitenable], [b_ansatzenable], [loblaeinheitfaktor], [loblaansatzfaktor], [loblabetragfaktor], [loblabetraganzkomma]) VALUES
-    (1000, 1, 1, N'1000', N'Monatslohn', N'Salaire mensuel', N'Salario mensile', N'Monthly salary', 2, N'', N'SALAER(1)', 5000, 1, 1, 0, NULL, 0, 0, 0, 1, 1, 1, 1, 1, 2),
-    (1100, 1, 1, N'1100', N'Stundenlohn', N'Salaire horaire', N'Salario orario', N'Hourly wage', 1, N'', N'SALAER(2)', 5000, 1, 1, 0, NULL, 0, 0, 0, 1, 1, 1, 1, 1, 2),
-    (5000, 1, 1, N'5000', N'Bruttolohn', N'Salaire brut', N'Salario lordo', N'Gross salary', 2, N'', N'', 6500, 0, 0, 0, NULL, 0, 0, 0, 0, 0, 1, 1, 1, 2),
-    (5100, 1, 1, N'5100', N'AHV/IV/EO', N'AVS/AI/APG', N'AVS/AI/IPG', N'OASI/DI/IC', 2, N'F_AHV()', N'-5.3/100', 6500, 0, 0, 1, 2, 0, 0, 0, 0, 0, 1, 1, 1, 2),
-    (5200, 1, 1, N'5200', N'ALV', N'AC', N'AD', N'UI', 2, N'F_ALV()', N'-ALVABZUG()/100', 6500, 0, 0, 1, 2, 0, 0, 0, 0, 0, 1, 1, 1, 2),
-    (6500, 1, 1, N'6500', N'Nettolohn', N'Salaire net', N'Salario netto', N'Net salary', 2, N'', N'', NULL, 0, 0, 0, NULL, 1, 0, 0, 0, 0, 1, 1, 1, 2);
+    [b_unsichtbar], [b_einheitenable], [b_ansatzenable], [loblaeinheitfaktor], [loblaansatzfaktor], [loblabetragfaktor], [loblaeinheitanzkomma], [loblaansatzanzkomma], [loblabetraganzkomma]) VALUES
+    (1000, 1, 1, N'1000', N'Monatslohn', N'Salaire mensuel', N'Salario mensile', N'Monthly salary', 2, N'', N'SALAER(1)', 5000, 1, 1, 0, NULL, 0, 0, 0, 1, 1, 1, 1, 1, 2, 2, 2),
+    (1100, 1, 1, N'1100', N'Stundenlohn', N'Salaire horaire', N'Salario orario', N'Hourly wage', 1, N'', N'SALAER(2)', 5000, 1, 1, 0, NULL, 0, 0, 0, 1, 1, 1, 1, 1, 2, 2, 2),
+    (5000, 1, 1, N'5000', N'Bruttolohn', N'Salaire brut', N'Salario lordo', N'Gross salary', 2, N'', N'', 6500, 0, 0, 0, NULL, 0, 0, 0, 0, 0, 1, 1, 1, 2, 2, 2),
+    (5100, 1, 1, N'5100', N'AHV/IV/EO', N'AVS/AI/APG', N'AVS/AI/IPG', N'OASI/DI/IC', 2, N'F_AHV()', N'-5.3/100', 6500, 0, 0, 1, 2, 0, 0, 0, 0, 0, 1, 100, 1, 2, 2, 2),
+    (5200, 1, 1, N'5200', N'ALV', N'AC', N'AD', N'UI', 2, N'F_ALV()', N'-ALVABZUG()/100', 6500, 0, 0, 1, 2, 0, 0, 0, 0, 0, 1, 100, 1, 2, 2, 2),
+    (6500, 1, 1, N'6500', N'Nettolohn', N'Salaire net', N'Salario netto', N'Net salary', 2, N'', N'', NULL, 0, 0, 0, NULL, 1, 0, 0, 0, 0, 1, 1, 1, 2, 2, 2);
 GO
 
 -- ==== end of wage ====
