@@ -1962,7 +1962,7 @@ INSERT INTO [dbo].[sal_feldbez] ([FeldNr], [Bezeichnung0], [Bezeichnung1], [Beze
     (1201, N'Zusatzfeld 7', N'Champ suppl. 7', N'Campo suppl. 7', N'Extra field 7'),
     (1202, N'Zusatzfeld 8', N'Champ suppl. 8', N'Campo suppl. 8', N'Extra field 8'),
     (2601, N'Lohn', N'Salaire', N'Salario', N'Salary'),
-    (2602, N'Salärfeld 2', N'Champ salaire 2', N'Campo salario 2', N'Salary field 2'),
+    (2602, N'Stundenlohn', N'Salaire horaire', N'Salario orario', N'Hourly wage'),
     (2603, N'Salärfeld 3', N'Champ salaire 3', N'Campo salario 3', N'Salary field 3'),
     (2604, N'Salärfeld 4', N'Champ salaire 4', N'Campo salario 4', N'Salary field 4'),
     (2605, N'Salärfeld 5', N'Champ salaire 5', N'Campo salario 5', N'Salary field 5'),
