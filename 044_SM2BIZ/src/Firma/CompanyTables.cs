@@ -14,7 +14,7 @@ namespace SM2.BIZ
     }
 
     /// <summary>
-    /// Ein Reserve-Lohncode der Stellen (Tabelle sal_firmareslohncode, Nummern ab 7005): seine Bezeichnung; seine Werte
+    /// Ein Reserve-Lohncode der Stellen (Tabelle sal_firmareslohncode, Nummern ab 7501): seine Bezeichnung; seine Werte
     /// (Codes 1-20) stehen in sal_resLcDynBez. Vorkonfigurierte (vorkonfiguriert) gibt das Programm vor.
     /// </summary>
     [Persistent("sal_firmareslohncode")]

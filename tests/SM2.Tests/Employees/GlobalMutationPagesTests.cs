@@ -109,6 +109,7 @@ namespace SM2.Tests.Employees
             {
                 var codes = Field<GridWithMultiSelectionController<ReserveLohncode>>(page, "_gridControllerLC");
                 var code = codes.GetData().Single(x => x.ResLohncodeNr == (int)ResLohncodes.FERIENGELD);
+                Assert.Equal("Reserve LC 6", code.Bezeichnung); // the company's position code of that number
                 code.ResLohncodeWert = 1;
                 codes.SetSelectedItems(new[] { code }.ToList());
                 SelectEmployees<PersBrowserStruct>(page, "_gridControllerEmployee", x => chosen.Contains(x.key_mitarbeiter));
