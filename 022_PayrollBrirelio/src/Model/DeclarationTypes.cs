@@ -639,7 +639,8 @@ namespace Payroll.Brirelio.Model
     public partial class InsuranceControlType : NotifyingType
     {
         [XmlIgnore] public ItemsChoiceType1[] ItemsElementName { get; set; }
-        public object[] Items { get; set; }
+        [XmlElement("InsuranceNoneReason", typeof(string))] [XmlElement("InsuranceCompanyName", typeof(string))] [XmlElement("InsuranceUID", typeof(UIDBFSUnknownType))]
+        [XmlElement("InsuranceValidFrom", typeof(DateTime), DataType = "date")] [XmlChoiceIdentifier("ItemsElementName")] public object[] Items { get; set; }
     }
 
     [Serializable, XmlType(Namespace = Ns.Common)]
