@@ -46,7 +46,7 @@ namespace ElmDistributor
 
         public static void Main(string[] args)
         {
-            int port = 9600;
+            int port = 9601;
             string data = ".";
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
