@@ -60,6 +60,10 @@ namespace SM2.BIZ.Tests.Elm
             Build(new DateTime(2026, 1, 31), BrirelioAuswahl.AHV);
             Assert.Contains(_validationErrors, e => e.Source.StartsWith("E2") && e.Error == "Die AHV-Nummer fehlt." && e.Path == "Personal/Personalien");
             Assert.DoesNotContain(_validationErrors, e => e.Source.StartsWith("E1") && e.Path == "Personal/Personalien");
+            // the model builder's own messages (statistics without data) read as plain texts, the source beside them
+            Build(new DateTime(2026, 1, 31), BrirelioAuswahl.STATISTIK);
+            Assert.Contains(_validationErrors, e => e.Source.StartsWith("Stelle E1") && e.Error == "Keine Daten für Statistiken erfasst" && e.Path == "Stelle > Statistik");
+            Assert.DoesNotContain(_validationErrors, e => e.Error.Contains("{"));
         }
 
         [Fact]
@@ -71,6 +75,8 @@ namespace SM2.BIZ.Tests.Elm
             var xml = Build(new DateTime(2026, 1, 31), BrirelioAuswahl.AHV, e2);
             Assert.True(_validationErrors == null, string.Join(" | ", _validationErrors?.Select(e => e.Source + ": " + e.Error + " @" + e.Path) ?? new string[0]));
             Assert.Null(_schemaErrors);
+            // the AHV institution's BVG and UVG insurances: none, with its reason
+            Assert.Matches(@"<(\w+:)?BVG-LPP-Insurance>\s*<(\w+:)?InsuranceNoneReason>keine Versicherung</", xml);
             var declaration = new Utils20200220().GetType<DeclareSalaryRequest>(xml);
             Assert.Equal("E1", declaration.SalaryDeclaration.Company.Staff.Single().Particulars.EmployeeNumber);
 

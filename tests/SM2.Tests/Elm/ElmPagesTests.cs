@@ -228,6 +228,12 @@ namespace SM2.Tests.Elm
                 foreach (var row in Enumerable.Range(0, grid.RowCount).Where(OfE2))
                     grid.SelectRow(row);
 
+                // "View" builds the selection and shows its reports, each in a PDF viewer
+                var viewers = new HashSet<Form>(Application.OpenForms.OfType<CommonsUI.PdfViewer>());
+                Assert.Empty(BuildErrors(() => MainProgram.Click(page, "barButtonItemView_ItemClick"), () => Application.OpenForms.OfType<CommonsUI.PdfViewer>().Any(x => !viewers.Contains(x))));
+                foreach (var viewer in Application.OpenForms.OfType<CommonsUI.PdfViewer>().Where(x => !viewers.Contains(x)).ToList())
+                    viewer.Close();
+
                 var transmissions = Send(page, "barButtonItemSend_ItemClick");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
@@ -286,24 +292,9 @@ namespace SM2.Tests.Elm
                 Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
                 Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(new Mitarbeiter().AllePersonenData()
                     .Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList());
-                // the declaration is built when the send page opens; the program's validation errors would show in its error list
-                var errors = new List<string>();
-                using (var timer = new Timer { Interval = 200 })
-                {
-                    timer.Tick += (o, e) =>
-                    {
-                        foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
-                        {
-                            var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
-                            errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
-                            f.Close();
-                        }
-                    };
-                    timer.Start();
-                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
-                    MainProgram.Pump(() => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml)) || errors.Count > 0);
-                }
-                Assert.Empty(errors);
+                // the declaration is built when the send page opens
+                Assert.Empty(BuildErrors(() => Press(Field<SimpleButton>(param, "simpleButtonNext")),
+                    () => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml))));
                 var sendPage = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Single();
                 Assert.Contains("TaxAtSourceSalary institutionIDRef=\"#QST-BE-1\"", sendPage.Model.Xml);
                 var transmissions = Send(sendPage, "simpleButtonSend_Click_1");
@@ -328,6 +319,28 @@ namespace SM2.Tests.Elm
             var result = new ELMResult().GetElmResults(status).Single(x => x.Id == id);
             Assert.True(result.Abgeholt, result.Status + " " + result.Warnungen);
             return result;
+        }
+
+        /// <summary>Runs an action that builds a declaration until done; the rows of the model builder's error lists it opened (each closed).</summary>
+        private static List<string> BuildErrors(Action action, Func<bool> done)
+        {
+            var errors = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                    {
+                        var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
+                        errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+                MainProgram.Pump(() => done() || errors.Count > 0);
+            }
+            return errors;
         }
 
         private static void Press(SimpleButton button) =>
