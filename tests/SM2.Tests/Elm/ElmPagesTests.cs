@@ -238,7 +238,9 @@ namespace SM2.Tests.Elm
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
                 Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.FkEmployeeId == e2 && x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
-                Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3).Warnungen);
+                Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                // the FAK institution's result too (its handler keeps the status, the messages only AHV's)
+                FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3, (int)Commons.BrirelioAuswahl.FAK);
             }
         }
 
@@ -259,6 +261,10 @@ namespace SM2.Tests.Elm
                 _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
                 _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 0 WHERE PersNr = N'E2'");
                 _program.Master.Client.Execute("DELETE FROM sal_qstfiliale");
+                _program.Master.Client.Execute("DELETE FROM sal_jahr WHERE FK_Lohnart IN (5300, 5310)");
+                _program.Master.Client.Execute("DELETE FROM sal_lohnarten WHERE Key_Lohnart IN (5300, 5310)");
+                _program.Master.Client.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 0 WHERE Key_Lohnart = 1000");
+                MasterDb("DELETE FROM adm_qsttarif WHERE QstCode = N'A0N' AND Kanton = N'BE'");
                 schemas();
                 restore();
             }
@@ -278,6 +284,18 @@ namespace SM2.Tests.Elm
             db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, fk_kanton, FK_qst, FK_Filiale) SELECT @r, key_mitarbeiter, "
                 + "(SELECT MAX(key_plzortnr) FROM sal_ortschaften WHERE plz = N'3000'), N'A0N', (SELECT key_kanton FROM sal_kantone WHERE Kanton_kurz = N'BE'), 1, @b FROM sal_mitarbeiter WHERE PersNr = N'E2'",
                 new System.Data.SqlClient.SqlParameter("@r", run), new System.Data.SqlClient.SqlParameter("@b", branch));
+            // E2's month calculated with its QST: Bern's tariff A0N of the master database (5 %) on the QST-liable monthly wage,
+            // the deduction and the QST wage in wage types of the declaration's QST kinds
+            MasterDb("INSERT INTO adm_qsttarif (Kanton, QstCode, EinkommenAb, SteuerPr, Year) VALUES (N'BE', N'A0N', 0, 5, 2026)");
+            db.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 1 WHERE Key_Lohnart = 1000");
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5300, Bezeichnung0 = "Quellensteuer", einheit = "QSPFLICHT()", ansatz = "-QSM()/100", b_abzug = 1, rundung = 2 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5310, Bezeichnung0 = "QST-Lohn", einheit = "QSPFLICHT()", ansatz = "1" }, true);
+            db.Execute("UPDATE sal_lohnarten SET TypJahresAuswertung = CASE Key_Lohnart WHEN 5300 THEN @b ELSE @l END WHERE Key_Lohnart IN (5300, 5310)",
+                new System.Data.SqlClient.SqlParameter("@b", (int)Commons.TypJahresAuswertung.QST_Beitrag), new System.Data.SqlClient.SqlParameter("@l", (int)Commons.TypJahresAuswertung.QST_Lohn));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var stelle = Convert.ToInt32(db.Execute("SELECT Key_MaStelle FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')"));
+            var e2 = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
+            Assert.Equal(Commons.BerechnungErrors.Ok, new Loer().Berechne(stelle, e2, run));
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             using (var distributor = Distributor())
             {
@@ -297,6 +315,9 @@ namespace SM2.Tests.Elm
                     () => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml))));
                 var sendPage = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Single();
                 Assert.Contains("TaxAtSourceSalary institutionIDRef=\"#QST-BE-1\"", sendPage.Model.Xml);
+                // 4500.00 x 5 % = 225.00
+                Assert.Matches(@"<\w+:TaxableEarning>4500.00</\w+:TaxableEarning>", sendPage.Model.Xml);
+                Assert.Matches(@"<\w+:TaxAtSource>225.00</\w+:TaxAtSource>", sendPage.Model.Xml);
                 var transmissions = Send(sendPage, "simpleButtonSend_Click_1");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
@@ -304,12 +325,12 @@ namespace SM2.Tests.Elm
             }
         }
 
-        /// <summary>The latest sent declaration of the domain(s) is finished; its result fetched on the responses page is stored as fetched.</summary>
-        private static ElmResultModel FetchResponse(MainElmForm elm, int uart)
+        /// <summary>The latest sent declaration of the domain(s) is finished; its result (of one domain) fetched on the responses page is stored as fetched.</summary>
+        private static ElmResultModel FetchResponse(MainElmForm elm, int uart, int? domain = null)
         {
             var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).Where(x => x.DeclarationsId != null && x.VersicherungsTyp == uart).OrderBy(x => x.Id).Last();
             Assert.True(status.JobFinished);
-            var id = new ELMResult().GetElmResults(status).First().Id;
+            var id = new ELMResult().GetElmResults(status).First(x => domain == null || x.VersicherungsTyp == domain).Id;
             MainProgram.Click(elm, "accordionControlElementRückmeldungenAbholen_Click");
             var responses = (Control)elm.CurrentControl;
             var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(responses, "gridViewELMRueckmeldung");
@@ -341,6 +362,15 @@ namespace SM2.Tests.Elm
                 MainProgram.Pump(() => done() || errors.Count > 0);
             }
             return errors;
+        }
+
+        private void MasterDb(string sql)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(_program.Master.ConnectionString))
+            {
+                connection.Open();
+                new System.Data.SqlClient.SqlCommand(sql, connection).ExecuteNonQuery();
+            }
         }
 
         private static void Press(SimpleButton button) =>
