@@ -67,6 +67,11 @@ namespace SM2.Tests.Elm
             }
             finally
             {
+                var db = _program.Master.Client;
+                db.Execute("DELETE FROM sal_LohncodeMAHistMapping WHERE VersTyp IN (5002, 5005)");
+                db.Execute("DELETE FROM sal_jahr WHERE FK_Lohnart IN (5320, 5330, 5331)");
+                db.Execute("DELETE FROM sal_lohnarten WHERE Key_Lohnart IN (5320, 5330, 5331)");
+                db.Execute("UPDATE sal_versicherungen SET policenr = NULL, policeabrnr = NULL, versNr1 = NULL, gesellschaft = NULL WHERE VersTyp IN (5018, 5005)");
                 restore();
             }
         }
@@ -74,7 +79,30 @@ namespace SM2.Tests.Elm
         private void YearlyDeclaration(ElmClient client)
         {
             client.CalculatedMonth();
-            _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            var db = _program.Master.Client;
+            db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            // both employees insured against accidents (UVG, code A1 "BU und NBU") and for daily sickness (KTG), their month
+            // calculated again with the insured wage in wage types of those kinds
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'U-1', policeabrnr = N'01', versNr1 = N'K-1', gesellschaft = N'Suva', NoneReason0 = NULL WHERE VersTyp IN (5018, 5005)");
+            foreach (var (code, insurance) in new[] { (5002, 5018), (5005, 5005) })
+                db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_lohncodes, fk_lohncodenr, fk_versich, VersTyp, VersCode) SELECT h.key_lohncodeHist, @c, 2, "
+                    + "(SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @v), @c, N'A1' FROM sal_lohncodeHist h INNER JOIN sal_mitarbeiter m ON m.key_mitarbeiter = h.fk_mitarbeiter WHERE m.PersNr IN (N'E1', N'E2')",
+                    new System.Data.SqlClient.SqlParameter("@c", code), new System.Data.SqlClient.SqlParameter("@v", insurance));
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5320, Bezeichnung0 = "UVG-Lohn", ansatz = "SALAER(1)", b_pflichtsuva = 1 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5330, Bezeichnung0 = "KTG-Lohn", ansatz = "SALAER(1)", b_pflichtktg = 1 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5331, Bezeichnung0 = "Krankentaggeld", ansatz = "100", b_pflichtktg = 1 }, true);
+            db.Execute("UPDATE sal_lohnarten SET TypJahresAuswertung = CASE Key_Lohnart WHEN 5320 THEN @u WHEN 5330 THEN @k ELSE @t END WHERE Key_Lohnart IN (5320, 5330, 5331)",
+                new System.Data.SqlClient.SqlParameter("@u", (int)Commons.TypJahresAuswertung.UVG_Lohn), new System.Data.SqlClient.SqlParameter("@k", (int)Commons.TypJahresAuswertung.KTG_Lohn),
+                new System.Data.SqlClient.SqlParameter("@t", (int)Commons.TypJahresAuswertung.AMC_Taggeld));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var run = new Lohnlauf().GetList().Single(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
+            foreach (var persNr in new[] { "E1", "E2" })
+            {
+                var ma = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = @p", new System.Data.SqlClient.SqlParameter("@p", persNr)));
+                var stelle = Convert.ToInt32(db.Execute("SELECT Key_MaStelle FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m", new System.Data.SqlClient.SqlParameter("@m", ma)));
+                Assert.Equal(Commons.BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, run));
+            }
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             using (var distributor = Distributor())
             {
                 var elm = OpenElmWindow();
@@ -84,13 +112,14 @@ namespace SM2.Tests.Elm
                 Field<CommonsUI.UserControls.XtraUserControlJahrSelektion>(param, "xtraUserControlJahrSelektion1").SetJahr(2026);
                 Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
                 Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
-                Field<CheckEdit>(param, "checkEditAHV").Checked = true;
+                Field<CheckEdit>(param, "checkEditAHV").Checked = Field<CheckEdit>(param, "checkEditUVG").Checked = Field<CheckEdit>(param, "checkEditKTG").Checked = true;
                 var send = wizard.Controls.Find("panelControlContent", true).Single();
                 // the page's own build looks for the schemas beside the runner (see below); its messages are answered
                 using (new MainProgram.Dialogs(DialogResult.OK))
                     Press(Field<SimpleButton>(param, "simpleButtonNext"));
                 var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
-                Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
+                var uart = (int)(Commons.BrirelioAuswahl.AHV | Commons.BrirelioAuswahl.UVG | Commons.BrirelioAuswahl.KTG);
+                Assert.Equal((uint)uart, sendPage.Model.BrirelioXmlInputParams.Uart);
                 // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
                 // under the test runner that is the runner's folder, so the test builds it with the page's parameters
                 // and the schemas of the test's folder.
@@ -105,7 +134,10 @@ namespace SM2.Tests.Elm
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
                 // the response fetched on the responses page: the domain's result is stored as fetched
-                Assert.Contains("2 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                Assert.Contains("2 person(s) received", FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                // the accident and daily-sickness insurers' results too (their handlers keep the status)
+                FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.UVG);
+                FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.KTG);
             }
         }
 
