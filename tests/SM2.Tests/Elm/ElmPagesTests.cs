@@ -67,6 +67,11 @@ namespace SM2.Tests.Elm
             }
             finally
             {
+                var db = _program.Master.Client;
+                db.Execute("DELETE FROM sal_LohncodeMAHistMapping WHERE VersTyp IN (5002, 5005)");
+                db.Execute("DELETE FROM sal_jahr WHERE FK_Lohnart IN (5320, 5330, 5331)");
+                db.Execute("DELETE FROM sal_lohnarten WHERE Key_Lohnart IN (5320, 5330, 5331)");
+                db.Execute("UPDATE sal_versicherungen SET policenr = NULL, policeabrnr = NULL, versNr1 = NULL, gesellschaft = NULL WHERE VersTyp IN (5018, 5005)");
                 restore();
             }
         }
@@ -74,7 +79,30 @@ namespace SM2.Tests.Elm
         private void YearlyDeclaration(ElmClient client)
         {
             client.CalculatedMonth();
-            _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            var db = _program.Master.Client;
+            db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
+            // both employees insured against accidents (UVG, code A1 "BU und NBU") and for daily sickness (KTG), their month
+            // calculated again with the insured wage in wage types of those kinds
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'U-1', policeabrnr = N'01', versNr1 = N'K-1', gesellschaft = N'Suva', NoneReason0 = NULL WHERE VersTyp IN (5018, 5005)");
+            foreach (var (code, insurance) in new[] { (5002, 5018), (5005, 5005) })
+                db.Execute("INSERT INTO sal_LohncodeMAHistMapping (fk_lchist, fk_lohncodes, fk_lohncodenr, fk_versich, VersTyp, VersCode) SELECT h.key_lohncodeHist, @c, 2, "
+                    + "(SELECT MIN(key_versicherung) FROM sal_versicherungen WHERE VersTyp = @v), @c, N'A1' FROM sal_lohncodeHist h INNER JOIN sal_mitarbeiter m ON m.key_mitarbeiter = h.fk_mitarbeiter WHERE m.PersNr IN (N'E1', N'E2')",
+                    new System.Data.SqlClient.SqlParameter("@c", code), new System.Data.SqlClient.SqlParameter("@v", insurance));
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5320, Bezeichnung0 = "UVG-Lohn", ansatz = "SALAER(1)", b_pflichtsuva = 1 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5330, Bezeichnung0 = "KTG-Lohn", ansatz = "SALAER(1)", b_pflichtktg = 1 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5331, Bezeichnung0 = "Krankentaggeld", ansatz = "100", b_pflichtktg = 1 }, true);
+            db.Execute("UPDATE sal_lohnarten SET TypJahresAuswertung = CASE Key_Lohnart WHEN 5320 THEN @u WHEN 5330 THEN @k ELSE @t END WHERE Key_Lohnart IN (5320, 5330, 5331)",
+                new System.Data.SqlClient.SqlParameter("@u", (int)Commons.TypJahresAuswertung.UVG_Lohn), new System.Data.SqlClient.SqlParameter("@k", (int)Commons.TypJahresAuswertung.KTG_Lohn),
+                new System.Data.SqlClient.SqlParameter("@t", (int)Commons.TypJahresAuswertung.AMC_Taggeld));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var run = new Lohnlauf().GetList().Single(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31)).key_Lohnlauf;
+            foreach (var persNr in new[] { "E1", "E2" })
+            {
+                var ma = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = @p", new System.Data.SqlClient.SqlParameter("@p", persNr)));
+                var stelle = Convert.ToInt32(db.Execute("SELECT Key_MaStelle FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m", new System.Data.SqlClient.SqlParameter("@m", ma)));
+                Assert.Equal(Commons.BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, run));
+            }
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             using (var distributor = Distributor())
             {
                 var elm = OpenElmWindow();
@@ -84,13 +112,14 @@ namespace SM2.Tests.Elm
                 Field<CommonsUI.UserControls.XtraUserControlJahrSelektion>(param, "xtraUserControlJahrSelektion1").SetJahr(2026);
                 Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
                 Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
-                Field<CheckEdit>(param, "checkEditAHV").Checked = true;
+                Field<CheckEdit>(param, "checkEditAHV").Checked = Field<CheckEdit>(param, "checkEditUVG").Checked = Field<CheckEdit>(param, "checkEditKTG").Checked = true;
                 var send = wizard.Controls.Find("panelControlContent", true).Single();
                 // the page's own build looks for the schemas beside the runner (see below); its messages are answered
                 using (new MainProgram.Dialogs(DialogResult.OK))
                     Press(Field<SimpleButton>(param, "simpleButtonNext"));
                 var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
-                Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
+                var uart = (int)(Commons.BrirelioAuswahl.AHV | Commons.BrirelioAuswahl.UVG | Commons.BrirelioAuswahl.KTG);
+                Assert.Equal((uint)uart, sendPage.Model.BrirelioXmlInputParams.Uart);
                 // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
                 // under the test runner that is the runner's folder, so the test builds it with the page's parameters
                 // and the schemas of the test's folder.
@@ -105,7 +134,10 @@ namespace SM2.Tests.Elm
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
                 // the response fetched on the responses page: the domain's result is stored as fetched
-                Assert.Contains("2 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                Assert.Contains("2 person(s) received", FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                // the accident and daily-sickness insurers' results too (their handlers keep the status)
+                FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.UVG);
+                FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.KTG);
             }
         }
 
@@ -228,11 +260,19 @@ namespace SM2.Tests.Elm
                 foreach (var row in Enumerable.Range(0, grid.RowCount).Where(OfE2))
                     grid.SelectRow(row);
 
+                // "View" builds the selection and shows its reports, each in a PDF viewer
+                var viewers = new HashSet<Form>(Application.OpenForms.OfType<CommonsUI.PdfViewer>());
+                Assert.Empty(BuildErrors(() => MainProgram.Click(page, "barButtonItemView_ItemClick"), () => Application.OpenForms.OfType<CommonsUI.PdfViewer>().Any(x => !viewers.Contains(x))));
+                foreach (var viewer in Application.OpenForms.OfType<CommonsUI.PdfViewer>().Where(x => !viewers.Contains(x)).ToList())
+                    viewer.Close();
+
                 var transmissions = Send(page, "barButtonItemSend_ItemClick");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Matches(@"<\w+:Entry>\s*<\w+:ValidAsOf>2026-01-05<", Assert.Single(distributor.Declarations));
                 Assert.Equal(new[] { Commons.EmaType.AHV, Commons.EmaType.FAK }, new EmaDao().ByDate(new DateTime(2026, 1, 1)).Where(x => x.FkEmployeeId == e2 && x.Gemeldet).Select(x => x.InsuranceType).OrderBy(x => x).ToArray());
-                Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3).Warnungen);
+                Assert.Contains("1 person(s) received", FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3, (int)Commons.BrirelioAuswahl.AHV).Warnungen);
+                // the FAK institution's result too (its handler keeps the status, the messages only AHV's)
+                FetchResponse(elm, (int)Commons.BrirelioAuswahl.ELM_4_3, (int)Commons.BrirelioAuswahl.FAK);
             }
         }
 
@@ -253,6 +293,10 @@ namespace SM2.Tests.Elm
                 _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5010 AND fk_kanton = 4");
                 _program.Master.Client.Execute("UPDATE sal_mitarbeiter SET QSTWohnsitzSchweiz = 0 WHERE PersNr = N'E2'");
                 _program.Master.Client.Execute("DELETE FROM sal_qstfiliale");
+                _program.Master.Client.Execute("DELETE FROM sal_jahr WHERE FK_Lohnart IN (5300, 5310)");
+                _program.Master.Client.Execute("DELETE FROM sal_lohnarten WHERE Key_Lohnart IN (5300, 5310)");
+                _program.Master.Client.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 0 WHERE Key_Lohnart = 1000");
+                MasterDb("DELETE FROM adm_qsttarif WHERE QstCode = N'A0N' AND Kanton = N'BE'");
                 schemas();
                 restore();
             }
@@ -272,6 +316,18 @@ namespace SM2.Tests.Elm
             db.Execute("INSERT INTO sal_mitarbQstCodeHist (fk_lohnlauf, FK_Mitarbeiter, fk_qstort, QstCode, fk_kanton, FK_qst, FK_Filiale) SELECT @r, key_mitarbeiter, "
                 + "(SELECT MAX(key_plzortnr) FROM sal_ortschaften WHERE plz = N'3000'), N'A0N', (SELECT key_kanton FROM sal_kantone WHERE Kanton_kurz = N'BE'), 1, @b FROM sal_mitarbeiter WHERE PersNr = N'E2'",
                 new System.Data.SqlClient.SqlParameter("@r", run), new System.Data.SqlClient.SqlParameter("@b", branch));
+            // E2's month calculated with its QST: Bern's tariff A0N of the master database (5 %) on the QST-liable monthly wage,
+            // the deduction and the QST wage in wage types of the declaration's QST kinds
+            MasterDb("INSERT INTO adm_qsttarif (Kanton, QstCode, EinkommenAb, SteuerPr, Year) VALUES (N'BE', N'A0N', 0, 5, 2026)");
+            db.Execute("UPDATE sal_lohnarten SET b_pflichtsteuer = 1 WHERE Key_Lohnart = 1000");
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5300, Bezeichnung0 = "Quellensteuer", einheit = "QSPFLICHT()", ansatz = "-QSM()/100", b_abzug = 1, rundung = 2 }, true);
+            new Lohnart().Save(new LoaStruct { Key_Lohnart = 5310, Bezeichnung0 = "QST-Lohn", einheit = "QSPFLICHT()", ansatz = "1" }, true);
+            db.Execute("UPDATE sal_lohnarten SET TypJahresAuswertung = CASE Key_Lohnart WHEN 5300 THEN @b ELSE @l END WHERE Key_Lohnart IN (5300, 5310)",
+                new System.Data.SqlClient.SqlParameter("@b", (int)Commons.TypJahresAuswertung.QST_Beitrag), new System.Data.SqlClient.SqlParameter("@l", (int)Commons.TypJahresAuswertung.QST_Lohn));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            var stelle = Convert.ToInt32(db.Execute("SELECT Key_MaStelle FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')"));
+            var e2 = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
+            Assert.Equal(Commons.BerechnungErrors.Ok, new Loer().Berechne(stelle, e2, run));
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             using (var distributor = Distributor())
             {
@@ -286,26 +342,14 @@ namespace SM2.Tests.Elm
                 Field<CheckEdit>(param, "checkEditExcludeEmployees").Checked = true;
                 Field<SM2.UserControls.MitarbeiterSelectorMulti>(param, "mitarbeiterSelectorMulti1").SetSelected(new Mitarbeiter().AllePersonenData()
                     .Where(x => x.PersNr != "E1" && x.PersNr != "E2").Select(x => x.key_mitarbeiter).ToList());
-                // the declaration is built when the send page opens; the program's validation errors would show in its error list
-                var errors = new List<string>();
-                using (var timer = new Timer { Interval = 200 })
-                {
-                    timer.Tick += (o, e) =>
-                    {
-                        foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
-                        {
-                            var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
-                            errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
-                            f.Close();
-                        }
-                    };
-                    timer.Start();
-                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
-                    MainProgram.Pump(() => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml)) || errors.Count > 0);
-                }
-                Assert.Empty(errors);
+                // the declaration is built when the send page opens
+                Assert.Empty(BuildErrors(() => Press(Field<SimpleButton>(param, "simpleButtonNext")),
+                    () => content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Any(x => x.Visible && !string.IsNullOrEmpty(x.Model.Xml))));
                 var sendPage = content.Controls.OfType<SM2.Forms.ELM.MonthlyPages.DataCalculationPage>().Single();
                 Assert.Contains("TaxAtSourceSalary institutionIDRef=\"#QST-BE-1\"", sendPage.Model.Xml);
+                // 4500.00 x 5 % = 225.00
+                Assert.Matches(@"<\w+:TaxableEarning>4500.00</\w+:TaxableEarning>", sendPage.Model.Xml);
+                Assert.Matches(@"<\w+:TaxAtSource>225.00</\w+:TaxAtSource>", sendPage.Model.Xml);
                 var transmissions = Send(sendPage, "simpleButtonSend_Click_1");
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
@@ -313,12 +357,12 @@ namespace SM2.Tests.Elm
             }
         }
 
-        /// <summary>The latest sent declaration of the domain(s) is finished; its result fetched on the responses page is stored as fetched.</summary>
-        private static ElmResultModel FetchResponse(MainElmForm elm, int uart)
+        /// <summary>The latest sent declaration of the domain(s) is finished; its result (of one domain) fetched on the responses page is stored as fetched.</summary>
+        private static ElmResultModel FetchResponse(MainElmForm elm, int uart, int? domain = null)
         {
             var status = new[] { false, true }.SelectMany(fetched => new ELMStatus().Data(fetched)).Where(x => x.DeclarationsId != null && x.VersicherungsTyp == uart).OrderBy(x => x.Id).Last();
             Assert.True(status.JobFinished);
-            var id = new ELMResult().GetElmResults(status).First().Id;
+            var id = new ELMResult().GetElmResults(status).First(x => domain == null || x.VersicherungsTyp == domain).Id;
             MainProgram.Click(elm, "accordionControlElementRückmeldungenAbholen_Click");
             var responses = (Control)elm.CurrentControl;
             var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(responses, "gridViewELMRueckmeldung");
@@ -328,6 +372,37 @@ namespace SM2.Tests.Elm
             var result = new ELMResult().GetElmResults(status).Single(x => x.Id == id);
             Assert.True(result.Abgeholt, result.Status + " " + result.Warnungen);
             return result;
+        }
+
+        /// <summary>Runs an action that builds a declaration until done; the rows of the model builder's error lists it opened (each closed).</summary>
+        private static List<string> BuildErrors(Action action, Func<bool> done)
+        {
+            var errors = new List<string>();
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (var f in Application.OpenForms.OfType<SM2.Forms.ErrorLogForm>().Where(f => f.Visible).ToList())
+                    {
+                        var g = Field<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gridViewErrors");
+                        errors.AddRange(Enumerable.Range(0, g.RowCount).Select(i => (Commons.IErrorLog)g.GetRow(i)).Select(x => x.Source + " | " + x.Error + " | " + x.Path));
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+                MainProgram.Pump(() => done() || errors.Count > 0);
+            }
+            return errors;
+        }
+
+        private void MasterDb(string sql)
+        {
+            using (var connection = new System.Data.SqlClient.SqlConnection(_program.Master.ConnectionString))
+            {
+                connection.Open();
+                new System.Data.SqlClient.SqlCommand(sql, connection).ExecuteNonQuery();
+            }
         }
 
         private static void Press(SimpleButton button) =>
