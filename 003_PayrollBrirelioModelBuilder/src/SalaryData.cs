@@ -73,7 +73,9 @@ namespace Payroll.Brirelio.ModelBuilder
 			TypJahresAuswertung.AMC_Taggeld,
 			TypJahresAuswertung.AMC_Lohnfortzahlung,
 			TypJahresAuswertung.AMC_Korrektur,
-			TypJahresAuswertung.KTG
+			TypJahresAuswertung.KTG,
+			TypJahresAuswertung.KtgArbeitgeber,
+			TypJahresAuswertung.KtgArbeitnehmer
 		};
 
 		private readonly List<TypJahresAuswertung> UVG_Filter = new List<TypJahresAuswertung>
