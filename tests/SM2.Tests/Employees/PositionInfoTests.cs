@@ -85,6 +85,8 @@ namespace SM2.Tests.Employees
             {
                 employee.Close();
                 search.Close();
+                // the client is shared: an entry in the current run's month would be reported by the ELM tests' entries/exits
+                new Mitarbeiter().Delete(p.Key_mitarbeiter);
             }
         }
 
