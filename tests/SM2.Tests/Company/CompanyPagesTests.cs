@@ -246,6 +246,29 @@ namespace SM2.Tests.Company
         /// The insurance page with its "active only" filter turned off (a new client's default shows only the insurances
         /// its employees use, and the client of these tests has none).
         /// </summary>
+        [Fact]
+        public void InsurancePageOpens_WithTheFakAssociationDeactivated()
+        {
+            // a company that is no FAK association member unticks "activate FAK association" (Enabled of the VersTyp 5020 row)
+            Scalar("UPDATE sal_versicherungen SET Enabled = 0 WHERE VersTyp = 5020");
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            try
+            {
+                foreach (var open in Application.OpenForms.OfType<InsuranceTabelleForm>().ToList())
+                    open.Close();
+                var insurances = OpenInsurancesShowingAll();
+                var accordion = Field<AccordionControl>(insurances, "accordionControl");
+                MainProgram.Pump(() => Element(accordion.Elements, "FAKVERB") != null);
+                Assert.NotNull(Element(accordion.Elements, "FAKVERB"));
+                insurances.Close();
+            }
+            finally
+            {
+                Scalar("UPDATE sal_versicherungen SET Enabled = 1 WHERE VersTyp = 5020");
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            }
+        }
+
         private InsuranceTabelleForm OpenInsurancesShowingAll()
         {
             SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IConfigDao>().SetValue(ConfigKeys.InsurancesShowActiveOnly, false.ToString());
