@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors.Repository
             return RaiseCustomDisplayText(editValue, text);
         }
         /// <summary>The text a row shows in the list (its display member, as CustomDisplayText handlers change it for the row's key).</summary>
-        internal string GetRowDisplayText(object row)
+        internal virtual string GetRowDisplayText(object row)
         {
             var text = Convert.ToString(GetDisplay(row));
             // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen, or on a row
@@ -214,6 +214,13 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView as DevExpress.XtraGrid.Views.Grid.GridView;
         public bool ShowFooter { get; set; }
         public bool AutoComplete { get; set; }
+        /// <summary>A row that neither its display member nor a display-text handler names shows the values of the popup view's visible columns (as the popup grid shows it).</summary>
+        internal override string GetRowDisplayText(object row)
+        {
+            var text = base.GetRowDisplayText(row);
+            return !string.IsNullOrEmpty(text) || PopupView == null ? text
+                : string.Join(" ", System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(PopupView.VisibleColumns, c => Convert.ToString(ListBinding.GetValue(row, c.FieldName))), x => !string.IsNullOrWhiteSpace(x)));
+        }
     }
     public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { public override BaseEdit CreateEditor() => new GridLookUpEdit(); }
     public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase { public bool ShowClearButton { get; set; } public bool ShowAddNewButton { get; set; } public override BaseEdit CreateEditor() => new SearchLookUpEdit(); }
