@@ -230,7 +230,7 @@ namespace SM2.BIZ
             pers.Key_mitarbeiter = m.key_mitarbeiter;
         }
 
-        /// <summary>Löscht den Mitarbeiter mit seinen Adressen, Kindern, Auszahlungen, Stellen (mit Salärfeldern) und Lohncode-Historie.</summary>
+        /// <summary>Löscht den Mitarbeiter mit seinen Adressen, Kindern, Auszahlungen, Stellen (mit Salärfeldern), Lohncode-Historie und den Ständen seiner Personalien je Lohnlauf.</summary>
         public void Delete(int key)
         {
             var stellen = Session.Query<sal_xxmitarbeiterstelle>().Where(x => x.fk_mitarbeiter != null && x.fk_mitarbeiter.key_mitarbeiter == key).ToList();
@@ -243,6 +243,7 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_resfelder>().ToList().Where(x => x.key.person && x.key.fk_key == key).ToList());
             Session.Delete(Session.Query<sal_mitarbeiterreslohncodepers>().Where(x => x.key.fk_mitarbeiter == key).ToList());
             Session.Delete(Session.Query<sal_lohnblattbemerkungen>().Where(x => x.typ == (int)LohnblattBemerkung.Mitarbeiter && x.fk_key == key).ToList());
+            Session.Delete(Session.Query<sal_mitarbeiter_h>().Where(x => x.FK_mitarbeiter == key).ToList());
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);
             if (m != null)
                 Session.Delete(m);
