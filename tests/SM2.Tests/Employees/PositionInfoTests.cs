@@ -85,8 +85,9 @@ namespace SM2.Tests.Employees
             {
                 employee.Close();
                 search.Close();
-                // the client is shared: an entry in the current run's month would be reported by the ELM tests' entries/exits
+                // the client is shared: the ELM tests' declarations of the current run would report the employee
                 new Mitarbeiter().Delete(p.Key_mitarbeiter);
+                LoerCache.DeleteAllCache();
             }
         }
 
