@@ -184,6 +184,7 @@ namespace Payroll.Brirelio.ModelBuilder
                     EmploymentLeaveDate = austrittStelle,
                     KeyJahrBerKoord = keyJahrBerKoord,
                     VersicherungKey = versicherungKey,
+                    VersTyp = row.Values[metaData["VersTyp"]] as int?,
                     Überschuss = überschuss,
                     Lohncode = lohncode,
                     KeyLohnart = keyLAA,

@@ -155,7 +155,7 @@ namespace Payroll.Brirelio.ModelBuilder
 				var salaryBuilder = new AHVSalaryBuilder(_dataProvider, salaries);
 				result = new PersonSalariesBuilder<AHVAVSSalaryType, DateTime>(salaries)
 					.Basis(TypJahresAuswertung.AHV)
-					.Filter(x => x.TypJahresAuswertung != null && AHV_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung))
+					.Filter(x => x.TypJahresAuswertung != null && AHV_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung) && x.VersTyp == (int)LohncodePerson.AHV)
 					.SalaryDataGroupingProcessor(new AHVDataGroupingProcessor(_dataProvider))
 					.SalaryBuilder(salaryBuilder)
 					.Order(x => x.AccountingTime.from)
@@ -186,7 +186,7 @@ namespace Payroll.Brirelio.ModelBuilder
 				var salaries = GetSalaries();
 				result = new PersonSalariesBuilder<UVGLAASalaryType, DateTime>(salaries)
 					.Basis(TypJahresAuswertung.UVG)
-					.Filter(x => x.TypJahresAuswertung != null && UVG_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung))
+					.Filter(x => x.TypJahresAuswertung != null && UVG_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung) && (x.VersTyp == (int)LohncodePerson.SUVA || x.VersTyp == (int)LohncodePerson.NBU))
 					.SalaryDataGroupingProcessor(new SalaryDataGroupingProcessor(_dataProvider))
 					.SalaryBuilder(new UVGSalaryBuilder(_dataProvider, salaries))
 					.Order(x => x.AccountingTime.from)
@@ -265,7 +265,7 @@ namespace Payroll.Brirelio.ModelBuilder
 				var salaries = GetSalaries();
 				result = new PersonSalariesBuilder<UVGZLAACSalaryType, DateTime>(salaries)
 					.Basis(TypJahresAuswertung.UVGZ)
-					.Filter(x => x.TypJahresAuswertung != null && UVGZ_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung))
+					.Filter(x => x.TypJahresAuswertung != null && UVGZ_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung) && (x.VersTyp == (int)LohncodePerson.UVGZ1 || x.VersTyp == (int)LohncodePerson.UVGZ2))
 					.SalaryDataGroupingProcessor(new SalaryDataGroupingProcessor(_dataProvider))
 					.SalaryBuilder(new UVGZSalaryBuilder(_dataProvider, salaries))
 					.Order(x => x.AccountingTime.from)
@@ -293,7 +293,7 @@ namespace Payroll.Brirelio.ModelBuilder
 				var salaries = GetSalaries();
 				result = new PersonSalariesBuilder<KTGAMCSalaryType, DateTime>(salaries)
 					.Basis(TypJahresAuswertung.AMC_Taggeld)
-					.Filter(x => x.TypJahresAuswertung != null && KTG_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung))
+					.Filter(x => x.TypJahresAuswertung != null && KTG_Filter.Contains((TypJahresAuswertung) x.TypJahresAuswertung) && (x.VersTyp == (int)LohncodePerson.KTG1 || x.VersTyp == (int)LohncodePerson.KTG2))
 					.SalaryDataGroupingProcessor(new SalaryDataGroupingProcessor(_dataProvider))
 					.SalaryBuilder(new KTGSalaryBuilder(_dataProvider, salaries))
 					.Order(x => x.AccountingTime.from)

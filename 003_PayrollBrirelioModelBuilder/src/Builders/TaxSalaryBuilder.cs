@@ -58,7 +58,8 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
         public TaxSalaryBuilder UseSalaryData(SalaryData salaryData)
         {
             _salaryData = salaryData;
-            _salaries = _salaryData.GetSalaries();
+            // one row per calculated position (the query repeats a position for each of its insurance coordinations)
+            _salaries = _salaryData.GetSalaries().GroupBy(x => x.KeyJahr).Select(g => g.First()).ToList();
             return this;
         }
 

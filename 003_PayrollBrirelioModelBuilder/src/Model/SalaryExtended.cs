@@ -38,6 +38,8 @@ namespace Payroll.Brirelio.ModelBuilder.Model
         public string Lohncode { get; set; }
 
         public int? VersicherungKey { get; set; }
+        /// <summary>The insurance type (Commons.LohncodePerson) of the coordination row (sal_jahrberkoord.VersTyp).</summary>
+        public int? VersTyp { get; set; }
         public bool? Überschuss { get; set; }
         public int KeyLohnart { get; set; }
         public TypJahresAuswertung? TypJahresAuswertung { get; set; }
@@ -97,6 +99,7 @@ namespace Payroll.Brirelio.ModelBuilder.Model
             To = source.To;
             TypJahresAuswertung = source.TypJahresAuswertung;
             VersicherungKey = source.VersicherungKey;
+            VersTyp = source.VersTyp;
             Überschuss = source.Überschuss;
             QstKorr = source.QstKorr;
             VorerfassungKey = source.VorerfassungKey;

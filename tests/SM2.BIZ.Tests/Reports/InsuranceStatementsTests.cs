@@ -13,24 +13,26 @@ using Xunit;
 
 namespace SM2.BIZ.Tests.Reports
 {
-    // The yearly statements of insured wages (UVG, UVGZ, KTG, FAK) of a month calculated by the program's own calculation:
-    // the statement wage types take the liable wages (F_SUVA(), F_AHV(), individual bases of the monthly wage), the
-    // calculation's insurance coordination gives them the employee's insurance codes, and the model builder (003) lists them.
+    // The yearly statements of insured wages (AHV, UVG, UVGZ, KTG, FAK) and the salary certificate of a month calculated by
+    // the program's own calculation: the (auxiliary) statement wage types take the liable wages (F_SUVA(), F_AHV(),
+    // individual bases of the monthly wage), the calculation's insurance coordination gives them the employee's insurance
+    // codes, and the model builder (003) lists each wage once, under its own insurer.
     public class InsuranceStatementsTests : SalaryTestBase, IClassFixture<ClientDatabase>
     {
         public InsuranceStatementsTests(ClientDatabase db) : base(db) { }
 
         [Fact]
-        public void UvgUvgzKtgFakStatements_OfACalculatedMonth_HoldTheInsuredWages()
+        public void StatementsAndSalaryCertificate_OfACalculatedMonth_HoldEachInsuredWageOnce()
         {
-            // the monthly wage: liable to AHV, UVG, UVGZ and KTG (one insurance coordination row each)
-            _db.Execute("UPDATE sal_lohnarten SET b_pflichtsuva = 1, b_pflichtuvgz = 1, b_pflichtktg = 1 WHERE Key_Lohnart = 1000");
+            // the monthly wage: the AHV wage, liable to AHV, UVG, UVGZ and KTG (one insurance coordination row each)
+            _db.Execute("UPDATE sal_lohnarten SET b_pflichtsuva = 1, b_pflichtuvgz = 1, b_pflichtktg = 1, TypJahresAuswertung = @t WHERE Key_Lohnart = 1000", new SqlParameter("@t", (int)TypJahresAuswertung.AHV));
             Statement(50100, "UVG-Lohn", "F_SUVA()", TypJahresAuswertung.UVG, suva: true);
             Statement(50200, "UVGZ-Lohn", "", TypJahresAuswertung.UVGZ, uvgz: true);
             Statement(50300, "KTG-Lohn", "", TypJahresAuswertung.AMC_Taggeld, ktg: true);
             Statement(50310, "KTG-Lohn AN", "", TypJahresAuswertung.KtgArbeitnehmer, ktg: true);
             Statement(50000, "AHV-Lohn", "F_AHV()", TypJahresAuswertung.Keine);
             Statement(50400, "FAK-Lohn", "F_AHV()", TypJahresAuswertung.FAK);
+            _db.Execute("INSERT INTO sal_lauweis_loa (fk_loa, LA_1) VALUES (1000, 1)"); // salary certificate box 1
             foreach (var basis in new[] { 50200, 50300, 50310 })
                 new LohnartIndivBasen().Save(new IndividualBaseSalaryItem { LohnartKey = 1000, LohnartBasisKey = basis });
             _db.Execute("INSERT INTO sal_ortschaften (plz, ort, kt, land, fk_kanton, GDENr) SELECT N'8000', N'Zürich', N'ZH', N'CH', key_kanton, 261 FROM sal_kantone WHERE Kanton_kurz = N'ZH'");
@@ -66,7 +68,7 @@ namespace SM2.BIZ.Tests.Reports
             var errors = new List<string>();
             var input = new BrirelioXmlInputParams(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31))
             {
-                Uart = (uint)(BrirelioAuswahl.ELM50_UVG | BrirelioAuswahl.ELM50_UVGZ | BrirelioAuswahl.ELM50_KTG | BrirelioAuswahl.ELM50_FAK), ReportDataType = ReportDataType.Brirelio_XML, Language = Language.DE, Validate = true
+                Uart = (uint)(BrirelioAuswahl.ELM50_AHV | BrirelioAuswahl.ELM50_UVG | BrirelioAuswahl.ELM50_UVGZ | BrirelioAuswahl.ELM50_KTG | BrirelioAuswahl.ELM50_FAK | BrirelioAuswahl.ELM50_TAXACCOUNTINGDATA), ReportDataType = ReportDataType.Brirelio_XML, Language = Language.DE, Validate = true
             };
             var xml = new BrireLioModelFactory(input, typeof(InsuranceStatementsTests).Assembly.Location)
                 .WhenValidationFailed(e => errors.AddRange(e.Select(x => $"{x.Source} {x.Path} {x.Error}")))
@@ -82,10 +84,12 @@ namespace SM2.BIZ.Tests.Reports
                 var wage = Convert.ToDecimal(_db.Execute("SELECT SUM(Betrag) FROM sal_jahr WHERE FK_Pers = @m AND FK_Lohnart = 1000", new SqlParameter("@m", employees[i])));
                 Assert.Equal(new[] { 6000m, 4500m }[i], wage);
                 var person = persons.Single(p => p.Descendants().Any(e => e.Name.LocalName == "EmployeeNumber" && e.Value == $"U{i + 1}"));
-                foreach (var salary in new[] { "UVG-LAA-GrossSalary", "UVG-LAA-ContributorySalary", "UVGZ-LAAC-ContributorySalary", "KTG-AMC-ContributorySalary", "FAK-CAF-ContributorySalary" })
+                foreach (var salary in new[] { "AHV-AVS-Income", "GrossIncome", "UVG-LAA-GrossSalary", "UVG-LAA-ContributorySalary", "UVGZ-LAAC-ContributorySalary", "KTG-AMC-ContributorySalary", "FAK-CAF-ContributorySalary" })
                     Assert.Equal(wage.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture), person.Descendants(ns + salary).Single().Value);
                 Assert.Equal(new[] { "A1", "A1", "A1" }, new[] { "UVG-LAA-Code", "UVGZ-LAAC-Code", "KTG-AMC-Code" }.Select(c => person.Descendants(ns + c).Single().Value));
             }
+            // each wage once, under its own insurer (the AHV wage is not listed under the UVG insurer)
+            Assert.Single(persons.First().Document.Descendants(ns + "Institutions").Elements(ns + "AHV-AVS"));
             Assert.Equal("10500.00", persons.First().Document.Descendants(ns + "TotalFAK-CAF-ContributorySalary").Single().Value);
             Assert.Equal("10500.00", persons.First().Document.Descendants(ns + "KTG-AMC-MasterTotal").Single().Value);
         }
@@ -94,7 +98,7 @@ namespace SM2.BIZ.Tests.Reports
         {
             _lohnart.Save(new LoaStruct
             {
-                Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit,
+                Key_Lohnart = key, Bezeichnung0 = name, Bezeichnung1 = name, Bezeichnung2 = name, Bezeichnung3 = name, einheit = einheit, b_hilfslohnart = 1,
                 b_pflichtsuva = suva ? 1 : 0, b_pflichtuvgz = uvgz ? 1 : 0, b_pflichtktg = ktg ? 1 : 0, TypJahresAuswertung = (int)typ
             }, true);
         }
