@@ -27,7 +27,8 @@ namespace SM2.Tests.Employees
         public void SecondPosition_EditedAndSavedTwice()
         {
             var db = _program.Master.Client;
-            var p = new PersStruct { PersNr = "ST1", Name = "Stettler", Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1) };
+            var p = new PersStruct { PersNr = "ST1", Name = "Stettler", Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1),
+                SozVersNr = "756.1234.5678.97", Fk_nationalitaet = 1, FK_Zivilstand = 1 }; // valid: no validation window stays open
             new Mitarbeiter().Save(p);
             new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Austritt = new DateTime(2025, 6, 30), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
             var stelle = Convert.ToInt32(db.Execute("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Sachbearbeiterin')"));
