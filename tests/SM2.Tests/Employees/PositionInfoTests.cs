@@ -44,7 +44,8 @@ namespace SM2.Tests.Employees
             var employee = Application.OpenForms.OfType<MainPersonalForm>().First();
             try
             {
-                // the position list's "add" button: the new-position dialog filled in and applied
+                // the position list's "add" button: the new-position dialog filled in and applied (from the month after the
+                // current run: the shared client's ELM tests declare the run's month)
                 var timer = new Timer { Interval = 200 };
                 timer.Tick += (s, e) =>
                 {
@@ -53,7 +54,7 @@ namespace SM2.Tests.Employees
                         return;
                     timer.Stop();
                     Field<RadioGroup>(dialog, "radioGroupDatensatzwahl").EditValue = 0; // an empty position, no template
-                    Field<DateEdit>(dialog, "dateEditEintritt").DateTime = new DateTime(2026, 1, 1);
+                    Field<DateEdit>(dialog, "dateEditEintritt").DateTime = new DateTime(2026, 2, 1);
                     Field<SM2.UserControls.XtraUserControlStelle>(dialog, "xtraUserControlStelle1").Value = stelle;
                     Field<SM2.UserControls.XtraUserControlLohncode>(dialog, "xtraUserControlLohncodeLohnstatus").SetValue(0);
                     Field<SM2.UserControls.BurSelector>(dialog, "burSelector1").Selected = bur;
@@ -65,7 +66,7 @@ namespace SM2.Tests.Employees
                 MainProgram.Click(employee, "accordionControl_ContextButtonClick", new DevExpress.Utils.ContextItemClickEventArgs(add, null));
                 timer.Dispose();
                 var second = MitarbeiterStelle.GetAlleStellen(p.Key_mitarbeiter).OrderBy(x => x.Stelle_Eintritt).Last();
-                Assert.Equal(new DateTime(2026, 1, 1), second.Stelle_Eintritt);
+                Assert.Equal(new DateTime(2026, 2, 1), second.Stelle_Eintritt);
 
                 MainProgram.Click(employee, "accordionControlElementStelelnInfo_Click");
                 var info = (StelleInfoForm)employee.CurrentControl;
