@@ -86,9 +86,6 @@ namespace SM2.Tests.Employees
             {
                 employee.Close();
                 search.Close();
-                // the client is shared: the ELM tests' declarations of the current run would report the employee
-                new Mitarbeiter().Delete(p.Key_mitarbeiter);
-                LoerCache.DeleteAllCache();
             }
         }
 
