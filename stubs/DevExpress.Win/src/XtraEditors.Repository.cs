@@ -327,12 +327,13 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean ShowZoomSubMenu { get; set; }
         public DevExpress.XtraEditors.Controls.PictureAlignment PictureAlignment { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit();
-        /// <summary>The image of an edit value: an image, or the bytes of one; null for SVG bytes (no SVG rendering here) or none.</summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image> Decoded = new();
+        /// <summary>The image of an edit value: an image, or the bytes of one (decoded once per byte array: a grid asks on every paint); null for SVG bytes (no SVG rendering here) or none.</summary>
         internal static Image ToImage(object value)
         {
             if (value is Image image) return image;
             if (value is byte[] b && b.Length > 0 && b[0] != (byte)'<')
-                try { using (var ms = new System.IO.MemoryStream(b)) using (var read = Image.FromStream(ms)) return new Bitmap(read); } catch (ArgumentException) { }
+                return Decoded.GetValue(b, bytes => { try { using (var ms = new System.IO.MemoryStream(bytes)) using (var read = Image.FromStream(ms)) return new Bitmap(read); } catch (ArgumentException) { return null; } });
             return null;
         }
     }

@@ -98,7 +98,7 @@ internal partial class MainForm : XtraForm
 
         if (!_connService.DataBaseExists(server.ConnectionString, client.Catalog, out string errorMsg))
         {
-            NotificationHandler.ShowError(this, string.Format(Resources.MainForm_LoadClient_Es_konnte_keine_Verbindung_zur_Datenbank___0___hergestellt_werden___1_Bitte_kontaktieren_Sie_Ihren_Administrator, client.Catalog, Environment.NewLine));
+            NotificationHandler.ShowError(this, string.Format(Resources.MainForm_LoadClient_Es_konnte_keine_Verbindung_zur_Datenbank___0___hergestellt_werden___1_Bitte_kontaktieren_Sie_Ihren_Administrator, client.Catalog, Environment.NewLine, errorMsg));
             return false;
         }
 
