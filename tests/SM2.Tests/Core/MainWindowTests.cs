@@ -61,6 +61,31 @@ namespace SM2.Tests.Core
             System.IO.File.Delete(file);
         }
 
+        [Fact]
+        public void ClientWhoseDatabaseIsGoneGivesTheConnectionMessage()
+        {
+            var window = _program.Window;
+            // a client of the master database whose database no longer exists on its server
+            var gone = PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<PayrollAdminBIZ.API.Service.IClientService>().New();
+            gone.Name = "Weg AG";
+            gone.Catalog = "Payroll_Weg_AG";
+            gone.DbServer = SessionManager.Current.LoggedInUser.Clients.First().DbServer;
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var load = typeof(SM2.Forms.Main.MainForm).GetMethod("LoadClient", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            Assert.False((bool)load.Invoke(window, new object[] { gone }));
+            Application.DoEvents();
+            var message = Application.OpenForms.Cast<Form>().Single(f => !before.Contains(f));
+            try
+            {
+                Assert.Contains(All(message), c => c.Text.Contains("'Payroll_Weg_AG'"));
+            }
+            finally
+            {
+                message.Close();
+            }
+            Assert.Equal(_program.Master.Client.Catalog, SessionManager.Current.Credentials.Client.Catalog);
+        }
+
         private static IEnumerable<Control> All(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
