@@ -204,6 +204,10 @@ namespace DevExpress.XtraGrid
                     Dgv.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
                     Dgv.RowHeadersVisible = gv.OptionsView.ShowIndicator;
                     Dgv.AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                    // columns that fill the width scroll only down (as the grid's auto width); Mono's grid, given both bars, could toggle them
+                    // in each paint without end at some sizes
+                    var bars = gv.OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
+                    if (Dgv.ScrollBars != bars) Dgv.ScrollBars = bars;
                     Dgv.MultiSelect = gv.OptionsSelection.MultiSelect;
                     Dgv.SelectionMode = gv.OptionsSelection.MultiSelectMode == GridMultiSelectMode.CellSelect ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
                     Dgv.RowTemplate.Height = gv.RowHeight > 0 ? gv.RowHeight : 22;

@@ -35,6 +35,40 @@ namespace SM2.Tests.Elm
         }
 
         [Fact]
+        public void BvgCalculator_ComputesTheYearlySalaryOfTheCalculatedMonth_AndAppliesIt()
+        {
+            var client = new ElmClient(_program.Master.Client);
+            var restore = client.SharedDataRestorer();
+            var bvg = _program.Master.Client.Execute("SELECT b_pflichtbvg FROM sal_lohnarten WHERE Key_Lohnart = 1000");
+            try
+            {
+                client.CalculatedMonth();
+                _program.Master.Client.Execute("UPDATE sal_lohnarten SET b_pflichtbvg = 1, FaktorBVG = 12 WHERE Key_Lohnart = 1000");
+                var wizard = OpenElmPage("accordionControlElementBVG_Click");
+                var content = wizard.Controls.Find("panelControlContent", true).Single();
+                var param = content.Controls.OfType<ParamInputPage>().Single();
+                // a new reference date (the dialog offers the 1st of January of the current run's year)
+                using (new MainProgram.Dialogs(DialogResult.OK))
+                    MainProgram.Click(param, "simpleButtonAddDate_Click");
+                Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                var calculation = content.Controls.OfType<CalculationPage>().Single();
+                var rows = Field<CommonsUI.Controllers.Grid.SimpleGridController<Payroll.Model.Impl.BvgData>>(calculation, "_gridControllerBvgData");
+                var e1 = Employee("E1");
+                MainProgram.Pump(() => rows.GetData().Any(x => x.FkMitarbeiterId == e1));
+                Assert.Equal(72000, rows.GetData().Single(x => x.FkMitarbeiterId == e1).Forecast.Value, 2);
+
+                MainProgram.Click(calculation, "simpleButtonApply_Click");
+                var stored = new BvgDataService().ByDate(new DateTime(2026, 1, 1)).Single(x => x.FkMitarbeiterId == e1);
+                Assert.Equal(72000, stored.Value.Value, 2);
+            }
+            finally
+            {
+                _program.Master.Client.Execute("UPDATE sal_lohnarten SET b_pflichtbvg = @b WHERE Key_Lohnart = 1000", new SqlParameter("@b", bvg ?? DBNull.Value));
+                restore();
+            }
+        }
+
+        [Fact]
         public void AhvSplit_OfANegativeAhvSalary_FoundAndGivenALaterDeliveryDate()
         {
             var client = new ElmClient(_program.Master.Client);
@@ -96,6 +130,9 @@ namespace SM2.Tests.Elm
 
         private int Employee(string persNr) =>
             Convert.ToInt32(_program.Master.Client.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = @p", new SqlParameter("@p", persNr)));
+
+        private static void Press(SimpleButton button) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
 
         private static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
