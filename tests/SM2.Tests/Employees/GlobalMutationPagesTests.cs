@@ -83,11 +83,11 @@ namespace SM2.Tests.Employees
             var chosen = new[] { Employee("GMF1", "Caflisch"), Employee("GMF2", "Dubach") };
             var other = Employee("GMF3", "Egger");
 
-            // the family compensation fund of Bern (the fourth canton)
+            // the family compensation fund of Bern (the fourth canton, after "Keine")
             Mutate("accordionControlElementFAK_Click", page =>
             {
                 var cantons = Field<ImageComboBoxEdit>(page, "imageComboBoxEditFAKKanton");
-                cantons.EditValue = cantons.Properties.Items[3].Value;
+                cantons.EditValue = cantons.Properties.Items[4].Value;
                 SelectEmployees<MitarbeiterFak>(page, "_gridController", x => chosen.Contains(x.KeyMitarbeiter));
                 return null;
             });
