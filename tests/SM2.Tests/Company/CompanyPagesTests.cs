@@ -201,6 +201,23 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void FunctionAddedOnTheLookupPage()
+        {
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementFunktionen_Click");
+            var page = (Control)tables.CurrentControl;
+
+            WhileDialog<FunktionEditDialog>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditKürzel").Text = "MON";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_funktionen WHERE kuerzel = N'MON'")));
+            tables.Close();
+        }
+
+        [Fact]
         public void BankAddedOnTheLookupPage()
         {
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
