@@ -230,14 +230,16 @@ namespace SM2.BIZ
             pers.Key_mitarbeiter = m.key_mitarbeiter;
         }
 
-        /// <summary>Löscht den Mitarbeiter mit seinen Adressen, Kindern, Auszahlungen, Stellen (mit Salärfeldern), Lohncode-Historie und den Ständen seiner Personalien je Lohnlauf.</summary>
+        /// <summary>Löscht den Mitarbeiter mit seinen Adressen, Kindern, Auszahlungen, Ausbildungen, QST-Daten, Stellen (mit Salärfeldern), Lohncode-Historie und den Ständen seiner Personalien je Lohnlauf.</summary>
         public void Delete(int key)
         {
             var stellen = Session.Query<sal_xxmitarbeiterstelle>().Where(x => x.fk_mitarbeiter != null && x.fk_mitarbeiter.key_mitarbeiter == key).ToList();
             foreach (var stelle in stellen)
                 new MitarbeiterStelle().Delete(stelle.Key_MaStelle);
             Session.Delete(Session.Query<sal_mitarbQstCodeHist>().ToList().Where(x => x.FK_Mitarbeiter?.key_mitarbeiter == key).ToList());
-            foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung" })
+            // a new employee takes the next free key (GetUniqueKey = MAX + 1): nothing may stay under the deleted one's key
+            foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung", "sal_mitarbeiterausbildung",
+                         "sal_mitarbQstKorr", "sal_mitarbQstELM", "sal_qstnebenbeschaeftigung", "sal_qstnebenbeschaeftigungitem" })
                 Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });
             new LohncodeHistory().DeleteAllHistory(key);
             Session.Delete(Session.Query<sal_resfelder>().ToList().Where(x => x.key.person && x.key.fk_key == key).ToList());
@@ -247,6 +249,7 @@ namespace SM2.BIZ
             var m = Session.GetObjectByKey<sal_mitarbeiter>(key);
             if (m != null)
                 Session.Delete(m);
+            Session.DropIdentityMap(); // no cached object of a row deleted by SQL stays for the key's next owner
         }
 
         private List<PersBrowserStruct> Browse(string filter, bool? onlyTemplates)

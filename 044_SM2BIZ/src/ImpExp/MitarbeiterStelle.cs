@@ -218,7 +218,7 @@ namespace SM2.BIZ
             return entity.Key_MaStelle;
         }
 
-        /// <summary>Löscht die Stelle mit ihren Salärfeldern, BUR-Zuordnungen, Reserve-Lohncodes, Statistik, Kostenverteilung und Historie.</summary>
+        /// <summary>Löscht die Stelle mit ihren Salärfeldern, BUR-Zuordnungen, Reserve-Lohncodes, Statistik, Kostenverteilung, Lohnausweis-Angaben, Org-Codes, Fibu-Zuordnung, Vorerfassung und Historie.</summary>
         public void Delete(int key)
         {
             Session.Delete(Session.Query<sal_mitarbeitersalaer>().Where(x => x.key.FK_MaStelle == key).ToList());
@@ -228,9 +228,14 @@ namespace SM2.BIZ
             Session.Delete(Session.Query<sal_xxmitarbeiterstelle_h>().Where(x => x.Key_MaStelle == key).ToList());
             Session.Delete(Session.Query<sal_stellestat>().Where(x => x.fk_Stelle_Key == key).ToList());
             Session.Delete(Session.Query<sal_resfelder>().ToList().Where(x => !x.key.person && x.key.fk_key == key).ToList());
+            // a new position takes the next free key (GetUniqueKey = MAX + 1): its salary certificate, organisation codes,
+            // accounting and pre-entered rows must not stay under the deleted one's key
+            foreach (var (table, column) in new[] { ("sal_NLA2", "FK_Stelle"), ("sal_mitarbeiterorgcode", "fk_mastelle"), ("sal_fibuconfigstelle", "fk_stelle"), ("sal_vorerfassung", "fk_mastelle") })
+                Session.ExecuteNonQuery($"DELETE FROM {table} WHERE {column} = @p0", new[] { "@p0" }, new object[] { key });
             var stelle = Session.GetObjectByKey<sal_xxmitarbeiterstelle>(key);
             if (stelle != null)
                 Session.Delete(stelle);
+            Session.DropIdentityMap(); // no cached object of a row deleted by SQL stays for the key's next owner
         }
     }
 

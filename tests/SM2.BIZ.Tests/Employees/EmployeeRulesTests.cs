@@ -46,6 +46,27 @@ namespace SM2.BIZ.Tests.Employees
         }
 
         [Fact]
+        public void DeletedEmployeeLeavesNoRowsForTheNextOwnerOfItsKeys()
+        {
+            // new employees and positions take MAX(key) + 1: the newest one deleted hands its keys to the next new one
+            var key = NeuerMitarbeiter("402");
+            var stelle = new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = key, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
+            var run = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-08-31', 0)"));
+            var code = Convert.ToInt32(_db.Execute("INSERT INTO sal_orgcodes (kuerzel, Bezeichnung0) OUTPUT INSERTED.key_orgcode VALUES (N'PR', N'Produktion')"));
+            new MitarbeiterOrgCode().Save(stelle, run, code);
+            var ausbildung = new MitarbeiterAusbildungDao().ForSave(0, key);
+            ausbildung.Institut = "ETH";
+            ausbildung.Save();
+            _db.Execute("INSERT INTO sal_NLA2 (FK_Stelle, LohnausweisTyp) VALUES (@s, 1)", new SqlParameter("@s", stelle));
+
+            new Mitarbeiter().Delete(key);
+
+            Assert.Null(new MitarbeiterOrgCode().Data(stelle, run));
+            Assert.Empty(new MitarbeiterAusbildungDao().Data(key));
+            Assert.Null(new NLA2Dao().ByPk(stelle));
+        }
+
+        [Fact]
         public void ChildrenRemovedFromTheListAreDeletedOnSave()
         {
             var key = NeuerMitarbeiter("401");
