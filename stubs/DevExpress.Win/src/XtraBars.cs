@@ -63,7 +63,7 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get => OwnerManager; set => OwnerManager = value; }
         public string Caption { get => _caption; set { _caption = value ?? ""; foreach (var t in Shown) t.Text = _caption; } }
         public bool Enabled { get => _enabled; set { _enabled = value; foreach (var t in Shown) t.Enabled = value; } }
-        public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; foreach (var t in Shown) t.Visible = value == BarItemVisibility.Always || value == BarItemVisibility.OnlyInRuntime; } }
+        public BarItemVisibility Visibility { get => _visibility; set { _visibility = value; foreach (var t in Shown) { t.Visible = value == BarItemVisibility.Always || value == BarItemVisibility.OnlyInRuntime; t.Owner?.PerformLayout(); } } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public Image Glyph { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public Image LargeGlyph { get => ImageOptions.LargeImage; set => ImageOptions.LargeImage = value; }

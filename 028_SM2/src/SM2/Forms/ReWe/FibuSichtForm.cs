@@ -367,18 +367,18 @@ namespace SM2.Forms.ReWe
             this.bar2.StandaloneBarDockControl = this.standaloneBarDockControl1;
             this.barButtonItemImport.ItemClick += this.barButtonItemImport_ItemClick;
             this.barButtonItemStandard.ItemClick += this.barButtonItemStandard_ItemClick;
-            this.standaloneBarDockControl1.Dock = DockStyle.Fill;
+            this.standaloneBarDockControl1.Dock = DockStyle.Top;
+            this.standaloneBarDockControl1.Height = 30;
             this.standaloneBarDockControl1.Manager = this.barManager1;
             this.standaloneBarDockControl1.Name = "standaloneBarDockControl1";
             this.barDockControlTop.Manager = this.barManager1;
             this.barDockControlBottom.Manager = this.barManager1;
             this.barDockControlLeft.Manager = this.barManager1;
             this.barDockControlRight.Manager = this.barManager1;
-            // panelControlTop: tool bar, then search and the column/refresh buttons on the right
+            // panelControlTop (under the tool bar): search and the column/refresh buttons on the right
             this.panelControlTop.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.panelControlTop.Dock = DockStyle.Top;
             this.panelControlTop.Height = 32;
-            this.panelControlTop.Controls.Add(this.standaloneBarDockControl1);
             this.panelControlTop.Controls.Add(this.simpleButtonRefresh);
             this.panelControlTop.Controls.Add(this.simpleButtonCustomizeColums);
             this.panelControlTop.Controls.Add(this.searchControl1);
@@ -391,6 +391,7 @@ namespace SM2.Forms.ReWe
             this.Controls.Add(this.treeListRowCountControl1);
             this.Controls.Add(this.labelControlWarn);
             this.Controls.Add(this.panelControlTop);
+            this.Controls.Add(this.standaloneBarDockControl1);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
