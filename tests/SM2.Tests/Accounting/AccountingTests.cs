@@ -86,6 +86,7 @@ namespace SM2.Tests.Accounting
             var kontenplan = Kontenplan(out var accounting);
             Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1").SetValue(Konto(ll, "2200"));
             kontenplan.SaveData();
+            Assert.Equal(Konto(ll, "2200"), FibuConfigBasis.GetDurchlaufsKontoKey(ll)); // (the assignment run checks its balance)
             WhileDialog<KontierenForm>(() => MainProgram.Click(kontenplan, "barButtonItemKontieren_ItemClick"), dialog =>
             {
                 Assert.True(Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonKontieren").Enabled, "all checks passed");

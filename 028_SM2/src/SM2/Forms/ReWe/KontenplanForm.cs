@@ -95,6 +95,8 @@ namespace SM2.Forms.ReWe
                 },
                 ex => NotificationHandler.ShowError(MainParent, string.Format(Resources.KontenplanForm_SaveModel_Kontenplan_konnte_nicht_gespeichert_werden__0_, ex.Message)),
                 false);
+            // The assignment run and the posting read the chart through the default session: its copy takes the saved values.
+            _fibuConfigBasisDao.Data(Current.key_config)?.Reload();
         }
 
         /// <inheritdoc />
