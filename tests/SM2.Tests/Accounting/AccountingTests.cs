@@ -123,6 +123,7 @@ namespace SM2.Tests.Accounting
             using (var fibu = new FibuServer.FibuServer(port, dir))
             {
                 fibu.Start();
+                FibuOptions($"http://127.0.0.1:{port}");
                 WhileDialog<VerbuchenForm>(() => MainProgram.Click(kontenplan, "barButtonItemVerbuchen_ItemClick"),
                     dialog => MainProgram.Click(dialog, "simpleButtonKontieren_Click"));
             }
@@ -275,8 +276,8 @@ namespace SM2.Tests.Accounting
         }
 
         /// <summary>
-        /// The accounting program's data (one client of the options' GUID, fiscal year 2026 with number range 7, the user of
-        /// the options) and the options that reach it as online service on a free port of this machine.
+        /// The accounting program's data (one client, fiscal year 2026 with number range 7, a user) on a free port of this
+        /// machine.
         /// </summary>
         private string AccountingProgram(out int port)
         {
@@ -299,11 +300,39 @@ namespace SM2.Tests.Accounting
             listener.Stop();
             if (Convert.ToInt32(_program.Master.Client.Execute("SELECT COUNT(*) FROM sal_optionen")) == 0)
                 _program.Master.Client.Execute("INSERT INTO sal_optionen (ObbenixAktiv) VALUES (0)");
-            _program.Master.Client.Execute("UPDATE sal_optionen SET ObbenixAktiv = 1, ObbenixConnType = 1, ObbenixIP = @ip, ObbenixLogin = 'lohn', ObbenixPW = 'geheim', " +
-                                           "ObbenixNumKreisID = 7, ObbenixBelegGrp = 'LO', PelriDorD = @guid",
-                new SqlParameter("@ip", $"http://127.0.0.1:{port}"), new SqlParameter("@guid", mandant));
             XpoDefault.Session.DropIdentityMap();
             return dir;
+        }
+
+        /// <summary>
+        /// Options > FiBu as the user fills it: active, online service at the address, login and password, the connection
+        /// test, the accounting program's client and number range it lists, document group LO; saved.
+        /// </summary>
+        private static void FibuOptions(string url)
+        {
+            var form = new SM2.Forms.Optionen.MainOptionForm();
+            form.Show();
+            Application.DoEvents();
+            try
+            {
+                form.OpenPage(SM2.Forms.Optionen.OptionPages.FinanzBuchaltung, null);
+                MainProgram.Find<DevExpress.XtraEditors.CheckEdit>(form, "checkEditObbenixAktiv").Checked = true;
+                MainProgram.Find<DevExpress.XtraEditors.RadioGroup>(form, "radioGroupVerbindungsTyp").EditValue = (int)Optionen.FibuVerbindungTyp.Onlineservice;
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(form, "textEditIP").Text = url;
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(form, "textEditLogin").Text = "lohn";
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(form, "textEditPW").Text = "geheim";
+                var test = MainProgram.Find<DevExpress.XtraEditors.SimpleButton>(form, "simpleButtonTest");
+                MainProgram.Click(test.Parent.Parent, "simpleButtonTest_Click");
+                MainProgram.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditName").SelectedIndex = 0;
+                MainProgram.Find<DevExpress.XtraEditors.ComboBoxEdit>(form, "comboBoxEditNummernKreis").SelectedIndex = 0;
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(form, "textEditBeleggruppe").Text = "LO";
+                form.SaveData();
+            }
+            finally
+            {
+                using (new MainProgram.Dialogs(DialogResult.No))
+                    form.Close();
+            }
         }
 
         private T Open<T>(string handler) where T : Form
