@@ -427,7 +427,8 @@ namespace DevExpress.XtraEditors
         {
             var n = new NumericUpDown { Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 0 };
             n.ValueChanged += (s, e) => { if (Updating == 0) SetEditValue(n.Value, true); };
-            n.TextChanged += (s, e) => OnTextChanged(e);
+            // a typed number is the value at once, as a typed text is (NumericUpDown takes it only when the focus leaves)
+            n.TextChanged += (s, e) => { OnTextChanged(e); if (Updating == 0 && decimal.TryParse(n.Text, out var typed) && typed >= n.Minimum && typed <= n.Maximum) SetEditValue(typed, true); };
             return n;
         }
         protected override bool ShowsButton(EditorButton b) => false;
