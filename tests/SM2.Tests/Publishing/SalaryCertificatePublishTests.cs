@@ -98,8 +98,9 @@ namespace SM2.Tests.Publishing
             }));
             try
             {
-                PublishingData.CalculatedMonth(_program.Master.Client, Lohnlauf.AktuellerKey, ("C201", null), ("C202", null));
+                PublishingData.CalculatedMonth(_program.Master.Client, Lohnlauf.AktuellerKey, ("C201", null), ("C202", null), ("C203", null));
                 CertificateData("C202");
+                CertificateData("C203");
                 var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sm2cert-" + Guid.NewGuid().ToString("N"))).FullName;
 
                 MainProgram.Click(_program.Window, "accordionControlElementEndOfYear_Click");
@@ -110,9 +111,8 @@ namespace SM2.Tests.Publishing
                 form.ServiceTypeSelector.SelectedIndex = form.ServiceTypeSelector.Properties.Items.IndexOf(Utils.GetDisplayValues(typeof(LinkServiceType))[LinkServiceType.File]);
                 Application.DoEvents();
 
-                Run(form, "barButtonItemGenerateReports_ItemClick", () => true, "C202");
-                var complete = Row(form, "C202");
-                Assert.True(complete.HasReportData, complete.Status.PublishingData.Errors);
+                Run(form, "barButtonItemGenerateReports_ItemClick", () => true, "C202", "C203");
+                Assert.All(new[] { Row(form, "C202"), Row(form, "C203") }, x => Assert.True(x.HasReportData, x.Status.PublishingData.Errors));
                 // C201 lacks birth date, social insurance number, workplace, ...: the declaration's check lists it
                 var seen = Run(form, "barButtonItemGenerateReports_ItemClick", () => true, "C201");
                 var missing = Row(form, "C201");
@@ -123,13 +123,14 @@ namespace SM2.Tests.Publishing
                 MainProgram.Find<ButtonEdit>(form, "buttonEditPath").Text = folder;
                 foreach (var token in form.Controls.Find("buttonEditToken", true).OfType<ButtonEdit>())
                     token.Text = "Lohnausweis_{$1}";
-                Run(form, "barButtonItemPublish_ItemClick", () => Row(form, "C202").Status.Published || !string.IsNullOrEmpty(Row(form, "C202").Status.Errors), "C202");
-                var filed = Row(form, "C202");
+                Run(form, "barButtonItemPublish_ItemClick", () => Row(form, "C203").Status.Published || !string.IsNullOrEmpty(Row(form, "C203").Status.Errors), "C202", "C203");
+                // each employee's status is shown (statuses are found by their certificate)
+                var filed = new[] { Row(form, "C202"), Row(form, "C203") };
                 form.Close();
-                Assert.True(filed.Status.Published, filed.Status.Errors);
-                var file = Directory.GetFiles(folder, "*.pdf", SearchOption.AllDirectories).Single();
-                Assert.Equal("Lohnausweis_C202.pdf", Path.GetFileName(file));
-                Assert.StartsWith("%PDF", File.ReadAllText(file));
+                Assert.All(filed, x => Assert.True(x.Status.Published, x.Status.Errors));
+                var files = Directory.GetFiles(folder, "*.pdf", SearchOption.AllDirectories);
+                Assert.Equal(new[] { "Lohnausweis_C202.pdf", "Lohnausweis_C203.pdf" }, files.Select(Path.GetFileName).OrderBy(x => x));
+                Assert.StartsWith("%PDF", File.ReadAllText(files[0]));
             }
             finally
             {

@@ -117,7 +117,7 @@ namespace SM2.Forms.Publish.SalaryCertificate
       Payroll.Model.Impl.Publishing publishing = publishedReportDao.Get((IReportPeriod) new SalaryCertificateReportPeriod(jahr.Value));
       int? publishingId = publishing == null ? new int?() : new int?(((ModelBase<int>) publishing).Id);
       List<Payroll.Model.API.IPublishingData> publishingDataList = publishedReportDataDao.Get(publishingId);
-      Dictionary<int, Payroll.Model.API.IPublishingStatus> statusByReportData = this._publishingStatusDao.Get((IEnumerable<Payroll.Model.API.IPublishingData>) publishingDataList, this.GetSelectedLinkServiceType()).ToDictionary<Payroll.Model.API.IPublishingStatus, int>((Func<Payroll.Model.API.IPublishingStatus, int>) (x => x.PublishingData.FkPublishedReportId));
+      Dictionary<int, Payroll.Model.API.IPublishingStatus> statusByReportData = this._publishingStatusDao.Get((IEnumerable<Payroll.Model.API.IPublishingData>) publishingDataList, this.GetSelectedLinkServiceType()).ToDictionary<Payroll.Model.API.IPublishingStatus, int>((Func<Payroll.Model.API.IPublishingStatus, int>) (x => x.PublishingData.Id));
       Dictionary<int, Payroll.Model.API.IPublishingData> reportDataByEmployee = publishingDataList.ToDictionary<Payroll.Model.API.IPublishingData, int>((Func<Payroll.Model.API.IPublishingData, int>) (x => x.FkMitarbeiter));
       foreach (Payroll.Model.API.IEmployee employee in this.GetEmployees())
       {
