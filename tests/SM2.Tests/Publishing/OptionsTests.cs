@@ -47,7 +47,9 @@ namespace SM2.Tests.Publishing
         {
             Assert.NotNull(_program.Window);
             var form = Open(OptionPages.Allgemein);
-            MainProgram.Find<SpinEdit>(form, "spinEditWarn").Value = 4500m;
+            // typed as the user types it
+            var spin = MainProgram.Find<SpinEdit>(form, "spinEditWarn");
+            ((Control)typeof(BaseEdit).GetProperty("Inner", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(spin)).Text = "4500";
             form.SaveData();
             Close(form);
 
@@ -66,6 +68,7 @@ namespace SM2.Tests.Publishing
             MainProgram.Find<TextEdit>(form, "textEditSender").Text = "Lohnbuero";
             MainProgram.Find<TextEdit>(form, "textEditEmail").Text = "lohn@example.org";
             MainProgram.Find<TextEdit>(form, "textEditServer").Text = "127.0.0.1";
+            Assert.True(PublishingData.Reachable(MainProgram.Find<TextEdit>(form, "textEditServer"), (Control)form.CurrentControl));
             MainProgram.Find<SpinEdit>(form, "spinEditPort").Value = 25;
             MainProgram.Find<SpinEdit>(form, "spinEditTimeout").Value = 30;
             form.SaveData();

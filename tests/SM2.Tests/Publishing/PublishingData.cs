@@ -38,5 +38,14 @@ namespace SM2.Tests.Publishing
             return stellen;
         }
 
+        /// <summary>The control lies within each of its containers up to the page, so the user sees and reaches it.</summary>
+        public static bool Reachable(System.Windows.Forms.Control control, System.Windows.Forms.Control page)
+        {
+            for (var c = control; c != page; c = c.Parent)
+                if (!c.Parent.ClientRectangle.Contains(c.Bounds))
+                    return false;
+            return true;
+        }
+
     }
 }

@@ -57,6 +57,8 @@ namespace SM2.Tests.Publishing
             timer.Dispose();
             var stepper = Application.OpenForms.OfType<JahresAbschlussStepper>().Single();
             var forward = MainProgram.Find<SimpleButton>(stepper, "simpleButtonForward");
+            // the strip names the steps
+            Assert.All(MainProgram.Find<FlowLayoutPanel>(stepper, "panelMenu").Controls.Cast<Control>(), m => Assert.True(PublishingData.Reachable(m.Controls.Find("labelItem", true)[0], stepper)));
 
             MainProgram.Find<TextEdit>(stepper, "textEditBezeichnung").Text = "Jahresabschluss 2025";
             MainProgram.Find<TextEdit>(stepper, "textEditKürzel").Text = "JA25";
