@@ -64,6 +64,11 @@ namespace Payroll.Brirelio.ModelBuilder.Builders
                     return null;
                 }
                 var institutionIdRef = GetInstitutionIDRef(_mitarbeiter.Id, cantonType.Value);
+                if (institutionIdRef == null)
+                {
+                    DataProvider.AddValidationError(ErrorSource.Employee(_mitarbeiter), Resources.FAKSalaryBuilder_GetFakVersicherung_Kein_FAK_gesetzt, ErrorPath.Person.Versicherung_FAK);
+                    return null;
+                }
 
                 switch ((FakChangeType)change.Type)
                 {

@@ -1913,7 +1913,8 @@ INSERT INTO [dbo].[sal_firmazusatzfelder] ([zusatzfeldnr], [fk_firma], [wert]) V
 GO
 -- The insurances a new client starts with, each with a first time line: AHV (standard codes AHV, VK, ALV, ALVZ), the
 -- accident insurance, supplementary accident and daily sickness allowance insurance, BVG, pension fund, health insurance,
--- the family compensation funds (group FAKAG____ with the association and one fund per canton) and the withholding tax
+-- the family compensation funds (group FAKAG____ with the association, not activated: a new client is no member, so each
+-- employee reports to the fund of his canton; and one fund per canton) and the withholding tax
 -- (group STE, fk_kanton 0, with one insurance per canton).
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
     (1, N'AHV', 1, 5001, 0, 1, 1, N'AHV/IV/EO/ALV', N'AVS/AI/APG/AC', N'AVS/AI/IPG/AD', N'OASI/DI/IC/UI'),
@@ -1927,7 +1928,7 @@ INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [Vers
     (1, N'STE', 0, 5010, 0, 1, 9, N'Quellensteuer', N'Impôt à la source', N'Imposta alla fonte', N'Withholding tax');
 GO
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
-    SELECT 1, N'FAKVERB', 1, 5020, 0, key_versicherung, 1, 0, N'FAK-Verband', N'Association CAF', N'Associazione CAF', N'FAK association' FROM [dbo].[sal_versicherungen] WHERE kuerzel = N'FAKAG____';
+    SELECT 1, N'FAKVERB', 1, 5020, 0, key_versicherung, 0, 0, N'FAK-Verband', N'Association CAF', N'Associazione CAF', N'FAK association' FROM [dbo].[sal_versicherungen] WHERE kuerzel = N'FAKAG____';
 GO
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
     SELECT 1, N'FAK' + k.Kanton_kurz, 1, 5011, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'FAK ' + k.Bezeichnung0, N'CAF ' + k.Kanton_kurz, N'CAF ' + k.Kanton_kurz, N'FAK ' + k.Kanton_kurz

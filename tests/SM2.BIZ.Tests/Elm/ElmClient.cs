@@ -77,7 +77,9 @@ namespace SM2.BIZ.Tests.Elm
             var ll = lohnlauf.GetList().FirstOrDefault(x => x.abrechnungsdatum.Date == new DateTime(2026, 1, 31))?.key_Lohnlauf
                      ?? lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, 1, 31)));
             var stellen = new[] { ("E1", 6000.0), ("E2", 4500.0) }.Select(x => Employee(x.Item1, x.Item2)).ToList();
-            _db.Execute("UPDATE sal_mitarbeiter SET GebDatum = '1980-05-05' WHERE PersNr IN (N'E1', N'E2')");
+            // born 1980; the family compensation fund of their canton (Bern), as the new-employee dialog sets it
+            _db.Execute("UPDATE sal_mitarbeiter SET GebDatum = '1980-05-05', FK_FAK = (SELECT f.key_familienak FROM sal_familienak f "
+                + "JOIN sal_versicherungen v ON v.key_versicherung = f.fk_versicherung WHERE v.kuerzel = N'FAKBE') WHERE PersNr IN (N'E1', N'E2')");
             _db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.1234.5678.97', Militaereinteilung = N'756.1234.5678.97' WHERE PersNr = N'E1'");
             _db.Execute("INSERT INTO sal_mitarbeiteradressen (fk_mitarbeiter, adressnr, fk_adresstyp, strasse, HouseNr, fk_plzort, lohnblattadresse) "
                 + "SELECT m.key_mitarbeiter, 1, 1, N'Bundesgasse', N'1', (SELECT MAX(key_plzortnr) FROM sal_ortschaften), 1 FROM sal_mitarbeiter m WHERE m.PersNr IN (N'E1', N'E2')");

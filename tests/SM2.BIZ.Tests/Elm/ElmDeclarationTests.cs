@@ -67,6 +67,34 @@ namespace SM2.BIZ.Tests.Elm
         }
 
         [Fact]
+        public void EntryReportToFak_OfAnEmployeeWithoutFamilyCompensationFund_IsReportedByTheValidation()
+        {
+            new ElmClient(_db).CalculatedMonth();
+            // E2 entered on 5 January without a fund; the company is no FAK association member (a new client's seed)
+            _db.Execute("UPDATE sal_mitarbeiter SET FK_FAK = NULL WHERE PersNr = N'E2'");
+            _db.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2026-01-05' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+            XpoDefault.Session.DropIdentityMap();
+            try
+            {
+                var e2 = Convert.ToInt32(_db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
+                var input = new BrirelioXmlInputParams(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31))
+                {
+                    Uart = (uint)BrirelioAuswahl.ELM_4_3, ReportDataType = ReportDataType.ELM_43, Language = Language.DE,
+                    EinAustritte = new SM2.BIZ.Service.EmaService().GetChanges(new DateTime(2026, 1, 1)).Where(x => x.InsuranceType == EmaType.FAK).ToList(),
+                    EAMitarbeiterSelection = new List<Payroll.Model.API.IEmployee> { new ModelConverter().Convert(XpoDefault.Session.GetObjectByKey<sal_mitarbeiter>(e2)) }
+                };
+                new BrireLioModelFactory(input, typeof(ElmDeclarationTests).Assembly.Location).WhenValidationFailed(errors => _validationErrors = errors).Build();
+                Assert.Contains(_validationErrors, e => e.Source.StartsWith("E2") && e.Error == "Kein FAK gesetzt");
+            }
+            finally
+            {
+                _db.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
+                _db.Execute("UPDATE sal_mitarbeiter SET FK_FAK = (SELECT MIN(FK_FAK) FROM sal_mitarbeiter) WHERE PersNr = N'E2'");
+                XpoDefault.Session.DropIdentityMap();
+            }
+        }
+
+        [Fact]
         public void Declaration_SentToTheDistributor_StatusStoredPerDomain_AndResultsFetched()
         {
             new ElmClient(_db).CalculatedMonth();

@@ -225,7 +225,7 @@ namespace SM2.Tests.Elm
             {
                 _program.Master.Client.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
                 _program.Master.Client.Execute("DELETE FROM sal_ema WHERE FkEmployeeId IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5020");
+                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE kuerzel = N'FAKBE'");
                 schemas();
                 restore();
             }
@@ -237,8 +237,8 @@ namespace SM2.Tests.Elm
             // E2 (with AHV number) entered on 5 January
             db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
             db.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2026-01-05' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-            // the FAK association's numbers (the FAK report's institution)
-            db.Execute("UPDATE sal_versicherungen SET policenr = N'200.000', versNr1 = N'4712', NoneReason0 = NULL WHERE VersTyp = 5020");
+            // the numbers of E2's family compensation fund (the FAK report's institution; the company is no FAK association member)
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'200.000', versNr1 = N'4712', NoneReason0 = NULL WHERE kuerzel = N'FAKBE'");
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             var e2 = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
             using (var distributor = Distributor())
