@@ -22,13 +22,20 @@ namespace SM2.Tests.Elm
     /// each of its pages chosen in its own accordion.
     /// </summary>
     [Collection("main")]
-    public class ElmPagesTests
+    public class ElmPagesTests : IDisposable
     {
         private readonly MainProgram _program;
 
         public ElmPagesTests(MainProgram program)
         {
             _program = program;
+        }
+
+        /// <summary>Each test leaves no ELM window (its wizards keep the page they were left on).</summary>
+        public void Dispose()
+        {
+            foreach (var elm in Application.OpenForms.OfType<MainElmForm>().ToList())
+                elm.Close();
         }
 
         private MainElmForm OpenElmWindow()
@@ -138,6 +145,10 @@ namespace SM2.Tests.Elm
                 // the accident and daily-sickness insurers' results too (their handlers keep the status)
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.UVG);
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.KTG);
+                // the sent declaration's reports (the send page's "ELM Auswertungen"), each shown as a PDF
+                var reports = Reports(sendPage);
+                Assert.Contains("E1 Test, AHV-Nr.: 756.1234.5678.97", reports["AHV Lohnbescheinigung"]);
+                Assert.Contains("UVG-LAA-ContributorySalary: 4500.00", reports.Single(x => x.Key.StartsWith("UVG Abrechnung")).Value);
             }
         }
 
@@ -354,7 +365,25 @@ namespace SM2.Tests.Elm
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
                 FetchResponse(elm, (int)Commons.BrirelioAuswahl.QST);
+                // the declaration's QST overview of Bern, shown as a PDF
+                Assert.Contains("TaxAtSource: 225.00", Assert.Single(Reports(sendPage)).Value);
             }
+        }
+
+        /// <summary>A wizard page's "Generate reports": each report opened in the PDF viewer (as its double click does); their texts by title.</summary>
+        private static Dictionary<string, string> Reports(Control page)
+        {
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(page, "simpleButtonGenerateReports_Click");
+            var texts = new Dictionary<string, string>();
+            foreach (var report in ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.GridControl>(page, "gridControlReports").DataSource).Cast<SM2.UIModel.ElmReportView>())
+            {
+                page.GetType().GetMethod("DoPreview", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { report });
+                var viewer = Application.OpenForms.OfType<CommonsUI.PdfViewer>().Last(x => x.Visible);
+                texts[report.Title] = Viewgen.ElmReportsTests.PdfText(viewer.Controls.OfType<DevExpress.XtraPdfViewer.PdfViewer>().Single().DocumentFilePath);
+                viewer.Close();
+            }
+            return texts;
         }
 
         /// <summary>The latest sent declaration of the domain(s) is finished; its result (of one domain) fetched on the responses page is stored as fetched.</summary>

@@ -15,7 +15,7 @@ namespace SM2.Tests.Viewgen
     /// the yearly wizard's send page generates them ("ELM Auswertungen") and a double click shows one in the PDF viewer.
     /// </summary>
     [Collection("main")]
-    public class ElmReportsTests
+    public class ElmReportsTests : IDisposable
     {
         // An AHV declaration as the wizard's page holds it (the declaration of a calculated month: see tests/SM2.Tests/Elm).
         private const string Declaration =
@@ -34,6 +34,13 @@ namespace SM2.Tests.Viewgen
         public ElmReportsTests(MainProgram program)
         {
             _program = program;
+        }
+
+        /// <summary>The ELM window is closed (its yearly wizard would stay on the send page).</summary>
+        public void Dispose()
+        {
+            foreach (var elm in Application.OpenForms.OfType<MainElmForm>().ToList())
+                elm.Close();
         }
 
         [Fact]
@@ -76,7 +83,7 @@ namespace SM2.Tests.Viewgen
         }
 
         /// <summary>The text lines of the PDF (the renderer writes each line with one Tj).</summary>
-        private static string PdfText(string pdf)
+        internal static string PdfText(string pdf)
         {
             var text = new System.Text.StringBuilder();
             foreach (PdfSharp.Pdf.PdfPage page in PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages)
