@@ -180,7 +180,7 @@ namespace DevExpress.XtraBars.Navigation
                             var cbtn = new Button { Width = 26, Height = b.Height, FlatStyle = FlatStyle.Flat, Margin = Padding.Empty, Text = item is DevExpress.Utils.CheckContextButton ck ? (ck.Checked ? "☑" : "☐") : (item.Caption ?? "•"), Image = item.ImageOptions.Image, Enabled = item.Enabled };
                             cbtn.FlatAppearance.BorderSize = 0;
                             if (!string.IsNullOrEmpty(item.ToolTip)) new ToolTip().SetToolTip(cbtn, item.ToolTip);
-                            cbtn.Click += (s, a) => { item.PerformClick(el); Rebuild(); };
+                            cbtn.Click += (s, a) => { item.PerformClick(el); ContextButtonClick?.Invoke(this, new DevExpress.Utils.ContextItemClickEventArgs(item, el)); Rebuild(); };
                             row.Controls.Add(cbtn);
                         }
                         _flow.Controls.Add(row);
