@@ -20,15 +20,10 @@ namespace SM2.BIZ
                 .OrderBy(s => s.fk_mitarbeiter.PersNr).ToList();
         }
 
-        /// <summary>
-        /// Ob die Person (Stelle, wenn &gt; 0) im Lohnlauf berechnet ist; <paramref name="nurFixierte"/> 1: nur fixierte
-        /// Berechnungen zählen (alle, wenn der Lohnlauf fixiert ist).
-        /// </summary>
+        /// <summary>Ob die Person (Stelle, wenn &gt; 0) im Lohnlauf berechnet ist; jede Berechnung zählt, auch mit <paramref name="nurFixierte"/> 1 (die Sperre der Vorerfassung: "Verhindere editieren falls bereits eine Lohnart berechnet worden ist").</summary>
         public bool HatPersonBerechnung(int person, int stelle, int nurFixierte, int lohnlauf)
         {
-            var nurFixierteZeilen = nurFixierte == 1 && !(Lohnlauf.DataClass(lohnlauf)?.fixdatum.Year > 1900);
-            var sql = "SELECT COUNT(*) FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_Pers = @p1" + (stelle > 0 ? " AND FK_PersStelle = @p2" : string.Empty)
-                      + (nurFixierteZeilen ? " AND Fixiert = '1'" : string.Empty);
+            var sql = "SELECT COUNT(*) FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_Pers = @p1" + (stelle > 0 ? " AND FK_PersStelle = @p2" : string.Empty);
             return Convert.ToInt32(Session.ExecuteScalar(sql, new[] { "p0", "p1", "p2" }, new object[] { lohnlauf, person, stelle })) > 0;
         }
 

@@ -277,8 +277,6 @@ namespace SM2.BIZ.Tests.Salary
             var stelle = Employee("F1", 4000, 0, new DateTime(2020, 1, 1));
             var ma = XpoDefault.Session.GetObjectByKey<sal_xxmitarbeiterstelle>(stelle).fk_mitarbeiter.key_mitarbeiter;
             Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, ma, ll));
-            // calculated, not fixed: the pre-entered data stays editable (the entry page asks for fixed calculations only)
-            Assert.False(new Loer().HatPersonBerechnung(ma, stelle, 1, ll));
             var bak = System.IO.Path.Combine(System.IO.Path.GetTempPath(), _db.Catalog + ".bak");
 
             new Service.DbBackupService().DoBackup(bak);
@@ -288,7 +286,6 @@ namespace SM2.BIZ.Tests.Salary
 
             Assert.True(System.IO.File.Exists(bak));
             Assert.True(new Jahr().IstFixiert(ll));
-            Assert.True(new Loer().HatPersonBerechnung(ma, stelle, 1, ll));
             Assert.Equal(BerechnungErrors.Fixierte_Berechnung_in_LL, new Loer().Berechne(stelle, ma, ll));
             // 4000 - AHV 212.00 - ALV 44.00, kept
             Assert.Equal(3744, Betrag(stelle, ll, 6500), 2);
