@@ -20,7 +20,7 @@ namespace SM2.BIZ
                 .OrderBy(s => s.fk_mitarbeiter.PersNr).ToList();
         }
 
-        /// <summary>Ob die Person (Stelle, wenn &gt; 0) im Lohnlauf berechnet ist; <paramref name="nurFixierte"/> 1: nur nicht fixierte zählen nicht.</summary>
+        /// <summary>Ob die Person (Stelle, wenn &gt; 0) im Lohnlauf berechnet ist; jede Berechnung zählt, auch mit <paramref name="nurFixierte"/> 1 (die Sperre der Vorerfassung: "Verhindere editieren falls bereits eine Lohnart berechnet worden ist").</summary>
         public bool HatPersonBerechnung(int person, int stelle, int nurFixierte, int lohnlauf)
         {
             var sql = "SELECT COUNT(*) FROM sal_jahr WHERE FK_LohnLauf = @p0 AND FK_Pers = @p1" + (stelle > 0 ? " AND FK_PersStelle = @p2" : string.Empty);
