@@ -129,7 +129,13 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
         internal void RaiseCloseUp(object sender, CloseUpEventArgs e) => CloseUp?.Invoke(sender, e);
-        internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
+        /// <summary>QueryPopUp first (its handler may fill the list, or cancel: the drop-down closes), then Popup.</summary>
+        internal void RaisePopup(object sender)
+        {
+            var query = new CancelEventArgs();
+            QueryPopUp?.Invoke(sender, query);
+            if (query.Cancel) (sender as PopupBaseEdit)?.ClosePopup(); else Popup?.Invoke(sender, EventArgs.Empty);
+        }
     }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public partial class RepositoryItemComboBox : RepositoryItemPopupBase

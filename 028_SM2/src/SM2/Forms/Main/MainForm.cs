@@ -956,7 +956,8 @@ internal partial class MainForm : XtraForm
 
     private void simpleButtonLoadClient_KeyDown(object sender, KeyEventArgs e)
     {
-        _clientSelectorController.LoadClient();
+        if (e.KeyCode == Keys.Enter)
+            _clientSelectorController.LoadClient();
     }
 
     private void simpleButtonAktualisierung_Click(object sender, EventArgs e)
