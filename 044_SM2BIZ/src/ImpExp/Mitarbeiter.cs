@@ -221,7 +221,7 @@ namespace SM2.BIZ
             var m = pers.Key_mitarbeiter > 0 ? session.GetObjectByKey<sal_mitarbeiter>(pers.Key_mitarbeiter) : null;
             if (m == null)
             {
-                m = new sal_mitarbeiter(session) { ErfasstVon = user, insertuser = user, insertmachine = Environment.MachineName };
+                m = new sal_mitarbeiter(session) { key_mitarbeiter = pers.Key_mitarbeiter > 0 ? pers.Key_mitarbeiter : GetUniqueKey(), ErfasstVon = user, insertuser = user, insertmachine = Environment.MachineName };
             }
             FromStruct(pers, m, session);
             m.ModifiziertAm = DateTime.Now;

@@ -20,7 +20,8 @@ namespace SM2.BIZ
             ErfasstAm = ModifiziertAm = insertdate = DateTime.Now;
         }
 
-        [Key(true)]
+        // the new-employee form and wizard give the key themselves (Mitarbeiter.GetUniqueKey) and go on with it
+        [Key]
         public int key_mitarbeiter { get; set; }
         [Persistent("FK_Firma")]
         public sal_firma FK_Firma { get; set; }
