@@ -114,11 +114,15 @@ namespace SM2.BIZ
             return (max + 1).ToString();
         }
 
-        /// <summary>Der nächste freie Schlüssel eines Mitarbeiters.</summary>
+        /// <summary>
+        /// Der nächste freie Schlüssel eines Mitarbeiters: der, den die Identität der Tabelle als nächsten vergibt (der
+        /// Schlüssel eines gelöschten Mitarbeiters wird nicht wieder vergeben; das Neuerfassen arbeitet mit ihm weiter).
+        /// </summary>
         public int GetUniqueKey()
         {
             var keys = Session.Query<sal_mitarbeiter>().Select(x => x.key_mitarbeiter).ToList();
-            return keys.Count == 0 ? 1 : keys.Max() + 1;
+            var identity = Convert.ToInt32(Session.ExecuteScalar("SELECT ISNULL(IDENT_CURRENT('sal_mitarbeiter'), 0)"));
+            return Math.Max(keys.Count == 0 ? 1 : keys.Max() + 1, identity + 1);
         }
 
         /// <summary>Die Mitarbeiter (ohne Vorlagen) für die Personenlisten, optional nur die im aktuellen Lohnlauf aktiven.</summary>
@@ -221,7 +225,7 @@ namespace SM2.BIZ
             var m = pers.Key_mitarbeiter > 0 ? session.GetObjectByKey<sal_mitarbeiter>(pers.Key_mitarbeiter) : null;
             if (m == null)
             {
-                m = new sal_mitarbeiter(session) { key_mitarbeiter = pers.Key_mitarbeiter > 0 ? pers.Key_mitarbeiter : GetUniqueKey(), ErfasstVon = user, insertuser = user, insertmachine = Environment.MachineName };
+                m = new sal_mitarbeiter(session) { ErfasstVon = user, insertuser = user, insertmachine = Environment.MachineName };
             }
             FromStruct(pers, m, session);
             m.ModifiziertAm = DateTime.Now;
@@ -237,7 +241,7 @@ namespace SM2.BIZ
             foreach (var stelle in stellen)
                 new MitarbeiterStelle().Delete(stelle.Key_MaStelle);
             Session.Delete(Session.Query<sal_mitarbQstCodeHist>().ToList().Where(x => x.FK_Mitarbeiter?.key_mitarbeiter == key).ToList());
-            // a new employee takes the next free key (GetUniqueKey = MAX + 1): nothing may stay under the deleted one's key
+            // nothing of the employee stays behind (its positions' keys are given again: MitarbeiterStelle.GetUniqueKey)
             foreach (var table in new[] { "sal_mitarbeiteradressen", "sal_mitarbeiterkinder", "sal_mitarbeiterauszahlung", "sal_mitarbeiterausbildung",
                          "sal_mitarbQstKorr", "sal_mitarbQstELM", "sal_qstnebenbeschaeftigung", "sal_qstnebenbeschaeftigungitem" })
                 Session.ExecuteNonQuery($"DELETE FROM {table} WHERE fk_mitarbeiter = @p0", new[] { "@p0" }, new object[] { key });

@@ -20,8 +20,7 @@ namespace SM2.BIZ
             ErfasstAm = ModifiziertAm = insertdate = DateTime.Now;
         }
 
-        // the new-employee form and wizard give the key themselves (Mitarbeiter.GetUniqueKey) and go on with it
-        [Key]
+        [Key(true)]
         public int key_mitarbeiter { get; set; }
         [Persistent("FK_Firma")]
         public sal_firma FK_Firma { get; set; }

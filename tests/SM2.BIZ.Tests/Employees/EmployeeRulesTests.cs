@@ -48,7 +48,7 @@ namespace SM2.BIZ.Tests.Employees
         [Fact]
         public void DeletedEmployeeLeavesNoRowsForTheNextOwnerOfItsKeys()
         {
-            // new employees and positions take MAX(key) + 1: the newest one deleted hands its keys to the next new one
+            // new positions take MAX(key) + 1: the newest one deleted hands its key to the next new one
             var key = NeuerMitarbeiter("402");
             var stelle = new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = key, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
             var run = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-08-31', 0)"));
