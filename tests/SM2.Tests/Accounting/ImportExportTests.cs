@@ -30,6 +30,8 @@ namespace SM2.Tests.Accounting
         public ImportExportTests(MainProgram program)
         {
             _program = program;
+            // the main window started first: a dialog's helper answers every question Yes, also the start's "close?"
+            Assert.NotNull(program.Window);
             Directory.CreateDirectory(_dir);
             _served = Path.Combine(_dir, "served");
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -163,11 +165,17 @@ namespace SM2.Tests.Accounting
             Assert.Contains("Exportmuster", exported[1]);
             Assert.Contains("2502", exported[1]);
 
-            // Import menu: the same file read and imported with new personnel numbers.
+            // Import menu: a file of another type refused with its message, then the same file read and imported with new
+            // personnel numbers.
+            var wrong = Path.ChangeExtension(file, "txt");
+            File.Copy(file, wrong);
             WhileDialog<SM2.Forms.ImpExport.ImportPersonForm>(() => MainProgram.Click(_program.Window, "barButtonItemImportEmployeeData_ItemClick", null), dialog =>
             {
                 Field<CheckEdit>(dialog, "checkEditMANeuNewNr").Checked = true;
                 Field<TextEdit>(dialog, "textEditCsvDelimiter").Text = ";";
+                var known = Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().ToList();
+                Field<ButtonEdit>(dialog, "buttonEditImportDatei").Text = wrong;
+                Assert.Contains(Application.OpenForms.OfType<CommonsUI.NotificationMessageForm>().Except(known), x => Texts(x).Contains("*.txt"));
                 Field<ButtonEdit>(dialog, "buttonEditImportDatei").Text = file;
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(dialog, "gridViewPers");
                 view.SelectAll();

@@ -185,7 +185,7 @@ namespace SM2.Forms.ImpExport
                 case ".JSON":
                     return Format.JSON;
                 default:
-                    throw new ManagedException(string.Format(Properties.Resources.ImportPersonForm_buttonEditImportDatei_EditValueChanged_Nicht_unterstützte_Datei__Nur__0__sind_erlaubt, string.Join(",", _supportedFileTypes)));
+                    throw new ManagedException(string.Format(Properties.Resources.ImportPersonForm_buttonEditImportDatei_EditValueChanged_Nicht_unterstützte_Datei__Nur__0__sind_erlaubt, Path.GetExtension(file).TrimStart('.'), string.Join(",", _supportedFileTypes)));
             }
         }
 
