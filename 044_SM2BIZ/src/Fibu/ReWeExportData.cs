@@ -28,6 +28,9 @@ namespace SM2.BIZ
             var abteilungen = Rows(s, "SELECT s.Key_MaStelle, a.kuerzel, a.bezeichnung0, a.bezeichnung1, a.bezeichnung2, a.bezeichnung3 " +
                                       "FROM sal_xxmitarbeiterstelle s JOIN sal_abteilungen a ON a.key_abteilung = s.FK_Abteilung")
                 .ToDictionary(r => Convert.ToInt32(r[0]));
+            // the VAT code of a wage type's assignment, on the debit side where the assignment says so, else on the credit side
+            var mwstCodes = Mwst.Data().ToDictionary(x => x.Key_mwst);
+            var loaMwst = FibuConfigLoa.Alle(s, config.key_config).GroupBy(x => x.key.fk_loa).ToDictionary(g => g.Key, g => g.First());
             string T(object[] r, int i) => r == null ? null : (r[i] as string).SecureTrim();
 
             return new JahrFibu().Data(config.key_config, s).Select(b =>
@@ -42,6 +45,12 @@ namespace SM2.BIZ
                 abteilungen.TryGetValue(b.FK_PersStelle, out var abteilung);
                 var sicht3Soll = soll?.s3aktiv == 1 ? sicht3 : null;
                 var sicht3Haben = haben?.s3aktiv == 1 ? sicht3 : null;
+                loaMwst.TryGetValue(b.FK_Lohnart, out var loaKontierung);
+                sal_mwst mwst = null;
+                if (loaKontierung != null)
+                    mwstCodes.TryGetValue(loaKontierung.MWSTCodeKey, out mwst);
+                var mwstSoll = loaKontierung?.MWSTSoll == 1 ? mwst : null;
+                var mwstHaben = loaKontierung?.MWSTSoll == 1 ? null : mwst;
                 return new FibuDataExportModel
                 {
                     LLKey = lohnlauf, LLDate = ll.abrechnungsdatum, LLShort = ll.Kürzel0.SecureTrim(), LLBezeichnung = ll.Bezeichnung0.SecureTrim(),
@@ -74,7 +83,11 @@ namespace SM2.BIZ
                     View3HabenNo = sicht3Haben?.kstnr.SecureTrim(), View3HabenDE = sicht3Haben?.bezeichnung0.SecureTrim(), View3HabenFR = sicht3Haben?.bezeichnung1.SecureTrim(),
                     View3HabenIT = sicht3Haben?.bezeichnung2.SecureTrim(), View3HabenEN = sicht3Haben?.bezeichnung3.SecureTrim(),
                     View3HabenValue = sicht3Haben == null ? (double?)null : Math.Round(b.Betrag, 2),
-                    ObbenixID_Sicht3Haben = sicht3Haben?.ObbenixID, PelriDorD_Sicht3Haben = sicht3Haben?.PelriDorD
+                    ObbenixID_Sicht3Haben = sicht3Haben?.ObbenixID, PelriDorD_Sicht3Haben = sicht3Haben?.PelriDorD,
+                    MwstCodeSoll = mwstSoll?.Code.SecureTrim(), MwstBeschreibungSoll = mwstSoll?.Beschreibung.SecureTrim(), MwstKontoSoll = mwstSoll?.Konto.SecureTrim(),
+                    MwstInklusiveSoll = mwstSoll?.Inklusive == true, MwstVorsteuerSoll = mwstSoll?.Vorsteuer == true, MwstSatzSoll = mwstSoll?.Satz, MwstQuoteSoll = mwstSoll?.Quote,
+                    MwstCodeHaben = mwstHaben?.Code.SecureTrim(), MwstBeschreibungHaben = mwstHaben?.Beschreibung.SecureTrim(), MwstKontoHaben = mwstHaben?.Konto.SecureTrim(),
+                    MwstInklusiveHaben = mwstHaben?.Inklusive == true, MwstVorsteuerHaben = mwstHaben?.Vorsteuer == true, MwstSatzHaben = mwstHaben?.Satz, MwstQuoteHaben = mwstHaben?.Quote
                 };
             }).OrderBy(x => x.EmplName).ThenBy(x => x.EmplFirstName).ThenBy(x => x.SalCodeKey).ToList();
         }

@@ -263,12 +263,17 @@ namespace SM2.BIZ.Tests.Accounting
         {
             var config = KontierbarerMonat(out var verkauf, out _);
             new RWManager().StartLaufUI(config.key_config, new DateTime(2026, 1, 31), "Lohn Januar", null, Lohnlauf.LohnlaufTyp.Perm);
+            // the VAT code of the salary's assignment, on the credit side (the assignment names no debit side)
+            var zuordnung = new FibuConfigLoa().Data(config.key_config, 1000);
+            zuordnung.MWSTCodeKey = Mwst.UpdateOrInsert("UN81", "Normalsatz", 8.1).Key_mwst;
+            zuordnung.Save();
 
             var rows = new ReWeExportData().GetReWeExportData(_ll);
 
             var lohn = rows.Single(x => x.EmplNo == "A1" && x.SalCodeKey == 1000 && x.KstSollNo == "100");
             Assert.Equal(3600, lohn.Amount);
             Assert.Equal(("5000", "2200", "A1", "Monatslohn", "Lohn Januar"), (lohn.FibuSollNo, lohn.FibuHabenNo, lohn.EmplName, lohn.SalCodeCaptionDE, lohn.AccDescription));
+            Assert.Equal(("UN81", 8.1, null), (lohn.MwstCodeHaben, lohn.MwstSatzHaben, lohn.MwstCodeSoll));
             Assert.Equal(11000 + 10296 - 704, rows.Sum(x => x.Amount), 2);
             // Grouping by wage type and accounts (the export page's option) keeps the total.
             var gruppe = new SM2.BIZ.Model.FibuDataExportModel(rows.Where(x => x.SalCodeKey == 1000).ToList());
