@@ -22,13 +22,20 @@ namespace SM2.Tests.Elm
     /// each of its pages chosen in its own accordion.
     /// </summary>
     [Collection("main")]
-    public class ElmPagesTests
+    public class ElmPagesTests : IDisposable
     {
         private readonly MainProgram _program;
 
         public ElmPagesTests(MainProgram program)
         {
             _program = program;
+        }
+
+        /// <summary>Each test leaves no ELM window (its wizards keep the page they were left on).</summary>
+        public void Dispose()
+        {
+            foreach (var elm in Application.OpenForms.OfType<MainElmForm>().ToList())
+                elm.Close();
         }
 
         private MainElmForm OpenElmWindow()
@@ -138,6 +145,10 @@ namespace SM2.Tests.Elm
                 // the accident and daily-sickness insurers' results too (their handlers keep the status)
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.UVG);
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.KTG);
+                // the sent declaration's reports (the send page's "ELM Auswertungen"), each shown as a PDF
+                var reports = Reports(sendPage);
+                Assert.Contains("E1 Test, AHV-Nr.: 756.1234.5678.97", reports["AHV Lohnbescheinigung"]);
+                Assert.Contains("UVG-LAA-ContributorySalary: 4500.00", reports.Single(x => x.Key.StartsWith("UVG Abrechnung")).Value);
             }
         }
 
@@ -225,7 +236,7 @@ namespace SM2.Tests.Elm
             {
                 _program.Master.Client.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2020-01-01' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
                 _program.Master.Client.Execute("DELETE FROM sal_ema WHERE FkEmployeeId IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE VersTyp = 5020");
+                _program.Master.Client.Execute("UPDATE sal_versicherungen SET policenr = NULL, versNr1 = NULL WHERE kuerzel = N'FAKBE'");
                 schemas();
                 restore();
             }
@@ -237,8 +248,8 @@ namespace SM2.Tests.Elm
             // E2 (with AHV number) entered on 5 January
             db.Execute("UPDATE sal_mitarbeiter SET AHVNr = N'756.9217.0769.85', Militaereinteilung = N'756.9217.0769.85' WHERE PersNr = N'E2'");
             db.Execute("UPDATE sal_xxmitarbeiterstelle SET Stelle_Eintritt = '2026-01-05' WHERE fk_mitarbeiter IN (SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2')");
-            // the FAK association's numbers (the FAK report's institution)
-            db.Execute("UPDATE sal_versicherungen SET policenr = N'200.000', versNr1 = N'4712', NoneReason0 = NULL WHERE VersTyp = 5020");
+            // the numbers of E2's family compensation fund (the FAK report's institution; the company is no FAK association member)
+            db.Execute("UPDATE sal_versicherungen SET policenr = N'200.000', versNr1 = N'4712', NoneReason0 = NULL WHERE kuerzel = N'FAKBE'");
             DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             var e2 = Convert.ToInt32(db.Execute("SELECT key_mitarbeiter FROM sal_mitarbeiter WHERE PersNr = N'E2'"));
             using (var distributor = Distributor())
@@ -354,7 +365,25 @@ namespace SM2.Tests.Elm
                 Assert.True(transmissions == 1, "transmission dialogs: " + transmissions);
                 Assert.Single(distributor.Declarations);
                 FetchResponse(elm, (int)Commons.BrirelioAuswahl.QST);
+                // the declaration's QST overview of Bern, shown as a PDF
+                Assert.Contains("TaxAtSource: 225.00", Assert.Single(Reports(sendPage)).Value);
             }
+        }
+
+        /// <summary>A wizard page's "Generate reports": each report opened in the PDF viewer (as its double click does); their texts by title.</summary>
+        private static Dictionary<string, string> Reports(Control page)
+        {
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(page, "simpleButtonGenerateReports_Click");
+            var texts = new Dictionary<string, string>();
+            foreach (var report in ((System.Collections.IEnumerable)Field<DevExpress.XtraGrid.GridControl>(page, "gridControlReports").DataSource).Cast<SM2.UIModel.ElmReportView>())
+            {
+                page.GetType().GetMethod("DoPreview", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { report });
+                var viewer = Application.OpenForms.OfType<CommonsUI.PdfViewer>().Last(x => x.Visible);
+                texts[report.Title] = Viewgen.ElmReportsTests.PdfText(viewer.Controls.OfType<DevExpress.XtraPdfViewer.PdfViewer>().Single().DocumentFilePath);
+                viewer.Close();
+            }
+            return texts;
         }
 
         /// <summary>The latest sent declaration of the domain(s) is finished; its result (of one domain) fetched on the responses page is stored as fetched.</summary>
