@@ -128,6 +128,7 @@ namespace SM2.Forms.Optionen
             checkEditValidate.Name = "checkEditValidate";
             checkEditValidate.Properties.Caption = Resources.OptionenAllgemeinForm_ElmValidieren;
             checkEditValidate.Properties.AutoWidth = true;
+            checkEditValidate.Size = new System.Drawing.Size(540, 20);
             Controls.Add(labelControlTitle);
             Controls.Add(checkEditValidate);
             AutoScaleMode = AutoScaleMode.Font;

@@ -76,6 +76,7 @@ namespace SM2.Forms.Optionen
             checkEditQstInaktiv.Name = "checkEditQstInaktiv";
             checkEditQstInaktiv.Properties.Caption = Resources.OptionenBerechnungForm_QstInaktiv;
             checkEditQstInaktiv.Properties.AutoWidth = true;
+            checkEditQstInaktiv.Size = new System.Drawing.Size(540, 20);
             Controls.Add(labelControlTitle);
             Controls.Add(checkEditQstInaktiv);
             AutoScaleMode = AutoScaleMode.Font;
