@@ -149,6 +149,16 @@ namespace SM2.Tests.Elm
                 var reports = Reports(sendPage);
                 Assert.Contains("E1 Test, AHV-Nr.: 756.1234.5678.97", reports["AHV Lohnbescheinigung"]);
                 Assert.Contains("UVG-LAA-ContributorySalary: 4500.00", reports.Single(x => x.Key.StartsWith("UVG Abrechnung")).Value);
+
+                // a replacement of its AHV part (back on the parameter page, "Ersatz Meldung" ticked, the kind AHV chosen) names it
+                Press(Field<SimpleButton>(sendPage, "simpleButtonPrev"));
+                Field<CheckEdit>(param, "checkEditErsatzMeldung").Checked = true;
+                Field<RadioGroup>(param, "radioGroupAuswahl").SelectedIndex = 0;
+                using (new MainProgram.Dialogs(DialogResult.OK))
+                    Press(Field<SimpleButton>(param, "simpleButtonNext"));
+                Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
+                Assert.Equal(new ELMStatus().Data(true).Concat(new ELMStatus().Data(false)).Where(x => x.VersicherungsTyp == uart).OrderBy(x => x.Id).Last().DeclarationsId,
+                    sendPage.Model.BrirelioXmlInputParams.ErsatzMeldung);
             }
         }
 
