@@ -281,7 +281,8 @@ namespace SM2.Tests.Company
             }
             finally
             {
-                Scalar("UPDATE sal_versicherungen SET Enabled = 1 WHERE VersTyp = 5020");
+                // as a new client has it (seeded not activated): later classes of the shared client expect no association
+                Scalar("UPDATE sal_versicherungen SET Enabled = 0 WHERE VersTyp = 5020");
                 DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             }
         }
