@@ -138,7 +138,7 @@ namespace SM2.UserControls
                     salDynsuva = xpCollection.FirstOrDefault<sal_dynsuva>((Func<sal_dynsuva, bool>) (item => item.Code == versCode.Substring(0, 1)));
                     if (salDynsuva == null)
                     {
-                        string message = string.Format(SM2.Properties.Resources.XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Betriebsteil__0__ist_in_der_Zeitlinie__nicht_mehr_vorhanden__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen, (object) mappingModelEntry.FkDynSUVA.Code.SecureTrim());
+                        string message = string.Format(SM2.Properties.Resources.XtraUserControlMitarbeiterUVG_Preselect_Das_verwendete_Betriebsteil__0__ist_in_der_Zeitlinie__nicht_mehr_vorhanden__bitte_eine_neue_Zeitlinie_mit_gültigem_Code_in_der_Mandaten_BasisTabelle_erfassen, (object) mappingModelEntry.FkDynSUVA.Code.SecureTrim(), Environment.NewLine);
                         this.popupContainerEdit.ErrorText = message;
                     }
                     if (salDynsuva != null && salDynsuva.Archived)
