@@ -144,7 +144,7 @@ namespace SM2.Forms.Versicherungen
             {
                 var fakElement = CreateFakGroup(
                     fak,
-                    filteredInsurances.Where(x => x.fk_parent == fak.Id), _versicherungDao.GetModelList(true));
+                    filteredInsurances.Where(x => x.fk_parent == fak.Id), showDeleted ? allInsurances : _versicherungDao.GetModelList(true));
                 _accordionControl.Elements.Add(fakElement);
             }
             else
