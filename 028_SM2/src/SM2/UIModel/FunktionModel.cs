@@ -36,6 +36,8 @@ namespace SM2.UIModel
         public string Bezeichnung3 { get; set; }
         public string Kürzel { get; set; }
 
+        public string Bezeichnung => GetBezeichnung();
+
         public string GetBezeichnung() => I18nUtils.GetBezeichnung(this);
 
         public override string ToString() => GetBezeichnung();

@@ -139,7 +139,7 @@ namespace SM2.Forms.HilfsTabellen
         public WährungenForm()
         {
             Column(nameof(WährungModel.IsoCode), Resources.Hilfstabelle_ISOCode, 70);
-            Column("Bezeichnung", Resources.Hilfstabelle_Bezeichnung, 220);
+            Column(nameof(WährungModel.Bezeichnung), Resources.Hilfstabelle_Bezeichnung, 220);
             Column(nameof(WährungModel.Kurs), Resources.Hilfstabelle_Kurs, 80);
             Column(nameof(WährungModel.Einheit), Resources.Hilfstabelle_Einheit, 70);
             Column(nameof(WährungModel.Vorgabe), Resources.Hilfstabelle_Vorgabe, 70);
@@ -247,7 +247,7 @@ namespace SM2.Forms.HilfsTabellen
         public FunktionenForm()
         {
             Column(nameof(FunktionModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
-            Column("Bezeichnung", Resources.Hilfstabelle_Bezeichnung, 250);
+            Column(nameof(FunktionModel.Bezeichnung), Resources.Hilfstabelle_Bezeichnung, 250);
         }
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Funktion;
@@ -303,7 +303,7 @@ namespace SM2.Forms.HilfsTabellen
         public AbteilungenForm()
         {
             Column(nameof(AbteilungModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
-            Column("Bezeichnung", Resources.Hilfstabelle_Bezeichnung, 250);
+            Column(nameof(AbteilungModel.Bezeichnung), Resources.Hilfstabelle_Bezeichnung, 250);
         }
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Abteilung;
@@ -358,7 +358,7 @@ namespace SM2.Forms.HilfsTabellen
         {
             Column(nameof(NationalitätModel.ISOCode), Resources.Hilfstabelle_ISOCode, 70);
             Column(nameof(NationalitätModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
-            Column("Bezeichnung", Resources.Hilfstabelle_Bezeichnung, 250);
+            Column(nameof(NationalitätModel.Bezeichnung), Resources.Hilfstabelle_Bezeichnung, 250);
         }
 
         protected override FkType? FkType => BIZ.Validation.FkChecker.FkType.Nationalitaet;
@@ -458,7 +458,7 @@ namespace SM2.Forms.HilfsTabellen
         protected BezeichnungKuerzelForm()
         {
             Column(nameof(BezeichnungKuerzelModel.Kürzel), Resources.Hilfstabelle_Kürzel, 80);
-            Column("Bezeichnung", Resources.Hilfstabelle_Bezeichnung, 250);
+            Column(nameof(BezeichnungKuerzelModel.Bezeichnung), Resources.Hilfstabelle_Bezeichnung, 250);
         }
 
         protected abstract Func<TRow, TModel> ToModel { get; }
