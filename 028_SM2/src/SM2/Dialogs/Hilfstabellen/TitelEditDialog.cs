@@ -51,12 +51,12 @@ namespace SM2.Dialogs.Hilfstabellen
         private TitelModel FromUI()
         {
             _model.Kürzel = this.textEditKürzel.Text;
-            // The language order is fixed: DE, EN, FR and IT map to Bezeichnung0 to Bezeichnung3,
+            // The language order is fixed: DE, FR, IT and EN map to Bezeichnung0 to Bezeichnung3,
             // the same order ToUI uses when filling the control.
             _model.Bezeichnung0 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.DE);
-            _model.Bezeichnung1 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.EN);
-            _model.Bezeichnung2 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.FR);
-            _model.Bezeichnung3 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.IT);
+            _model.Bezeichnung1 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.FR);
+            _model.Bezeichnung2 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.IT);
+            _model.Bezeichnung3 = this.multiLanguageInputControlBezeichnung.MultiLanguageItem.Get(Commons.Language.EN);
             return _model;
         }
 
@@ -71,9 +71,9 @@ namespace SM2.Dialogs.Hilfstabellen
             this.multiLanguageInputControlBezeichnung.MultiLanguageItem =
                 new MultiLanguageItem("Description")
                     .Add(Commons.Language.DE, model?.Bezeichnung0)
-                    .Add(Commons.Language.EN, model?.Bezeichnung1)
-                    .Add(Commons.Language.FR, model?.Bezeichnung2)
-                    .Add(Commons.Language.IT, model?.Bezeichnung3); ;
+                    .Add(Commons.Language.FR, model?.Bezeichnung1)
+                    .Add(Commons.Language.IT, model?.Bezeichnung2)
+                    .Add(Commons.Language.EN, model?.Bezeichnung3); ;
         }
 
         private void simpleButtonCancel_Click(object sender, EventArgs e)
