@@ -39,10 +39,12 @@ namespace SM2.BIZ
         /// <summary>Setzt den Ferien-Saldo (Salärfeld 39) der neuen Stelle.</summary>
         public void InsertFerienSaldo(sal_xxmitarbeiterstelle stelle, double wert) => Save(stelle.Key_MaStelle, FerienFeld, wert);
 
-        /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt).</summary>
+        /// <summary>Setzt den Wert des Salärfelds der Stelle (legt es an, wenn es fehlt); Feldnummern unter 5000 zählen ab 5000.</summary>
         public void Save(int keyMaStelle, int sortKey, double wert, Session session = null)
         {
             session = session ?? Session;
+            if (sortKey < 5000)
+                sortKey += 5000;
             var key = new sal_mitarbeitersalaer.SalaerKey { FK_MaStelle = keyMaStelle, Sortkey = sortKey };
             var entity = session.GetObjectByKey<sal_mitarbeitersalaer>(key)
                          ?? new sal_mitarbeitersalaer(session) { key = key, insertdate = DateTime.Now, insertuser = SessionManager.Current?.LoggedInUser.Loginname };
