@@ -1167,7 +1167,7 @@ SELECT m.key_mitarbeiter AS EmplKey, m.FK_Firma, m.PersNr AS EmplNo, m.Name AS E
     ab.bezeichnung0 AS JobDepartmentL1, ab.bezeichnung1 AS JobDepartmentL2, ab.bezeichnung2 AS JobDepartmentL3, ab.bezeichnung3 AS JobDepartmentL4,
     CAST(NULL AS nvarchar(100)) AS LohncodeDE, CAST(NULL AS nvarchar(100)) AS LohncodeFR, CAST(NULL AS nvarchar(100)) AS LohncodeIT, CAST(NULL AS nvarchar(100)) AS LohncodeEN,
     s.Stelle_Eintritt AS EmplEntryDate, s.Stelle_Austritt AS EmplLeaveDate, s.Stelle_Pensum AS EmplWorkload,
-    a.telefon1 AS EmplTelBusiness, m.EMail AS EmplEmailBusiness, m.Natel AS EmplTelMobile, m.EMail AS EmplEmailPrivate, m.AHVNr AS EmplSocialNr,
+    a.telefon1 AS EmplTelBusiness, m.EMail AS EmplEmailBusiness, m.Natel AS EmplTelMobile, m.EMail AS EmplEmailPrivate, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS EmplSocialNr,
     bo.ort AS WorkingplaceCity, bo.plz AS WorkingPlaceZIP,
     CAST(NULL AS nvarchar(100)) AS SalaryTypeL1, CAST(NULL AS nvarchar(100)) AS SalaryTypeL2, CAST(NULL AS nvarchar(100)) AS SalaryTypeL3, CAST(NULL AS nvarchar(100)) AS SalaryTypeL4,
     ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
@@ -2569,7 +2569,7 @@ SELECT j.FK_PersStelle AS JobKey, j.FK_Firma, j.Einheit AS SalaryStatementUnit, 
     m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo,
     ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
     an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
-    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS EmplNationalID,
     ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey,
     LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2,
     o.plz AS EmplZIP, o.ort AS EmplCity, o.land AS EmplCountry,
@@ -2651,7 +2651,7 @@ SELECT b.FK_Firma, b.Betrag AS Amount, 1 AS SHFaktor,
     b.FK_Sicht4 AS View4SollKey, v4.kstnr AS View4SollNo, v4.bezeichnung0 AS View4SollL1, v4.bezeichnung1 AS View4SollL2, v4.bezeichnung2 AS View4SollL3, v4.bezeichnung3 AS View4SollL4, b.Betrag AS View4SollValue,
     b.FK_Sicht4 AS View4HabenKey, v4.kstnr AS View4HabenNo, v4.bezeichnung0 AS View4HabenL1, v4.bezeichnung1 AS View4HabenL2, v4.bezeichnung2 AS View4HabenL3, v4.bezeichnung3 AS View4HabenL4, b.Betrag AS View4HabenValue,
     m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName,
-    m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID, ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
+    m.GebDatum AS EmplBirthdate, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS EmplNationalID, ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, m.EMail AS EmplEMail, m.Natel AS EmplMobilePhoneNo,
     ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
     an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
     LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddress, a.zusatzbezeichnung AS EmplAddressLine2, a.telefon1 AS EmplPhone1, a.telefon2 AS EmplPhone2,
@@ -2784,7 +2784,7 @@ GO
 CREATE VIEW [dbo].[sal_vReportBVGAbrechnung] AS
 SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
     m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
-    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+    ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
 FROM sal_jahr j
 JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
@@ -2795,7 +2795,7 @@ GO
 CREATE VIEW [dbo].[sal_vReportPKAbrechnung] AS
 SELECT j.FK_Firma, j.Betrag AS SalaryStatementAmount, j.datum AS SalaryCycleDate, j.FK_Lohnart AS SalCodeKey, j.FK_LohnLauf AS ParRunKey,
     m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.GebDatum AS EmplBirthdate,
-    m.AHVNr AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
+    ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS InsuranceSocialNr, s.Stelle_Eintritt AS EntryDate, s.Stelle_Austritt AS LeaveDate, ISNULL(m.FK_Zivilstand, 0) AS CivilState, an.geschlecht AS Gender
 FROM sal_jahr j
 JOIN sal_lohnarten l ON l.Key_Lohnart = j.FK_Lohnart AND l.FK_Firma = j.FK_Firma
 JOIN sal_mitarbeiter m ON m.key_mitarbeiter = j.FK_Pers
@@ -2807,7 +2807,7 @@ GO
 -- per run, with the canton of the employee's family compensation fund (sal_familienak -> its insurance), else of the
 -- pay-slip address.
 CREATE VIEW [dbo].[sal_vReportAusbezahlteKiZu] AS
-SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, m.AHVNr, m.AHVNr AS SozVersNr,
+SELECT j.FK_Firma, m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.Name AS EmplName, m.Vorname AS EmplFirstName, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS AHVNr, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS SozVersNr,
     s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate, j.Betrag AS Amount, ISNULL(k.Kanton_kurz, o.kt) AS EmplChildBonusState,
     r.key_Lohnlauf AS ParRunKey, r.abrechnungsdatum AS ParRunDate, j.FK_Lohnart AS SalCodeKey,
     f.bezeichnung AS ClientCaption, f.strasse AS ClientStreet, fo.plz AS ClientZip, fo.ort AS ClientCity
@@ -2850,7 +2850,7 @@ SELECT x.QstCode AS QstTarif, qo.key_plzortnr AS QstCityKey, qo.plz AS QstZip, q
     m.key_mitarbeiter AS EmplKey, m.PersNr AS EmplNo, m.PersNr2 AS EmplNo2, m.PersNr3 AS EmplNo3,
     m.FK_Titel AS EmplTitleKey, ti.kuerzel AS EmplTitleShort, ti.Bezeichnung0 AS EmplTitleL1, ti.Bezeichnung1 AS EmplTitleL2, ti.Bezeichnung2 AS EmplTitleL3, ti.Bezeichnung3 AS EmplTitleL4,
     m.FK_Anrede AS EmplSalutationKey, an.kuerzel AS EmplSalutationShort, an.bezeichnung0 AS EmplSalutationL1, an.bezeichnung1 AS EmplSalutationL2, an.bezeichnung2 AS EmplSalutationL3, an.bezeichnung3 AS EmplSalutationL4,
-    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, m.AHVNr AS EmplNationalID,
+    m.Name AS EmplName, m.Vorname AS EmplFirstName, m.Kuerzel AS EmplShortName, m.GebDatum AS EmplBirthdate, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS EmplNationalID,
     s.Stelle_Eintritt AS EmplEntranceDate, s.Stelle_Austritt AS EmplLeaveDate,
     ISNULL(m.FK_Sprache, 1) AS EmplLanguageKey, sp.kuerzel AS EmplLanguageShort, sp.Bezeichnung0 AS EmplLanguageL1, sp.Bezeichnung1 AS EmplLanguageL2, sp.Bezeichnung2 AS EmplLanguageL3, sp.Bezeichnung3 AS EmplLanguageL4,
     m.ErfasstAm AS EmplRegisteredAt, m.ErfasstVon AS EmplRegisteredFrom, m.ModifiziertAm AS EmplModifiedAt, m.ModifiziertVon AS EmplModifiedFrom,
@@ -2886,7 +2886,7 @@ GO
 -- Withholding-tax confirmation per employee (020 QstBestaetigung): the same positions with the employee's address, the
 -- workplace of the position (BUR), the child-allowance fund's number and the tax canton.
 CREATE VIEW [dbo].[sal_vReportQstBestaetigung] AS
-SELECT m.key_mitarbeiter AS EmplId, x.ParRunKey AS SalaryCycleId, m.Name AS EmplLastname, m.Vorname AS EmplFirstname, m.AHVNr AS EmplSocialNr,
+SELECT m.key_mitarbeiter AS EmplId, x.ParRunKey AS SalaryCycleId, m.Name AS EmplLastname, m.Vorname AS EmplFirstname, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS EmplSocialNr,
     m.GebDatum AS EmplBirthDate, LTRIM(RTRIM(ISNULL(a.strasse, '') + ' ' + ISNULL(a.HouseNr, ''))) AS EmplAddrStreet, a.zusatzbezeichnung AS EmplAddrStreetAdditional,
     o.plz AS EmplAddrPostalCode, o.ort AS EmplAddrLocation, o.land AS EmplAddrCountry, o.kt AS EmplAddrCanton,
     x.ParRunDate AS CalculationDate, x.QstCode AS TasCode, qo.kt AS TasCanton, x.FK_Lohnart AS KeySalaryPosition, x.Betrag AS Amount,
