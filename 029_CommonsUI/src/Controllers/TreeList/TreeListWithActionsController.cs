@@ -137,7 +137,7 @@ public class TreeListWithActionsController<T> : SimpleTreeListController<T> wher
 
     protected override void FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
     {
-        var enabled = e != null && e.Node?.Id > 0;
+        var enabled = e != null && e.Node?.Id >= 0;
 
         if (_editButton != null)
         {
