@@ -582,7 +582,7 @@ CREATE TABLE [dbo].[sal_lohncodes] (
 GO
 CREATE TABLE [dbo].[sal_mitarbQstCodeHist] (
     [Key_mitarbQst] [int] IDENTITY(1,1) NOT NULL CONSTRAINT [PK_sal_mitarbQstCodeHist] PRIMARY KEY,
-    [fk_lohnlauf] int NOT NULL DEFAULT 0,
+    [fk_lohnlauf] int NULL,
     [FK_Mitarbeiter] int NOT NULL DEFAULT 0,
     [fk_qstort] int NULL,
     [QstCode] nvarchar(255) NULL,

@@ -22,24 +22,20 @@ namespace SM2.BIZ.Dao
 
         /// <summary>
         /// The row that holds in the payroll run: the row of that run, else the row of the latest earlier
-        /// run (by accounting date); an empty row of the run when the employee has none (null without the run).
+        /// run (by accounting date) or the row written before the client's first run; an empty row of the run when the
+        /// employee has none.
         /// </summary>
         public MitQstCodeHistoryModel GetCurrent(int mitarbeiter, int lohnlauf)
         {
             var run = XpoDefault.Session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf);
-            if (run == null)
-            {
-                return null;
-            }
-
             var row = Rows(mitarbeiter)
-                .Where(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf || RunDate(x) <= run.abrechnungsdatum)
+                .Where(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf || RunDate(x) <= (run?.abrechnungsdatum ?? DateTime.MinValue))
                 .OrderByDescending(x => x.fk_lohnlauf?.key_Lohnlauf == lohnlauf)
                 .ThenByDescending(RunDate)
                 .ThenByDescending(x => x.Key_mitarbQst)
                 .FirstOrDefault();
             // without a row yet, an empty one of the run that the QST page fills and Save stores
-            return row == null ? new MitQstCodeHistoryModel { Fklohnlauf = lohnlauf, FkMitarbeiter = mitarbeiter } : ToModel(row);
+            return row == null ? new MitQstCodeHistoryModel { Fklohnlauf = run?.key_Lohnlauf ?? 0, FkMitarbeiter = mitarbeiter } : ToModel(row);
         }
 
         /// <summary>The row of the current run, else the employee's latest row; null when there is none.</summary>
@@ -88,14 +84,14 @@ namespace SM2.BIZ.Dao
 
         /// <summary>
         /// Writes the employee's withholding-tax data (from the personalien) as the row of the payroll run: a new
-        /// employee gets his first row, a later change replaces the row of that run.
+        /// employee gets his first row (without a run before the client's first run), a later change replaces the row of that run.
         /// </summary>
         public void AddQstCodeHistory(int mitarbeiter, int lohnlauf)
         {
             var session = XpoDefault.Session;
             var m = session.GetObjectByKey<sal_mitarbeiter>(mitarbeiter);
             var run = session.GetObjectByKey<sal_firmaLohnlaeufe>(lohnlauf);
-            if (m == null || run == null)
+            if (m == null)
             {
                 return;
             }
@@ -117,8 +113,8 @@ namespace SM2.BIZ.Dao
         /// <summary>Legt für den (neuen) Mitarbeiter den QST-Stand des Lohnlaufs an.</summary>
         public static void Add(sal_mitarbeiter mitarbeiter, sal_firmaLohnlaeufe lohnlauf)
         {
-            if (mitarbeiter != null && lohnlauf != null)
-                new MitarbQstCodeHistDao().AddQstCodeHistory(mitarbeiter.key_mitarbeiter, lohnlauf.key_Lohnlauf);
+            if (mitarbeiter != null)
+                new MitarbQstCodeHistDao().AddQstCodeHistory(mitarbeiter.key_mitarbeiter, lohnlauf?.key_Lohnlauf ?? -1);
         }
 
         public MitQstCodeHistoryModel ToModel(sal_mitarbQstCodeHist row)
@@ -151,7 +147,7 @@ namespace SM2.BIZ.Dao
         {
             session = session ?? XpoDefault.Session;
             var row = model.Id > 0 ? session.GetObjectByKey<sal_mitarbQstCodeHist>(model.Id) : null;
-            if (row == null || row.fk_lohnlauf?.key_Lohnlauf != model.Fklohnlauf)
+            if (row == null || (row.fk_lohnlauf?.key_Lohnlauf ?? 0) != model.Fklohnlauf)
             {
                 row = ByLL(model.FkMitarbeiter, model.Fklohnlauf, session)
                       ?? new sal_mitarbQstCodeHist(session)
