@@ -218,6 +218,75 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void OrgCodeListedWithItsNameInTheUsersLanguage()
+        {
+            var names = new Dictionary<Commons.Language, string>
+            {
+                [Commons.Language.DE] = "Aussendienst", [Commons.Language.FR] = "Service externe", [Commons.Language.IT] = "Servizio esterno", [Commons.Language.EN] = "Field service"
+            };
+            Scalar("INSERT INTO sal_orgcodes (kuerzel, Bezeichnung0, Bezeichnung1, Bezeichnung2, Bezeichnung3) VALUES (N'AD', @de, @fr, @it, @en)", new SqlParameter("@de", names[Commons.Language.DE]),
+                new SqlParameter("@fr", names[Commons.Language.FR]), new SqlParameter("@it", names[Commons.Language.IT]), new SqlParameter("@en", names[Commons.Language.EN]));
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementOrgCodes_Click");
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(tables.CurrentControl, "gridView");
+            var row = Enumerable.Range(0, view.RowCount).Single(i => view.GetRowCellDisplayText(i, "Kürzel") == "AD");
+
+            Assert.Equal(names[Commons.CultureInfoProvider.GetCurrent().Language], view.GetRowCellDisplayText(row, "Bezeichnung"));
+            tables.Close();
+        }
+
+        [Fact]
+        public void DegreeOfKinshipAddedInFourLanguagesIsReadBackInEach()
+        {
+            var names = new[] { (Commons.Language.DE, "textEditDE", "Ehepartner"), (Commons.Language.FR, "textEditFR", "Conjoint"), (Commons.Language.IT, "textEditIT", "Coniuge"), (Commons.Language.EN, "textEditEN", "Spouse") };
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementVerwGrad_Click");
+            var page = (Control)tables.CurrentControl;
+
+            WhileDialog<VerwandschaftsGradEditDialog>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditKürzel").Text = "EP";
+                var bezeichnung = Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBezeichnung");
+                // the language button opens the input of the four languages
+                WhileDialog<CommonsUI.UserControls.MultiLanguageInputFormSingle>(() => MainProgram.Click(bezeichnung, "buttonEdit1_ButtonClick", null), input =>
+                {
+                    foreach (var (_, editor, name) in names)
+                        Field<TextEdit>(input, editor).Text = name;
+                    MainProgram.Click(input, "simpleButtonOK_Click");
+                });
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            var key = Convert.ToInt32(Scalar("SELECT key_verwandtschaftsgrad FROM sal_verwandtschaftsgrad WHERE kuerzel = N'EP'"));
+            var stored = new SM2.UserControls.XtraUserControlVerwandtschaftsGrad.VerwandschaftsGradModelWrapper(DevExpress.Xpo.XpoDefault.Session.GetObjectByKey<sal_verwandtschaftsgrad>(key, true));
+            foreach (var (language, _, name) in names)
+                Assert.Equal(name, Commons.API.i18n.I18nUtils.GetBezeichnung(stored, language));
+            tables.Close();
+        }
+
+        [Fact]
+        public void FirstEducationOfTheTreeEdited()
+        {
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_ausbildung")) == 0)
+                Scalar("INSERT INTO sal_ausbildung (Key_Ausbildung, FK_Firma, AusbildungsNr, Bezeichnung0) VALUES (1, 1, N'100', N'Berufslehre')");
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementAusbildungen_Click");
+            var page = (Control)tables.CurrentControl;
+            var tree = Field<DevExpress.XtraTreeList.TreeList>(page, "treeListAusb");
+            tree.FocusedNode = tree.Nodes[0];
+            var first = (SM2.UIModel.AusbildungModel)tree.GetRow(tree.Nodes[0].Id);
+
+            Assert.True(Field<DevExpress.XtraBars.BarButtonItem>(page, "barButtonItemEdit").Enabled);
+            WhileDialog<AusbildungEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(page, "barButtonItemEdit").PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditZusatz").Text = "erste Ausbildung";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+            Assert.Equal("erste Ausbildung", ((string)Scalar("SELECT Zusatzinfo FROM sal_ausbildung WHERE Key_Ausbildung = @k", new SqlParameter("@k", first.Id))).Trim());
+            tables.Close();
+        }
+
+        [Fact]
         public void BankAddedOnTheLookupPage()
         {
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");

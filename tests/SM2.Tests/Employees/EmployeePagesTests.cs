@@ -1,18 +1,30 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using combit.Reporting.DataProviders;
 using Commons;
 using DevExpress.XtraEditors;
+using Payroll.DataAccess.Reports.DataProviders.AdressListe;
 using Payroll.Model;
+using PayrollAdminBIZ.API.Model;
+using PayrollAdminBIZ.API.Service;
+using PayrollAdminBIZ.BIZ.Model;
 using SM2.BIZ;
 using SM2.BIZ.Dao;
 using SM2.BIZ.Model;
+using SM2.Dialogs.Report.V2;
+using SM2.Forms;
 using SM2.Forms.GlobalAction;
 using SM2.Forms.Personal;
+using SM2.Forms.Reports;
+using SM2.Reports.ListAndLabels;
+using SM2.UIModel;
 using SM2.UserControls;
 using Xunit;
+using AdminBootstrapper = PayrollAdminBIZ.IOC.Bootstrapper;
 
 namespace SM2.Tests.Employees
 {
@@ -39,28 +51,7 @@ namespace SM2.Tests.Employees
             var bur = Insert("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) OUTPUT INSERTED.BUR_ID VALUES (N'87654321', N'Werk Biel', @p, 42)", new SqlParameter("@p", place));
             var title = Insert("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0, kuerzel) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Mechaniker', N'MECH')");
 
-            var form = new NewEmployeeForm();
-            Field<RadioGroup>(form, "radioGroupDatensatzwahl").SelectedIndex = 0;
-            Field<AnredeControl>(form, "xtraUserControlAnreden1").Value = Anrede.Frau;
-            Field<TextEdit>(form, "textEditName").Text = "Gerber";
-            Field<TextEdit>(form, "textEditVorname").Text = "Lena";
-            Field<DateEdit>(form, "dateEditGebDat").DateTime = new DateTime(1990, 5, 5);
-            var zivilstand = Field<ZivilstandSelector>(form, "xtraUserControlZivilstand1");
-            MainProgram.Click(zivilstand, "ZivilstandSelector_Load");
-            zivilstand.Selected = Zivilstand.Ledig;
-            Field<DateEdit>(form, "dateEditZivilStandGueltigAb").DateTime = new DateTime(1990, 5, 5);
-            // entered before the current run's month: the ELM entry reports of January (other tests) stay the other employees'
-            Field<DateEdit>(form, "dateEditEintritt").DateTime = new DateTime(2024, 1, 1);
-            var plzOrt = Field<XtraUserControlPLZOrt2>(form, "xtraUserControlPLZOrt1");
-            MainProgram.Click(plzOrt, "XtraUserControlPLZOrt2_Load");
-            plzOrt.SetValue(place);
-            Field<XtraUserControlStelle>(form, "xtraUserControlStelle1").Value = title;
-            Field<XtraUserControlLohncode>(form, "xtraUserControlLohncodeLohnstatus").SetValue(1);
-            Field<BurSelector>(form, "burSelector1").Selected = bur;
-            var persNr = Field<TextEdit>(form, "textEditPNR").Text;
-
-            MainProgram.Click(form, "simpleButtonApply_Click");
-            MainProgram.Pump(() => form.NeuerPersKey > 0 && Insert("SELECT COUNT(*) FROM sal_burstelle WHERE fk_bur = @b", new SqlParameter("@b", bur)) > 0);
+            var form = NewEmployee("Gerber", "Lena", place, bur, title, out var persNr);
 
             Assert.True(Field<SimpleButton>(form, "simpleButtonApply").SuperTip == null, string.Join("; ", ErrorTexts(form)));
             Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m AND FK_Stelle = @s AND Stelle_Eintritt = '2024-01-01'",
@@ -121,6 +112,148 @@ namespace SM2.Tests.Employees
             {
                 mutations.Close();
             }
+        }
+
+        [Fact]
+        public void SalaryEnteredOnThePositionPageShowsAgainAfterReopening()
+        {
+            var employee = Employee("SA1", "Salvisberg");
+            var (search, window) = OpenEmployee(employee);
+            MainProgram.Click(window, "accordionControlElementSalär_Click");
+            var page = (Control)window.CurrentControl;
+            var lohn = Field<SpinEdit>(page, "spinEdit1");
+            // the caption beside the first field is the first field's ("Lohn", where the new-employee form puts the salary)
+            Assert.Same(Field<EditableLabelControl>(page, "editableLabelControl1"),
+                page.Controls.OfType<EditableLabelControl>().Single(x => x.Right <= lohn.Left && Math.Abs(x.Top - lohn.Top) < lohn.Height));
+            lohn.Value = 6500;
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+            window.Close();
+
+            (_, window) = OpenEmployee(employee);
+            MainProgram.Click(window, "accordionControlElementSalär_Click");
+
+            Assert.Equal(6500, Field<SpinEdit>((Control)window.CurrentControl, "spinEdit1").Value);
+            window.Close();
+            search.Close();
+        }
+
+        [Fact]
+        public void QstPageOfAnEmployeeMadeBeforeTheFirstSalaryRunOpens()
+        {
+            Assert.NotNull(_program.Window);
+            var run = Insert("SELECT key_Lohnlauf FROM sal_firmaLohnlaeufe WHERE aktiv = 1");
+            Insert("UPDATE sal_firmaLohnlaeufe SET aktiv = 0");
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            try
+            {
+                var place = Insert("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) OUTPUT INSERTED.key_plzortnr VALUES (N'3800', N'Interlaken', N'BE', N'CH', 581)");
+                var bur = Insert("INSERT INTO sal_bur (Nr, Name, PLZOrt_ID, Stunden) OUTPUT INSERTED.BUR_ID VALUES (N'87654322', N'Hotel Interlaken', @p, 42)", new SqlParameter("@p", place));
+                var title = Insert("INSERT INTO sal_Stellen (FK_Firma, bezeichnung0, kuerzel) OUTPUT INSERTED.Key_Stelle VALUES (1, N'Koch', N'KOCH')");
+                var form = NewEmployee("Quellen", "Quirin", place, bur, title, out _);
+                Assert.True(form.NeuerPersKey > 0, string.Join("; ", ErrorTexts(form)));
+
+                var (search, employee) = OpenEmployee(form.NeuerPersKey);
+                MainProgram.Click(employee, "accordionControlElementQST_Click");
+
+                Assert.IsType<PersonQSTForm>(employee.CurrentControl);
+                Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_mitarbQstCodeHist WHERE FK_Mitarbeiter = @m", new SqlParameter("@m", form.NeuerPersKey)));
+                employee.Close();
+                search.Close();
+            }
+            finally
+            {
+                Insert("UPDATE sal_firmaLohnlaeufe SET aktiv = 1 WHERE key_Lohnlauf = @l", new SqlParameter("@l", run));
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            }
+        }
+
+        [Fact]
+        public void AddressListShowsTheAhvNumberEnteredForTheEmployee()
+        {
+            Assert.NotNull(_program.Window);
+            // a user whose role may print reports
+            var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            var employee = Employee("AD1", "Aebischer");
+            // where the new-employee form and the personal page keep the AHV number
+            Insert("UPDATE sal_mitarbeiter SET Militaereinteilung = N'756.9217.0769.85' WHERE key_mitarbeiter = @m", new SqlParameter("@m", employee));
+            MainProgram.Click(_program.Window, "accordionControlElementAll_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainReportSearchForm>().Any());
+            var reports = Application.OpenForms.OfType<MainReportSearchForm>().First();
+            MainProgram.Pump(() => Field<DevExpress.XtraGrid.GridControl>(reports, "gridControlReports").DataSource != null);
+            var list = ((List<ReportView>)Field<DevExpress.XtraGrid.GridControl>(reports, "gridControlReports").DataSource).First(x => x.Report.ReportDataSource == ReportDataType.AdressListeV2);
+            try
+            {
+                reports.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(reports, new object[] { list });
+                var container = Application.OpenForms.OfType<PdfReportContainerForm>().Last();
+                var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<AdressenListeDialogV2>().Single();
+                var selector = Field<MitarbeiterSelectorMulti>(dialog, "mitarbeiterSelectorMulti1");
+                Field<RadioGroup>(selector, "radioGroupFilter").SelectedIndex = 0; // all employees
+                MainProgram.Pump(() =>
+                {
+                    selector.SetSelected(new List<int> { employee });
+                    return selector.Selected.Count == 1;
+                });
+                Field<SimpleButton>(dialog, "simpleButtonDrucken").PerformClick();
+                MainProgram.Pump(() => container.Controls.Find("tabControlDocuments", true).Single().Controls.Count > 0);
+
+                var printed = ((DataProviderCollection)ListAndLabelsModule.LLInstance.DataSource).OfType<ObjectDataProvider>().Single().Rows.Cast<AdressModel>();
+                Assert.Equal("756.9217.0769.85", Assert.Single(printed).EmplSocialNr);
+                container.Close();
+            }
+            finally
+            {
+                reports.Close();
+                role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
+                SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            }
+        }
+
+        /// <summary>The employee's window, opened from the employee search page with the employee's row of its list.</summary>
+        private (PersonalSearchForm, MainPersonalForm) OpenEmployee(int key)
+        {
+            var search = Application.OpenForms.OfType<PersonalSearchForm>().FirstOrDefault();
+            if (search == null)
+            {
+                MainProgram.Click(_program.Window, "accordionControlElementEmployee_Click");
+                MainProgram.Pump(() => Application.OpenForms.OfType<PersonalSearchForm>().Any());
+                search = Application.OpenForms.OfType<PersonalSearchForm>().First();
+            }
+            var list = Field<CommonsUI.Controllers.Grid.GridWithActionsController<PersBrowserStruct>>(search, "_gridController");
+            list.Refresh();
+            var before = Application.OpenForms.OfType<MainPersonalForm>().ToList();
+            search.GetType().GetMethod("DoEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { list.GetData().Single(x => x.key_mitarbeiter == key) });
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainPersonalForm>().Except(before).Any());
+            return (search, Application.OpenForms.OfType<MainPersonalForm>().Except(before).First());
+        }
+
+        /// <summary>The new-employee form filled (an empty record, entered 2024-01-01) and confirmed; returns when the employee's position is saved.</summary>
+        private NewEmployeeForm NewEmployee(string name, string vorname, int place, int bur, int title, out string persNr)
+        {
+            var form = new NewEmployeeForm();
+            Field<RadioGroup>(form, "radioGroupDatensatzwahl").SelectedIndex = 0;
+            Field<AnredeControl>(form, "xtraUserControlAnreden1").Value = Anrede.Frau;
+            Field<TextEdit>(form, "textEditName").Text = name;
+            Field<TextEdit>(form, "textEditVorname").Text = vorname;
+            Field<DateEdit>(form, "dateEditGebDat").DateTime = new DateTime(1990, 5, 5);
+            var zivilstand = Field<ZivilstandSelector>(form, "xtraUserControlZivilstand1");
+            MainProgram.Click(zivilstand, "ZivilstandSelector_Load");
+            zivilstand.Selected = Zivilstand.Ledig;
+            Field<DateEdit>(form, "dateEditZivilStandGueltigAb").DateTime = new DateTime(1990, 5, 5);
+            // entered before the current run's month: the ELM entry reports of January (other tests) stay the other employees'
+            Field<DateEdit>(form, "dateEditEintritt").DateTime = new DateTime(2024, 1, 1);
+            var plzOrt = Field<XtraUserControlPLZOrt2>(form, "xtraUserControlPLZOrt1");
+            MainProgram.Click(plzOrt, "XtraUserControlPLZOrt2_Load");
+            plzOrt.SetValue(place);
+            Field<XtraUserControlStelle>(form, "xtraUserControlStelle1").Value = title;
+            Field<XtraUserControlLohncode>(form, "xtraUserControlLohncodeLohnstatus").SetValue(1);
+            Field<BurSelector>(form, "burSelector1").Selected = bur;
+            persNr = Field<TextEdit>(form, "textEditPNR").Text;
+
+            MainProgram.Click(form, "simpleButtonApply_Click");
+            MainProgram.Pump(() => form.NeuerPersKey > 0 && Insert("SELECT COUNT(*) FROM sal_burstelle WHERE fk_bur = @b", new SqlParameter("@b", bur)) > 0);
+            return form;
         }
 
         private int Employee(string persNr, string name)
