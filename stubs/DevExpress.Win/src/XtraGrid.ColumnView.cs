@@ -377,6 +377,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int FocusedRowHandle { get => _focused; set => SetFocusedRow(value, false); }
         internal void SetFocusedRow(int handle, bool force)
         {
+            // the invalid handle (or another negative one) given to a view with rows leaves the focus where it is, as in the grid
+            if (!force && handle < 0 && _handles.Count > 0) return;
             if (!IsValidRowHandle(handle)) handle = _handles.Count > 0 && handle != InvalidRowHandle && handle >= 0 ? _handles.Count - 1 : (_handles.Count > 0 && handle >= 0 ? 0 : InvalidRowHandle);
             if (handle == _focused && !force) return;
             var prev = _focused;
@@ -406,7 +408,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(_handles.Count - 1, _focused + delta));
         public void MakeRowVisible(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && !Grid.Dgv.Rows[rowHandle].Displayed) try { Grid.Dgv.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
-        public void FocusInvalidRow() => FocusedRowHandle = InvalidRowHandle;
+        public void FocusInvalidRow() => SetFocusedRow(InvalidRowHandle, true);
 
         // ---- selection ----
         public int[] GetSelectedRows()
