@@ -1914,7 +1914,8 @@ GO
 -- The insurances a new client starts with, each with a first time line: AHV (standard codes AHV, VK, ALV, ALVZ), the
 -- accident insurance, supplementary accident and daily sickness allowance insurance, BVG, pension fund, health insurance,
 -- the family compensation funds (group FAKAG____ with the association, not activated: a new client is no member, so each
--- employee reports to the fund of his canton; and one fund per canton) and the withholding tax
+-- employee reports to the fund of his canton; one fund per canton; and the association's branch per canton, which holds
+-- the canton's rates on the association's page, off like the association) and the withholding tax
 -- (group STE, fk_kanton 0, with one insurance per canton).
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3]) VALUES
     (1, N'AHV', 1, 5001, 0, 1, 1, N'AHV/IV/EO/ALV', N'AVS/AI/APG/AC', N'AVS/AI/IPG/AD', N'OASI/DI/IC/UI'),
@@ -1932,6 +1933,10 @@ INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [Vers
 GO
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
     SELECT 1, N'FAK' + k.Kanton_kurz, 1, 5011, k.key_kanton, v.key_versicherung, 1, k.key_kanton, N'FAK ' + k.Bezeichnung0, N'CAF ' + k.Kanton_kurz, N'CAF ' + k.Kanton_kurz, N'FAK ' + k.Kanton_kurz
+    FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'FAKAG____';
+GO
+INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT 1, N'FAKVERB' + k.Kanton_kurz, 1, 5020, k.key_kanton, v.key_versicherung, 0, k.key_kanton, N'FAK-Verband ' + k.Bezeichnung0, N'Association CAF ' + k.Kanton_kurz, N'Associazione CAF ' + k.Kanton_kurz, N'FAK association ' + k.Kanton_kurz
     FROM [dbo].[sal_kantone] k CROSS JOIN [dbo].[sal_versicherungen] v WHERE v.kuerzel = N'FAKAG____';
 GO
 INSERT INTO [dbo].[sal_versicherungen] ([fk_firma], [kuerzel], [endstufe], [VersTyp], [fk_kanton], [fk_parent], [Enabled], [sortkey], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])

@@ -160,10 +160,13 @@ namespace SM2.BIZ.Dao
                 .ToList();
         }
 
-        /// <summary>Der FAK-Verband (VersTyp 5020) des Kantons (Kürzel), null wenn es keinen gibt.</summary>
+        /// <summary>
+        /// Der FAK-Verband (VersTyp 5020) des Kantons (Kürzel), null wenn es keinen gibt. Die Verbände der Kantone sind
+        /// nie eingeschaltet (nur der Verband ohne Kanton wird aktiviert).
+        /// </summary>
         public VersicherungModel GetFakVerbandVersicherungByKanton(string kanton)
         {
-            var verband = GetVersicherungen(LohncodePerson.FAKVERB)
+            var verband = All(true).Where(x => x.VersTyp == (int)LohncodePerson.FAKVERB)
                 .FirstOrDefault(x => _cantonService.GetCantonShortName(x.fk_kanton) == kanton.SecureTrim());
             return verband == null ? null : ToModel(verband);
         }
