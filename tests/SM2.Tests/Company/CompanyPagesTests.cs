@@ -166,6 +166,38 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void KtgRateRowAddedToThePlanGroupJustAdded()
+        {
+            var ktg = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetVersicherungen(Commons.LohncodePerson.KTG1).First().key_versicherung;
+            var insurances = OpenInsurancesShowingAll();
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ktg}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ktg}_Berechnungskoordinaten")));
+            var rates = (SM2.UserControls.MandBasisTabelle.UVGZKTGForm)Field<Control>(insurances.CurrentControl, "_control");
+
+            // a plan group added, then (the group shown selected) its first rate row
+            WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataKtgUvgzEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
+            {
+                Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBez").MultiLanguageItem =
+                    new CommonsUI.UIModel.MultiLanguageItem("Description").Add(Commons.Language.German, "Kader");
+                Field<TextEdit>(dialog, "textEditPG").Text = "K";
+                MainProgram.Click(dialog, "simpleButtonOK_Click");
+            });
+            WhileDialog<SM2.Dialogs.MandBasisTabelle.DynKtgUvgzEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddDynData").PerformClick(), dialog =>
+            {
+                Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBezeichnung").MultiLanguageItem =
+                    new CommonsUI.UIModel.MultiLanguageItem("Description").Add(Commons.Language.German, "Kader 720 Tage");
+                Field<TextEdit>(dialog, "textEditPG").Text = "1";
+                Field<SpinEdit>(dialog, "spinEditAnM").Value = 0.75m;
+                MainProgram.Click(dialog, "simpleButtonOK_Click");
+            });
+
+            Assert.Equal(0.75, Scalar("SELECT d.AN_m FROM sal_dynahv d JOIN sal_versicherungenHist h ON h.key_versicherungshist = d.fk_versichhist WHERE h.fk_versicherung = @v AND d.Code = 'K1'",
+                new SqlParameter("@v", ktg)));
+            insurances.Close();
+        }
+
+        [Fact]
         public void TimeLineInAMonthThatHasOneOrBeforeTheLatestIsRefused()
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
@@ -282,6 +314,34 @@ namespace SM2.Tests.Company
             finally
             {
                 // as a new client has it (seeded not activated): later classes of the shared client expect no association
+                Scalar("UPDATE sal_versicherungen SET Enabled = 0 WHERE VersTyp = 5020");
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            }
+        }
+
+        [Fact]
+        public void FakAssociationCantonChosen_ItsTimeLineShown()
+        {
+            var verband = (int)Scalar("SELECT key_versicherung FROM sal_versicherungen WHERE VersTyp = 5020 AND fk_kanton = 0");
+            var bern = (int)Scalar("SELECT key_versicherung FROM sal_versicherungen WHERE VersTyp = 5020 AND fk_kanton = 4");
+            // the association activated (Enabled of its row without canton)
+            Scalar("UPDATE sal_versicherungen SET Enabled = 1 WHERE key_versicherung = @v", new SqlParameter("@v", verband));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            try
+            {
+                var insurances = OpenInsurancesShowingAll();
+                var accordion = Field<AccordionControl>(insurances, "accordionControl");
+                MainProgram.Pump(() => Element(accordion.Elements, $"{verband}_FakVerbandKoordinaten") != null);
+                accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{verband}_FakVerbandKoordinaten")));
+                var page = Assert.IsType<FakVerbandForm>(insurances.CurrentControl);
+
+                Field<ComboBoxEdit>(page, "comboBoxEditFakKanton").SelectedItem = "BE";
+
+                Assert.Equal(bern, Assert.IsType<SM2.BIZ.Model.VersHistory>(Field<LookUpEdit>(page, "lookUpEditHistory").EditValue).FkVersicherung);
+                insurances.Close();
+            }
+            finally
+            {
                 Scalar("UPDATE sal_versicherungen SET Enabled = 0 WHERE VersTyp = 5020");
                 DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             }
