@@ -245,6 +245,8 @@ namespace SM2.BIZ
             if (ziel == null)
                 return;
             var betroffen = Sorted(session.Query<sal_firmaLohnlaeufe>()).Where(x => x.abrechnungsdatum >= ziel.abrechnungsdatum).ToList();
+            // vor dem Ändern der Lohnläufe: das Aktivieren lädt sie neu
+            AktiviereLL(ziel.key_Lohnlauf, session);
             var i = 0;
             foreach (var x in betroffen)
             {
@@ -257,7 +259,6 @@ namespace SM2.BIZ
                 x.berechnet_am = new DateTime(1900, 1, 1);
                 x.Save();
             }
-            AktiviereLL(ziel.key_Lohnlauf, session);
             LoerCache.DeleteAllCache();
         }
 
