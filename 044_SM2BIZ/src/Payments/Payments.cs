@@ -93,7 +93,9 @@ namespace SM2.BIZ
             var ll = Lohnlauf.Data(lohnlauf) ?? throw new ArgumentException($"Lohnlauf {lohnlauf}");
             var personen = new HashSet<int>(session.ExecuteQuery("SELECT DISTINCT FK_Pers FROM sal_jahr WHERE FK_LohnLauf = @p0",
                 new[] { "p0" }, new object[] { lohnlauf }).ResultSet[0].Rows.Select(r => System.Convert.ToInt32(r.Values[0])));
-            var bezahlt = new HashSet<int>(_dao.GetAuszahlungen(lohnlauf).Where(x => x.bezahlt == 1).Select(x => x.fk_mitarbeiter));
+            var auszahlungen = _dao.GetAuszahlungen(lohnlauf);
+            var bezahlt = new HashSet<int>(auszahlungen.Where(x => x.bezahlt == 1).Select(x => x.fk_mitarbeiter));
+            _dao.Delete(auszahlungen.Where(x => x.bezahlt != 1).Select(x => x.key_zahlung).ToList());
             var mitarbeiter = session.Query<sal_mitarbeiter>().ToList().Where(m => personen.Contains(m.key_mitarbeiter) && !bezahlt.Contains(m.key_mitarbeiter))
                 .OrderBy(m => m.PersNr).ToList();
             progress?.Invoke(0, 3);
