@@ -16,11 +16,13 @@ namespace SM2.BIZ
     {
         private static Session S(Session session) => session ?? XpoDefault.Session;
 
-        /// <summary>Die Konten des Lohnlaufs als Datenquelle von Auswahlfeldern, nach Kontonummer.</summary>
+        /// <summary>Die Konten des Lohnlaufs (ohne Lohnlauf, 0 oder -1: des aktuellen) als Datenquelle von Auswahlfeldern, nach Kontonummer.</summary>
         public XPCollection<sal_fibukonto> Data(int lohnlauf, Session session = null)
         {
-            return new XPCollection<sal_fibukonto>(S(session), Data(session, lohnlauf));
+            return new XPCollection<sal_fibukonto>(S(session), Data(session, Lauf(lohnlauf)));
         }
+
+        private static int Lauf(int lohnlauf) => lohnlauf > 0 ? lohnlauf : Lohnlauf.AktuellerKey;
 
         /// <summary>Die Konten des Lohnlaufs, nach Kontonummer.</summary>
         public List<sal_fibukonto> Data(Session session, int lohnlauf)
@@ -62,10 +64,10 @@ namespace SM2.BIZ
             return Konten(null, lohnlauf).Any(x => x.endstufe == 1);
         }
 
-        /// <summary>"Nummer - Bezeichnung" des Kontos im Lohnlauf, leer wenn es das Konto nicht gibt.</summary>
+        /// <summary>"Nummer - Bezeichnung" des Kontos im Lohnlauf (ohne Lohnlauf: im aktuellen), leer wenn es das Konto nicht gibt.</summary>
         public static string KuerzelBezeichnung(int key, int lohnlauf)
         {
-            var konto = XpoDefault.Session.GetObjectByKey<sal_fibukonto>(new sal_fibukonto.KontoKey { key_konto = key, fk_lohnlauf = lohnlauf });
+            var konto = XpoDefault.Session.GetObjectByKey<sal_fibukonto>(new sal_fibukonto.KontoKey { key_konto = key, fk_lohnlauf = Lauf(lohnlauf) });
             return konto == null ? string.Empty : $"{konto.fibukontonr.SecureTrim()} - {konto.GetBezeichnung().SecureTrim()}";
         }
 
