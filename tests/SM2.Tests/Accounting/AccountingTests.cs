@@ -82,9 +82,10 @@ namespace SM2.Tests.Accounting
             });
             rewe.Close();
 
-            // Accounting page: the run's chart gets its clearing account, then Kontieren.
+            // Accounting page: the run's chart gets its clearing account (chosen from the accounts the field lists), then Kontieren.
             var kontenplan = Kontenplan(out var accounting);
-            Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1").SetValue(Konto(ll, "2200"));
+            var durchlauf = Field<DevExpress.XtraEditors.SearchLookUpEdit>(Field<SM2.UserControls.XtraUserControlFibuKonto>(kontenplan, "xtraUserControlFibuKonto1"), "searchLookUpEditFibu");
+            durchlauf.EditValue = ((IEnumerable<sal_fibukonto>)durchlauf.Properties.DataSource).Single(x => x.fibukontonr.Trim() == "2200").key.key_konto;
             kontenplan.SaveData();
             Assert.Equal(Konto(ll, "2200"), FibuConfigBasis.GetDurchlaufsKontoKey(ll)); // (the assignment run checks its balance)
             WhileDialog<KontierenForm>(() => MainProgram.Click(kontenplan, "barButtonItemKontieren_ItemClick"), dialog =>

@@ -52,7 +52,7 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
-        public void RunReset_OnTheSalaryCyclePage_EarlierRunActiveAgain_LaterResultsDeleted()
+        public void RunReset_OnTheSalaryCyclePage_EarlierRunActiveAndOpenAgain_LaterResultsDeleted()
         {
             var stelle = Employee("R1", 6000, 0);
             var person = Convert.ToInt32(Scalar("SELECT fk_mitarbeiter FROM sal_xxmitarbeiterstelle WHERE Key_MaStelle = @s", new SqlParameter("@s", stelle)));
@@ -65,6 +65,8 @@ namespace SM2.Tests.Salary
             try
             {
                 Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, januar));
+                // January fixed (its fix date set, as the salary-cycle end sets it), February the current run
+                Scalar("UPDATE sal_firmaLohnlaeufe SET fixdatum = @d WHERE key_Lohnlauf = @j", new SqlParameter("@d", DateTime.Today), new SqlParameter("@j", januar));
                 lohnlauf.AktiviereLL(februar);
                 Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, februar));
                 var planning = Open<LohnlaufPlanungMainForm>("accordionControlElementSalaryCycle_Click");
@@ -92,9 +94,12 @@ namespace SM2.Tests.Salary
                 Assert.Equal(januar, Lohnlauf.AktuellerKey);
                 Assert.True(System.IO.File.Exists(backup));
                 Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahr WHERE FK_PersStelle = @s", new SqlParameter("@s", stelle))));
+                // the reset run is open to calculation again
+                Assert.Equal(BerechnungErrors.Ok, new Loer().Berechne(stelle, person, januar));
             }
             finally
             {
+                Scalar("UPDATE sal_firmaLohnlaeufe SET fixdatum = '1900-01-01' WHERE key_Lohnlauf = @j", new SqlParameter("@j", januar));
                 lohnlauf.AktiviereLL(januar);
                 System.IO.File.Delete(backup);
             }
@@ -323,21 +328,22 @@ namespace SM2.Tests.Salary
                     new SqlParameter("@m", personen[i].key_mitarbeiter), new SqlParameter("@k", ibans[i]));
             Assert.True(new Loer().BerechneLohnLaufUI(personen, -1));
 
-            // the payouts of the run prepared with their dates, the valid ones chosen, their pain.001 file written
+            // the payouts of the run prepared with their dates, then prepared again (the question whether to prepare them again
+            // answered Yes), the valid ones chosen, their pain.001 file written
             var payments = Open<PaymentsForm>("accordionControlElementPayments_Click");
             var valuta = DateTime.Today.AddDays(3);
-            // (prepared payouts of the run already there: the question whether to prepare them again is answered Yes)
-            WhileDialog<Form>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), form =>
-            {
-                if (!(form is CreatePaymentDialog dialog))
+            for (var i = 0; i < 2; i++)
+                WhileDialog<Form>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), form =>
                 {
-                    form.DialogResult = DialogResult.Yes;
-                    return;
-                }
-                Field<DateEdit>(dialog, "dateEditValuta").EditValue = valuta;
-                Field<DateEdit>(dialog, "dateEditUnterschrift").EditValue = DateTime.Today;
-                MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
-            });
+                    if (!(form is CreatePaymentDialog dialog))
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                    Field<DateEdit>(dialog, "dateEditValuta").EditValue = valuta;
+                    Field<DateEdit>(dialog, "dateEditUnterschrift").EditValue = DateTime.Today;
+                    MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
+                });
             MainProgram.Click(payments, "barButtonItemSelectValid_ItemClick");
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
@@ -354,8 +360,9 @@ namespace SM2.Tests.Salary
                 .Select(t => (iban: t.Descendants(ns + "IBAN").Single().Value, amount: t.Descendants(ns + "InstdAmt").Single().Value)).ToList();
             System.IO.Directory.Delete(folder, true);
             // net: 6000 - 318 - 66 = 5616; 4000 - 212 - 44 = 3744
-            Assert.Contains(("CH9300762011623852957", "5616.00"), transfers);
-            Assert.Contains(("CH4431999123000889012", "3744.00"), transfers);
+            // each person paid once
+            Assert.Equal(("CH9300762011623852957", "5616.00"), Assert.Single(transfers, t => t.iban == "CH9300762011623852957"));
+            Assert.Equal(("CH4431999123000889012", "3744.00"), Assert.Single(transfers, t => t.iban == "CH4431999123000889012"));
             Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_jahrauszahlung WHERE kontonr IN ('CH9300762011623852957', 'CH4431999123000889012') AND bezahlt = 0")));
         }
 
