@@ -251,7 +251,8 @@ namespace SM2.Forms.Versicherungen
                 Data = new VersicherungData
                 {
                     FkVersicherungHistory = GetSelectedVersHistory().Id,
-                    Codenummer = _firmaVersicherungDao.Data(GetSelectedVersHistory().Id, null).Max(x => x.key.codenummer) + 1,
+                    Id = GetSelectedVersHistory().FkVersicherung,
+                    Codenummer = _firmaVersicherungDao.NextCodenummer(GetSelectedVersHistory().FkVersicherung),
                     InsertDate = DateTime.Now,
                 },
                 IsDescriptionEditable = true,
