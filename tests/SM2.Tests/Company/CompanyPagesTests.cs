@@ -320,7 +320,7 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
-        public void FakAssociationCantonChosen_ItsTimeLineShown()
+        public void FakAssociationCantonChosen_ItsTimeLineShownAndARateEntered()
         {
             var verband = (int)Scalar("SELECT key_versicherung FROM sal_versicherungen WHERE VersTyp = 5020 AND fk_kanton = 0");
             var bern = (int)Scalar("SELECT key_versicherung FROM sal_versicherungen WHERE VersTyp = 5020 AND fk_kanton = 4");
@@ -338,6 +338,14 @@ namespace SM2.Tests.Company
                 Field<ComboBoxEdit>(page, "comboBoxEditFakKanton").SelectedItem = "BE";
 
                 Assert.Equal(bern, Assert.IsType<SM2.BIZ.Model.VersHistory>(Field<LookUpEdit>(page, "lookUpEditHistory").EditValue).FkVersicherung);
+                // and a rate of the canton entered there
+                WhileDialog<VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(page, "barButtonItemAdd").PerformClick(), dialog =>
+                {
+                    Field<TextEdit>(dialog, "textEditBezeichnung").Text = "FAK-Beitrag";
+                    Field<SpinEdit>(dialog, "spinEditValue").Value = 1.6m;
+                    MainProgram.Click(dialog, "simpleButtonOK_Click");
+                });
+                Assert.Equal(1.6, Scalar("SELECT wert FROM sal_firmaversicherungen WHERE fk_versicherung = @v", new SqlParameter("@v", bern)));
                 insurances.Close();
             }
             finally
