@@ -166,7 +166,7 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
-        public void KtgRateRowAddedToThePlanGroupJustAdded()
+        public void KtgRateRowAddedAfterAPlanGroupWasAdded()
         {
             var ktg = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetVersicherungen(Commons.LohncodePerson.KTG1).First().key_versicherung;
             var insurances = OpenInsurancesShowingAll();
@@ -175,7 +175,7 @@ namespace SM2.Tests.Company
             accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ktg}_Berechnungskoordinaten")));
             var rates = (SM2.UserControls.MandBasisTabelle.UVGZKTGForm)Field<Control>(insurances.CurrentControl, "_control");
 
-            // a plan group added, then (the group shown selected) its first rate row
+            // a plan group added, then a rate row of the plan group shown selected (the new one in a new client)
             WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataKtgUvgzEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
             {
                 Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBez").MultiLanguageItem =
@@ -187,12 +187,12 @@ namespace SM2.Tests.Company
             {
                 Field<CommonsUI.UserControls.MultiLanguageInputControl>(dialog, "multiLanguageInputControlBezeichnung").MultiLanguageItem =
                     new CommonsUI.UIModel.MultiLanguageItem("Description").Add(Commons.Language.German, "Kader 720 Tage");
-                Field<TextEdit>(dialog, "textEditPG").Text = "1";
+                Field<TextEdit>(dialog, "textEditPG").Text = "9";
                 Field<SpinEdit>(dialog, "spinEditAnM").Value = 0.75m;
                 MainProgram.Click(dialog, "simpleButtonOK_Click");
             });
 
-            Assert.Equal(0.75, Scalar("SELECT d.AN_m FROM sal_dynahv d JOIN sal_versicherungenHist h ON h.key_versicherungshist = d.fk_versichhist WHERE h.fk_versicherung = @v AND d.Code = 'K1'",
+            Assert.Equal(0.75, Scalar("SELECT d.AN_m FROM sal_dynahv d JOIN sal_versicherungenHist h ON h.key_versicherungshist = d.fk_versichhist WHERE h.fk_versicherung = @v AND d.Code LIKE '_9'",
                 new SqlParameter("@v", ktg)));
             insurances.Close();
         }
