@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SM2.BIZ;
 using Xunit;
@@ -155,6 +156,63 @@ namespace SM2.Tests.Core
                 form.Close();
             Application.DoEvents();
             Assert.Contains(opened, shown);
+        }
+
+        /// <summary>
+        /// The pages of the wage type, global mutation and option windows, opened as the user opens them: each control the window
+        /// or its page lays out has a size, lies inside its parent (or the parent's scroll area) and overlaps none of its siblings
+        /// (docked ones included: the page's container must not lie under the window's menu).
+        /// </summary>
+        [Theory]
+        [InlineData("accordionControlElementSalaryRules_Click", "LohnartenSearchForm", "Steuerung,Berechnung,Lohnblatt,Lohnausweis,Statistik,Notizen")]
+        [InlineData("accordionControlElementGlobalMutations_Click", "MainGlobalActionForm", "Ahv,Uvg,Uvgz,Ktg,FAK,Bvg,Pk,BUR,Payment,StelleLohncodes")]
+        [InlineData("barButtonItemExtrasOptions_ItemClick", "MainOptionForm", "Allgemein,View,Berechnung,Pfadangaben,Lohnausweis,Lohnblatt,ELM,EPost,Fibu,Translate")]
+        public void PagesLayTheirControlsApartInsideTheWindow(string handler, string opened, string pages)
+        {
+            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            MainProgram.Click(_program.Window, handler);
+            MainProgram.Pump(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == opened));
+            var window = Application.OpenForms.Cast<Form>().First(f => f.GetType().Name == opened);
+            if (window is SM2.Forms.Lohnarten.LohnartenSearchForm search)
+            {
+                var list = (DevExpress.XtraGrid.Views.Grid.GridView)search.GetType().GetField("gridViewLohnart", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(search);
+                MainProgram.Pump(() => list.DataSource != null);
+                search.GetType().GetMethod("DoEditLohnart", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(search, new[] { ((System.Collections.IEnumerable)list.DataSource).Cast<object>().First() });
+                MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Lohnarten.MainLohnartenForm>().Any());
+                window = Application.OpenForms.OfType<SM2.Forms.Lohnarten.MainLohnartenForm>().First();
+            }
+            var faults = new List<string>();
+            foreach (var page in pages.Split(','))
+            {
+                MainProgram.Click(window, "accordionControlElement" + page + "_Click");
+                Application.DoEvents();
+                var current = (Control)window.GetType().GetProperty("CurrentControl").GetValue(window);
+                faults.AddRange(Faults(window, window, current).Select(f => page + ": " + f));
+            }
+            using (new MainProgram.Dialogs(DialogResult.No))
+                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).ToList())
+                    form.Close();
+            Assert.True(faults.Count == 0, string.Join(Environment.NewLine, faults));
+        }
+
+        /// <summary>The faults of the controls that the window or its page declares, below the parent.</summary>
+        private static IEnumerable<string> Faults(Control parent, Form window, Control page)
+        {
+            var declared = parent.Controls.Cast<Control>().Where(c => c == page || c.Visible
+                && (window.GetType().GetField(c.Name, BindingFlags.Instance | BindingFlags.NonPublic) != null
+                    || page.GetType().GetField(c.Name, BindingFlags.Instance | BindingFlags.NonPublic) != null)).ToList();
+            var area = parent is ScrollableControl scroll && scroll.AutoScroll ? scroll.DisplayRectangle : parent.ClientRectangle;
+            foreach (var control in declared.Where(c => c != page))
+            {
+                if (control.Dock == DockStyle.None && (control.Width <= 0 || control.Height <= 0 || !area.Contains(control.Bounds)))
+                    yield return $"{control.Name} {control.Bounds} not inside {parent.Name} {area}";
+                foreach (var other in declared.Where(o => o != page && string.CompareOrdinal(control.Name, o.Name) < 0 && control.Bounds.IntersectsWith(o.Bounds)))
+                    yield return $"{control.Name} {control.Bounds} overlaps {other.Name} {other.Bounds}";
+            }
+            foreach (var child in parent.Controls.Cast<Control>().Where(c => declared.Contains(c) || c.Contains(page)))
+                foreach (var fault in Faults(child, window, page))
+                    yield return fault;
         }
     }
 }
