@@ -270,7 +270,9 @@ namespace DevExpress.XtraBars
         public Point FloatLocation { get; set; }
         public Size FloatSize { get; set; }
         public bool Visible { get => _visible; set { _visible = value; Manager?.Rebuild(); } }
-        public StandaloneBarDockControl StandaloneBarDockControl { get; set; }
+        private StandaloneBarDockControl _standalone;
+        /// <summary>Assigning a standalone dock control moves the bar into it (its dock style becomes Standalone).</summary>
+        public StandaloneBarDockControl StandaloneBarDockControl { get => _standalone; set { _standalone = value; if (value != null) DockStyle = BarDockStyle.Standalone; Manager?.Rebuild(); } }
         public BarOptions OptionsBar { get; } = new BarOptions();
         public BarAppearances BarAppearance { get; } = new BarAppearances();
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
