@@ -50,6 +50,22 @@ namespace PayrollAdminUI.Forms.License
             gridControl = new GridControl { Name = "gridControl", Dock = DockStyle.Fill };
             gridView = new GridView { Name = "gridView", GridControl = gridControl };
             gridView.OptionsBehavior.Editable = false;
+            // Captions of the row's fields (the id and the raw licence file are not shown).
+            var columns = new[]
+            {
+                new[] { nameof(CompanyListViewModel.Name), "Firma" },
+                new[] { nameof(CompanyListViewModel.LicenseStatus), "Lizenzstatus" },
+                new[] { nameof(CompanyListViewModel.LicenseValidUntil), Resources.LicenseDefaultEditForm_ToUI_Gültig_bis },
+                new[] { nameof(CompanyListViewModel.LicensePersonNumber), Resources.LicenseDefaultEditForm_ToUI_Anzahl_lizenzierter_Personen },
+                new[] { nameof(CompanyListViewModel.CurrentActiveEmployees), "Aktive Mitarbeiter" },
+                new[] { nameof(CompanyListViewModel.IsDefault), "Standardlizenz" },
+                new[] { nameof(CompanyListViewModel.SerialNumber), Resources.LicenseDefaultEditForm_ToUI_Serien_Nr_ },
+                new[] { nameof(CompanyListViewModel.LicensedTo), Resources.LicenseDefaultEditForm_ToUI_Lizenznehmer }
+            };
+            for (var i = 0; i < columns.Length; i++)
+            {
+                gridView.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = columns[i][0], Name = "col" + columns[i][0], Caption = columns[i][1], Visible = true, VisibleIndex = i });
+            }
             gridControl.MainView = gridView;
             gridControl.ViewCollection.Add(gridView);
             Controls.Add(gridControl);
