@@ -125,7 +125,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Kein AHV Split gefunden für das Jahr {0}.
+        ///   Looks up a localized string similar to Kein AHV-Split gefunden für das Jahr {0} (Einkommen {1}).
         /// </summary>
         public static string AHVSalaryBuilder_BuildAHVAVSIncomeSplitsType_Kein_AHV_Split_gefunden_für_das_Jahr__0_ {
             get {
@@ -2024,7 +2024,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Ortschaft: 0 '{1}' 2: nicht gefunden.
+        ///   Looks up a localized string similar to Ortschaft {0} {1} ({2}) nicht gefunden.
         /// </summary>
         public static string Handler_Handle_Ortschaft__0___1____2___nicht_gefunden {
             get {
@@ -2893,7 +2893,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR AUSBETRAGNULL.
+        ///   Looks up a localized string similar to Auszahlungsbetrag ist null.
         /// </summary>
         public static string PaymentError_ERROR_AUSBETRAGNULL {
             get {
@@ -2902,7 +2902,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR AUSBETRAGZUGROSS.
+        ///   Looks up a localized string similar to Auszahlungsbetrag zu gross.
         /// </summary>
         public static string PaymentError_ERROR_AUSBETRAGZUGROSS {
             get {
@@ -2911,7 +2911,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BEGHAUSNRFEHLT.
+        ///   Looks up a localized string similar to Hausnummer des Begünstigten fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BEGHAUSNRFEHLT {
             get {
@@ -2920,7 +2920,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BEGNAMEFEHLT.
+        ///   Looks up a localized string similar to Name des Begünstigten fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BEGNAMEFEHLT {
             get {
@@ -2929,7 +2929,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BEGPLZFEHLT.
+        ///   Looks up a localized string similar to PLZ des Begünstigten fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BEGPLZFEHLT {
             get {
@@ -2938,7 +2938,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BEGSTRASSEFEHLT.
+        ///   Looks up a localized string similar to Strasse des Begünstigten fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BEGSTRASSEFEHLT {
             get {
@@ -2947,7 +2947,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BIC FIRMA EMPTY.
+        ///   Looks up a localized string similar to BIC der Firma fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BIC_FIRMA_EMPTY {
             get {
@@ -2956,7 +2956,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR BIC MIT EMPTY.
+        ///   Looks up a localized string similar to BIC des Mitarbeiters fehlt.
         /// </summary>
         public static string PaymentError_ERROR_BIC_MIT_EMPTY {
             get {
@@ -2965,7 +2965,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR EMPLOYEE MISMATCH.
+        ///   Looks up a localized string similar to Mitarbeiter stimmt nicht überein.
         /// </summary>
         public static string PaymentError_ERROR_EMPLOYEE_MISMATCH {
             get {
@@ -2974,7 +2974,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR FAKONTOFEHLT.
+        ///   Looks up a localized string similar to Konto der Firma fehlt.
         /// </summary>
         public static string PaymentError_ERROR_FAKONTOFEHLT {
             get {
@@ -2983,7 +2983,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR FIRMAKONTOFEHLT.
+        ///   Looks up a localized string similar to Auszahlungskonto der Firma fehlt.
         /// </summary>
         public static string PaymentError_ERROR_FIRMAKONTOFEHLT {
             get {
@@ -2992,7 +2992,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR ISOCODE COUNTRY.
+        ///   Looks up a localized string similar to ISO-Code des Landes ungültig.
         /// </summary>
         public static string PaymentError_ERROR_ISOCODE_COUNTRY {
             get {
@@ -3001,7 +3001,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR ISOCODE CURRENCY.
+        ///   Looks up a localized string similar to ISO-Code der Währung ungültig.
         /// </summary>
         public static string PaymentError_ERROR_ISOCODE_CURRENCY {
             get {
@@ -3010,7 +3010,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR JAHRFIXIERT.
+        ///   Looks up a localized string similar to Jahr ist fixiert.
         /// </summary>
         public static string PaymentError_ERROR_JAHRFIXIERT {
             get {
@@ -3019,7 +3019,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR KEIN FIRMA ORTSCHAFT.
+        ///   Looks up a localized string similar to Keine Ortschaft der Firma.
         /// </summary>
         public static string PaymentError_ERROR_KEIN_FIRMA_ORTSCHAFT {
             get {
@@ -3028,7 +3028,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR KEIN ORTSCHAFT GEFUNDEN.
+        ///   Looks up a localized string similar to Keine Ortschaft gefunden.
         /// </summary>
         public static string PaymentError_ERROR_KEIN_ORTSCHAFT_GEFUNDEN {
             get {
@@ -3037,7 +3037,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR KEIN RESTBETRAG KONTO.
+        ///   Looks up a localized string similar to Kein Konto für den Restbetrag.
         /// </summary>
         public static string PaymentError_ERROR_KEIN_RESTBETRAG_KONTO {
             get {
@@ -3046,7 +3046,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR KTO NOT IBAN.
+        ///   Looks up a localized string similar to Kontonummer ist keine gültige IBAN.
         /// </summary>
         public static string PaymentError_ERROR_KTO_NOT_IBAN {
             get {
@@ -3055,7 +3055,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR LOHNCODE 70000.
+        ///   Looks up a localized string similar to Fehler beim Lohncode 70000.
         /// </summary>
         public static string PaymentError_ERROR_LOHNCODE_70000 {
             get {
@@ -3064,7 +3064,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR MACLEARINGFEHLT.
+        ///   Looks up a localized string similar to Clearing-Nr. des Mitarbeiters fehlt.
         /// </summary>
         public static string PaymentError_ERROR_MACLEARINGFEHLT {
             get {
@@ -3073,7 +3073,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR MAKONTOFEHLT.
+        ///   Looks up a localized string similar to Konto des Mitarbeiters fehlt.
         /// </summary>
         public static string PaymentError_ERROR_MAKONTOFEHLT {
             get {
@@ -3082,7 +3082,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR MITHOUSENRFEHLT.
+        ///   Looks up a localized string similar to Hausnummer des Mitarbeiters fehlt.
         /// </summary>
         public static string PaymentError_ERROR_MITHOUSENRFEHLT {
             get {
@@ -3091,7 +3091,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR MITSTRASSEFEHLT.
+        ///   Looks up a localized string similar to Strasse des Mitarbeiters fehlt.
         /// </summary>
         public static string PaymentError_ERROR_MITSTRASSEFEHLT {
             get {
@@ -3100,7 +3100,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR NETTOKLEINERAUSBETRAG.
+        ///   Looks up a localized string similar to Nettolohn ist kleiner als der Auszahlungsbetrag.
         /// </summary>
         public static string PaymentError_ERROR_NETTOKLEINERAUSBETRAG {
             get {
@@ -3109,7 +3109,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR NETTONULL.
+        ///   Looks up a localized string similar to Nettolohn ist null.
         /// </summary>
         public static string PaymentError_ERROR_NETTONULL {
             get {
@@ -3118,7 +3118,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR NO AUSZAHLUNGSTYPE.
+        ///   Looks up a localized string similar to Kein Auszahlungstyp.
         /// </summary>
         public static string PaymentError_ERROR_NO_AUSZAHLUNGSTYPE {
             get {
@@ -3127,7 +3127,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR ORTSCHAFT GELÖSCHT.
+        ///   Looks up a localized string similar to Ortschaft ist gelöscht.
         /// </summary>
         public static string PaymentError_ERROR_ORTSCHAFT_GELÖSCHT {
             get {
@@ -3136,7 +3136,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to ERROR UNKNOWN.
+        ///   Looks up a localized string similar to Unbekannter Fehler.
         /// </summary>
         public static string PaymentError_ERROR_UNKNOWN {
             get {
@@ -3334,7 +3334,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Arbeit Des Partners.
+        ///   Looks up a localized string similar to Arbeit des Partners.
         /// </summary>
         public static string QSTMutation_ArbeitDesPartners {
             get {
@@ -3370,7 +3370,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Einbuergerung.
+        ///   Looks up a localized string similar to Einbürgerung.
         /// </summary>
         public static string QSTMutation_Einbuergerung {
             get {
@@ -3442,7 +3442,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Temporaere Anstellung.
+        ///   Looks up a localized string similar to Temporäre Anstellung.
         /// </summary>
         public static string QSTMutation_TemporaereAnstellung {
             get {
@@ -5060,7 +5060,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Invalid Chars In Path.
+        ///   Looks up a localized string similar to Ungültige Zeichen im Pfad: {0}.
         /// </summary>
         public static string Utils_InvalidCharsInPath {
             get {
@@ -5069,7 +5069,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Invalid Path.
+        ///   Looks up a localized string similar to Ungültiger Pfad: {0}.
         /// </summary>
         public static string Utils_InvalidPath {
             get {
@@ -5368,7 +5368,7 @@ namespace Commons.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Verhairatet.
+        ///   Looks up a localized string similar to Verheiratet.
         /// </summary>
         public static string Zivilstand_Verhairatet {
             get {
