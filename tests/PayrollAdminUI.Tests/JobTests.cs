@@ -281,6 +281,19 @@ namespace PayrollAdminUI.Tests
             Assert.Equal((int)Commons.ZulagenArt.KiZu, rate.ZulagenArt);
         }
 
+        [Fact]
+        public void SystemInfoShowsTheMeasuredReadAndWriteRateOfAClient()
+        {
+            var catalog = NewClient("Messung AG");
+            var page = Open<Forms.Tools.SystemInfoFrom>(PageType.SystemInfo);
+            Find<ClientSelector>(page, "clientSelector").Selected = Bootstrapper.GetInstance<IClientService>().ByCatalogName(catalog);
+            AdminFixture.Click(page, "simpleButtonStart_Click");
+
+            // one rate with two decimals each (the lost resource put the unformatted number before a literal ".0.00")
+            Assert.Matches(@"^[^\d∞]*(\d+[.,]\d{2}|∞|Infinity) MB/s$", Find<LabelControl>(page, "labelControlReadPerformance").Text);
+            Assert.Matches(@"^[^\d∞]*(\d+[.,]\d{2}|∞|Infinity) MB/s$", Find<LabelControl>(page, "labelControlWritePerformance").Text);
+        }
+
         public void Dispose()
         {
             _view.Dispose();
