@@ -194,7 +194,7 @@ namespace SM2.Dialogs
 
             var table = new TableLayoutPanel
             {
-                Dock = DockStyle.Fill,
+                Dock = DockStyle.Top,
                 ColumnCount = 2,
                 Padding = new Padding(12),
                 AutoSize = true
