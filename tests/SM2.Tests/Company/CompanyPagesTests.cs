@@ -201,6 +201,30 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void InsuranceDataRowAddedThroughItsDialog()
+        {
+            var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
+            var insurances = OpenInsurancesShowingAll();
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
+            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+
+            WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
+            {
+                // typed into the box the user finds beside the description's label
+                var description = Beside(Field<LabelControl>(dialog, "labelControlBez"));
+                description.Controls.OfType<ButtonEdit>().Single().Text = "Verwaltungskosten";
+                Field<SpinEdit>(dialog, "spinEditValue").Value = 2.5m;
+                MainProgram.Click(dialog, "simpleButtonOK_Click");
+            });
+
+            Assert.Equal(2.5, Convert.ToDouble(Scalar("SELECT wert FROM sal_firmaversicherungen WHERE fk_versicherung = @v AND Bezeichnung0 = N'Verwaltungskosten'",
+                new SqlParameter("@v", ahv))));
+            insurances.Close();
+        }
+
+        [Fact]
         public void FunctionAddedOnTheLookupPage()
         {
             var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
@@ -342,6 +366,19 @@ namespace SM2.Tests.Company
             }
             Assert.True(error == null, error);
             Assert.NotEmpty(done);
+        }
+
+        /// <summary>The field that lies to the right of a label in the label's row, as the user sees it (none: the test fails).</summary>
+        private static Control Beside(Control label)
+        {
+            var y = label.Top + label.Height / 2;
+            for (var x = label.Right + 1; x < label.Parent.ClientSize.Width; x++)
+            {
+                var found = label.Parent.GetChildAtPoint(new System.Drawing.Point(x, y));
+                if (found != null && found != label)
+                    return found;
+            }
+            throw new InvalidOperationException("nothing beside " + label.Text);
         }
 
         /// <summary>The error texts the dialog's fields show (what its check refused).</summary>

@@ -26,6 +26,7 @@ using Xunit;
 using combit.Reporting.DataProviders;
 using SM2.Reports.ListAndLabels;
 using JournalEmployee = Payroll.DataAccess.Reports.DataProviders.LohnlaufJournal.Model.Employee;
+using SheetEmployee = Payroll.DataAccess.Reports.DataProviders.LohnblattPerson.Model.Employee;
 using AdminBootstrapper = PayrollAdminBIZ.IOC.Bootstrapper;
 
 namespace SM2.Tests.Reports
@@ -107,6 +108,48 @@ namespace SM2.Tests.Reports
             }
             Assert.Equal(6000, Amount(printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1060).Amount));
             Assert.Equal(4500, Amount(printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1060).Amount));
+            container.Close();
+            page.Close();
+            role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+        }
+
+        [Fact]
+        public void SalarySheetOfTheCalculatedMonthPrintedFromItsDialogV2()
+        {
+            Assert.NotNull(_program.Window);
+            var role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.PowerUser);
+            SessionManager.Current.LoggedInUser.Override(role, AdminBootstrapper.GetInstance<IRolePermissionService>().Get(role));
+            var employees = CalculatedJanuary();
+            var page = Open("accordionControlElementAll_Click");
+            var sheet = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.LohnblattPersonV2);
+
+            page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { sheet });
+            var container = Application.OpenForms.OfType<PdfReportContainerForm>().Last();
+            var inputs = (ScrollableControl)container.Controls.Find("xtraScrollableControl1", true).Single();
+            var dialog = inputs.Controls.OfType<LohnblattDialogV2>().Single();
+            var selector = Field<SM2.UserControls.MitarbeiterSelectorMulti>(dialog, "mitarbeiterSelectorMulti1");
+            Field<DevExpress.XtraEditors.RadioGroup>(selector, "radioGroupFilter").SelectedIndex = 0; // all employees
+            MainProgram.Pump(() =>
+            {
+                selector.SetSelected(employees);
+                return selector.Selected.Count == employees.Count;
+            });
+            // the print button where the user finds it: the inputs scrolled to their end, no other field lying over it
+            var print = Field<DevExpress.XtraEditors.SimpleButton>(dialog, "simpleButtonDrucken");
+            inputs.AutoScrollPosition = new System.Drawing.Point(0, inputs.DisplayRectangle.Height);
+            Application.DoEvents();
+            Assert.Same(print, At(container, print.PointToScreen(new System.Drawing.Point(print.Width / 2, print.Height / 2))));
+            print.PerformClick();
+            MainProgram.Pump(() => container.Controls.Find("tabControlDocuments", true).Single().Controls.Count > 0);
+
+            var viewer = container.Controls.Find("tabControlDocuments", true).Single().Controls[0].Controls.OfType<PdfViewer>().Single();
+            Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(viewer.DocumentFilePath).Take(4).ToArray()));
+            // one sheet per employee with the monthly salary the calculation wrote
+            var printed = ((DataProviderCollection)ListAndLabelsModule.LLInstance.DataSource).OfType<ObjectDataProvider>().Single().Rows.Cast<SheetEmployee>().ToList();
+            Assert.Equal(new[] { "RA1", "RA2" }, printed.Select(x => x.EmplNo));
+            Assert.Equal(6000, printed[0].SalaryPositions.Single(x => x.SalCodeKey == 1060).SalaryStatementAmount);
+            Assert.Equal(4500, printed[1].SalaryPositions.Single(x => x.SalCodeKey == 1060).SalaryStatementAmount);
             container.Close();
             page.Close();
             role = AdminBootstrapper.GetInstance<IRoleService>().Get(RoleType.User);
@@ -386,6 +429,15 @@ namespace SM2.Tests.Reports
             }
             Assert.Null(error);
             Assert.NotEmpty(done);
+        }
+
+        /// <summary>The control the user hits at a point of the screen (the topmost one there).</summary>
+        private static Control At(Control root, System.Drawing.Point screen)
+        {
+            var at = root;
+            for (Control child; (child = at.GetChildAtPoint(at.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null;)
+                at = child;
+            return at;
         }
 
         private static List<ReportView> Reports(MainReportSearchForm page) => (List<ReportView>)Field<GridControl>(page, "gridControlReports").DataSource;
