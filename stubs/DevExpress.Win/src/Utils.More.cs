@@ -244,7 +244,10 @@ namespace DevExpress.Utils.Html
         public string ClassName { get; set; }
         public string TagName { get; set; }
         public string InnerText { get; set; }
-        public bool Hidden { get; set; }
+        private bool _hidden;
+        internal Action HiddenChanged;
+        /// <summary>Set through Style (visibility hidden or display none); the control hides the element's label.</summary>
+        public bool Hidden { get => _hidden; set { _hidden = value; HiddenChanged?.Invoke(); } }
         public DxHtmlElement ParentElement { get; set; }
         public Dictionary<string, string> Attributes { get; } = new Dictionary<string, string>();
         public DevExpress.Utils.Html.Internal.CssStyle Style => new DevExpress.Utils.Html.Internal.CssStyle { Owner = this };

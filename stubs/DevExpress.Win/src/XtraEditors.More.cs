@@ -230,7 +230,7 @@ namespace DevExpress.XtraEditors
         public void UpdateContent() => Rebuild();
         public void ForceInitialize() => Rebuild();
         public DevExpress.Utils.Html.DxHtmlElement FindElementById(string id) { foreach (Control c in _flow.Controls) if ((c.Tag as DevExpress.Utils.Html.DxHtmlElement)?.Id == id) return (DevExpress.Utils.Html.DxHtmlElement)c.Tag; return null; }
-        /// <summary>One label per element that has an id (clickable) or direct text.</summary>
+        /// <summary>One label per element that has an id (clickable) or direct text; an image shows no text, a hidden element no label.</summary>
         private void Rebuild()
         {
             _flow.Controls.Clear();
@@ -244,7 +244,8 @@ namespace DevExpress.XtraEditors
                 if (text.Length == 0 && id.Length == 0) continue;
                 text = System.Text.RegularExpressions.Regex.Replace(text, "\\$\\{?(\\w+)\\}?", k => Convert.ToString(ListBinding.GetValue(_ctx, k.Groups[1].Value)));
                 var el = new DevExpress.Utils.Html.DxHtmlElement { Id = id, ClassName = cls, TagName = m.Groups[1].Value, InnerText = text };
-                var lbl = new Label { Text = text.Length > 0 ? text : id, AutoSize = true, Tag = el, Cursor = id.Length > 0 ? Cursors.Hand : Cursors.Default, Margin = new Padding(4) };
+                var lbl = new Label { Text = text.Length > 0 || el.TagName == "img" ? text : id, AutoSize = true, Tag = el, Cursor = id.Length > 0 ? Cursors.Hand : Cursors.Default, Margin = new Padding(4) };
+                el.HiddenChanged = () => lbl.Visible = !el.Hidden;
                 lbl.Click += (s, e) => { var a = new DevExpress.Utils.Html.DxHtmlElementMouseEventArgs(el, e as MouseEventArgs); ElementMouseDown?.Invoke(this, a); ElementMouseUp?.Invoke(this, a); ElementMouseClick?.Invoke(this, a); };
                 _flow.Controls.Add(lbl);
             }
