@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PayrollAdminUI.Forms;
@@ -48,5 +50,30 @@ namespace PayrollAdminUI.Tests
                 }
             }
         }
+
+        /// <summary>The title band of a page names its menu group and the page (no element id of its template as caption).</summary>
+        [Fact]
+        public void PageTitleBandNamesTheMenuGroupAndThePage()
+        {
+            using (var login = LoginTests.LogIn(AdminFixture.Login, AdminFixture.Password))
+            using (var view = new MainViewFluent(login.AuthContext, login.Server, null))
+            {
+                try
+                {
+                    view.Show();
+                    XtraForm opened = null;
+                    view.ActivateForm(PageType.Parameters, f => opened = f);
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "Stammdaten", "/", "Parameter" }, Captions(opened.Controls.Find("pageTitleControl1", true).Single()));
+                }
+                finally
+                {
+                    SessionManager.Current = null;
+                }
+            }
+        }
+
+        private static IEnumerable<string> Captions(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => c is Label label ? (label.Visible && label.Text.Length > 0 ? new[] { label.Text } : new string[0]) : Captions(c));
     }
 }
