@@ -168,7 +168,7 @@ namespace SM2.Dialogs.Report.brirelio
             };
 
             var kanton = imageComboBoxEditFAKKanton.EditValue;
-            if ((int)kanton > 0)
+            if (Convert.ToInt32(kanton) > 0)
                 inputParams.Kanton = imageComboBoxEditFAKKanton.Text;
 
             var lohnstatus = lohnstatusSelector1.Selected;
