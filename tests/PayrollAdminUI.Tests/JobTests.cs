@@ -49,7 +49,7 @@ namespace PayrollAdminUI.Tests
         /// <summary>
         /// Fills in a dialog the screen opens modally, once it is shown (a timer of the UI thread looks for it).
         /// </summary>
-        private static void WhenShown<T>(Action<T> fill) where T : Form
+        internal static void WhenShown<T>(Action<T> fill) where T : Form
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>

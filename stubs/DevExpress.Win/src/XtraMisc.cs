@@ -15,10 +15,11 @@ namespace DevExpress.XtraWizard
     public partial class BaseWizardPage : Panel
     {
         public BaseWizardPage() { Dock = DockStyle.Fill; }
-        public bool AllowBack { get; set; } = true;
-        public bool AllowNext { get; set; } = true;
-        public bool AllowCancel { get; set; } = true;
-        public bool AllowFinish { get; set; } = true;
+        private bool _allowBack = true, _allowNext = true, _allowCancel = true, _allowFinish = true;
+        public bool AllowBack { get => _allowBack; set { _allowBack = value; Owner?.UpdateButtons(); } }
+        public bool AllowNext { get => _allowNext; set { _allowNext = value; Owner?.UpdateButtons(); } }
+        public bool AllowCancel { get => _allowCancel; set { _allowCancel = value; Owner?.UpdateButtons(); } }
+        public bool AllowFinish { get => _allowFinish; set { _allowFinish = value; Owner?.UpdateButtons(); } }
         public string DescriptionText { get; set; }
         public WizardControl Owner => Parent as WizardControl;
         public event EventHandler PageInit;
@@ -86,6 +87,14 @@ namespace DevExpress.XtraWizard
         public event EventHandler HelpClick;
         internal void AddPage(BaseWizardPage p) { if (!Controls.Contains(p)) Controls.Add(p); p.Visible = false; if (_selected == null) SelectedPage = p; UpdateButtons(); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is BaseWizardPage p) { p.Visible = p == _selected; _buttons.SendToBack(); } }
+        /// <summary>The pages and the buttons take their places at once when the wizard's size changes, also while a designer suspends the layout
+        /// (its ResumeLayout(false) drops the layout asked for), so the fields anchored on a page keep their places on the page's whole size.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            _buttons.Bounds = new Rectangle(0, ClientSize.Height - _buttons.Height, ClientSize.Width, _buttons.Height);
+            foreach (var p in Controls.OfType<BaseWizardPage>()) p.Bounds = new Rectangle(0, 0, ClientSize.Width, _buttons.Top);
+        }
         public BaseWizardPage SelectedPage
         {
             get => _selected;
