@@ -43,7 +43,105 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public event WinExplorerViewHtmlElementEventHandler HtmlElementMouseOut;
         public event QueryWinExplorerViewItemTemplateEventHandler QueryItemTemplate;
         public event WinExplorerViewCustomDrawItemEventHandler CustomDrawItem;
-        public WinExplorerViewHitInfo CalcHitInfo(Point p) { var h = GridControl?.Dgv.HitTest(p.X, p.Y); return new WinExplorerViewHitInfo { HitPoint = p, RowHandle = h != null && h.RowIndex >= 0 ? h.RowIndex : InvalidRowHandle }; }
+        public WinExplorerViewHitInfo CalcHitInfo(Point p)
+        {
+            var h = GridControl?.Dgv.HitTest(p.X, p.Y);
+            var info = new WinExplorerViewHitInfo { HitPoint = p, RowHandle = h != null && h.RowIndex >= 0 ? h.RowIndex : InvalidRowHandle };
+            if (info.InItem) info.ItemInfo.TemplateElement.RootElement = Card(info.RowHandle);
+            return info;
+        }
+
+        // ---- the card template: its elements per row; the images that carry an id stand at the row's right end ----
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, DevExpress.Utils.Html.DxHtmlElement> _cards = new System.Runtime.CompilerServices.ConditionalWeakTable<object, DevExpress.Utils.Html.DxHtmlElement>();
+        private DevExpress.Utils.Html.HtmlTemplate ItemTemplate
+        {
+            get
+            {
+                var s = OptionsViewStyles;
+                switch (OptionsView.Style)
+                {
+                    case WinExplorerViewStyle.ExtraLarge: return s.ExtraLarge.HtmlTemplate;
+                    case WinExplorerViewStyle.Large: return s.Large.HtmlTemplate;
+                    case WinExplorerViewStyle.Small: return s.Small.HtmlTemplate;
+                    case WinExplorerViewStyle.Tiles: return s.Tiles.HtmlTemplate;
+                    case WinExplorerViewStyle.List: return s.List.HtmlTemplate;
+                    case WinExplorerViewStyle.Content: return s.Content.HtmlTemplate;
+                    default: return s.Medium.HtmlTemplate;
+                }
+            }
+        }
+        /// <summary>The elements of a row's card (tags of the item template with their attributes; img tags are image elements), kept per row object.</summary>
+        private DevExpress.Utils.Html.DxHtmlElement Card(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return null;
+            return _cards.GetValue(row, r =>
+            {
+                var root = new DevExpress.Utils.Html.DxHtmlElement { TagName = "root" };
+                var parent = root;
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(ItemTemplate.Template ?? "", @"<(/?)([\w-]+)([^>]*?)(/?)>"))
+                {
+                    if (m.Groups[1].Value == "/") { parent = parent.ParentElement ?? root; continue; }
+                    var tag = m.Groups[2].Value.ToLowerInvariant();
+                    var e = tag == "img" ? new DevExpress.Utils.Html.DxHtmlImageElement() : new DevExpress.Utils.Html.DxHtmlElement();
+                    e.TagName = tag;
+                    e.ParentElement = parent;
+                    parent.Children.Add(e);
+                    foreach (System.Text.RegularExpressions.Match a in System.Text.RegularExpressions.Regex.Matches(m.Groups[3].Value, @"([\w-]+)\s*=\s*""([^""]*)""")) e.SetAttribute(a.Groups[1].Value, a.Groups[2].Value);
+                    e.Id = e.GetAttribute("id");
+                    e.ClassName = e.GetAttribute("class");
+                    if (m.Groups[4].Value != "/" && tag != "img") parent = e;
+                }
+                return root;
+            });
+        }
+        private static IEnumerable<DevExpress.Utils.Html.DxHtmlImageElement> Images(DevExpress.Utils.Html.DxHtmlElement e) =>
+            e.Children.SelectMany(c => (c is DevExpress.Utils.Html.DxHtmlImageElement i && !string.IsNullOrEmpty(i.Id) ? new[] { i } : new DevExpress.Utils.Html.DxHtmlImageElement[0]).Concat(Images(c)));
+        protected override void OnGridControlChanged()
+        {
+            base.OnGridControlChanged();
+            var dgv = GridControl?.Dgv;
+            if (dgv == null) return;
+            // the last column of a row draws the card's images (raising CustomDrawItem first, where a page sets them), each as its image's name
+            dgv.CellPainting += (s, e) =>
+            {
+                if (GridControl.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0 || dgv.Columns[e.ColumnIndex] != dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Last()) return;
+                var card = Card(e.RowIndex);
+                if (card == null || !Images(card).Any()) return;
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
+                var draw = new WinExplorerViewCustomDrawItemEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.RowIndex) { Bounds = e.CellBounds };
+                draw.ItemInfo.TemplateElement.RootElement = card;
+                CustomDrawItem?.Invoke(this, draw);
+                var x = e.CellBounds.Right - 2;
+                var column = dgv.Columns[e.ColumnIndex];
+                var width = Images(card).Sum(i => TextRenderer.MeasureText(i.Src ?? "", dgv.Font).Width + 8) + 60;
+                // the column keeps room for them (and some of its own text)
+                if (column.MinimumWidth < width) dgv.BeginInvoke(new Action(() => { column.MinimumWidth = Math.Max(column.MinimumWidth, width); dgv.PerformLayout(); }));
+                e.Graphics.SetClip(e.CellBounds);
+                foreach (var image in Images(card).Reverse())
+                {
+                    var text = image.Src ?? "";
+                    var w = TextRenderer.MeasureText(text, dgv.Font).Width + 6;
+                    x -= w;
+                    var r = new Rectangle(x, e.CellBounds.Top + 2, w, e.CellBounds.Height - 5);
+                    x -= 2;
+                    e.Graphics.FillRectangle(SystemBrushes.Control, r);
+                    e.Graphics.DrawRectangle(SystemPens.ControlDark, r);
+                    TextRenderer.DrawText(e.Graphics, text, dgv.Font, r, SystemColors.ControlText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+                    image.ViewInfo.ClientRectangle = r;
+                }
+                e.Graphics.ResetClip();
+                e.Handled = true;
+            };
+            // a click on one of them raises HtmlElementMouseClick for the element and its row
+            dgv.MouseClick += (s, e) =>
+            {
+                var p = e.Location;
+                var hit = CalcHitInfo(p);
+                var element = hit.InItem ? Images((DevExpress.Utils.Html.DxHtmlElement)hit.ItemInfo.TemplateElement.RootElement).FirstOrDefault(i => i.ViewInfo.ClientRectangle.Contains(p)) : null;
+                if (element != null) HtmlElementMouseClick?.Invoke(this, new WinExplorerViewHtmlElementEventArgs(hit.RowHandle, element, e) { Row = GetRow(hit.RowHandle) });
+            };
+        }
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
         protected override string ViewName => "WinExplorerView";

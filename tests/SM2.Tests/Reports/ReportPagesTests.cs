@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -53,11 +54,22 @@ namespace SM2.Tests.Reports
             Assert.Contains(reports, x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
             var journal = reports.First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
 
-            // the star on the report's card
+            // the star on the report's card (scrolled into view), clicked
             var view = Field<WinExplorerView>(all, "winExplorerView1");
             var row = Enumerable.Range(0, view.RowCount).First(i => view.GetRow(i) == journal);
-            var star = new DevExpress.Utils.Html.DxHtmlImageElement { Id = "FavoriteImageId" };
-            Raise(view, "HtmlElementMouseClick", new WinExplorerViewHtmlElementEventArgs(row, star, null) { Row = journal });
+            view.FocusedRowHandle = row;
+            var list = Field<GridControl>(all, "gridControlReports").Controls.OfType<DataGridView>().Single();
+            var star = Rectangle.Empty;
+            MainProgram.Pump(() =>
+            {
+                list.Refresh();
+                var card = list.GetRowDisplayRectangle(row, true);
+                var root = (DevExpress.Utils.Html.DxHtmlElement)view.CalcHitInfo(new Point(card.X + 1, card.Y + card.Height / 2)).ItemInfo.TemplateElement.RootElement;
+                star = root?.FindElementById("FavoriteImageId")?.ViewInfo.ClientRectangle ?? Rectangle.Empty;
+                return !star.IsEmpty;
+            });
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, star.X + star.Width / 2, star.Y + star.Height / 2, 0) });
             all.Close();
 
             var favourites = Open("accordionControlElementFavorit_Click");
@@ -389,12 +401,6 @@ namespace SM2.Tests.Reports
         }
 
         private static List<ReportView> Reports(MainReportSearchForm page) => (List<ReportView>)Field<GridControl>(page, "gridControlReports").DataSource;
-
-        private static void Raise(object sender, string eventName, EventArgs args)
-        {
-            var field = sender.GetType().GetField(eventName, BindingFlags.Instance | BindingFlags.NonPublic);
-            ((Delegate)field.GetValue(sender))?.DynamicInvoke(sender, args);
-        }
 
         private static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
