@@ -333,16 +333,19 @@ namespace DevExpress.XtraEditors
     public partial class LookUpEditBase : PopupBaseAutoSearchEdit
     {
         private IList _rows = new object[0];
+        private object _chosen;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
         protected override IList SourceItems => _rows;
         protected override object ItemValue(object item) => Properties.GetKey(item);
-        protected override string ItemText(object item) => Properties.GetRowDisplayText(item);
+        /// <summary>A row's own text; the chosen row (whose text the edit box shows) has the edit box's text of the value.</summary>
+        protected override string ItemText(object item) => EditValue != null && Equals(ItemValue(item), EditValue) ? Properties.GetDisplayText(EditValue) : Properties.GetRowDisplayText(item);
         protected override string NullText => Properties.NullText;
         protected internal override void OnPropertiesChanged() { _rows = Properties.GetRows(); base.OnPropertiesChanged(); }
         /// <summary>A row object set as the value that is not in the list (another instance of the same record) shows as the row of its display text.</summary>
         protected override void UpdateInner()
         {
+            ShowChosenRowTexts();
             base.UpdateInner();
             if (Combo.SelectedIndex < 0 && EditValue != null && string.IsNullOrEmpty(Properties.ValueMember))
             {
@@ -350,6 +353,24 @@ namespace DevExpress.XtraEditors
                 for (int i = 0; i < _rows.Count; i++) if (ItemText(_rows[i]) == text) { Combo.SelectedIndex = i; break; }
             }
         }
+        /// <summary>The texts of the rows chosen before and now follow the chosen value (its row shows the edit box's text).</summary>
+        private void ShowChosenRowTexts()
+        {
+            Updating++;
+            try
+            {
+                for (int i = 0; i < _rows.Count && i < Combo.Items.Count; i++)
+                {
+                    var key = ItemValue(_rows[i]);
+                    if (key == null || !Equals(key, _chosen) && !Equals(key, EditValue)) continue;
+                    var text = ItemText(_rows[i]) ?? "";
+                    if (!Equals(Combo.Items[i], text)) Combo.Items[i] = text;
+                }
+                _chosen = EditValue;
+            }
+            finally { Updating--; }
+        }
+        protected override void OnEditValueChanged() { ShowChosenRowTexts(); base.OnEditValueChanged(); }
         public object GetSelectedDataRow() { var i = IndexOfValue(EditValue); return i >= 0 ? _rows[i] : null; }
         public object GetColumnValue(string fieldName) { var r = GetSelectedDataRow(); return r == null ? null : ListBinding.GetValue(r, fieldName); }
         public int ItemIndex { get => IndexOfValue(EditValue); set => EditValue = value >= 0 && value < _rows.Count ? ItemValue(_rows[value]) : null; }

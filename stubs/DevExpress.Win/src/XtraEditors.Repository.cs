@@ -191,10 +191,12 @@ namespace DevExpress.XtraEditors.Repository
             var text = editValue == null ? NullText : row != null ? Convert.ToString(GetDisplay(row)) : Convert.ToString(editValue);
             return RaiseCustomDisplayText(editValue, text);
         }
-        /// <summary>The text a row shows in the list (its display member, as CustomDisplayText handlers change it for the row's key).</summary>
+        /// <summary>The text a row shows in the list: its display member (CustomDisplayText is the edit box's text of the chosen value);
+        /// the rows of a list without a display member show what CustomDisplayText handlers give for their keys.</summary>
         internal virtual string GetRowDisplayText(object row)
         {
             var text = Convert.ToString(GetDisplay(row));
+            if (!string.IsNullOrEmpty(DisplayMember)) return text;
             // a handler written for the edit box's chosen value (not for list rows) may fail while nothing is chosen, or on a row
             // of another type (the "none" row of a DatasourceWithNullableEntry)
             try { return RaiseCustomDisplayText(GetKey(row), text); } catch (Exception e) when (e is NullReferenceException || e is InvalidCastException) { return text; }

@@ -407,6 +407,42 @@ namespace SM2.Tests.Salary
             }
         }
 
+        [Fact]
+        public void RunPickerAfterACycleEnd_ListsEachRunWithItsOwnText()
+        {
+            // after a cycle end: February, following January, is the current run
+            var lohnlauf = new Lohnlauf();
+            var januar = Lohnlauf.AktuellerKey;
+            if (lohnlauf.NextLL(januar) <= 0)
+                lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(lohnlauf.GetNextLLDate()));
+            var db = _program.Master.Client;
+            db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = CASE WHEN key_Lohnlauf = @f THEN 1 ELSE 0 END", new SqlParameter("@f", lohnlauf.NextLL(januar)));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+            Lohnlauf.ResetAbrechnungsDatum();
+            try
+            {
+                // the ReWe export page picks its run (the current one) from the runs up to the current one: the list as the user sees it
+                MainProgram.Click(_program.Window, "accordionControlElementExport_Click");
+                MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Export.MainExportForm>().Any());
+                var export = Application.OpenForms.OfType<SM2.Forms.Export.MainExportForm>().First();
+                MainProgram.Click(export, "accordionControlElementRewe_Click");
+                var picker = Field<CommonsUI.UserControls.XtraUserControlLL>(export.CurrentControl, "xtraUserControlLL1");
+                var list = Field<GridLookUpEdit>(picker, "gridLookUpEdit1").Controls.OfType<ComboBox>().Single();
+                MainProgram.Pump(() => list.Items.Count >= 2);
+                var texts = list.Items.Cast<string>().ToList();
+                using (new MainProgram.Dialogs(DialogResult.No))
+                    export.Close();
+                Assert.Equal(texts.Count, texts.Distinct().Count());
+                Assert.True(texts.Count >= 2);
+            }
+            finally
+            {
+                db.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = CASE WHEN key_Lohnlauf = @j THEN 1 ELSE 0 END", new SqlParameter("@j", januar));
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+                Lohnlauf.ResetAbrechnungsDatum();
+            }
+        }
+
         private void Config(string key, string value)
         {
             var db = _program.Master.Client;
