@@ -112,16 +112,21 @@ namespace DevExpress.XtraEditors
     public partial class PopupContainerControl : PanelControl { public PopupContainerControl() { Visible = false; } public PopupContainerEdit OwnerEdit { get; internal set; } public RepositoryItemPopupContainerEdit PopupContainerProperties { get; internal set; } }
     public partial class QueryResultValueEventArgs : EventArgs { public object Value { get; set; } }
     public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
-    /// <summary>Editor whose drop-down is a PopupContainerControl (shown in a tool strip drop-down).</summary>
+    /// <summary>Editor whose drop-down is a PopupContainerControl (shown in a borderless window of its own below the editor).</summary>
     public partial class PopupContainerEdit : PopupBaseEdit
     {
-        private ToolStripDropDown _drop;
+        private Form _drop;
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupContainerEdit();
         public new RepositoryItemPopupContainerEdit Properties => (RepositoryItemPopupContainerEdit)base.Properties;
         public event QueryResultValueEventHandler QueryResultValue;
         public event QueryDisplayTextEventHandler QueryDisplayText;
         public event CancelEventHandler QueryCloseUp;
-        public PopupContainerEdit() { PerformClickOnButton = true; }
+        public PopupContainerEdit()
+        {
+            PerformClickOnButton = true;
+            // its drop-down button opens and closes the pop-up
+            ButtonClick += (s, e) => { if (e.Button.Kind != ButtonPredefines.Combo && e.Button.Kind != ButtonPredefines.DropDown) return; if (IsPopupOpen) ClosePopup(); else ShowPopup(); };
+        }
         internal bool PerformClickOnButton;
         public override bool IsPopupOpen => _drop != null && _drop.Visible;
         public override void ShowPopup()
@@ -130,14 +135,45 @@ namespace DevExpress.XtraEditors
             if (c == null) return;
             c.OwnerEdit = this;
             RaisePopup();
+            // a window of its own below the editor (above it where the screen ends), within the screen (in a tool strip drop-down the
+            // lists of the editors on the control did not open); Escape closes it, and a click outside when CloseOnOuterMouseClick; the
+            // control goes back to its place when it closes
+            var home = c.Parent;
+            var area = Screen.FromControl(this).WorkingArea;
+            var at = PointToScreen(new Point(0, Height));
+            at = new Point(Math.Max(area.Left, Math.Min(at.X, area.Right - c.Width)), Math.Max(area.Top, at.Y + c.Height > area.Bottom ? at.Y - Height - c.Height : at.Y));
+            _drop = new Form { FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, KeyPreview = true, ClientSize = c.Size, Location = at };
+            c.Location = Point.Empty;
+            _drop.Controls.Add(c);
             c.Visible = true;
-            var host = new ToolStripControlHost(c) { AutoSize = false, Size = c.Size, Margin = Padding.Empty, Padding = Padding.Empty };
-            _drop = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = Properties.CloseOnOuterMouseClick };
-            _drop.Items.Add(host);
-            _drop.Closed += (s, e) => { var q = new QueryResultValueEventArgs { Value = EditValue }; QueryResultValue?.Invoke(this, q); SetEditValue(q.Value, true); RaiseCloseUp(q.Value); };
-            _drop.Show(this, new Point(0, Height));
+            _drop.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) ClosePopup(); };
+            var outer = Properties.CloseOnOuterMouseClick ? new OuterClick(this) : null;
+            if (outer != null) Application.AddMessageFilter(outer);
+            _drop.FormClosed += (s, e) =>
+            {
+                if (outer != null) Application.RemoveMessageFilter(outer);
+                _drop = null;
+                c.Visible = false;
+                home?.Controls.Add(c);
+                var q = new QueryResultValueEventArgs { Value = EditValue }; QueryResultValue?.Invoke(this, q); SetEditValue(q.Value, true); RaiseCloseUp(q.Value);
+            };
+            _drop.Show(TopLevelControl as Form);
         }
-        public override void ClosePopup() { var a = new CancelEventArgs(); QueryCloseUp?.Invoke(this, a); if (!a.Cancel) _drop?.Close(); }
+        /// <summary>A mouse press in the window the pop-up belongs to (outside the pop-up and its editor) closes it.</summary>
+        private sealed class OuterClick : IMessageFilter
+        {
+            private readonly PopupContainerEdit _edit;
+            public OuterClick(PopupContainerEdit edit) { _edit = edit; }
+            public bool PreFilterMessage(ref Message m)
+            {
+                if (m.Msg != 0x201 && m.Msg != 0x204 || !_edit.IsPopupOpen) return false;
+                var target = Control.FromHandle(m.HWnd);
+                if (target == null || target.TopLevelControl != _edit._drop.Owner || target == _edit || _edit.Contains(target)) return false;
+                _edit.ClosePopup();
+                return false;
+            }
+        }
+        public override void ClosePopup() { if (!IsPopupOpen) return; var a = new CancelEventArgs(); QueryCloseUp?.Invoke(this, a); if (!a.Cancel) _drop.Close(); }
         protected override void UpdateInner()
         {
             var e = new QueryDisplayTextEventArgs(EditValue, EditValue == null ? Properties.NullText : Convert.ToString(EditValue));

@@ -123,6 +123,57 @@ namespace SM2.Tests.Employees
             }
         }
 
+        [Fact]
+        public void AhvCodeChosenInTheWageCodePagesPopUp_IsSavedForTheEmployee()
+        {
+            var p = new PersStruct { PersNr = "LC1", Name = "Lohncode", Vorname = "Lara", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1), SozVersNr = "756.5555.5555.57" };
+            new Mitarbeiter().Save(p);
+            new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
+            var hist = Insert("INSERT INTO sal_lohncodeHist (fk_mitarbeiter, Von) OUTPUT INSERTED.key_lohncodeHist VALUES (@m, '2024-01-01')", new SqlParameter("@m", p.Key_mitarbeiter));
+            // the employee's window opened from the search list, its wage-code page
+            MainProgram.Click(_program.Window, "accordionControlElementEmployee_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<PersonalSearchForm>().Any());
+            var search = Application.OpenForms.OfType<PersonalSearchForm>().First();
+            var list = Field<CommonsUI.Controllers.Grid.GridWithActionsController<PersBrowserStruct>>(search, "_gridController");
+            list.Refresh();
+            search.GetType().GetMethod("DoEdit", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { list.GetData().First(x => x.key_mitarbeiter == p.Key_mitarbeiter) });
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainPersonalForm>().Any(f => f.Text.Contains("LC1")));
+            var employee = Application.OpenForms.OfType<MainPersonalForm>().First(f => f.Text.Contains("LC1"));
+            try
+            {
+                MainProgram.Click(employee, "accordionControlElementLC_Click");
+                var ahv = ((Control)employee.CurrentControl).Controls.Find("xtraUserControlMitarbeiterAHV1", true).OfType<XtraUserControlMitarbeiterAHV>().Single();
+
+                // the pop-up opens on the screen; its lists open and take the insurance and its code 1; OK closes it
+                ahv.popupContainerEdit.ShowPopup();
+                var ok = Field<SimpleButton>(ahv, "simpleButtonOK");
+                Assert.True(ok.FindForm() != null && ok.FindForm().Visible && Screen.FromControl(ok).WorkingArea.Contains(ok.RectangleToScreen(ok.ClientRectangle)));
+                foreach (var (name, text) in new[] { ("lookUpVersicherungen", "AHV"), ("lookUpCodes", "1 ") })
+                {
+                    var box = Field<GridLookUpEdit>(ahv, name).Controls.OfType<ComboBox>().Single();
+                    box.DroppedDown = true;
+                    Assert.True(box.DroppedDown);
+                    box.SelectedIndex = box.Items.Cast<string>().ToList().FindIndex(x => x.StartsWith(text));
+                    box.DroppedDown = false;
+                }
+                var vers = ((sal_versicherungen)Field<GridLookUpEdit>(ahv, "lookUpVersicherungen").EditValue).key_versicherung;
+                ok.PerformClick();
+                Assert.False(ahv.popupContainerEdit.IsPopupOpen);
+                Assert.StartsWith("AHV", ahv.popupContainerEdit.Text);
+
+                using (new MainProgram.Dialogs(DialogResult.OK))
+                    MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+                Assert.Equal("1", _program.Master.Client.Execute("SELECT VersCode FROM sal_LohncodeMAHistMapping WHERE fk_lchist = @h AND fk_versich = @v",
+                    new SqlParameter("@h", hist), new SqlParameter("@v", vers)));
+            }
+            finally
+            {
+                using (new MainProgram.Dialogs(DialogResult.No))
+                    employee.Close();
+                search.Close();
+            }
+        }
+
         private int Employee(string persNr, string name)
         {
             var p = new PersStruct { PersNr = persNr, Name = name, Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1) };
