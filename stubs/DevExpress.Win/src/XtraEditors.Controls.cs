@@ -177,7 +177,16 @@ namespace DevExpress.XtraEditors.Controls
     public partial class ImageComboBoxItemCollection : NotifyingList<ImageComboBoxItem>
     {
         public void Add(string description, object value, int imageIndex) => Add(new ImageComboBoxItem(description, value, imageIndex));
-        public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new ImageComboBoxItem(v.ToString(), v)); }
+        /// <summary>An item per value of the enumeration, described by its member's Description attribute (else its name).</summary>
+        public void AddEnum(Type enumType)
+        {
+            foreach (var v in Enum.GetValues(enumType))
+            {
+                var member = enumType.GetField(v.ToString());
+                var description = member == null ? null : (DescriptionAttribute)Attribute.GetCustomAttribute(member, typeof(DescriptionAttribute));
+                Add(new ImageComboBoxItem(description?.Description ?? v.ToString(), v));
+            }
+        }
         public void AddEnum<T>() => AddEnum(typeof(T));
         public ImageComboBoxItem GetItem(object value) { foreach (var i in this) if (Equals(i.Value, value)) return i; return null; }
     }

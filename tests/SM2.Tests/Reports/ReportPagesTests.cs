@@ -78,6 +78,23 @@ namespace SM2.Tests.Reports
         }
 
         [Fact]
+        public void CopyOfAReport_ListsTheReportKindsByTheirDescriptions()
+        {
+            var all = Open("accordionControlElementAll_Click");
+            var journal = Reports(all).First(x => x.Report.ReportDataSource == ReportDataType.LohnlaufJournalV2);
+            List<string> kinds = null;
+            WhileDialog<EditReportForm>(() => all.GetType().GetMethod("DoCopy", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(all, new object[] { journal }), dialog =>
+            {
+                // the kind list as the user sees it
+                kinds = Field<DevExpress.XtraEditors.ImageComboBoxEdit>(dialog, "comboBoxEditArt").Controls.OfType<ComboBox>().Single().Items.Cast<string>().ToList();
+                dialog.DialogResult = DialogResult.Cancel;
+            });
+            all.Close();
+            Assert.Contains(ReportDataTypeV2.LohnlaufJournalV2.GetDescription(), kinds);
+            Assert.DoesNotContain(nameof(ReportDataTypeV2.LohnlaufJournalV2), kinds);
+        }
+
+        [Fact]
         public void SalaryRunJournalOfTheCalculatedMonthShowsItsFiguresInThePreview()
         {
             // a user whose role may view reports (the role "User" of the fixture may not: its print button stays disabled)
