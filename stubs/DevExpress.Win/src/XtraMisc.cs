@@ -68,8 +68,6 @@ namespace DevExpress.XtraWizard
             _cancel.Click += (s, e) => { var a = new CancelEventArgs(); CancelClick?.Invoke(this, a); if (!a.Cancel) FindForm()?.Close(); };
         }
         public WizardPageCollection Pages { get; }
-        /// <summary>Lays out the docked page and button bar once the wizard exists (the designer sizes it while its layout is suspended).</summary>
-        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); PerformLayout(); }
         public WizardStyle WizardStyle { get; set; }
         public WizardImageOptions ImageOptions { get; } = new WizardImageOptions();
         public string Title { get; set; }
