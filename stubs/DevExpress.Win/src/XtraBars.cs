@@ -348,7 +348,7 @@ namespace DevExpress.XtraBars
                 bar.Strip = null;
                 if (!bar.Visible) continue;
                 BarDockControl host = bar.DockStyle == BarDockStyle.Standalone ? bar.StandaloneBarDockControl
-                    : DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock == ToDock(bar.DockStyle));
+                    : DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock == ToDock(bar.DockStyle)) ?? AddDockControl(ToDock(bar.DockStyle));
                 if (host == null) continue;
                 ToolStrip strip = bar == MainMenu ? new MenuStrip() : bar == StatusBar ? new StatusStrip() : new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 strip.Dock = DockStyle.Top;
@@ -363,6 +363,19 @@ namespace DevExpress.XtraBars
                 bar.Strip = strip;
                 host.AddStrip(strip);
             }
+        }
+        /// <summary>
+        /// The dock control a bar needs where the form has none (a bar made in code): made on the form as the real manager makes
+        /// its dock controls when Form is set, and kept behind the form's other controls so that it takes its edge first.
+        /// </summary>
+        private BarDockControl AddDockControl(DockStyle dock)
+        {
+            if (dock == DockStyle.None) return null;
+            var dc = new BarDockControl { Dock = dock, CausesValidation = false, Manager = this };
+            _form.Controls.Add(dc);
+            dc.SendToBack();
+            _form.ControlAdded += (s, e) => { if (e.Control != dc && !dc.IsDisposed) dc.SendToBack(); };
+            return dc;
         }
         private static DockStyle ToDock(BarDockStyle s) => s == BarDockStyle.Top ? DockStyle.Top : s == BarDockStyle.Bottom ? DockStyle.Bottom : s == BarDockStyle.Left ? DockStyle.Left : s == BarDockStyle.Right ? DockStyle.Right : DockStyle.None;
         protected override void Dispose(bool disposing) { if (disposing) foreach (var b in Bars) b.Strip?.Dispose(); base.Dispose(disposing); }
