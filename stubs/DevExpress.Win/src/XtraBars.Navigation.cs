@@ -146,6 +146,10 @@ namespace DevExpress.XtraBars.Navigation
         internal void Rebuild()
         {
             if (_updating > 0 || _flow == null) return;
+            // the focused element's new button takes the focus: Mono moves no focus (not even by a click on a text box of the page
+            // shown) away from a button taken out of the form
+            var focused = _flow.ContainsFocus ? _flow.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { c } : c.Controls.Cast<Control>()).FirstOrDefault(c => c.Focused)?.Tag : null;
+            Button focus = null;
             _flow.SuspendLayout();
             _flow.Controls.Clear();
             void Add(IEnumerable<AccordionControlElement> list, int level)
@@ -166,6 +170,7 @@ namespace DevExpress.XtraBars.Navigation
                     if (e == _selected && AllowItemSelection) { b.BackColor = SystemColors.Highlight; b.ForeColor = SystemColors.HighlightText; }
                     if (!string.IsNullOrEmpty(e.Hint)) new ToolTip().SetToolTip(b, e.Hint);
                     var el = e;
+                    if (el == focused) focus = b;
                     b.Click += (s, a) => OnElementClicked(el);
                     if (e.ContextButtons.Count == 0) _flow.Controls.Add(b);
                     else
@@ -190,6 +195,7 @@ namespace DevExpress.XtraBars.Navigation
             }
             Add(Elements, 0);
             _flow.ResumeLayout();
+            focus?.Focus();
         }
         private void OnElementClicked(AccordionControlElement e)
         {
