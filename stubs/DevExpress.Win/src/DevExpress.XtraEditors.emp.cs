@@ -4,8 +4,11 @@ namespace DevExpress.XtraEditors
     /// <summary>What the navigator's built-in and custom buttons share.</summary>
     public partial class NavigatorButtonBase
     {
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        private bool _visible = true, _enabled = true;
+        internal System.Action Changed;
+        /// <summary>Whether the navigator shows the button (a change redraws the navigator).</summary>
+        public bool Visible { get => _visible; set { if (_visible == value) return; _visible = value; Changed?.Invoke(); } }
+        public bool Enabled { get => _enabled; set { if (_enabled == value) return; _enabled = value; Changed?.Invoke(); } }
         public string Hint { get; set; }
         public int ImageIndex { get; set; } = -1;
     }

@@ -15,8 +15,10 @@ namespace DevExpress.XtraEditors
     /// <summary>Base of all editors: hosts one WinForms control, keeps EditValue and raises the edit events.</summary>
     public abstract partial class BaseEdit : BaseControl
     {
-        private static readonly ErrorProvider Errors = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
-        private readonly RepositoryItem _properties;
+        private static readonly ToolTip ErrorTip = new ToolTip();
+        private static Image _errorImage;
+        private PictureBox _errorMark;
+        private RepositoryItem _properties;
         private object _editValue;
         private string _errorText;
         protected int Updating;
@@ -45,6 +47,16 @@ namespace DevExpress.XtraEditors
         protected abstract Control CreateInner();
         protected virtual RepositoryItem CreateRepositoryItem() => new RepositoryItem();
         public RepositoryItem Properties => _properties;
+        /// <summary>
+        /// Makes the editor a grid cell's in-place editor: the column's repository item settings (a copy that raises the item's
+        /// events, the editor their sender) and the cell's value, shown without raising events.
+        /// </summary>
+        internal void SetInplace(RepositoryItem item, object value)
+        {
+            if (item != null && _properties.GetType().IsInstanceOfType(item)) { _properties = item; item.OwnerEdit = this; OnPropertiesChanged(); }
+            _editValue = value is DBNull ? null : value;
+            ShowValue();
+        }
         public virtual string EditorTypeName => GetType().Name;
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -99,11 +111,36 @@ namespace DevExpress.XtraEditors
         public string DisplayText => _properties.GetDisplayText(EditValue);
         public override string Text { get => Inner.Text; set => SetText(value); }
         protected virtual void SetText(string value) => EditValue = value;
-        /// <summary>Error text shown next to the editor; null or empty hides it.</summary>
+        /// <summary>
+        /// Error text shown as a mark at the editor's right edge, inside it as the library draws it (a mark beside the editor
+        /// fell outside a parent that the editor fills), with the text as its tooltip; null or empty hides it.
+        /// </summary>
         public string ErrorText
         {
             get => _errorText;
-            set { _errorText = value; Errors.SetIconAlignment(this, ErrorIconAlignment.MiddleRight); Errors.SetError(this, value ?? ""); }
+            set
+            {
+                _errorText = value;
+                if (_errorMark == null)
+                {
+                    if (string.IsNullOrEmpty(value)) return;
+                    _errorMark = new PictureBox { Dock = DockStyle.Right, Width = 18, SizeMode = PictureBoxSizeMode.CenterImage, Image = ErrorImage, TabStop = false };
+                    Controls.Add(_errorMark);
+                    _errorMark.SendToBack();
+                }
+                _errorMark.Visible = !string.IsNullOrEmpty(value);
+                ErrorTip.SetToolTip(_errorMark, value ?? "");
+            }
+        }
+        private static Image ErrorImage
+        {
+            get
+            {
+                if (_errorImage != null) return _errorImage;
+                var b = new Bitmap(14, 14);
+                using (var g = Graphics.FromImage(b)) { g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias; g.FillEllipse(Brushes.Red, 0, 0, 13, 13); g.FillRectangle(Brushes.White, 6, 3, 2, 5); g.FillRectangle(Brushes.White, 6, 9, 2, 2); }
+                return _errorImage = b;
+            }
         }
         public bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); if (!e.Cancel) OnValidated(EventArgs.Empty); return !e.Cancel; }
         private bool _validationError;
@@ -387,6 +424,10 @@ namespace DevExpress.XtraEditors
         {
             var p = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "dd.MM.yyyy", ShowCheckBox = true, Checked = false };
             p.ValueChanged += (s, e) => { if (Updating == 0) SetEditValue(p.Checked ? (object)p.Value.Date : null, true); };
+            // Mono's picker raises no ValueChanged when its box is ticked or cleared: the value follows the box as it shows it
+            EventHandler box = (s, e) => { if (Updating == 0 && p.Checked != (EditValue != null)) SetEditValue(p.Checked ? (object)p.Value.Date : null, true); };
+            p.MouseUp += (s, e) => box(s, e);
+            p.KeyUp += (s, e) => box(s, e);
             p.CloseUp += (s, e) => RaiseCloseUp(EditValue);
             p.DropDown += (s, e) => RaisePopup();
             return p;

@@ -103,7 +103,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private GridColumn _focusedColumn;
         private readonly HashSet<int> _selected = new HashSet<int>();
         private readonly Dictionary<(int, GridColumn), string> _columnErrors = new Dictionary<(int, GridColumn), string>();
-        public ColumnView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); }
+        public ColumnView() { Columns = new GridColumnCollection(this); SortInfo = new GridColumnSortInfoCollection(this); OptionsBehavior.Changed = LayoutChanged; OptionsView.Changed = LayoutChanged; }
         public ColumnView(GridControl grid) : this() { GridControl = grid; }
         public GridColumnCollection Columns { get; }
         public GridColumnSortInfoCollection SortInfo { get; }
@@ -121,7 +121,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public RepositoryItem ActiveEditor => null;
         public object EditingValue { get; set; }
         public ColumnViewState State => ColumnViewState.Normal;
-        public bool IsEditing => Grid?.Dgv.IsCurrentCellInEditMode ?? false;
+        public bool IsEditing => Grid != null && (Grid.Dgv.IsCurrentCellInEditMode || Grid.IsInplaceEditing);
         public bool FocusedRowModified { get; private set; }
         public bool IsSizingState => false;
         public object DataSource => _rows;
@@ -180,7 +180,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetDataSource(object ds)
         {
             // a new data source announces its focused row (FocusedRowChanged) even where the handle stays the same
-            if (!ReferenceEquals(ds, _source)) { _source = ds; _newSourceFocus = true; }
+            if (!ReferenceEquals(ds, _source)) { _source = ds; _newSourceFocus = true; _newRow = null; _adding = false; }
             _rows = ListBinding.ToList(ds);
             _props = ListBinding.GetProperties(ds);
             if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) PopulateColumnsCore();
@@ -207,10 +207,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData()
         {
             if (UpdateCount > 0) return;
-            var focusedRow = _focused != InvalidRowHandle && IsValidRowHandle(_focused) ? GetRow(_focused) : null;
+            var focusedRow = IsDataRowHandle(_focused) ? GetRow(_focused) : _committedRow;
             var prevCount = _handles.Count;
             var list = new List<int>();
-            for (int i = 0; i < _rows.Count; i++) if (PassesFilter(i)) list.Add(i);
+            for (int i = 0; i < _rows.Count; i++) if (PassesFilter(i) && !ReferenceEquals(_rows[i], _newRow)) list.Add(i);
             var sorts = Columns.Where(c => c.SortOrder != ColumnSortOrder.None).OrderBy(c => c.GroupIndex >= 0 ? -1000 + c.GroupIndex : c.SortIndex).ToList();
             if (sorts.Count > 0)
             {
@@ -235,7 +235,8 @@ namespace DevExpress.XtraGrid.Views.Base
             _selected.RemoveWhere(h => h >= _handles.Count);
             Grid?.ShowView(this);
             int newFocus = focusedRow != null ? GetRowHandleOfRow(focusedRow) : InvalidRowHandle;
-            if (newFocus == InvalidRowHandle && _handles.Count > 0) newFocus = Math.Max(0, Math.Min(_focused == InvalidRowHandle ? 0 : _focused, _handles.Count - 1));
+            if (focusedRow == null && _focused == GridControl.NewItemRowHandle && NewItemRowShown) newFocus = _focused;
+            else if (newFocus == InvalidRowHandle && _handles.Count > 0) newFocus = Math.Max(0, Math.Min(_focused == InvalidRowHandle ? 0 : _focused, _handles.Count - 1));
             SetFocusedRow(newFocus, true);
             if (prevCount != _handles.Count) RowCountChanged?.Invoke(this, EventArgs.Empty);
         }
@@ -288,16 +289,20 @@ namespace DevExpress.XtraGrid.Views.Base
         public IList<GridColumn> VisibleColumnsList => VisibleColumns.ToList();
 
         // ---- rows and values ----
-        public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _handles.Count && _handles[rowHandle] < _rows.Count;
-        public bool IsDataRow(int rowHandle) => IsValidRowHandle(rowHandle);
+        /// <summary>A data row's handle, or the new item row's while a row is being added in it.</summary>
+        public bool IsValidRowHandle(int rowHandle) => IsDataRowHandle(rowHandle) || rowHandle == GridControl.NewItemRowHandle && _newRow != null;
+        private bool IsDataRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _handles.Count && _handles[rowHandle] < _rows.Count;
+        public bool IsDataRow(int rowHandle) => IsDataRowHandle(rowHandle);
         public bool IsGroupRow(int rowHandle) => false;
-        public bool IsNewItemRow(int rowHandle) => false;
+        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
+        /// <summary>The list index of a row handle (the new item row's: the row being added); -1 for none.</summary>
+        private int ListIndexOf(int rowHandle) => IsDataRowHandle(rowHandle) ? _handles[rowHandle] : IsValidRowHandle(rowHandle) ? _rows.IndexOf(_newRow) : -1;
         public bool IsFilterRow(int rowHandle) => false;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? _handles[rowHandle] : -1;
-        public int GetRowHandle(int dataSourceIndex) { var h = _handles.IndexOf(dataSourceIndex); return h < 0 ? InvalidRowHandle : h; }
-        public int GetVisibleRowHandle(int visibleIndex) => IsValidRowHandle(visibleIndex) ? visibleIndex : InvalidRowHandle;
-        public int GetVisibleIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
-        public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? _rows[_handles[rowHandle]] : null;
+        public int GetDataSourceRowIndex(int rowHandle) => ListIndexOf(rowHandle);
+        public int GetRowHandle(int dataSourceIndex) { var h = _handles.IndexOf(dataSourceIndex); return h >= 0 ? h : _newRow != null && dataSourceIndex == _rows.IndexOf(_newRow) ? GridControl.NewItemRowHandle : InvalidRowHandle; }
+        public int GetVisibleRowHandle(int visibleIndex) => IsDataRowHandle(visibleIndex) ? visibleIndex : InvalidRowHandle;
+        public int GetVisibleIndex(int rowHandle) => IsDataRowHandle(rowHandle) ? rowHandle : -1;
+        public object GetRow(int rowHandle) { var li = ListIndexOf(rowHandle); return li >= 0 ? _rows[li] : null; }
         public object GetFocusedRow() => GetRow(FocusedRowHandle);
         public object GetListSourceRow(int listSourceRowIndex) => listSourceRowIndex >= 0 && listSourceRowIndex < _rows.Count ? _rows[listSourceRowIndex] : null;
         public System.Data.DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as System.Data.DataRowView)?.Row;
@@ -315,13 +320,13 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             return ListBinding.GetValue(row, c.FieldName);
         }
-        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null || !IsValidRowHandle(rowHandle) ? null : GetListSourceValue(_handles[rowHandle], column);
+        public object GetRowCellValue(int rowHandle, GridColumn column) => column == null || ListIndexOf(rowHandle) < 0 ? null : GetListSourceValue(ListIndexOf(rowHandle), column);
         public object GetRowCellValue(int rowHandle, string fieldName) { var c = Columns.ColumnByFieldName(fieldName); return c != null ? GetRowCellValue(rowHandle, c) : ListBinding.GetValue(GetRow(rowHandle), fieldName); }
         public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { var c = Columns.ColumnByFieldName(fieldName); return c != null ? GetListSourceValue(listSourceRowIndex, c) : listSourceRowIndex >= 0 && listSourceRowIndex < _rows.Count ? ListBinding.GetValue(_rows[listSourceRowIndex], fieldName) : null; }
         public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) => GetListSourceValue(listSourceRowIndex, column);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(FocusedRowHandle, column);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(FocusedRowHandle, fieldName);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => !IsValidRowHandle(rowHandle) || column == null ? "" : GetDisplayTextCore(_handles[rowHandle], column, GetRowCellValue(rowHandle, column));
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column) => ListIndexOf(rowHandle) < 0 || column == null ? "" : GetDisplayTextCore(ListIndexOf(rowHandle), column, GetRowCellValue(rowHandle, column));
         public string GetRowCellDisplayText(int rowHandle, string fieldName) => GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
         public string GetFocusedRowCellDisplayText(GridColumn column) => GetRowCellDisplayText(FocusedRowHandle, column);
         public string GetFocusedRowCellDisplayText(string fieldName) => GetRowCellDisplayText(FocusedRowHandle, fieldName);
@@ -345,13 +350,13 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (column == null || !IsValidRowHandle(rowHandle)) return;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
-            int li = _handles[rowHandle];
+            int li = ListIndexOf(rowHandle);
             var row = _rows[li];
             if (column.UnboundType != UnboundColumnType.Bound || (_props.Find(column.FieldName ?? "", false) == null && !(column.FieldName ?? "").Contains(".")))
                 CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, li, row, value, false));
             else ListBinding.SetValue(row, column.FieldName, value);
             FocusedRowModified = true;
-            Grid?.Dgv.InvalidateRow(rowHandle);
+            RefreshRow(rowHandle);
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
@@ -377,10 +382,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int FocusedRowHandle { get => _focused; set => SetFocusedRow(value, false); }
         internal void SetFocusedRow(int handle, bool force)
         {
-            if (!IsValidRowHandle(handle)) handle = _handles.Count > 0 && handle != InvalidRowHandle && handle >= 0 ? _handles.Count - 1 : (_handles.Count > 0 && handle >= 0 ? 0 : InvalidRowHandle);
+            if (handle == GridControl.NewItemRowHandle ? !NewItemRowShown : !IsDataRowHandle(handle)) handle = _handles.Count > 0 && handle != InvalidRowHandle && handle >= 0 ? _handles.Count - 1 : (_handles.Count > 0 && handle >= 0 ? 0 : InvalidRowHandle);
             if (handle == _focused && !force) return;
             var prev = _focused;
             if (prev != handle && BeforeLeaveRow != null && IsValidRowHandle(prev)) { var a = new RowAllowEventArgs(prev, true); BeforeLeaveRow(this, a); if (!a.Allow) return; }
+            // leaving an edited row ends its edit (ValidateRow, then RowUpdated); a refused row keeps the focus
+            if (prev != handle && !force)
+            {
+                if (!ValidateRowCore(prev)) { Grid?.FocusDgvRow(this, _focused); return; }
+                prev = _focused;
+                if (handle == GridControl.NewItemRowHandle ? !NewItemRowShown : !IsDataRowHandle(handle)) handle = prev;
+                if (handle == prev) return;
+            }
             _focused = handle;
             Grid?.FocusDgvRow(this, handle);
             var announce = prev != handle || (_newSourceFocus && handle != InvalidRowHandle);
@@ -392,7 +405,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(handle, GetRow(handle)));
             }
         }
-        internal void OnDgvRowFocused(int rowIndex) { if (rowIndex != _focused) SetFocusedRow(rowIndex, false); }
+        /// <summary>
+        /// The DataGridView moved to a row. Leaving an edited row (its validation, a new row's commit) runs once the grid has
+        /// finished the move: it may change the grid's rows, or move it back to the refused row.
+        /// </summary>
+        internal void OnDgvRowFocused(int rowIndex)
+        {
+            var handle = HandleOfDgvIndex(rowIndex);
+            if (handle == _focused) return;
+            if ((FocusedRowModified || _newRow != null) && Grid != null && Grid.IsHandleCreated) Grid.BeginInvoke((Action)(() => SetFocusedRow(handle, false)));
+            else SetFocusedRow(handle, false);
+        }
         public GridColumn FocusedColumn
         {
             get => _focusedColumn;
@@ -404,19 +427,19 @@ namespace DevExpress.XtraGrid.Views.Base
         public void MoveNext() { if (_focused + 1 < _handles.Count) FocusedRowHandle = _focused + 1; }
         public void MovePrev() { if (_focused > 0) FocusedRowHandle = _focused - 1; }
         public void MoveBy(int delta) => FocusedRowHandle = Math.Max(0, Math.Min(_handles.Count - 1, _focused + delta));
-        public void MakeRowVisible(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && !Grid.Dgv.Rows[rowHandle].Displayed) try { Grid.Dgv.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } }
+        public void MakeRowVisible(int rowHandle) { if (Grid != null && IsDataRowHandle(rowHandle) && !Grid.Dgv.Rows[rowHandle].Displayed) try { Grid.Dgv.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { } }
         public void MakeRowVisible(int rowHandle, bool invalidate) => MakeRowVisible(rowHandle);
         public void FocusInvalidRow() => FocusedRowHandle = InvalidRowHandle;
 
         // ---- selection ----
         public int[] GetSelectedRows()
         {
-            if (Grid != null && Grid.MainView == this) return Grid.Dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Union(Grid.Dgv.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex)).Where(IsValidRowHandle).Distinct().OrderBy(i => i).ToArray();
+            if (Grid != null && Grid.MainView == this) return Grid.Dgv.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).Union(Grid.Dgv.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex)).Where(IsDataRowHandle).Distinct().OrderBy(i => i).ToArray();
             return _selected.OrderBy(i => i).ToArray();
         }
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
-        public void SelectRow(int rowHandle) { if (!IsValidRowHandle(rowHandle)) return; _selected.Add(rowHandle); Grid?.SelectDgvRow(this, rowHandle, true); RaiseSelection(CollectionChangeAction.Add, rowHandle); }
-        public void UnselectRow(int rowHandle) { if (!IsValidRowHandle(rowHandle)) return; _selected.Remove(rowHandle); Grid?.SelectDgvRow(this, rowHandle, false); RaiseSelection(CollectionChangeAction.Remove, rowHandle); }
+        public void SelectRow(int rowHandle) { if (!IsDataRowHandle(rowHandle)) return; _selected.Add(rowHandle); Grid?.SelectDgvRow(this, rowHandle, true); RaiseSelection(CollectionChangeAction.Add, rowHandle); }
+        public void UnselectRow(int rowHandle) { if (!IsDataRowHandle(rowHandle)) return; _selected.Remove(rowHandle); Grid?.SelectDgvRow(this, rowHandle, false); RaiseSelection(CollectionChangeAction.Remove, rowHandle); }
         public void SelectRange(int start, int end) { for (int h = Math.Min(start, end); h <= Math.Max(start, end); h++) { _selected.Add(h); Grid?.SelectDgvRow(this, h, true); } RaiseSelection(CollectionChangeAction.Refresh, InvalidRowHandle); }
         public void SelectRows(int start, int end) => SelectRange(start, end);
         public virtual void SelectAll() { for (int h = 0; h < _handles.Count; h++) { _selected.Add(h); } Grid?.Dgv.SelectAll(); RaiseSelection(CollectionChangeAction.Refresh, InvalidRowHandle); }
@@ -440,9 +463,14 @@ namespace DevExpress.XtraGrid.Views.Base
             if (!e.Valid) { error = e.ErrorText; var ie = new InvalidValueExceptionEventArgs(e.ErrorText, value); InvalidValueException?.Invoke(this, ie); if (ie.ExceptionMode == ExceptionMode.DisplayError) XtraMessageBox.Show(Grid?.FindForm(), e.ErrorText ?? "Invalid value", ie.WindowCaption ?? ""); }
             return e.Valid;
         }
-        /// <summary>Runs ValidateRow for a modified row; false keeps the user on the row.</summary>
+        /// <summary>
+        /// Runs ValidateRow for a modified row; false keeps the user on the row. A new row (in the new item row) that validates
+        /// joins the rows; one that nothing was entered into is dropped.
+        /// </summary>
         internal bool ValidateRowCore(int rowHandle)
         {
+            bool adding = rowHandle == GridControl.NewItemRowHandle && _newRow != null;
+            if (adding && !FocusedRowModified) { CancelNewRow(); return true; }
             if (!FocusedRowModified) return true;
             var e = new ValidateRowEventArgs(rowHandle, GetRow(rowHandle));
             ValidateRow?.Invoke(this, e);
@@ -452,21 +480,30 @@ namespace DevExpress.XtraGrid.Views.Base
                 InvalidRowException?.Invoke(this, ie);
                 if (ie.ExceptionMode == ExceptionMode.DisplayError) XtraMessageBox.Show(Grid?.FindForm(), ie.ErrorText ?? "Invalid row", ie.WindowCaption);
                 if (ie.ExceptionMode != ExceptionMode.Ignore && ie.ExceptionMode != ExceptionMode.NoAction) return false;
+                if (ie.ExceptionMode == ExceptionMode.Ignore && adding) CancelNewRow();
                 return ie.ExceptionMode == ExceptionMode.Ignore;
             }
             FocusedRowModified = false;
+            if (adding && ReferenceEquals(_newRow, e.Row))
+            {
+                _newRow = null;
+                _adding = false;
+                (_rows as ICancelAddNew)?.EndNew(_rows.IndexOf(e.Row));
+                _committedRow = e.Row;
+                try { RefreshData(); } finally { _committedRow = null; }
+            }
             RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, e.Row));
             return true;
         }
-        public bool PostEditor() { if (Grid != null && Grid.Dgv.IsCurrentCellInEditMode) return Grid.Dgv.EndEdit(); return true; }
+        public bool PostEditor() { if (Grid != null && !Grid.CloseInplaceEditor(true)) return false; if (Grid != null && Grid.Dgv.IsCurrentCellInEditMode) return Grid.Dgv.EndEdit(); return true; }
         public bool UpdateCurrentRow() { PostEditor(); return ValidateRowCore(FocusedRowHandle); }
         public bool ValidateEditor() => PostEditor();
         public void CloseEditor() => PostEditor();
         public void ShowEditor() { if (Grid != null && Grid.Dgv.CurrentCell != null) Grid.Dgv.BeginEdit(true); }
         public void ShowEditorByKey(KeyEventArgs e) => ShowEditor();
-        public void HideEditor() { Grid?.Dgv.CancelEdit(); Grid?.Dgv.EndEdit(); }
-        public void CancelUpdateCurrentRow() { Grid?.Dgv.CancelEdit(); FocusedRowModified = false; }
-        public void RefreshRow(int rowHandle) { if (Grid != null && IsValidRowHandle(rowHandle) && rowHandle < Grid.Dgv.RowCount) Grid.Dgv.InvalidateRow(rowHandle); }
+        public void HideEditor() { Grid?.CloseInplaceEditor(false); Grid?.Dgv.CancelEdit(); Grid?.Dgv.EndEdit(); }
+        public void CancelUpdateCurrentRow() { Grid?.Dgv.CancelEdit(); FocusedRowModified = false; CancelNewRow(); }
+        public void RefreshRow(int rowHandle) { var i = DgvIndexOf(rowHandle); if (Grid != null && i >= 0 && i < Grid.Dgv.RowCount) Grid.Dgv.InvalidateRow(i); }
         public void RefreshRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
         public void InvalidateRow(int rowHandle) => RefreshRow(rowHandle);
         public void InvalidateRowCell(int rowHandle, GridColumn column) => RefreshRow(rowHandle);
@@ -475,6 +512,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void LayoutChanged() => Grid?.ShowView(this);
         public void DeleteRow(int rowHandle)
         {
+            if (rowHandle == GridControl.NewItemRowHandle) { CancelNewRow(); return; }
             if (!IsValidRowHandle(rowHandle)) return;
             var row = GetRow(rowHandle);
             RowDeleting?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
@@ -485,21 +523,63 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public void DeleteSelectedRows() { foreach (var h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h); }
         public void DeleteSelectedRows2() => DeleteSelectedRows();
+        /// <summary>Adds a row as the user does with the navigator's Append: a new row in the new item row, ended when it is left.</summary>
         public void AddNewRow()
         {
+            // a row added in code counts as entered (it is kept when left)
+            if (BeginNewRow()) FocusedRowModified = true;
+        }
+
+        // ---- the new item row: a row being added (by AddNewRow, or by editing the new item row) ----
+        private object _newRow, _committedRow;
+        private bool _adding;
+        /// <summary>Whether the grid shows the new item row after the data rows (a row is being added, or the view offers one).</summary>
+        internal virtual bool NewItemRowShown => _adding;
+        internal int DgvRowCount => _handles.Count + (NewItemRowShown ? 1 : 0);
+        /// <summary>The DataGridView row of a row handle (-1 for none) and back.</summary>
+        internal int DgvIndexOf(int rowHandle) => rowHandle == GridControl.NewItemRowHandle ? (NewItemRowShown ? _handles.Count : -1) : IsDataRowHandle(rowHandle) ? rowHandle : -1;
+        internal int HandleOfDgvIndex(int index) => index == _handles.Count && NewItemRowShown ? GridControl.NewItemRowHandle : index;
+        /// <summary>
+        /// Starts a new row: the new item row gets the focus (the row left is ended first), the list adds the row
+        /// (IBindingList.AddNew, else a new item of the list's type) and InitNewRow initialises it. False when no row can be added.
+        /// </summary>
+        internal bool BeginNewRow()
+        {
+            if (_newRow != null) return true;
             object row = null;
-            if (_rows is IBindingList bl && bl.AllowNew) row = bl.AddNew();
-            else
+            var t = _rows is IBindingList bl && bl.AllowNew ? null : _rows.GetType().IsGenericType ? _rows.GetType().GetGenericArguments()[0] : null;
+            if (!(_rows is IBindingList b2 && b2.AllowNew) && (t == null || t.GetConstructor(Type.EmptyTypes) == null)) return false;
+            // the row left ends first; then the list adds the row, the new item row (shown while the row is added, also where the
+            // view offers none) gets the focus with it, and InitNewRow initialises it
+            if (_focused != GridControl.NewItemRowHandle && !ValidateRowCore(_focused)) { Grid?.FocusDgvRow(this, _focused); return false; }
+            BeginUpdate();
+            try
             {
-                var t = _rows.GetType().IsGenericType ? _rows.GetType().GetGenericArguments()[0] : null;
-                if (t == null || t.GetConstructor(Type.EmptyTypes) == null) return;
-                row = Activator.CreateInstance(t);
-                try { _rows.Add(row); } catch (NotSupportedException) { return; }
+                if (t == null) row = ((IBindingList)_rows).AddNew();
+                else { row = Activator.CreateInstance(t); _rows.Add(row); }
             }
+            catch (NotSupportedException) { }
+            finally { _newRow = row; _adding = row != null; CancelUpdate(); }
             RefreshData();
-            var h = GetRowHandleOfRow(row);
-            FocusedRowHandle = h;
-            InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(h));
+            if (row == null) return false;
+            SetFocusedRow(GridControl.NewItemRowHandle, false);
+            InitNewRow?.Invoke(this, new DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs(GridControl.NewItemRowHandle));
+            RefreshRow(GridControl.NewItemRowHandle);
+            return true;
+        }
+        /// <summary>Drops the row being added from the list.</summary>
+        private void CancelNewRow()
+        {
+            var row = _newRow;
+            if (row == null) return;
+            _newRow = null;
+            _adding = false;
+            FocusedRowModified = false;
+            BeginUpdate();
+            try { (_rows as ICancelAddNew)?.CancelNew(_rows.IndexOf(row)); if (_rows.Contains(row)) _rows.Remove(row); }
+            catch (NotSupportedException) { }
+            finally { CancelUpdate(); }
+            RefreshData();
         }
         public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
         {

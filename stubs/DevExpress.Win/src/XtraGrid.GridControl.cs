@@ -91,6 +91,7 @@ namespace DevExpress.XtraGrid
             Controls.Add(Dgv);
             RegisterAvailableViewsCore(_views);
             WireGrid();
+            foreach (var b in NavigatorButtonsInOrder) b.Changed = ShowNavigator;
         }
         protected virtual void RegisterAvailableViewsCore(InfoCollection collection) { collection.Add(new GridInfoRegistrator()); }
         public InfoCollection AvailableViews => _views;
@@ -104,7 +105,8 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public PersistentRepository ExternalRepository { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
-        public bool UseEmbeddedNavigator { get; set; }
+        private bool _useNavigator;
+        public bool UseEmbeddedNavigator { get => _useNavigator; set { _useNavigator = value; ShowNavigator(); } }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
         public ToolTipController ToolTipController { get; set; }
@@ -166,6 +168,7 @@ namespace DevExpress.XtraGrid
         {
             if (view != _mainView || _filling) return;
             _filling = true;
+            bool recount = false;
             try
             {
                 // A WinExplorerView draws tiles of its rows' fields: a column bound to no field of the rows has nothing to show.
@@ -221,13 +224,18 @@ namespace DevExpress.XtraGrid
                 else if (view is Views.WinExplorer.WinExplorerView)
                     Dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
                 // Mono's DataGridView fails on RowCount without columns: a view with no visible column shows no rows.
-                if (Dgv.ColumnCount > 0 && Dgv.RowCount != view.RowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.RowCount; }
+                // (the new item row follows the data rows)
+                if (Dgv.ColumnCount > 0 && Dgv.RowCount != view.DgvRowCount) { Dgv.RowCount = 0; Dgv.RowCount = view.DgvRowCount; recount = true; }
                 Dgv.Invalidate();
             }
             finally { _filling = false; }
+            // new rows take the grid's current cell: it goes back to the view's focused row
+            if (recount) FocusDgvRow(view, view.FocusedRowHandle);
+            ShowNavigator();
         }
         internal void FocusDgvRow(ColumnView view, int handle)
         {
+            handle = view.DgvIndexOf(handle);
             if (view != _mainView || _filling || handle < 0 || handle >= Dgv.RowCount || Dgv.ColumnCount == 0) return;
             if (Dgv.CurrentCell != null && Dgv.CurrentCell.RowIndex == handle) return;
             _filling = true;
@@ -252,12 +260,128 @@ namespace DevExpress.XtraGrid
             var dgvPoint = Dgv.PointToClient(PointToScreen(p));
             var h = Dgv.HitTest(dgvPoint.X, dgvPoint.Y);
             var info = new GridHitInfo { HitPoint = p, View = view };
-            if (h.Type == DataGridViewHitTestType.Cell) { info.HitTest = GridHitTest.RowCell; info.RowHandle = h.RowIndex; info.Column = Dgv.Columns[h.ColumnIndex].Tag as GridColumn; }
-            else if (h.Type == DataGridViewHitTestType.RowHeader) { info.HitTest = GridHitTest.RowIndicator; info.RowHandle = h.RowIndex; }
+            if (h.Type == DataGridViewHitTestType.Cell) { info.HitTest = GridHitTest.RowCell; info.RowHandle = view.HandleOfDgvIndex(h.RowIndex); info.Column = Dgv.Columns[h.ColumnIndex].Tag as GridColumn; }
+            else if (h.Type == DataGridViewHitTestType.RowHeader) { info.HitTest = GridHitTest.RowIndicator; info.RowHandle = view.HandleOfDgvIndex(h.RowIndex); }
             else if (h.Type == DataGridViewHitTestType.ColumnHeader) { info.HitTest = GridHitTest.Column; info.Column = h.ColumnIndex >= 0 ? Dgv.Columns[h.ColumnIndex].Tag as GridColumn : null; }
             else if (h.Type == DataGridViewHitTestType.TopLeftHeader) info.HitTest = GridHitTest.ColumnPanel;
             else if (h.Type == DataGridViewHitTestType.None) info.HitTest = GridHitTest.EmptyRow;
             return info;
+        }
+
+        // ---- in-place editors of cells with a list ----
+        private BaseEdit _inplace; private ColumnView _inplaceView; private int _inplaceRow; private GridColumn _inplaceColumn; private object _inplaceStart;
+        /// <summary>
+        /// A cell whose editor offers a list (combo box, look-up) is edited by an editor of its repository item shown over the
+        /// cell, as the grid shows its in-place editors: it holds the cell's value and opens its list, its value changes raise
+        /// the item's events (the editor their sender), and the chosen value goes into the cell when the list closes, the
+        /// editor is left or Enter/Tab is pressed (Escape drops it).
+        /// </summary>
+        private void ShowInplaceEditor(ColumnView v, int handle, GridColumn c, RepositoryItem item)
+        {
+            CloseInplaceEditor(true);
+            var index = v.DgvIndexOf(handle); var dc = DgvColumnOf(c);
+            if (v != _mainView || index < 0 || index >= Dgv.RowCount || dc == null || IsDisposed) return;
+            var edit = item.CreateEditor();
+            edit.SetInplace(item.Clone(), v.GetRowCellValue(handle, c));
+            _inplace = edit; _inplaceView = v; _inplaceRow = handle; _inplaceColumn = c; _inplaceStart = edit.EditValue;
+            edit.Bounds = Dgv.GetCellDisplayRectangle(dc.Index, index, false);
+            Dgv.Controls.Add(edit);
+            edit.KeyDown += (s, e) =>
+            {
+                if (e.KeyCode == Keys.Escape) { e.Handled = true; BeginInvoke((Action)(() => CloseInplaceEditor(false))); }
+                else if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) { CloseInplaceEditor(true); v.RaiseKeyDown(e); }
+            };
+            if (edit is PopupBaseEdit popup) popup.CloseUp += (s, e) => BeginInvoke((Action)(() => { if (_inplace == edit) CloseInplaceEditor(true); }));
+            edit.Leave += (s, e) => { if (_inplace == edit) CloseInplaceEditor(true); };
+            edit.Focus();
+            (edit as PopupBaseEdit)?.ShowPopup();
+        }
+        /// <summary>Closes the in-place editor; with post its changed value goes into the cell (if the view's validation takes it).</summary>
+        internal bool CloseInplaceEditor(bool post)
+        {
+            var edit = _inplace;
+            if (edit == null) return true;
+            _inplace = null;
+            bool ok = true;
+            if (post && !Equals(edit.EditValue, _inplaceStart))
+            {
+                object value = edit.EditValue;
+                ok = _inplaceView.RaiseValidatingEditor(ref value, out _);
+                if (ok) _inplaceView.SetRowCellValue(_inplaceRow, _inplaceColumn, value);
+            }
+            Dgv.Controls.Remove(edit);
+            edit.Dispose();
+            if (!Dgv.IsDisposed) Dgv.Focus();
+            _inplaceView.RaiseHiddenEditor();
+            return ok;
+        }
+        internal bool IsInplaceEditing => _inplace != null;
+        /// <summary>The cell's editor (an editor of the item's kind, holding the value) raises the item's EditValueChanged, as an in-place editor does when the cell is edited.</summary>
+        private static void RaiseEditValueChanged(RepositoryItem item, object value)
+        {
+            if (item == null) return;
+            using (var edit = item.CreateEditor())
+            {
+                edit.SetInplace(item.Clone(), value);
+                item.RaiseEditValueChanged(edit);
+                (item as RepositoryItemCheckEdit)?.RaiseCheckedChanged(edit);
+            }
+        }
+
+        // ---- the embedded navigator ----
+        private ToolStrip _navigator;
+        private IEnumerable<NavigatorButton> NavigatorButtonsInOrder
+        {
+            get
+            {
+                var b = EmbeddedNavigator.Buttons;
+                return new[] { b.First, b.PrevPage, b.Prev, b.Next, b.NextPage, b.Last, b.Append, b.Remove, b.Edit, b.EndEdit, b.CancelEdit };
+            }
+        }
+        /// <summary>The navigator (UseEmbeddedNavigator) as a strip of its visible buttons under the rows.</summary>
+        private void ShowNavigator()
+        {
+            var shown = _useNavigator ? NavigatorButtonsInOrder.Where(b => b.Visible).ToList() : new List<NavigatorButton>();
+            if (_navigator == null)
+            {
+                if (shown.Count == 0) return;
+                _navigator = new ToolStrip { Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System, CanOverflow = false };
+                Controls.Add(_navigator);
+            }
+            _navigator.Items.Clear();
+            foreach (var b in shown)
+            {
+                var button = b;
+                var t = new ToolStripButton(NavigatorText(b.ButtonType)) { ToolTipText = b.Hint ?? b.ButtonType.ToString(), Enabled = b.Enabled, Name = "navigator" + b.ButtonType };
+                t.Click += (s, e) => NavigatorClick(button);
+                _navigator.Items.Add(t);
+            }
+            _navigator.Visible = shown.Count > 0;
+        }
+        private static string NavigatorText(NavigatorButtonType t) =>
+            t == NavigatorButtonType.First ? "|◀" : t == NavigatorButtonType.PrevPage ? "◀◀" : t == NavigatorButtonType.Prev ? "◀" : t == NavigatorButtonType.Next ? "▶"
+            : t == NavigatorButtonType.NextPage ? "▶▶" : t == NavigatorButtonType.Last ? "▶|" : t == NavigatorButtonType.Append ? "+" : t == NavigatorButtonType.Remove ? "−"
+            : t == NavigatorButtonType.Edit ? "✎" : t == NavigatorButtonType.EndEdit ? "✔" : "✘";
+        /// <summary>A navigator button's click: ButtonClick, then the button's job unless a handler did it (Handled).</summary>
+        private void NavigatorClick(NavigatorButton b)
+        {
+            var v = View;
+            if (v == null || EmbeddedNavigator.RaiseButtonClick(b, b.ButtonType)) return;
+            var page = Math.Max(1, Dgv.DisplayedRowCount(false));
+            switch (b.ButtonType)
+            {
+                case NavigatorButtonType.First: v.MoveFirst(); break;
+                case NavigatorButtonType.PrevPage: v.MoveBy(-page); break;
+                case NavigatorButtonType.Prev: v.MovePrev(); break;
+                case NavigatorButtonType.Next: v.MoveNext(); break;
+                case NavigatorButtonType.NextPage: v.MoveBy(page); break;
+                case NavigatorButtonType.Last: v.MoveLast(); break;
+                case NavigatorButtonType.Append: v.AddNewRow(); break;
+                case NavigatorButtonType.Remove: v.DeleteRow(v.FocusedRowHandle); break;
+                case NavigatorButtonType.Edit: v.ShowEditor(); break;
+                case NavigatorButtonType.EndEdit: v.UpdateCurrentRow(); break;
+                case NavigatorButtonType.CancelEdit: v.CancelUpdateCurrentRow(); break;
+            }
         }
 
         // ---- DataGridView events to the view ----
@@ -268,27 +392,45 @@ namespace DevExpress.XtraGrid
         {
             Dgv.CellValueNeeded += (s, e) =>
             {
-                var v = View; var c = ColumnAt(e.ColumnIndex);
-                if (v == null || c == null || !v.IsValidRowHandle(e.RowIndex)) return;
-                if (Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = RepositoryItemPictureEdit.ToImage(v.GetRowCellValue(e.RowIndex, c)) ?? NoImage;
-                else if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(e.RowIndex, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
-                else e.Value = v.GetRowCellDisplayText(e.RowIndex, c);
+                var v = View; var c = ColumnAt(e.ColumnIndex); var h = v?.HandleOfDgvIndex(e.RowIndex) ?? InvalidRowHandle;
+                if (v == null || c == null || !v.IsValidRowHandle(h)) return;
+                if (Dgv.Columns[e.ColumnIndex] is DataGridViewImageColumn) e.Value = RepositoryItemPictureEdit.ToImage(v.GetRowCellValue(h, c)) ?? NoImage;
+                else if (Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) { var val = v.GetRowCellValue(h, c); e.Value = val is bool b ? b : c.ColumnEdit is RepositoryItemCheckEdit ce && Equals(val, ce.ValueChecked); }
+                else e.Value = v.GetRowCellDisplayText(h, c);
             };
             Dgv.CellValuePushed += (s, e) =>
             {
                 var v = View; var c = ColumnAt(e.ColumnIndex);
                 if (v == null || c == null) return;
+                var h = v.HandleOfDgvIndex(e.RowIndex);
+                if (v.IsNewItemRow(h) && !v.BeginNewRow()) return;
                 object value = e.Value;
                 if (c.ColumnEdit is RepositoryItemCheckEdit ce && value is bool b) value = b ? ce.ValueChecked : ce.ValueUnchecked;
                 else if (c.ColumnEdit is RepositoryItemLookUpEditBase lu) { foreach (var r in lu.GetRows()) if (Convert.ToString(lu.GetDisplay(r)) == Convert.ToString(value)) { value = lu.GetKey(r); break; } }
                 else { var t = c.ColumnType; if (t != null && t != typeof(object)) try { value = DevExpress.XtraEditors.ListBinding.ChangeType(value, t); } catch (Exception) { } }
                 if (!v.RaiseValidatingEditor(ref value, out _)) return;
-                v.SetRowCellValue(e.RowIndex, c, value);
+                v.SetRowCellValue(h, c, value);
+                RaiseEditValueChanged(v.GetRowCellRepositoryItem(h, c), value);
             };
-            Dgv.CellBeginEdit += (s, e) => { var v = View; if (v != null && !v.RaiseShowingEditor()) e.Cancel = true; };
+            Dgv.CellBeginEdit += (s, e) =>
+            {
+                var v = View; var c = ColumnAt(e.ColumnIndex);
+                if (v == null) return;
+                var h = v.HandleOfDgvIndex(e.RowIndex);
+                // typing in the new item row adds the row
+                if (!v.RaiseShowingEditor() || v.IsNewItemRow(h) && !v.BeginNewRow()) { e.Cancel = true; return; }
+                var item = c == null ? null : v.GetRowCellRepositoryItem(h, c);
+                if (item is RepositoryItemComboBox) { e.Cancel = true; BeginInvoke((Action)(() => ShowInplaceEditor(v, h, c, item))); }
+            };
+            // a click on a cell whose editor offers a list opens the editor (its list)
+            Dgv.CellClick += (s, e) =>
+            {
+                var c = ColumnAt(e.ColumnIndex);
+                if (c != null && e.RowIndex >= 0 && View?.GetRowCellRepositoryItem(View.HandleOfDgvIndex(e.RowIndex), c) is RepositoryItemComboBox && !Dgv.IsCurrentCellInEditMode) Dgv.BeginEdit(false);
+            };
             Dgv.CellEndEdit += (s, e) => View?.RaiseHiddenEditor();
             Dgv.CurrentCellDirtyStateChanged += (s, e) => { if (Dgv.CurrentCell is DataGridViewCheckBoxCell && Dgv.IsCurrentCellDirty) Dgv.CommitEdit(DataGridViewDataErrorContexts.Commit); };
-            Dgv.RowValidating += (s, e) => { var v = View; if (v != null && !_filling && !v.ValidateRowCore(e.RowIndex)) e.Cancel = true; };
+            Dgv.RowValidating += (s, e) => { var v = View; if (v != null && !_filling && !v.ValidateRowCore(v.HandleOfDgvIndex(e.RowIndex))) e.Cancel = true; };
             Dgv.CurrentCellChanged += (s, e) =>
             {
                 if (_filling || Dgv.CurrentCell == null) return;
@@ -322,9 +464,9 @@ namespace DevExpress.XtraGrid
                 if (gv == null || e.RowIndex < 0) return;
                 var p = PointToClient(Dgv.PointToScreen(Dgv.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Location + new Size(e.X, e.Y)));
                 var me = new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta);
-                var c = ColumnAt(e.ColumnIndex);
-                if (c != null) gv.RaiseRowCellClick(new RowCellClickEventArgs(me, e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c)));
-                gv.RaiseRowClick(new RowClickEventArgs(me, e.RowIndex) { HitInfo = gv.CalcHitInfo(p) });
+                var c = ColumnAt(e.ColumnIndex); var h = gv.HandleOfDgvIndex(e.RowIndex);
+                if (c != null) gv.RaiseRowCellClick(new RowCellClickEventArgs(me, h, c, gv.GetRowCellValue(h, c)));
+                gv.RaiseRowClick(new RowClickEventArgs(me, h) { HitInfo = gv.CalcHitInfo(p) });
             };
             Dgv.ColumnDisplayIndexChanged += (s, e) => { if (!_filling && e.Column.Tag is GridColumn c && View != null) { c.VisibleIndex = e.Column.DisplayIndex; View.RaiseColumnPositionChanged(c); } };
             Dgv.ColumnWidthChanged += (s, e) => { if (!_filling && e.Column.Tag is GridColumn c && View != null) { c.Width = e.Column.Width; View.RaiseColumnWidthChanged(c); } };
@@ -386,14 +528,14 @@ namespace DevExpress.XtraGrid
         }
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            var gv = View as GridView; var c = ColumnAt(e.ColumnIndex);
-            if (gv == null || c == null || !gv.IsValidRowHandle(e.RowIndex)) return;
+            var gv = View as GridView; var c = ColumnAt(e.ColumnIndex); var row = gv?.HandleOfDgvIndex(e.RowIndex) ?? InvalidRowHandle;
+            if (gv == null || c == null || !gv.IsValidRowHandle(row)) return;
             var a = new AppearanceObject();
             a.Assign(c.AppearanceCell);
             if (gv.HasRowStyles)
             {
-                gv.RaiseRowStyle(new RowStyleEventArgs(e.RowIndex, a));
-                gv.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c), a));
+                gv.RaiseRowStyle(new RowStyleEventArgs(row, a));
+                gv.RaiseRowCellStyle(new RowCellStyleEventArgs(row, c, gv.GetRowCellValue(row, c), a));
             }
             if (a.Options.UseBackColor && !a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
             if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) e.CellStyle.ForeColor = a.ForeColor;
@@ -409,7 +551,7 @@ namespace DevExpress.XtraGrid
             if (e.ColumnIndex < 0 && e.RowIndex >= 0 && gv.HasRowIndicator)
             {
                 var info = new IndicatorObjectInfoArgs { Bounds = e.CellBounds, IsRowIndicator = true };
-                var args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.RowIndex, info);
+                var args = new RowIndicatorCustomDrawEventArgs(new GraphicsCache(e.Graphics), gv.HandleOfDgvIndex(e.RowIndex), info);
                 gv.RaiseCustomDrawRowIndicator(args);
                 if (args.Handled) { e.Handled = true; return; }
                 if (!string.IsNullOrEmpty(info.DisplayText))
@@ -433,7 +575,7 @@ namespace DevExpress.XtraGrid
             {
                 var c = ColumnAt(e.ColumnIndex);
                 var a = new AppearanceObject();
-                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, a, e.RowIndex, c, gv.GetRowCellValue(e.RowIndex, c), Convert.ToString(e.FormattedValue));
+                var args = new RowCellCustomDrawEventArgs(new GraphicsCache(e.Graphics), e.CellBounds, a, gv.HandleOfDgvIndex(e.RowIndex), c, gv.GetRowCellValue(gv.HandleOfDgvIndex(e.RowIndex), c), Convert.ToString(e.FormattedValue));
                 gv.RaiseCustomDrawCell(args);
                 if (args.Handled) e.Handled = true;
                 else if (args.DisplayText != Convert.ToString(e.FormattedValue) && !(Dgv.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))

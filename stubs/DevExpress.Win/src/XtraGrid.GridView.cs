@@ -79,7 +79,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
         public bool ShowPreview { get; set; }
-        public NewItemRowPosition NewItemRowPosition { get; set; }
+        private NewItemRowPosition _newItemRowPosition;
+        /// <summary>Where the new item row is offered (a change shows the view again).</summary>
+        public NewItemRowPosition NewItemRowPosition { get => _newItemRowPosition; set { if (_newItemRowPosition == value) return; _newItemRowPosition = value; Changed?.Invoke(); } }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public bool ShowButtonMode { get; set; }
         public DefaultBoolean ShowErrorPanel { get; set; }
@@ -185,6 +187,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         protected override ColumnViewOptionsFind FindOptions { get; } = new GridViewOptionsFind();
         public new GridViewOptionsFind OptionsFind => (GridViewOptionsFind)FindOptions;
         public string NewItemRowText { get; set; }
+        /// <summary>An editable view with a NewItemRowPosition shows the new item row (after the data rows here, whichever the position).</summary>
+        internal override bool NewItemRowShown => base.NewItemRowShown || OptionsView.NewItemRowPosition != NewItemRowPosition.None && OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         public DevExpress.XtraGrid.Views.Grid.GridState GridState => GridState.Normal;
         public new GridState State => GridState.Normal;
         public bool IsCustomizationFormVisible => false;

@@ -21,7 +21,10 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum ColumnViewState { Normal, Editing }
     public partial class ColumnViewOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
+        private bool _editable = true;
+        internal Action Changed;
+        /// <summary>Whether cells can be edited (a change shows the view again).</summary>
+        public bool Editable { get => _editable; set { if (_editable == value) return; _editable = value; Changed?.Invoke(); } }
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
@@ -36,7 +39,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused }
     public partial class ColumnViewOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedRow { get; set; } = true; public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceHideSelection { get; set; } = true; }
-    public partial class ColumnViewOptionsView { public bool ShowCaption { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public bool ShowViewCaption { get; set; } public bool AnimationType { get; set; } }
+    public partial class ColumnViewOptionsView { internal Action Changed; public bool ShowCaption { get; set; } public ShowFilterPanelMode ShowFilterPanelMode { get; set; } public bool ShowViewCaption { get; set; } public bool AnimationType { get; set; } }
     public partial class ColumnViewOptionsFind
     {
         public bool AllowFindPanel { get; set; } = true;
