@@ -179,6 +179,7 @@ namespace DevExpress.XtraGrid.Views.Base
         protected override void OnGridControlChanged() { if (GridControl != null && GridControl.MainViewOrNull == null) GridControl.MainView = this; }
         internal void SetDataSource(object ds)
         {
+            Grid?.PostPendingEdit(this);
             // a new data source announces its focused row (FocusedRowChanged) even where the handle stays the same
             if (!ReferenceEquals(ds, _source)) { _source = ds; _newSourceFocus = true; _newRow = null; _adding = false; }
             _rows = ListBinding.ToList(ds);
@@ -207,6 +208,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public override void RefreshData()
         {
             if (UpdateCount > 0) return;
+            Grid?.PostPendingEdit(this);
             var focusedRow = IsDataRowHandle(_focused) ? GetRow(_focused) : _committedRow;
             var prevCount = _handles.Count;
             var list = new List<int>();

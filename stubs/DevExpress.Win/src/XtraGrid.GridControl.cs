@@ -316,6 +316,15 @@ namespace DevExpress.XtraGrid
             return ok;
         }
         internal bool IsInplaceEditing => _inplace != null;
+        private bool _posting;
+        /// <summary>An edit in progress (a typed cell, an in-place editor) goes into its row before the rows are read again.</summary>
+        internal void PostPendingEdit(ColumnView view)
+        {
+            if (view != _mainView || _filling || _posting) return;
+            _posting = true;
+            try { if (Dgv.IsCurrentCellInEditMode) Dgv.EndEdit(); CloseInplaceEditor(true); }
+            finally { _posting = false; }
+        }
         /// <summary>The cell's editor (an editor of the item's kind, holding the value) raises the item's EditValueChanged, as an in-place editor does when the cell is edited.</summary>
         private static void RaiseEditValueChanged(RepositoryItem item, object value)
         {
