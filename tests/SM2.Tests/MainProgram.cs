@@ -95,6 +95,78 @@ namespace SM2.Tests
             method.Invoke(form, new object[] { form, args ?? (method.GetParameters()[1].ParameterType == typeof(EventArgs) ? EventArgs.Empty : null) });
         }
 
+        /// <summary>A click of the left mouse button at a point of the control: the pointer moved there and pressed through the X server (XTest), as the user clicks.</summary>
+        public static void Mouse(Control control, System.Drawing.Point point)
+        {
+            var screen = control.PointToScreen(point);
+            var display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, screen.X, screen.Y, 0);
+            XTestFakeButtonEvent(display, 1, true, 0);
+            XTestFakeButtonEvent(display, 1, false, 0);
+            XCloseDisplay(display);
+            for (var i = 0; i < 15; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
+        [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
+
+        /// <summary>A click on a cell of a grid (row as shown, the new item row the last; column by name or caption); the grid's rows.</summary>
+        public static DataGridView ClickCell(DevExpress.XtraGrid.GridControl grid, int row, string column)
+        {
+            var cells = grid.Controls.OfType<DataGridView>().Single();
+            var cell = cells.GetCellDisplayRectangle(cells.Columns.Cast<DataGridViewColumn>().First(c => c.Name == column || c.HeaderText == column).Index, row, false);
+            Mouse(cells, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            Application.DoEvents();
+            return cells;
+        }
+
+        /// <summary>The row of a cell's list (its editor shown over the cell) chosen as a click in the list chooses it.</summary>
+        public static void Choose(DataGridView cells, Func<object, bool> row)
+        {
+            var editor = cells.Controls.OfType<DevExpress.XtraEditors.PopupBaseAutoSearchEdit>().Single();
+            var rows = editor is DevExpress.XtraEditors.LookUpEditBase lookUp ? lookUp.Properties.GetRows().Cast<object>().ToList() : editor.Properties.Items.Cast<object>().ToList();
+            var index = rows.FindIndex(x => row(x));
+            Assert.True(index >= 0, "no such row in the list of " + rows.Count);
+            editor.SelectedIndex = index;
+            editor.ClosePopup();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs open, which shows a modal dialog of the type, and fills the dialog as it shows (fill confirms it; one still open after 10 s is cancelled).</summary>
+        public static void WhileDialog<TDialog>(Action open, Action<TDialog> fill) where TDialog : Form
+        {
+            TDialog shown = null;
+            string error = null;
+            var filled = Stopwatch.StartNew();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (shown == null && (shown = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal)) != null)
+                    {
+                        timer.Stop();
+                        try { fill(shown); } catch (Exception ex) { error = (ex.InnerException ?? ex).ToString(); }
+                        filled.Restart();
+                        timer.Start();
+                    }
+                    else if (shown != null && shown.Visible && filled.Elapsed > TimeSpan.FromSeconds(10))
+                    {
+                        error = error ?? typeof(TDialog).Name + " stayed open";
+                        shown.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            Assert.True(shown != null, typeof(TDialog).Name + " did not open");
+            Assert.True(error == null, error);
+        }
+
         /// <summary>
         /// Answers every modal window (dialog or message box) that opens meanwhile with one result, noting its type and
         /// caption (a timer of the UI thread looks for them).

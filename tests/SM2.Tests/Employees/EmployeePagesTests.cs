@@ -123,6 +123,127 @@ namespace SM2.Tests.Employees
             }
         }
 
+        [Fact]
+        public void ChildAddedOnTheChildrenPage()
+        {
+            var key = Employee("KI1", "Keller");
+            var employee = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementKinder_Click");
+            var page = (Control)employee.CurrentControl;
+            // the page's bar (made in code) offers New, Edit and Delete
+            var bar = page.Controls.OfType<DevExpress.XtraBars.BarDockControl>().SelectMany(d => d.Controls.OfType<ToolStrip>()).SelectMany(s => s.Items.Cast<ToolStripItem>()).ToList();
+            Assert.Equal(new[] { "Neu", "Bearbeiten", "Löschen" }, bar.Select(i => i.Text));
+            Assert.True(SM2.Tests.Publishing.PublishingData.Reachable(bar[0].Owner, page));
+
+            MainProgram.WhileDialog<SM2.Dialogs.KinderEditDialog>(() => bar[0].PerformClick(), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditVorname").Text = "Mia";
+                Field<RadioGroup>(dialog, "radioGroupGender").SelectedIndex = 1;
+                Field<DateEdit>(dialog, "dateEditGebDatum").DateTime = new DateTime(2016, 7, 3);
+                MainProgram.Click(dialog, "simpleButtonAccept_Click");
+            });
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_mitarbeiterkinder WHERE fk_mitarbeiter = @m AND vorname = N'Mia' AND gebdatum = '2016-07-03'", new SqlParameter("@m", key)));
+            Close(employee);
+        }
+
+        [Fact]
+        public void WageCodePeriodAddedInThePeriodDialog()
+        {
+            var key = Employee("LC1", "Lang");
+            Insert("INSERT INTO sal_lohncodeHist (fk_mitarbeiter, Von, Bemerkung) OUTPUT INSERTED.key_lohncodeHist VALUES (@m, '2024-01-01', N'Eintritt')", new SqlParameter("@m", key));
+            var employee = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementLC_Click");
+
+            // the dialog's navigator: Append adds the next period, EndEdit stores it
+            MainProgram.WhileDialog<SM2.Dialogs.LcHistoryListEditDialog>(() => MainProgram.Click(employee.CurrentControl, "simpleButtonEdit_Click"), dialog =>
+            {
+                var navigator = MainProgram.Find<DevExpress.XtraGrid.GridControl>(dialog, "gridControl1").Controls.OfType<ToolStrip>().Single();
+                navigator.Items.Cast<ToolStripItem>().Single(i => i.Visible && i.ToolTipText == "Append").PerformClick();
+                navigator.Items.Cast<ToolStripItem>().Single(i => i.Visible && i.ToolTipText == "EndEdit").PerformClick();
+                MainProgram.Find<SimpleButton>(dialog, "simpleButtonOk").PerformClick();
+            });
+
+            Assert.Equal(2, Insert("SELECT COUNT(*) FROM sal_lohncodeHist WHERE fk_mitarbeiter = @m", new SqlParameter("@m", key)));
+            Close(employee);
+        }
+
+        [Fact]
+        public void NoteTypedOnTheNotesPageAndSaved()
+        {
+            var key = Employee("NO1", "Notz");
+            var employee = OpenEmployee(key);
+            // the notes page chosen in the window's navigation, the box clicked and the note typed
+            var notizen = MainProgram.Find<DevExpress.XtraBars.Navigation.AccordionControl>(employee, "accordionControl").Controls.Cast<Control>()
+                .SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == "Notizen");
+            MainProgram.Mouse(notizen, new System.Drawing.Point(10, 10));
+            var box = MainProgram.Find<DevExpress.XtraRichEdit.RichEditControl>(employee, "richEditControlNotizen");
+            MainProgram.Mouse(box, new System.Drawing.Point(20, 20));
+            SendKeys.SendWait("Zimmer 12");
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Contains("Zimmer 12", (string)_program.Master.Client.Execute("SELECT Bemerkungen FROM sal_mitarbeiter WHERE key_mitarbeiter = @m", new SqlParameter("@m", key)));
+            Close(employee);
+        }
+
+        [Fact]
+        public void CarryForwardDateTickedOnTheNotesPageAndSaved()
+        {
+            var key = Employee("NO2", "Datum");
+            var employee = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementNotizen_Click");
+            // the date editor's box ticked: the date it shows is the value
+            var picker = MainProgram.Find<DateEdit>(employee, "dateEditVortragenbis").Controls.OfType<DateTimePicker>().Single();
+            MainProgram.Mouse(picker, new System.Drawing.Point(8, picker.Height / 2));
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal(picker.Value.Date, _program.Master.Client.Execute("SELECT vortragenbis FROM sal_lohnblattbemerkungen WHERE typ = @t AND fk_key = @m", new SqlParameter("@t", (int)LohnblattBemerkung.Person), new SqlParameter("@m", key)));
+            Close(employee);
+        }
+
+        [Fact]
+        public void StatisticsSaveRefused_TheEmptySelectorsShowTheirMarks()
+        {
+            var key = Employee("ST1", "Stat");
+            var employee = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementStat_Click");
+            var page = (Control)employee.CurrentControl;
+            Field<TextEdit>(page, "textEditProfiling").Text = "Werkstatt";
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            // the LSE selector left empty shows its mark where the user sees it, its text as tooltip
+            var selector = MainProgram.Find<ComboBoxEdit>(Field<Control>(page, "lohnvereinbarungControl1"), "comboBoxEdit");
+            var mark = selector.Controls.OfType<PictureBox>().SingleOrDefault(m => m.Visible);
+            Assert.True(mark != null && SM2.Tests.Publishing.PublishingData.Reachable(mark, Field<Control>(page, "lohnvereinbarungControl1")), "no mark on " + selector.ErrorText);
+            Close(employee);
+        }
+
+        /// <summary>The employee's window, opened by the search list's edit action.</summary>
+        private MainPersonalForm OpenEmployee(int key)
+        {
+            MainProgram.Click(_program.Window, "accordionControlElementEmployee_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<PersonalSearchForm>().Any());
+            var search = Application.OpenForms.OfType<PersonalSearchForm>().First();
+            var stelle = Insert("SELECT MIN(Key_MaStelle) FROM sal_xxmitarbeiterstelle WHERE fk_mitarbeiter = @m", new SqlParameter("@m", key));
+            search.GetType().GetMethod("DoEdit", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(search, new object[] { new PersBrowserStruct { key_mitarbeiter = key, FK_Stelle_Key = stelle, PersNr = "", Name = "", Vorname = "" } });
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainPersonalForm>().Any(f => f.Visible));
+            return Application.OpenForms.OfType<MainPersonalForm>().Last();
+        }
+
+        /// <summary>The employee's window closed, with the list of warnings its save showed.</summary>
+        private static void Close(MainPersonalForm employee)
+        {
+            foreach (var warnings in Application.OpenForms.OfType<SM2.Dialogs.ValidationErrorForm>().ToList())
+                warnings.Close();
+            employee.Close();
+        }
+
         private int Employee(string persNr, string name)
         {
             var p = new PersStruct { PersNr = persNr, Name = name, Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1) };

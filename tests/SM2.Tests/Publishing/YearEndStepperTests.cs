@@ -40,6 +40,8 @@ namespace SM2.Tests.Publishing
             var dezember = lohnlaufDao.AddSalaryCycle(lohnlaufDao.CreateLL(new DateTime(2025, 12, 31)));
             var stelle = PublishingData.CalculatedMonth(_program.Master.Client, dezember, ("Y101", null)).Single();
             new FibuConfigBasis().GetByLL(dezember);
+            // the monthly wage is one of the wage types the year end offers
+            _program.Master.Client.Execute("UPDATE sal_lohnarten SET Jahresabschluss = 1 WHERE Key_Lohnart = 1000");
 
             // the chooser (modal) is confirmed as it opens: new run, empty
             var timer = new Timer { Interval = 200 };
@@ -66,11 +68,17 @@ namespace SM2.Tests.Publishing
             var vorerfassung = Page<VorerfassungControls>(stepper);
             Assert.NotNull(vorerfassung);
 
-            // a row of the pre-entered data grid, stored as the grid stores an edited row
+            // a row of the pre-entered data entered in the grid's new item row: the position and the wage type from their lists,
+            // the units typed; the next step stores it
+            var grid = MainProgram.Find<DevExpress.XtraGrid.GridControl>(vorerfassung, "gridControlVorerfassung");
+            var newRow = grid.Controls.OfType<DataGridView>().Single().RowCount - 1;
+            var cells = MainProgram.ClickCell(grid, newRow, SM2.Properties.Resources.Common_Mitarbeiter);
+            MainProgram.Choose(cells, x => (int)x.GetType().GetProperty("Key").GetValue(x) == stelle);
+            MainProgram.ClickCell(grid, newRow, SM2.Properties.Resources.Common_Lohnart);
+            MainProgram.Choose(cells, x => (int)x.GetType().GetProperty("Key").GetValue(x) == 1000);
+            MainProgram.ClickCell(grid, newRow, SM2.Properties.Resources.Common_Einheit);
+            SendKeys.SendWait("1");
             var model = (JahresAbschlussModel)typeof(VorerfassungControls).GetField("_model", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(vorerfassung);
-            var row = new VorerfassungStruct { fk_mastelle = stelle, fk_lohnart = 1000, einheit = 1 };
-            model.VorerfassungsModel.Vorerfassung.Add(row);
-            typeof(VorerfassungControls).GetMethod("SaveRow", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(vorerfassung, new object[] { row });
             forward.PerformClick();
             var berechnung = Page<BerechnungControls>(stepper);
             MainProgram.Click(berechnung, "barButtonItemCalculate_ItemClick", null);

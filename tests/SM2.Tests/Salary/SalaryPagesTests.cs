@@ -230,15 +230,17 @@ namespace SM2.Tests.Salary
             var table = Open<VorerfassungTabelleForm>("accordionControlElementPrerecordedData_Click");
             MainProgram.Click(table, "simpleButtonAktualisierung_Click_1");
             MainProgram.Click(table, "barButtonItemNew_ItemClick");
-            var entries = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList");
-            entries.SetFocusedRowCellValue("PersNr", "W2 (W2 W2 Lohntest )");
-            // the wage type chosen in the row's lookup editor: it takes the rate from the wage type's formula (salary 2)
-            var loa = new GridLookUpEdit();
-            loa.Properties.DataSource = Field<DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit>(table, "repositoryItemGridLookUpEditLoa").DataSource;
-            loa.EditValue = ((System.Collections.IEnumerable)loa.Properties.DataSource).Cast<SM2.BIZ.Model.LohnartModel>().Single(x => x.Key_Lohnart == 1100);
-            table.GetType().GetMethod("repositoryItemGridLookUpEditLoa_EditValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(table, new object[] { loa, EventArgs.Empty });
-            entries.SetFocusedRowCellValue("Vorerfassung.einheit", 80.0);
-            Assert.True(entries.UpdateCurrentRow());
+            // the row filled in the grid: the person from the name column's list, the wage type from its list (it takes the rate
+            // from the wage type's formula, salary 2), the hours typed; New leaves the row, which stores it
+            var grid = Field<DevExpress.XtraGrid.GridControl>(table, "gridControlVorList");
+            var row = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList").FocusedRowHandle;
+            var cells = MainProgram.ClickCell(grid, row, "colVorerfassungPersonName");
+            MainProgram.Choose(cells, x => ((string)x).StartsWith("W2 "));
+            MainProgram.ClickCell(grid, row, "colVorerfassungLohnart");
+            MainProgram.Choose(cells, x => ((SM2.BIZ.Model.LohnartModel)x).Key_Lohnart == 1100);
+            MainProgram.ClickCell(grid, row, "colVorerfassungEinheit");
+            SendKeys.SendWait("80");
+            MainProgram.Click(table, "barButtonItemNew_ItemClick");
             Assert.Equal("80:32.5", Scalar("SELECT CONCAT(einheit, ':', ansatz) FROM sal_vorerfassung WHERE fk_mastelle = @s AND fk_lohnart = 1100", new SqlParameter("@s", stunde)));
             table.Close();
 
