@@ -15,7 +15,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Base of all editors: hosts one WinForms control, keeps EditValue and raises the edit events.</summary>
     public abstract partial class BaseEdit : BaseControl
     {
-        private static readonly ToolTip ErrorTip = new ToolTip();
+        // shown also where the form is not the active one (a page of the main window: Mono's ActiveForm is none there)
+        private static readonly ToolTip ErrorTip = new ToolTip { ShowAlways = true };
         private static Image _errorImage;
         private PictureBox _errorMark;
         private RepositoryItem _properties;
