@@ -115,10 +115,13 @@ namespace SM2.Tests
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
 
-        /// <summary>A click on a cell of a grid (row as shown, the new item row the last; column by name or caption); the grid's rows.</summary>
+        /// <summary>A click on a cell of a grid (row as shown, scrolled to; the new item row the last; column by name or caption); the grid's rows.</summary>
         public static DataGridView ClickCell(DevExpress.XtraGrid.GridControl grid, int row, string column)
         {
             var cells = grid.Controls.OfType<DataGridView>().Single();
+            if (!cells.Rows[row].Displayed)
+                cells.FirstDisplayedScrollingRowIndex = row;
+            Application.DoEvents();
             var cell = cells.GetCellDisplayRectangle(cells.Columns.Cast<DataGridViewColumn>().First(c => c.Name == column || c.HeaderText == column).Index, row, false);
             Mouse(cells, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
             Application.DoEvents();
