@@ -98,6 +98,9 @@ namespace SM2.Tests
         /// <summary>A click of the left mouse button at a point of the control: the pointer moved there and pressed through the X server (XTest), as the user clicks.</summary>
         public static void Mouse(Control control, System.Drawing.Point point)
         {
+            // notices left open over the window by earlier pages (forms it owns, not modal) are closed first, as the user closes them
+            foreach (var notice in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.Modal && f.Owner != null && f != control.FindForm()).ToList())
+                notice.Close();
             var screen = control.PointToScreen(point);
             var display = XOpenDisplay(IntPtr.Zero);
             XTestFakeMotionEvent(display, -1, screen.X, screen.Y, 0);
