@@ -110,7 +110,7 @@ namespace SM2.Dialogs
 
         private void simpleButtonLoadClient_KeyDown(object sender, KeyEventArgs e)
         {
-            if (_clientSelectorController.LoadClient())
+            if (e.KeyCode == Keys.Enter && _clientSelectorController.LoadClient())
             {
                 Close();
             }

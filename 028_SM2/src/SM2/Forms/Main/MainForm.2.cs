@@ -999,7 +999,7 @@ namespace SM2.Forms.Main
             // barButtonItemEditLabels
             // 
             resources.ApplyResources(this.barButtonItemEditLabels, "barButtonItemEditLabels");
-            this.barButtonItemEditLabels.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.DropDown;
+            this.barButtonItemEditLabels.ButtonStyle = DevExpress.XtraBars.BarButtonStyle.Check;
             this.barButtonItemEditLabels.Id = 47;
             this.barButtonItemEditLabels.ImageOptions.ImageIndex = ((int)(resources.GetObject("barButtonItemEditLabels.ImageOptions.ImageIndex")));
             this.barButtonItemEditLabels.ImageOptions.ImageKey = resources.GetString("barButtonItemEditLabels.ImageOptions.ImageKey");
