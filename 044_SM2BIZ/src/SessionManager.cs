@@ -77,7 +77,10 @@ namespace SM2.BIZ
             _context.Permissions = permissions;
         }
 
-        /// <summary>Liest den Benutzer nach einer Änderung seines Profils neu aus der Master-DB.</summary>
+        /// <summary>
+        /// Liest den Benutzer nach einer Änderung seines Profils neu aus der Master-DB; der geladene Mandant bleibt (die Option
+        /// "letzten Mandanten verwenden" gilt ab der nächsten Anmeldung).
+        /// </summary>
         public void UpdateUser()
         {
             var user = PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<IUserService>().Get(Id);
@@ -93,8 +96,6 @@ namespace SM2.BIZ
                 _context.UserOptions.UseLastClient = fresh.UserOptions.UseLastClient;
                 _context.UserOptions.CheckUpdates = fresh.UserOptions.CheckUpdates;
             }
-
-            SessionManager.Current?.Changed();
         }
 
         public override string ToString() => Loginname;
@@ -105,11 +106,8 @@ namespace SM2.BIZ
     /// </summary>
     public class SessionManager : IAppSession
     {
-        private readonly Action<SessionManager> _sessionChanged;
-
-        private SessionManager(string appName, Credentials credentials, IUserAuthContext context, Action<SessionManager> sessionChanged)
+        private SessionManager(string appName, Credentials credentials, IUserAuthContext context)
         {
-            _sessionChanged = sessionChanged;
             AppName = appName;
             Credentials = credentials;
             LoggedInUser = context != null ? new LoggedInUser(context) : new LoggedInUser(credentials?.PayrollLogin);
@@ -132,15 +130,13 @@ namespace SM2.BIZ
 
         /// <summary>
         /// Eröffnet die Sitzung für die Anmeldedaten und den Anmelde-Kontext der Master-DB. <paramref name="sessionChanged"/>
-        /// läuft jedesmal, wenn sich die Daten der Sitzung ändern (der Benutzer mit seinen Mandanten neu gelesen wird), damit
-        /// das Hauptfenster seine Mandantenwahl neu aufsetzt.
+        /// (das Laden des Mandanten des Hauptfensters) ruft die Sitzung nicht auf: ein Mandantenwechsel startet das Programm
+        /// neu, ein gespeichertes Benutzerprofil lässt den geladenen Mandanten.
         /// </summary>
         public static void NewSession(string appName, Credentials credentials, IUserAuthContext context = null, Action<SessionManager> sessionChanged = null)
         {
-            Current = new SessionManager(appName, credentials, context, sessionChanged);
+            Current = new SessionManager(appName, credentials, context);
         }
-
-        internal void Changed() => _sessionChanged?.Invoke(this);
 
         /// <summary>Eröffnet die Sitzung des Programms "Payroll" (z.B. für die Importe des Admin-Programms).</summary>
         public static void NewSession(Credentials credentials, IUserAuthContext context)

@@ -778,6 +778,13 @@ internal partial class MainForm : XtraForm
         {
             dialog.ShowDialog(this);
         }
+
+        // A chosen client restarted the program (Restart). Where Application has no ExitInternal (Mono) this program ends
+        // by closing its window once the dialog is gone (closed while the dialog runs, Mono's message loop would go on).
+        if (_restartWithoutAsking && !IsDisposed)
+        {
+            Close();
+        }
     }
 
     /// <summary>
