@@ -40,7 +40,10 @@ namespace SM2.BIZ.Mail
         public bool AuthEnabled { get; set; }
         public bool TlsEncEnabled { get; set; }
         public int? SendTimeout { get; set; }
-        public int? ReceiveTimeout { get; set; }
+
+        /// <summary>The stored receive timeout; without one the timeout of the mail option page (its one field, <see cref="SendTimeout"/>).</summary>
+        public int? ReceiveTimeout { get => _receiveTimeout ?? SendTimeout; set => _receiveTimeout = value; }
+        private int? _receiveTimeout;
         public string GoogleClientId { get; set; }
         public string GoogleClientSecret { get; set; }
         public int? BrowserResponseTimeoutInSeconds { get; set; }
@@ -72,7 +75,7 @@ namespace SM2.BIZ.Mail
             Item(ConfigKeys.MailSmtpAuthKey, AuthEnabled),
             Item(ConfigKeys.MailSmtpStarttlsEnableKey, TlsEncEnabled),
             Item(ConfigKeys.MailSmtpTimeoutSendKey, SendTimeout),
-            Item(ConfigKeys.MailSmtpTimeoutReceiveKey, ReceiveTimeout),
+            Item(ConfigKeys.MailSmtpTimeoutReceiveKey, _receiveTimeout),
             Item(ConfigKeys.MailSmtpGoogleClientIdKey, GoogleClientId),
             Item(ConfigKeys.MailSmtpGoogleClientSecretKey, GoogleClientSecret),
             Item(ConfigKeys.MailSmtpGoogleBrowserTimeoutKey, BrowserResponseTimeoutInSeconds),
