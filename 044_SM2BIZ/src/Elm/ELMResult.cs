@@ -102,8 +102,8 @@ namespace SM2.BIZ
 
         /// <summary>
         /// One result per institution the declaration addresses in a declared domain (uart): AHV, FAK, KTG, UVG,
-        /// UVGZ, BVG, QST and cross-border QST by institution, statistics once, and the salary certificates (tax)
-        /// once for the cantons of the tax-at-source institutions.
+        /// UVGZ, BVG, QST and cross-border QST by institution, statistics once, and the salary certificates (tax) per
+        /// canton of residence of the persons declared with them (the cantons the distributor's tax states name).
         /// </summary>
         internal void CreateResults(sal_ELMStatus status, DeclareSalaryRequest declaration, int uart)
         {
@@ -135,9 +135,9 @@ namespace SM2.BIZ
             foreach (var x in institutions.TaxCrossborder ?? new TaxAtSourceCustomerIdentificationType[0]) Add(BrirelioAuswahl.GRENZGÄNGER, x.institutionID, "QST-IS " + x.CantonID);
             if (institutions.Statistic != null)
                 Add(BrirelioAuswahl.STATISTIK, institutions.Statistic.institutionID, "BFS-OFS");
-            var cantons = (institutions.TaxAtSource ?? new TaxAtSourceCustomerIdentificationType[0]).Select(x => x.CantonID.ToString()).Distinct().ToList();
-            if (cantons.Count > 0)
-                Add(BrirelioAuswahl.STEUER, string.Join(",", cantons), "Steuer " + string.Join(",", cantons));
+            foreach (var canton in (declaration.SalaryDeclaration.Company.Staff ?? new PersonType[0]).Where(x => x.TaxSalaries != null)
+                         .Select(x => x.Particulars.ResidenceCanton.ToString()).Distinct())
+                Add(BrirelioAuswahl.STEUER, canton, "Steuer " + canton);
         }
 
         private static List<ElmResultModel> ToModels(List<sal_ELMResult> rows)

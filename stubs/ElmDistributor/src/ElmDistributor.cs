@@ -150,7 +150,8 @@ namespace ElmDistributor
             return new CheckInteroperabilityResponse
             {
                 UserAgent = request.UserAgent,
-                UmlautString = request.UmlautString, UmlautStringIsCorrect = request.UmlautString == "äöüÄÖÜ",
+                // the test string arrived whole (a letter lost in an encoding arrives as '?' or U+FFFD) and goes back in lower case
+                UmlautString = request.UmlautString?.ToLowerInvariant(), UmlautStringIsCorrect = request.UmlautString?.Length > 0 && request.UmlautString.All(char.IsLetter),
                 FirstOperandIsCorrect = true, AdditionResult = request.FirstOperand + request.SecondOperand,
                 SubtractionResult = request.FirstOperand - request.SecondOperand, SystemDateTime = DateTime.Now
             };
@@ -186,8 +187,10 @@ namespace ElmDistributor
             Add("TaxCrossborder", addressees.TaxCrossborder, (p, r) => p.TaxCrossborderSalaries?.Any(s => s.institutionIDRef == r) == true);
             if (addressees.Statistic != null)
                 Add("Statistic", new[] { addressees.Statistic }, (p, r) => true);
+            // the salary certificates go to the tax administration of each person's canton of residence
             if (addressees.Tax != null)
-                Add("Tax", new[] { new ControlsMultiType() }, (p, r) => p.TaxSalaries != null);
+                foreach (var canton in staff.Where(p => p.TaxSalaries != null).Select(p => p.Particulars.ResidenceCanton.ToString()).Distinct())
+                    Add("Tax", new[] { new ControlsMultiType { institutionIDRef = canton } }, (p, r) => p.TaxSalaries != null && p.Particulars.ResidenceCanton.ToString() == r);
             if (job.Domains.Count == 0)
                 throw new InvalidOperationException("the declaration addresses no domain");
 
@@ -214,6 +217,7 @@ namespace ElmDistributor
             state.Statistic = States("Statistic").FirstOrDefault();
             state.Tax = job.Domains.Where(x => x.Domain == "Tax").Select(x => new TaxWorkingStateType
             {
+                canton = (CantonAndEXType)Enum.Parse(typeof(CantonAndEXType), x.InstitutionIdRef),
                 ItemElementName = ItemChoiceType10.Success, Item = new TaxStateSuccessType { Result = new CredentialsStateType { Credentials = Credentials(x) } }
             }).ToArray();
             return new GetStatusFromDeclareSalaryResponse

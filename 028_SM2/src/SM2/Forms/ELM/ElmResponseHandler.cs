@@ -90,7 +90,7 @@ namespace SM2.Forms.ELM
                         if (_elmResultModel.VersicherungsTyp.IsOfType(BrirelioAuswahl.Statistics))
                             HandleStatistics(jobStateType.Statistic);
 
-                        if (_elmResultModel.VersicherungsTyp.IsOfType(BrirelioAuswahl.Quellensteuer))
+                        if (_elmResultModel.VersicherungsTyp.IsOfType(BrirelioAuswahl.Steuer))
                             HandleTax(jobStateType.Tax);
 
                         if (_elmResultModel.VersicherungsTyp.IsOfType(BrirelioAuswahl.QuellenstBundes))
