@@ -2162,6 +2162,30 @@ INSERT INTO [dbo].[sal_lohnarten] ([Key_Lohnart], [FK_Firma], [Standard], [Loa_N
     (5200, 1, 1, N'5200', N'ALV', N'AC', N'AD', N'UI', 2, N'F_ALV()', N'-ALVABZUG()/100', 6500, 0, 0, 1, 2, 0, 0, 0, 0, 0, 1, 100, 1, 2, 2, 2),
     (6500, 1, 1, N'6500', N'Nettolohn', N'Salaire net', N'Salario netto', N'Net salary', 2, N'', N'', NULL, 0, 0, 0, NULL, 1, 0, 0, 0, 0, 1, 1, 1, 2, 2, 2);
 GO
+-- The salary runs a new client starts with (the admin program's new-client dialog moves them into the year chosen there,
+-- 024 updateAbrechungsdatum.sql): the salary-run year with its monthly runs, named as a new run is named
+-- (Lohnlauf.CreateLL), dated the month's last day; the first run is the current one.
+SET IDENTITY_INSERT [dbo].[sal_firmaLohnlaufjahr] ON;
+INSERT INTO [dbo].[sal_firmaLohnlaufjahr] ([key_jahr], [fk_firma], [jahr], [kuerzel], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    VALUES (1, 1, N'2026', N'2026', N'2026', N'2026', N'2026', N'2026');
+SET IDENTITY_INSERT [dbo].[sal_firmaLohnlaufjahr] OFF;
+SET IDENTITY_INSERT [dbo].[sal_firmaLohnlaeufe] ON;
+INSERT INTO [dbo].[sal_firmaLohnlaeufe] ([key_Lohnlauf], [betrifftdatum], [abrechnungsdatum], [unterschriftsdatum], [valutadatum], [fibudatum],
+    [aktiv], [visible], [fk_jahr], [lohnlauftyp], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3], [kuerzel0], [kuerzel1], [kuerzel2]) VALUES
+    (1, '2026-01-31', '2026-01-31', '2026-01-31', '2026-01-31', '2026-01-31', 1, 1, 1, 0, N'Januar 2026', N'janvier 2026', N'gennaio 2026', N'January 2026', N'01.2026', N'01.2026', N'01.2026'),
+    (2, '2026-02-28', '2026-02-28', '2026-02-28', '2026-02-28', '2026-02-28', 0, 1, 1, 0, N'Februar 2026', N'février 2026', N'febbraio 2026', N'February 2026', N'02.2026', N'02.2026', N'02.2026'),
+    (3, '2026-03-31', '2026-03-31', '2026-03-31', '2026-03-31', '2026-03-31', 0, 1, 1, 0, N'März 2026', N'mars 2026', N'marzo 2026', N'March 2026', N'03.2026', N'03.2026', N'03.2026'),
+    (4, '2026-04-30', '2026-04-30', '2026-04-30', '2026-04-30', '2026-04-30', 0, 1, 1, 0, N'April 2026', N'avril 2026', N'aprile 2026', N'April 2026', N'04.2026', N'04.2026', N'04.2026'),
+    (5, '2026-05-31', '2026-05-31', '2026-05-31', '2026-05-31', '2026-05-31', 0, 1, 1, 0, N'Mai 2026', N'mai 2026', N'maggio 2026', N'May 2026', N'05.2026', N'05.2026', N'05.2026'),
+    (6, '2026-06-30', '2026-06-30', '2026-06-30', '2026-06-30', '2026-06-30', 0, 1, 1, 0, N'Juni 2026', N'juin 2026', N'giugno 2026', N'June 2026', N'06.2026', N'06.2026', N'06.2026'),
+    (7, '2026-07-31', '2026-07-31', '2026-07-31', '2026-07-31', '2026-07-31', 0, 1, 1, 0, N'Juli 2026', N'juillet 2026', N'luglio 2026', N'July 2026', N'07.2026', N'07.2026', N'07.2026'),
+    (8, '2026-08-31', '2026-08-31', '2026-08-31', '2026-08-31', '2026-08-31', 0, 1, 1, 0, N'August 2026', N'août 2026', N'agosto 2026', N'August 2026', N'08.2026', N'08.2026', N'08.2026'),
+    (9, '2026-09-30', '2026-09-30', '2026-09-30', '2026-09-30', '2026-09-30', 0, 1, 1, 0, N'September 2026', N'septembre 2026', N'settembre 2026', N'September 2026', N'09.2026', N'09.2026', N'09.2026'),
+    (10, '2026-10-31', '2026-10-31', '2026-10-31', '2026-10-31', '2026-10-31', 0, 1, 1, 0, N'Oktober 2026', N'octobre 2026', N'ottobre 2026', N'October 2026', N'10.2026', N'10.2026', N'10.2026'),
+    (11, '2026-11-30', '2026-11-30', '2026-11-30', '2026-11-30', '2026-11-30', 0, 1, 1, 0, N'November 2026', N'novembre 2026', N'novembre 2026', N'November 2026', N'11.2026', N'11.2026', N'11.2026'),
+    (12, '2026-12-31', '2026-12-31', '2026-12-31', '2026-12-31', '2026-12-31', 0, 1, 1, 0, N'Dezember 2026', N'décembre 2026', N'dicembre 2026', N'December 2026', N'12.2026', N'12.2026', N'12.2026');
+SET IDENTITY_INSERT [dbo].[sal_firmaLohnlaeufe] OFF;
+GO
 
 -- ==== end of wage ====
 
