@@ -120,8 +120,21 @@ namespace PayrollAdminUI.Tests
             Assert.Equal(1, AdminFixture.Execute(AdminFixture.Sa(), "SELECT COUNT(*) FROM sys.databases WHERE name = @n", new System.Data.SqlClient.SqlParameter("@n", catalog)));
         }
 
-        /// <summary>A new client (default "Muster AG") from the empty template, made through the new-client form; returns its catalog.</summary>
-        private static string NewClient(string name = "Muster AG")
+        [Fact]
+        public void NewClientForAChosenYear_StartsInItsJanuary()
+        {
+            var catalog = NewClient("Jahr AG", 2028);
+            object Value(string sql) => AdminFixture.Execute(AdminFixture.Sa(catalog), sql);
+            // the template's salary runs moved into 2028: the twelve month ends (February the 29th), January the current one
+            Assert.Equal(12, Value("SELECT COUNT(*) FROM sal_firmaLohnlaeufe WHERE YEAR(abrechnungsdatum) = 2028 AND abrechnungsdatum = EOMONTH(abrechnungsdatum)"));
+            Assert.Equal(new DateTime(2028, 1, 31), Value("SELECT abrechnungsdatum FROM sal_firmaLohnlaeufe WHERE aktiv = 1"));
+            Assert.Equal("Februar 2028", Value("SELECT Bezeichnung0 FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = '2028-02-29'"));
+            Assert.Equal("2028", Value("SELECT jahr FROM sal_firmaLohnlaufjahr"));
+        }
+
+        /// <summary>A new client (default "Muster AG") from the empty template, made through the new-client form (for the
+        /// year given, else the form's default year); returns its catalog.</summary>
+        private static string NewClient(string name = "Muster AG", int? year = null)
         {
             var servers = Bootstrapper.GetInstance<IDbServerService>();
             if (servers.Get(AdminFixture.Server) == null)
@@ -139,6 +152,8 @@ namespace PayrollAdminUI.Tests
                 serverSelector.Selected = servers.Get(AdminFixture.Server);
                 Find<TextEdit>(form, "textEditMandantName").Text = name;
                 Find<TextEdit>(form, "textEditDBName").Text = catalog;
+                if (year != null)
+                    Find<SpinEdit>(form, "spinEditJahr").Value = year.Value;
                 Find<GridLookUpEdit>(form, "gridLookUpEditVorlage").EditValue =
                     new Common.DatabaseTemplateProvider().GetTemplates(serverSelector.Selected.Id).First(t => t.Template == Common.Template.EmptyDatabase);
                 Assert.NotNull(Find<CompanySelector>(form, "companySelector1").Selected);
@@ -167,6 +182,12 @@ namespace PayrollAdminUI.Tests
                 if (names.Contains(rows[i].Person.Name)) view.SelectRow(view.GetRowHandle(i));
             WhenShown<EmployeeImportDialog>(dialog => AdminFixture.Click(dialog, "simpleButtonOK_Click"));
             ((DevExpress.XtraBars.BarButtonItem)importer.GetType().GetField("barButtonItemImport", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(importer)).PerformClick();
+            // the client deactivated afterwards: its employees, active in its current salary run, would exceed the missing
+            // licence, which the welcome page of each later start of the shell reports in a message waiting for OK
+            var clients = Bootstrapper.GetInstance<IClientService>();
+            var client = clients.ByCatalogName(catalog);
+            client.Deactivated = true;
+            clients.Save(client);
             return rows;
         }
 

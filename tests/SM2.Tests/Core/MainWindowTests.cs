@@ -86,6 +86,143 @@ namespace SM2.Tests.Core
             Assert.Equal(_program.Master.Client.Catalog, SessionManager.Current.Credentials.Client.Catalog);
         }
 
+        /// <summary>
+        /// Runs a handler that opens a modal window; <paramref name="fill"/> works each window of type <typeparamref name="T"/>
+        /// once shown (as the user does), any other modal window is answered No and its caption noted.
+        /// </summary>
+        private static List<string> WithDialog<T>(Action open, Action<T> fill) where T : Form
+        {
+            var others = new List<string>();
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (var timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal && known.Add(f)).ToList())
+                    {
+                        if (dialog is T own)
+                            fill(own);
+                        else
+                        {
+                            others.Add(dialog.Text);
+                            dialog.DialogResult = DialogResult.No;
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+                MainProgram.Pump(() => !Application.OpenForms.OfType<T>().Any());
+                MainProgram.Pump(() => false == Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.Modal && !known.Contains(f)));
+            }
+            return others;
+        }
+
+        [Fact]
+        public void ClientChange_EndsTheRunningProgram()
+        {
+            var window = _program.Window;
+            // a second main window of the user, started as Program.Main starts it (its start stops at the licence check)
+            var login = MainProgram.LogIn(SM2.BIZ.Tests.Core.MasterDatabase.Login, SM2.BIZ.Tests.Core.MasterDatabase.Password);
+            login.Close();
+            var second = new SM2.Forms.Main.MainForm(new SM2.ClientCtx(login.Credentials, login.AuthContext, new Dictionary<string, object>(), null));
+            using (var dialogs = new MainProgram.Dialogs(DialogResult.No))
+            {
+                second.Show();
+                MainProgram.Pump(() => dialogs.Seen.Count >= 2);
+            }
+            try
+            {
+                // Client > Change client: the client chosen and loaded with Enter on the load button. The program starts
+                // again with the client (under the test runner that is the runner, which refuses the program's arguments)
+                // and this one ends: its window closes without asking.
+                var asked = WithDialog<SM2.Dialogs.ClientChangeDialog>(() => MainProgram.Click(second, "barButtonItemClientChange_ItemClick"), dialog =>
+                {
+                    var clients = MainProgram.Find<DevExpress.XtraEditors.LookUpEdit>(dialog, "searchLookUpEditMandant");
+                    clients.EditValue = ((System.Collections.IEnumerable)clients.Properties.DataSource).Cast<object>().Single();
+                    MainProgram.Click(dialog, "simpleButtonLoadClient_KeyDown", new KeyEventArgs(Keys.Enter));
+                });
+                Assert.Empty(asked);
+                Assert.True(second.IsDisposed);
+                Assert.False(window.IsDisposed);
+            }
+            finally
+            {
+                if (!second.IsDisposed)
+                    using (new MainProgram.Dialogs(DialogResult.Yes))
+                        second.Close();
+                // the session of the main window again (the second one logged off)
+                MainProgram.LogIn(SM2.BIZ.Tests.Core.MasterDatabase.Login, SM2.BIZ.Tests.Core.MasterDatabase.Password).Close();
+                SessionManager.NewSession("Payroll", window.AppContext.Credentials, window.AppContext.Context);
+            }
+        }
+
+        [Fact]
+        public void UserProfileSaved_KeepsTheLoadedClient()
+        {
+            var window = _program.Window;
+            var title = window.Text;
+            var pages = window.MdiChildren.Length;
+            var users = PayrollAdminBIZ.IOC.Bootstrapper.GetInstance<PayrollAdminBIZ.API.Service.IUserService>();
+            try
+            {
+                var asked = WithDialog<PayrollAdminUI.Forms.User.UserProfileForm>(() => MainProgram.Click(window, "barButtonItemUserDetails_ItemClick"), profile =>
+                {
+                    MainProgram.Find<DevExpress.XtraEditors.TextEdit>(profile, "textEditLastname").Text = "Muster-Meier";
+                    MainProgram.Click(profile, "simpleButtonOk_Click");
+                });
+                // the profile is saved and read again; the client is not loaded again (no licence check, title and pages kept)
+                Assert.Empty(asked);
+                Assert.Equal("Muster-Meier", SessionManager.Current.LoggedInUser.User.Lastname);
+                Assert.Equal(title, window.Text);
+                Assert.Equal(pages, window.MdiChildren.Length);
+            }
+            finally
+            {
+                var user = users.Search(SM2.BIZ.Tests.Core.MasterDatabase.Login);
+                user.Lastname = "Muster";
+                users.Save(user);
+            }
+        }
+
+        [Fact]
+        public void SmtpTestOnTheMailOptionsPage_ReportsTheServersAnswer()
+        {
+            var window = _program.Window;
+            foreach (var page in window.MdiChildren.ToList())
+                page.Close();
+            MainProgram.Click(window, "barButtonItemExtrasOptions_ItemClick");
+            var options = window.MdiChildren.OfType<SM2.Forms.Optionen.MainOptionForm>().Single();
+            try
+            {
+                MainProgram.Click(options, "accordionControlElementEmailServer_Click");
+                Application.DoEvents();
+                var mail = All(options).OfType<SM2.Forms.Optionen.OptionenEmailServerForm>().Single();
+                MainProgram.Find<DevExpress.XtraEditors.CheckEdit>(mail, "checkEditSMTPAktivieren").Checked = true;
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(mail, "textEditSender").Text = "Lohnbuero";
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(mail, "textEditEmail").Text = "lohn@example.org";
+                MainProgram.Find<DevExpress.XtraEditors.TextEdit>(mail, "textEditServer").Text = "127.0.0.1";
+                MainProgram.Find<DevExpress.XtraEditors.SpinEdit>(mail, "spinEditPort").Value = int.Parse(Environment.GetEnvironmentVariable("PAYROLL_SMTP_PORT") ?? "2525");
+                MainProgram.Find<DevExpress.XtraEditors.SpinEdit>(mail, "spinEditTimeout").Value = 10000;
+                var test = MainProgram.Find<DevExpress.XtraEditors.SimpleButton>(mail, "buttonSMTPTest");
+                Assert.True(test.Enabled);
+                var text = test.Text;
+                using (var dialogs = new MainProgram.Dialogs(DialogResult.OK))
+                {
+                    test.PerformClick();
+                    // the button reads "Cancel" while the test runs
+                    MainProgram.Pump(() => test.Text == text || dialogs.Seen.Count > 0);
+                    Assert.Empty(dialogs.Seen.Select(x => x.Caption));
+                }
+                Assert.NotNull(test.ImageOptions.SvgImage);
+            }
+            finally
+            {
+                using (new MainProgram.Dialogs(DialogResult.No))
+                    options.Close();
+                Application.DoEvents();
+            }
+        }
+
         private static IEnumerable<Control> All(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 

@@ -116,17 +116,19 @@ namespace SM2.Tests.Elm
                 MainProgram.Click(elm, "accordionControlElementJahresmeldung_Click");
                 var wizard = (Control)elm.CurrentControl;
                 var param = wizard.Controls.Find("panelControlContent", true).Single().Controls.OfType<SM2.Forms.ELM.YearlyPages.ParamInputPage>().Single();
+                // the year chosen and the domains ticked; the months of the year (their fields hidden by the default options) as the page has them
                 Field<CommonsUI.UserControls.XtraUserControlJahrSelektion>(param, "xtraUserControlJahrSelektion1").SetJahr(2026);
-                Field<SpinEdit>(param, "spinEditVonMonat").Value = 1;
-                Field<SpinEdit>(param, "spinEditBisMonat").Value = 1;
                 Field<CheckEdit>(param, "checkEditAHV").Checked = Field<CheckEdit>(param, "checkEditUVG").Checked = Field<CheckEdit>(param, "checkEditKTG").Checked = true;
+                Field<CheckEdit>(param, "checkEditSteuer").Checked = true;
                 var send = wizard.Controls.Find("panelControlContent", true).Single();
                 // the page's own build looks for the schemas beside the runner (see below); its messages are answered
                 using (new MainProgram.Dialogs(DialogResult.OK))
                     Press(Field<SimpleButton>(param, "simpleButtonNext"));
                 var sendPage = send.Controls.OfType<SM2.Forms.ELM.YearlyPages.SendDataPage>().Single();
-                var uart = (int)(Commons.BrirelioAuswahl.AHV | Commons.BrirelioAuswahl.UVG | Commons.BrirelioAuswahl.KTG);
+                var uart = (int)(Commons.BrirelioAuswahl.AHV | Commons.BrirelioAuswahl.UVG | Commons.BrirelioAuswahl.KTG | Commons.BrirelioAuswahl.STEUER);
                 Assert.Equal((uint)uart, sendPage.Model.BrirelioXmlInputParams.Uart);
+                Assert.Equal(new[] { new DateTime(2026, 1, 1), new DateTime(2026, 12, 31) },
+                    new[] { sendPage.Model.BrirelioXmlInputParams.Date.Start, sendPage.Model.BrirelioXmlInputParams.Date.End });
                 // The page builds the declaration with the schemas beside the running program (Application.ExecutablePath):
                 // under the test runner that is the runner's folder, so the test builds it with the page's parameters
                 // and the schemas of the test's folder.
@@ -145,6 +147,8 @@ namespace SM2.Tests.Elm
                 // the accident and daily-sickness insurers' results too (their handlers keep the status)
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.UVG);
                 FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.KTG);
+                // the salary certificates' result of the tax administration of the employees' canton of residence
+                Assert.StartsWith("Steuer ", FetchResponse(elm, uart, (int)Commons.BrirelioAuswahl.STEUER).Name);
                 // the sent declaration's reports (the send page's "ELM Auswertungen"), each shown as a PDF
                 var reports = Reports(sendPage);
                 Assert.Contains("E1 Test, AHV-Nr.: 756.1234.5678.97", reports["AHV Lohnbescheinigung"]);
@@ -159,6 +163,37 @@ namespace SM2.Tests.Elm
                 Assert.Equal((uint)Commons.BrirelioAuswahl.AHV, sendPage.Model.BrirelioXmlInputParams.Uart);
                 Assert.Equal(new ELMStatus().Data(true).Concat(new ELMStatus().Data(false)).Where(x => x.VersicherungsTyp == uart).OrderBy(x => x.Id).Last().DeclarationsId,
                     sendPage.Model.BrirelioXmlInputParams.ErsatzMeldung);
+            }
+        }
+
+        [Fact]
+        public void ElmOptionsPage_ChecksTheConnectionWithTheDistributor()
+        {
+            var window = _program.Window;
+            foreach (var page in window.MdiChildren.ToList())
+                page.Close();
+            using (Distributor())
+            {
+                MainProgram.Click(window, "barButtonItemExtrasOptions_ItemClick");
+                var options = window.MdiChildren.OfType<SM2.Forms.Optionen.MainOptionForm>().Single();
+                try
+                {
+                    MainProgram.Click(options, "accordionControlElementELM_Click");
+                    var page = (Control)options.CurrentControl;
+                    var messages = Field<MemoEdit>(page, "memoEditMeldung");
+                    var done = SM2.Properties.Resources.CheckInteroperabilityErfolgreichDurchgeführt.Replace("{0}", "").Trim();
+                    var refused = new[] { SM2.Properties.Resources.UmlautStringIsNotCorrect, SM2.Properties.Resources.ReceivedUmlautStringIsNotCorrect };
+                    MainProgram.Click(page, "simpleButtonCheckConnection_Click");
+                    // the ping, then the interoperability check: the umlaut text sent, the distributor's check of it and its lower case back
+                    MainProgram.Pump(() => messages.Text.Contains(done) || refused.Any(messages.Text.Contains));
+                    Assert.True(messages.Text.Contains(done) && !refused.Any(messages.Text.Contains), messages.Text);
+                }
+                finally
+                {
+                    using (new MainProgram.Dialogs(DialogResult.No))
+                        options.Close();
+                    Application.DoEvents();
+                }
             }
         }
 
