@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -17,7 +16,7 @@ namespace SM2.Tests
 {
     /// <summary>
     /// The main program's first run on a machine where the admin program made the master database, a user with one client
-    /// (with its first salary run) and the server list (<see cref="MasterDatabase"/>). <see cref="Window"/> is the main window of that user, started as
+    /// (with the salary runs of 2026 of the client template, January the current one) and the server list (<see cref="MasterDatabase"/>). <see cref="Window"/> is the main window of that user, started as
     /// Program.Main starts it; it loads the only client and checks its licence, which refuses (no licence for the client's
     /// company): the licence message is answered and closing is declined; the start does not go on past the check (no test
     /// runs what the start does after it).
@@ -27,14 +26,6 @@ namespace SM2.Tests
         private MainForm _window;
 
         public MasterDatabase Master { get; } = new MasterDatabase();
-
-        public MainProgram()
-        {
-            // The client's salary plan: its first run (January) is the current one.
-            var lohnlauf = new Lohnlauf();
-            var januar = lohnlauf.AddSalaryCycle(lohnlauf.CreateLL(new DateTime(2026, 1, 31)));
-            Master.Client.Execute("UPDATE sal_firmaLohnlaeufe SET aktiv = 1 WHERE key_Lohnlauf = @l", new SqlParameter("@l", januar));
-        }
 
         /// <summary>The captions of the message boxes the start of <see cref="Window"/> showed, in order.</summary>
         public List<string> StartMessages { get; } = new List<string>();

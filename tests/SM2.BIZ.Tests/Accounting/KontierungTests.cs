@@ -310,8 +310,10 @@ namespace SM2.BIZ.Tests.Accounting
         public void EinNeuerLohnlaufUebernimmtKontenplanKostenstellenUndLohnartKontierungDesVorigen()
         {
             var config = KontierbarerMonat(out var verkauf, out _);
+            // a further run the day after this test's run (before the client's planned run of the next month)
+            var monat = Convert.ToDateTime(_db.Execute("SELECT abrechnungsdatum FROM sal_firmaLohnlaeufe WHERE key_Lohnlauf = @l", new SqlParameter("@l", _ll))).AddDays(1);
             var februar = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, fibudatum, aktiv, Bezeichnung0) " +
-                                                     "OUTPUT INSERTED.key_Lohnlauf VALUES ('2026-12-31', '2026-12-31', 0, 'Dezember')"));
+                                                     "OUTPUT INSERTED.key_Lohnlauf VALUES (@d, @d, 0, 'Nachzahlung')", new SqlParameter("@d", monat)));
 
             var neu = new FibuConfigBasis().GetData(-1).Single(x => x.LohnlaufId == februar);
 

@@ -34,8 +34,8 @@ namespace SM2.BIZ.Tests.Reports
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, TypJahresAuswertung) VALUES " +
                        "(1000, 1, N'1000', N'Monatslohn', N'Salaire mensuel', 0, 0, NULL), (5000, 1, N'5000', N'Bruttolohn', N'Salaire brut', 0, 0, 3), " +
                        "(5100, 1, N'5100', N'AHV-Beitrag', N'Cotisation AVS', 0, 0, 1), (6500, 1, N'6500', N'Nettolohn', N'Salaire net', 0, 0, NULL)");
-            db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-01-01', '2026-01-25', '2026-01-25', 1, 0, N'Januar', N'01', @jahr)", Year(db));
+            // the client's salary runs of 2026 (1 = January, the current one, 2 = February, 3 = March), paid on the 25th
+            RunDated(db, 1, "2026-01-25");
             Salary(Meier, 1, 1000, 6000); Salary(Meier, 1, 5000, 6000); Salary(Meier, 1, 5100, -318); Salary(Meier, 1, 6500, 5682);
             Salary(Huber, 2, 1000, 5000); Salary(Huber, 2, 5000, 5000); Salary(Huber, 2, 5100, -265); Salary(Huber, 2, 6500, 4735);
             // January's pre-entered data: 10 hours of overtime for Huber
@@ -44,8 +44,7 @@ namespace SM2.BIZ.Tests.Reports
             // the calculation of January reported one error for Huber
             db.Execute("INSERT INTO sal_lohnlauferrors (fk_lohnlauf, fk_pers, fk_persstelle, ErrorTyp, Details, Datum) VALUES (1, 2, 2, 10, N'Nettolohn weicht um 0.05 ab', '2026-01-25')");
             // February: Meier's monthly salary raised by 200
-            db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-02-01', '2026-02-25', '2026-02-25', 0, 0, N'Februar', N'02', @jahr)", Year(db));
+            RunDated(db, 2, "2026-02-25");
             db.Execute("INSERT INTO sal_jahr (FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Einheit, Ansatz, Betrag, datum, FK_LohnLauf, Fixiert) VALUES (1, 1, 1, 1000, 1, 6200, 6200, '2026-02-25', 2, N'0')");
             // the account assignment of Meier's January salary: salary expense (cost centre Verwaltung) to the bank
             db.Execute("INSERT INTO sal_fibukonto (key_konto, fk_lohnlauf, fk_firma, fibukontonr, bezeichnung0) VALUES (1, 1, 1, N'5000', N'Lohnaufwand'), (2, 1, 1, N'1020', N'Bank')");
@@ -80,8 +79,7 @@ namespace SM2.BIZ.Tests.Reports
         // creditor) and the child allowance paid through her family compensation fund in Zurich; Huber taxed at source in Bern (tax code A0N, 8 % of 5000).
         private static void InsertMarch(ClientDatabase db)
         {
-            db.Execute("INSERT INTO sal_firmaLohnlaeufe (betrifftdatum, abrechnungsdatum, valutadatum, aktiv, lohnlauftyp, Bezeichnung0, kuerzel0, fk_jahr) VALUES " +
-                       "('2026-03-01', '2026-03-25', '2026-03-25', 0, 0, N'März', N'03', @jahr)", Year(db));
+            RunDated(db, 3, "2026-03-25");
             db.Execute("INSERT INTO sal_lohnarten (Key_Lohnart, FK_Firma, Loa_Nr, bezeichnung0, bezeichnung1, b_unsichtbar, b_hilfslohnart, b_abzug, TypJahresAuswertung) VALUES " +
                        "(3000, 1, N'3000', N'Kinderzulage', N'Allocation pour enfant', 0, 0, 0, 67), (5200, 1, N'5200', N'BVG-Beitrag', N'Cotisation LPP', 0, 0, 1, 9), " +
                        "(5400, 1, N'5400', N'Krankenkasse', N'Caisse maladie', 0, 0, 1, 94), " +
@@ -104,18 +102,9 @@ namespace SM2.BIZ.Tests.Reports
                     new SqlParameter("@p", employee), new SqlParameter("@s", position), new SqlParameter("@l", salaryType), new SqlParameter("@b", amount));
         }
 
-        /// <summary>The client's salary-run year 2026 (sal_firmaLohnlaufjahr, made on first use) as the runs' fk_jahr parameter.</summary>
-        private static SqlParameter Year(ClientDatabase db)
-        {
-            var key = db.Execute("SELECT key_jahr FROM sal_firmaLohnlaufjahr WHERE fk_firma = 1 AND jahr = N'2026'");
-            if (key == null || key is System.DBNull)
-            {
-                db.Execute("INSERT INTO sal_firmaLohnlaufjahr (fk_firma, jahr, kuerzel, Bezeichnung0) VALUES (1, N'2026', N'2026', N'2026')");
-                key = db.Execute("SELECT key_jahr FROM sal_firmaLohnlaufjahr WHERE fk_firma = 1 AND jahr = N'2026'");
-            }
-
-            return new SqlParameter("@jahr", System.Convert.ToInt32(key));
-        }
+        /// <summary>Dates the client's salary run <paramref name="key"/> (a month of its year 2026) on <paramref name="date"/>.</summary>
+        private static void RunDated(ClientDatabase db, int key, string date) =>
+            db.Execute("UPDATE sal_firmaLohnlaeufe SET abrechnungsdatum = @d, valutadatum = @d WHERE key_Lohnlauf = @k", new SqlParameter("@d", date), new SqlParameter("@k", key));
 
         /// <summary>The program's connection provider with this client as its client database.</summary>
         internal static ConnectionProvider Connections(ClientDatabase db)

@@ -252,13 +252,15 @@ namespace SM2.BIZ.Tests.Salary
         [Fact]
         public void SalaryRun_Planned_AndTheFirstBecomesActive()
         {
+            // the client's runs of 2026 (January current); the next one is planned after them, in a new salary year
             var ll = Run(new DateTime(2026, 1, 31));
-            Assert.Equal(new DateTime(2026, 2, 28), _lohnlauf.GetNextLLDate());
+            var dezember = Run(new DateTime(2026, 12, 31));
+            Assert.Equal(new DateTime(2027, 1, 31), _lohnlauf.GetNextLLDate());
             var next = _lohnlauf.AddSalaryCycle(_lohnlauf.CreateLL(_lohnlauf.GetNextLLDate()));
 
             Assert.Equal(ll, Lohnlauf.AktuellerKey);
-            Assert.Equal(next, _lohnlauf.NextLL(ll));
-            Assert.Equal("2026", Lohnlauf.Data(next).fk_JahrDate);
+            Assert.Equal(next, _lohnlauf.NextLL(dezember));
+            Assert.Equal("2027", Lohnlauf.Data(next).fk_JahrDate);
             _lohnlauf.AktiviereLL(next);
             Assert.Equal(next, Lohnlauf.AktuellerKey);
             _lohnlauf.AktiviereLL(ll);

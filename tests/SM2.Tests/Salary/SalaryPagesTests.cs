@@ -49,6 +49,9 @@ namespace SM2.Tests.Salary
 
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = @d", new SqlParameter("@d", next))));
             planning.Close();
+            // the client's planned year again for the other tests (the accounting page lists the newest twelve runs)
+            Scalar("DELETE FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = @d", new SqlParameter("@d", next));
+            DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
         }
 
         [Fact]
