@@ -109,14 +109,18 @@ namespace SM2.Tests
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
 
-        /// <summary>A click on a cell of a grid (row as shown, scrolled to; the new item row the last; column by name or caption); the grid's rows.</summary>
+        /// <summary>A click on a cell of a grid (row and column as shown, scrolled to; the new item row the last; column by name or caption); the grid's rows.</summary>
         public static DataGridView ClickCell(DevExpress.XtraGrid.GridControl grid, int row, string column)
         {
             var cells = grid.Controls.OfType<DataGridView>().Single();
             if (!cells.Rows[row].Displayed)
                 cells.FirstDisplayedScrollingRowIndex = row;
+            var index = cells.Columns.Cast<DataGridViewColumn>().First(c => c.Name == column || c.HeaderText == column).Index;
+            // a column beyond the view's right edge scrolled into view (Mono's grid scrolls to its current cell)
+            if (cells.GetColumnDisplayRectangle(index, false).Right > cells.ClientSize.Width)
+                cells.CurrentCell = cells[index, row];
             Application.DoEvents();
-            var cell = cells.GetCellDisplayRectangle(cells.Columns.Cast<DataGridViewColumn>().First(c => c.Name == column || c.HeaderText == column).Index, row, false);
+            var cell = cells.GetCellDisplayRectangle(index, row, false);
             Mouse(cells, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
             Application.DoEvents();
             return cells;
