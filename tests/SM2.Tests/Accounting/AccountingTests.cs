@@ -166,10 +166,10 @@ namespace SM2.Tests.Accounting
 
             // the salary of 6000 is a document of its own: expense account in debit, clearing account in credit
             var soll = Assert.Single(lines.Skip(1), x => Field(x, "Acc ID") == "5000" && Field(x, "Type") == "S"
-                                                        && double.Parse(Field(x, "Val Nt"), System.Globalization.NumberStyles.Any) == 6000);
-            Assert.Equal("2200", Field(soll, "C Acc"));
-            var haben = Assert.Single(lines.Skip(1), x => Field(x, "Blg Nr") == Field(soll, "Blg Nr") && Field(x, "Type") == "H");
-            Assert.Equal(("2200", "5000", Field(soll, "Val Nt")), (Field(haben, "Acc ID"), Field(haben, "C Acc"), Field(haben, "Val Nt")));
+                                                        && double.Parse(Field(x, "ValNt"), System.Globalization.NumberStyles.Any) == 6000);
+            Assert.Equal("2200", Field(soll, "CAcc"));
+            var haben = Assert.Single(lines.Skip(1), x => Field(x, "BlgNr") == Field(soll, "BlgNr") && Field(x, "Type") == "H");
+            Assert.Equal(("2200", "5000", Field(soll, "ValNt")), (Field(haben, "Acc ID"), Field(haben, "CAcc"), Field(haben, "ValNt")));
         }
 
         [Fact]
