@@ -165,11 +165,11 @@ namespace SM2.Tests.Accounting
             string Field(string[] line, string column) => line[columns.IndexOf(column)];
 
             // the salary of 6000 is a document of its own: expense account in debit, clearing account in credit
-            var soll = Assert.Single(lines.Skip(1), x => Field(x, "Acc ID") == "5000" && Field(x, "Type") == "S"
+            var soll = Assert.Single(lines.Skip(1), x => Field(x, "AccID") == "5000" && Field(x, "Type") == "S"
                                                         && double.Parse(Field(x, "ValNt"), System.Globalization.NumberStyles.Any) == 6000);
             Assert.Equal("2200", Field(soll, "CAcc"));
             var haben = Assert.Single(lines.Skip(1), x => Field(x, "BlgNr") == Field(soll, "BlgNr") && Field(x, "Type") == "H");
-            Assert.Equal(("2200", "5000", Field(soll, "ValNt")), (Field(haben, "Acc ID"), Field(haben, "CAcc"), Field(haben, "ValNt")));
+            Assert.Equal(("2200", "5000", Field(soll, "ValNt")), (Field(haben, "AccID"), Field(haben, "CAcc"), Field(haben, "ValNt")));
         }
 
         [Fact]
