@@ -138,34 +138,47 @@ namespace SM2.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Runs open, which shows a modal dialog of the type, and fills the dialog as it shows (fill confirms it; one still open after 10 s is cancelled).</summary>
+        /// <summary>
+        /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
+        /// shown; the fill must close it. A dialog that throws or stays open is cancelled and fails the test.
+        /// </summary>
         public static void WhileDialog<TDialog>(Action open, Action<TDialog> fill) where TDialog : Form
         {
-            TDialog shown = null;
-            string error = null;
+            var done = new List<TDialog>();
             var filled = Stopwatch.StartNew();
+            string error = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    if (shown == null && (shown = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal)) != null)
-                    {
-                        timer.Stop();
-                        try { fill(shown); } catch (Exception ex) { error = (ex.InnerException ?? ex).ToString(); }
-                        filled.Restart();
-                        timer.Start();
-                    }
-                    else if (shown != null && shown.Visible && filled.Elapsed > TimeSpan.FromSeconds(10))
+                    timer.Stop();
+                    var stuck = filled.Elapsed > TimeSpan.FromSeconds(10) ? done.FirstOrDefault(f => f.Visible) : null;
+                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
+                    if (stuck != null)
                     {
                         error = error ?? typeof(TDialog).Name + " stayed open";
-                        shown.DialogResult = DialogResult.Cancel;
+                        stuck.DialogResult = DialogResult.Cancel;
                     }
+                    else if (dialog != null)
+                    {
+                        done.Add(dialog);
+                        filled.Restart();
+                        try
+                        {
+                            fill(dialog);
+                        }
+                        catch (Exception ex)
+                        {
+                            error = (ex.InnerException ?? ex).ToString();
+                        }
+                    }
+                    timer.Start();
                 };
                 timer.Start();
                 open();
             }
-            Assert.True(shown != null, typeof(TDialog).Name + " did not open");
-            Assert.True(error == null, error);
+            Assert.Null(error);
+            Assert.NotEmpty(done);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace SM2.Tests.Salary
             var page = (Control)planning.CurrentControl;
             var next = new Lohnlauf().GetNextLLDate();
 
-            WhileDialog<LohnlaufEditDialog>(() => MainProgram.Click(page, "barButtonItemAdd_ItemClick"),
+            MainProgram.WhileDialog<LohnlaufEditDialog>(() => MainProgram.Click(page, "barButtonItemAdd_ItemClick"),
                 dialog => MainProgram.Click(dialog, "simpleButtonApply_Click"));
 
             Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmaLohnlaeufe WHERE abrechnungsdatum = @d", new SqlParameter("@d", next))));
@@ -79,7 +79,7 @@ namespace SM2.Tests.Salary
                 runs.FocusedRowHandle = runs.LocateByValue("key_Lohnlauf", januar);
 
                 // the warning confirmed, a backup asked for, the reset confirmed and its message answered
-                WhileDialog<Form>(() => MainProgram.Click(page, "barButtonItemLLReset_ItemClick"), form =>
+                MainProgram.WhileDialog<Form>(() => MainProgram.Click(page, "barButtonItemLLReset_ItemClick"), form =>
                 {
                     if (form is LLZurücksetzenDlg reset)
                     {
@@ -121,7 +121,7 @@ namespace SM2.Tests.Salary
             Assert.Equal(325, Betrag(stelle, 1100), 2);
 
             // Processing > delete data: results and pre-entries ticked, the question answered Yes
-            WhileDialog<XtraFormDataLöschen>(() => MainProgram.Click(_program.Window, "accordionControlElementDataDelete_Click"), delete =>
+            MainProgram.WhileDialog<XtraFormDataLöschen>(() => MainProgram.Click(_program.Window, "accordionControlElementDataDelete_Click"), delete =>
             {
                 Field<CheckEdit>(delete, "checkEditBerechnungen").Checked = true;
                 Field<CheckEdit>(delete, "checkEditVorerfassungen").Checked = true;
@@ -142,7 +142,7 @@ namespace SM2.Tests.Salary
             var page = Assert.IsType<SpezLohnläufeForm>(planning.CurrentControl);
 
             // the template named, then its wage types chosen (the monthly wage and its AHV deduction)
-            WhileDialog<Form>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), form =>
+            MainProgram.WhileDialog<Form>(() => Field<SimpleButton>(page, "simpleButtonAdd").PerformClick(), form =>
             {
                 if (form is LohnlaufTemplateEditDialog template)
                 {
@@ -286,7 +286,7 @@ namespace SM2.Tests.Salary
 
             // Extras > sequential calculation: the year chosen, its planned runs without results calculated in order
             // (pages still open: the question whether to close them answered Yes)
-            WhileDialog<Form>(() => MainProgram.Click(_program.Window, "barButtonItemExtrasSeqLL_ItemClick"), form =>
+            MainProgram.WhileDialog<Form>(() => MainProgram.Click(_program.Window, "barButtonItemExtrasSeqLL_ItemClick"), form =>
             {
                 if (!(form is SM2.Forms.SeqLLCalculation.SequentialLLCalculationForm))
                 {
@@ -338,7 +338,7 @@ namespace SM2.Tests.Salary
             var payments = Open<PaymentsForm>("accordionControlElementPayments_Click");
             var valuta = DateTime.Today.AddDays(3);
             for (var i = 0; i < 2; i++)
-                WhileDialog<Form>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), form =>
+                MainProgram.WhileDialog<Form>(() => MainProgram.Click(payments, "barButtonItemNew_ItemClick"), form =>
                 {
                     if (!(form is CreatePaymentDialog dialog))
                     {
@@ -352,7 +352,7 @@ namespace SM2.Tests.Salary
             MainProgram.Click(payments, "barButtonItemSelectValid_ItemClick");
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wage_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
-            WhileDialog<PaymentFileDialog>(() => MainProgram.Click(payments, "barButtonItemFile_ItemClick"), dialog =>
+            MainProgram.WhileDialog<PaymentFileDialog>(() => MainProgram.Click(payments, "barButtonItemFile_ItemClick"), dialog =>
             {
                 Field<CommonsUI.UserControls.DirectoryBrowserControl1>(dialog, "directoryBrowserCtrl").buttonEditPath.Text = folder;
                 MainProgram.Click(dialog, "simpleButtonGenerateFiles_Click");
@@ -389,7 +389,7 @@ namespace SM2.Tests.Salary
             try
             {
                 // data check, next run chosen, fixed; the form closes after the last step
-                WhileDialog<SalaryCycleFixForm>(() => MainProgram.Click(_program.Window, "accordionControlElementSalaryCycleEndProcess_Click"), form =>
+                MainProgram.WhileDialog<SalaryCycleFixForm>(() => MainProgram.Click(_program.Window, "accordionControlElementSalaryCycleEndProcess_Click"), form =>
                 {
                     using (new MainProgram.Dialogs(DialogResult.No))
                     {
@@ -513,49 +513,6 @@ namespace SM2.Tests.Salary
             MainProgram.Click(_program.Window, handler);
             MainProgram.Pump(() => Application.OpenForms.OfType<T>().Any());
             return Application.OpenForms.OfType<T>().First();
-        }
-
-        /// <summary>
-        /// Runs the action that opens a modal dialog of type TDialog and fills it (from a timer of the UI thread) while it is
-        /// shown; the fill must close it. A dialog that throws or stays open is cancelled and fails the test.
-        /// </summary>
-        private static void WhileDialog<TDialog>(Action open, Action<TDialog> fill) where TDialog : Form
-        {
-            var done = new List<TDialog>();
-            var filled = System.Diagnostics.Stopwatch.StartNew();
-            string error = null;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    var stuck = filled.Elapsed > TimeSpan.FromSeconds(10) ? done.FirstOrDefault(f => f.Visible) : null;
-                    var dialog = Application.OpenForms.OfType<TDialog>().FirstOrDefault(f => f.Visible && f.Modal && !done.Contains(f));
-                    if (stuck != null)
-                    {
-                        error = error ?? typeof(TDialog).Name + " stayed open";
-                        stuck.DialogResult = DialogResult.Cancel;
-                    }
-                    else if (dialog != null)
-                    {
-                        done.Add(dialog);
-                        filled.Restart();
-                        try
-                        {
-                            fill(dialog);
-                        }
-                        catch (Exception ex)
-                        {
-                            error = (ex.InnerException ?? ex).ToString();
-                        }
-                    }
-                    timer.Start();
-                };
-                timer.Start();
-                open();
-            }
-            Assert.Null(error);
-            Assert.NotEmpty(done);
         }
 
         private static T Field<T>(object owner, string name) =>
