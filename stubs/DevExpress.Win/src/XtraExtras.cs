@@ -107,21 +107,24 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
             {
                 if (GridControl.MainView != this || e.RowIndex < 0 || e.ColumnIndex < 0 || dgv.Columns[e.ColumnIndex] != dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Last()) return;
                 var card = Card(e.RowIndex);
-                if (card == null || !Images(card).Any()) return;
+                var images = card == null ? null : Images(card).ToList();
+                if (images == null || images.Count == 0) return;
                 e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
                 var draw = new WinExplorerViewCustomDrawItemEventArgs(new DevExpress.Utils.Drawing.GraphicsCache(e.Graphics), e.RowIndex) { Bounds = e.CellBounds };
                 draw.ItemInfo.TemplateElement.RootElement = card;
                 CustomDrawItem?.Invoke(this, draw);
                 var x = e.CellBounds.Right - 2;
                 var column = dgv.Columns[e.ColumnIndex];
-                var width = Images(card).Sum(i => TextRenderer.MeasureText(i.Src ?? "", dgv.Font).Width + 8) + 60;
+                var widths = images.Select(i => TextRenderer.MeasureText(i.Src ?? "", dgv.Font).Width + 6).ToList();
+                var width = widths.Sum() + 2 * widths.Count + 60;
                 // the column keeps room for them (and some of its own text)
                 if (column.MinimumWidth < width) dgv.BeginInvoke(new Action(() => { column.MinimumWidth = Math.Max(column.MinimumWidth, width); dgv.PerformLayout(); }));
                 e.Graphics.SetClip(e.CellBounds);
-                foreach (var image in Images(card).Reverse())
+                for (var n = images.Count - 1; n >= 0; n--)
                 {
+                    var image = images[n];
                     var text = image.Src ?? "";
-                    var w = TextRenderer.MeasureText(text, dgv.Font).Width + 6;
+                    var w = widths[n];
                     x -= w;
                     var r = new Rectangle(x, e.CellBounds.Top + 2, w, e.CellBounds.Height - 5);
                     x -= 2;
