@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -65,6 +66,29 @@ namespace PayrollAdminUI.Tests
                     view.ActivateForm(PageType.Parameters, f => opened = f);
                     Application.DoEvents();
                     Assert.Equal(new[] { "Stammdaten", "/", "Parameter" }, Captions(opened.Controls.Find("pageTitleControl1", true).Single()));
+                }
+                finally
+                {
+                    SessionManager.Current = null;
+                }
+            }
+        }
+
+        /// <summary>A page starts below the shell's toolbar (the empty main menu bar takes no room): its own buttons are not covered.</summary>
+        [Fact]
+        public void PageStartsBelowTheToolbar()
+        {
+            using (var login = LoginTests.LogIn(AdminFixture.Login, AdminFixture.Password))
+            using (var view = new MainViewFluent(login.AuthContext, login.Server, null))
+            {
+                try
+                {
+                    view.Show();
+                    XtraForm opened = null;
+                    view.ActivateForm(PageType.Users, f => opened = f);
+                    Application.DoEvents();
+                    var toolbar = view.Controls.Find("standaloneBarDockControl1", true).Single();
+                    Assert.True(opened.PointToScreen(Point.Empty).Y >= toolbar.PointToScreen(new Point(0, toolbar.Height)).Y);
                 }
                 finally
                 {

@@ -348,7 +348,7 @@ namespace DevExpress.XtraBars
             foreach (var bar in Bars.OrderBy(b => b.DockRow).ThenBy(b => b.DockCol))
             {
                 bar.Strip = null;
-                if (!bar.Visible) continue;
+                if (!bar.Visible || !bar.AllLinks.Any(l => l.Item != null)) continue; // a bar with nothing to show takes no room
                 BarDockControl host = bar.DockStyle == BarDockStyle.Standalone ? bar.StandaloneBarDockControl
                     : DockControls.FirstOrDefault(d => !(d is StandaloneBarDockControl) && d.Dock == ToDock(bar.DockStyle)) ?? AddDockControl(ToDock(bar.DockStyle));
                 if (host == null) continue;

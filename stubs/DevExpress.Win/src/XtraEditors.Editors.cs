@@ -307,6 +307,8 @@ namespace DevExpress.XtraEditors
         }
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
         public event EventHandler SelectedValueChanged { add => Properties.SelectedValueChanged += value; remove => Properties.SelectedValueChanged -= value; }
+        /// <summary>A value set in code that moves the selection raises SelectedIndexChanged, as a choice in the list does.</summary>
+        public override object EditValue { get => base.EditValue; set { var i = Combo.SelectedIndex; base.EditValue = value; if (Combo.SelectedIndex != i) Properties.RaiseSelectedIndexChanged(this); } }
         protected virtual IList SourceItems => Properties.Items;
         protected virtual object ItemValue(object item) => item;
         protected virtual void OnComboSelected()
@@ -319,7 +321,7 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get => Combo.SelectedIndex;
-            set { if (value < 0) EditValue = null; else if (value < SourceItems.Count) EditValue = ItemValue(SourceItems[value]); Properties.RaiseSelectedIndexChanged(this); }
+            set { if (value < 0) EditValue = null; else if (value < SourceItems.Count) EditValue = ItemValue(SourceItems[value]); }
         }
         public object SelectedItem { get { var i = Combo.SelectedIndex; return i >= 0 && i < SourceItems.Count ? SourceItems[i] : null; } set => SelectedIndex = IndexOfItem(value); }
         private int IndexOfItem(object item) { for (int i = 0; i < SourceItems.Count; i++) if (Equals(SourceItems[i], item)) return i; return -1; }
@@ -500,7 +502,9 @@ namespace DevExpress.XtraEditors
         {
             decimal v = 0m;
             try { v = EditValue == null || (EditValue is string s && s.Length == 0) ? 0m : Convert.ToDecimal(EditValue); } catch (Exception) { }
-            v = Math.Max(Spin.Minimum, Math.Min(Spin.Maximum, v));
+            // a value outside the limits (set in code, or none yet: 0) is shown as it is: the box's range takes it in
+            if (v < Spin.Minimum) Spin.Minimum = v;
+            if (v > Spin.Maximum) Spin.Maximum = v;
             if (Spin.Value != v) Spin.Value = v;
             if (EditValue == null) Spin.Text = "";
         }
@@ -528,7 +532,13 @@ namespace DevExpress.XtraEditors
     /// <summary>Multi-line text editor.</summary>
     public partial class MemoEdit : TextEdit
     {
-        protected override TextBox CreateTextBox() => new TextBox { Multiline = true, AutoSize = false, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
+        protected override TextBox CreateTextBox()
+        {
+            var t = new TextBox { Multiline = true, AutoSize = false, ScrollBars = ScrollBars.Vertical, AcceptsReturn = true, WordWrap = true };
+            // Mono gives the box its first height (one line) again when its window is made: the memo lays it out again
+            t.SizeChanged += (s, e) => { if (t.Height != ClientSize.Height) PerformLayout(); };
+            return t;
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
         public new RepositoryItemMemoEdit Properties => (RepositoryItemMemoEdit)base.Properties;
         public string[] Lines { get => TextBox.Lines; set => Text = string.Join(Environment.NewLine, value ?? new string[0]); }
@@ -581,6 +591,8 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemToggleSwitch Properties => (RepositoryItemToggleSwitch)base.Properties;
         public bool IsOn { get => Checked; set => Checked = value; }
         public event EventHandler Toggled { add => CheckedChanged += value; remove => CheckedChanged -= value; }
+        /// <summary>The switch's caption is its OnText or OffText, as it stands.</summary>
+        protected override void UpdateInner() { base.UpdateInner(); Inner.Text = (IsOn ? Properties.OnText : Properties.OffText) ?? Properties.Caption; }
     }
 
     /// <summary>Radio buttons from Properties.Items; EditValue is the chosen item's Value.</summary>
@@ -685,7 +697,12 @@ namespace DevExpress.XtraEditors
     public partial class SearchControl : ButtonEdit
     {
         private readonly Timer _delay = new Timer { Interval = 300 };
-        public SearchControl() { _delay.Tick += (s, e) => { _delay.Stop(); ApplyFilter(); }; EditValueChanged += (s, e) => { _delay.Stop(); _delay.Start(); }; }
+        public SearchControl()
+        {
+            _delay.Tick += (s, e) => { _delay.Stop(); ApplyFilter(); };
+            EditValueChanged += (s, e) => { _delay.Stop(); _delay.Start(); };
+            ButtonClick += (s, e) => { if (e.Button.Kind == ButtonPredefines.Clear) ClearFilter(); };
+        }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSearchControl();
         public new RepositoryItemSearchControl Properties => (RepositoryItemSearchControl)base.Properties;
         public ISearchControlClient Client { get => Properties.Client as ISearchControlClient; set => Properties.Client = value; }

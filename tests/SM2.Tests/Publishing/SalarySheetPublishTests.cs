@@ -131,6 +131,25 @@ namespace SM2.Tests.Publishing
             Assert.StartsWith("%PDF", File.ReadAllText(file));
         }
 
+        /// <summary>A default channel saved in the options (Lohnblatt) is chosen when the page opens, with its options panel.</summary>
+        [Fact]
+        public void SavedDefaultChannel_IsChosenWithItsOptionsWhenThePageOpens()
+        {
+            var configDao = new ConfigDao();
+            configDao.SetValue(ConfigKeys.SalarySheetPublishingChannelDefault, ((int)LinkServiceType.File).ToString());
+            try
+            {
+                var form = OpenPage();
+                var shown = form.Controls.Find("buttonEditPath", true).Any(x => x.Visible);
+                form.Close();
+                Assert.True(shown);
+            }
+            finally
+            {
+                configDao.SetValue(ConfigKeys.SalarySheetPublishingChannelDefault, null);
+            }
+        }
+
         [Fact]
         public void WrongMailAddress_IsShownAsNotPublishedWithItsError()
         {

@@ -251,6 +251,23 @@ namespace SM2.Tests.Reports
             }
         }
 
+        /// <summary>The month boxes of the AHV statement dialog show the months they hold (none chosen yet: 0, which the print refuses).</summary>
+        [Fact]
+        public void AhvStatementDialog_MonthBoxesShowTheMonthsTheyHold()
+        {
+            var page = Open("accordionControlElementAll_Click");
+            var ahv = Reports(page).First(x => x.Report.ReportDataSource == ReportDataType.Brirelio_AHVLohnbescheinigung);
+            page.GetType().GetMethod("DoView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { ahv });
+            var container = Application.OpenForms.OfType<ReportContainerForm>().Last();
+            var dialog = container.Controls.Find("xtraScrollableControl1", true).Single().Controls.OfType<BrirelioCommonDialog>().Single();
+            Application.DoEvents();
+            var months = new[] { "spinEditVonMonat", "spinEditBisMonat" }.Select(x => Field<DevExpress.XtraEditors.SpinEdit>(dialog, x)).ToList();
+            var shown = months.Select(x => (x.Value, decimal.Parse(x.Text))).ToList();
+            container.Close();
+            page.Close();
+            Assert.All(shown, x => Assert.Equal(x.Item1, x.Item2));
+        }
+
         /// <summary>The text lines of a PDF (the ELM report renderer writes each line with one Tj).</summary>
         private static string PdfText(byte[] pdf)
         {
