@@ -7,6 +7,8 @@ using Xunit;
 
 namespace PayrollAdminBIZ.Tests
 {
+    // in the master database's collection: the Bootstrapper configures itself on first use, from one thread at a time
+    [Collection("MasterDb")]
     public class BootstrapperTests
     {
         // every service the admin program and the migration suites ask the Bootstrapper for
