@@ -38,15 +38,15 @@ namespace Payroll.DataAccess.Proxies
 					Bezeichnung = Bezeichnung0;
 					Kuerzel = Kuerzel0;
 					break;
-				case Language.English:
+				case Language.French:
 					Bezeichnung = Bezeichnung1;
 					Kuerzel = Kuerzel1;
 					break;
-				case Language.French:
+				case Language.Italian:
 					Bezeichnung = Bezeichnung2;
 					Kuerzel = Kuerzel2;
 					break;
-				case Language.Italian:
+				case Language.English:
 					Bezeichnung = Bezeichnung3;
 					Kuerzel = Kuerzel3;
 					break;

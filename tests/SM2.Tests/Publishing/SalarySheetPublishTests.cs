@@ -15,6 +15,7 @@ using SM2.BIZ.Dao;
 using SM2.BIZ.Mail;
 using SM2.BIZ.Model;
 using SM2.Forms.Publish.SalarySheet;
+using SM2.Reports.ListAndLabels;
 using SM2.UIModel;
 using Xunit;
 
@@ -147,6 +148,26 @@ namespace SM2.Tests.Publishing
             form.Close();
             Assert.False(row.Status.Published);
             Assert.False(string.IsNullOrEmpty(row.Status.Errors));
+        }
+
+        [Fact]
+        public void SalarySheetOfAFrenchEmployee_NamesTheRunInFrench()
+        {
+            var db = _program.Master.Client;
+            PublishingData.CalculatedMonth(db, Lohnlauf.AktuellerKey, ("P301", null));
+            db.Execute("UPDATE sal_mitarbeiter SET FK_Sprache = 2 WHERE PersNr = N'P301'");
+            XpoDefault.Session.DropIdentityMap();
+            var french = Convert.ToString(db.Execute("SELECT Bezeichnung1 FROM sal_firmaLohnlaeufe WHERE key_Lohnlauf = @l", new SqlParameter("@l", Lohnlauf.AktuellerKey))).Trim();
+            var form = OpenPage();
+            form.ReportSelector.EditValue = ((List<ReportModel>)form.ReportSelector.Properties.DataSource).First(x => x.ReportDataSource == ReportDataType.LohnblattPersonV2);
+            Channel(form, LinkServiceType.File);
+
+            Run(form, "barButtonItemGenerateReports_ItemClick", "P301");
+            Assert.True(Row(form, "P301").HasReportData, Row(form, "P301").Status.PublishingData.Errors);
+            form.Close();
+
+            // the run as the sheet names it: in the employee's language
+            Assert.Equal(french, ListAndLabelsModule.LLInstance.Variables.Single(x => x.Key == "SalaryCycle.Bezeichnung").Value);
         }
     }
 }
