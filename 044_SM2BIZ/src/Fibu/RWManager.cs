@@ -284,6 +284,8 @@ namespace SM2.BIZ
                 throw new InvalidOperationException($"Der Lohnlauf von '{config.GetBezeichnung()}' ist noch nicht kontiert");
             Fortschritt(progress)(1, 2, "Fixieren");
             s.ExecuteNonQuery("UPDATE sal_jahrfibu SET Fixiert = @p0 WHERE FK_Config = @p1", null, new object[] { fixiert, keyConfig });
+            // die Buchungen, die die Session schon hält (Verbuchen, Export), lesen den fixierten Stand neu
+            s.GetObjects(s.GetClassInfo<sal_jahrfibu>(), DevExpress.Data.Filtering.CriteriaOperator.Parse("[FK_Config] = ?", keyConfig), null, 0, false, true);
             config.fixiert = fixiert;
             config.Save();
             Fortschritt(progress)(2, 2, "Fixieren");

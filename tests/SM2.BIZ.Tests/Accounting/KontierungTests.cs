@@ -281,6 +281,22 @@ namespace SM2.BIZ.Tests.Accounting
         }
 
         [Fact]
+        public void VerbuchterKontierungslaufIstImReWeExportFixiert()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            var rw = new RWManager();
+            rw.StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm);
+            // the export read before the posting: its bookings stay in the program's session
+            Assert.All(new ReWeExportData().GetReWeExportData(_ll), x => Assert.False(x.AccFixed));
+
+            rw.FixiereKontierungslauf(null, config.key_config, -1, 1);
+
+            var rows = new ReWeExportData().GetReWeExportData(_ll);
+            Assert.NotEmpty(rows);
+            Assert.All(rows, x => Assert.True(x.AccFixed));
+        }
+
+        [Fact]
         public void FibuExportCytarel50MachtAusDenBuchungenBelegeMitSollHabenUndKostenstellenzeilen()
         {
             var config = KontierbarerMonat(out _, out _);
