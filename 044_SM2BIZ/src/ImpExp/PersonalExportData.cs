@@ -10,7 +10,7 @@ namespace SM2.BIZ
     /// <summary>Die Daten des Personalexports: je Mitarbeiter (ohne Vorlagen) seine neueste Stelle mit allen Bezeichnungen.</summary>
     public class PersonalExportData
     {
-        private const string Query = @"SELECT m.key_mitarbeiter, m.PersNr, m.Name, m.Vorname, m.Kuerzel, m.GebDatum, m.AHVNr AS SozialversNummer,
+        private const string Query = @"SELECT m.key_mitarbeiter, m.PersNr, m.Name, m.Vorname, m.Kuerzel, m.GebDatum, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr) AS SozialversNummer,
  m.FK_Zivilstand, m.Ausweis_von AS AufenthaltsbewilligungFrom, m.Ausweis_bis AS AufenthaltsbewilligungTo, m.TechEintritt,
  m.persinfo1 AS TelIntern, m.persinfo2 AS EMailBetrieb, m.persinfo4 AS TelMobile, m.persinfo5 AS EMailPrivat,
  spr.kuerzel AS Korrespondenzsprache, an.geschlecht AS Geschlecht,

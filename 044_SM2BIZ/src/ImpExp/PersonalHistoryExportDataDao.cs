@@ -12,7 +12,7 @@ namespace SM2.BIZ
     /// </summary>
     public class PersonalHistoryExportDataDao
     {
-        private const string StellenQuery = @"SELECT s.Key_MaStelle, m.key_mitarbeiter, m.PersNr, m.Vorname, m.Name, m.AHVNr, m.GebDatum, s.Stelle_Eintritt, s.Stelle_Austritt, s.Stelle_Pensum,
+        private const string StellenQuery = @"SELECT s.Key_MaStelle, m.key_mitarbeiter, m.PersNr, m.Vorname, m.Name, ISNULL(NULLIF(m.Militaereinteilung, N''), m.AHVNr), m.GebDatum, s.Stelle_Eintritt, s.Stelle_Austritt, s.Stelle_Pensum,
  st.bezeichnung0, st.bezeichnung1, st.bezeichnung2, st.bezeichnung3, fu.bezeichnung0, fu.bezeichnung1, fu.bezeichnung2, fu.bezeichnung3,
  ff.bezeichnung0, ff.bezeichnung1, ff.bezeichnung2, ff.bezeichnung3, ab.bezeichnung0, ab.bezeichnung1, ab.bezeichnung2, ab.bezeichnung3
 FROM sal_xxmitarbeiterstelle s JOIN sal_mitarbeiter m ON m.key_mitarbeiter = s.fk_mitarbeiter

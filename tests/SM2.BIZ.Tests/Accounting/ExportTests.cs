@@ -46,5 +46,19 @@ namespace SM2.BIZ.Tests.Accounting
             Assert.Equal((new DateTime(2026, 3, 31), "E1", 6500.0, "Verkauf"), (zeile.SalaryCycleDate, zeile.EmployeeNr, zeile.SalaryFieldAmount, zeile.AbteilungDE));
             Assert.Empty(new PersonalHistoryExportDataDao().GetPersonalHistoryExportData(new List<int> { aktiv }, new DateTime(2025, 1, 1), new DateTime(2025, 12, 31)));
         }
+
+        [Fact]
+        public void PersonalexportUndHistorieTragenDieAhvNummerDerPersonalien()
+        {
+            // the AHV number where the new-employee form and the personal page keep it
+            var key = Mitarbeiter("H1", "Historie", 0, out var stelle);
+            _db.Execute($"UPDATE sal_mitarbeiter SET AHVNr = NULL, Militaereinteilung = '756.9217.0769.85' WHERE key_mitarbeiter = {key}");
+            var ll = Convert.ToInt32(_db.Execute("INSERT INTO sal_firmaLohnlaeufe (abrechnungsdatum, aktiv) OUTPUT INSERTED.key_Lohnlauf VALUES ('2025-06-30', 0)"));
+            _db.Execute($"INSERT INTO sal_jahr (FK_Pers, FK_PersStelle, FK_Lohnart, Betrag, FK_LohnLauf) VALUES ({key}, {stelle}, 1000, 6500, {ll})");
+
+            Assert.Equal("756.9217.0769.85", new PersonalExportData().GetPersonalExportData(false).Single(x => x.PersNr == "H1").SozialversNummer);
+            var zeile = new PersonalHistoryExportDataDao().GetPersonalHistoryExportData(new List<int> { key }, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30)).Single();
+            Assert.Equal("756.9217.0769.85", zeile.SocialInsuranceNr);
+        }
     }
 }
