@@ -4,6 +4,9 @@ using System.Linq;
 using Commons;
 using DevExpress.Xpo;
 using NLog;
+using Payroll.EmailService.Enums;
+using Payroll.EmailService.TemplateEngine;
+using SM2.BIZ.Model;
 
 namespace SM2.BIZ
 {
@@ -70,6 +73,13 @@ namespace SM2.BIZ
                 var lohnarten = LohnartNamen(uow);
                 var personen = PersonenNamen(uow);
                 var rundung = config.RundungGenauigkeit > 0 ? config.RundungGenauigkeit : 0.01;
+                // ohne Text des Aufrufers: der Buchungstext der Optionen (FiBu) mit seinen Platzhaltern, je Lohnart
+                var vorlage = string.IsNullOrWhiteSpace(buchungstext) ? new Dao.ConfigDao().GetValue(ConfigKeys.FaBookingTextKey) : null;
+                var texte = new Dictionary<int, string>();
+                var lauf = Lohnlauf.Data(ll);
+                string Text(int loa) => texte.TryGetValue(loa, out var t) ? t : texte[loa] = new TemplateServiceProvider().Get(TemplateType.Html).Parse(vorlage,
+                    new FibuExportModelDataModel { CurrentLanguage = CultureInfoProvider.GetCurrent().Language, Lohnart = new Lohnart().DataStru(loa), Lohnlauf = lauf }.Replacements(),
+                    CultureInfoProvider.GetCurrent().CI);
 
                 var zeilen = uow.ExecuteQuery(
                         "SELECT Key_Jahr, FK_Pers, FK_Firma, FK_PersStelle, FK_Lohnart, Betrag FROM sal_jahr WHERE FK_LohnLauf = @p0 AND Betrag <> 0 ORDER BY FK_PersStelle, FK_Lohnart",
@@ -148,7 +158,7 @@ namespace SM2.BIZ
                             Prozent = anteil.prozent * 100 / summeProzent,
                             Betrag = teil,
                             Datum = fibuDatum,
-                            Buchungstext = string.IsNullOrWhiteSpace(buchungstext) ? Name(lohnarten, loa) : buchungstext
+                            Buchungstext = !string.IsNullOrWhiteSpace(buchungstext) ? buchungstext : string.IsNullOrWhiteSpace(vorlage) ? Name(lohnarten, loa) : Text(loa)
                         }.Save();
                     }
                 }

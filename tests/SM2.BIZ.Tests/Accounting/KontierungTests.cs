@@ -297,6 +297,28 @@ namespace SM2.BIZ.Tests.Accounting
         }
 
         [Fact]
+        public void KontierungslaufOhneTextBenenntDieBuchungenNachDemBuchungstextDerOptionen()
+        {
+            var config = KontierbarerMonat(out _, out _);
+            var optionen = new SM2.BIZ.Dao.ConfigDao();
+            optionen.SetValue(ConfigKeys.FaBookingTextKey, "{$4} {$3} {$2}/{$1}");
+            try
+            {
+                // as the accounting page starts it: no text of its own
+                new RWManager().StartLaufUI(config.key_config, new DateTime(2026, 1, 31), string.Empty, null, Lohnlauf.LohnlaufTyp.Perm);
+
+                var monat = Lohnlauf.Data(_ll).abrechnungsdatum;
+                var lohn = new JahrFibu().Data(config.key_config).Where(x => x.FK_Lohnart == 1000).ToList();
+                Assert.NotEmpty(lohn);
+                Assert.All(lohn, x => Assert.Equal($"1000 Monatslohn {monat:MM}/{monat:yyyy}", x.Buchungstext));
+            }
+            finally
+            {
+                optionen.SetValue(ConfigKeys.FaBookingTextKey, null);
+            }
+        }
+
+        [Fact]
         public void FibuExportCytarel50MachtAusDenBuchungenBelegeMitSollHabenUndKostenstellenzeilen()
         {
             var config = KontierbarerMonat(out _, out _);
