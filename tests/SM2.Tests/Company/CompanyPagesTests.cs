@@ -384,6 +384,35 @@ namespace SM2.Tests.Company
             tables.Close();
         }
 
+        [Fact]
+        public void VatCodeEditedOnTheLookupPage_ShowsAtOnceAndStays()
+        {
+            Scalar("INSERT INTO sal_mwst (Code, Beschreibung, Satz) VALUES (N'S26', N'Sondersatz', 2.6)");
+            var tables = Open<MainHilfstabellenForm>("accordionControlElementHelpTables_Click");
+            MainProgram.Click(tables, "accordionControlElementMwSt_Click");
+            var page = (Control)tables.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(page, "gridView");
+            int Row() => Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, "Code") == "S26");
+
+            view.FocusedRowHandle = Row();
+            WhileDialog<MwStEditDialog>(() => Field<SimpleButton>(page, "simpleButtonEdit").PerformClick(), dialog =>
+            {
+                Field<SpinEdit>(dialog, "spinEditSatz").EditValue = 3.8m;
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            // the list shows the new rate, the next edit opens with it and saving keeps it
+            Assert.Equal(3.8, Convert.ToDouble(view.GetRowCellValue(Row(), "Satz")));
+            view.FocusedRowHandle = Row();
+            WhileDialog<MwStEditDialog>(() => Field<SimpleButton>(page, "simpleButtonEdit").PerformClick(), dialog =>
+            {
+                Assert.Equal(3.8m, Convert.ToDecimal(Field<SpinEdit>(dialog, "spinEditSatz").EditValue));
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+            Assert.Equal(3.8, Convert.ToDouble(Scalar("SELECT Satz FROM sal_mwst WHERE Code = N'S26'")));
+            tables.Close();
+        }
+
         /// <summary>
         /// The insurance page with its "active only" filter turned off (a new client's default shows only the insurances
         /// its employees use, and the client of these tests has none).

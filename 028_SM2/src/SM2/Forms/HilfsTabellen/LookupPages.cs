@@ -218,19 +218,18 @@ namespace SM2.Forms.HilfsTabellen
 
         protected override void Save(MwStModel row, bool isNew)
         {
-            using (var session = new Session())
-            {
-                var m = isNew ? new sal_mwst(session) : session.GetObjectByKey<sal_mwst>(row.Id);
-                m.Code = row.Code;
-                m.Beschreibung = row.Beschreibung;
-                m.Konto = row.Konto;
-                m.Inklusive = row.Inklusive;
-                m.Vorsteuer = row.Vorsteuer;
-                m.Satz = row.Satz;
-                m.Quote = row.Quote;
-                m.Save();
-                row.Id = m.Key_mwst;
-            }
+            // the session the list reads (Mwst.Data), so that the listed codes are the saved ones
+            var session = XpoDefault.Session;
+            var m = isNew ? new sal_mwst(session) : session.GetObjectByKey<sal_mwst>(row.Id);
+            m.Code = row.Code;
+            m.Beschreibung = row.Beschreibung;
+            m.Konto = row.Konto;
+            m.Inklusive = row.Inklusive;
+            m.Vorsteuer = row.Vorsteuer;
+            m.Satz = row.Satz;
+            m.Quote = row.Quote;
+            m.Save();
+            row.Id = m.Key_mwst;
         }
 
         protected override int KeyOf(MwStModel row) => row.Id;
