@@ -631,17 +631,18 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // ---- export of the shown rows ----
-        internal List<string[]> ExportRows(out string[] header)
+        /// <summary>The shown rows' display texts, or with a culture their values written in it (an export of values).</summary>
+        internal List<string[]> ExportRows(out string[] header, System.Globalization.CultureInfo values = null)
         {
             var cols = VisibleColumns.ToList();
             header = cols.Select(c => c.Caption).ToArray();
             var rows = new List<string[]>();
-            for (int h = 0; h < _handles.Count; h++) rows.Add(cols.Select(c => GetRowCellDisplayText(h, c)).ToArray());
+            for (int h = 0; h < _handles.Count; h++) rows.Add(cols.Select(c => values == null ? GetRowCellDisplayText(h, c) : Convert.ToString(GetRowCellValue(h, c), values)).ToArray());
             return rows;
         }
-        public void ExportToCsv(string path) => GridExport.Csv(this, path, ";");
-        public void ExportToCsv(string path, object options) => ExportToCsv(path);
-        public void ExportToText(string path) => GridExport.Csv(this, path, "\t");
+        public void ExportToCsv(string path) => GridExport.Csv(this, path, new DevExpress.XtraPrinting.CsvExportOptions(";", Encoding.UTF8, DevExpress.XtraPrinting.TextExportMode.Text));
+        public void ExportToCsv(string path, DevExpress.XtraPrinting.CsvExportOptions options) => GridExport.Csv(this, path, options);
+        public void ExportToText(string path) => GridExport.Csv(this, path, new DevExpress.XtraPrinting.CsvExportOptions("\t", Encoding.UTF8, DevExpress.XtraPrinting.TextExportMode.Text));
         public void ExportToText(string path, object options) => ExportToText(path);
         public void ExportToHtml(string path) => GridExport.Html(this, path);
         public void ExportToHtml(string path, object options) => ExportToHtml(path);

@@ -8,19 +8,23 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraGrid
 {
     internal static class GridExport
     {
-        public static void Csv(ColumnView v, string path, string sep)
+        /// <summary>The rows as the options say: their separator and encoding, display texts or values (in the document's culture), quoted
+        /// or not; the header row as the view's print options say.</summary>
+        public static void Csv(ColumnView v, string path, CsvExportOptions o)
         {
-            var rows = v.ExportRows(out var header);
-            string Q(string s) => s != null && (s.Contains(sep) || s.Contains("\"") || s.Contains("\n")) ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
+            var rows = v.ExportRows(out var header, o.TextExportMode == TextExportMode.Value ? (o as DevExpress.Export.CsvExportOptionsEx)?.DocumentCulture ?? CultureInfo.CurrentCulture : null);
+            var sep = o.Separator;
+            string Q(string s) => o.QuoteStringsWithSeparators && s != null && (s.Contains(sep) || s.Contains("\"") || s.Contains("\n")) ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
             var sb = new StringBuilder();
-            sb.AppendLine(string.Join(sep, header.Select(Q)));
+            if (v.OptionsPrint.PrintHeader) sb.AppendLine(string.Join(sep, header.Select(Q)));
             foreach (var r in rows) sb.AppendLine(string.Join(sep, r.Select(Q)));
-            File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+            File.WriteAllText(path, sb.ToString(), o.Encoding ?? Encoding.UTF8);
         }
         public static void Html(ColumnView v, string path)
         {

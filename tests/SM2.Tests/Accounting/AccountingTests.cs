@@ -164,9 +164,9 @@ namespace SM2.Tests.Accounting
             var columns = lines[0].ToList();
             string Field(string[] line, string column) => line[columns.IndexOf(column)];
 
-            // the salary of 6000 is a document of its own: expense account in debit, clearing account in credit
-            var soll = Assert.Single(lines.Skip(1), x => Field(x, "AccID") == "5000" && Field(x, "Type") == "S"
-                                                        && double.Parse(Field(x, "ValNt"), System.Globalization.NumberStyles.Any) == 6000);
+            // the salary of 6000 is a document of its own: expense account in debit, clearing account in credit; the amounts are
+            // written as values (the page's export mode), not as the grid shows them
+            var soll = Assert.Single(lines.Skip(1), x => Field(x, "AccID") == "5000" && Field(x, "Type") == "S" && Field(x, "ValNt") == "6000");
             Assert.Equal("2200", Field(soll, "CAcc"));
             var haben = Assert.Single(lines.Skip(1), x => Field(x, "BlgNr") == Field(soll, "BlgNr") && Field(x, "Type") == "H");
             Assert.Equal(("2200", "5000", Field(soll, "ValNt")), (Field(haben, "AccID"), Field(haben, "CAcc"), Field(haben, "ValNt")));
@@ -204,7 +204,7 @@ namespace SM2.Tests.Accounting
         }
 
         /// <summary>
-        /// The lines of the CSV file that an export page of the Export page writes (its file chosen in the CSV options dialog),
+        /// The lines of the CSV file that an export page of the Export page writes (its file and the separator ";" chosen in the CSV options dialog),
         /// after <paramref name="prepare"/> has made the page's choices.
         /// </summary>
         private string[] ExportPage(string element, string handler, Action<object> prepare = null)
@@ -218,6 +218,8 @@ namespace SM2.Tests.Accounting
             WhileDialog<CommonsUI.Dialogs.CsvExportOptionsDialog>(() => MainProgram.Click(page, handler), dialog =>
             {
                 Field<CommonsUI.UserControls.FileBrowserControlNoLabel>(dialog, "fileBrowserControlNoLabel1").InitialPath(file);
+                Field<DevExpress.XtraEditors.RadioGroup>(dialog, "radioGroupTrennzeichen").SelectedIndex = 0;
+                Field<DevExpress.XtraEditors.TextEdit>(dialog, "textEditSeparator").Text = ";";
                 Field<DevExpress.XtraEditors.CheckEdit>(dialog, "checkEditOpenFile").Checked = false;
                 MainProgram.Click(dialog, "simpleButtonOk_Click");
             });
