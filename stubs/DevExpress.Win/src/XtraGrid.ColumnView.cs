@@ -364,10 +364,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetColumnError(GridColumn column, string text) { if (column != null) _columnErrors[(FocusedRowHandle, column)] = text; }
+        public void SetColumnError(GridColumn column, string text) { if (column != null) _columnErrors[(FocusedRowHandle, column)] = text; Grid?.Invalidate(true); }
         public void SetColumnError(GridColumn column, string text, DevExpress.XtraEditors.DXErrorProvider.ErrorType type) => SetColumnError(column, text);
         public string GetColumnError(GridColumn column) => column != null && _columnErrors.TryGetValue((FocusedRowHandle, column), out var t) ? t : "";
-        public void ClearColumnErrors() => _columnErrors.Clear();
+        /// <summary>The error text of a row's cell (the grid draws it as a mark in the cell, the text as its tip).</summary>
+        internal string GetCellError(int rowHandle, GridColumn column) => _columnErrors.TryGetValue((rowHandle, column), out var t) ? t ?? "" : "";
+        public void ClearColumnErrors() { _columnErrors.Clear(); Grid?.Invalidate(true); }
         public bool HasColumnErrors => _columnErrors.Values.Any(v => !string.IsNullOrEmpty(v));
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {

@@ -539,6 +539,9 @@ namespace DevExpress.XtraGrid
         {
             var gv = View as GridView; var c = ColumnAt(e.ColumnIndex); var row = gv?.HandleOfDgvIndex(e.RowIndex) ?? InvalidRowHandle;
             if (gv == null || c == null || !gv.IsValidRowHandle(row)) return;
+            // a cell error shows as the grid's error mark, its text as the mark's tip (Mono's grid asks for no error text in virtual mode)
+            var error = gv.GetCellError(row, c);
+            if (Dgv[e.ColumnIndex, e.RowIndex].ErrorText != error) Dgv[e.ColumnIndex, e.RowIndex].ErrorText = error;
             var a = new AppearanceObject();
             a.Assign(c.AppearanceCell);
             if (gv.HasRowStyles)

@@ -274,6 +274,31 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
+        public void PreEnteredRowWithoutWageType_RefusedWithTheReasonMarkedOnItsWageTypeCell()
+        {
+            Employee("VE1", 0, 32.50);
+            var table = Open<VorerfassungTabelleForm>("accordionControlElementPrerecordedData_Click");
+            MainProgram.Click(table, "simpleButtonAktualisierung_Click_1");
+            MainProgram.Click(table, "barButtonItemNew_ItemClick");
+            var grid = Field<DevExpress.XtraGrid.GridControl>(table, "gridControlVorList");
+            var row = Field<DevExpress.XtraGrid.Views.Grid.GridView>(table, "gridViewVorList").FocusedRowHandle;
+            var cells = MainProgram.ClickCell(grid, row, "colVorerfassungPersonName");
+            MainProgram.Choose(cells, x => ((string)x).StartsWith("VE1 "));
+
+            // New leaves the row: without a wage type it is refused, and its wage type cell shows a mark with the reason as its tip
+            MainProgram.Click(table, "barButtonItemNew_ItemClick");
+            var bounds = cells.GetCellDisplayRectangle(cells.Columns["colVorerfassungLohnart"].Index, row, false);
+            using (var image = new System.Drawing.Bitmap(cells.Width, cells.Height))
+            {
+                cells.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, cells.Width, cells.Height));
+                Assert.Contains(Enumerable.Range(bounds.Left, bounds.Width).SelectMany(x => Enumerable.Range(bounds.Top, bounds.Height).Select(y => image.GetPixel(x, y))),
+                    p => p.R > 200 && p.G < 80 && p.B < 80);
+            }
+            Assert.Equal("Bitte ausfüllen", cells["colVorerfassungLohnart", row].ErrorText);
+            table.Close();
+        }
+
+        [Fact]
         public void SequentialCalculation_PlannedRunsOfTheYearOneAfterAnother_ThenRestored()
         {
             var stelle = Employee("S1", 6000, 0);
