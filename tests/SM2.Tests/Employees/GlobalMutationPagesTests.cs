@@ -118,6 +118,28 @@ namespace SM2.Tests.Employees
             Assert.Equal(new[] { 1, 1, -1 }, chosen.Append(other).Select(x => new MitarbeiterResLohncode().ResLCWert(new MitarbeiterStelle().GetAktuelleStelle(x).Key_MaStelle, (int)ResLohncodes.FERIENGELD)).ToArray());
         }
 
+        [Fact]
+        public void PaymentPage_TheCompanyAccountListShowsTheAccounts()
+        {
+            Count("INSERT INTO sal_firmakonto (kontonr, auszahlungstyp) VALUES (N'CH44 3199 9123 0008 8901 2', 1)", 0);
+            MainProgram.Click(_program.Window, "accordionControlElementGlobalMutations_Click");
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainGlobalActionForm>().Any());
+            var mutations = Application.OpenForms.OfType<MainGlobalActionForm>().First();
+            try
+            {
+                MainProgram.Click(mutations, "accordionControlElementPayment_Click");
+                var selector = Field<SM2.UserControls.CompanyAccountSelector>(mutations.CurrentControl, "companyAccountSelectorTo");
+
+                // the list's rows name each account as its popup view's text does (its number, and bank where it has one)
+                var list = Field<GridLookUpEdit>(selector, "gridLookUpEdit1").Controls.OfType<ComboBox>().Single();
+                Assert.Contains("CH44 3199 9123 0008 8901 2", list.Items.Cast<string>());
+            }
+            finally
+            {
+                mutations.Close();
+            }
+        }
+
         /// <summary>Opens the page, fills it in (returns its own checks, or null), executes it and runs the checks.</summary>
         private void Mutate(string handler, Func<Control, Action> fill, string execute = "simpleButtonExecute_Click")
         {
