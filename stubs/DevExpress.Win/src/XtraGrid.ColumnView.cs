@@ -364,10 +364,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetRowCellValue(int rowHandle, string fieldName, object value) => SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
         public void SetFocusedRowCellValue(GridColumn column, object value) => SetRowCellValue(FocusedRowHandle, column, value);
         public void SetFocusedRowCellValue(string fieldName, object value) => SetRowCellValue(FocusedRowHandle, fieldName, value);
-        public void SetColumnError(GridColumn column, string text) { if (column != null) _columnErrors[(FocusedRowHandle, column)] = text; }
+        public void SetColumnError(GridColumn column, string text) { if (column != null) _columnErrors[(FocusedRowHandle, column)] = text; Grid?.Invalidate(true); }
         public void SetColumnError(GridColumn column, string text, DevExpress.XtraEditors.DXErrorProvider.ErrorType type) => SetColumnError(column, text);
         public string GetColumnError(GridColumn column) => column != null && _columnErrors.TryGetValue((FocusedRowHandle, column), out var t) ? t : "";
-        public void ClearColumnErrors() => _columnErrors.Clear();
+        /// <summary>The error text of a row's cell (the grid draws it as a mark in the cell, the text as its tip).</summary>
+        internal string GetCellError(int rowHandle, GridColumn column) => _columnErrors.TryGetValue((rowHandle, column), out var t) ? t ?? "" : "";
+        public void ClearColumnErrors() { _columnErrors.Clear(); Grid?.Invalidate(true); }
         public bool HasColumnErrors => _columnErrors.Values.Any(v => !string.IsNullOrEmpty(v));
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
@@ -631,17 +633,18 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // ---- export of the shown rows ----
-        internal List<string[]> ExportRows(out string[] header)
+        /// <summary>The shown rows' display texts, or with a culture their values written in it (an export of values).</summary>
+        internal List<string[]> ExportRows(out string[] header, System.Globalization.CultureInfo values = null)
         {
             var cols = VisibleColumns.ToList();
             header = cols.Select(c => c.Caption).ToArray();
             var rows = new List<string[]>();
-            for (int h = 0; h < _handles.Count; h++) rows.Add(cols.Select(c => GetRowCellDisplayText(h, c)).ToArray());
+            for (int h = 0; h < _handles.Count; h++) rows.Add(cols.Select(c => values == null ? GetRowCellDisplayText(h, c) : Convert.ToString(GetRowCellValue(h, c), values)).ToArray());
             return rows;
         }
-        public void ExportToCsv(string path) => GridExport.Csv(this, path, ";");
-        public void ExportToCsv(string path, object options) => ExportToCsv(path);
-        public void ExportToText(string path) => GridExport.Csv(this, path, "\t");
+        public void ExportToCsv(string path) => GridExport.Csv(this, path, new DevExpress.XtraPrinting.CsvExportOptions(";", Encoding.UTF8, DevExpress.XtraPrinting.TextExportMode.Text));
+        public void ExportToCsv(string path, DevExpress.XtraPrinting.CsvExportOptions options) => GridExport.Csv(this, path, options);
+        public void ExportToText(string path) => GridExport.Csv(this, path, new DevExpress.XtraPrinting.CsvExportOptions("\t", Encoding.UTF8, DevExpress.XtraPrinting.TextExportMode.Text));
         public void ExportToText(string path, object options) => ExportToText(path);
         public void ExportToHtml(string path) => GridExport.Html(this, path);
         public void ExportToHtml(string path, object options) => ExportToHtml(path);
