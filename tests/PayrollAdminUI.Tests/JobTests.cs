@@ -191,19 +191,37 @@ namespace PayrollAdminUI.Tests
             return rows;
         }
 
+        /// <summary>The other payroll import, its source database (the rows given added) filled in.</summary>
+        private XtraForm OpenObbenixLohnImporter(params string[] moreRows)
+        {
+            var importer = Open<Forms.Services.ObbenixLohnImporter>(PageType.ObbenixLohnImporter);
+            Find<TextEdit>(importer, "textEditServer").Text = AdminFixture.Server;
+            Find<TextEdit>(importer, "textEditDatenbank").Text = SolmeZa.Tests.ObbenixLohnSource.Create(AdminFixture.Server, moreRows);
+            Find<TextEdit>(importer, "textEditUserDB").Text = "sa";
+            Find<TextEdit>(importer, "textEditPassword").Text = "Payroll.Sa1";
+            return importer;
+        }
+
+        /// <summary>The Sage import, its WL32 client (a data file with the JSON given) filled in.</summary>
+        private XtraForm OpenSageImporter(string json)
+        {
+            var file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, json);
+            var importer = Open<Forms.Services.SageImporter>(PageType.SageImporter);
+            Find<ButtonEdit>(importer, "buttonEditWLPfad").Text = file;
+            Find<TextEdit>(importer, "textEditWLUSER").Text = "sage";
+            Find<TextEdit>(importer, "textEditWLPW").Text = "pw";
+            return importer;
+        }
+
         [Fact]
         public void OtherPayrollsEmployeesAreImportedAndARowWithoutNameIsReported()
         {
             var catalog = NewClient("Import AG");
-            var source = SolmeZa.Tests.ObbenixLohnSource.Create(AdminFixture.Server,
+            var importer = OpenObbenixLohnImporter(
                 "INSERT INTO ADR_Adressen VALUES (2, NULL, N'Ohne', N'Herr', '1975-01-02', NULL, NULL, NULL, NULL, N'Gasse 1', N'Bern', N'3011', NULL, N'D', 0)",
                 "INSERT INTO PRO_Mitarbeiter VALUES (18, 2, N'ON', '2021-01-01', NULL)",
                 "INSERT INTO LOH_Mitarbeiter VALUES (18, N'756.9217.0769.85', 1, NULL, 1, 1, 0, 100, 1, 0, 0, 0, 42, 0, N'Bern', N'Bern')");
-            var importer = Open<Forms.Services.ObbenixLohnImporter>(PageType.ObbenixLohnImporter);
-            Find<TextEdit>(importer, "textEditServer").Text = AdminFixture.Server;
-            Find<TextEdit>(importer, "textEditDatenbank").Text = source;
-            Find<TextEdit>(importer, "textEditUserDB").Text = "sa";
-            Find<TextEdit>(importer, "textEditPassword").Text = "Payroll.Sa1";
 
             var rows = ImportInto(importer, catalog, "Muster");
 
@@ -216,21 +234,34 @@ namespace PayrollAdminUI.Tests
         }
 
         [Fact]
+        public void OtherPayrollsNewEmployeesAreSelectedByTheTargetClientsEmployees()
+        {
+            var catalog = NewClient("Suche AG");
+            AdminFixture.Execute(AdminFixture.Sa(catalog), "INSERT INTO sal_mitarbeiter (PersNr, Name) VALUES (N'17', N'Muster')");
+            var importer = OpenObbenixLohnImporter(
+                "INSERT INTO ADR_Adressen VALUES (2, N'Keller', N'Eva', N'Frau', '1985-04-12', NULL, NULL, NULL, NULL, N'Gasse 1', N'Bern', N'3011', NULL, N'D', 0)",
+                "INSERT INTO PRO_Mitarbeiter VALUES (18, 2, N'EK', '2021-01-01', NULL)",
+                "INSERT INTO LOH_Mitarbeiter VALUES (18, N'756.9217.0769.85', 1, NULL, 1, 1, 0, 100, 1, 0, 0, 0, 42, 0, N'Bern', N'Bern')");
+            Find<ClientSelector>(importer, "clientSelector1").Selected = Bootstrapper.GetInstance<IClientService>().ByCatalogName(catalog);
+            Application.DoEvents();
+
+            // "Neue suchen und auswählen": all rows but those whose number the target client has (Muster, 17)
+            ((DevExpress.XtraBars.BarButtonItem)importer.GetType().GetField("barButtonItem2", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(importer)).PerformClick();
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(importer, "gridControlWLPers").MainView;
+            Assert.Equal(new[] { "Keller" }, view.GetSelectedRows().Select(h => ((ImportExportService.API.Model.ImportExportDataItem)view.GetRow(h)).Person.Name));
+        }
+
+        [Fact]
         public void SageEmployeesWithTheirChildAreImportedFromTheWl32Client()
         {
             var catalog = NewClient("Sage Import AG");
-            var file = System.IO.Path.GetTempFileName();
-            System.IO.File.WriteAllText(file, @"{ ""Mandant"": ""DEMO"", ""Name"": ""Demo AG"", ""User"": ""sage"", ""Password"": ""pw"",
+            var importer = OpenSageImporter(@"{ ""Mandant"": ""DEMO"", ""Name"": ""Demo AG"", ""User"": ""sage"", ""Password"": ""pw"",
   ""Personen"": [
     { ""T"": { ""1"": ""501"", ""2"": ""Keller"", ""3"": ""Eva"", ""94"": ""756.1234.5678.97"", ""5"": ""Seeweg 4"", ""9"": ""3011"", ""11"": ""Bern"" },
       ""N"": { ""2"": 100, ""3"": 42, ""501"": 1, ""509"": 1 }, ""D"": { ""1"": ""1985-04-12"", ""5"": ""2022-01-01"" },
       ""Kinder"": [ { ""T"": { ""1"": ""Mia"" }, ""D"": { ""1"": ""2016-07-03"" } } ] },
     { ""T"": { ""1"": ""502"", ""2"": ""Frei"", ""3"": ""Urs"" }, ""N"": { ""2"": 50, ""501"": 1 }, ""D"": { ""1"": ""1990-10-01"", ""5"": ""2023-03-01"" } }
   ] }");
-            var importer = Open<Forms.Services.SageImporter>(PageType.SageImporter);
-            Find<ButtonEdit>(importer, "buttonEditWLPfad").Text = file;
-            Find<TextEdit>(importer, "textEditWLUSER").Text = "sage";
-            Find<TextEdit>(importer, "textEditWLPW").Text = "pw";
 
             var rows = ImportInto(importer, catalog, "Keller", "Frei");
 

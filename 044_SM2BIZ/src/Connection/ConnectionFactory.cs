@@ -8,11 +8,13 @@ namespace SM2.BIZ.Connection
 {
     /// <summary>
     /// Die Verbindung zur Mandanten-Datenbank: <see cref="Build"/> setzt die XPO-Standardverbindung
-    /// (XpoDefault, über die auch die DAOs arbeiten) auf den Mandanten, <see cref="GetSession"/> öffnet eine neue Session darauf.
+    /// (XpoDefault, über die auch die DAOs arbeiten) auf den Mandanten, <see cref="GetSession"/> öffnet eine neue Session auf
+    /// dieser Mandanten-Datenschicht, auch wenn ein anderer (z.B. der Import aus einer anderen Lohnsoftware) XpoDefault umsetzt.
     /// </summary>
     public static class ConnectionFactory
     {
         private static string _connectionString;
+        private static IDataLayer _dataLayer;
 
         /// <summary>Die Verbindung der Mandanten-Datenbank (die der Standard-Datenschicht).</summary>
         public static IDbConnection Connection => XpoDefault.DataLayer?.Connection;
@@ -32,7 +34,7 @@ namespace SM2.BIZ.Connection
                 builder.Password = client.DBServer.DBPassword;
             }
             _connectionString = builder.ConnectionString;
-            XpoDefault.DataLayer = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.None);
+            XpoDefault.DataLayer = _dataLayer = XpoDefault.GetDataLayer(_connectionString, AutoCreateOption.None);
             XpoDefault.Session = null;
         }
 
@@ -45,7 +47,7 @@ namespace SM2.BIZ.Connection
         /// <summary>Eine neue Session auf der Mandanten-Datenbank; der Aufrufer gibt sie frei.</summary>
         public static Session GetSession()
         {
-            return new Session(XpoDefault.DataLayer);
+            return new Session(_dataLayer ?? XpoDefault.DataLayer);
         }
 
         /// <summary>Trennt die Verbindung zum Mandanten.</summary>
@@ -54,6 +56,7 @@ namespace SM2.BIZ.Connection
             XpoDefault.Session = null;
             XpoDefault.DataLayer?.Dispose();
             XpoDefault.DataLayer = null;
+            _dataLayer = null;
             _connectionString = null;
         }
     }
