@@ -275,6 +275,20 @@ namespace PayrollAdminUI.Tests
         }
 
         [Fact]
+        public void SageRowWithAReadingErrorIsMarked()
+        {
+            var catalog = NewClient("Sage Fehler AG");
+            var importer = OpenSageImporter(@"{ ""Mandant"": ""DEMO"", ""Name"": ""Demo AG"", ""User"": ""sage"", ""Password"": ""pw"",
+  ""Personen"": [ { ""T"": { ""1"": ""601"", ""2"": ""Roth"", ""3"": ""Ida"" }, ""N"": { ""2"": 100, ""501"": 1, ""304"": 999 }, ""D"": { ""1"": ""1988-02-03"", ""5"": ""2024-01-01"" } } ] }");
+            Find<ClientSelector>(importer, "clientSelector1").Selected = Bootstrapper.GetInstance<IClientService>().ByCatalogName(catalog);
+            Application.DoEvents();
+
+            // the FAK canton index 999 is no canton: the row shows the reading error
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(importer, "gridControlWLPers").MainView;
+            Assert.Equal("FAK Kanton mit index 999 ist ungültig", view.GetRowCellValue(view.GetRowHandle(0), view.Columns.ColumnByName("colErrors")));
+        }
+
+        [Fact]
         public void LicenceListShowsTheDefaultCompanyWithoutLicence()
         {
             var page = Open<Forms.License.LicenseListForm>(PageType.Licenses);

@@ -144,7 +144,11 @@ namespace ImportExportService.PersonenData
 
             Logger.Debug($"Found {dataItems.Count} items");
 
-            _validator?.Validate(dataItems, out errors);
+            if (_validator != null)
+            {
+                _validator.Validate(dataItems, out var validationErrors);
+                errors.AddRange(validationErrors);
+            }
 
             return dataItems;
         }
