@@ -158,7 +158,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public partial class ComboBoxItemCollection : NotifyingList<object>
     {
-        public void AddRange(System.Collections.ICollection items) { foreach (var i in items) base.InsertItem(Count, i); Changed?.Invoke(); }
+        public void AddRange(System.Collections.ICollection items) => base.AddRange(System.Linq.Enumerable.Cast<object>(items));
         public void AddRange(object[] items) => AddRange((System.Collections.ICollection)items);
     }
     /// <summary>An item of an image combo box.</summary>

@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel(null);
-        public bool ReadOnly { get => _readOnly; set { _readOnly = value; OnChanged(); } }
+        public bool ReadOnly { get => _readOnly; set { if (_readOnly == value) return; _readOnly = value; OnChanged(); } }
         public bool AutoHeight { get; set; } = true;
         public bool AllowFocused { get; set; } = true;
         public bool AllowMouseWheel { get; set; } = true;
