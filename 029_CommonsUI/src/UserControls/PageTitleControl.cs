@@ -57,6 +57,8 @@ namespace CommonsUI.UserControls
             Func<AccordionControlElement, AccordionControlElement, string> contextTypeRenderer = null,
             Func<AccordionControlElement, AccordionControlElement, SvgImage> iconRenderer = null)
         {
+            // the pages call this on every switch: the accordion's events are wired once
+            var wired = _accordionControl == control;
             _accordionControl = control;
             this._titleRenderer = titleRenderer;
             this._subTitleRenderer = subTitleRenderer;
@@ -66,8 +68,11 @@ namespace CommonsUI.UserControls
             {
                 this.Init(_accordionControl.SelectedElement);
             }
-            _accordionControl.SelectedElementChanged += (sender, args) => this.Init(args.Element);
-            _accordionControl.ElementClick += (sender, args) => this.Init(args.Element);
+            if (!wired)
+            {
+                _accordionControl.SelectedElementChanged += (sender, args) => this.Init(args.Element);
+                _accordionControl.ElementClick += (sender, args) => this.Init(args.Element);
+            }
             return this;
         }
 
