@@ -307,7 +307,7 @@ namespace SM2.Forms.Lohnarten
             this.spinEditKey.Properties.IsFloatValue = false;
             this.spinEditKey.Properties.MaxValue = 99999;
             this.labelControlLoaNr = Label(groupControlLohnart, "Anzeige-Nr.", 320, 32);
-            this.textEditLoaNr = Place(groupControlLohnart, new TextEdit { Name = "textEditLoaNr" }, 420, 30, 120);
+            this.textEditLoaNr = Place(groupControlLohnart, new TextEdit { Name = "textEditLoaNr" }, 480, 30, 120);
             this.labelControlBezeichnung = Label(groupControlLohnart, "Bezeichnung", 12, 62);
             this.multiLanguageInputControlBezeichnung = Place(groupControlLohnart, new MultiLanguageInputControl { Name = "multiLanguageInputControlBezeichnung" }, 170, 60, 570, 24);
             this.labelControlStatus = Label(groupControlLohnart, "Status", 12, 96);
