@@ -1548,7 +1548,7 @@ GO
 -- The salutations the personnel pages store as FK_Anrede (the values of Commons.Anrede: 0 = Frau, 2 = Herr).
 SET IDENTITY_INSERT [dbo].[sal_anreden] ON;
 INSERT INTO [dbo].[sal_anreden] ([key_anrede], [bezeichnung0], [bezeichnung1], [bezeichnung2], [bezeichnung3], [kuerzel], [geschlecht])
-    VALUES (0, N'Frau', N'Madame', N'Signora', N'Mrs', N'Fr', N'W'), (2, N'Herr', N'Monsieur', N'Signore', N'Mr', N'Hr', N'M');
+    VALUES (0, N'Frau', N'Madame', N'Signora', N'Mrs', N'Fr', N'F'), (2, N'Herr', N'Monsieur', N'Signore', N'Mr', N'Hr', N'M');
 SET IDENTITY_INSERT [dbo].[sal_anreden] OFF;
 GO
 -- The wage codes (sal_lohncodes: code group = Commons.LohncodePerson, number) a new client starts with: the code lists of

@@ -216,6 +216,28 @@ namespace SM2.BIZ.Tests.Reports
         }
 
         [Fact]
+        public void StaffSheet_OfAWomanAddressedWithTheTemplatesFrau_NamesHerSexFemale()
+        {
+            // Meier addressed with the salutation "Frau" a new client starts with (Commons.Anrede.Frau)
+            var own = _db.Execute("SELECT FK_Anrede FROM sal_mitarbeiter WHERE key_mitarbeiter = @m", new System.Data.SqlClient.SqlParameter("@m", SalaryRunData.Meier));
+            _db.Execute("UPDATE sal_mitarbeiter SET FK_Anrede = @a WHERE key_mitarbeiter = @m",
+                new System.Data.SqlClient.SqlParameter("@a", (object)(int)Anrede.Frau), new System.Data.SqlClient.SqlParameter("@m", SalaryRunData.Meier));
+            try
+            {
+                var input = new NewReportInputParams { Jahr = 2026, VonMonat = 1, BisMonat = 12, MitarbeiterSelection = new List<int> { SalaryRunData.Meier }, Language = Language.DE };
+                var (tables, _) = _listAndLabels.GetDataProviderAsync(new ReportModel { ReportDataSource = ReportDataType.PersonalStammV2 }, input, CultureInfoProvider.ByLanguage(Language.DE)).GetAwaiter().GetResult();
+
+                var company = (Payroll.DataAccess.Reports.DataProviders.Personalstamm.Model.Company)tables.Single().Rows.Cast<object>().Single();
+                Assert.Equal("Weiblich", company.Employees.Single().Geschlecht);
+            }
+            finally
+            {
+                _db.Execute("UPDATE sal_mitarbeiter SET FK_Anrede = @a WHERE key_mitarbeiter = @m",
+                    new System.Data.SqlClient.SqlParameter("@a", own), new System.Data.SqlClient.SqlParameter("@m", SalaryRunData.Meier));
+            }
+        }
+
+        [Fact]
         public void ShortTimeWorkReport_ListsEachEmployeeWithTheAhvWageOfTheRun()
         {
             // the short-time work report reads the wage types by their yearly-evaluation type: AHV wage (5000), ALV liability
