@@ -229,6 +229,24 @@ namespace SM2.Tests.Salary
         }
 
         [Fact]
+        public void WageTypeWithFiveRappenRounding_ShowsItOnTheCalculationPage_AndKeepsItWhenSaved()
+        {
+            // the ALV deduction 5200 of a new client is rounded to 5 Rappen (rundung 2)
+            var search = Open<LohnartenSearchForm>("accordionControlElementSalaryRules_Click");
+            search.GetType().GetMethod("DoEditLohnart", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { new Lohnart().GetAll(false).Single(x => x.Key_Lohnart == 5200) });
+            MainProgram.Pump(() => Application.OpenForms.OfType<MainLohnartenForm>().Any(f => f.CurrentControl != null));
+            var lohnart = Application.OpenForms.OfType<MainLohnartenForm>().Single();
+            MainProgram.Click(lohnart, "accordionControlElementBerechnung_Click");
+            var rundung = Field<RadioGroup>(Assert.IsType<LoaBerechnungForm>(lohnart.CurrentControl), "radioGroupRundung");
+
+            Assert.Equal("Kaufmännisch (5 Rappen)", rundung.Properties.Items[rundung.SelectedIndex].Description);
+            MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+            Assert.Equal(2, Convert.ToInt32(Scalar("SELECT rundung FROM sal_lohnarten WHERE Key_Lohnart = 5200")));
+            lohnart.Close();
+            search.Close();
+        }
+
+        [Fact]
         public void MonthCalculatedOnTheCalculationPage_HoursFromThePreEnteredTable()
         {
             var monat = Employee("W1", 6000, 0);
