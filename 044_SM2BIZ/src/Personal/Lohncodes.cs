@@ -235,8 +235,11 @@ namespace SM2.BIZ
         public string VersCode { get; set; }
         /// <summary>Der Code der Versicherung (wie VersCode).</summary>
         public string Code => VersCode;
-        /// <summary>Die Zeile der Versicherungstabelle, wenn der Code eine Zeilennummer ist.</summary>
-        public int? Zeile => int.TryParse(VersCode.SecureTrim(), out var zeile) ? zeile : (int?)null;
+        /// <summary>
+        /// Die Nummer der gewählten Abzugsart, wie die Personalseite sie unter den Items der Versicherung sucht: die des Lohncodes
+        /// (bei AHV und KK auch der Code), ohne Lohncode der Code, wenn er eine Zahl ist.
+        /// </summary>
+        public int? Zeile => LohnCodeKey?.lohncodenr ?? (int.TryParse(VersCode.SecureTrim(), out var zeile) ? zeile : (int?)null);
         public LohncodesKey? LohnCodeKey { get; set; }
         public sal_firmaversicherungen FkFirmaVers { get; set; }
         public sal_dynahv Ahv { get; set; }

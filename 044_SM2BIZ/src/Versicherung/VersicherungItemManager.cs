@@ -9,8 +9,9 @@ namespace SM2.BIZ.Manager
     /// <summary>
     /// Die Abzugsarten (Versicherungs-Items), die einem Mitarbeiter für eine Versicherung angeboten werden: die Lohncodes
     /// der Gruppe (sal_lohncodes mit fk_lohncode = Art) als Items des Typs der Versicherung, mit ihrem Lohncode-Schlüssel;
-    /// bei der UVG je Betriebsteil der aktuellen Zeitachse. UVGZ, KTG und BVG bieten die Zeilen ihrer Abzugstabelle
-    /// (sal_dynahv), die PK die ihrer Plantabelle (sal_dynpk) der aktuellen Zeitachse an, je mit dem Schlüssel der Zeile.
+    /// bei der UVG je Betriebsteil der aktuellen Zeitachse. UVGZ und KTG bieten die Zeilen ihrer Abzugstabelle
+    /// (sal_dynahv) der aktuellen Zeitachse an, je mit dem Schlüssel der Zeile; BVG und PK je Zeile ihrer Abzugstabelle
+    /// bzw. je Code ihrer Plantabelle (sal_dynpk) die Lohncodes der Gruppe (Code der Zeile, Nummer des Lohncodes).
     /// </summary>
     public class VersicherungItemManager
     {
@@ -24,32 +25,38 @@ namespace SM2.BIZ.Manager
             }
 
             var typ = (LohncodePerson)(versicherung.VersTyp ?? (int)lohncode);
+            var lohncodes = session.Query<sal_lohncodes>().ToList()
+                .Where(x => x.key.fk_lohncode == (int)lohncode)
+                .OrderBy(x => x.key.lohncodenr)
+                .ToList();
             switch (typ)
             {
                 case LohncodePerson.UVGZ1:
                 case LohncodePerson.UVGZ2:
                 case LohncodePerson.KTG1:
                 case LohncodePerson.KTG2:
-                case LohncodePerson.BVG:
-                case LohncodePerson.BVG2:
                     return DynAHV.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(r =>
                     {
                         var item = CreateItem(typ, versId, r.Zeile, r.Code, r.Bezeichnung0, r.Bezeichnung1, r.Bezeichnung2, r.Bezeichnung3);
                         item.Archiviert = r.Archived;
                         return (Data.IVersicherungItem)item.FkDynAhv(r.Key_dynahv).LohnCodeKey(new LohnCodeKey((int)lohncode, r.Zeile));
                     }).ToList();
-                case LohncodePerson.PK:
-                    return DynPK.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(r =>
+                case LohncodePerson.BVG:
+                case LohncodePerson.BVG2:
+                    return DynAHV.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).SelectMany(r => lohncodes.Select(x =>
                     {
-                        var item = CreateItem(typ, versId, r.Zeile, r.Code, r.Bezeichnung0, r.Bezeichnung1, r.Bezeichnung2, r.Bezeichnung3);
+                        var item = CreateItem(typ, versId, x.key.lohncodenr, r.Code, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3);
                         item.Archiviert = r.Archived;
-                        return (Data.IVersicherungItem)item.FkDynPk(r.Key_dynpk).LohnCodeKey(new LohnCodeKey((int)lohncode, r.Zeile));
-                    }).ToList();
+                        return (Data.IVersicherungItem)item.FkDynAhv(r.Key_dynahv).LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr));
+                    })).ToList();
+                case LohncodePerson.PK:
+                    return DynPK.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).GroupBy(r => r.Code).Select(g => g.First()).SelectMany(r => lohncodes.Select(x =>
+                    {
+                        var item = CreateItem(typ, versId, x.key.lohncodenr, r.Code, x.Bezeichnung0, x.Bezeichnung1, x.Bezeichnung2, x.Bezeichnung3);
+                        item.Archiviert = r.Archived;
+                        return (Data.IVersicherungItem)item.FkDynPk(r.Key_dynpk).LohnCodeKey(new LohnCodeKey(x.key.fk_lohncode, x.key.lohncodenr));
+                    })).ToList();
             }
-            var lohncodes = session.Query<sal_lohncodes>().ToList()
-                .Where(x => x.key.fk_lohncode == (int)lohncode)
-                .OrderBy(x => x.key.lohncodenr)
-                .ToList();
             // UVG: the codes of each Betriebsteil (letter of the current time line's UVG table + code number - 1, e.g. "A1").
             var betriebsteile = typ == LohncodePerson.NBU || typ == LohncodePerson.SUVA
                 ? DynSUVA.Data(VersicherungsHistory.GetActualData(versId, Lohnlauf.Abrechnungsdatum)).Select(x => x.Code).ToList()

@@ -80,8 +80,9 @@ namespace SM2.BIZ.Tests.Employees
 
             var item = Assert.Single(manager.GetVersicherungItems(Versicherung("UVGZ"), LohncodePerson.UVGZ1));
             Assert.Equal(("A1", 1, (int?)uvgz, "Kader"), (item.Code, item.Zeile, item.GetFkDynAhv(), item.Bezeichnung0));
-            var plan = Assert.Single(manager.GetVersicherungItems(Versicherung("PK"), LohncodePerson.PK));
-            Assert.Equal(("P1", 2), (plan.Code, plan.Zeile));
+            // the pension fund: per plan code the deduction kinds of its wage code group 5004
+            var plans = manager.GetVersicherungItems(Versicherung("PK"), LohncodePerson.PK);
+            Assert.Equal(new[] { ("P1", 1, 5004), ("P1", 2, 5004) }, plans.Select(x => (x.Code, x.Zeile, x.GetLohnCodeKey().fk_lohncode)).ToArray());
         }
     }
 }

@@ -78,6 +78,56 @@ namespace SM2.Tests.Employees
         }
 
         [Fact]
+        public void BvgMutation_TheEmployeesWageCodePageShowsTheCodeAndDeductionKindItSet()
+        {
+            var chosen = new[] { Employee("GMB1", "Aebi"), Employee("GMB2", "Bieri") };
+            MitarbeiterMitLc row = null;
+            VersicherungModel insurance = null;
+            Mutate("accordionControlElementBvg_Click", page =>
+            {
+                var insurances = Field<LookUpEditBase>(page, "lookUpVersicherungen");
+                insurance = ((IEnumerable)insurances.Properties.DataSource).Cast<VersicherungModel>().First(x => x.VersTyp == (int)LohncodePerson.BVG);
+                insurances.EditValue = insurance;
+                var history = VersicherungsHistory.GetActualData(insurance.key_versicherung, Lohnlauf.Abrechnungsdatum).key_versicherungshist;
+                if (Count("SELECT COUNT(*) FROM sal_dynahv WHERE fk_versichhist = @h AND Code = N'B1'", history) == 0)
+                    Count("INSERT INTO sal_dynahv (fk_versichhist, Zeile, Code, Bezeichnung0) VALUES (@h, 7, N'B1', N'Kader')", history);
+                DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
+                Run(page, "lookUpVersicherungen_EditValueChanged");
+                var codes = Field<LookUpEditBase>(page, "lookUpCodes");
+                codes.EditValue = ((IEnumerable)codes.Properties.DataSource).Cast<sal_dynahv>().Single(x => x.Code == "B1");
+                Run(page, "lookUpCodes_EditValueChanged");
+                // the deduction kind "Versichert" (wage code 5003 number 2), as the user picks it from the list
+                var kinds = Field<LookUpEditBase>(page, "lookUpEditAbzugsart");
+                kinds.EditValue = ((IEnumerable)kinds.Properties.DataSource).Cast<Commons.API.Data.IVersicherungItem>().Single(x => x.Bezeichnung0 == "Versichert");
+                Run(page, "lookUpEditAbzugsart_EditValueChanged");
+                SelectEmployees<MitarbeiterMitLc>(page, "_gridController", x => chosen.Contains(x.KeyMitarbeiter));
+                row = Field<GridWithMultiSelectionController<MitarbeiterMitLc>>(page, "_gridController").GetSelectedItems().First();
+                return null;
+            });
+
+            // a double click on the employee in the mutation's list opens his wage-code page
+            MainProgram.Click(_program.Window, "accordionControlElementGlobalMutations_Click");
+            var mutations = Application.OpenForms.OfType<MainGlobalActionForm>().First();
+            MainProgram.Click(mutations, "accordionControlElementBvg_Click");
+            var list = Field<GridWithMultiSelectionController<MitarbeiterMitLc>>(mutations.CurrentControl, "_gridController");
+            Field<Action<MitarbeiterMitLc>>(list, "_doubleClickAction")(list.GetData().Single(x => x.KeyMitarbeiter == row.KeyMitarbeiter));
+            MainProgram.Pump(() => Application.OpenForms.OfType<SM2.Forms.Personal.MainPersonalForm>().Any(f => f.CurrentControl is SM2.Forms.Personal.PersonLohncodesForm));
+            var employee = Application.OpenForms.OfType<SM2.Forms.Personal.MainPersonalForm>().First(f => f.CurrentControl is SM2.Forms.Personal.PersonLohncodesForm);
+            try
+            {
+                var bvg = ((Control)employee.CurrentControl).Controls.Find("xtraUserControlMitarbeiterBVG1", true).OfType<SM2.UserControls.XtraUserControlMitarbeiterBVG>().Single();
+                Assert.Equal(insurance.GetBezeichnung() + " : Versichert", bvg.popupContainerEdit.Text);
+                Assert.Equal("B1", ((sal_dynahv)Field<LookUpEditBase>(bvg, "lookUpCodes").EditValue)?.Code);
+            }
+            finally
+            {
+                using (new MainProgram.Dialogs(DialogResult.No))
+                    employee.Close();
+                mutations.Close();
+            }
+        }
+
+        [Fact]
         public void FakCompanyAccountAndPositionCodeMutations_ChangeTheTwoChosenEmployees()
         {
             var chosen = new[] { Employee("GMF1", "Caflisch"), Employee("GMF2", "Dubach") };
