@@ -1953,8 +1953,38 @@ INSERT INTO [dbo].[sal_dynahv] ([fk_versichhist], [Zeile], [Code], [Lohn_ab], [L
     CROSS JOIN (SELECT 1 AS Zeile, N'AHV' AS Code, 0 AS LohnAb, 0 AS LohnBis, 5.3 AS AN, 5.3 AS AG, N'AHV/IV/EO' AS B0, N'AVS/AI/APG' AS B1, N'AVS/AI/IPG' AS B2, N'OASI/DI/IC' AS B3
                 UNION ALL SELECT 2, N'ALV', 0, 148200, 1.1, 1.1, N'ALV', N'AC', N'AD', N'UI'
                 UNION ALL SELECT 3, N'ALVZ', 148200, 0, 0, 0, N'ALV-Zusatzbeitrag', N'AC supplémentaire', N'AD supplementare', N'Supplementary UI'
-                UNION ALL SELECT 4, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
+                UNION ALL SELECT 99, N'VK', 0, 0, 0, 0, N'Verwaltungskosten', N'Frais d''administration', N'Spese amministrative', N'Administrative costs') r
     WHERE v.kuerzel = N'AHV';
+GO
+-- The AHV page hides the administrative costs (VK, its own field) and numbers a rate row a user adds on from the highest
+-- row it shows: VK is row 99, apart from those. The pre-set rows of the company insurance tables (sal_firmaversicherungen),
+-- which the insurance pages protect by their position (they stay; a user's own rows follow them, numbered on from the
+-- highest code, and can be deleted): the five values of the AHV table (codes 101-105; the personnel pages read the pension
+-- age of men and of women by 102 and 103), the four rates of each canton's FAK association and the commission of each
+-- canton's withholding tax (its first row, which the ELM declaration reads as the commission rate in %).
+INSERT INTO [dbo].[sal_firmaversicherungen] ([fk_versicherung], [codenummer], [wert], [fk_versicherungenHist], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT v.key_versicherung, r.Code, r.Wert, h.key_versicherungshist, r.B0, r.B1, r.B2, r.B3
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    CROSS JOIN (SELECT 101 AS Code, 1400 AS Wert, N'Freibetrag Rentner pro Monat' AS B0, N'Franchise rentiers par mois' AS B1, N'Franchigia pensionati al mese' AS B2, N'Pensioner allowance per month' AS B3
+                UNION ALL SELECT 102, 65, N'Rentenalter Männer', N'Âge de la retraite hommes', N'Età di pensionamento uomini', N'Retirement age men'
+                UNION ALL SELECT 103, 64, N'Rentenalter Frauen', N'Âge de la retraite femmes', N'Età di pensionamento donne', N'Retirement age women'
+                UNION ALL SELECT 104, 16800, N'Freibetrag Rentner pro Jahr', N'Franchise rentiers par an', N'Franchigia pensionati all''anno', N'Pensioner allowance per year'
+                UNION ALL SELECT 105, 2500, N'Geringfügiger Lohn pro Jahr', N'Salaire de minime importance par an', N'Salario di esigua entità all''anno', N'Minor salary per year') r
+    WHERE v.kuerzel = N'AHV';
+GO
+INSERT INTO [dbo].[sal_firmaversicherungen] ([fk_versicherung], [codenummer], [wert], [fk_versicherungenHist], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT v.key_versicherung, r.Code, 0, h.key_versicherungshist, r.B0, r.B1, r.B2, r.B3
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    CROSS JOIN (SELECT 101 AS Code, N'FAK-Beitrag Arbeitgeber in %' AS B0, N'Cotisation CAF employeur en %' AS B1, N'Contributo CAF datore di lavoro in %' AS B2, N'FAK contribution employer in %' AS B3
+                UNION ALL SELECT 102, N'FAK-Beitrag Arbeitnehmer in %', N'Cotisation CAF salarié en %', N'Contributo CAF lavoratore in %', N'FAK contribution employee in %'
+                UNION ALL SELECT 103, N'Verwaltungskosten in %', N'Frais d''administration en %', N'Spese amministrative in %', N'Administrative costs in %'
+                UNION ALL SELECT 104, N'Beitrag Berufsbildungsfonds in %', N'Contribution fonds de formation professionnelle en %', N'Contributo fondo per la formazione professionale in %', N'Vocational training fund contribution in %') r
+    WHERE v.VersTyp = 5020 AND v.fk_kanton <> 0;
+GO
+INSERT INTO [dbo].[sal_firmaversicherungen] ([fk_versicherung], [codenummer], [wert], [fk_versicherungenHist], [Bezeichnung0], [Bezeichnung1], [Bezeichnung2], [Bezeichnung3])
+    SELECT v.key_versicherung, 101, 0, h.key_versicherungshist, N'Bezugsprovision in %', N'Commission de perception en %', N'Provvigione di riscossione in %', N'Collection commission in %'
+    FROM [dbo].[sal_versicherungenHist] h INNER JOIN [dbo].[sal_versicherungen] v ON v.key_versicherung = h.fk_versicherung
+    WHERE v.VersTyp = 5010 AND v.endstufe = 1;
 GO
 -- Captions of the free fields a new client starts with (person 1101-1106/1201-1202, salary fields of a position 2601-2699,
 -- company 3001-3008); the client renames them in place.

@@ -241,6 +241,7 @@ namespace SM2.Tests.Company
             MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
             accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
             var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            ChooseLatestTimeLine(rates);
 
             WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
             {
@@ -253,6 +254,35 @@ namespace SM2.Tests.Company
 
             Assert.Equal(2.5, Convert.ToDouble(Scalar("SELECT wert FROM sal_firmaversicherungen WHERE fk_versicherung = @v AND Bezeichnung0 = N'Verwaltungskosten'",
                 new SqlParameter("@v", ahv))));
+            insurances.Close();
+        }
+
+        [Fact]
+        public void AhvValueAddedAfterThePresetOnes_IsNumberedApartAndCanBeDeleted()
+        {
+            var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
+            var insurances = OpenInsurancesShowingAll();
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
+            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            ChooseLatestTimeLine(rates);
+            WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
+            {
+                Beside(Field<LabelControl>(dialog, "labelControlBez")).Controls.OfType<ButtonEdit>().Single().Text = "Eigener Wert";
+                MainProgram.Click(dialog, "simpleButtonOK_Click");
+            });
+
+            // the user's row follows the pre-set ones (the pension ages among them); chosen in the list, it can be deleted
+            var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(rates, "gridViewVersData");
+            var own = Enumerable.Range(0, view.RowCount).Single(i => ((SM2.BIZ.Model.FirmaVersicherungData)view.GetRow(i)).Bezeichnung0 == "Eigener Wert");
+            Assert.True(((SM2.BIZ.Model.FirmaVersicherungData)view.GetRow(own)).CodeNr > 103);
+            view.FocusedRowHandle = own;
+            var delete = Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemDeleteVersData");
+            Assert.True(delete.Enabled);
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                delete.PerformClick();
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM sal_firmaversicherungen WHERE fk_versicherung = @v AND Bezeichnung0 = N'Eigener Wert'", new SqlParameter("@v", ahv))));
             insurances.Close();
         }
 
@@ -438,7 +468,7 @@ namespace SM2.Tests.Company
                     Field<SpinEdit>(dialog, "spinEditValue").Value = 1.6m;
                     MainProgram.Click(dialog, "simpleButtonOK_Click");
                 });
-                Assert.Equal(1.6, Scalar("SELECT wert FROM sal_firmaversicherungen WHERE fk_versicherung = @v", new SqlParameter("@v", bern)));
+                Assert.Equal(1.6, Scalar("SELECT wert FROM sal_firmaversicherungen WHERE fk_versicherung = @v AND Bezeichnung0 = N'FAK-Beitrag'", new SqlParameter("@v", bern)));
                 insurances.Close();
             }
             finally
@@ -503,6 +533,13 @@ namespace SM2.Tests.Company
             }
             Assert.True(error == null, error);
             Assert.NotEmpty(done);
+        }
+
+        /// <summary>The rates page shows the latest time line, the one rows are added to (another test adds one of the next year).</summary>
+        private static void ChooseLatestTimeLine(Control rates)
+        {
+            var history = Field<LookUpEdit>(rates, "lookUpEditHistory");
+            history.EditValue = ((System.Collections.IEnumerable)history.Properties.DataSource).Cast<SM2.BIZ.Model.VersHistory>().Single(x => x.IsLatestTimeLine());
         }
 
         /// <summary>The field that lies to the right of a label in the label's row, as the user sees it (none: the test fails).</summary>
