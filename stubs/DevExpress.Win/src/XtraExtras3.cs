@@ -254,6 +254,9 @@ namespace DevExpress.XtraEditors
             content.ElementMouseClick += (s, e) => { ElementMouseClick?.Invoke(this, e); if (HideOnElementClick != DefaultBoolean.False) Hide(); };
             _drop = new ToolStripDropDown { Padding = Padding.Empty };
             _drop.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
+            // disposed once closed, on the UI thread: left to the collector, Mono's host disposes the content on the finalizer thread, which ends the program
+            var drop = _drop;
+            drop.Closed += (s, e) => owner.BeginInvoke(new Action(drop.Dispose));
             _drop.Show(screenPoint);
         }
         public void Hide() => _drop?.Close();
