@@ -81,6 +81,43 @@ namespace SM2.Tests.Company
         }
 
         [Fact]
+        public void BurEditedFromTheMoreMenuOfItsCard()
+        {
+            var thun = Convert.ToInt32(Scalar("INSERT INTO sal_ortschaften (plz, ort, kt, land) OUTPUT INSERTED.key_plzortnr VALUES ('3600', 'Thun', 'BE', 'CH')"));
+            var id = new BUR().Save(new SM2.BIZ.Model.Burstruct { Nr = "77", Name = "Filiale Thun", Strasse = "Hauptgasse 5", PLZOrt_ID = thun, Stunden = 42 });
+            var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
+            MainProgram.Click(company, "accordionControlElementBUR_Click");
+            var page = (FirmaBurForm)company.CurrentControl;
+            var view = Field<DevExpress.XtraGrid.Views.WinExplorer.WinExplorerView>(page, "winExplorerView1");
+            var row = Enumerable.Range(0, view.RowCount).First(i => Property<SM2.BIZ.Model.Burstruct>(view.GetRow(i), "Bur").BUR_ID == id);
+
+            // the card's More image clicked, then Bearbeiten in its menu
+            var list = Field<DevExpress.XtraGrid.GridControl>(page, "gridControlBur").Controls.OfType<DataGridView>().Single();
+            var more = System.Drawing.Rectangle.Empty;
+            MainProgram.Pump(() =>
+            {
+                list.Refresh();
+                var card = list.GetRowDisplayRectangle(row, true);
+                var root = (DevExpress.Utils.Html.DxHtmlElement)view.CalcHitInfo(new System.Drawing.Point(card.X + 1, card.Y + card.Height / 2)).ItemInfo.TemplateElement.RootElement;
+                more = root?.FindElementById("MoreImageId")?.ViewInfo.ClientRectangle ?? System.Drawing.Rectangle.Empty;
+                return !more.IsEmpty;
+            });
+            Assert.False(more.IsEmpty, "no More image on the card");
+            MainProgram.Mouse(list, new System.Drawing.Point(more.X + more.Width / 2, more.Y + more.Height / 2));
+            var menu = Field<ToolStripDropDown>(Field<HtmlContentPopup>(page, "_menuPopup"), "_drop");
+            var edit = ((ToolStripControlHost)menu.Items[0]).Control.Controls[0].Controls.OfType<Label>().Single(x => x.Text == SM2.Properties.Resources.CompanyAccountView_EditLabel_Bearbeiten);
+            WhileDialog<BurEditDialog>(() => MainProgram.Mouse(edit, new System.Drawing.Point(edit.Width / 2, edit.Height / 2)), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditName").Text = "Filiale Spiez";
+                MainProgram.Click(dialog, "simpleButtonApply_Click");
+            });
+
+            Assert.Equal("Filiale Spiez", ((string)Scalar("SELECT Name FROM sal_bur WHERE BUR_ID = @b", new SqlParameter("@b", id))).Trim());
+            Assert.Contains(Enumerable.Range(0, view.RowCount), i => Property<string>(view.GetRow(i), "Title") == "77 Filiale Spiez");
+            company.Close();
+        }
+
+        [Fact]
         public void CompanyAddressChangedAndSaved()
         {
             var company = Open<MainFirmaForm>("accordionControlElementCompany_Click");
