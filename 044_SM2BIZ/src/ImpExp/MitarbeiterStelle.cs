@@ -206,11 +206,11 @@ namespace SM2.BIZ
             StelleStructMapper.Map(stelle, entity, session);
             if (entity.FK_EinAustritt == null)
             {
-                entity.FK_EinAustritt = new sal_mitarbeitereinaustritt(session)
-                {
-                    key_eintritt = new MitarbeiterEinAustritt().GetUniqueKey(), eintritt = entity.Stelle_Eintritt, austritt = entity.Stelle_Austritt
-                };
+                entity.FK_EinAustritt = new sal_mitarbeitereinaustritt(session) { key_eintritt = new MitarbeiterEinAustritt().GetUniqueKey() };
             }
+            entity.FK_EinAustritt.eintritt = entity.Stelle_Eintritt;
+            entity.FK_EinAustritt.austritt = entity.Stelle_Austritt;
+            entity.FK_EinAustritt.Save();
             entity.ModifiziertAm = DateTime.Now;
             entity.ModifiziertVon = user;
             entity.Save();

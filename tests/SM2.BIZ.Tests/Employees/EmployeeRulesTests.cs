@@ -67,6 +67,23 @@ namespace SM2.BIZ.Tests.Employees
         }
 
         [Fact]
+        public void ExitRemovedFromThePositionIsRemovedFromItsEntryExitRow()
+        {
+            var key = NeuerMitarbeiter("403");
+            var dao = new MitarbeiterStelle();
+            var stelle = new StelleStruct { fk_mitarbeiter = key, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Austritt = new DateTime(2025, 6, 30), Stelle_Aktiv = 1, Stelle_Pensum = 100 };
+            dao.Save(stelle);
+
+            // the position page saves the position with its exit date removed
+            stelle = MitarbeiterStelle.DataStruct(stelle.Key_MaStelle);
+            stelle.Stelle_Austritt = null;
+            dao.Save(stelle, false);
+
+            Assert.Equal(DBNull.Value, _db.Execute("SELECT e.austritt FROM sal_mitarbeitereinaustritt e JOIN sal_xxmitarbeiterstelle s ON s.FK_EinAustritt = e.key_eintritt WHERE s.Key_MaStelle = @s",
+                new SqlParameter("@s", stelle.Key_MaStelle)));
+        }
+
+        [Fact]
         public void ChildrenRemovedFromTheListAreDeletedOnSave()
         {
             var key = NeuerMitarbeiter("401");
