@@ -75,6 +75,13 @@ namespace CommonsUI.UserControls
                 return;
             }
 
+            if (Equals(radioGroupLanguage.EditValue, culture.Language))
+            {
+                // already selected: no change event, the caller still gets its selection
+                _afterSelection?.Invoke(GetSelected());
+                return;
+            }
+
             radioGroupLanguage.EditValue = culture.Language;
         }
 

@@ -390,6 +390,31 @@ namespace SM2.Tests.Employees
         }
 
         [Fact]
+        public void SalarySheetNoteShowsAgainAfterReopeningAndSurvivesTheNextSave()
+        {
+            var key = Employee("NO3", "Blatt");
+            var (_, employee) = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementNotizen_Click");
+            MainProgram.Mouse(MainProgram.Find<DevExpress.XtraRichEdit.RichEditControl>(employee, "richEditControlLohnblattBemerkungen"), new System.Drawing.Point(20, 20));
+            SendKeys.SendWait("Bonus im Juni");
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+            Close(employee);
+
+            (_, employee) = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementNotizen_Click");
+            Assert.Contains("Bonus im Juni", MainProgram.Find<DevExpress.XtraRichEdit.RichEditControl>(employee, "richEditControlLohnblattBemerkungen").Text);
+            // the next save (of another note on the page) keeps it
+            MainProgram.Mouse(MainProgram.Find<DevExpress.XtraRichEdit.RichEditControl>(employee, "richEditControlNotizen"), new System.Drawing.Point(20, 20));
+            SendKeys.SendWait("Zimmer 4");
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Contains("Bonus im Juni", (string)_program.Master.Client.Execute("SELECT Bemerkung0 FROM sal_lohnblattbemerkungen WHERE typ = @t AND fk_key = @m", new SqlParameter("@t", (int)LohnblattBemerkung.Person), new SqlParameter("@m", key)));
+            Close(employee);
+        }
+
+        [Fact]
         public void StatisticsSaveRefused_TheEmptySelectorsShowTheirMarks()
         {
             var key = Employee("ST1", "Stat");
