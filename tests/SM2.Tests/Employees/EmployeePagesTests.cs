@@ -415,6 +415,37 @@ namespace SM2.Tests.Employees
         }
 
         [Fact]
+        public void FurtherAddressAddedOnThePersonalPageIsSavedWithThePage()
+        {
+            // single since birth: the page's checks let it be saved
+            var p = new PersStruct { PersNr = "AR1", Name = "Amsler", Vorname = "Eva", FK_Anrede = (int)Anrede.Frau, GebDatum = new DateTime(1985, 3, 1), FK_Zivilstand = (int)Zivilstand.Ledig, ZivilStandGueltigAb = new DateTime(1985, 3, 1) };
+            new Mitarbeiter().Save(p);
+            new MitarbeiterStelle().Save(new StelleStruct { fk_mitarbeiter = p.Key_mitarbeiter, Stelle_Eintritt = new DateTime(2024, 1, 1), Stelle_Aktiv = 1, Stelle_Pensum = 100 });
+            var key = p.Key_mitarbeiter;
+            var place = Insert("INSERT INTO sal_ortschaften (plz, ort, kt, land, GDENr) OUTPUT INSERTED.key_plzortnr VALUES (N'3600', N'Thun', N'BE', N'CH', 942)");
+            var (_, employee) = OpenEmployee(key);
+            MainProgram.Click(employee, "accordionControlElementPersonalien_Click");
+            var page = (Control)employee.CurrentControl;
+            // the list's "+" as a user of role User sees it, clicked
+            var add = MainProgram.Find<SimpleButton>(page, "simpleButtonAdd");
+            Assert.True(add.Visible);
+
+            MainProgram.WhileDialog<AdressEditForm>(() => MainProgram.Mouse(add, new System.Drawing.Point(add.Width / 2, add.Height / 2)), dialog =>
+            {
+                Field<TextEdit>(dialog, "textEditStrasse").Text = "Seestrasse";
+                Field<TextEdit>(dialog, "textEditHausNr").Text = "12";
+                Field<XtraUserControlPLZOrt2>(dialog, "xtraUserControlPLZOrt1").SetValue(place);
+                MainProgram.Click(dialog, "simpleButtonÜbernehmen_Click");
+            });
+            using (new MainProgram.Dialogs(DialogResult.OK))
+                MainProgram.Click(_program.Window, "barButtonItemSave_ItemClick");
+
+            Assert.Equal(1, Insert("SELECT COUNT(*) FROM sal_mitarbeiteradressen WHERE fk_mitarbeiter = @m AND strasse = N'Seestrasse' AND HouseNr = N'12' AND fk_plzort = @p",
+                new SqlParameter("@m", key), new SqlParameter("@p", place)));
+            Close(employee);
+        }
+
+        [Fact]
         public void StatisticsSaveRefused_TheEmptySelectorsShowTheirMarks()
         {
             var key = Employee("ST1", "Stat");

@@ -98,10 +98,10 @@ namespace SM2.UserControls
             return false;
         }
 
+        /// <summary>Shows the caption edit buttons of the address editor (the list's own buttons stay).</summary>
         public void ShowEditButton(bool show)
         {
             _showEditButtons = show;
-            _add.Visible = _edit.Visible = _delete.Visible = show;
         }
 
         private MitarbeiterAdressenStruct Focused => _view.GetFocusedRow() as MitarbeiterAdressenStruct;

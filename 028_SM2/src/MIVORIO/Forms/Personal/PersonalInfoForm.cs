@@ -315,6 +315,7 @@ namespace SM2.Forms.Personal
         {
             try
             {
+                this.multiAdressUserControl1.SaveAdressen();
                 this._mitarbeiterDao.Save(model.Person);
                 this._stelleDao.Save(model.Stelle, false);
             }
