@@ -63,6 +63,7 @@ namespace SM2.Tests.Core
             var document = Assert.Single(Field<System.ComponentModel.BindingList<IDocumentMetadata>>(documents, "_documentList"));
             Assert.StartsWith("Zeugnis", document.Name);
             Assert.Equal(person, document.FKOwner);
+            Assert.Equal(SM2.BIZ.SessionManager.Current.LoggedInUser.Id, document.CreatedBy);
             employee.Close();
             search.Close();
         }

@@ -157,6 +157,8 @@ internal partial class MainForm : XtraForm
             Database = Database.Main,
             ConnectionString = ConnectionFactory.GetConnectionString()
         });
+        // the logged-in user, whom the documents record as their author
+        DocumentService.BIZ.DocumentServiceProvider.GetConnectionProvider().CurrentUser = SessionManager.Current.LoggedInUser.User;
 
         Logger.Debug($"SessionManager.Current.Credentials:{SessionManager.Current.Credentials}");
         SessionManager.Current.Credentials.Client = client;
