@@ -382,15 +382,17 @@ namespace DevExpress.XtraEditors
         protected override string ItemText(object item) => EditValue != null && Equals(ItemValue(item), EditValue) ? Properties.GetDisplayText(EditValue) : Properties.GetRowDisplayText(item);
         protected override string NullText => Properties.NullText;
         protected internal override void OnPropertiesChanged() { _rows = Properties.GetRows(); base.OnPropertiesChanged(); }
-        /// <summary>A row object set as the value that is not in the list (another instance of the same record) shows as the row of its display text.</summary>
+        /// <summary>A row object set as the value that is not in the list (another instance of the same record; rows are the values
+        /// without ValueMember or with "This") shows its display text on the row of the same type whose value has that text.</summary>
         protected override void UpdateInner()
         {
             ShowChosenRowTexts();
             base.UpdateInner();
-            if (Combo.SelectedIndex < 0 && EditValue != null && string.IsNullOrEmpty(Properties.ValueMember))
+            if (Combo.SelectedIndex < 0 && EditValue != null)
             {
                 var text = Properties.GetDisplayText(EditValue);
-                for (int i = 0; i < _rows.Count; i++) if (ItemText(_rows[i]) == text) { Combo.SelectedIndex = i; break; }
+                for (int i = 0; i < _rows.Count; i++)
+                    if (ReferenceEquals(ItemValue(_rows[i]), _rows[i]) && _rows[i]?.GetType() == EditValue.GetType() && Properties.GetDisplayText(_rows[i]) == text) { Combo.Items[i] = text; Combo.SelectedIndex = i; break; }
             }
         }
         /// <summary>The texts of the rows chosen before and now follow the chosen value (its row shows the edit box's text).</summary>

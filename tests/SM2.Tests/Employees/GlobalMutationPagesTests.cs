@@ -118,6 +118,10 @@ namespace SM2.Tests.Employees
                 var bvg = ((Control)employee.CurrentControl).Controls.Find("xtraUserControlMitarbeiterBVG1", true).OfType<SM2.UserControls.XtraUserControlMitarbeiterBVG>().Single();
                 Assert.Equal(insurance.GetBezeichnung() + " : Versichert", bvg.popupContainerEdit.Text);
                 Assert.Equal("B1", ((sal_dynahv)Field<LookUpEditBase>(bvg, "lookUpCodes").EditValue)?.Code);
+                // its pop-up's deduction-kind box shows the kind
+                bvg.popupContainerEdit.ShowPopup();
+                Assert.Equal("Versichert", Field<LookUpEditBase>(bvg, "lookUpEditAbzugsart").Text);
+                bvg.popupContainerEdit.ClosePopup();
             }
             finally
             {
