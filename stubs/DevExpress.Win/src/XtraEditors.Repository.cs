@@ -222,14 +222,13 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraGrid.Views.Grid.GridView View => PopupView as DevExpress.XtraGrid.Views.Grid.GridView;
         public bool ShowFooter { get; set; }
         public bool AutoComplete { get; set; }
-        /// <summary>A row that neither its display member nor a display-text handler names shows the texts of the popup view's visible columns
-        /// (as the popup grid shows it: with the view's CustomColumnDisplayText for the row's place in the list).</summary>
+        /// <summary>A row shows the texts of the popup view's visible columns (as the popup grid shows it: with the view's CustomColumnDisplayText
+        /// for the row's place in the list); a row without such texts shows its display member or what a display-text handler gives.</summary>
         internal override string GetRowDisplayText(object row)
         {
-            var text = base.GetRowDisplayText(row);
-            if (!string.IsNullOrEmpty(text) || PopupView == null) return text;
             var index = GetRows().IndexOf(row);
-            return string.Join(" ", System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(PopupView.VisibleColumns, c => PopupView.GetDisplayTextCore(index, c, ListBinding.GetValue(row, c.FieldName))), x => !string.IsNullOrWhiteSpace(x)));
+            var text = PopupView == null ? null : string.Join(" ", System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(PopupView.VisibleColumns, c => PopupView.GetDisplayTextCore(index, c, ListBinding.GetValue(row, c.FieldName))), x => !string.IsNullOrWhiteSpace(x)));
+            return !string.IsNullOrEmpty(text) ? text : base.GetRowDisplayText(row);
         }
     }
     public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase { public override BaseEdit CreateEditor() => new GridLookUpEdit(); }

@@ -118,9 +118,10 @@ namespace SM2.Tests.Employees
                 var bvg = ((Control)employee.CurrentControl).Controls.Find("xtraUserControlMitarbeiterBVG1", true).OfType<SM2.UserControls.XtraUserControlMitarbeiterBVG>().Single();
                 Assert.Equal(insurance.GetBezeichnung() + " : Versichert", bvg.popupContainerEdit.Text);
                 Assert.Equal("B1", ((sal_dynahv)Field<LookUpEditBase>(bvg, "lookUpCodes").EditValue)?.Code);
-                // its pop-up's deduction-kind box shows the kind
+                // its pop-up's deduction-kind box shows the kind, its list's rows the kinds (not their codes)
                 bvg.popupContainerEdit.ShowPopup();
                 Assert.Equal("Versichert", Field<LookUpEditBase>(bvg, "lookUpEditAbzugsart").Text);
+                Assert.Contains(Field<LookUpEditBase>(bvg, "lookUpEditAbzugsart").Controls.OfType<ComboBox>().Single().Items.Cast<string>(), x => x.Contains("Nicht versichert"));
                 bvg.popupContainerEdit.ClosePopup();
             }
             finally
