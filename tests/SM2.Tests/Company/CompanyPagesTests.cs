@@ -178,10 +178,7 @@ namespace SM2.Tests.Company
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var insurances = OpenInsurancesShowingAll();
-            var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
-            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
-            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var rates = OpenRates<SM2.UserControls.MandBasisTabelle.AhvForm>(insurances, ahv);
             var from = new DateTime(Lohnlauf.Abrechnungsdatum.Year + 1, 1, 1);
 
             WhileDialog<VersHistoryListEditDialog>(() => MainProgram.Click(rates, "simpleButtonEdit_Click"), list =>
@@ -207,10 +204,7 @@ namespace SM2.Tests.Company
         {
             var ktg = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetVersicherungen(Commons.LohncodePerson.KTG1).First().key_versicherung;
             var insurances = OpenInsurancesShowingAll();
-            var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            MainProgram.Pump(() => Element(accordion.Elements, $"{ktg}_Berechnungskoordinaten") != null);
-            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ktg}_Berechnungskoordinaten")));
-            var rates = (SM2.UserControls.MandBasisTabelle.UVGZKTGForm)Field<Control>(insurances.CurrentControl, "_control");
+            var rates = OpenRates<SM2.UserControls.MandBasisTabelle.UVGZKTGForm>(insurances, ktg);
 
             // a plan group added, then a rate row of the plan group shown selected (the new one in a new client)
             WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataKtgUvgzEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
@@ -241,10 +235,7 @@ namespace SM2.Tests.Company
             var first = (DateTime)Scalar("SELECT MIN(Von) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
             var count = Scalar("SELECT COUNT(*) FROM sal_versicherungenHist WHERE fk_versicherung = @v", new SqlParameter("@v", ahv));
             var insurances = OpenInsurancesShowingAll();
-            var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
-            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
-            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var rates = OpenRates<SM2.UserControls.MandBasisTabelle.AhvForm>(insurances, ahv);
             var errors = new List<string>();
 
             WhileDialog<VersHistoryListEditDialog>(() => MainProgram.Click(rates, "simpleButtonEdit_Click"), list =>
@@ -274,10 +265,7 @@ namespace SM2.Tests.Company
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var insurances = OpenInsurancesShowingAll();
-            var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
-            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
-            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var rates = OpenRates<SM2.UserControls.MandBasisTabelle.AhvForm>(insurances, ahv);
             ChooseLatestTimeLine(rates);
 
             WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
@@ -299,10 +287,7 @@ namespace SM2.Tests.Company
         {
             var ahv = SM2.BIZ.ioc.Bootstrapper.GetInstance<SM2.BIZ.Dao.IVersicherungDao>().GetAhvVersicherung().key_versicherung;
             var insurances = OpenInsurancesShowingAll();
-            var accordion = Field<AccordionControl>(insurances, "accordionControl");
-            MainProgram.Pump(() => Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten") != null);
-            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{ahv}_Berechnungskoordinaten")));
-            var rates = (SM2.UserControls.MandBasisTabelle.AhvForm)Field<Control>(insurances.CurrentControl, "_control");
+            var rates = OpenRates<SM2.UserControls.MandBasisTabelle.AhvForm>(insurances, ahv);
             ChooseLatestTimeLine(rates);
             WhileDialog<SM2.Dialogs.MandBasisTabelle.VersDataEditDialog>(() => Field<DevExpress.XtraBars.BarButtonItem>(rates, "barButtonItemAddVersData").PerformClick(), dialog =>
             {
@@ -542,6 +527,15 @@ namespace SM2.Tests.Company
                 Scalar("UPDATE sal_versicherungen SET Enabled = 0 WHERE VersTyp = 5020");
                 DevExpress.Xpo.XpoDefault.Session.DropIdentityMap();
             }
+        }
+
+        /// <summary>The rate tables (Berechnungskoordinaten) of an insurance, chosen in the insurances' side menu.</summary>
+        private static T OpenRates<T>(InsuranceTabelleForm insurances, int insurance) where T : Control
+        {
+            var accordion = Field<AccordionControl>(insurances, "accordionControl");
+            MainProgram.Pump(() => Element(accordion.Elements, $"{insurance}_Berechnungskoordinaten") != null);
+            accordion.PerformClick(Assert.IsType<AccordionControlElement>(Element(accordion.Elements, $"{insurance}_Berechnungskoordinaten")));
+            return (T)Field<Control>(insurances.CurrentControl, "_control");
         }
 
         private InsuranceTabelleForm OpenInsurancesShowingAll()
