@@ -93,17 +93,40 @@ namespace SM2.Tests
             foreach (var notice in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.Modal && f.Owner != null && f != control.FindForm()).ToList())
                 notice.Close();
             var screen = control.PointToScreen(point);
+            var released = new ButtonRelease();
+            Application.AddMessageFilter(released);
             var display = XOpenDisplay(IntPtr.Zero);
             XTestFakeMotionEvent(display, -1, screen.X, screen.Y, 0);
             XTestFakeButtonEvent(display, 1, true, 0);
             XTestFakeButtonEvent(display, 1, false, 0);
             XCloseDisplay(display);
+            // the click is taken once its release has arrived (the window manager, which takes the focus on a click, passes
+            // it on when it gets to it), so that it can't open a window later, in another step or test
+            var watch = Stopwatch.StartNew();
+            while (!released.Seen && watch.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Application.RemoveMessageFilter(released);
             for (var i = 0; i < 15; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
         }
+
+        private sealed class ButtonRelease : IMessageFilter
+        {
+            public bool Seen;
+
+            public bool PreFilterMessage(ref Message m)
+            {
+                Seen |= m.Msg == 0x0202 || m.Msg == 0x00A2; // WM_LBUTTONUP, WM_NCLBUTTONUP
+                return false;
+            }
+        }
+
         [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern IntPtr XOpenDisplay(IntPtr name);
         [System.Runtime.InteropServices.DllImport("libX11.so.6")] private static extern int XCloseDisplay(IntPtr display);
         [System.Runtime.InteropServices.DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
