@@ -65,11 +65,11 @@ namespace SM2.Tests
             return window;
         }
 
-        /// <summary>Runs the UI thread's messages until the condition holds (at most a minute).</summary>
-        public static void Pump(Func<bool> until)
+        /// <summary>Runs the UI thread's messages until the condition holds (at most a minute, or the given time).</summary>
+        public static void Pump(Func<bool> until, TimeSpan? limit = null)
         {
             var watch = Stopwatch.StartNew();
-            while (!until() && watch.Elapsed < TimeSpan.FromMinutes(1))
+            while (!until() && watch.Elapsed < (limit ?? TimeSpan.FromMinutes(1)))
             {
                 Application.DoEvents();
                 Thread.Sleep(20);
@@ -102,12 +102,7 @@ namespace SM2.Tests
             XCloseDisplay(display);
             // the click is taken once its release has arrived (the window manager, which takes the focus on a click, passes
             // it on when it gets to it), so that it can't open a window later, in another step or test
-            var watch = Stopwatch.StartNew();
-            while (!released.Seen && watch.Elapsed < TimeSpan.FromSeconds(10))
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            Pump(() => released.Seen, TimeSpan.FromSeconds(10));
             Application.RemoveMessageFilter(released);
             for (var i = 0; i < 15; i++)
             {
